@@ -1,0 +1,11 @@
+using PacketCommon;
+using ProtoBuf;
+
+namespace Battle
+{
+    public enum BattleSourceDataType
+    {
+        kBattleSourceDataType_Report,
+        kBattleSourceDataType_Ground,
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty marker component with no behaviour of its own.
+/// </summary>
+public class BodyEffect : MonoBehaviour
+{
+
+}

@@ -1,0 +1,720 @@
+using CALNEREN.Interfaces;
+using SanGuo;
+using SanGuo.Protocol;
+using SanGuo.DB;
+
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Network proxy that holds tutorial progress in guideDataTable, keeps it on the device and on the
+/// game server, and picks the forced tutorial that should run next.
+/// </summary>
+public class GuideProxy : NetProxy
+{
+    /// <summary>
+    /// Tracks the forced tutorial that is running and which of its sub-steps is showing.
+    /// </summary>
+    public class CurGuideStep
+    {
+        public int guideID;
+        public GuideStep guideStep;
+        public bool force;
+        public int curSubGuideID;
+        public int curSubGuideIndex;
+        public CurGuideStep() { }
+
+        /// <summary>
+        /// Shallow copy: the clone shares the same GuideStep instance, so changing the step data
+        /// through either copy changes both.
+        /// </summary>
+        public CurGuideStep Clone()
+        {
+            CurGuideStep cs = new CurGuideStep();
+            cs.guideID = this.guideID;
+            cs.guideStep = this.guideStep;
+            cs.force = this.force;
+            cs.curSubGuideID = this.curSubGuideID;
+            cs.curSubGuideIndex = this.curSubGuideIndex;
+            return cs;
+        }
+    };
+
+    public const string NAME = "GuideProxy";
+
+    /// <summary>
+    /// Finishing this forced guide is what sets the "forced tutorial ended" flag.
+    /// </summary>
+    private static int FORCE_GUIDE_END_ID = 101140;
+    /// <summary>
+    /// Players above this level always have the forced tutorial marked as ended when server data
+    /// arrives.
+    /// </summary>
+    private static int FORCE_GUIDE_LEVEL = 62;
+
+    // 无强制
+    public Dictionary<int, GuideSubStep> nonForceTipsDic = new Dictionary<int, GuideSubStep>();
+    public Dictionary<int, GuideSubStep> nonForceHandDic = new Dictionary<int, GuideSubStep>();
+    public Dictionary<int, GuideSubStep> nonForceFuncDic = new Dictionary<int, GuideSubStep>();
+
+    //强制
+    public CurGuideStep topForceGuideStep = null;
+
+    //数据
+    private bool guideInit = false;
+    /// <summary>
+    /// Keys are the *StrKey strings below. Guide IDs are stored as strings, both the forced ID and
+    /// the entries of each ArrayList, so every lookup must use the same ID + "" form or Contains
+    /// will miss.
+    /// </summary>
+    private Hashtable guideDataTable = new Hashtable();
+    private string mGuideFilePath = string.Empty;
+    /// <summary>
+    /// Set once the server has answered with guide data. Until then _readyForGuide leaves the
+    /// non-forced dictionaries alone.
+    /// </summary>
+    private bool guideBack = false;
+
+    string forceGuideEndStrKey = "ForceGuideEnd";
+    string forceGuideIDStrKey = "ForceGuideID";
+
+    string nf_TipsStrKey = "NF_Tips";
+    string nf_HandsStrKey = "NF_Hand";
+    string nf_FuncsStrKey = "NF_FUNC";
+    string fightSkillsGuideStrKey = "FightSkillsGuide";
+
+    /// <summary>
+    /// Key under which guide progress is read from and written to the server buffer store. Acks
+    /// with any other key are ignored.
+    /// </summary>
+    private static uint GUIDE_DATA_ID = 10000;
+
+    public GuideProxy()
+        : base(NAME)
+    {
+    }
+    public bool isNewUserGuide = false;
+
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        (int)Protocol.Type.NEWBIE_ACK_RECORD_GUIDE_BUFF,
+        (int)Protocol.Type.NEWBIE_ACK_GUIDE_BUFF
+    };
+
+    /// <summary>
+    /// Runs once only, and only after the server reply: clears the non-forced candidate
+    /// dictionaries.
+    /// </summary>
+    void _readyForGuide()
+    {
+        if (guideBack)
+        {
+            if (!guideInit)
+            {
+                nonForceTipsDic.Clear();
+                nonForceHandDic.Clear();
+                nonForceFuncDic.Clear();
+                guideInit = true;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Picks the non-forced tip with the highest OpenLV that does not exceed the player's level. On
+    /// equal OpenLV the first one enumerated wins. The tip is recorded as seen, saved, and removed,
+    /// so each tip pops at most once. Returns null if no tip is open yet.
+    /// </summary>
+    public GuideSubStep PopTopLevelNFTips()
+    {
+        PlayerProxy playerProxy = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
+        int myLevel = playerProxy.level;
+
+        GuideSubStep topStep = null;
+        foreach (var step in nonForceTipsDic.Values)
+        {
+            if (topStep == null)
+            {
+                if (step.OpenLV <= myLevel)
+                {
+                    topStep = step;
+                }
+            }
+            else
+            {
+                if (step.OpenLV <= myLevel && step.OpenLV > topStep.OpenLV)
+                {
+                    topStep = step;
+                }
+            }
+        }
+        if (topStep != null)
+        {
+            // A null list means the table was never initialised; the tip is still removed from
+            // memory but not persisted.
+            ArrayList guidIDArr = (guideDataTable[nf_TipsStrKey] as ArrayList);
+            if(guidIDArr != null) {
+                if(!guidIDArr.Contains(topStep.ID+"")) {
+                    guidIDArr.Add(topStep.ID+"");
+                    SaveGuideStepInfo();
+                }
+            }
+            nonForceTipsDic.Remove(topStep.ID);
+        }
+        return topStep;
+    }
+
+    /// <summary>
+    /// Records a non-forced hand guide as done. Repeat calls for an ID already stored do nothing,
+    /// including no save.
+    /// </summary>
+    public void RemenberNFHand(int guideID)
+    {
+        ArrayList guidIDArr = (guideDataTable[nf_HandsStrKey] as ArrayList);
+        if (guidIDArr != null && !guidIDArr.Contains(guideID+""))
+        {
+            if (nonForceHandDic.ContainsKey(guideID))
+            {
+                nonForceHandDic.Remove(guideID);
+            }
+            guidIDArr.Add(guideID + "");
+            SaveGuideStepInfo();
+        }
+    }
+
+    public void RemenberNFFunc(int guideID)
+    {
+        ArrayList guidIDArr = (guideDataTable[nf_FuncsStrKey] as ArrayList);
+        if (guidIDArr != null && !guidIDArr.Contains(guideID + ""))
+        {
+            if (nonForceFuncDic.ContainsKey(guideID))
+            {
+                nonForceFuncDic.Remove(guideID);
+            }
+            guidIDArr.Add(guideID + "");
+            SaveGuideStepInfo();
+        }
+    }
+
+    /// <summary>
+    /// Same selection rule as PopTopLevelNFTips, but it does not remove or record the result.
+    /// </summary>
+    public GuideSubStep GetTopLevelNFHand()
+    {
+        PlayerProxy playerProxy = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
+        int myLevel = playerProxy.level;
+
+        GuideSubStep topStep = null;
+        foreach (var step in nonForceHandDic.Values)
+        {
+            if (topStep == null)
+            {
+                if (step.OpenLV <= myLevel)
+                {
+                    topStep = step;
+                }
+            }
+            else
+            {
+                if (step.OpenLV <= myLevel && step.OpenLV > topStep.OpenLV)
+                {
+                    topStep = step;
+                }
+            }
+        }
+        return topStep;
+    }
+
+    /// <summary>
+    /// True only when neither a tip nor a hand guide is open at the player's current level.
+    /// </summary>
+    public bool TopHandAndTipsIsNull()
+    {
+        PlayerProxy playerProxy = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
+        int myLevel = playerProxy.level;
+        GuideSubStep topStep = null;
+        foreach (var step in nonForceTipsDic.Values)
+        {
+            if (topStep == null)
+            {
+                if (step.OpenLV <= myLevel)
+                {
+                    topStep = step;
+                }
+            }
+            else
+            {
+                if (step.OpenLV <= myLevel && step.OpenLV > topStep.OpenLV)
+                {
+                    topStep = step;
+                }
+            }
+        }
+        if (topStep != null)
+            return false;
+
+        // topStep is still null here, because any non-null result already returned false above.
+        foreach (var step in nonForceHandDic.Values)
+        {
+            if (topStep == null)
+            {
+                if (step.OpenLV <= myLevel)
+                {
+                    topStep = step;
+                }
+            }
+            else
+            {
+                if (step.OpenLV <= myLevel && step.OpenLV > topStep.OpenLV)
+                {
+                    topStep = step;
+                }
+            }
+        }
+        if (topStep != null)
+            return false;
+        return true;
+    }
+
+    /// <summary>
+    /// Chooses the forced guide to start: it must have sub-steps, be forced, open at exactly this
+    /// level, and have an ID above the last recorded forced ID; the lowest such ID wins. Example:
+    /// stored "101130" with candidates 101132 and 101131 at this level gives 101131. Returns null
+    /// when nothing qualifies.
+    /// </summary>
+    CurGuideStep _GetWillForceGuide(int level)
+    {
+        CurGuideStep topLevelCurGuide = null;
+        foreach (var step in DBStore.instance.GuideStepDic().Values)
+        {
+            if (step.SubStep != null && step.SubStep.Count > 0)
+                if (step.Force == 1
+                     && step.ID > Convert.ToInt32(guideDataTable[forceGuideIDStrKey])
+                     && level == step.OpenLV)
+                {
+                    if (topLevelCurGuide == null)
+                    {
+                        topLevelCurGuide = new CurGuideStep();
+                        topLevelCurGuide.guideID = step.ID;
+                        topLevelCurGuide.guideStep = step;
+                        topLevelCurGuide.force = step.Force == 1 ? true : false;
+                        topLevelCurGuide.curSubGuideIndex = 0;
+                        // Every guide starts at its first sub-step.
+                        topLevelCurGuide.curSubGuideID = topLevelCurGuide.guideStep.SubStep[topLevelCurGuide.curSubGuideIndex];
+                    }
+                    else
+                    {
+                        if (topLevelCurGuide.guideID > step.ID)
+                        {
+                            topLevelCurGuide = new CurGuideStep();
+                            topLevelCurGuide.guideID = step.ID;
+                            topLevelCurGuide.guideStep = step;
+                            topLevelCurGuide.force = step.Force == 1 ? true : false;
+                            topLevelCurGuide.curSubGuideIndex = 0;
+                            topLevelCurGuide.curSubGuideID = topLevelCurGuide.guideStep.SubStep[topLevelCurGuide.curSubGuideIndex];
+                        }
+                    }
+                }
+        }
+        return topLevelCurGuide;
+    }
+
+    // 外部调用检测会不会有强制转换
+    public void ReadyForGuide()
+    {
+        _readyForGuide();
+        if (topForceGuideStep == null || !topForceGuideStep.force)
+        {
+            //强制指引
+            PlayerProxy playerProxy = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
+            int myLevel = playerProxy.level;
+
+            CurGuideStep willCurGuide = _GetWillForceGuide(myLevel);
+            if (willCurGuide != null)
+            {
+                // These three guides are held back while the hero artifact feature is off; the
+                // early return leaves no forced guide set.
+                if (willCurGuide.guideID == 101136 || willCurGuide.guideID == 101138 || willCurGuide.guideID == 101137)
+                {
+                    if (!Game.Instance().openHeroArtifact)
+                    {
+                        return;
+                    }
+                }
+                topForceGuideStep = willCurGuide;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Moves to the next sub-step, or ends the guide after its last one.
+    /// </summary>
+    public void ToNextForceSubGuide()
+    {
+        if (topForceGuideStep != null)
+        {
+            // The index moves first but curSubGuideID still names the sub-step just finished, so
+            // the Remember check below reads that finished sub-step. Example: going from index 0
+            // to 1 checks SubStep[0].
+            topForceGuideStep.curSubGuideIndex++;
+            if (topForceGuideStep.curSubGuideIndex < topForceGuideStep.guideStep.SubStep.Count)
+            {
+                GuideSubStep subStep = DBStore.instance.getGuideSubStep(topForceGuideStep.curSubGuideID);
+                // A remembered sub-step saves the whole guide as done, so a restart after this
+                // point does not replay it.
+                if (subStep.Remember == 1)
+                {
+                    guideDataTable[forceGuideIDStrKey] = topForceGuideStep.guideID + "";
+                    if (topForceGuideStep.guideID == FORCE_GUIDE_END_ID)
+                    {
+                        guideDataTable[forceGuideEndStrKey] = true;
+                    }
+                    SaveGuideStepInfo();
+                }
+                topForceGuideStep.curSubGuideID = topForceGuideStep.guideStep.SubStep[topForceGuideStep.curSubGuideIndex];
+                SendNotification((int)Protocol.Type.NEWBIE_FORCE_GUIDE_NEXT);
+            }
+            else
+            {
+                // The guide is saved as done before topForceGuideStep is cleared. The next
+                // ReadyForGuide then only looks at higher IDs.
+                guideDataTable[forceGuideIDStrKey] = topForceGuideStep.guideID + "";
+                if (topForceGuideStep.guideID == FORCE_GUIDE_END_ID)
+                {
+                    guideDataTable[forceGuideEndStrKey] = true;
+                }
+                topForceGuideStep = null;
+                SaveGuideStepInfo();
+            }
+        }
+    }
+
+    public bool IsForeceEnd()
+    {
+        if (guideDataTable.ContainsKey(forceGuideEndStrKey))
+            return (bool)guideDataTable[forceGuideEndStrKey];
+        return false;
+    }
+
+    public bool IsNonForceEnd()
+    {
+        return false;
+    }   
+
+    /// <summary>
+    /// Desktop builds write a per-user file under the data path; Android and iOS use PlayerPrefs.
+    /// Every save also pushes the table to the server.
+    /// </summary>
+    public void SaveGuideStepInfo()
+    {
+        PlayerProxy playerProxy = (Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy);
+        string userID = playerProxy.playerBaseInfo.userID.ToString();
+        string jsonStr = MiniJsonExtensions.toJson(guideDataTable);
+        if (Application.platform != RuntimePlatform.Android && Application.platform != RuntimePlatform.IPhonePlayer)
+        {
+            mGuideFilePath = Application.dataPath + "/" + userID + "GuideData";
+            Debug.Log("mGuideFilePath " + mGuideFilePath);
+            File.WriteAllText(mGuideFilePath, jsonStr);
+        }
+        else
+        {
+            PlayerPrefs.SetString("GuideData" + userID, jsonStr);
+        }
+        SendReqRecordGuideBuffByKey();
+        Debug.Log("jsonStr --->" + jsonStr);
+    }
+    public override IList<int> ListMSGInterests()
+    {
+        return mListMSGInterests;
+    }
+
+    public override void HandleMSG(INotification notification)
+    {
+        NetEventData neweData = notification.Body as NetEventData;
+        if (notification.ID == (int)Protocol.Type.NEWBIE_ACK_GUIDE_BUFF)
+        {
+            if (neweData.head.uMsgErrno == 0)
+            {
+                MemoryStream stream = new MemoryStream();
+                stream.Write(neweData.buf, 0, neweData.len);
+                stream.Seek(0, SeekOrigin.Begin);
+                NGAckKeyBuff ackKeyBuff = new NGAckKeyBuff();
+                ProtocolSerializer serializer = new ProtocolSerializer();
+                ackKeyBuff = serializer.Deserialize(stream, null, typeof(NGAckKeyBuff)) as NGAckKeyBuff;
+                if (ackKeyBuff.key == GUIDE_DATA_ID)
+                {
+                    HandleAckGetGuideData(ackKeyBuff);
+                }
+            }
+        }
+        if (notification.ID == (int)Protocol.Type.NEWBIE_ACK_RECORD_GUIDE_BUFF)
+        {
+            if (neweData.head.uMsgErrno == 0)
+            {
+               
+
+            }
+        }
+    }
+    /// <summary>
+    /// Order matters: reset the table, merge server data, load or wipe device data, apply the level
+    /// cap, prefer whichever copy has the higher forced ID, then start a guide.
+    /// </summary>
+    public void HandleAckGetGuideData(NGAckKeyBuff keyBuff)
+    {
+        guideBack = true;
+        InitGuideDataTable();
+        PlayerProxy playerProxy = (Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy);
+        if (keyBuff.buff.Length > 0)
+        {
+            if (!isNewUserGuide)
+            {
+                MemoryStream stream = new MemoryStream();
+                stream.Write(keyBuff.buff, 0, keyBuff.buff.Length);
+                stream.Seek(0, SeekOrigin.Begin);
+                NGTGuideData setData = new NGTGuideData();
+                ProtocolSerializer serializer = new ProtocolSerializer();
+                setData = serializer.Deserialize(stream, null, typeof(NGTGuideData)) as NGTGuideData;
+                // Server data is used only if its forced ID exists in the guide table and has
+                // opened at the player's level; otherwise the fresh defaults stay.
+                if (DBStore.instance.GuideStepDic().ContainsKey((int)setData.forceID))
+                {
+                    GuideStep topForStep = DBStore.instance.getGuideStep((int)setData.forceID);
+                    if (topForStep.OpenLV <= playerProxy.level)
+                    {
+                        guideDataTable[forceGuideEndStrKey] = setData.forceEnd == 1 ? true : false;
+                        guideDataTable[forceGuideIDStrKey] = setData.forceID + "";
+                        guideDataTable[fightSkillsGuideStrKey] = new ArrayList();
+
+                        ArrayList funcGuideArr = (guideDataTable[nf_FuncsStrKey] as ArrayList);
+                        ArrayList handGuideArr = (guideDataTable[nf_HandsStrKey] as ArrayList);
+                        ArrayList tipsGuideArr = (guideDataTable[nf_TipsStrKey] as ArrayList);
+
+                        for (int i = 0; i < setData.nf_tips.Count; i++)
+                        {
+                            if (!tipsGuideArr.Contains(setData.nf_tips[i] + ""))
+                            {
+                                tipsGuideArr.Add(setData.nf_tips[i] + "");
+                            }
+                        }
+
+                        for (int i = 0; i < setData.nf_hands.Count; i++)
+                        {
+                            if (!handGuideArr.Contains(setData.nf_hands[i] + ""))
+                            {
+                                handGuideArr.Add(setData.nf_hands[i] + "");
+                            }
+                        }
+
+                        for (int i = 0; i < setData.nf_funcs.Count; i++)
+                        {
+                            if (!funcGuideArr.Contains(setData.nf_funcs[i] + ""))
+                            {
+                                funcGuideArr.Add(setData.nf_funcs[i] + "");
+                            }
+                        }
+
+                        for (int i = 0; i < setData.fightSkills.Count; i++)
+                        {
+                            (guideDataTable[fightSkillsGuideStrKey] as ArrayList).Add(setData.fightSkills[i]+"");
+                        }
+                    }
+                }
+            }
+        }
+
+        string userID = playerProxy.playerBaseInfo.userID.ToString();
+        Hashtable svrGuideTable = null;
+        if (Application.platform != RuntimePlatform.Android && Application.platform != RuntimePlatform.IPhonePlayer)
+        {
+            mGuideFilePath = Application.dataPath + "/" + userID + "GuideData";
+
+            // A new user's device data is deleted and the table reset, so any old progress on this
+            // device cannot return.
+            if (isNewUserGuide)
+            {
+                if (File.Exists(mGuideFilePath))
+                {
+                    File.Delete(mGuideFilePath);
+                }
+                InitGuideDataTable();
+                isNewUserGuide = false;
+            }
+            if (File.Exists(mGuideFilePath))
+            {
+                string jsonStr = File.ReadAllText(mGuideFilePath);
+                svrGuideTable = MiniJsonExtensions.hashtableFromJson(jsonStr);
+            }
+
+        }
+        else
+        {
+            if (isNewUserGuide)
+            {
+                if (PlayerPrefs.HasKey("GuideData" + userID))
+                {
+                    PlayerPrefs.DeleteKey("GuideData" + userID);
+                }
+                InitGuideDataTable();
+                isNewUserGuide = false;
+            }
+            if (PlayerPrefs.HasKey("GuideData" + userID))
+            {
+                string jsonStr = PlayerPrefs.GetString("GuideData" + userID);
+                svrGuideTable = MiniJsonExtensions.hashtableFromJson(jsonStr);
+            }
+        }
+        if (playerProxy.level > FORCE_GUIDE_LEVEL)
+        {
+            guideDataTable[forceGuideEndStrKey] = true;
+        }
+        // Device data replaces the current table only when its forced ID is strictly higher, so
+        // the further-along copy wins; equal IDs keep the current table.
+        if (svrGuideTable != null && Convert.ToUInt32(svrGuideTable[forceGuideIDStrKey]) > Convert.ToUInt32(guideDataTable[forceGuideIDStrKey]))
+        {
+            guideDataTable = svrGuideTable;
+            SaveGuideStepInfo();
+        }
+
+        // 初始化完成后，重置引导阶段
+        if (topForceGuideStep == null)
+        {
+            ReadyForGuide();
+            SendNotification((int)Protocol.Type.NEWBIE_FORCE_GUIDE_NEXT);
+        }
+    }
+
+
+    /// <summary>
+    /// Defaults: forced ID "0", meaning any forced guide ID above zero can start; not ended; empty
+    /// lists.
+    /// </summary>
+    void InitGuideDataTable()
+    {
+        guideDataTable.Clear();
+        guideDataTable.Add(forceGuideIDStrKey, "0");
+        guideDataTable.Add(forceGuideEndStrKey, false);
+        guideDataTable.Add(nf_TipsStrKey, new ArrayList());
+        guideDataTable.Add(nf_HandsStrKey, new ArrayList());
+        guideDataTable.Add(nf_FuncsStrKey, new ArrayList());
+        guideDataTable.Add(fightSkillsGuideStrKey, new ArrayList());
+    }
+
+    public void SendReqGetGuideBuffByKey()
+    {
+        SendReqGetBuffByKey(GUIDE_DATA_ID);
+    }
+
+    public void SendReqRecordGuideBuffByKey()
+    {
+        NGTGuideData data = new NGTGuideData();
+        // A table without the end flag is sent as ended.
+        if (guideDataTable.ContainsKey(forceGuideEndStrKey))
+        {
+            data.forceEnd = (bool)guideDataTable[forceGuideEndStrKey] ? (byte)1 : (byte)0;
+        }
+        else
+        {
+            data.forceEnd =  (byte)1;
+        }
+        // The forced ID is stored as a string and parsed back to a number here.
+        data.forceID = Convert.ToUInt32(guideDataTable[forceGuideIDStrKey]);
+
+        ArrayList funcGuideArr = (guideDataTable[nf_FuncsStrKey] as ArrayList);
+        ArrayList handGuideArr = (guideDataTable[nf_HandsStrKey] as ArrayList);
+        ArrayList tipsGuideArr = (guideDataTable[nf_TipsStrKey] as ArrayList);
+
+        if (tipsGuideArr != null)
+        {
+            foreach (string strId in tipsGuideArr)
+            {
+                uint tmpId = Convert.ToUInt32(strId);
+                if(!data.nf_tips.Contains(tmpId)){
+                    data.nf_tips.Add(tmpId);
+                }
+            }
+        }
+        if (handGuideArr != null)
+        {
+            foreach (string strId in handGuideArr)
+            {
+                uint tmpId = Convert.ToUInt32(strId);
+                if (!data.nf_hands.Contains(tmpId))
+                {
+                    data.nf_hands.Add(tmpId);
+                }
+            }
+        }
+        if (funcGuideArr != null)
+        {
+            foreach (string strId in funcGuideArr)
+            {
+                uint tmpId = Convert.ToUInt32(strId);
+                if (!data.nf_funcs.Contains(tmpId))
+                {
+                    data.nf_funcs.Add(tmpId);
+                }
+            }
+        }
+
+        MemoryStream stream = new MemoryStream();
+        ProtocolSerializer serializer = new ProtocolSerializer();
+        serializer.Serialize(stream, data);
+        byte[] buff = new byte[stream.Length];
+        stream.Seek(0, SeekOrigin.Begin);
+        stream.Read(buff, 0, buff.Length);
+        SendReqRecordBuffByKey(GUIDE_DATA_ID, buff);
+    }
+
+    /// <summary>
+    /// 发包
+    /// </summary>
+    /// <param name="key"></param>
+    void SendReqGetBuffByKey(uint key)
+    {
+        NGReqAckKey data = new NGReqAckKey();
+        data.key = key;
+        MemoryStream stream = new MemoryStream();
+        ProtocolSerializer serializer = new ProtocolSerializer();
+        serializer.Serialize(stream, data);
+        Game.GetNetManager().SendProtocolToGS(stream, (int)Protocol.Type.NEWBIE_REQ_GUIDE_BUFF, 4);
+        stream = null;
+        serializer = null;
+        data = null;
+    }
+
+    void SendReqRecordBuffByKey(uint key, byte[] buff)
+    {
+        NGReqKeyBuff data = new NGReqKeyBuff();
+        data.key = key;
+        data.buffLen = (ushort)buff.Length;
+        data.buff = buff;
+        MemoryStream stream = new MemoryStream();
+        ProtocolSerializer serializer = new ProtocolSerializer();
+        serializer.Serialize(stream, data);
+        Game.GetNetManager().SendProtocolToGS(stream, (int)Protocol.Type.NEWBIE_REQ_RECORD_GUIDE_BUFF, 4);
+        stream = null;
+        serializer = null;
+        data = null;
+    }
+
+    public bool isSkillIDGuide(int skillID)
+    {
+        if ((guideDataTable[fightSkillsGuideStrKey] as ArrayList).Contains(skillID + ""))
+        {
+            return true;
+        }
+        return false;
+    }
+
+    public void SaveSkillIDGuide(int skillID)
+    {
+        if (!(guideDataTable[fightSkillsGuideStrKey] as ArrayList).Contains(skillID + ""))
+        {
+            (guideDataTable[fightSkillsGuideStrKey] as ArrayList).Add(skillID + "");
+            SaveGuideStepInfo();
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using CALNEREN.Interfaces;
+using CALNEREN.Implementations;
+using SanGuo.DB;
+using SanGuo.Protocol;
+using Protocol;
+using NetworkWaitMannager;
+
+/// <summary>
+/// Gang window that routes prop updates, battle entry and gold changes to its scene component.
+/// </summary>
+public class PlayerGangWnd : BaseWnd
+{
+    public static string NAME = "PlayerGangWnd";
+
+    public bool mLogSign = false;
+
+    private HRSceneGangWndComponent mMainSceneWndComp;
+
+    /// <summary>
+    /// Never assigned here, so the interest list returned is null.
+    /// </summary>
+    private List<int> mListNotification;
+    public override IList<int> ListNotificationInterests()
+    {
+        return mListNotification;
+    }
+
+    public override void HandleNotification(INotification notification)
+    {
+        // Unlike the fuse window, there is no null check, so a notification before OnOpen would
+        // hit a null component.
+        base.HandleNotification(notification);
+
+        //道具信息返回
+        if (notification.ID == (int)ErrorCodeWnd.MAINTANCE_ID.WND_GANG_PROPS_UPTATE)
+        {
+            mMainSceneWndComp.InitPropsList(false);
+        }
+        else if (notification.ID == (int)ErrorCodeWnd.MAINTANCE_ID.WND_GANG_UNIQUE_INFO)
+        {
+        }
+        else if (notification.ID == (int)ErrorCodeWnd.MAINTANCE_ID.WND_GANG_REWARD_INFO)
+        {
+        }
+        else if (notification.ID == (int)ErrorCodeWnd.MAINTANCE_ID.WND_GANG_GAMBLE)//进入战斗场景
+        {
+            mMainSceneWndComp.IntoBattle();
+        }
+            // 金币改变
+        else if (notification.ID == (int)SanGuo.DB.EModuleID.EMID_Private)
+        {
+            mMainSceneWndComp.RefreshGolds();
+        }
+    }
+
+    protected override void OnOpen(object transData)
+    {
+        base.OnOpen(transData);
+
+        mMainSceneWndComp = WndRootGameobject.GetComponent<HRSceneGangWndComponent>();
+    }
+
+    protected override void OnClose()
+    {
+        base.OnClose();
+    }
+
+
+    private void AddEventListener()
+    {
+
+    }
+
+
+    /// <summary>
+    /// Pairs a server pack item with its client shop row.
+    /// </summary>
+    public class ShopDatas
+    {
+        public TPackItem serverInfo;
+        public Shopitem clientInfo;
+    }
+}
