@@ -1,6 +1,20 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace QualeTra.Battle
+namespace SanGuo.Battle
 {
+
+    /// <summary>
+    /// A unit's state after a hit or an effect: Normal (alive, the default) or dead.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name=@"Status")]
+    public enum Status
+    {
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=0)]
+        Normal = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Status_Dead", Value=1)]
+        Status_Dead = 1,
+    }
 
     /// <summary>
     /// One property value: prop picks the stat and value holds the amount, with hurt marking a
