@@ -1,4 +1,4 @@
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
     using System;
     using System.Collections.Generic;

@@ -2,7 +2,7 @@ using OneBuf;
 using OneBuf.Meta;
 using System.Collections.Generic;
 
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
 	public sealed partial class ProtocolSerializer : TypeModel
 	{

@@ -1,4 +1,4 @@
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
   using System.Collections.Generic;
 
@@ -377,7 +377,7 @@ namespace QualeTra.Protocol
       List<ulong> list = a.mailsID;
       if(list == null)
       {
-        list = (a.mailsID = new List<ulong>());
+        list = new List<ulong>();
       }
       ushort num = b.ReadUInt16();
       // The post-decrement runs the loop exactly num times. A count of 3 reads three ulongs, and a

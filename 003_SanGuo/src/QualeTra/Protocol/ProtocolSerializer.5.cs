@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using OneBuf;
 using OneBuf.Meta;
-using QualeTra.Protocol;
 
 
-namespace QualeTra.Protocol {
+namespace SanGuo.Protocol {
     public sealed partial class ProtocolSerializer : TypeModel
     {
 		/// <summary>

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace QualeTra.Protocol {
+namespace SanGuo.Protocol {
     using System;
     using System.Collections.Generic;
     using OneBuf.Meta;

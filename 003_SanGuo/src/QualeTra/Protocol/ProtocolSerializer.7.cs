@@ -2,7 +2,7 @@ using OneBuf;
 using OneBuf.Serializers;
 using OneBuf.Meta;
 
-namespace QualeTra.Protocol{
+namespace SanGuo.Protocol{
 	public sealed partial class ProtocolSerializer : OneBuf.Meta.TypeModel
 	{
 		/// <summary>

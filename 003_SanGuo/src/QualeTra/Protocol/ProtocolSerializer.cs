@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using OneBuf;
 using OneBuf.Meta;
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
     public sealed partial class ProtocolSerializer : TypeModel
     {

@@ -100,9 +100,6 @@ namespace SanGuo.Protocol {
 				 STFightLog obj = ReadSTFightLog(null, source);
 				tmp_wHistory.Add(obj);
 			}
-			// Assigned back even when the list was newly created, so after a read the field is
-			// never null.
-			instance.wHistory = tmp_wHistory;
 			if (instance == null) {
 				instance = new NGAckFightHistory();
 				OneBuf.ProtoReader.NoteObject(instance, source);
@@ -433,7 +430,6 @@ namespace SanGuo.Protocol {
 				 TLPVESPOTRecord obj = ReadTLPVESPOTRecord(null, source);
 				tmp_SpotLogList.Add(obj);
 			}
-			instance.SpotLogList = tmp_SpotLogList;
 			if (instance == null) {
 				instance = new NGAckFigthSpotLog();
 				OneBuf.ProtoReader.NoteObject(instance, source);
@@ -479,7 +475,6 @@ namespace SanGuo.Protocol {
 				 NGTLeagueSummary obj = ReadNGTLeagueSummary(null, source);
 				tmp_leagueList.Add(obj);
 			}
-			instance.leagueList = tmp_leagueList;
 			if (instance == null) {
 				instance = new NGAckFindLeague();
 				OneBuf.ProtoReader.NoteObject(instance, source);
@@ -530,7 +525,6 @@ namespace SanGuo.Protocol {
 				 STFundReward obj = ReadSTFundReward(null, source);
 				tmp_rewards.Add(obj);
 			}
-			instance.rewards = tmp_rewards;
 			if (instance == null) {
 				instance = new NGAckFundStatus();
 				OneBuf.ProtoReader.NoteObject(instance, source);
@@ -581,7 +575,6 @@ namespace SanGuo.Protocol {
 				 tFightStar obj = ReadtFightStar(null, source);
 				tmp_fightStar.Add(obj);
 			}
-			instance.fightStar = tmp_fightStar;
 			if (instance == null) {
 				instance = new NGAckGetActiveFightStartList();
 				OneBuf.ProtoReader.NoteObject(instance, source);
@@ -633,7 +626,6 @@ namespace SanGuo.Protocol {
 				 tActivity obj = ReadtActivity(null, source);
 				tmp_ActArray.Add(obj);
 			}
-			instance.ActArray = tmp_ActArray;
 			if (instance == null) {
 				instance = new NGAckGetActivityList();
 				OneBuf.ProtoReader.NoteObject(instance, source);

@@ -134,7 +134,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.mails;
 				if (arr == null) {
 					arr = new List<ulong>();
-					obj.mails = arr;
 				}
 				// Items are appended to whatever the list already holds and it is never cleared.
 				// Passing a reused obj that already has 3 mails, with 2 on the wire, leaves 5.
@@ -187,7 +186,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.data;
 				if (arr == null) {
 					arr = new List<TChargeStatus>();
-					obj.data = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {
@@ -237,7 +235,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.activeList;
 				if (arr == null) {
 					arr = new List<NGTLeagueSummary>();
-					obj.activeList = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {
@@ -248,7 +245,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.newList;
 				if (arr == null) {
 					arr = new List<NGTLeagueSummary>();
-					obj.newList = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {
@@ -300,7 +296,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.SpotList;
 				if (arr == null) {
 					arr = new List<TPVEBossSpot>();
-					obj.SpotList = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {
@@ -345,7 +340,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.dropList;
 				if (arr == null) {
 					arr = new List<NGPVEDropItem>();
-					obj.dropList = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {
@@ -356,7 +350,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.herosInfo;
 				if (arr == null) {
 					arr = new List<NGBattleHero>();
-					obj.herosInfo = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {
@@ -396,7 +389,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.listdata;
 				if (arr == null) {
 					arr = new List<TRankItem>();
-					obj.listdata = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {
@@ -428,7 +420,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.relicsBaseList;
 				if (arr == null) {
 					arr = new List<TRelicsBase>();
-					obj.relicsBaseList = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {
@@ -482,7 +473,6 @@ namespace SanGuo.Protocol {
 				var arr = obj.relicsSubList;
 				if (arr == null) {
 					arr = new List<TRelicsSub>();
-					obj.relicsSubList = arr;
 				}
 				int len = reader.ReadUInt16();
 				while (len-- > 0) {

@@ -797,13 +797,12 @@ namespace SanGuo.Protocol
             }
             // Adds to the message's current list when one already exists instead of replacing it.
             form = message.Form;
-            // Creates and attaches a list so that reading always leaves Form non-null, even when
-            // the count is zero.
+            // Form is get-only and initialised, so it is never null; the fallback list below is
+            // not attached to the message.
             if ((form == null))
             {
                 System.Collections.Generic.List<uint> newForm = new System.Collections.Generic.List<uint>();
                 form = newForm;
-                message.Form = form;
             }
             // The 16-bit count tells how many 32-bit entries follow. For example, a count of 2
             // reads 8 more bytes.

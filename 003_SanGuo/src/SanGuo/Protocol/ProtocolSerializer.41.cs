@@ -371,12 +371,12 @@ public sealed partial class ProtocolSerializer : TypeModel
         num2 = reader.ReadUInt16();
         __sgen_inst.vipLevel = num2;
         if (__sgen_inst == null) ProtoReader.NoteObject(__sgen_inst = new UserBattleInfo(), reader);
-        // An existing hero list is kept and appended to, not cleared. A list is created only when
-        // the field is null, so after this method heros and form are never null.
+        // An existing hero list is kept and appended to, not cleared. heros and form are get-only
+        // and initialised, so they are never null.
         List<HeroShowInfo> list = __sgen_inst.heros;
         if (list == null)
         {
-            list = (__sgen_inst.heros = new List<HeroShowInfo>());
+            list = new List<HeroShowInfo>();
         }
         // A count of 0 leaves the list as it was. Otherwise the loop runs exactly count times,
         // since the post-decrement tests the value before decreasing it.
@@ -393,7 +393,7 @@ public sealed partial class ProtocolSerializer : TypeModel
         List<uint> list3 = __sgen_inst.form;
         if (list3 == null)
         {
-            list3 = (__sgen_inst.form = new List<uint>());
+            list3 = new List<uint>();
         }
         num2 = reader.ReadUInt16();
         while (num2-- > 0)

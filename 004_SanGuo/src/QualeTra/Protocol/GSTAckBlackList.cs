@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using OneBuf;
 
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
 	/// <summary>
 	/// The contract name is what the other side matches on, so renaming the class is harmless but

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using OneBuf;
 
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
 	/// <summary>
 	/// Each member is identified on the wire by its tag number, so existing tags must never be

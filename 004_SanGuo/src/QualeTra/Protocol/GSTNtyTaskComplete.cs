@@ -6,7 +6,7 @@ using pb = global::OneBuf;
 using pbc = global::OneBuf.Collections;
 using pbr = global::OneBuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace QualeTra.Protocol {
+namespace SanGuo.Protocol {
 
   #region Messages
   /// <summary>
@@ -26,9 +26,9 @@ namespace QualeTra.Protocol {
     /// <summary>
     /// The list is appended into during decode and has no setter.
     /// </summary>
-    private readonly scg::List<global::QualeTra.Protocol.NGTTaskItemChange> _changeList = new scg::List<global::QualeTra.Protocol.NGTTaskItemChange>();
+    private readonly scg::List<global::SanGuo.Protocol.NGTTaskItemChange> _changeList = new scg::List<global::SanGuo.Protocol.NGTTaskItemChange>();
     [global::OneBuf.ProtoMember(2, Name=@"changeList", DataFormat = global::OneBuf.DataFormat.Default)]
-    public scg::List<global::QualeTra.Protocol.NGTTaskItemChange> changeList
+    public scg::List<global::SanGuo.Protocol.NGTTaskItemChange> changeList
     {
       get { return _changeList; }
     }

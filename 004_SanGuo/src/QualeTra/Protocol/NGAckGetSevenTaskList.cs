@@ -6,7 +6,7 @@ using pb = global::OneBuf;
 using pbc = global::OneBuf.Collections;
 using pbr = global::OneBuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace QualeTra.Protocol {
+namespace SanGuo.Protocol {
 
   #region Messages
   /// <summary>
@@ -53,18 +53,18 @@ namespace QualeTra.Protocol {
     /// The property is named TaskList, capitalised, unlike taskList elsewhere. The field number
     /// governs the wire format, not the name.
     /// </summary>
-    private readonly scg::List<global::QualeTra.Protocol.NGTTaskItem> _TaskList = new scg::List<global::QualeTra.Protocol.NGTTaskItem>();
+    private readonly scg::List<global::SanGuo.Protocol.NGTTaskItem> _TaskList = new scg::List<global::SanGuo.Protocol.NGTTaskItem>();
     [global::OneBuf.ProtoMember(3, Name=@"TaskList", DataFormat = global::OneBuf.DataFormat.Default)]
-    public scg::List<global::QualeTra.Protocol.NGTTaskItem> TaskList {
+    public scg::List<global::SanGuo.Protocol.NGTTaskItem> TaskList {
       get { return _TaskList; }
     }
 
     /// <summary>
     /// Entries are NGTBuyDay, whose count is a uint, unlike the ushort count in NGTTaskItem.
     /// </summary>
-    private readonly scg::List<global::QualeTra.Protocol.NGTBuyDay> _haveBuyDay = new scg::List<global::QualeTra.Protocol.NGTBuyDay>();
+    private readonly scg::List<global::SanGuo.Protocol.NGTBuyDay> _haveBuyDay = new scg::List<global::SanGuo.Protocol.NGTBuyDay>();
     [global::OneBuf.ProtoMember(4, Name=@"haveBuyDay", DataFormat = global::OneBuf.DataFormat.Default)]
-    public scg::List<global::QualeTra.Protocol.NGTBuyDay> haveBuyDay
+    public scg::List<global::SanGuo.Protocol.NGTBuyDay> haveBuyDay
     {
       get { return _haveBuyDay; }
     }

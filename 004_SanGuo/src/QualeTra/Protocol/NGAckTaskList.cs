@@ -6,7 +6,7 @@ using pb = global::OneBuf;
 using pbc = global::OneBuf.Collections;
 using pbr = global::OneBuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace QualeTra.Protocol {
+namespace SanGuo.Protocol {
 
   #region Messages
   /// <summary>
@@ -19,19 +19,19 @@ namespace QualeTra.Protocol {
 	/// The list is readonly and has no setter, so the deserializer appends into this instance.
 	/// Reusing one object for a second decode adds to the existing entries.
 	/// </summary>
-	private readonly scg::List<global::QualeTra.Protocol.NGTVIPCardInfo> _taskCardList = new scg::List<global::QualeTra.Protocol.NGTVIPCardInfo>();
+	private readonly scg::List<global::SanGuo.Protocol.NGTVIPCardInfo> _taskCardList = new scg::List<global::SanGuo.Protocol.NGTVIPCardInfo>();
     [global::OneBuf.ProtoMember(1, Name=@"taskCardList", DataFormat = global::OneBuf.DataFormat.Default)]
-    public scg::List<global::QualeTra.Protocol.NGTVIPCardInfo> taskCardList
+    public scg::List<global::SanGuo.Protocol.NGTVIPCardInfo> taskCardList
     {
       get { return _taskCardList; }
     }
 
-		private readonly scg::List<global::QualeTra.Protocol.NGTTaskItem> _taskList = new scg::List<global::QualeTra.Protocol.NGTTaskItem>();
+		private readonly scg::List<global::SanGuo.Protocol.NGTTaskItem> _taskList = new scg::List<global::SanGuo.Protocol.NGTTaskItem>();
     /// <summary>
     /// Field 2 shares NGTTaskItem with the other task messages.
     /// </summary>
     [global::OneBuf.ProtoMember(2, Name=@"taskList", DataFormat = global::OneBuf.DataFormat.Default)]
-    public scg::List<global::QualeTra.Protocol.NGTTaskItem> taskList
+    public scg::List<global::SanGuo.Protocol.NGTTaskItem> taskList
     {
       get { return _taskList; }
     }

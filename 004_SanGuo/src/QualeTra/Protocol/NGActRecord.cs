@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using OneBuf;
 
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
 	/// <summary>
 	/// One entry of the sign list in NGAckActGiftRecord.

@@ -1,7 +1,7 @@
 using System;
 using OneBuf;
 
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
 	/// <summary>
 	/// A single key at tag 1, the same tag the key has in NGReqKeyBuff and NGAckKeyBuff.

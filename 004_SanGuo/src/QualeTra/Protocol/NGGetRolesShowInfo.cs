@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using OneBuf;
 
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
 	/// <summary>
 	/// Shared profile record used by both the show-info and the form-info replies, so any change to

@@ -6,7 +6,7 @@ using pb = global::OneBuf;
 using pbc = global::OneBuf.Collections;
 using pbr = global::OneBuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace QualeTra.Protocol {
+namespace SanGuo.Protocol {
 
   #region Messages
   /// <summary>
@@ -33,9 +33,9 @@ namespace QualeTra.Protocol {
     /// Readonly and without a setter, so callers fill this list in place. Replacing it would not
     /// compile.
     /// </summary>
-    private readonly scg::List<global::QualeTra.Protocol.NGTTaskItem> _taskList = new scg::List<global::QualeTra.Protocol.NGTTaskItem>();
+    private readonly scg::List<global::SanGuo.Protocol.NGTTaskItem> _taskList = new scg::List<global::SanGuo.Protocol.NGTTaskItem>();
     [global::OneBuf.ProtoMember(2, Name=@"taskList", DataFormat = global::OneBuf.DataFormat.Default)]
-    public scg::List<global::QualeTra.Protocol.NGTTaskItem> taskList
+    public scg::List<global::SanGuo.Protocol.NGTTaskItem> taskList
     {
       get { return _taskList; }
     }

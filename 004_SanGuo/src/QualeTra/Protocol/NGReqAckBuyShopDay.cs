@@ -6,7 +6,7 @@ using pb = global::OneBuf;
 using pbc = global::OneBuf.Collections;
 using pbr = global::OneBuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace QualeTra.Protocol {
+namespace SanGuo.Protocol {
 
   #region Messages
   /// <summary>

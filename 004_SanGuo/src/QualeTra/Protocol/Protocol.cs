@@ -1,4 +1,4 @@
-namespace QualeTra.Protocol {
+namespace SanGuo.Protocol {
   /// <summary>
   /// Reply describing the player's current state in the climbing event. Every scalar field is
   /// optional and starts at 0, so a reply that leaves a field out reads back as 0, not as

@@ -1,7 +1,7 @@
 using System;
 using OneBuf;
 
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
 	/// <summary>
 	/// Shares field meanings with TChatNotice, but the tag numbers differ (name is tag 4 here, 3

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using OneBuf;
 
-namespace QualeTra.Protocol
+namespace SanGuo.Protocol
 {
   [global::System.Serializable]
   [global::OneBuf.ProtoContractAttribute(Name = "GSTAckRouletteBaseInfo")]

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using OneBuf;
 
-namespace SanPelvetec.Protocol
+namespace SanGuo.Protocol
 {
     /// <summary>
     /// The field numbers in this file identify each field in the serialized stream, so a number
