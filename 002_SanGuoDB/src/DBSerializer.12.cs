@@ -21,7 +21,7 @@ namespace SanGuo.DB
             // The header is (field << 3) | wire type. For field 1 as a varint this is the single
             // byte 0x08. An ID of 300 then follows as the two bytes 0xAC 0x02. A negative Int32
             // written as a varint is sign-extended and always takes 10 bytes.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(iD, dest);
             float factor = instance.Factor;
             // Fixed32 gives the header byte (2 << 3) | 5 = 0x15, followed by exactly four bytes of
@@ -109,7 +109,7 @@ namespace SanGuo.DB
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SanGuo.DB.Dropbox), instance.GetType());
             }
             int dropboxID = instance.DropboxID;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(dropboxID, dest);
             global::System.Collections.Generic.List<SanGuo.DB.IDCount> items = instance.Items;
             // A null list and an empty list both write nothing. Both read back the same way,
@@ -218,7 +218,7 @@ namespace SanGuo.DB
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SanGuo.DB.Email), instance.GetType());
             }
             int iD = instance.ID;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(iD, dest);
             string key = instance.Key;
             // A null string is left out entirely, so a reader sees whatever the property holds
@@ -360,7 +360,7 @@ namespace SanGuo.DB
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SanGuo.DB.EmailGM), instance.GetType());
             }
             int iD = instance.ID;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(iD, dest);
             string titile = instance.Titile;
             if (titile != null)
@@ -376,7 +376,7 @@ namespace SanGuo.DB
             }
             // Written even when it is zero, so the field is always present on the wire.
             int eMailID = instance.EMailID;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(eMailID, dest);
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -464,12 +464,12 @@ namespace SanGuo.DB
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SanGuo.DB.Equip), instance.GetType());
             }
             int iD = instance.ID;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(iD, dest);
             // Because scalars are written unconditionally, a zero still costs a header and one
             // value byte. For field 2 that is 0x10 followed by 0x00.
             int valid = instance.Valid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(valid, dest);
             string nameID = instance.NameID;
             if (nameID != null)
@@ -484,16 +484,16 @@ namespace SanGuo.DB
                 ProtoBuf.ProtoWriter.WriteString(icon, dest);
             }
             int job = instance.Job;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(job, dest);
             int part = instance.Part;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(part, dest);
             int star = instance.Star;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(star, dest);
             int colour = instance.Colour;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(colour, dest);
             // Int lists are written unpacked, with one header per element. Example: PropID {5, 7}
             // becomes 0x48 0x05 0x48 0x07. The Read side also accepts the packed form.
@@ -504,7 +504,7 @@ namespace SanGuo.DB
                 while (enumerator.MoveNext())
                 {
                     int current = enumerator.Current;
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(current, dest);
                 }
             }
@@ -515,7 +515,7 @@ namespace SanGuo.DB
                 while (enumerator2.MoveNext())
                 {
                     int num11 = enumerator2.Current;
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(num11, dest);
                 }
             }
@@ -526,12 +526,12 @@ namespace SanGuo.DB
                 while (enumerator3.MoveNext())
                 {
                     int num12 = enumerator3.Current;
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(num12, dest);
                 }
             }
             int levelLimit = instance.LevelLimit;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(levelLimit, dest);
             global::System.Collections.Generic.List<int> levelCostParameters = instance.LevelCostParameters;
             if (levelCostParameters != null)
@@ -540,12 +540,12 @@ namespace SanGuo.DB
                 while (enumerator4.MoveNext())
                 {
                     int num13 = enumerator4.Current;
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(num13, dest);
                 }
             }
             int coinCostIndex = instance.CoinCostIndex;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(coinCostIndex, dest);
             global::System.Collections.Generic.List<int> activePropID = instance.ActivePropID;
             if (activePropID != null)
@@ -554,7 +554,7 @@ namespace SanGuo.DB
                 while (enumerator5.MoveNext())
                 {
                     int num14 = enumerator5.Current;
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(num14, dest);
                 }
             }
@@ -577,10 +577,10 @@ namespace SanGuo.DB
                 }
             }
             int plateOpenLevel = instance.PlateOpenLevel;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(0x11, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(0x11, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(plateOpenLevel, dest);
             int initialLevel = instance.InitialLevel;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(0x12, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(0x12, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(initialLevel, dest);
             global::System.Collections.Generic.List<SanGuo.DB.IDCount> plateCostItems = instance.PlateCostItems;
             if (plateCostItems != null)
@@ -597,16 +597,16 @@ namespace SanGuo.DB
             }
             int plateNewID = instance.PlateNewID;
             // Field 20 as a varint gives (20 << 3) | 0 = 160, which is written as 0xA0 0x01.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(plateNewID, dest);
             int quenchPropCount = instance.QuenchPropCount;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(0x15, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(0x15, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(quenchPropCount, dest);
             int quenchPropIndex = instance.QuenchPropIndex;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(0x16, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(0x16, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(quenchPropIndex, dest);
             int gemCount = instance.GemCount;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(0x17, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(0x17, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(gemCount, dest);
             global::System.Collections.Generic.List<SanGuo.DB.IDCount> cost = instance.Cost;
             if (cost != null)
@@ -756,7 +756,7 @@ namespace SanGuo.DB
                             // Inside a packed block, values are read until the sub-item's length
                             // is used up. HasSubValue reports when the block is exhausted.
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 propID.Add(source.ReadInt32());
                             }
@@ -790,7 +790,7 @@ namespace SanGuo.DB
                         else
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 propValue.Add(source.ReadInt32());
                             }
@@ -822,7 +822,7 @@ namespace SanGuo.DB
                         else
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 levelValue.Add(source.ReadInt32());
                             }
@@ -864,7 +864,7 @@ namespace SanGuo.DB
                         else
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 levelCostParameters.Add(source.ReadInt32());
                             }
@@ -906,7 +906,7 @@ namespace SanGuo.DB
                         else
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 activePropID.Add(source.ReadInt32());
                             }

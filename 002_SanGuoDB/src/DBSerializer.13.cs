@@ -150,117 +150,117 @@ namespace SanGuo.DB
 			// The header is written before the value is checked. An unmapped value throws after
 			// the header has already gone to the stream.
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_QUENCHOPENCOST)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_DIST)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_QUENCHLOCKCOST)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_SPEED)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_QUENCHCOSTITEM)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_STG)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP1OPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_INT)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP2OPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_PHYS)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP3OPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_MGC)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP4OPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_DEF)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP5OPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(8, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_DEF_PHYS)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP6OPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(9, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_DEF_MGC)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_INTENSIFYOPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(10, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_HP)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_PLATEOPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(11, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_HP_FULL)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_QUENCHOPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(12, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ENERGY)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_GEMOPENLEVEL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(13, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_LV)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_QUENCHCRITKEY)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(14, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_STAR)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_QUENCH1UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(15, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_HIT)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_QUENCH2UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(16, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_DODGE)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_QUENCH3UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(17, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_CRIT)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP5GEM1UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(18, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_PARRY)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP5GEM2UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(19, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_RESIST)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP5GEM3UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(20, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_TIME)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP6GEM1UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(21, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_MOVE)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP6GEM2UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(22, b);
 				return;
 			}
-			if(a == EquipBase.EnumKeys.ENUM_EQUIP_BASE_MOVE_TIME)
+			if(a == EquipBase.EnumKeys.EQUIPBASE_EQUIP6GEM3UNLOCK)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(23, b);
 				return;
@@ -282,95 +282,95 @@ namespace SanGuo.DB
 			int value = b.ReadInt32();
 			if(value == 1)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK;
+				return EquipBase.EnumKeys.EQUIPBASE_QUENCHOPENCOST;
 			}
 			if(value == 2)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_DIST;
+				return EquipBase.EnumKeys.EQUIPBASE_QUENCHLOCKCOST;
 			}
 			if(value == 3)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_SPEED;
+				return EquipBase.EnumKeys.EQUIPBASE_QUENCHCOSTITEM;
 			}
 			if(value == 4)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_STG;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP1OPENLEVEL;
 			}
 			if(value == 5)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_INT;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP2OPENLEVEL;
 			}
 			if(value == 6)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_PHYS;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP3OPENLEVEL;
 			}
 			if(value == 7)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_MGC;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP4OPENLEVEL;
 			}
 			if(value == 8)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_DEF;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP5OPENLEVEL;
 			}
 			if(value == 9)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_DEF_PHYS;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP6OPENLEVEL;
 			}
 			if(value == 10)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_DEF_MGC;
+				return EquipBase.EnumKeys.EQUIPBASE_INTENSIFYOPENLEVEL;
 			}
 			if(value == 11)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_HP;
+				return EquipBase.EnumKeys.EQUIPBASE_PLATEOPENLEVEL;
 			}
 			if(value == 12)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_HP_FULL;
+				return EquipBase.EnumKeys.EQUIPBASE_QUENCHOPENLEVEL;
 			}
 			if(value == 13)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ENERGY;
+				return EquipBase.EnumKeys.EQUIPBASE_GEMOPENLEVEL;
 			}
 			if(value == 14)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_LV;
+				return EquipBase.EnumKeys.EQUIPBASE_QUENCHCRITKEY;
 			}
 			if(value == 15)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_STAR;
+				return EquipBase.EnumKeys.EQUIPBASE_QUENCH1UNLOCK;
 			}
 			if(value == 16)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_HIT;
+				return EquipBase.EnumKeys.EQUIPBASE_QUENCH2UNLOCK;
 			}
 			if(value == 17)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_DODGE;
+				return EquipBase.EnumKeys.EQUIPBASE_QUENCH3UNLOCK;
 			}
 			if(value == 18)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_CRIT;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP5GEM1UNLOCK;
 			}
 			if(value == 19)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_PARRY;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP5GEM2UNLOCK;
 			}
 			if(value == 20)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_RESIST;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP5GEM3UNLOCK;
 			}
 			if(value == 21)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_ATK_TIME;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP6GEM1UNLOCK;
 			}
 			if(value == 22)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_MOVE;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP6GEM2UNLOCK;
 			}
 			if(value == 23)
 			{
-				return EquipBase.EnumKeys.ENUM_EQUIP_BASE_MOVE_TIME;
+				return EquipBase.EnumKeys.EQUIPBASE_EQUIP6GEM3UNLOCK;
 			}
 			// The return after the throw only satisfies the compiler. No default value reaches the
 			// caller.

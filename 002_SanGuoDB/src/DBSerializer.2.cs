@@ -208,7 +208,7 @@ namespace SanGuo.DB
 			// Field 1 as a varint gives header byte (1 << 3) | 0 = 0x08. Int32 values go out as
 			// varints, so a small positive ID takes one byte but a negative one such as -1 takes
 			// ten.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(id, dest);
 			string key = obj.Key;
 			if (key != null)
@@ -308,121 +308,121 @@ namespace SanGuo.DB
 			// independent of the enum's own numeric values. Changing a number here makes stored
 			// data decode to a different key. A new member needs a new number both here and in
 			// Read.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (obj)
 			{
-				case ArenaBase.EnumKeys.Level:
+				case ArenaBase.EnumKeys.ARENABASE_REWARDTIME:
 					ProtoWriter.WriteInt32(1, dest);
 					break;
-				case ArenaBase.EnumKeys.Vip:
+				case ArenaBase.EnumKeys.ARENABASE_CHALLENGESTAMINA:
 					ProtoWriter.WriteInt32(2, dest);
 					break;
-				case ArenaBase.EnumKeys.FreeTimes:
+				case ArenaBase.EnumKeys.ARENABASE_UPLOCKLEVEL:
 					ProtoWriter.WriteInt32(3, dest);
 					break;
-				case ArenaBase.EnumKeys.FlushNumber:
+				case ArenaBase.EnumKeys.ARENABASE_ARENACHALLENGENUM:
 					ProtoWriter.WriteInt32(4, dest);
 					break;
-				case ArenaBase.EnumKeys.PublicCD:
+				case ArenaBase.EnumKeys.ARENABASE_ARENAREPORTNUM:
 					ProtoWriter.WriteInt32(5, dest);
 					break;
-				case ArenaBase.EnumKeys.PlayMaxNum:
+				case ArenaBase.EnumKeys.ARENABASE_REWARDRESETTIME:
 					ProtoWriter.WriteInt32(6, dest);
 					break;
-				case ArenaBase.EnumKeys.MaxPowerValue:
+				case ArenaBase.EnumKeys.ARENABASE_ARENAWARSCENE:
 					ProtoWriter.WriteInt32(7, dest);
 					break;
-				case ArenaBase.EnumKeys.ResetOneTime:
+				case ArenaBase.EnumKeys.ARENABASE_ARENAWARSCENEID:
 					ProtoWriter.WriteInt32(8, dest);
 					break;
-				case ArenaBase.EnumKeys.OneKeyRefilCost:
+				case ArenaBase.EnumKeys.ARENABASE_DOWNMATCHINGNUM:
 					ProtoWriter.WriteInt32(9, dest);
 					break;
-				case ArenaBase.EnumKeys.OneKeyReplayTime:
+				case ArenaBase.EnumKeys.ARENABASE_UPMATCHINGNUM:
 					ProtoWriter.WriteInt32(10, dest);
 					break;
-				case ArenaBase.EnumKeys.WinRangeL:
+				case ArenaBase.EnumKeys.ARENABASE_SUBUPMATCHINGNUM:
 					ProtoWriter.WriteInt32(11, dest);
 					break;
-				case ArenaBase.EnumKeys.WinRangeR:
+				case ArenaBase.EnumKeys.ARENABASE_ARENACHALLENGEDIAMOND:
 					ProtoWriter.WriteInt32(12, dest);
 					break;
-				case ArenaBase.EnumKeys.FlushCostTime:
+				case ArenaBase.EnumKeys.ARENABASE_ARENAFIGHTWINDROPBOXID:
 					ProtoWriter.WriteInt32(13, dest);
 					break;
-				case ArenaBase.EnumKeys.CdRefil:
+				case ArenaBase.EnumKeys.ARENABASE_ARENAFIGHTLOSEDROPBOXID:
 					ProtoWriter.WriteInt32(14, dest);
 					break;
-				case ArenaBase.EnumKeys.SuccessRate:
+				case ArenaBase.EnumKeys.ARENABASE_REPORTPRESERVENUM:
 					ProtoWriter.WriteInt32(15, dest);
 					break;
-				case ArenaBase.EnumKeys.HonorValue:
+				case ArenaBase.EnumKeys.ARENABASE_REPORTPRESERVETIME:
 					ProtoWriter.WriteInt32(16, dest);
 					break;
-				case ArenaBase.EnumKeys.PowerValue:
+				case ArenaBase.EnumKeys.ARENABASE_MAXRANK:
 					ProtoWriter.WriteInt32(17, dest);
 					break;
-				case ArenaBase.EnumKeys.TodayPower:
+				case ArenaBase.EnumKeys.ARENABASE_MATCHVALUE:
 					ProtoWriter.WriteInt32(18, dest);
 					break;
-				case ArenaBase.EnumKeys.DayPowerLimit:
+				case ArenaBase.EnumKeys.ARENABASE_MATCHRANK:
 					ProtoWriter.WriteInt32(19, dest);
 					break;
-				case ArenaBase.EnumKeys.RankAngle:
+				case ArenaBase.EnumKeys.ARENABASE_UPGRADEREWARD1:
 					ProtoWriter.WriteInt32(20, dest);
 					break;
-				case ArenaBase.EnumKeys.KillJumpTime:
+				case ArenaBase.EnumKeys.ARENABASE_UPGRADEREWARD2:
 					ProtoWriter.WriteInt32(21, dest);
 					break;
-				case ArenaBase.EnumKeys.KillNotify:
+				case ArenaBase.EnumKeys.ARENABASE_ONEDAYCOUNT:
 					ProtoWriter.WriteInt32(22, dest);
 					break;
-				case ArenaBase.EnumKeys.KillCost:
+				case ArenaBase.EnumKeys.ARENABASE_UPGRADEFIGHTREFRESHTIME:
 					ProtoWriter.WriteInt32(23, dest);
 					break;
-				case ArenaBase.EnumKeys.VandalismValue:
+				case ArenaBase.EnumKeys.ARENABASE_CLOSECHALLENGEBUTTON:
 					ProtoWriter.WriteInt32(24, dest);
 					break;
-				case ArenaBase.EnumKeys.DayMaxVandalism:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA1:
 					ProtoWriter.WriteInt32(25, dest);
 					break;
-				case ArenaBase.EnumKeys.TodayVandalism:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA2:
 					ProtoWriter.WriteInt32(26, dest);
 					break;
-				case ArenaBase.EnumKeys.LockTimeRefil:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA3:
 					ProtoWriter.WriteInt32(27, dest);
 					break;
-				case ArenaBase.EnumKeys.MaxFreeVandalism:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA4:
 					ProtoWriter.WriteInt32(28, dest);
 					break;
-				case ArenaBase.EnumKeys.KillCdTime:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA5:
 					ProtoWriter.WriteInt32(29, dest);
 					break;
-				case ArenaBase.EnumKeys.PowerChargeValue:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA6:
 					ProtoWriter.WriteInt32(30, dest);
 					break;
-				case ArenaBase.EnumKeys.PowerCd:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA7:
 					ProtoWriter.WriteInt32(31, dest);
 					break;
-				case ArenaBase.EnumKeys.PowerFullValue:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA8:
 					ProtoWriter.WriteInt32(32, dest);
 					break;
-				case ArenaBase.EnumKeys.VandalismLockTime:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA9:
 					ProtoWriter.WriteInt32(33, dest);
 					break;
-				case ArenaBase.EnumKeys.ArenaShowCell:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA10:
 					ProtoWriter.WriteInt32(34, dest);
 					break;
-				case ArenaBase.EnumKeys.KillCountCd:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA11:
 					ProtoWriter.WriteInt32(35, dest);
 					break;
-				case ArenaBase.EnumKeys.FirstEnterChallenge:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA12:
 					ProtoWriter.WriteInt32(36, dest);
 					break;
-				case ArenaBase.EnumKeys.FirstSetTeamGuide:
+				case ArenaBase.EnumKeys.ARENABASE_ARENA13:
 					ProtoWriter.WriteInt32(37, dest);
 					break;
-				case ArenaBase.EnumKeys.ResidualFlushTimes:
+				case ArenaBase.EnumKeys.ARENABASE_ELITEARENAID:
 					ProtoWriter.WriteInt32(38, dest);
 					break;
 				// Any value not listed, such as an integer cast to EnumKeys, is rejected rather
@@ -441,118 +441,118 @@ namespace SanGuo.DB
 			switch (wireValue)
 			{
 				case 1:
-					result = ArenaBase.EnumKeys.Level;
+					result = ArenaBase.EnumKeys.ARENABASE_REWARDTIME;
 					break;
 				case 2:
-					result = ArenaBase.EnumKeys.Vip;
+					result = ArenaBase.EnumKeys.ARENABASE_CHALLENGESTAMINA;
 					break;
 				case 3:
-					result = ArenaBase.EnumKeys.FreeTimes;
+					result = ArenaBase.EnumKeys.ARENABASE_UPLOCKLEVEL;
 					break;
 				case 4:
-					result = ArenaBase.EnumKeys.FlushNumber;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENACHALLENGENUM;
 					break;
 				case 5:
-					result = ArenaBase.EnumKeys.PublicCD;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENAREPORTNUM;
 					break;
 				case 6:
-					result = ArenaBase.EnumKeys.PlayMaxNum;
+					result = ArenaBase.EnumKeys.ARENABASE_REWARDRESETTIME;
 					break;
 				case 7:
-					result = ArenaBase.EnumKeys.MaxPowerValue;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENAWARSCENE;
 					break;
 				case 8:
-					result = ArenaBase.EnumKeys.ResetOneTime;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENAWARSCENEID;
 					break;
 				case 9:
-					result = ArenaBase.EnumKeys.OneKeyRefilCost;
+					result = ArenaBase.EnumKeys.ARENABASE_DOWNMATCHINGNUM;
 					break;
 				case 10:
-					result = ArenaBase.EnumKeys.OneKeyReplayTime;
+					result = ArenaBase.EnumKeys.ARENABASE_UPMATCHINGNUM;
 					break;
 				case 11:
-					result = ArenaBase.EnumKeys.WinRangeL;
+					result = ArenaBase.EnumKeys.ARENABASE_SUBUPMATCHINGNUM;
 					break;
 				case 12:
-					result = ArenaBase.EnumKeys.WinRangeR;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENACHALLENGEDIAMOND;
 					break;
 				case 13:
-					result = ArenaBase.EnumKeys.FlushCostTime;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENAFIGHTWINDROPBOXID;
 					break;
 				case 14:
-					result = ArenaBase.EnumKeys.CdRefil;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENAFIGHTLOSEDROPBOXID;
 					break;
 				case 15:
-					result = ArenaBase.EnumKeys.SuccessRate;
+					result = ArenaBase.EnumKeys.ARENABASE_REPORTPRESERVENUM;
 					break;
 				case 16:
-					result = ArenaBase.EnumKeys.HonorValue;
+					result = ArenaBase.EnumKeys.ARENABASE_REPORTPRESERVETIME;
 					break;
 				case 17:
-					result = ArenaBase.EnumKeys.PowerValue;
+					result = ArenaBase.EnumKeys.ARENABASE_MAXRANK;
 					break;
 				case 18:
-					result = ArenaBase.EnumKeys.TodayPower;
+					result = ArenaBase.EnumKeys.ARENABASE_MATCHVALUE;
 					break;
 				case 19:
-					result = ArenaBase.EnumKeys.DayPowerLimit;
+					result = ArenaBase.EnumKeys.ARENABASE_MATCHRANK;
 					break;
 				case 20:
-					result = ArenaBase.EnumKeys.RankAngle;
+					result = ArenaBase.EnumKeys.ARENABASE_UPGRADEREWARD1;
 					break;
 				case 21:
-					result = ArenaBase.EnumKeys.KillJumpTime;
+					result = ArenaBase.EnumKeys.ARENABASE_UPGRADEREWARD2;
 					break;
 				case 22:
-					result = ArenaBase.EnumKeys.KillNotify;
+					result = ArenaBase.EnumKeys.ARENABASE_ONEDAYCOUNT;
 					break;
 				case 23:
-					result = ArenaBase.EnumKeys.KillCost;
+					result = ArenaBase.EnumKeys.ARENABASE_UPGRADEFIGHTREFRESHTIME;
 					break;
 				case 24:
-					result = ArenaBase.EnumKeys.VandalismValue;
+					result = ArenaBase.EnumKeys.ARENABASE_CLOSECHALLENGEBUTTON;
 					break;
 				case 25:
-					result = ArenaBase.EnumKeys.DayMaxVandalism;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA1;
 					break;
 				case 26:
-					result = ArenaBase.EnumKeys.TodayVandalism;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA2;
 					break;
 				case 27:
-					result = ArenaBase.EnumKeys.LockTimeRefil;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA3;
 					break;
 				case 28:
-					result = ArenaBase.EnumKeys.MaxFreeVandalism;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA4;
 					break;
 				case 29:
-					result = ArenaBase.EnumKeys.KillCdTime;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA5;
 					break;
 				case 30:
-					result = ArenaBase.EnumKeys.PowerChargeValue;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA6;
 					break;
 				case 31:
-					result = ArenaBase.EnumKeys.PowerCd;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA7;
 					break;
 				case 32:
-					result = ArenaBase.EnumKeys.PowerFullValue;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA8;
 					break;
 				case 33:
-					result = ArenaBase.EnumKeys.VandalismLockTime;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA9;
 					break;
 				case 34:
-					result = ArenaBase.EnumKeys.ArenaShowCell;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA10;
 					break;
 				case 35:
-					result = ArenaBase.EnumKeys.KillCountCd;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA11;
 					break;
 				case 36:
-					result = ArenaBase.EnumKeys.FirstEnterChallenge;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA12;
 					break;
 				case 37:
-					result = ArenaBase.EnumKeys.FirstSetTeamGuide;
+					result = ArenaBase.EnumKeys.ARENABASE_ARENA13;
 					break;
 				case 38:
-					result = ArenaBase.EnumKeys.ResidualFlushTimes;
+					result = ArenaBase.EnumKeys.ARENABASE_ELITEARENAID;
 					break;
 				// Wire value 0, a negative number or anything above 38 is rejected, so data with
 				// keys this table does not list fails to load instead of mapping to a default.
@@ -574,16 +574,16 @@ namespace SanGuo.DB
 				TypeModel.ThrowUnexpectedSubtype(typeof(ArenaReward), obj.GetType());
 			}
 			int id = obj.ID;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(id, dest);
 			int rewardID = obj.RewardID;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(rewardID, dest);
 			int rank = obj.Rank;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(rank, dest);
 			int rewardNum = obj.RewardNum;
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(rewardNum, dest);
 			// Each list entry becomes its own field 5 record with WireType.String, header (5 << 3)
 			// | 2 = 0x2A, and StartSubItem/EndSubItem supply its length prefix. A null list and an
@@ -624,7 +624,7 @@ namespace SanGuo.DB
 			// RankShow is written after the lists. The reader dispatches on field number, so
 			// reading does not depend on this order, but it fixes the byte layout of the output.
 			int rankShow = obj.RankShow;
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(rankShow, dest);
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -776,15 +776,15 @@ namespace SanGuo.DB
 				TypeModel.ThrowUnexpectedSubtype(typeof(ArenaTopReward), obj.GetType());
 			}
 			int id = obj.ID;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(id, dest);
 			int rank = obj.Rank;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(rank, dest);
 			// All three fields are written unconditionally, so a zero Rank or DiamondReward still
 			// costs a header byte and a value byte.
 			int diamondReward = obj.DiamondReward;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(diamondReward, dest);
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}

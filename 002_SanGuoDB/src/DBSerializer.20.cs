@@ -807,53 +807,53 @@ namespace SanGuo.DB
         // consumes only the value and expects its header to be read already.
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         // Members map to fixed wire numbers 1 to 15, in declaration order. For example,
-        // GUILD_DUNGEON_IN is written as 12 and GUILD_GROUP_FIGHT_PRE as 15. Renumbering a case
+        // GUILDLOG_BOSSGETITEM is written as 12 and GUILDLOG_DEVIDEITEM as 15. Renumbering a case
         // changes what existing data decodes to.
         switch (obj)
         {
-          case SanGuo.DB.GuildLog.EnumKeys.EVENT_BOSS_IN:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_JOIN:
             ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.EVENT_BOSS_KILL:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_EXIT:
             ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.WORLDBOSS_OPEN:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_COINDONATE:
             ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.WORLDBOSS_CHEERS:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_GOLDDONATE:
             ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.WORLDBOSS_END:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_POSITIONUP:
             ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.NEXT_WORLDBOSS_START1:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_GUILDLVUP:
             ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.NEXT_WORLDBOSS_START2:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_GUILDFLAGUP:
             ProtoBuf.ProtoWriter.WriteInt32(7, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.NEXT_WORLDBOSS_PRE:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_EXPADD:
             ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.GUILD_DUNGEON_START1:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_FUNDADD:
             ProtoBuf.ProtoWriter.WriteInt32(9, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.GUILD_DUNGEON_START2:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_HEADCHANGE:
             ProtoBuf.ProtoWriter.WriteInt32(10, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.GUILD_DUNGEON_PRE:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_CHAPTERGETITEM:
             ProtoBuf.ProtoWriter.WriteInt32(11, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.GUILD_DUNGEON_IN:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_BOSSGETITEM:
             ProtoBuf.ProtoWriter.WriteInt32(12, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.GUILD_GROUP_FIGHT_START1:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_KILLBOSSPLAYER:
             ProtoBuf.ProtoWriter.WriteInt32(13, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.GUILD_GROUP_FIGHT_START2:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_KICKOUT:
             ProtoBuf.ProtoWriter.WriteInt32(14, dest);
             break;
-          case SanGuo.DB.GuildLog.EnumKeys.GUILD_GROUP_FIGHT_PRE:
+          case SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_DEVIDEITEM:
             ProtoBuf.ProtoWriter.WriteInt32(15, dest);
             break;
           // Any other value is rejected, for example an integer cast to EnumKeys. The enum has no
@@ -876,49 +876,49 @@ namespace SanGuo.DB
         switch (raw)
         {
           case 1:
-            result = SanGuo.DB.GuildLog.EnumKeys.EVENT_BOSS_IN;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_JOIN;
             break;
           case 2:
-            result = SanGuo.DB.GuildLog.EnumKeys.EVENT_BOSS_KILL;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_EXIT;
             break;
           case 3:
-            result = SanGuo.DB.GuildLog.EnumKeys.WORLDBOSS_OPEN;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_COINDONATE;
             break;
           case 4:
-            result = SanGuo.DB.GuildLog.EnumKeys.WORLDBOSS_CHEERS;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_GOLDDONATE;
             break;
           case 5:
-            result = SanGuo.DB.GuildLog.EnumKeys.WORLDBOSS_END;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_POSITIONUP;
             break;
           case 6:
-            result = SanGuo.DB.GuildLog.EnumKeys.NEXT_WORLDBOSS_START1;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_GUILDLVUP;
             break;
           case 7:
-            result = SanGuo.DB.GuildLog.EnumKeys.NEXT_WORLDBOSS_START2;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_GUILDFLAGUP;
             break;
           case 8:
-            result = SanGuo.DB.GuildLog.EnumKeys.NEXT_WORLDBOSS_PRE;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_EXPADD;
             break;
           case 9:
-            result = SanGuo.DB.GuildLog.EnumKeys.GUILD_DUNGEON_START1;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_FUNDADD;
             break;
           case 10:
-            result = SanGuo.DB.GuildLog.EnumKeys.GUILD_DUNGEON_START2;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_HEADCHANGE;
             break;
           case 11:
-            result = SanGuo.DB.GuildLog.EnumKeys.GUILD_DUNGEON_PRE;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_CHAPTERGETITEM;
             break;
           case 12:
-            result = SanGuo.DB.GuildLog.EnumKeys.GUILD_DUNGEON_IN;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_BOSSGETITEM;
             break;
           case 13:
-            result = SanGuo.DB.GuildLog.EnumKeys.GUILD_GROUP_FIGHT_START1;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_KILLBOSSPLAYER;
             break;
           case 14:
-            result = SanGuo.DB.GuildLog.EnumKeys.GUILD_GROUP_FIGHT_START2;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_KICKOUT;
             break;
           case 15:
-            result = SanGuo.DB.GuildLog.EnumKeys.GUILD_GROUP_FIGHT_PRE;
+            result = SanGuo.DB.GuildLog.EnumKeys.GUILDLOG_DEVIDEITEM;
             break;
           // Zero, negative values and anything above 15 are rejected rather than mapped to a
           // default member. A record with an unknown event key therefore fails to load.

@@ -19,7 +19,7 @@ namespace SanGuo.DB {
 				// Int32 fields are written even when zero. For example, SkillID 150 becomes 08 96
 				// 01, while a negative value is sign-extended and takes ten bytes after the
 				// header.
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.SkillID, dest);
 
 			// Null strings are omitted, but an empty string is still written as a header and a
@@ -59,10 +59,10 @@ namespace SanGuo.DB {
 
 			}
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Cost, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Type, dest);
 
 			// Unknown fields kept from an earlier Read are written after the known ones, so a
@@ -198,13 +198,13 @@ namespace SanGuo.DB {
 		private static void Write(global::SanGuo.DB.HeroStar instance, global::ProtoBuf.ProtoWriter dest)
 		{
 			if((object)instance.GetType() != (object)typeof(global::SanGuo.DB.HeroStar)) ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.HeroStar), instance.GetType());
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.ID, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.HeroID, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Star, dest);
 
 			// A null list and an empty list both write nothing, so after a round trip the two
@@ -232,19 +232,19 @@ namespace SanGuo.DB {
 
 				// Fields are written in ascending number order, but the reader accepts them in any
 				// order, and a repeated scalar keeps the last value read.
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.HpGrowth, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.PatkGrowth, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.MatkGrowth, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.PdefGrowth, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.MdefGrowth, dest);
 
 			if (instance.Cost != null)
@@ -438,16 +438,16 @@ namespace SanGuo.DB {
 		private static void Write(global::SanGuo.DB.HeroStarRecycle instance, global::ProtoBuf.ProtoWriter dest)
 		{
 			if((object)instance.GetType() != (object)typeof(global::SanGuo.DB.HeroStarRecycle)) ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.HeroStarRecycle), instance.GetType());
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Id, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Star, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Quality, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Frag, dest);
 
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -522,10 +522,10 @@ namespace SanGuo.DB {
 		private static void Write(global::SanGuo.DB.IDCount instance, global::ProtoBuf.ProtoWriter dest)
 		{
 			if((object)instance.GetType() != (object)typeof(global::SanGuo.DB.IDCount)) ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.IDCount), instance.GetType());
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.count, dest);
 
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -580,13 +580,13 @@ namespace SanGuo.DB {
 		private static void Write(global::SanGuo.DB.Introduce instance, global::ProtoBuf.ProtoWriter dest)
 		{
 			if((object)instance.GetType() != (object)typeof(global::SanGuo.DB.Introduce)) ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.Introduce), instance.GetType());
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.ID, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.GuideID, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.Index, dest);
 
 			if (instance.JumpScene != null)
@@ -610,10 +610,10 @@ namespace SanGuo.DB {
 
 			}
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.ClipAnchor, dest);
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.ArrowDirection, dest);
 
 			if (instance.BlockCoordinate != null)
@@ -637,7 +637,7 @@ namespace SanGuo.DB {
 
 			}
 
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(instance.CenterCollider, dest);
 
 			if (instance.UserData != null)

@@ -20,26 +20,26 @@ namespace SanGuo.DB
             // zigzag. 0 takes one byte and 300 takes two, but any negative value takes ten because
             // it is sign-extended to 64 bits.
             int field = a.ItemID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.ItemType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.ItemColor;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.ItemSequence;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             // A null list writes nothing, and so does an empty one, so a reader cannot tell the
             // two apart. Each element gets its own header; three values cost three tag bytes plus
             // their varints.
             if(a.ItemPropLimit != null) { var list = a.ItemPropLimit; foreach(int i in list) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
             }}
             field = a.ItemPropType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             // Field 7 with wire type String has the tag byte (7 << 3) | 2 = 58.
             if(a.ItemPropCost != null) { var list = a.ItemPropCost; foreach(global::SanGuo.DB.IDCount i in list) {
@@ -52,22 +52,22 @@ namespace SanGuo.DB
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
             }}
             field = a.ItemPropValue;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.ItemEffectValue;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.Prop;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.CombineType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.CombineResult;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.CombineCount;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             // CombineRequire and CombineCost, fields 14 and 15, follow the same nested-block
             // pattern as field 7.
@@ -108,13 +108,13 @@ namespace SanGuo.DB
                 global::ProtoBuf.ProtoWriter.WriteString(tmp, b);
             }
             field = a.ItemSave;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.ItemTips;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.ErrorType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             // ItemProduce is field 23, so its tag (23 << 3) | 2 = 186 takes two bytes.
             if(a.ItemProduce != null) { var list = a.ItemProduce; foreach(global::SanGuo.DB.IDCount i in list) {
@@ -126,7 +126,7 @@ namespace SanGuo.DB
             // Recycle holds plain ints written unpacked, like ItemPropLimit. Read also accepts the
             // packed form for it.
             if(a.Recycle != null) { var list = a.Recycle; foreach(int i in list) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Varint, b);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Variant, b);
                 global::ProtoBuf.ProtoWriter.WriteInt32(i, b);
             }}
             // RecycleItem is field 25, nested like ItemPropCost.
@@ -137,16 +137,16 @@ namespace SanGuo.DB
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
             }}
             field = a.MaxUse;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.Frame;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.Artifact;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             field = a.TalentExp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             // Emits the fields that Read could not map to a property and stored on the object,
             // after all known fields. Without this call, a read-then-write cycle would drop every
@@ -311,7 +311,7 @@ namespace SanGuo.DB
                                                                                                                     // the packed block, so an empty block adds nothing.
                                                                                                                     // EndSubItem then requires that the block was
                                                                                                                     // consumed exactly.
-                                                                                                                    while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, b))
+                                                                                                                    while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, b))
                                                                                                                         list.Add(b.ReadInt32());
                                                                                                                     global::ProtoBuf.ProtoReader.EndSubItem(__pbn__pakced, b);
                                                                                                                 }
@@ -481,7 +481,7 @@ namespace SanGuo.DB
                                         // A packed field 5 is one length-delimited block holding
                                         // several varints.
                                         global::ProtoBuf.SubItemToken  __pbn__pakced = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, b))
+                                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, b))
                                             list.Add(b.ReadInt32());
                                         global::ProtoBuf.ProtoReader.EndSubItem(__pbn__pakced, b);
                                     }
@@ -531,7 +531,7 @@ namespace SanGuo.DB
             if ((object)a.GetType() != (object)typeof(global::SanGuo.DB.KickOutReason))
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.KickOutReason), a.GetType());
             int field = a.ReasonID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, b);
             string tmp = a.Key;
             if((object)tmp != null) {

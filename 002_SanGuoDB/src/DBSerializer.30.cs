@@ -78,7 +78,7 @@ namespace SanGuo.DB
             // Integer fields are written even when zero. Fields go out in ascending number, and
             // field 1 as a varint has the single header byte 0x08. A negative int32 takes ten
             // bytes as a varint.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.MountStar, dest);
             if (instance.GrowthRate != null)
                 foreach (var subItem in instance.GrowthRate)
@@ -167,7 +167,7 @@ namespace SanGuo.DB
         private static void Write(global::SanGuo.DB.MountsTrain instance, global::ProtoBuf.ProtoWriter dest)
         {
             if (instance.GetType() != typeof(global::SanGuo.DB.MountsTrain)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.MountsTrain), instance.GetType());
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.MountTrainID, dest);
             if (instance.Power != null)
                 foreach (var subItem in instance.Power)
@@ -181,29 +181,29 @@ namespace SanGuo.DB
             // The slot fields come in pairs. Odd numbers 3 to 13 carry a slot's equip id, and the
             // next even number carries its required level. Field 14 as a varint still has a
             // one-byte header: 14 × 8 = 112, which is 0x70.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot1EquipId, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot1RequiredLevel, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot2EquipId, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot2RequiredLevel, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot3EquipId, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot3RequiredLevel, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot4EquipId, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot4RequiredLevel, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot5EquipId, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot5RequiredLevel, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot6EquipId, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Slot6RequiredLevel, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -301,7 +301,7 @@ namespace SanGuo.DB
         private static void Write(global::SanGuo.DB.Mysticshop instance, global::ProtoBuf.ProtoWriter dest)
         {
             if (instance.GetType() != typeof(global::SanGuo.DB.Mysticshop)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.Mysticshop), instance.GetType());
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.ShopItemID, dest);
             if (instance.CostValue != null)
                 foreach (var subItem in instance.CostValue)
@@ -309,11 +309,11 @@ namespace SanGuo.DB
                     // Costs are always written unpacked, one header per value, although the reader
                     // accepts packed input too. A null or empty CostValue writes no field 2 at
                     // all.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(subItem, dest);
                 }
 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Count, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -357,7 +357,7 @@ namespace SanGuo.DB
                             // block adds no values. For example, a block of length 3 holding bytes
                             // 05 AC 02 yields the values 5 and 300.
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                                 list.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
@@ -381,9 +381,9 @@ namespace SanGuo.DB
         {
             // Writes just two varints plus any kept unknown fields.
             if (instance.GetType() != typeof(global::SanGuo.DB.MysticshopRefreshCost)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.MysticshopRefreshCost), instance.GetType());
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.BuyTime, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Cost, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -415,9 +415,9 @@ namespace SanGuo.DB
         private static void Write(global::SanGuo.DB.NewYearActivity instance, global::ProtoBuf.ProtoWriter dest)
         {
             if (instance.GetType() != typeof(global::SanGuo.DB.NewYearActivity)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.NewYearActivity), instance.GetType());
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.ID, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.StrengthValue, dest);
             if (instance.ItemDrop != null)
                 foreach (var subItem in instance.ItemDrop)
@@ -428,7 +428,7 @@ namespace SanGuo.DB
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                 }
 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Probability, dest);
             // A null Des writes no field 5. On reading, a missing field 5 leaves Des at whatever
             // value the instance already held.
@@ -499,7 +499,7 @@ namespace SanGuo.DB
         private static void Write(global::SanGuo.DB.Pay instance, global::ProtoBuf.ProtoWriter dest)
         {
             if (instance.GetType() != typeof(global::SanGuo.DB.Pay)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.Pay), instance.GetType());
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.ID, dest);
             if (instance.Currency != null)
             {
@@ -507,21 +507,21 @@ namespace SanGuo.DB
                 global::ProtoBuf.ProtoWriter.WriteString(instance.Currency, dest);
             }
 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Paynull, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Type, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Part, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Gain, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.FirstGain, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.GiveGain, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.BuyDay, dest);
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Return, dest);
             if (instance.FirstMark != null)
             {
@@ -541,7 +541,7 @@ namespace SanGuo.DB
                 global::ProtoBuf.ProtoWriter.WriteString(instance.ItemIcon, dest);
             }
 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.VipExp, dest);
             if (instance.ItemID != null)
             {

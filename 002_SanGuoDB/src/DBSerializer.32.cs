@@ -19,13 +19,13 @@ namespace SanGuo.DB
             // Int fields are written even when zero, so every record carries fields 1, 2, 3, 6 and
             // 7 on the wire. A negative int takes ten bytes as a varint.
             global::System.Int32 formattype = value.Formattype;
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(formattype, writer);
             global::System.Int32 matchHeroNum = value.MatchHeroNum;
-            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(matchHeroNum, writer);
             global::System.Int32 matchRole = value.MatchRole;
-            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(matchRole, writer);
             // A null list writes nothing, and so does an empty list, so the reader cannot tell the
             // two apart. Each element gets its own field header (the unpacked form), in list
@@ -42,7 +42,7 @@ namespace SanGuo.DB
                     while (enumerator.MoveNext())
                     {
                         global::System.Int32 item = enumerator.Current;
-                        ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                        ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                         ProtoWriter.WriteInt32(item, writer);
                     }
                 }
@@ -87,10 +87,10 @@ namespace SanGuo.DB
                 }
             }
             global::System.Int32 gameTimes = value.GameTimes;
-            ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(gameTimes, writer);
             global::System.Int32 winTimes = value.WinTimes;
-            ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(winTimes, writer);
             // Unknown fields captured by Read are written back last, after all known fields.
             ProtoWriter.AppendExtensionData(value, writer);
@@ -165,7 +165,7 @@ namespace SanGuo.DB
                                 // EndSubItem must then be called to return to the enclosing
                                 // message.
                                 global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-                                while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                                while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                                 {
                                     cannotForm.Add(reader.ReadInt32());
                                 }
@@ -233,13 +233,13 @@ namespace SanGuo.DB
         {
             if (((object)((object)value).GetType()) != (typeof(PeakArenaMatch))) { TypeModel.ThrowUnexpectedSubtype(typeof(PeakArenaMatch), ((object)value).GetType()); }
             global::System.Int32 id = value.ID;
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(id, writer);
             global::System.Int32 divisiontype = value.Divisiontype;
-            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(divisiontype, writer);
             global::System.Int32 rank = value.Rank;
-            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(rank, writer);
             // A null or empty Hide writes no field 4 at all. For Hide = [5] the output is 20 05.
             global::System.Collections.Generic.List<global::System.Int32> hide = value.Hide;
@@ -252,7 +252,7 @@ namespace SanGuo.DB
                     while (enumerator.MoveNext())
                     {
                         global::System.Int32 item = enumerator.Current;
-                        ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                        ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                         ProtoWriter.WriteInt32(item, writer);
                     }
                 }
@@ -315,7 +315,7 @@ namespace SanGuo.DB
                             else
                             {
                                 global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-                                while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                                while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                                 {
                                     hide.Add(reader.ReadInt32());
                                 }
@@ -338,25 +338,25 @@ namespace SanGuo.DB
         {
             if (((object)((object)value).GetType()) != (typeof(PeakArenaReward))) { TypeModel.ThrowUnexpectedSubtype(typeof(PeakArenaReward), ((object)value).GetType()); }
             global::System.Int32 id = value.ID;
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(id, writer);
             global::System.Int32 rewardsType = value.RewardsType;
-            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(rewardsType, writer);
             global::System.Int32 rank = value.Rank;
-            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(rank, writer);
             global::System.Int32 getCoin = value.GetCoin;
-            ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(getCoin, writer);
             global::System.Int32 getNum = value.GetNum;
-            ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(getNum, writer);
             global::System.Int32 getTime = value.GetTime;
-            ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(getTime, writer);
             global::System.Int32 rewardPerHour = value.RewardPerHour;
-            ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(rewardPerHour, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -435,7 +435,7 @@ namespace SanGuo.DB
         {
             if (((object)((object)value).GetType()) != (typeof(Plot))) { TypeModel.ThrowUnexpectedSubtype(typeof(Plot), ((object)value).GetType()); }
             global::System.Int32 plotId = value.PlotID;
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(plotId, writer);
             // Element order is kept on the wire, and the reader adds the elements back in the same
             // order.
@@ -449,7 +449,7 @@ namespace SanGuo.DB
                     while (enumerator.MoveNext())
                     {
                         global::System.Int32 item = enumerator.Current;
-                        ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                        ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                         ProtoWriter.WriteInt32(item, writer);
                     }
                 }
@@ -498,7 +498,7 @@ namespace SanGuo.DB
                             else
                             {
                                 global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-                                while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                                while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                                 {
                                     plotRoleIds.Add(reader.ReadInt32());
                                 }
@@ -520,7 +520,7 @@ namespace SanGuo.DB
         {
             if (((object)((object)value).GetType()) != (typeof(PlotRole))) { TypeModel.ThrowUnexpectedSubtype(typeof(PlotRole), ((object)value).GetType()); }
             global::System.Int32 plotRoleId = value.PlotRoleID;
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(plotRoleId, writer);
             global::System.String nameId = value.NameID;
             // A null string writes no field, while an empty string writes a header with length 0.
@@ -593,10 +593,10 @@ namespace SanGuo.DB
         {
             if (((object)((object)value).GetType()) != (typeof(PowerSet))) { TypeModel.ThrowUnexpectedSubtype(typeof(PowerSet), ((object)value).GetType()); }
             global::System.Int32 id = value.ID;
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(id, writer);
             global::System.Int32 type = value.Type;
-            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(type, writer);
             global::System.String key = value.Key;
             if (key != null)
@@ -607,7 +607,7 @@ namespace SanGuo.DB
             // DefaultSwitch is written as a plain int, so any value, not just 0 or 1, goes through
             // unchanged.
             global::System.Int32 defaultSwitch = value.DefaultSwitch;
-            ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(defaultSwitch, writer);
             global::System.String language = value.Language;
             if (language != null)
@@ -700,28 +700,28 @@ namespace SanGuo.DB
         {
             // The header is written before the value check. If the value is not a listed member,
             // the header has already been emitted when the exception is thrown.
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // Each member is written by its numeric value. Changing a member's number changes the
             // bytes written and breaks reading of stored data, while renaming a member does not.
-            if (value == PowerSet.EnumKeys.Increase)
+            if (value == PowerSet.EnumKeys.POWERSET_ACCEPT)
             {
-                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.Increase), writer);
+                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.POWERSET_ACCEPT), writer);
             }
-            else if (value == PowerSet.EnumKeys.Initial)
+            else if (value == PowerSet.EnumKeys.POWERSET_KICK)
             {
-                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.Initial), writer);
+                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.POWERSET_KICK), writer);
             }
-            else if (value == PowerSet.EnumKeys.smelter)
+            else if (value == PowerSet.EnumKeys.POWERSET_CARBON)
             {
-                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.smelter), writer);
+                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.POWERSET_CARBON), writer);
             }
-            else if (value == PowerSet.EnumKeys.secretArea)
+            else if (value == PowerSet.EnumKeys.POWERSET_EDIT)
             {
-                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.secretArea), writer);
+                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.POWERSET_EDIT), writer);
             }
-            else if (value == PowerSet.EnumKeys.upDateTactical)
+            else if (value == PowerSet.EnumKeys.POWERSET_ALLOCATION)
             {
-                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.upDateTactical), writer);
+                ProtoWriter.WriteInt32((int)(PowerSet.EnumKeys.POWERSET_ALLOCATION), writer);
             }
             else
             {
@@ -740,25 +740,25 @@ namespace SanGuo.DB
             // The number read is compared against each member's numeric value. The order of the
             // comparisons does not matter as long as the numbers are distinct.
             int number = reader.ReadInt32();
-            if (number == (int)(PowerSet.EnumKeys.Increase))
+            if (number == (int)(PowerSet.EnumKeys.POWERSET_ACCEPT))
             {
-                result = PowerSet.EnumKeys.Increase;
+                result = PowerSet.EnumKeys.POWERSET_ACCEPT;
             }
-            else if (number == (int)(PowerSet.EnumKeys.Initial))
+            else if (number == (int)(PowerSet.EnumKeys.POWERSET_KICK))
             {
-                result = PowerSet.EnumKeys.Initial;
+                result = PowerSet.EnumKeys.POWERSET_KICK;
             }
-            else if (number == (int)(PowerSet.EnumKeys.smelter))
+            else if (number == (int)(PowerSet.EnumKeys.POWERSET_CARBON))
             {
-                result = PowerSet.EnumKeys.smelter;
+                result = PowerSet.EnumKeys.POWERSET_CARBON;
             }
-            else if (number == (int)(PowerSet.EnumKeys.secretArea))
+            else if (number == (int)(PowerSet.EnumKeys.POWERSET_EDIT))
             {
-                result = PowerSet.EnumKeys.secretArea;
+                result = PowerSet.EnumKeys.POWERSET_EDIT;
             }
-            else if (number == (int)(PowerSet.EnumKeys.upDateTactical))
+            else if (number == (int)(PowerSet.EnumKeys.POWERSET_ALLOCATION))
             {
-                result = PowerSet.EnumKeys.upDateTactical;
+                result = PowerSet.EnumKeys.POWERSET_ALLOCATION;
             }
             else
             {
@@ -776,7 +776,7 @@ namespace SanGuo.DB
         {
             if (((object)((object)value).GetType()) != (typeof(PromotionsBase))) { TypeModel.ThrowUnexpectedSubtype(typeof(PromotionsBase), ((object)value).GetType()); }
             global::System.Int32 id = value.ID;
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(id, writer);
             global::System.String key = value.Key;
             if (key != null)
@@ -860,34 +860,34 @@ namespace SanGuo.DB
         /// </summary>
         private static void Write(PromotionsBase.EnumKeys value, ProtoWriter writer)
         {
-            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-            if (value == PromotionsBase.EnumKeys.groupInspire)
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+            if (value == PromotionsBase.EnumKeys.PROMOTIONSBASE_TALLYTIME)
             {
-                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.groupInspire), writer);
+                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.PROMOTIONSBASE_TALLYTIME), writer);
             }
-            else if (value == PromotionsBase.EnumKeys.greenEquipmentHP)
+            else if (value == PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME3)
             {
-                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.greenEquipmentHP), writer);
+                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME3), writer);
             }
-            else if (value == PromotionsBase.EnumKeys.greenEquipmentSkill)
+            else if (value == PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME2)
             {
-                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.greenEquipmentSkill), writer);
+                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME2), writer);
             }
-            else if (value == PromotionsBase.EnumKeys.greenEquipmentUp)
+            else if (value == PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME1)
             {
-                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.greenEquipmentUp), writer);
+                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME1), writer);
             }
-            else if (value == PromotionsBase.EnumKeys.relations)
+            else if (value == PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME3)
             {
-                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.relations), writer);
+                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME3), writer);
             }
-            else if (value == PromotionsBase.EnumKeys.tactical)
+            else if (value == PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME2)
             {
-                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.tactical), writer);
+                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME2), writer);
             }
-            else if (value == PromotionsBase.EnumKeys.updateTactical)
+            else if (value == PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME1)
             {
-                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.updateTactical), writer);
+                ProtoWriter.WriteInt32((int)(PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME1), writer);
             }
             else
             {

@@ -8,9 +8,9 @@ namespace SanGuo.DB
 		/// contract, so reordering or renumbering the enum members does not change the format, but
 		/// changing these case numbers does.
 		/// </summary>
-		private static global::PromotionsBase.EnumKeys Read(global::PromotionsBase.EnumKeys x, global::ProtoBuf.ProtoReader source)
+		private static global::SanGuo.DB.PromotionsBase.EnumKeys Read(global::SanGuo.DB.PromotionsBase.EnumKeys x, global::ProtoBuf.ProtoReader source)
 		{
-			global::PromotionsBase.EnumKeys result = default(global::PromotionsBase.EnumKeys);
+			global::SanGuo.DB.PromotionsBase.EnumKeys result = default(global::SanGuo.DB.PromotionsBase.EnumKeys);
 			int value = source.ReadInt32();
 			// Any value outside 1 to 7, including 0, reaches the default branch. There
 			// ThrowEnumException throws, so the default result is never returned for an unknown
@@ -18,35 +18,35 @@ namespace SanGuo.DB
 			switch (value)
 			{
 			case 1:
-				result = global::PromotionsBase.EnumKeys.totalPay;
+				result = global::SanGuo.DB.PromotionsBase.EnumKeys.PROMOTIONSBASE_TALLYTIME;
 
 				break;
 			case 2:
-				result = global::PromotionsBase.EnumKeys.pay30;
+				result = global::SanGuo.DB.PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME3;
 
 				break;
 			case 3:
-				result = global::PromotionsBase.EnumKeys.pay200;
+				result = global::SanGuo.DB.PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME2;
 
 				break;
 			case 4:
-				result = global::PromotionsBase.EnumKeys.payPayWeek;
+				result = global::SanGuo.DB.PromotionsBase.EnumKeys.PROMOTIONSBASE_OPENTIME1;
 
 				break;
 			case 5:
-				result = global::PromotionsBase.EnumKeys.payPayGift;
+				result = global::SanGuo.DB.PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME3;
 
 				break;
 			case 6:
-				result = global::PromotionsBase.EnumKeys.regDays7;
+				result = global::SanGuo.DB.PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME2;
 
 				break;
 			case 7:
-				result = global::PromotionsBase.EnumKeys.regDays10;
+				result = global::SanGuo.DB.PromotionsBase.EnumKeys.PROMOTIONSBASE_CLOSETIME1;
 
 				break;
 			default:
-				source.ThrowEnumException(typeof(global::PromotionsBase.EnumKeys), value);
+				source.ThrowEnumException(typeof(global::SanGuo.DB.PromotionsBase.EnumKeys), value);
 
 				break;
 			}
@@ -56,18 +56,18 @@ namespace SanGuo.DB
 		/// Field numbers 1 to 8 here must match the case labels in the Read below. A number written
 		/// under one field and read under another silently lands in the wrong property.
 		/// </summary>
-		private static void Write(global::PromotionsTurn obj, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::SanGuo.DB.PromotionsTurn obj, global::ProtoBuf.ProtoWriter dest)
 		{
 			// Only the exact type is accepted. A subclass would lose its extra members because
 			// only these fields are written, so the call throws instead.
-			if (obj.GetType() != typeof(global::PromotionsTurn))
+			if (obj.GetType() != typeof(global::SanGuo.DB.PromotionsTurn))
 			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PromotionsTurn), obj.GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.PromotionsTurn), obj.GetType());
 			}
 			// Int fields are written on every call, even when zero, so a zero value still appears
 			// on the wire as field 1 with value 0.
 			int num = obj.ID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			// A null string is skipped entirely. On read, the property then keeps whatever the
 			// constructor gave it, so null and empty string do not round-trip the same way.
@@ -78,7 +78,7 @@ namespace SanGuo.DB
 				global::ProtoBuf.ProtoWriter.WriteString(key, dest);
 			}
 			num = obj.Turn;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			string des = obj.Des;
 			if (des != null)
@@ -105,7 +105,7 @@ namespace SanGuo.DB
 				global::ProtoBuf.ProtoWriter.WriteString(linkName, dest);
 			}
 			num = obj.UILink;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			// Unknown fields captured during Read are appended last, so data from a newer schema
 			// survives a read-then-write round trip.
@@ -116,7 +116,7 @@ namespace SanGuo.DB
 		/// fields are merged into the existing instance. A repeated scalar field keeps the last
 		/// value read.
 		/// </summary>
-		private static global::PromotionsTurn Read(global::PromotionsTurn obj, global::ProtoBuf.ProtoReader source)
+		private static global::SanGuo.DB.PromotionsTurn Read(global::SanGuo.DB.PromotionsTurn obj, global::ProtoBuf.ProtoReader source)
 		{
 			int num;
 			// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the
@@ -132,7 +132,7 @@ namespace SanGuo.DB
 					// than after the loop.
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					int iD = source.ReadInt32();
 					obj.ID = iD;
@@ -142,7 +142,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					string key = source.ReadString();
 					// A null result leaves the current value in place rather than clearing it.
@@ -156,7 +156,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					int turn = source.ReadInt32();
 					obj.Turn = turn;
@@ -166,7 +166,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					string des = source.ReadString();
 					if (des != null)
@@ -179,7 +179,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					string icon = source.ReadString();
 					if (icon != null)
@@ -192,7 +192,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					string tital = source.ReadString();
 					if (tital != null)
@@ -205,7 +205,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					string linkName = source.ReadString();
 					if (linkName != null)
@@ -218,7 +218,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					int uILink = source.ReadInt32();
 					obj.UILink = uILink;
@@ -230,7 +230,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 					}
 					source.AppendExtensionData(obj);
 					break;
@@ -241,7 +241,7 @@ namespace SanGuo.DB
 			// here means the caller always gets a non-null instance with default values.
 			if (obj == null)
 			{
-				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PromotionsTurn(), source);
+				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PromotionsTurn(), source);
 			}
 			return obj;
 		}
@@ -249,14 +249,14 @@ namespace SanGuo.DB
 		/// PushMessages uses field 1 for MessagesID, 2 for Key, 3 for MessagesDes and 4 for Time.
 		/// The nested if chain in the Read below tests the same numbers.
 		/// </summary>
-		private static void Write(global::PushMessages obj, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::SanGuo.DB.PushMessages obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (obj.GetType() != typeof(global::PushMessages))
+			if (obj.GetType() != typeof(global::SanGuo.DB.PushMessages))
 			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PushMessages), obj.GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.PushMessages), obj.GetType());
 			}
 			int num = obj.MessagesID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			string key = obj.Key;
 			if (key != null)
@@ -271,11 +271,11 @@ namespace SanGuo.DB
 				global::ProtoBuf.ProtoWriter.WriteString(messagesDes, dest);
 			}
 			num = obj.Time;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
-		private static global::PushMessages Read(global::PushMessages obj, global::ProtoBuf.ProtoReader source)
+		private static global::SanGuo.DB.PushMessages Read(global::SanGuo.DB.PushMessages obj, global::ProtoBuf.ProtoReader source)
 		{
 			int num;
 			while ((num = source.ReadFieldHeader()) > 0)
@@ -293,7 +293,7 @@ namespace SanGuo.DB
 							{
 								if (obj == null)
 								{
-									global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PushMessages(), source);
+									global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PushMessages(), source);
 								}
 								source.AppendExtensionData(obj);
 							}
@@ -301,7 +301,7 @@ namespace SanGuo.DB
 							{
 								if (obj == null)
 								{
-									global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PushMessages(), source);
+									global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PushMessages(), source);
 								}
 								int time = source.ReadInt32();
 								obj.Time = time;
@@ -311,7 +311,7 @@ namespace SanGuo.DB
 						{
 							if (obj == null)
 							{
-								global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PushMessages(), source);
+								global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PushMessages(), source);
 							}
 							string messagesDes = source.ReadString();
 							if (messagesDes != null)
@@ -324,7 +324,7 @@ namespace SanGuo.DB
 					{
 						if (obj == null)
 						{
-							global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PushMessages(), source);
+							global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PushMessages(), source);
 						}
 						string key = source.ReadString();
 						if (key != null)
@@ -337,7 +337,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PushMessages(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PushMessages(), source);
 					}
 					int messagesID = source.ReadInt32();
 					obj.MessagesID = messagesID;
@@ -345,7 +345,7 @@ namespace SanGuo.DB
 			}
 			if (obj == null)
 			{
-				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::PushMessages(), source);
+				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.PushMessages(), source);
 			}
 			return obj;
 		}
@@ -353,26 +353,26 @@ namespace SanGuo.DB
 		/// All five QuenchProp fields are ints and are always written. A record of all zeros still
 		/// takes ten bytes: five one-byte headers plus five one-byte zero varints.
 		/// </summary>
-		private static void Write(global::QuenchProp obj, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::SanGuo.DB.QuenchProp obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (obj.GetType() != typeof(global::QuenchProp))
+			if (obj.GetType() != typeof(global::SanGuo.DB.QuenchProp))
 			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::QuenchProp), obj.GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.QuenchProp), obj.GetType());
 			}
 			int num = obj.ID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.Index;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.PropID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.PropTopValue;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.PropWeight;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -380,7 +380,7 @@ namespace SanGuo.DB
 		/// Field numbers 1 to 5 mirror the Write above. Index and PropID read back as plain ints
 		/// with no range check.
 		/// </summary>
-		private static global::QuenchProp Read(global::QuenchProp obj, global::ProtoBuf.ProtoReader source)
+		private static global::SanGuo.DB.QuenchProp Read(global::SanGuo.DB.QuenchProp obj, global::ProtoBuf.ProtoReader source)
 		{
 			int num;
 			while ((num = source.ReadFieldHeader()) > 0)
@@ -391,7 +391,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchProp(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchProp(), source);
 					}
 					int iD = source.ReadInt32();
 					obj.ID = iD;
@@ -401,7 +401,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchProp(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchProp(), source);
 					}
 					int index = source.ReadInt32();
 					obj.Index = index;
@@ -411,7 +411,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchProp(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchProp(), source);
 					}
 					int propID = source.ReadInt32();
 					obj.PropID = propID;
@@ -421,7 +421,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchProp(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchProp(), source);
 					}
 					int propTopValue = source.ReadInt32();
 					obj.PropTopValue = propTopValue;
@@ -431,7 +431,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchProp(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchProp(), source);
 					}
 					int propWeight = source.ReadInt32();
 					obj.PropWeight = propWeight;
@@ -441,7 +441,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchProp(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchProp(), source);
 					}
 					source.AppendExtensionData(obj);
 					break;
@@ -450,7 +450,7 @@ namespace SanGuo.DB
 			}
 			if (obj == null)
 			{
-				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchProp(), source);
+				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchProp(), source);
 			}
 			return obj;
 		}
@@ -458,30 +458,30 @@ namespace SanGuo.DB
 		/// QuenchRand's Key is an int varint on field 5, unlike the string Key fields elsewhere in
 		/// this class, so the two kinds must not share a field number across types.
 		/// </summary>
-		private static void Write(global::QuenchRand obj, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::SanGuo.DB.QuenchRand obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (obj.GetType() != typeof(global::QuenchRand))
+			if (obj.GetType() != typeof(global::SanGuo.DB.QuenchRand))
 			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::QuenchRand), obj.GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.QuenchRand), obj.GetType());
 			}
 			int num = obj.ID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.Index;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.Percent;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.Weight;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.Key;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
-		private static global::QuenchRand Read(global::QuenchRand obj, global::ProtoBuf.ProtoReader source)
+		private static global::SanGuo.DB.QuenchRand Read(global::SanGuo.DB.QuenchRand obj, global::ProtoBuf.ProtoReader source)
 		{
 			int num;
 			while ((num = source.ReadFieldHeader()) > 0)
@@ -492,7 +492,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchRand(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchRand(), source);
 					}
 					int iD = source.ReadInt32();
 					obj.ID = iD;
@@ -502,7 +502,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchRand(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchRand(), source);
 					}
 					int index = source.ReadInt32();
 					obj.Index = index;
@@ -512,7 +512,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchRand(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchRand(), source);
 					}
 					int percent = source.ReadInt32();
 					obj.Percent = percent;
@@ -522,7 +522,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchRand(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchRand(), source);
 					}
 					int weight = source.ReadInt32();
 					obj.Weight = weight;
@@ -532,7 +532,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchRand(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchRand(), source);
 					}
 					int key = source.ReadInt32();
 					obj.Key = key;
@@ -542,7 +542,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchRand(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchRand(), source);
 					}
 					source.AppendExtensionData(obj);
 					break;
@@ -551,7 +551,7 @@ namespace SanGuo.DB
 			}
 			if (obj == null)
 			{
-				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuenchRand(), source);
+				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuenchRand(), source);
 			}
 			return obj;
 		}
@@ -559,24 +559,24 @@ namespace SanGuo.DB
 		/// QuestionPoints carries no ID field. Countdown, WinPoints and LosePoints are fields 1, 2
 		/// and 3, and all three are always written.
 		/// </summary>
-		private static void Write(global::QuestionPoints obj, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::SanGuo.DB.QuestionPoints obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (obj.GetType() != typeof(global::QuestionPoints))
+			if (obj.GetType() != typeof(global::SanGuo.DB.QuestionPoints))
 			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::QuestionPoints), obj.GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.QuestionPoints), obj.GetType());
 			}
 			int num = obj.Countdown;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.WinPoints;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.LosePoints;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
-		private static global::QuestionPoints Read(global::QuestionPoints obj, global::ProtoBuf.ProtoReader source)
+		private static global::SanGuo.DB.QuestionPoints Read(global::SanGuo.DB.QuestionPoints obj, global::ProtoBuf.ProtoReader source)
 		{
 			int num;
 			while ((num = source.ReadFieldHeader()) > 0)
@@ -592,7 +592,7 @@ namespace SanGuo.DB
 						{
 							if (obj == null)
 							{
-								global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionPoints(), source);
+								global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionPoints(), source);
 							}
 							source.AppendExtensionData(obj);
 						}
@@ -600,7 +600,7 @@ namespace SanGuo.DB
 						{
 							if (obj == null)
 							{
-								global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionPoints(), source);
+								global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionPoints(), source);
 							}
 							int losePoints = source.ReadInt32();
 							obj.LosePoints = losePoints;
@@ -610,7 +610,7 @@ namespace SanGuo.DB
 					{
 						if (obj == null)
 						{
-							global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionPoints(), source);
+							global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionPoints(), source);
 						}
 						int winPoints = source.ReadInt32();
 						obj.WinPoints = winPoints;
@@ -620,7 +620,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionPoints(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionPoints(), source);
 					}
 					int countdown = source.ReadInt32();
 					obj.Countdown = countdown;
@@ -628,18 +628,18 @@ namespace SanGuo.DB
 			}
 			if (obj == null)
 			{
-				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionPoints(), source);
+				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionPoints(), source);
 			}
 			return obj;
 		}
-		private static void Write(global::QuestionRank obj, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::SanGuo.DB.QuestionRank obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (obj.GetType() != typeof(global::QuestionRank))
+			if (obj.GetType() != typeof(global::SanGuo.DB.QuestionRank))
 			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::QuestionRank), obj.GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.QuestionRank), obj.GetType());
 			}
 			int num = obj.ID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			// Each int in Rank is written as its own field-2 varint with no packing. A list of
 			// three values emits three headers. An empty or null list emits nothing.
@@ -648,17 +648,17 @@ namespace SanGuo.DB
 			{
 				foreach (int current in rank)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(current, dest);
 				}
 			}
 			// Each IDCount is a length-prefixed sub-message on field 3. StartSubItem and
 			// EndSubItem must stay paired around the nested Write, or the length prefix will not
 			// match the bytes written.
-			global::System.Collections.Generic.List<global::IDCount> itemReward = obj.ItemReward;
+			global::System.Collections.Generic.List<global::SanGuo.DB.IDCount> itemReward = obj.ItemReward;
 			if (itemReward != null)
 			{
-				foreach (global::IDCount current2 in itemReward)
+				foreach (global::SanGuo.DB.IDCount current2 in itemReward)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(current2, dest);
@@ -672,7 +672,7 @@ namespace SanGuo.DB
 		/// Rank and ItemReward are repeated fields, so a message can carry many field-2 and field-3
 		/// entries, in runs or interleaved.
 		/// </summary>
-		private static global::QuestionRank Read(global::QuestionRank obj, global::ProtoBuf.ProtoReader source)
+		private static global::SanGuo.DB.QuestionRank Read(global::SanGuo.DB.QuestionRank obj, global::ProtoBuf.ProtoReader source)
 		{
 			for (int num2; (num2 = source.ReadFieldHeader()) > 0; )
 			{
@@ -682,7 +682,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionRank(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionRank(), source);
 					}
 					int iD = source.ReadInt32();
 					obj.ID = iD;
@@ -692,7 +692,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionRank(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionRank(), source);
 					}
 					System.Collections.Generic.List<int> list = obj.Rank;
 					if (list == null)
@@ -705,7 +705,7 @@ namespace SanGuo.DB
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
 						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
 							list.Add(source.ReadInt32());
 						}
@@ -729,12 +729,12 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionRank(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionRank(), source);
 					}
-					System.Collections.Generic.List<global::IDCount> list2 = obj.ItemReward;
+					System.Collections.Generic.List<global::SanGuo.DB.IDCount> list2 = obj.ItemReward;
 					if (list2 == null)
 					{
-						list2 = new global::System.Collections.Generic.List<global::IDCount>();
+						list2 = new global::System.Collections.Generic.List<global::SanGuo.DB.IDCount>();
 					}
 					// Each element is its own length-delimited sub-message. Passing null to Read
 					// makes a fresh IDCount per element instead of merging into one.
@@ -742,7 +742,7 @@ namespace SanGuo.DB
 					do
 					{
 						global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::IDCount item = global::SanGuo.DB.DBSerializer.Read((global::IDCount)null, source);
+						global::SanGuo.DB.IDCount item = global::SanGuo.DB.DBSerializer.Read((global::SanGuo.DB.IDCount)null, source);
 						global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
 						list2.Add(item);
 					}
@@ -753,7 +753,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionRank(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionRank(), source);
 					}
 					source.AppendExtensionData(obj);
 					break;
@@ -762,7 +762,7 @@ namespace SanGuo.DB
 			}
 			if (obj == null)
 			{
-				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::QuestionRank(), source);
+				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.QuestionRank(), source);
 			}
 			return obj;
 		}
@@ -770,33 +770,33 @@ namespace SanGuo.DB
 		/// Ranking writes RankingMax as field 4 before RankingMin as field 5. Readers match by
 		/// number, not position, so the write order is not part of the contract.
 		/// </summary>
-		private static void Write(global::Ranking obj, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::SanGuo.DB.Ranking obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (obj.GetType() != typeof(global::Ranking))
+			if (obj.GetType() != typeof(global::SanGuo.DB.Ranking))
 			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Ranking), obj.GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.Ranking), obj.GetType());
 			}
 			int num = obj.ID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.RankingID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.RankingType;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.RankingMax;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.RankingMin;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			// The repeated reward list sits between scalar fields 5 and 7. Each IDCount gets its
 			// own field-6 header and length prefix, and a null list writes no field 6 at all.
-			System.Collections.Generic.List<global::IDCount> rankingReward = obj.RankingReward;
+			System.Collections.Generic.List<global::SanGuo.DB.IDCount> rankingReward = obj.RankingReward;
 			if (rankingReward != null)
 			{
-				foreach (global::IDCount current in rankingReward)
+				foreach (global::SanGuo.DB.IDCount current in rankingReward)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(current, dest);
@@ -805,10 +805,10 @@ namespace SanGuo.DB
 				}
 			}
 			num = obj.ResetType;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			num = obj.RefreshRewardType;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			string rankingDes = obj.RankingDes;
 			if (rankingDes != null)
@@ -822,7 +822,7 @@ namespace SanGuo.DB
 		/// Field 6 is read in runs with TryReadFieldHeader. A later non-adjacent field-6 entry
 		/// re-enters case 6 through the outer loop.
 		/// </summary>
-		private static global::Ranking Read(global::Ranking obj, global::ProtoBuf.ProtoReader source)
+		private static global::SanGuo.DB.Ranking Read(global::SanGuo.DB.Ranking obj, global::ProtoBuf.ProtoReader source)
 		{
 			int num;
 			while ((num = source.ReadFieldHeader()) > 0)
@@ -833,7 +833,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					int iD = source.ReadInt32();
 					obj.ID = iD;
@@ -843,7 +843,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					int rankingID = source.ReadInt32();
 					obj.RankingID = rankingID;
@@ -853,7 +853,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					int rankingType = source.ReadInt32();
 					obj.RankingType = rankingType;
@@ -863,7 +863,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					int rankingMax = source.ReadInt32();
 					obj.RankingMax = rankingMax;
@@ -873,7 +873,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					int rankingMin = source.ReadInt32();
 					obj.RankingMin = rankingMin;
@@ -883,12 +883,12 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
-					System.Collections.Generic.List<global::IDCount> list = obj.RankingReward;
+					System.Collections.Generic.List<global::SanGuo.DB.IDCount> list = obj.RankingReward;
 					if (list == null)
 					{
-						list = new global::System.Collections.Generic.List<global::IDCount>();
+						list = new global::System.Collections.Generic.List<global::SanGuo.DB.IDCount>();
 					}
 					// The field number is captured before the loop because TryReadFieldHeader
 					// needs it to recognise the next element of the same run.
@@ -896,7 +896,7 @@ namespace SanGuo.DB
 					do
 					{
 						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::IDCount item = global::SanGuo.DB.DBSerializer.Read((global::IDCount)null, source);
+						global::SanGuo.DB.IDCount item = global::SanGuo.DB.DBSerializer.Read((global::SanGuo.DB.IDCount)null, source);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					}
@@ -907,7 +907,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					int resetType = source.ReadInt32();
 					obj.ResetType = resetType;
@@ -917,7 +917,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					int refreshRewardType = source.ReadInt32();
 					obj.RefreshRewardType = refreshRewardType;
@@ -927,7 +927,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					string rankingDes = source.ReadString();
 					if (rankingDes != null)
@@ -940,7 +940,7 @@ namespace SanGuo.DB
 				{
 					if (obj == null)
 					{
-						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+						global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 					}
 					source.AppendExtensionData(obj);
 					break;
@@ -949,7 +949,7 @@ namespace SanGuo.DB
 			}
 			if (obj == null)
 			{
-				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Ranking(), source);
+				global::ProtoBuf.ProtoReader.NoteObject(obj = new global::SanGuo.DB.Ranking(), source);
 			}
 			return obj;
 		}
@@ -957,14 +957,14 @@ namespace SanGuo.DB
 		/// RecruitBase has one int, ID, which is always written, and three optional strings: Key,
 		/// Value and Des on fields 2 to 4.
 		/// </summary>
-		private static void Write(global::RecruitBase obj, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::SanGuo.DB.RecruitBase obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (obj.GetType() != typeof(global::RecruitBase))
+			if (obj.GetType() != typeof(global::SanGuo.DB.RecruitBase))
 			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::RecruitBase), obj.GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.RecruitBase), obj.GetType());
 			}
 			int num = obj.ID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			string key = obj.Key;
 			if (key != null)

@@ -125,133 +125,133 @@ namespace SanGuo.DB
 		private static void Write(RecruitBase.EnumKeys value, ProtoWriter writer)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			if (value == RecruitBase.EnumKeys.ITEM)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_FREETIME)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.HERO)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_NORMALPRICE)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.TITLE)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_TENPRICE)
 			{
 				ProtoWriter.WriteInt32(3, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.MATERIAL)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_OPENLEVEL)
 			{
 				ProtoWriter.WriteInt32(4, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.MONEY)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_COSTPRICE)
 			{
 				ProtoWriter.WriteInt32(5, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.HEADIMAGE)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_NORMALDROP)
 			{
 				ProtoWriter.WriteInt32(6, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.MAIL)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EVENTNORMALPRICE)
 			{
 				ProtoWriter.WriteInt32(7, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.CITYNAME)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EVENTTENPRICE)
 			{
 				ProtoWriter.WriteInt32(8, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.ACCUONT)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EVENTCOSTPRICE)
 			{
 				ProtoWriter.WriteInt32(9, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.PIPEILV)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_OPENWEEK)
 			{
 				ProtoWriter.WriteInt32(10, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.MAIN)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_CHIPDROPID)
 			{
 				ProtoWriter.WriteInt32(11, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.REWARD)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EXTRACTIONSNUM)
 			{
 				ProtoWriter.WriteInt32(12, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.CURRENCY)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EVENTHEROPROB)
 			{
 				ProtoWriter.WriteInt32(13, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.RELISOULS)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EVENTDROP)
 			{
 				ProtoWriter.WriteInt32(14, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.GOODS)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_RECRUITHERO)
 			{
 				ProtoWriter.WriteInt32(15, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.PAY)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_FIRSTRECRUIT)
 			{
 				ProtoWriter.WriteInt32(16, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.EXCHANGE)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_FIRSTRECRUITTIME)
 			{
 				ProtoWriter.WriteInt32(17, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.NICKPOOL)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EVENTGAP)
 			{
 				ProtoWriter.WriteInt32(18, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.TITLEPOOL)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EVENTOPENVIP)
 			{
 				ProtoWriter.WriteInt32(19, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.HEADPOOL)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_RECRUITITEMID)
 			{
 				ProtoWriter.WriteInt32(20, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.CITYPOOL)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_EVENTRECRUITITEMID)
 			{
 				ProtoWriter.WriteInt32(21, writer);
 				return;
 			}
-			// Wire numbers jump from 21 to 31 here, so ITEMPace is written as 31, not 22.
-			if (value == RecruitBase.EnumKeys.ITEMPace)
+			// Wire numbers jump from 21 to 31 here, so RECRUITBASE_LIMITDROPID is written as 31, not 22.
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_LIMITDROPID)
 			{
 				ProtoWriter.WriteInt32(31, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.DEFAULTITEM)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_TODAYHOTDROPID)
 			{
 				ProtoWriter.WriteInt32(32, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.SPELLEQUIPMENT)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_TODAYHOTCHOOSENUM)
 			{
 				ProtoWriter.WriteInt32(33, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.FRONTANTURL)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_NORMALPREVIEW)
 			{
 				ProtoWriter.WriteInt32(34, writer);
 				return;
 			}
-			if (value == RecruitBase.EnumKeys.FRONTANTPORT)
+			if (value == RecruitBase.EnumKeys.RECRUITBASE_LIMITPREVIEW)
 			{
 				ProtoWriter.WriteInt32(35, writer);
 				return;
@@ -264,157 +264,157 @@ namespace SanGuo.DB
 		/// </summary>
 		private static RecruitBase.EnumKeys Read(RecruitBase.EnumKeys value, ProtoReader reader)
 		{
-			// ITEM only gives result a definite value. Every listed number assigns result, and the
+			// RECRUITBASE_FREETIME only gives result a definite value. Every listed number assigns result, and the
 			// rest go to the throw.
-			RecruitBase.EnumKeys result = RecruitBase.EnumKeys.ITEM;
+			RecruitBase.EnumKeys result = RecruitBase.EnumKeys.RECRUITBASE_FREETIME;
 			int num = reader.ReadInt32();
 			if (num == 1)
 			{
-				result = RecruitBase.EnumKeys.ITEM;
+				result = RecruitBase.EnumKeys.RECRUITBASE_FREETIME;
 			}
 			else
 			{
 				if (num == 2)
 				{
-					result = RecruitBase.EnumKeys.HERO;
+					result = RecruitBase.EnumKeys.RECRUITBASE_NORMALPRICE;
 				}
 				else
 				{
 					if (num == 3)
 					{
-						result = RecruitBase.EnumKeys.TITLE;
+						result = RecruitBase.EnumKeys.RECRUITBASE_TENPRICE;
 					}
 					else
 					{
 						if (num == 4)
 						{
-							result = RecruitBase.EnumKeys.MATERIAL;
+							result = RecruitBase.EnumKeys.RECRUITBASE_OPENLEVEL;
 						}
 						else
 						{
 							if (num == 5)
 							{
-								result = RecruitBase.EnumKeys.MONEY;
+								result = RecruitBase.EnumKeys.RECRUITBASE_COSTPRICE;
 							}
 							else
 							{
 								if (num == 6)
 								{
-									result = RecruitBase.EnumKeys.HEADIMAGE;
+									result = RecruitBase.EnumKeys.RECRUITBASE_NORMALDROP;
 								}
 								else
 								{
 									if (num == 7)
 									{
-										result = RecruitBase.EnumKeys.MAIL;
+										result = RecruitBase.EnumKeys.RECRUITBASE_EVENTNORMALPRICE;
 									}
 									else
 									{
 										if (num == 8)
 										{
-											result = RecruitBase.EnumKeys.CITYNAME;
+											result = RecruitBase.EnumKeys.RECRUITBASE_EVENTTENPRICE;
 										}
 										else
 										{
 											if (num == 9)
 											{
-												result = RecruitBase.EnumKeys.ACCUONT;
+												result = RecruitBase.EnumKeys.RECRUITBASE_EVENTCOSTPRICE;
 											}
 											else
 											{
 												if (num == 10)
 												{
-													result = RecruitBase.EnumKeys.PIPEILV;
+													result = RecruitBase.EnumKeys.RECRUITBASE_OPENWEEK;
 												}
 												else
 												{
 													if (num == 11)
 													{
-														result = RecruitBase.EnumKeys.MAIN;
+														result = RecruitBase.EnumKeys.RECRUITBASE_CHIPDROPID;
 													}
 													else
 													{
 														if (num == 12)
 														{
-															result = RecruitBase.EnumKeys.REWARD;
+															result = RecruitBase.EnumKeys.RECRUITBASE_EXTRACTIONSNUM;
 														}
 														else
 														{
 															if (num == 13)
 															{
-																result = RecruitBase.EnumKeys.CURRENCY;
+																result = RecruitBase.EnumKeys.RECRUITBASE_EVENTHEROPROB;
 															}
 															else
 															{
 																if (num == 14)
 																{
-																	result = RecruitBase.EnumKeys.RELISOULS;
+																	result = RecruitBase.EnumKeys.RECRUITBASE_EVENTDROP;
 																}
 																else
 																{
 																	if (num == 15)
 																	{
-																		result = RecruitBase.EnumKeys.GOODS;
+																		result = RecruitBase.EnumKeys.RECRUITBASE_RECRUITHERO;
 																	}
 																	else
 																	{
 																		if (num == 16)
 																		{
-																			result = RecruitBase.EnumKeys.PAY;
+																			result = RecruitBase.EnumKeys.RECRUITBASE_FIRSTRECRUIT;
 																		}
 																		else
 																		{
 																			if (num == 17)
 																			{
-																				result = RecruitBase.EnumKeys.EXCHANGE;
+																				result = RecruitBase.EnumKeys.RECRUITBASE_FIRSTRECRUITTIME;
 																			}
 																			else
 																			{
 																				if (num == 18)
 																				{
-																					result = RecruitBase.EnumKeys.NICKPOOL;
+																					result = RecruitBase.EnumKeys.RECRUITBASE_EVENTGAP;
 																				}
 																				else
 																				{
 																					if (num == 19)
 																					{
-																						result = RecruitBase.EnumKeys.TITLEPOOL;
+																						result = RecruitBase.EnumKeys.RECRUITBASE_EVENTOPENVIP;
 																					}
 																					else
 																					{
 																						if (num == 20)
 																						{
-																							result = RecruitBase.EnumKeys.HEADPOOL;
+																							result = RecruitBase.EnumKeys.RECRUITBASE_RECRUITITEMID;
 																						}
 																						else
 																						{
 																							if (num == 21)
 																							{
-																								result = RecruitBase.EnumKeys.CITYPOOL;
+																								result = RecruitBase.EnumKeys.RECRUITBASE_EVENTRECRUITITEMID;
 																							}
 																							else
 																							{
 																								if (num == 31)
 																								{
-																									result = RecruitBase.EnumKeys.ITEMPace;
+																									result = RecruitBase.EnumKeys.RECRUITBASE_LIMITDROPID;
 																								}
 																								else
 																								{
 																									if (num == 32)
 																									{
-																										result = RecruitBase.EnumKeys.DEFAULTITEM;
+																										result = RecruitBase.EnumKeys.RECRUITBASE_TODAYHOTDROPID;
 																									}
 																									else
 																									{
 																										if (num == 33)
 																										{
-																											result = RecruitBase.EnumKeys.SPELLEQUIPMENT;
+																											result = RecruitBase.EnumKeys.RECRUITBASE_TODAYHOTCHOOSENUM;
 																										}
 																										else
 																										{
 																											if (num == 34)
 																											{
-																												result = RecruitBase.EnumKeys.FRONTANTURL;
+																												result = RecruitBase.EnumKeys.RECRUITBASE_NORMALPREVIEW;
 																											}
 																											else
 																											{
@@ -424,7 +424,7 @@ namespace SanGuo.DB
 																												}
 																												else
 																												{
-																													result = RecruitBase.EnumKeys.FRONTANTPORT;
+																													result = RecruitBase.EnumKeys.RECRUITBASE_LIMITPREVIEW;
 																												}
 																											}
 																										}

@@ -6,7 +6,7 @@ namespace SanGuo.DB
     /// stream. Renumbering a field on one side alone sends its data into another member or into
     /// extension data.
     /// </summary>
-    public sealed class DBSerializer : ProtoBuf.Meta.TypeModel
+    public sealed partial class DBSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
         /// Writes a RelicsUpgrade as fields 1 to 7 in ascending order. The Int32 fields are always

@@ -112,19 +112,19 @@ namespace SanGuo.DB{
         /// </summary>
         private static void Write(RoleNameBase.EnumKeys value, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != RoleNameBase.EnumKeys.male1)
+		if (value != RoleNameBase.EnumKeys.ROLENAMEBASE_ROLENAMEMINLENGTH)
 		{
-			if (value != RoleNameBase.EnumKeys.male2)
+			if (value != RoleNameBase.EnumKeys.ROLENAMEBASE_ROLENAMEMAXLENGTH)
 			{
-				if (value != RoleNameBase.EnumKeys.male3)
+				if (value != RoleNameBase.EnumKeys.ROLENAMEBASE_MALEINIPOSITION)
 				{
-					if (value != RoleNameBase.EnumKeys.male4)
+					if (value != RoleNameBase.EnumKeys.ROLENAMEBASE_FEMALEINIPOSITION)
 					{
-						if (value != RoleNameBase.EnumKeys.male5)
+						if (value != RoleNameBase.EnumKeys.ROLENAMEBASE_SELECTEDPOSITION)
 						{
-							if (value != RoleNameBase.EnumKeys.male6)
+							if (value != RoleNameBase.EnumKeys.ROLENAMEBASE_CHANGENAMEDIAMOND)
 							{
-								if (value != RoleNameBase.EnumKeys.male7)
+								if (value != RoleNameBase.EnumKeys.ROLENAMEBASE_FIRSTCHANGENAMELEVEL)
 								{
 									ProtoWriter.ThrowEnumException(writer, value);
 								}
@@ -166,7 +166,8 @@ namespace SanGuo.DB{
         
         
         /// <summary>
-        /// This is the inverse of the writer above. Wire 1 to 7 map back to male1 to male7. Any
+        /// This is the inverse of the writer above. Wire 1 to 7 map back to ROLENAMEBASE_ROLENAMEMINLENGTH to
+        /// ROLENAMEBASE_FIRSTCHANGENAMELEVEL. Any
         /// other number, zero included, throws instead of returning the default.
         /// </summary>
         private static RoleNameBase.EnumKeys Read(RoleNameBase.EnumKeys value, ProtoReader reader) {
@@ -190,37 +191,37 @@ namespace SanGuo.DB{
 								}
 								else
 								{
-									result = RoleNameBase.EnumKeys.male7;
+									result = RoleNameBase.EnumKeys.ROLENAMEBASE_FIRSTCHANGENAMELEVEL;
 								}
 							}
 							else
 							{
-								result = RoleNameBase.EnumKeys.male6;
+								result = RoleNameBase.EnumKeys.ROLENAMEBASE_CHANGENAMEDIAMOND;
 							}
 						}
 						else
 						{
-							result = RoleNameBase.EnumKeys.male5;
+							result = RoleNameBase.EnumKeys.ROLENAMEBASE_SELECTEDPOSITION;
 						}
 					}
 					else
 					{
-						result = RoleNameBase.EnumKeys.male4;
+						result = RoleNameBase.EnumKeys.ROLENAMEBASE_FEMALEINIPOSITION;
 					}
 				}
 				else
 				{
-					result = RoleNameBase.EnumKeys.male3;
+					result = RoleNameBase.EnumKeys.ROLENAMEBASE_MALEINIPOSITION;
 				}
 			}
 			else
 			{
-				result = RoleNameBase.EnumKeys.male2;
+				result = RoleNameBase.EnumKeys.ROLENAMEBASE_ROLENAMEMAXLENGTH;
 			}
 		}
 		else
 		{
-			result = RoleNameBase.EnumKeys.male1;
+			result = RoleNameBase.EnumKeys.ROLENAMEBASE_ROLENAMEMINLENGTH;
 		}
 		return result;
         }
@@ -1137,20 +1138,20 @@ namespace SanGuo.DB{
         
         
         /// <summary>
-        /// Same scheme as the role-name keys: daily1 to daily5 become wire numbers 1 to 5 under
+        /// Same scheme as the role-name keys: SHAREBASE_SHAREGIFT to SHAREBASE_SHAREOPEN become wire numbers 1 to 5 under
         /// field 1, and anything else throws.
         /// </summary>
         private static void Write(ShareBase.EnumKeys value, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != ShareBase.EnumKeys.daily1)
+		if (value != ShareBase.EnumKeys.SHAREBASE_SHAREGIFT)
 		{
-			if (value != ShareBase.EnumKeys.daily2)
+			if (value != ShareBase.EnumKeys.SHAREBASE_SHARESTARTTIME)
 			{
-				if (value != ShareBase.EnumKeys.daily3)
+				if (value != ShareBase.EnumKeys.SHAREBASE_SHARETITLE)
 				{
-					if (value != ShareBase.EnumKeys.daily4)
+					if (value != ShareBase.EnumKeys.SHAREBASE_SHAREDES)
 					{
-						if (value != ShareBase.EnumKeys.daily5)
+						if (value != ShareBase.EnumKeys.SHAREBASE_SHAREOPEN)
 						{
 							ProtoWriter.ThrowEnumException(writer, value);
 						}
@@ -1202,27 +1203,27 @@ namespace SanGuo.DB{
 						}
 						else
 						{
-							result = ShareBase.EnumKeys.daily5;
+							result = ShareBase.EnumKeys.SHAREBASE_SHAREOPEN;
 						}
 					}
 					else
 					{
-						result = ShareBase.EnumKeys.daily4;
+						result = ShareBase.EnumKeys.SHAREBASE_SHAREDES;
 					}
 				}
 				else
 				{
-					result = ShareBase.EnumKeys.daily3;
+					result = ShareBase.EnumKeys.SHAREBASE_SHARETITLE;
 				}
 			}
 			else
 			{
-				result = ShareBase.EnumKeys.daily2;
+				result = ShareBase.EnumKeys.SHAREBASE_SHARESTARTTIME;
 			}
 		}
 		else
 		{
-			result = ShareBase.EnumKeys.daily1;
+			result = ShareBase.EnumKeys.SHAREBASE_SHAREGIFT;
 		}
 		return result;
         }

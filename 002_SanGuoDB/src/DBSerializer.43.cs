@@ -561,8 +561,8 @@ namespace SanGuo.DB{
 	
 					/// <summary>
 					/// Writes a feature-switch key under field 1 using fixed wire numbers chosen by
-					/// member name, from Enum_Default_Key = 1 to Enum_EquipPromote_Key = 17. For
-					/// example, Enum_Compose_Key is written as 3. The wire numbers do not depend on
+					/// member name, from SYSSWITCH_MUSIC = 1 to SYSSWITCH_GUILDWAR = 17. For
+					/// example, SYSSWITCH_FIGHTEFFECT is written as 3. The wire numbers do not depend on
 					/// the enum's underlying values. A member added to the enum must also be mapped
 					/// here and in the matching Read, or writing it throws.
 					/// </summary>
@@ -571,39 +571,39 @@ namespace SanGuo.DB{
 			// The header is written before the value is checked, so it is already in the output
 			// when an unmapped value throws.
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_Default_Key)
+			if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_MUSIC)
 			{
-				if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_IncreaseActive_Key)
+				if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_SOUNDEFFECT)
 				{
-					if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_Compose_Key)
+					if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_FIGHTEFFECT)
 					{
-						if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_SweepLevel_Key)
+						if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_SPIRITMAX)
 						{
-							if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_Trial_Key)
+							if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_STAMINAMAX)
 							{
-								if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_PVP_Key)
+								if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GETSPIRIT)
 								{
-									if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_Loot_Key)
+									if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILDCHAPTEROPEN)
 									{
-										if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_DanceRoom_Key)
+										if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_CHARPRIVATELY)
 										{
-											if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_SecretShop_Key)
+											if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_ARENACHANGE)
 											{
-												if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_Descend_Key)
+												if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILDNOTICE)
 												{
-													if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_LevelUp_Key)
+													if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_MINEROB)
 													{
-														if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_SkillLvUp_Key)
+														if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_TALKVIP)
 														{
-															if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_SkillStage_Key)
+															if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_WORLD)
 															{
-																if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_SkillPromote_Key)
+																if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_PRIVATE)
 																{
-																	if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_ReplaceCard_Key)
+																	if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILD)
 																	{
-																		if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_EquipOpen_Key)
+																		if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_CAMP)
 																		{
-																			if (value != SanGuo.DB.SysSwitch.EnumKeys.Enum_EquipPromote_Key)
+																			if (value != SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILDWAR)
 																			{
 																				// Any value not listed above throws, including a
 																				// number cast to the enum that has no member.
@@ -744,87 +744,87 @@ namespace SanGuo.DB{
 																			}
 																			else
 																			{
-																				result = SanGuo.DB.SysSwitch.EnumKeys.Enum_EquipPromote_Key;
+																				result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILDWAR;
 																			}
 																		}
 																		else
 																		{
-																			result = SanGuo.DB.SysSwitch.EnumKeys.Enum_EquipOpen_Key;
+																			result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_CAMP;
 																		}
 																	}
 																	else
 																	{
-																		result = SanGuo.DB.SysSwitch.EnumKeys.Enum_ReplaceCard_Key;
+																		result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILD;
 																	}
 																}
 																else
 																{
-																	result = SanGuo.DB.SysSwitch.EnumKeys.Enum_SkillPromote_Key;
+																	result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_PRIVATE;
 																}
 															}
 															else
 															{
-																result = SanGuo.DB.SysSwitch.EnumKeys.Enum_SkillStage_Key;
+																result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_WORLD;
 															}
 														}
 														else
 														{
-															result = SanGuo.DB.SysSwitch.EnumKeys.Enum_SkillLvUp_Key;
+															result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_TALKVIP;
 														}
 													}
 													else
 													{
-														result = SanGuo.DB.SysSwitch.EnumKeys.Enum_LevelUp_Key;
+														result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_MINEROB;
 													}
 												}
 												else
 												{
-													result = SanGuo.DB.SysSwitch.EnumKeys.Enum_Descend_Key;
+													result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILDNOTICE;
 												}
 											}
 											else
 											{
-												result = SanGuo.DB.SysSwitch.EnumKeys.Enum_SecretShop_Key;
+												result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_ARENACHANGE;
 											}
 										}
 										else
 										{
-											result = SanGuo.DB.SysSwitch.EnumKeys.Enum_DanceRoom_Key;
+											result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_CHARPRIVATELY;
 										}
 									}
 									else
 									{
-										result = SanGuo.DB.SysSwitch.EnumKeys.Enum_Loot_Key;
+										result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILDCHAPTEROPEN;
 									}
 								}
 								else
 								{
-									result = SanGuo.DB.SysSwitch.EnumKeys.Enum_PVP_Key;
+									result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GETSPIRIT;
 								}
 							}
 							else
 							{
-								result = SanGuo.DB.SysSwitch.EnumKeys.Enum_Trial_Key;
+								result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_STAMINAMAX;
 							}
 						}
 						else
 						{
-							result = SanGuo.DB.SysSwitch.EnumKeys.Enum_SweepLevel_Key;
+							result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_SPIRITMAX;
 						}
 					}
 					else
 					{
-						result = SanGuo.DB.SysSwitch.EnumKeys.Enum_Compose_Key;
+						result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_FIGHTEFFECT;
 					}
 				}
 				else
 				{
-					result = SanGuo.DB.SysSwitch.EnumKeys.Enum_IncreaseActive_Key;
+					result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_SOUNDEFFECT;
 				}
 			}
 			else
 			{
-				result = SanGuo.DB.SysSwitch.EnumKeys.Enum_Default_Key;
+				result = SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_MUSIC;
 			}
 			return result;
 		}

@@ -10,7 +10,7 @@ namespace SanGuo.DB
         /// Looks up the key stored for a type in knownTypes. The match is on the exact Type, so a
         /// derived or unregistered type returns -1.
         /// </summary>
-        protected int GetKeyImpl(global::System.Type type)
+        protected override int GetKeyImpl(global::System.Type type)
         {
             int key;
             if (knownTypes.TryGetValue(type, out key)) { return key; }
@@ -117,67 +117,67 @@ namespace SanGuo.DB
             // here changes the meaning of every stored record. This table and the one in the
             // matching Read must stay exact mirror images.
             switch (value) {
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_BASE:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_MAXSPIRIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_CHARGECOEFFICIENT:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYSPIRITCOUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_ADVANTAGE_BANNER:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_MAXSTAMINA:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_SAFETY_VALUE:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYSTAMINACOUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_NEWMAIL_VALUE:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYMYSTICSHOPREFRESHCOUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_LEVELUP_PATTERN:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYMONEYCOUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_EXPERIENCE_VIP:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYARENAFIGHTCOUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_EXPERIENCE_ORDINARY:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYTRIALSRESETCOUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_SHOPBUY_MONEY:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPTHROUGHONCEMORENUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_MAIL_PATTERN:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPGRAINCOLORNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_LIMIT_VALUE:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPGRAINTRANSNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_LEVELUP_LINE:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPGRAINROBNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_SYSTEM_TIP:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPMINEROBNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_SYSTEM_MAINTIAN:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPWARFIGHTNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_SHOW_NAME:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYGUILDDONATEGOLDNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(15, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_SHOW_VIP_NAME:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYGUILDBOSSGOLDNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(16, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_TABOO_WORD:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYGUILDBOSSFIGHTNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(17, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_TABOO_INDIVIDUAL:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYSIGNREWARDNUM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(18, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_TABOO_GROUP:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_MINECHALLENGEREVIVETIMES:
                     global::ProtoBuf.ProtoWriter.WriteInt32(19, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_VIP_SHOP_1:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_TOWEREXACTAWARD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(20, dest);
                     return;
-                case SanGuo.DB.VipBase.EnumKeys.ENUM_VIP_SHOP_2:
+                case SanGuo.DB.VipBase.EnumKeys.VIPBASE_TOWERAUTOFIGHTTIMES:
                     global::ProtoBuf.ProtoWriter.WriteInt32(21, dest);
                     return;
             }
@@ -192,47 +192,47 @@ namespace SanGuo.DB
             int num = source.ReadInt32();
             switch (num) {
                 case 1:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_BASE;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_MAXSPIRIT;
                 case 2:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_CHARGECOEFFICIENT;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYSPIRITCOUNT;
                 case 3:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_ADVANTAGE_BANNER;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_MAXSTAMINA;
                 case 4:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_SAFETY_VALUE;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYSTAMINACOUNT;
                 case 5:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_NEWMAIL_VALUE;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYMYSTICSHOPREFRESHCOUNT;
                 case 6:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_LEVELUP_PATTERN;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYMONEYCOUNT;
                 case 7:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_EXPERIENCE_VIP;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYARENAFIGHTCOUNT;
                 case 8:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_EXPERIENCE_ORDINARY;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYTRIALSRESETCOUNT;
                 case 9:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_SHOPBUY_MONEY;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPTHROUGHONCEMORENUM;
                 case 10:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_MAIL_PATTERN;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPGRAINCOLORNUM;
                 case 11:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_LIMIT_VALUE;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPGRAINTRANSNUM;
                 case 12:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_LEVELUP_LINE;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPGRAINROBNUM;
                 case 13:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_SYSTEM_TIP;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPMINEROBNUM;
                 case 14:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_SYSTEM_MAINTIAN;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYCAMPWARFIGHTNUM;
                 case 15:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_SHOW_NAME;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYGUILDDONATEGOLDNUM;
                 case 16:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_SHOW_VIP_NAME;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYGUILDBOSSGOLDNUM;
                 case 17:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_TABOO_WORD;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYGUILDBOSSFIGHTNUM;
                 case 18:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_TABOO_INDIVIDUAL;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYSIGNREWARDNUM;
                 case 19:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_TABOO_GROUP;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_MINECHALLENGEREVIVETIMES;
                 case 20:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_VIP_SHOP_1;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_TOWEREXACTAWARD;
                 case 21:
-                    return SanGuo.DB.VipBase.EnumKeys.ENUM_VIP_SHOP_2;
+                    return SanGuo.DB.VipBase.EnumKeys.VIPBASE_TOWERAUTOFIGHTTIMES;
             }
             source.ThrowEnumException(typeof(SanGuo.DB.VipBase.EnumKeys), num);
             // This line is only reached if ThrowEnumException returns without throwing. It is here

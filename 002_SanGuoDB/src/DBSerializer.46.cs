@@ -12,7 +12,7 @@ namespace SanGuo.DB
     	/// for enum kinds. A non-null value must be of the exact type listed for its key. Otherwise
     	/// the cast throws InvalidCastException before anything is read from source.
     	/// </summary>
-    	protected internal override object Deserialize(int key, object value, ProtoReader source)
+    	protected override object Deserialize(int key, object value, ProtoReader source)
     	{ 
     		// Keys run from 0 to 255 with no gaps, one per record type or nested EnumKeys type.
     		// Each number must name the same type this model gives that key when it maps a type to

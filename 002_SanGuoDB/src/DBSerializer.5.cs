@@ -292,7 +292,7 @@ namespace SanGuo.DB
             // Scalar fields are written even when zero, so a default value still costs a header
             // byte plus a value byte. A negative int32 takes ten bytes as a varint.
             int tmp1 = obj.ID;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             {
@@ -313,7 +313,7 @@ namespace SanGuo.DB
                         // Level = [1, 2, 3] becomes 0x10 0x01 0x10 0x02 0x10 0x03, where 0x10 is
                         // (2 << 3) | Varint. An empty or null list writes nothing, which is the
                         // same as an absent field on read.
-                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Varint, tmp2);
+                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Variant, tmp2);
                         ProtoWriter.WriteInt32(item, tmp2);
                     }
 
@@ -324,7 +324,7 @@ namespace SanGuo.DB
             // tmp1 is reassigned here, so the field number left over from the Level loop never
             // reaches a header.
             tmp1 = obj.Turn;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             {
@@ -338,7 +338,7 @@ namespace SanGuo.DB
                     foreach (int item in tmp)
                     {
 
-                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Varint, tmp2);
+                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Variant, tmp2);
                         ProtoWriter.WriteInt32(item, tmp2);
                     }
 
@@ -356,7 +356,7 @@ namespace SanGuo.DB
                     foreach (int item in tmp)
                     {
 
-                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Varint, tmp2);
+                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Variant, tmp2);
                         ProtoWriter.WriteInt32(item, tmp2);
                     }
 
@@ -439,7 +439,7 @@ namespace SanGuo.DB
                                 SubItemToken tok = ProtoReader.StartSubItem(source);
                                 // HasSubValue returns false once the length-prefixed run is used
                                 // up, so an empty packed run (length 0) adds no elements.
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     int val = source.ReadInt32();
                                     list.Add(val);
@@ -478,7 +478,7 @@ namespace SanGuo.DB
                             else    // packed encoding
                             {
                                 SubItemToken tok = ProtoReader.StartSubItem(source);
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     int val = source.ReadInt32();
                                     list.Add(val);
@@ -509,7 +509,7 @@ namespace SanGuo.DB
                             else    // packed encoding
                             {
                                 SubItemToken tok = ProtoReader.StartSubItem(source);
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     int val = source.ReadInt32();
                                     list.Add(val);
@@ -568,7 +568,7 @@ namespace SanGuo.DB
             }
 
             int tmp1 = obj.ID;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             {
@@ -584,7 +584,7 @@ namespace SanGuo.DB
                     foreach (int item in tmp)
                     {
 
-                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Varint, tmp2);
+                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Variant, tmp2);
                         ProtoWriter.WriteInt32(item, tmp2);
                     }
 
@@ -593,7 +593,7 @@ namespace SanGuo.DB
 
 
             tmp1 = obj.Turn;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             {
@@ -661,7 +661,7 @@ namespace SanGuo.DB
                             else    // packed encoding
                             {
                                 SubItemToken tok = ProtoReader.StartSubItem(source);
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     int val = source.ReadInt32();
                                     list.Add(val);
@@ -728,7 +728,7 @@ namespace SanGuo.DB
             }
 
             int tmp1 = obj.ID;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             {
@@ -744,7 +744,7 @@ namespace SanGuo.DB
                     foreach (int item in tmp)
                     {
 
-                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Varint, tmp2);
+                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Variant, tmp2);
                         ProtoWriter.WriteInt32(item, tmp2);
                     }
 
@@ -753,11 +753,11 @@ namespace SanGuo.DB
 
 
             tmp1 = obj.Turn;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             tmp1 = obj.Cost;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             {
@@ -822,7 +822,7 @@ namespace SanGuo.DB
                             else    // packed encoding
                             {
                                 SubItemToken tok = ProtoReader.StartSubItem(source);
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     int val = source.ReadInt32();
                                     list.Add(val);
@@ -897,11 +897,11 @@ namespace SanGuo.DB
             }
 
             int tmp1 = obj.ChallengeTime;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             tmp1 = obj.Cost;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -961,19 +961,19 @@ namespace SanGuo.DB
             }
 
             int tmp1 = obj.ID;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             tmp1 = obj.GuildLv;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             tmp1 = obj.Energy;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             tmp1 = obj.DropShow;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
 
             {
@@ -989,7 +989,7 @@ namespace SanGuo.DB
                     foreach (int item in tmp)
                     {
 
-                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Varint, tmp2);
+                        ProtoWriter.WriteFieldHeader(tmp1, WireType.Variant, tmp2);
                         ProtoWriter.WriteInt32(item, tmp2);
                     }
 
@@ -1064,7 +1064,7 @@ namespace SanGuo.DB
                             else    // packed encoding
                             {
                                 SubItemToken tok = ProtoReader.StartSubItem(source);
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     int val = source.ReadInt32();
                                     list.Add(val);

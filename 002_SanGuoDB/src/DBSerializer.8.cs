@@ -144,103 +144,103 @@ namespace SanGuo.DB
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 
-			if (value == ChatBase.EnumKeys.voip_run_result)
+			if (value == ChatBase.EnumKeys.CHATBASE_CHATMAXWORD)
 			{
 				ProtoWriter.WriteInt32(1, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_init_tencent)
+			else if (value == ChatBase.EnumKeys.CHATBASE_WORLDCHANNELMAXBAR)
 			{
 				ProtoWriter.WriteInt32(2, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_open)
+			else if (value == ChatBase.EnumKeys.CHATBASE_PTECHANNELMAXBAR)
 			{
 				ProtoWriter.WriteInt32(3, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_error)
+			else if (value == ChatBase.EnumKeys.CHATBASE_PTECHANNELSAVETIME)
 			{
 				ProtoWriter.WriteInt32(4, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_quit)
+			else if (value == ChatBase.EnumKeys.CHATBASE_GUILDCHANNELMAXBAR)
 			{
 				ProtoWriter.WriteInt32(5, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_quit_error)
+			else if (value == ChatBase.EnumKeys.CHATBASE_CHATTALKLEVEL)
 			{
 				ProtoWriter.WriteInt32(6, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_close_mic)
+			else if (value == ChatBase.EnumKeys.CHATBASE_WORLDCHANNELFREETALK)
 			{
 				ProtoWriter.WriteInt32(7, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_mtu_notify)
+			else if (value == ChatBase.EnumKeys.CHATBASE_WORLDCHANNELTALKPAY)
 			{
 				ProtoWriter.WriteInt32(8, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_change_channel)
+			else if (value == ChatBase.EnumKeys.CHATBASE_SYSCHANNELSTAYTIME)
 			{
 				ProtoWriter.WriteInt32(9, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_logout)
+			else if (value == ChatBase.EnumKeys.CHATBASE_NOTICETIME)
 			{
 				ProtoWriter.WriteInt32(10, dest);
 			}
-			else if (value == ChatBase.EnumKeys.voip_heart)
+			else if (value == ChatBase.EnumKeys.CHATBASE_SYSCHANNELTIME)
 			{
 				ProtoWriter.WriteInt32(11, dest);
 			}
-			else if (value == ChatBase.EnumKeys.h5_init_tencent)
+			else if (value == ChatBase.EnumKeys.CHATBASE_EQUIPSTAR)
 			{
 				ProtoWriter.WriteInt32(12, dest);
 			}
-			else if (value == ChatBase.EnumKeys.comm_result)
+			else if (value == ChatBase.EnumKeys.CHATBASE_HEROQUALITY)
 			{
 				ProtoWriter.WriteInt32(13, dest);
 			}
-			else if (value == ChatBase.EnumKeys.chat_change)
+			else if (value == ChatBase.EnumKeys.CHATBASE_HEROGIFTLV)
 			{
 				ProtoWriter.WriteInt32(14, dest);
 			}
-			else if (value == ChatBase.EnumKeys.chat_add)
+			else if (value == ChatBase.EnumKeys.CHATBASE_GEMLV)
 			{
 				ProtoWriter.WriteInt32(15, dest);
 			}
-			else if (value == ChatBase.EnumKeys.chat_del)
+			else if (value == ChatBase.EnumKeys.CHATBASE_ARENARANK)
 			{
 				ProtoWriter.WriteInt32(16, dest);
 			}
-			else if (value == ChatBase.EnumKeys.chat_all)
+			else if (value == ChatBase.EnumKeys.CHATBASE_MOUNTSSTAR)
 			{
 				ProtoWriter.WriteInt32(17, dest);
 			}
-			else if (value == ChatBase.EnumKeys.p2p_reset_hiscount)
+			else if (value == ChatBase.EnumKeys.CHATBASE_MOUNTSEQUIPLV)
 			{
 				ProtoWriter.WriteInt32(18, dest);
 			}
-			else if (value == ChatBase.EnumKeys.p2p_reset_chats)
+			else if (value == ChatBase.EnumKeys.CHATBASE_CAMPCHANNELFREETALK)
 			{
 				ProtoWriter.WriteInt32(19, dest);
 			}
-			else if (value == ChatBase.EnumKeys.p2p_notice_chat)
+			else if (value == ChatBase.EnumKeys.CHATBASE_CAMPCHANNELTALKPAY)
 			{
 				ProtoWriter.WriteInt32(20, dest);
 			}
-			else if (value == ChatBase.EnumKeys.p2p_notice_chatid)
+			else if (value == ChatBase.EnumKeys.CHATBASE_GUILDCHANNELSAVETIME)
 			{
 				ProtoWriter.WriteInt32(21, dest);
 			}
-			else if (value == ChatBase.EnumKeys.p2p_chat)
+			else if (value == ChatBase.EnumKeys.CHATBASE_CHATTALKTIMEWORLD)
 			{
 				ProtoWriter.WriteInt32(22, dest);
 			}
-			else if (value == ChatBase.EnumKeys.p2p_chat_max)
+			else if (value == ChatBase.EnumKeys.CHATBASE_CHATTALKTIMEPTE)
 			{
 				ProtoWriter.WriteInt32(23, dest);
 			}
-			else if (value == ChatBase.EnumKeys.p2p_search)
+			else if (value == ChatBase.EnumKeys.CHATBASE_CHATTALKTIMEGUILD)
 			{
 				ProtoWriter.WriteInt32(24, dest);
 			}
-			else if (value == ChatBase.EnumKeys.p2p_search_count)
+			else if (value == ChatBase.EnumKeys.CHATBASE_CHATTALKTIMECAMP)
 			{
 				ProtoWriter.WriteInt32(25, dest);
 			}
@@ -261,103 +261,103 @@ namespace SanGuo.DB
 			int num = source.ReadInt32();
 			if (num == 1)
 			{
-				result = ChatBase.EnumKeys.voip_run_result;
+				result = ChatBase.EnumKeys.CHATBASE_CHATMAXWORD;
 			}
 			else if (num == 2)
 			{
-				result = ChatBase.EnumKeys.voip_init_tencent;
+				result = ChatBase.EnumKeys.CHATBASE_WORLDCHANNELMAXBAR;
 			}
 			else if (num == 3)
 			{
-				result = ChatBase.EnumKeys.voip_open;
+				result = ChatBase.EnumKeys.CHATBASE_PTECHANNELMAXBAR;
 			}
 			else if (num == 4)
 			{
-				result = ChatBase.EnumKeys.voip_error;
+				result = ChatBase.EnumKeys.CHATBASE_PTECHANNELSAVETIME;
 			}
 			else if (num == 5)
 			{
-				result = ChatBase.EnumKeys.voip_quit;
+				result = ChatBase.EnumKeys.CHATBASE_GUILDCHANNELMAXBAR;
 			}
 			else if (num == 6)
 			{
-				result = ChatBase.EnumKeys.voip_quit_error;
+				result = ChatBase.EnumKeys.CHATBASE_CHATTALKLEVEL;
 			}
 			else if (num == 7)
 			{
-				result = ChatBase.EnumKeys.voip_close_mic;
+				result = ChatBase.EnumKeys.CHATBASE_WORLDCHANNELFREETALK;
 			}
 			else if (num == 8)
 			{
-				result = ChatBase.EnumKeys.voip_mtu_notify;
+				result = ChatBase.EnumKeys.CHATBASE_WORLDCHANNELTALKPAY;
 			}
 			else if (num == 9)
 			{
-				result = ChatBase.EnumKeys.voip_change_channel;
+				result = ChatBase.EnumKeys.CHATBASE_SYSCHANNELSTAYTIME;
 			}
 			else if (num == 10)
 			{
-				result = ChatBase.EnumKeys.voip_logout;
+				result = ChatBase.EnumKeys.CHATBASE_NOTICETIME;
 			}
 			else if (num == 11)
 			{
-				result = ChatBase.EnumKeys.voip_heart;
+				result = ChatBase.EnumKeys.CHATBASE_SYSCHANNELTIME;
 			}
 			else if (num == 12)
 			{
-				result = ChatBase.EnumKeys.h5_init_tencent;
+				result = ChatBase.EnumKeys.CHATBASE_EQUIPSTAR;
 			}
 			else if (num == 13)
 			{
-				result = ChatBase.EnumKeys.comm_result;
+				result = ChatBase.EnumKeys.CHATBASE_HEROQUALITY;
 			}
 			else if (num == 14)
 			{
-				result = ChatBase.EnumKeys.chat_change;
+				result = ChatBase.EnumKeys.CHATBASE_HEROGIFTLV;
 			}
 			else if (num == 15)
 			{
-				result = ChatBase.EnumKeys.chat_add;
+				result = ChatBase.EnumKeys.CHATBASE_GEMLV;
 			}
 			else if (num == 16)
 			{
-				result = ChatBase.EnumKeys.chat_del;
+				result = ChatBase.EnumKeys.CHATBASE_ARENARANK;
 			}
 			else if (num == 17)
 			{
-				result = ChatBase.EnumKeys.chat_all;
+				result = ChatBase.EnumKeys.CHATBASE_MOUNTSSTAR;
 			}
 			else if (num == 18)
 			{
-				result = ChatBase.EnumKeys.p2p_reset_hiscount;
+				result = ChatBase.EnumKeys.CHATBASE_MOUNTSEQUIPLV;
 			}
 			else if (num == 19)
 			{
-				result = ChatBase.EnumKeys.p2p_reset_chats;
+				result = ChatBase.EnumKeys.CHATBASE_CAMPCHANNELFREETALK;
 			}
 			else if (num == 20)
 			{
-				result = ChatBase.EnumKeys.p2p_notice_chat;
+				result = ChatBase.EnumKeys.CHATBASE_CAMPCHANNELTALKPAY;
 			}
 			else if (num == 21)
 			{
-				result = ChatBase.EnumKeys.p2p_notice_chatid;
+				result = ChatBase.EnumKeys.CHATBASE_GUILDCHANNELSAVETIME;
 			}
 			else if (num == 22)
 			{
-				result = ChatBase.EnumKeys.p2p_chat;
+				result = ChatBase.EnumKeys.CHATBASE_CHATTALKTIMEWORLD;
 			}
 			else if (num == 23)
 			{
-				result = ChatBase.EnumKeys.p2p_chat_max;
+				result = ChatBase.EnumKeys.CHATBASE_CHATTALKTIMEPTE;
 			}
 			else if (num == 24)
 			{
-				result = ChatBase.EnumKeys.p2p_search;
+				result = ChatBase.EnumKeys.CHATBASE_CHATTALKTIMEGUILD;
 			}
 			else if (num == 25)
 			{
-				result = ChatBase.EnumKeys.p2p_search_count;
+				result = ChatBase.EnumKeys.CHATBASE_CHATTALKTIMECAMP;
 			}
 			else
 			{

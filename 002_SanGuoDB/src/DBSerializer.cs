@@ -12,7 +12,7 @@ namespace SanGuo.DB{
 			// Int fields are written even when zero, so every record carries field 1. Worked
 			// example: ID 300 encodes as header 0x08, field 1 shifted left 3 with wire type 0,
 			// followed by varint bytes 0xAC 0x02. Negative values take 10 bytes as a varint.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManyID, b);
 			string zKey=a.Key;
 			// A null string writes nothing. On read the property then keeps whatever value the new
@@ -123,10 +123,10 @@ namespace SanGuo.DB{
 		private static void Write(global::SanGuo.DB.ActiveRecruitTimes a, global::ProtoBuf.ProtoWriter b) {
 			if(((object)a).GetType() != typeof(global::SanGuo.DB.ActiveRecruitTimes)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.DB.ActiveRecruitTimes), ((object)a).GetType());
 			int zManyRecruitTimes=a.RecruitTimes;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManyRecruitTimes, b);
 			int zManyRecruitSchedule=a.RecruitSchedule;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManyRecruitSchedule, b);
 			// A null list and an empty list both write nothing. On read, the two cases cannot be
 			// told apart.
@@ -179,7 +179,7 @@ namespace SanGuo.DB{
 				}
 			}
 			int zManyFragTimes=a.FragTimes;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManyFragTimes, b);
 			System.Collections.Generic.List<IDCount> zManyJob1Normal=a.Job1Normal;
 			if(zManyJob1Normal != null) {
@@ -467,7 +467,7 @@ namespace SanGuo.DB{
 			// Field numbers 1 to 16 must match Read below exactly. Reordering the writes is
 			// harmless, but renumbering is not.
 			int zManyID=a.ID;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManyID, b);
 			// FightID is a repeated IDCount sub-message under field 2, encoded the same way as the
 			// Job lists.
@@ -481,30 +481,30 @@ namespace SanGuo.DB{
 				}
 			}
 			int zManySpiritExpend=a.SpiritExpend;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManySpiritExpend, b);
 			int zManyFightNum=a.FightNum;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManyFightNum, b);
 			int zManyOpenTime=a.OpenTime;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManyOpenTime, b);
 			int zManyContinueTime=a.ContinueTime;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManyContinueTime, b);
 			// Each Limit value gets its own field 7 header, which is the unpacked form. Worked
 			// example: values 1, 2 become bytes 0x38 0x01 0x38 0x02.
 			System.Collections.Generic.List<int> zManyLimit=a.Limit;
 			if(zManyLimit != null) {
 				foreach(var vManyLimit in zManyLimit) {
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
 					global::ProtoBuf.ProtoWriter.WriteInt32(vManyLimit, b);
 				}
 			}
 			System.Collections.Generic.List<int> zManyRecommend=a.Recommend;
 			if(zManyRecommend != null) {
 				foreach(var vManyRecommend in zManyRecommend) {
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
 					global::ProtoBuf.ProtoWriter.WriteInt32(vManyRecommend, b);
 				}
 			}
@@ -540,7 +540,7 @@ namespace SanGuo.DB{
 			}
 			// Field 15 is the highest number whose header still fits in one byte.
 			int zManySequence=a.Sequence;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(zManySequence, b);
 			string zManyActicityType=a.ActicityType;
 			if(zManyActicityType != null) {
@@ -657,7 +657,7 @@ namespace SanGuo.DB{
 							// HasSubValue stays true until the end of the packed block's length
 							// prefix. An empty packed block therefore adds nothing and still
 							// consumes its prefix.
-							while (global::ProtoBuf.ProtoReader.HasSubValue( global::ProtoBuf.WireType.Varint, b)) {
+							while (global::ProtoBuf.ProtoReader.HasSubValue( global::ProtoBuf.WireType.Variant, b)) {
 								subVal4.Add(b.ReadInt32());
 							}
 							global::ProtoBuf.ProtoReader.EndSubItem(token4, b);
@@ -681,7 +681,7 @@ namespace SanGuo.DB{
 							} while (b.TryReadFieldHeader(fieldTmp6));
 						} else {
 							global::ProtoBuf.SubItemToken token5 = global::ProtoBuf.ProtoReader.StartSubItem(b);
-							while (global::ProtoBuf.ProtoReader.HasSubValue( global::ProtoBuf.WireType.Varint, b)) {
+							while (global::ProtoBuf.ProtoReader.HasSubValue( global::ProtoBuf.WireType.Variant, b)) {
 								subVal5.Add(b.ReadInt32());
 							}
 							global::ProtoBuf.ProtoReader.EndSubItem(token5, b);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace QualeTra.DB
+namespace SanGuo.DB
 {
 	public sealed partial class DBSerializer : TypeModel
 	{
@@ -21,7 +21,7 @@ namespace QualeTra.DB
 			// a varint.
 			int iD = instance.ID;
 			// Field 1 as a varint gives tag (1 << 3) | 0 = 8.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(iD, writer);
 			string key = instance.Key;
 			// Null strings are skipped entirely. An empty string is still written, as a
@@ -32,7 +32,7 @@ namespace QualeTra.DB
 				ProtoWriter.WriteString(key, writer);
 			}
 			int value = instance.Value;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(value, writer);
 			string des = instance.Des;
 			if (des != null)
@@ -151,36 +151,36 @@ namespace QualeTra.DB
 		/// </summary>
 		private static void Write(ActivityBase.EnumKeys value, ProtoWriter writer)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-			if (value == ActivityBase.EnumKeys.LastDays)
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			if (value == ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITY1OPENLIMIT)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (value == ActivityBase.EnumKeys.FlagOpenServerTime)
+			else if (value == ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITY2OPENLIMIT)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (value == ActivityBase.EnumKeys.FlagRegTime)
+			else if (value == ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITYBATTLE)
 			{
 				ProtoWriter.WriteInt32(3, writer);
 			}
-			else if (value == ActivityBase.EnumKeys.IsRMB)
+			else if (value == ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITYCRUSADE)
 			{
 				ProtoWriter.WriteInt32(4, writer);
 			}
-			else if (value == ActivityBase.EnumKeys.MaxNum)
+			else if (value == ActivityBase.EnumKeys.ACTIVITYBASE_LEVELREWARDVALID)
 			{
 				ProtoWriter.WriteInt32(5, writer);
 			}
-			else if (value == ActivityBase.EnumKeys.MailID)
+			else if (value == ActivityBase.EnumKeys.ACTIVITYBASE_DAILYSUMPAYREWARDVALID)
 			{
 				ProtoWriter.WriteInt32(6, writer);
 			}
-			else if (value == ActivityBase.EnumKeys.ListLanguage)
+			else if (value == ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITY1REFRESHTIME)
 			{
 				ProtoWriter.WriteInt32(7, writer);
 			}
-			else if (value == ActivityBase.EnumKeys.Content)
+			else if (value == ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITY2REFRESHTIME)
 			{
 				ProtoWriter.WriteInt32(8, writer);
 			}
@@ -188,7 +188,7 @@ namespace QualeTra.DB
 			{
 				// Any value outside the nine listed members, including one cast from an
 				// out-of-range integer, throws instead of writing.
-				if (value != ActivityBase.EnumKeys.Activity1ID)
+				if (value != ActivityBase.EnumKeys.ACTIVITYBASE_RESETTIME)
 				{
 					ProtoWriter.ThrowEnumException(writer, value);
 					return;
@@ -208,35 +208,35 @@ namespace QualeTra.DB
 			int num = reader.ReadInt32();
 			if (num == 1)
 			{
-				result = ActivityBase.EnumKeys.LastDays;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITY1OPENLIMIT;
 			}
 			else if (num == 2)
 			{
-				result = ActivityBase.EnumKeys.FlagOpenServerTime;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITY2OPENLIMIT;
 			}
 			else if (num == 3)
 			{
-				result = ActivityBase.EnumKeys.FlagRegTime;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITYBATTLE;
 			}
 			else if (num == 4)
 			{
-				result = ActivityBase.EnumKeys.IsRMB;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITYCRUSADE;
 			}
 			else if (num == 5)
 			{
-				result = ActivityBase.EnumKeys.MaxNum;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_LEVELREWARDVALID;
 			}
 			else if (num == 6)
 			{
-				result = ActivityBase.EnumKeys.MailID;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_DAILYSUMPAYREWARDVALID;
 			}
 			else if (num == 7)
 			{
-				result = ActivityBase.EnumKeys.ListLanguage;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITY1REFRESHTIME;
 			}
 			else if (num == 8)
 			{
-				result = ActivityBase.EnumKeys.Content;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_ACTIVITY2REFRESHTIME;
 			}
 			else
 			{
@@ -247,7 +247,7 @@ namespace QualeTra.DB
 					reader.ThrowEnumException(typeof(ActivityBase.EnumKeys), num);
 					return result;
 				}
-				result = ActivityBase.EnumKeys.Activity1ID;
+				result = ActivityBase.EnumKeys.ACTIVITYBASE_RESETTIME;
 			}
 			return result;
 		}
@@ -263,7 +263,7 @@ namespace QualeTra.DB
 				TypeModel.ThrowUnexpectedSubtype(typeof(ActivityFight), instance.GetType());
 			}
 			int fightID = instance.FightID;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(fightID, writer);
 			// The list is written unpacked, one tag and varint per item. Null and empty lists both
 			// produce no bytes, so a reader cannot tell them apart.
@@ -274,12 +274,12 @@ namespace QualeTra.DB
 				while (enumerator.MoveNext())
 				{
 					int item = enumerator.Current;
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(item, writer);
 				}
 			}
 			int dropBoxID = instance.DropBoxID;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(dropBoxID, writer);
 			List<IDCount> rewardNum = instance.RewardNum;
 			if (rewardNum != null)
@@ -324,7 +324,7 @@ namespace QualeTra.DB
 				while (enumerator3.MoveNext())
 				{
 					int item2 = enumerator3.Current;
-					ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(item2, writer);
 				}
 			}
@@ -385,7 +385,7 @@ namespace QualeTra.DB
 												if (reader.WireType == WireType.String)
 												{
 													SubItemToken token = ProtoReader.StartSubItem(reader);
-													while (ProtoReader.HasSubValue(WireType.Varint, reader))
+													while (ProtoReader.HasSubValue(WireType.Variant, reader))
 													{
 														list5.Add(reader.ReadInt32());
 													}
@@ -474,7 +474,7 @@ namespace QualeTra.DB
 									SubItemToken token2 = ProtoReader.StartSubItem(reader);
 									// Passing null makes the IDCount reader create a new object
 									// for every element, so no list entries share an instance.
-									IDCount item = Read(null, reader);
+									IDCount item = Read((IDCount)null, reader);
 									ProtoReader.EndSubItem(token2, reader);
 									list7.Add(item);
 								}
@@ -511,7 +511,7 @@ namespace QualeTra.DB
 						if (reader.WireType == WireType.String)
 						{
 							SubItemToken token3 = ProtoReader.StartSubItem(reader);
-							while (ProtoReader.HasSubValue(WireType.Varint, reader))
+							while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							{
 								list8.Add(reader.ReadInt32());
 							}
@@ -560,7 +560,7 @@ namespace QualeTra.DB
 				TypeModel.ThrowUnexpectedSubtype(typeof(ActivityOpen), instance.GetType());
 			}
 			int openTime = instance.OpenTime;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(openTime, writer);
 			List<IDCount> activity1ID = instance.Activity1ID;
 			if (activity1ID != null)
@@ -634,7 +634,7 @@ namespace QualeTra.DB
 							{
 								List<IDCount> list4 = list3;
 								SubItemToken token = ProtoReader.StartSubItem(reader);
-								IDCount item = Read(null, reader);
+								IDCount item = Read((IDCount)null, reader);
 								ProtoReader.EndSubItem(token, reader);
 								list4.Add(item);
 							}
@@ -659,7 +659,7 @@ namespace QualeTra.DB
 						{
 							List<IDCount> list2 = list;
 							SubItemToken token2 = ProtoReader.StartSubItem(reader);
-							IDCount item2 = Read(null, reader);
+							IDCount item2 = Read((IDCount)null, reader);
 							ProtoReader.EndSubItem(token2, reader);
 							list2.Add(item2);
 						}
@@ -699,7 +699,7 @@ namespace QualeTra.DB
 				TypeModel.ThrowUnexpectedSubtype(typeof(AllRank), instance.GetType());
 			}
 			int iD = instance.ID;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(iD, writer);
 			string key = instance.Key;
 			if (key != null)
@@ -720,10 +720,10 @@ namespace QualeTra.DB
 				ProtoWriter.WriteString(content, writer);
 			}
 			int title = instance.Title;
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(title, writer);
 			int openLv = instance.OpenLv;
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(openLv, writer);
 			string des = instance.Des;
 			if (des != null)
@@ -732,7 +732,7 @@ namespace QualeTra.DB
 				ProtoWriter.WriteString(des, writer);
 			}
 			int clentValue = instance.ClentValue;
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(clentValue, writer);
 			string icon = instance.Icon;
 			if (icon != null)
@@ -747,7 +747,7 @@ namespace QualeTra.DB
 				ProtoWriter.WriteString(sign, writer);
 			}
 			int show = instance.Show;
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(show, writer);
 			ProtoWriter.AppendExtensionData(instance, writer);
 		}
@@ -961,13 +961,13 @@ namespace QualeTra.DB
 				TypeModel.ThrowUnexpectedSubtype(typeof(Arena), instance.GetType());
 			}
 			int iD = instance.ID;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(iD, writer);
 			int robotGroupID = instance.RobotGroupID;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(robotGroupID, writer);
 			int level = instance.Level;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(level, writer);
 			string name = instance.Name;
 			if (name != null)
@@ -976,22 +976,22 @@ namespace QualeTra.DB
 				ProtoWriter.WriteString(name, writer);
 			}
 			int capacity = instance.Capacity;
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(capacity, writer);
 			int upgradeArenaID = instance.UpgradeArenaID;
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(upgradeArenaID, writer);
 			int upgradeNum = instance.UpgradeNum;
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(upgradeNum, writer);
 			int outNum = instance.OutNum;
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(outNum, writer);
 			int rankNum = instance.RankNum;
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rankNum, writer);
 			int rankRewardID = instance.RankRewardID;
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rankRewardID, writer);
 			// Win and lose rewards use the same element writer and differ only in field number, 11
 			// versus 12, so swapping the numbers would swap the two lists on reading.

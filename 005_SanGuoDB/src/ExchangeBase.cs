@@ -1,0 +1,33 @@
+namespace SanGuo.DB {
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ExchangeBase")]
+  public partial class ExchangeBase : global::ProtoBuf.IExtensible {
+    private int _ID;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int ID {
+      get { return _ID; }
+      set { _ID = value; }
+    }
+    private string _Key;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"Key", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string Key {
+      get { return _Key; }
+      set { _Key = value; }
+    }
+    private string _Value;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"Value", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string Value {
+      get { return _Value; }
+      set { _Value = value; }
+    }
+    private string _Des;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"Des", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string Des {
+      get { return _Des; }
+      set { _Des = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+}

@@ -1,0 +1,72 @@
+namespace SanGuo.DB {
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FunctionOpen")]
+  public partial class FunctionOpen : global::ProtoBuf.IExtensible {
+    private int _ID;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int ID {
+      get { return _ID; }
+      set { _ID = value; }
+    }
+    private int _OpenLevel;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"OpenLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int OpenLevel {
+      get { return _OpenLevel; }
+      set { _OpenLevel = value; }
+    }
+    private string _Key;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"Key", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string Key {
+      get { return _Key; }
+      set { _Key = value; }
+    }
+    private string _Name;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"Name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string Name {
+      get { return _Name; }
+      set { _Name = value; }
+    }
+    [global::ProtoBuf.ProtoContract(Name=@"EnumKeys")]
+    public enum EnumKeys {
+      [global::ProtoBuf.ProtoEnum(Name=@"None", Value=1)]
+      None = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"Bag", Value=2)]
+      Bag = 2,
+      [global::ProtoBuf.ProtoEnum(Name=@"Hero", Value=3)]
+      Hero = 3,
+      [global::ProtoBuf.ProtoEnum(Name=@"RoleEquipment", Value=4)]
+      RoleEquipment = 4,
+      [global::ProtoBuf.ProtoEnum(Name=@"Formation", Value=5)]
+      Formation = 5,
+      [global::ProtoBuf.ProtoEnum(Name=@"HeroSoul", Value=6)]
+      HeroSoul = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"Share", Value=7)]
+      Share = 7,
+      [global::ProtoBuf.ProtoEnum(Name=@"TrainingCamp", Value=8)]
+      TrainingCamp = 8,
+      [global::ProtoBuf.ProtoEnum(Name=@"Store", Value=9)]
+      Store = 9,
+      [global::ProtoBuf.ProtoEnum(Name=@"Arena", Value=10)]
+      Arena = 10,
+      [global::ProtoBuf.ProtoEnum(Name=@"Map", Value=11)]
+      Map = 11,
+      [global::ProtoBuf.ProtoEnum(Name=@"Task", Value=12)]
+      Task = 12,
+      [global::ProtoBuf.ProtoEnum(Name=@"FactionWar", Value=13)]
+      FactionWar = 13,
+      [global::ProtoBuf.ProtoEnum(Name=@"Friend", Value=14)]
+      Friend = 14,
+      [global::ProtoBuf.ProtoEnum(Name=@"First", Value=15)]
+      First = 15,
+      [global::ProtoBuf.ProtoEnum(Name=@"WarNotice", Value=16)]
+      WarNotice = 16,
+      [global::ProtoBuf.ProtoEnum(Name=@"IntegralWar", Value=17)]
+      IntegralWar = 17,
+      [global::ProtoBuf.ProtoEnum(Name=@"AcceptTask", Value=18)]
+      AcceptTask = 18,
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+}
