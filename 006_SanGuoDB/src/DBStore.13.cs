@@ -1,10 +1,7 @@
 using UnityEngine;
-using SanGuo.Utility;
 using System.IO;
 using ProtoBuf;
 using Activity = SanGuo.DB.Activity;
-using CoreEntity;
-using SanGuo.Util;
 
 namespace SanGuo.DB
 {

@@ -1,4 +1,3 @@
-using Pathfinding.Ionic.Zip;
 using UnityEngine;
 using ProtoBuf;
 

@@ -1,4 +1,3 @@
-using SanGuo.DBSerializer;
 using ProtoBuf;
 using UnityEngine;
 

@@ -3,8 +3,6 @@ using System.Security.Cryptography;
 using UnityEngine;
 using System;
 using UnityObject = UnityEngine.Object;
-using Pathfinding.Serialization.JsonFx;
-using SanGuo.DBSerializer;
 
 namespace SanGuo.DB
 {

@@ -1,4 +1,3 @@
-using SanGuoDBSerializer;
 namespace SanGuo.DB
 {
 	public partial class DBStore
@@ -16,9 +15,9 @@ namespace SanGuo.DB
 			// old rows with new ones, and if loading fails the table is left empty rather than
 			// stale.
 			this.mBackPayDic.Clear();
-			// When the static loadFromXML flag is set, the loader returns here. The preloaded list
+			// When the loadFromXML flag is set, the loader returns here. The preloaded list
 			// and the empty-list fallback below are never consulted in that case.
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, BackPay>(dbName, this.mBackPayDic, this.dbStoreList.listBackPay, typeof(BackPay));
 			}
@@ -42,7 +41,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "BossChallengeCost";
 			this.mBossChallengeCostDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, BossChallengeCost>(dbName, this.mBossChallengeCostDic, this.dbStoreList.listBossChallengeCost, typeof(BossChallengeCost));
 			}
@@ -62,7 +61,7 @@ namespace SanGuo.DB
 			string dbName = this.dbPath + "BossDrop";
 			// Cleared first, so a failed load leaves no BossDrop rows behind.
 			this.mBossDropDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, BossDrop>(dbName, this.mBossDropDic, this.dbStoreList.listBossDrop, typeof(BossDrop));
 			}
@@ -79,7 +78,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "BossReward";
 			this.mBossRewardDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, BossReward>(dbName, this.mBossRewardDic, this.dbStoreList.listBossReward, typeof(BossReward));
 			}
@@ -96,7 +95,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "BuyDirect";
 			this.mBuyDirectDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, BuyDirect>(dbName, this.mBuyDirectDic, this.dbStoreList.listBuyDirect, typeof(BuyDirect));
 			}
@@ -113,7 +112,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampActOpen";
 			this.mCampActOpenDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampActOpen>(dbName, this.mCampActOpenDic, this.dbStoreList.listCampActOpen, typeof(CampActOpen));
 			}
@@ -130,7 +129,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBase";
 			this.mCampBaseDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBase>(dbName, this.mCampBaseDic, this.dbStoreList.listCampBase, typeof(CampBase));
 			}
@@ -147,7 +146,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBattleKillAward";
 			this.mCampBattleKillAwardDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBattleKillAward>(dbName, this.mCampBattleKillAwardDic, this.dbStoreList.listCampBattleKillAward, typeof(CampBattleKillAward));
 			}
@@ -166,7 +165,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBattlePersonalTask";
 			this.mCampBattlePersonalTaskDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBattlePersonalTask>(dbName, this.mCampBattlePersonalTaskDic, this.dbStoreList.listCampBattlePersonalTask, typeof(CampBattlePersonalTask));
 			}
@@ -183,7 +182,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBattleSlot";
 			this.mCampBattleSlotDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBattleSlot>(dbName, this.mCampBattleSlotDic, this.dbStoreList.listCampBattleSlot, typeof(CampBattleSlot));
 			}
@@ -200,7 +199,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBattleSpot";
 			this.mCampBattleSpotDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBattleSpot>(dbName, this.mCampBattleSpotDic, this.dbStoreList.listCampBattleSpot, typeof(CampBattleSpot));
 			}
@@ -217,7 +216,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBattleSpotLine";
 			this.mCampBattleSpotLineDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBattleSpotLine>(dbName, this.mCampBattleSpotLineDic, this.dbStoreList.listCampBattleSpotLine, typeof(CampBattleSpotLine));
 			}
@@ -234,7 +233,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBattleTask";
 			this.mCampBattleTaskDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBattleTask>(dbName, this.mCampBattleTaskDic, this.dbStoreList.listCampBattleTask, typeof(CampBattleTask));
 			}
@@ -251,7 +250,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBattleTaskOpen";
 			this.mCampBattleTaskOpenDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBattleTaskOpen>(dbName, this.mCampBattleTaskOpenDic, this.dbStoreList.listCampBattleTaskOpen, typeof(CampBattleTaskOpen));
 			}
@@ -268,7 +267,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampBattleTaskType";
 			this.mCampBattleTaskTypeDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampBattleTaskType>(dbName, this.mCampBattleTaskTypeDic, this.dbStoreList.listCampBattleTaskType, typeof(CampBattleTaskType));
 			}
@@ -285,7 +284,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampGrain";
 			this.mCampGrainDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampGrain>(dbName, this.mCampGrainDic, this.dbStoreList.listCampGrain, typeof(CampGrain));
 			}
@@ -302,7 +301,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampMine";
 			this.mCampMineDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampMine>(dbName, this.mCampMineDic, this.dbStoreList.listCampMine, typeof(CampMine));
 			}
@@ -319,7 +318,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampMineProduction";
 			this.mCampMineProductionDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampMineProduction>(dbName, this.mCampMineProductionDic, this.dbStoreList.listCampMineProduction, typeof(CampMineProduction));
 			}
@@ -336,7 +335,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampMineScore";
 			this.mCampMineScoreDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampMineScore>(dbName, this.mCampMineScoreDic, this.dbStoreList.listCampMineScore, typeof(CampMineScore));
 			}
@@ -353,7 +352,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampMineUnlock";
 			this.mCampMineUnlockDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampMineUnlock>(dbName, this.mCampMineUnlockDic, this.dbStoreList.listCampMineUnlock, typeof(CampMineUnlock));
 			}
@@ -370,7 +369,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampMineUpgrade";
 			this.mCampMineUpgradeDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampMineUpgrade>(dbName, this.mCampMineUpgradeDic, this.dbStoreList.listCampMineUpgrade, typeof(CampMineUpgrade));
 			}
@@ -387,7 +386,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampOfficeRank";
 			this.mCampOfficeRankDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampOfficeRank>(dbName, this.mCampOfficeRankDic, this.dbStoreList.listCampOfficeRank, typeof(CampOfficeRank));
 			}
@@ -404,7 +403,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampOfficeRight";
 			this.mCampOfficeRightDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampOfficeRight>(dbName, this.mCampOfficeRightDic, this.dbStoreList.listCampOfficeRight, typeof(CampOfficeRight));
 			}
@@ -421,7 +420,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampPost";
 			this.mCampPostDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampPost>(dbName, this.mCampPostDic, this.dbStoreList.listCampPost, typeof(CampPost));
 			}
@@ -438,7 +437,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampReward";
 			this.mCampRewardDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampReward>(dbName, this.mCampRewardDic, this.dbStoreList.listCampReward, typeof(CampReward));
 			}
@@ -455,7 +454,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampRoleReward";
 			this.mCampRoleRewardDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampRoleReward>(dbName, this.mCampRoleRewardDic, this.dbStoreList.listCampRoleReward, typeof(CampRoleReward));
 			}
@@ -472,7 +471,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampThrough";
 			this.mCampThroughDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampThrough>(dbName, this.mCampThroughDic, this.dbStoreList.listCampThrough, typeof(CampThrough));
 			}
@@ -489,7 +488,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampThroughItem";
 			this.mCampThroughItemDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampThroughItem>(dbName, this.mCampThroughItemDic, this.dbStoreList.listCampThroughItem, typeof(CampThroughItem));
 			}
@@ -506,7 +505,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CampTurntable";
 			this.mCampTurntableDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CampTurntable>(dbName, this.mCampTurntableDic, this.dbStoreList.listCampTurntable, typeof(CampTurntable));
 			}
@@ -523,7 +522,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "ChannelBase";
 			this.mChannelBaseDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, ChannelBase>(dbName, this.mChannelBaseDic, this.dbStoreList.listChannelBase, typeof(ChannelBase));
 			}
@@ -540,7 +539,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "Chapter";
 			this.mChapterDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, Chapter>(dbName, this.mChapterDic, this.dbStoreList.listChapter, typeof(Chapter));
 			}
@@ -557,7 +556,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "ChatBase";
 			this.mChatBaseDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, ChatBase>(dbName, this.mChatBaseDic, this.dbStoreList.listChatBase, typeof(ChatBase));
 			}
@@ -574,7 +573,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "ChatNotice";
 			this.mChatNoticeDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, ChatNotice>(dbName, this.mChatNoticeDic, this.dbStoreList.listChatNotice, typeof(ChatNotice));
 			}
@@ -591,7 +590,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "Coin";
 			this.mCoinDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, Coin>(dbName, this.mCoinDic, this.dbStoreList.listCoin, typeof(Coin));
 			}
@@ -608,7 +607,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CoinPurchase";
 			this.mCoinPurchaseDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CoinPurchase>(dbName, this.mCoinPurchaseDic, this.dbStoreList.listCoinPurchase, typeof(CoinPurchase));
 			}
@@ -625,7 +624,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "CostBase";
 			this.mCostBaseDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, CostBase>(dbName, this.mCostBaseDic, this.dbStoreList.listCostBase, typeof(CostBase));
 			}
@@ -642,7 +641,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "DailySumPayReward";
 			this.mDailySumPayRewardDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, DailySumPayReward>(dbName, this.mDailySumPayRewardDic, this.dbStoreList.listDailySumPayReward, typeof(DailySumPayReward));
 			}
@@ -659,7 +658,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "DepreFactor";
 			this.mDepreFactorDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, DepreFactor>(dbName, this.mDepreFactorDic, this.dbStoreList.listDepreFactor, typeof(DepreFactor));
 			}
@@ -676,7 +675,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "Dropbox";
 			this.mDropboxDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, Dropbox>(dbName, this.mDropboxDic, this.dbStoreList.listDropbox, typeof(Dropbox));
 			}
@@ -693,7 +692,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "Email";
 			this.mEmailDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, Email>(dbName, this.mEmailDic, this.dbStoreList.listEmail, typeof(Email));
 			}
@@ -711,7 +710,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "EmailGM";
 			this.mEmailGMDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, EmailGM>(dbName, this.mEmailGMDic, this.dbStoreList.listEmailGM, typeof(EmailGM));
 			}
@@ -728,7 +727,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "Equip";
 			this.mEquipDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, Equip>(dbName, this.mEquipDic, this.dbStoreList.listEquip, typeof(Equip));
 			}
@@ -745,7 +744,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "EquipBase";
 			this.mEquipBaseDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, EquipBase>(dbName, this.mEquipBaseDic, this.dbStoreList.listEquipBase, typeof(EquipBase));
 			}
@@ -762,7 +761,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "EquipCoinCost";
 			this.mEquipCoinCostDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, EquipCoinCost>(dbName, this.mEquipCoinCostDic, this.dbStoreList.listEquipCoinCost, typeof(EquipCoinCost));
 			}
@@ -779,7 +778,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "EquipMaterialGroup";
 			this.mEquipMaterialGroupDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				return this.LoadCommon<int, EquipMaterialGroup>(dbName, this.mEquipMaterialGroupDic, this.dbStoreList.listEquipMaterialGroup, typeof(EquipMaterialGroup));
 			}
@@ -796,7 +795,7 @@ namespace SanGuo.DB
 		{
 			string dbName = this.dbPath + "EquipRecycle";
 			this.mEquipRecycleDic.Clear();
-			if (DBStore.loadFromXML)
+			if (this.loadFromXML)
 			{
 				// Returns straight away when loadFromXML is set. The listEquipRecycle contents are
 				// handed to LoadCommon rather than checked here.
