@@ -105,6 +105,21 @@ namespace SanGuo.Battle
 
             [global::ProtoBuf.ProtoEnum(Name=@"PROP_ATTACKERHPABSORB", Value=32)]
             PROP_ATTACKERHPABSORB = 32,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"RageAdd", Value=33)]
+            RageAdd = 33,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"RageLost", Value=34)]
+            RageLost = 34,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"_normalAtkCrazyValueAdd", Value=35)]
+            _normalAtkCrazyValueAdd = 35,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"_normalAtkCrazyValueResume", Value=36)]
+            _normalAtkCrazyValueResume = 36,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"_baoji_value_adder", Value=37)]
+            _baoji_value_adder = 37,
         }
 
         private uint _prop;
@@ -661,6 +676,33 @@ namespace SanGuo.Battle
 
             [global::ProtoBuf.ProtoEnum(Name=@"Artifact", Value=10)]
             Artifact = 10,
+
+            /// <summary>
+            /// The client's playback groups an attack with the run of eCounterPrepare entries that
+            /// follows a Chase, eIncRage, Normal or eForward attack.
+            /// </summary>
+            [global::ProtoBuf.ProtoEnum(Name=@"eCounterPrepare", Value=11)]
+            eCounterPrepare = 11,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"eIncRage", Value=12)]
+            eIncRage = 12,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"eForward", Value=13)]
+            eForward = 13,
+        }
+
+        /// <summary>
+        /// Values of PassiveEffect.type and PassiveEffect.isAttacker, which travel as plain numbers.
+        /// </summary>
+        public enum ePassiveEffectResType
+        {
+            Damage = 1,
+            Status = 2,
+        }
+
+        public enum ePassiveEffectOpName
+        {
+            Attacker = 1,
         }
 
         /// <summary>

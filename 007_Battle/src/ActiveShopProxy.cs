@@ -15,8 +15,17 @@ using SanGuo.DB;
 public class ActiveShopProxy : NetProxy
 {
     public static string NAME = "ActiveShopProxy";
+
+    public ActiveShopProxy()
+        : base(NAME)
+    {
+    }
     public NGAckActiveShopInfo mShopInfo;
-    List<int> mListMSGInterests;
+    List<int> mListMSGInterests = new List<int>()
+    {
+        55072,
+        55074,
+    };
 
     public override IList<int> ListMSGInterests()
     {

@@ -90,6 +90,11 @@ public class ActivityBaseInfo
 public class ActivityProxy : NetProxy 
 {
     public static string NAME = "ActivityProxy";
+
+    public ActivityProxy()
+        : base(NAME)
+    {
+    }
     private List<ActivityBaseInfo> activityResourceBaseDic;
     private List<ActivityBaseInfo> activityMaterialBaseDic;
     public  List<ActivityBaseInfo> ActivityResourceBaseDic
@@ -121,7 +126,11 @@ public class ActivityProxy : NetProxy
         get { return mWeek; }
     }
 
-    private List<int> mListMSGInitersts;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        54530,
+        54538,
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInitersts;

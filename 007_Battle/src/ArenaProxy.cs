@@ -5,7 +5,6 @@ using System.IO;
 using OneBuf.Meta;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using DJDISP;
 /// <summary>
 /// Caches arena state from game-server replies and re-broadcasts each reply as a notification once
 /// the stored data is ready for screens to read.
@@ -33,9 +32,24 @@ public class ArenaProxy : NetProxy
     private bool isInFightReq = false;
     public static string NAME = "ArenaProxy";
 
+    public ArenaProxy()
+        : base(NAME)
+    {
+    }
+
     private uint lastZoneId;
     #region Interests
-    private List<int> mListMSGInitersts;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)NGPlayerProtocol.NTF_ARENA_BASE_INFO,
+        (int)NGPlayerProtocol.ACK_ARENA_RESULT,
+        (int)NGPlayerProtocol.ACK_ARENA_ZONE_RANKS,
+        (int)NGPlayerProtocol.ACK_ARENA_BATTLE,
+        (int)NGPlayerProtocol.ACK_SINGLE_RECORD_REPORT,
+        (int)NGPlayerProtocol.ACK_ROLES_FORM_INFO,
+        (int)NGPlayerProtocol.NTY_TOP_RANK_REWARD,
+        (int)NGPlayerProtocol.ACK_FIGHT_HIGHER_TARGET,
+    };
 
     /// <summary>
     /// True only when both the arena config row 3 and the player proxy exist and the player's level

@@ -4,7 +4,6 @@ using System.IO;
 using OneBuf.Meta;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using DJDISP;
 
 /// <summary>
 /// Holds the guild banner info and the most recent banner-upgrade reply.
@@ -12,6 +11,11 @@ using DJDISP;
 public class ArmyFlagProxy : NetProxy
 {
 	public static string NAME = "ArmyFlagProxy";
+
+	public ArmyFlagProxy()
+		: base(NAME)
+	{
+	}
 
 	private const int LEAGUE_FLAGINFO_REQ = 52014;
 	private const int LEAGUE_FLAGINFO_ACK = 52015;
@@ -24,7 +28,11 @@ public class ArmyFlagProxy : NetProxy
 	public SanGuo.Protocol.NGAckUpLeagueFlag FlagUpInfo { get{ return flagUpInfo;} }
 	
 	// Interests
-	private List<int> mListMSGInterests;
+	private List<int> mListMSGInterests = new List<int>()
+	{
+		(int)LEAGUE_FLAGINFO_ACK,
+		(int)NGPlayerProtocol.REQ_LEAGUE_UP_FLAG,
+	};
 	public override IList<int> ListMSGInterests()
 	{
 		return mListMSGInterests;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using Obj = CData;
 using System.Timers;
 
 public class ArmyFlagWnd : BaseWnd  

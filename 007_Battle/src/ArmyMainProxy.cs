@@ -4,7 +4,6 @@ using System.IO;
 using OneBuf.Meta;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using DJDISP;
 
 /// <summary>
 /// Holds guild overview data and sends the guild announcement.
@@ -12,6 +11,11 @@ using DJDISP;
 public class ArmyMainProxy : NetProxy
 {
 	public static string NAME = "ArmyMainProxy";
+
+	public ArmyMainProxy()
+		: base(NAME)
+	{
+	}
 
 	private const int LEAGUE_MAININFO_REQ = 52020;
 	private const int LEAGUE_MAININFO_ACK = 52021;
@@ -50,7 +54,11 @@ public class ArmyMainProxy : NetProxy
 	}
 	
 	// Interests
-	private List<int> mListMSGInterests;
+	private List<int> mListMSGInterests = new List<int>()
+	{
+		(int)LEAGUE_MAININFO_ACK,
+		(int)LEAGUE_SET_BROAD_ACK,
+	};
 	public override IList<int> ListMSGInterests()
 	{
 		return mListMSGInterests;

@@ -4,12 +4,6 @@ using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;
 using SanGuo.DB;
-using USocket.Messages;
-using BattleSerializer.Common;
-using BattleSerializer.Library;
-using BattleSerializer.ResovledInfo;
-using BattleSerializer.Global;
-using Obj = CData;
 
 public class ArtifactAutoWashWnd : BaseWnd 
 {	

@@ -458,6 +458,11 @@ public class ArtifactProxy:NetProxy
 
     public static string NAME = "ArtifactProxy";
 
+    public ArtifactProxy()
+        : base(NAME)
+    {
+    }
+
     //所有的已经激活的宝物数据 key 宝物的装备id
     private Dictionary<int, EquipBase> allArtifactDic;
     //英雄所有的宝物 key 英雄唯一id
@@ -475,7 +480,20 @@ public class ArtifactProxy:NetProxy
 
     public String autoWashSet = null;
 
-    List<int> mListMSGInitersts;
+    List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)EventTypes.ACK_S2C_EQUIP_LIST,
+        (int)EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY,
+        (int)EventTypes.ACK_S2C_EQUIP_STRENGTH,
+        (int)EventTypes.ACK_S2C_EQUIP_STAR,
+        (int)EventTypes.ACK_S2C_EQUIP_WASH,
+        (int)EventTypes.ACK_S2C_EQUIP_SAVE_WASH_PROPERTY,
+        (int)EventTypes.ACK_S2C_EQUIP_COMPOUND,
+        (int)EventTypes.ACK_S2C_EQUIP_DEL_EQUIP,
+        (int)EventTypes.ACK_S2C_EQUIP_INHERIT,
+        (int)EventTypes.ACK_S2C_EQUIP_WEAR_EQUIP,
+        (int)EventTypes.ACK_S2C_EQUIP_AUTO_WASH,
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInitersts;

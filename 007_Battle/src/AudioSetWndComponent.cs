@@ -1,4 +1,3 @@
-using Apprentice.Client;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using System;
@@ -7,7 +6,6 @@ using UnityEngine;
 
 using SanGuo.DB;
 
-using BaseData = SanGuo.DB.BaseData;
 using SanGuo.Protocol;
 
 

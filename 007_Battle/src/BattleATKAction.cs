@@ -4,6 +4,7 @@ using SanGuo.DB;
 using SanGuo.Battle;
 using Battle;
 using CoordinateSystem = Battle.CoordinateSystem;
+using Action = Battle.Action;
 
 public class BattleATKAction: BattleAction
 {
@@ -184,7 +185,7 @@ public class BattleATKAction: BattleAction
 				nullDamage = new Damage();
 				nullDamage.unit = t.Key;
 				nullDamage.type = (Damage.eType)EmptyDamage;
-				nullDamage.status = Status.alive;
+				nullDamage.status = Status.Normal;
 				nullDamage.crit = false;
 				damageList.Add(nullDamage);
 			}
@@ -423,7 +424,7 @@ public class BattleATKAction: BattleAction
 			{
 				if(maxHarm == HarmType.Normal)
 				{
-					if(damage.status == Status.dead)
+					if(damage.status == Status.Status_Dead)
 					{
 						maxHarm = HarmType.Die;
 						break;
@@ -435,7 +436,7 @@ public class BattleATKAction: BattleAction
 				}
 				else if(maxHarm == HarmType.Crit)
 				{
-					if(damage.status == Status.dead)
+					if(damage.status == Status.Status_Dead)
 					{
 						maxHarm = HarmType.Die;
 						break;
@@ -1020,7 +1021,7 @@ public class BattleATKAction: BattleAction
 				
 				// In a counter chain, only the last counter shows the death. Earlier counters play
 				// "Hit".
-				if(damageList[i].status == Status.dead)
+				if(damageList[i].status == Status.Status_Dead)
 				{
 					hasAddedBravePassive = true;
 					
@@ -1614,7 +1615,7 @@ public class BattleATKAction: BattleAction
 			bool isDie;
 			// A unit already dead from earlier still plays the death branch. In counter chains,
 			// only the last counter kills.
-			if(damageList[hitTimesAfterCalDamage - 1].status == Status.dead)
+			if(damageList[hitTimesAfterCalDamage - 1].status == Status.Status_Dead)
 			{
 				if(isCounterAtk)
 				{

@@ -482,7 +482,7 @@ public class BattleAction
 		foreach (BuffChange buffChange in buffChangeArr)
 		{
 			//attach操作
-			if (buffChange.type == BuffChange.eType.Attach)
+			if (buffChange.type == BuffChange.eType.kAttach)
 			{
 				//buff的标记
 				uint attachBuffId = buffChange.attach.buff;
@@ -602,7 +602,7 @@ public class BattleAction
 				}
 
 			}
-			else if (buffChange.type == BuffChange.eType.Detach)//detach操作
+			else if (buffChange.type == BuffChange.eType.kDetach)//detach操作
 			{
 				uint detachBuffId = buffChange.detach.elem;
 				SkillElement detachElem = DBStore.instance.getSkillElement((int)detachBuffId);

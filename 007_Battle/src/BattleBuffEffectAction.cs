@@ -97,7 +97,7 @@ public class BattleBuffEffectAction : BattleAction
 
         // Alive units get HP or anger applied; otherwise the unit dies, or dies and is reborn when
         // rebirth data is present.
-        if (buffEffect.status == SanGuo.Battle.Status.ALIVE)
+        if (buffEffect.status == SanGuo.Battle.Status.Normal)
         {
             if (buffEffect.change != null)
             {

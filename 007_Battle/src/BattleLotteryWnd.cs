@@ -1,13 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
-using DataCenter;
-using DataCenter.ResData;
 using UnityEngine;
 using SanGuo.Protocol;
-using SanGuo.Models;
 using SanGuo.DB;
-using SanGuo.Util;
-using Event;
 using CALNEREN.Interfaces;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Utilz;
 
 /// <summary>
 /// Shows up to m_skillObjsList.Length manual skill buttons, raised when selected.

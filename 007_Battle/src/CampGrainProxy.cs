@@ -37,6 +37,11 @@ public class CampGrainProxy : NetProxy
 {
     public static string NAME = "CampGrainProxy";
 
+    public CampGrainProxy()
+        : base(NAME)
+    {
+    }
+
     public const ushort c_grainActId = 4;
 
 
@@ -90,7 +95,16 @@ public class CampGrainProxy : NetProxy
     private NGAckCampGrainRob m_campGrainRob = null;
     public NGAckCampGrainRob PropCampGrainRob { get { return this.m_campGrainRob; } }
 
-    private List<int> mListMSGInitersts;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)NotifyTypes.AckCampGrainInfo,
+        (int)NotifyTypes.AckCampGrainStart,
+        (int)NotifyTypes.AckCampGrainSelfCar,
+        (int)NotifyTypes.AckCampGrainRob,
+        (int)NotifyTypes.AckCampActCampRank,
+        (int)NotifyTypes.AckCampActRoleRank,
+        (int)NotifyTypes.AckRolesShowInfo,
+    };
 
     public override IList<int> ListMSGInterests()
     {

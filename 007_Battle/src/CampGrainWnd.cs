@@ -1,9 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using SanGuo.Util;
-using Event;
-using DataCenter;
-using SanGuo.Models;
 using SanGuo.Protocol;
 using System.Collections.Generic;
 

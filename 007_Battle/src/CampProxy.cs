@@ -13,6 +13,11 @@ public class CampProxy : NetProxy
 {
     public static string NAME = "CampProxy";
 
+    public CampProxy()
+        : base(NAME)
+    {
+    }
+
     private const int CAMP_ACT_RANK_FAILED = 2097172;
     private const uint CAMP_FIGHT_ROLE_SESSION = 51456;
     private const int LEAGUE_PVE_REFRESH = 51999;
@@ -116,7 +121,35 @@ public class CampProxy : NetProxy
     /// <summary>
     /// 添加消息监听
     /// </summary>
-    private List<int> mListMSGInitersts = null;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)GameCommand.NGAckCampJoin,
+        (int)GameCommand.GSTRolesShowInfo,
+        (int)GameCommand.NGAckCampActCampRank,
+        (int)GameCommand.NGAckCampActRoleRank,
+        (int)GameCommand.NGAckCampSelfTitle,
+        (int)GameCommand.NGAckCampActs,
+        (int)GameCommand.NGAckCampCloseActs,
+        (int)GameCommand.NGAckCampTurnItems,
+        (int)GameCommand.NGAckCampTurnEvent,
+        (int)GameCommand.NGAckCampTurnRoll,
+        (int)GameCommand.NGAckCampFightSelf,
+        (int)GameCommand.NGAckCampFightSelect,
+        (int)GameCommand.NGAckCampFightTarget,
+        (int)GameCommand.NGAckCampFightRecord,
+        (int)GameCommand.NtyCampFightRecord,
+        (int)GameCommand.NGAckLeaguePveList,
+        (int)LEAGUE_PVE_REFRESH,
+        (int)GameCommand.NGReqReadGangSignAllInfo,
+        (int)GameCommand.NGAckFightLeaguePve,
+        (int)GameCommand.NGAckCampTrunOpen,
+        (int)GameCommand.NGAckCampActSelfRank,
+        (int)GameCommand.NtyCampStreakRecord,
+        (int)GameCommand.NtySelfScore,
+        (int)GameCommand.NGAckCampRolesNum,
+        (int)GameCommand.NGAckCampTitles,
+        (int)GameCommand.NGAckCampScores,
+    };
 
     public override IList<int> ListMSGInterests()
     {

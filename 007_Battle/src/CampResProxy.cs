@@ -9,6 +9,11 @@ using SanGuo.DB;
 public class CampResProxy : NetProxy 
 {
 	public static new string NAME = "CampResProxy";
+
+	public CampResProxy()
+		: base(NAME)
+	{
+	}
 	public const ushort c_resActId = 3;	// 城池争夺战活动id
 
     /// <summary>
@@ -157,7 +162,30 @@ public class CampResProxy : NetProxy
 	#region INotifier methods
 
 
-    private List<int> mListMSGInitersts;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)SendMSG.CAMP_MINE_ZONE_STATE,
+        (int)SendMSG.CAMP_MINE_JOIN,
+        (int)SendMSG.CAMP_ZONE_INFO,
+        (int)SendMSG.CAMP_MINE_ROB,
+        (int)NtfMSG.CAMP_MINE_ROBBED,
+        (int)NtfMSG.CAMP_MINE_EMPTY,
+        (int)SendMSG.CAMP_CAMP_RANK,
+        (int)SendMSG.CAMP_PERSONAL_RANK,
+        (int)NtfMSG.CAMP_CAMP_MINE_ZONE,
+        (int)SendMSG.SMSG_ROLES_SHOW_INFO,
+        (int)SendMSG.GMSG_CAMPRES_MINE_INFO,
+        (int)SendMSG.GMSG_CAMPRES_UNLOCK_MINE,
+        (int)SendMSG.GMSG_CAMPRES_MINE_REWARD,
+        (int)SendMSG.GMSG_CAMPRES_CHANGE_TYPE,
+        (int)SendMSG.GMSG_CAMPRES_SPEED_MINE,
+        (int)SendMSG.GMSG_CAMPRES_DEFEND_RECORD,
+        (int)SendMSG.GMSG_CAMPRES_MATCH_MINE,
+        (int)SendMSG.GMSG_CAMPRES_BATTLE,
+        (int)SendMSG.GMSG_CAMPRES_COMMIT,
+        (int)SendMSG.GMSG_CAMPRES_GROUND,
+        (int)SendMSG.CSMSG_ROLES_FORM_INFO,
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInitersts;

@@ -11,6 +11,11 @@ public class CampThroughProxy : NetProxy
 {
 	public static string NAME = "CampThroughProxy";
 
+	public CampThroughProxy()
+		: base(NAME)
+	{
+	}
+
 	public NGAckCampThroughInfo campThroughInfo;
 
 	public NGAckStartCampThrough startCampThroughInfo;
@@ -29,7 +34,14 @@ public class CampThroughProxy : NetProxy
 
 	public static string START_CAMPTHROUGH_KEY = string.Empty;
 
-	private List<int> mListMSGInitersts;
+	private List<int> mListMSGInitersts = new List<int>()
+	{
+		(int)(ServerMsg.NMSG_MC_CAMPTHROUGH_INFO),
+		(int)(ServerMsg.NMSG_MC_STARTCAMPTHROUGH),
+		(int)(ServerMsg.NMSG_MC_ONEMORE_NUM),
+		(int)(ServerMsg.NMSG_MC_RESEE_NUM),
+		(int)(ServerMsg.NMSG_MC_GETCLEANREWAED),
+	};
 
 	public override IList<int> ListMSGInterests ()
 	{

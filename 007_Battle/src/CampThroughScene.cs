@@ -1,7 +1,6 @@
 using CALNEREN.Interfaces;
 using System.Collections;
 using System.Collections.Generic;
-using Protocol;
 using UnityEngine;
 
 /// <summary>

@@ -3,17 +3,11 @@ using CALNEREN.Event;
 using CALNEREN.Patterns;
 using SanGuo.DB;
 using UnityEngine;
-using EngineDefine;
 using Battle;
-using SanGuo.Interfaces;
 using SanGuo.Audio;
-using SanGuo.Application;
 using System;
 using CALNEREN.Interfaces;
-using SanGuo.Effects;
-using SanGuo.GuideManager;
 using System.Security.Cryptography;
-using NewMessageBox = CALNEREN.Application.NewMessageWnd;
 
 [AddComponentMenu("UI_Components/ChangeIconWnd")]
 public class ChangeIconWndComponent : MonoBehaviour

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Protocol;
 using UnityEngine;
-using Module.Log;
 using CALNEREN.Patterns;
 
 

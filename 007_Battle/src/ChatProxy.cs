@@ -6,13 +6,17 @@ using System.IO;
 using CALNEREN.Interfaces;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using SanGuo.Core.Utils;
 using System;
 using YunvaIM;
 using System.Text;
 
 public class ChatProxy : NetProxy {
 	public static string NAME = "ChatProxy";
+
+	public ChatProxy()
+		: base(NAME)
+	{
+	}
     public bool isRecvData=false;
     /// <summary>
     ///  消息列表
@@ -1246,5 +1250,18 @@ public class ChatProxy : NetProxy {
         public bool bol;
     }
     /* 消息监听器 */
-    List<int> mListMSGInitersts;
+    List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)ProtoIndexes.S_CHATLOG_RETURN,
+        (int)ProtoIndexes.CHAT_DATA_RETURN_ZT,
+        (int)ProtoIndexes.CHAT_DATA_RETURN_ZT1,
+        (int)ProtoIndexes.CHAT_DATA_RETURN_ZT_SYS,
+        (int)ProtoIndexes.S_CHATINFO_RETURN,
+        (int)ProtoIndexes.S_CHAT_RETURN,
+        (int)ProtoIndexes.S_ADDBLACK_RETURN,
+        (int)ProtoIndexes.S_DELBLACK_RETURN,
+        (int)ProtoIndexes.S_BLACKLIST_RETURN,
+        (int)ProtoIndexes.Ack_RolesFormInfo,
+        (int)ProtoIndexes.NG_ACKLEAGUECHATLOG_RETURN,
+    };
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
-using SanGuo.Framework;
 using SanGuo.DB;
 using SanGuo.Core;
 using SanGuo.Protocol;

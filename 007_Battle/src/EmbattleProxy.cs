@@ -15,6 +15,11 @@ using UnityEngine;
 public class EmbattleProxy : NetProxy
 {
     public static string NAME = "EmbattleProxy";
+
+    public EmbattleProxy()
+        : base(NAME)
+    {
+    }
     private bool mIsInfoUpdata;
     // 玩家当前阵型
     private static EmbattleType embattleType =  EmbattleType.kMainFormId;
@@ -158,7 +163,14 @@ public class EmbattleProxy : NetProxy
         get { return asEmbattle; }
     }
 
-    private List<int> mListMSGInterests;
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        (int)GameEvent.SEND_PROTOCOL_SAVE_FORM_RESULT,
+        (int)GameEvent.SEND_PROTOCOL_SAVE_CAMP_RESULT,
+        (int)GameEvent.SEND_PROTOCOL_TAKEOUT_HERO_RESULT,
+        (int)GameEvent.SEND_PROTOCOL_GET_FORM_RESULT,
+        (int)GameEvent.SEND_PROTOCOL_GET_CAMP_RESULT,
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInterests;

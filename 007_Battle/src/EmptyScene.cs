@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
-using Protocol;
 using SanGuo.DB;
 
 /// <summary>

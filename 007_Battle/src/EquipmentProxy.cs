@@ -18,6 +18,11 @@ public class EquipmentProxy : NetProxy
 {
     public static string NAME = "EquipmentProxy";
 
+    public EquipmentProxy()
+        : base(NAME)
+    {
+    }
+
     private bool mIsInfoUpdata;
 
     private Dictionary<ulong, List<EquipmentBaseInfo>> mEquipBaseInfo;
@@ -414,7 +419,15 @@ public class EquipmentProxy : NetProxy
     }
 
     #region listmsg
-    private List<int> mListMSGInterests;
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        (int)EGameEvent.GameEvent_EquipUpLevelACK,
+        (int)EGameEvent.GameEvent_EquipUpgradeACK,
+        (int)EGameEvent.GameEvent_EquipQuenchACK,
+        (int)EGameEvent.GameEvent_EquipGemInsertACK,
+        (int)EGameEvent.GameEvent_EquipGemUpgradeACK,
+        (int)EGameEvent.GameEvent_ReqGetBuffByKeyACK,
+    };
 
     public override IList<int> ListMSGInterests()
     {

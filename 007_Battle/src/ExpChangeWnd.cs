@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Interfaces;
-using SanGuo.UI;
 using SanGuo.DB;
 using SanGuo.Protocol;
 /// <summary>

@@ -1,12 +1,8 @@
 using UnityEngine;
-using SanGuoDB;
 using SanGuo.DB;
 using Battle;
 using CALNEREN.Interfaces;
 using CALNEREN.Event;
-using SanGuo.Interfaces;
-using SanGuo.Application;
-using SanGuo.GuideManager;
 
 /// <summary>
 /// Help tab: four fixed question and answer entries, filled from language keys.

@@ -6,7 +6,6 @@ using CALNEREN.Patterns;
 
 using ProtoBuf;
 
-using ShGame;
 using SanGuo.DB;
 
 /// <summary>
@@ -179,6 +178,9 @@ public class Game
 			Facade.Instance.RemoveMediator(GameStartLoad.NAME);
 		}
 		Facade.Instance.RegisterMediator(mGameStartLoad);
+		if(!Facade.Instance.HasMediator(LaunchProxy.NAME)) {
+			Facade.Instance.RegisterMediator(new LaunchProxy());
+		}
 		CreateManagers();
 		mGameStartLoad.Start();
 		

@@ -8,7 +8,6 @@ using IniParser.Model;
 
 using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
-using ShGame;
 using SanGuo.DB;
 
 public class GameEntry : MonoBehaviour {

@@ -3,7 +3,6 @@ using CALNEREN.Interfaces;
 using System.Collections.Generic;
 using SanGuo.DB;
 using UnityEngine;
-using Combat.Data;
 using Battle;
 
 /// <summary>
@@ -22,7 +21,9 @@ public class GameStartLoad : CALNEREN.Patterns.Mediator
 	
 	private float mGameStartTime = 0f;
 	private int mBattleResLoadCount = 0;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int> {
+        NotificationID.Notif_OpenLoadingScene, NotificationID.Notif_AfterLoadBundle, NotificationID.Notif_AfterLoadAllAtlas,
+        NotificationID.Notif_ResAfterLoadFinished, NotificationID.Notif_BattleResLoad };
 
     public void Start()
     {          

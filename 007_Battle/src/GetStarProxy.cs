@@ -53,7 +53,24 @@ public class GetStarProxy : NetProxy
     List<uint> getStarHero;
     uint giftID;
     public static string NAME = "GetStarProxy";
-    private List<int> mListMSGInitersts = null;
+
+    public GetStarProxy()
+        : base(NAME)
+    {
+    }
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO,
+        (int)GSHeadCode.NAC_ACK_GET_STAR_SWEET,
+        (int)GSHeadCode.NAC_ACK_GET_STAR_RESET,
+        (int)GSHeadCode.NAC_ACK_GET_STAR_GIFT,
+        (int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT,
+        (int)GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT,
+        (int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT_LOG,
+        (int)GSHeadCode.NAC_ACK_GET_STAR_RANK,
+        (int)GSHeadCode.NAC_ACK_GET_STAR_BATTLE_REPORT,
+        (int)BattleProtocol.ACTION.NGACK_ROLE_FORM_INFO,
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInitersts;

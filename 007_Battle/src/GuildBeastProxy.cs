@@ -9,6 +9,11 @@ using System.IO;
 public class GuildBeastProxy : NetProxy
 {
 	public static string NAME = "GuildBeastProxy";
+
+	public GuildBeastProxy()
+		: base(NAME)
+	{
+	}
 	
 	private NGAckLeagueBossMonster m_common;
 	private List<NGTFeedBossMonsterRank> m_feedRanking;
@@ -17,7 +22,15 @@ public class GuildBeastProxy : NetProxy
 	private NGAckFightLeagueBossMonster m_fightReport;
 	
 	private bool isCommonDataReached;
-	private List<int> mListMSGInitersts;
+	private List<int> mListMSGInitersts = new List<int>()
+	{
+		(int)Protocol.Type.ACK_LEAGUE_BOSS_MONSTER,
+		(int)Protocol.Type.ACK_LEAGUE_BOSS_MONSTER_RANK,
+		(int)Protocol.Type.ACK_FEED_LEAGUE_BOSS_MONSTER,
+		(int)Protocol.Type.ACK_FIGHT_LEAGUE_BOSS_MONSTER,
+		(int)Protocol.Type.IND_LEAGUE_UPDATE,
+		(int)Protocol.Type.IND_LEAGUE_DEAL_NOTIFY,
+	};
 
 	/// <summary>
 	/// Only clears the flag. Cached data stays, but league updates are not re-broadcast until fresh

@@ -10,6 +10,11 @@ public class GuildProxy : NetProxy
 {
     public static string NAME = "GuildProxy";
 
+    public GuildProxy()
+        : base(NAME)
+    {
+    }
+
     public Dictionary<uint, NGAckLeagueList> guildPages;
     public uint totalPage;
     public uint mHasAward;
@@ -22,7 +27,30 @@ public class GuildProxy : NetProxy
     public Dictionary<uint, GuildMemberInfo> guildMemberPagesDic;
     public GuildMemberInfo guildMemberPages;
     uint OPID;
-    private List<int> mListMSGInitersts;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)MSGID.NG_RESP_LEAGUE_LIST,
+        (int)MSGID.NG_RESP_CREATE_LEAGUE,
+        (int)MSGID.NG_RESP_PRO_LEAGUE_LIST,
+        (int)MSGID.NG_RESP_FIND_LEAGUE,
+        (int)MSGID.NG_RESP_LEAGUE_INFO,
+        (int)MSGID.NG_RESP_LEAGUE_LOBBY_INFO,
+        (int)MSGID.NG_RESP_LEAGUE_MEMBER_LIST,
+        (int)MSGID.NG_RESP_LEAGUE_APPLY_LIST,
+        (int)MSGID.NG_RESP_LEAGUE_LOG_LIST,
+        (int)MSGID.NG_RESP_APPLY_LIST,
+        (int)MSGID.NG_RESP_LEAGUE_MEMBER_OP,
+        (int)MSGID.NG_RESP_LEAGUE_LEADER_OP,
+        (int)MSGID.NG_RESP_LEAGUE_DONATE,
+        (int)MSGID.NG_RESP_LEAGUE_FLAG,
+        (int)MSGID.NG_ACK_ROLES_FORMINFO,
+        (int)MSGID.NG_RESP_CHANGE_NAME,
+        (int)MSGID.NG_NTY_WATCH_ONLINE_STATE,
+        (int)MSGID.NG_RESP_WATCH_ONLINE_STATE,
+        (int)MSGID.NG_NTY_STATUS,
+        ((int)MSGID.NG_RESP_OUT_LEAGUE),
+        (int)MSGID.NG_ACK_HAS_AWARD,
+    };
     /// <summary>
     /// One cached page of the member list. data keeps the server order, and each entry carries the
     /// leader and tleader flags worked out from the lobby data.

@@ -2,10 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using DataContainer;
-using Protocol;
 using CALNEREN.Interfaces;
-using Protocol.Constant;
 using SanGuo.DB;
 using SanGuo.Protocol;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LaGameManager;
 using UnityEngine;
 
 public class GuildWarDoorWnd : BaseWnd

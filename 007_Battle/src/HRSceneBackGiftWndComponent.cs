@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using Ace.Stream;
-using Ace;
-using Ace.Stream.ExIocpStream;
-using SanGuo.Proxy;
 using SanGuo.Protocol;
 using SanGuo.DB;
 

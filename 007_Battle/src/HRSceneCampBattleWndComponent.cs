@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Protocol;
 using CALNEREN.Controller;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;

@@ -1,17 +1,11 @@
 using System;
 using UnityEngine;
-using DataTable;
 using System.Collections;
 using System.Collections.Generic;
-using SanGuo.Command;
-using HOTween;
 using SanGuo.Protocol;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using PigeonCoopToolkit.Effects.Trails;
 using ProtoBuf;
-using team;
-using Protocol;
 using SanGuo.DB;
 
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using SanGuo.DB;
 using System;
 using SanGuo.Protocol;
-using Assets.Scripts.Com.Game.Data;
 /// <summary>
 /// Turntable window: shows the prize slots, the player's contribution balance, spins the wheel and
 /// flies won items to the bag; the tab pair switches between recent winners and the ranking list.

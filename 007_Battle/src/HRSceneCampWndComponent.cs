@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
-using GameSystem.Display;
 using CALNEREN.Patterns;
 using CALNEREN.Core;
-using SanGuo.Utils;
-using SG.UICommon;
 using SanGuo.Protocol;
 using SanGuo.DB;
 

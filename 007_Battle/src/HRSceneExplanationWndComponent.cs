@@ -1,11 +1,8 @@
 using System;
 using UnityEngine;
 using CALNEREN.Interfaces;
-using GameSystem.Display;
 using CALNEREN.Patterns;
 using CALNEREN.Core;
-using SanGuo.Utils;
-using SG.UICommon;
 using SanGuo.Protocol;
 
 /// <summary>

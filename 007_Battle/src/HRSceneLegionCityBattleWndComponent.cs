@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using Protocol;
 using SanGuo;
 using SanGuo.DB;
 

@@ -1,6 +1,4 @@
 using CALNEREN.Patterns;
-using DJWidgets;
-using MG;
 using SanGuo.DB;
 using SanGuo.Protocol;
 using System;

@@ -5,11 +5,6 @@ using System.Collections.Generic;
 using CALNEREN.Patterns;
 using CALNEREN.Controller.SimpleCommand;
 using CALNEREN.Interfaces;
-using SanGuo.Communication;
-using SanGuo.Data;
-using Game.Scenes;
-using Game;
-using Game.Torch;
 using SanGuo.Protocol;
 
 /// <summary>

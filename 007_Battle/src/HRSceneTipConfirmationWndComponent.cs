@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtoBuf;
-using Protocol;
 using System;
 
 /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Net;
 using CALNEREN.Patterns;
-using Protocol;
 using SanGuo;
 using SanGuo.DB;
 using Address;

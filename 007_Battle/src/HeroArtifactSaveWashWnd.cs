@@ -1,4 +1,3 @@
-using PlayerProxy;
 using System;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using PlayerProxy;
 using System.Collections.Generic;
 using UnityEngine;
 

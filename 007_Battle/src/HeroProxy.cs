@@ -10,6 +10,11 @@ public class HeroProxy : NetProxy
 {
 	public static string NAME = "HeroProxy";
 
+	public HeroProxy()
+		: base(NAME)
+	{
+	}
+
     //剩余上阵位置
     public int EmbattleBl()
     {
@@ -69,7 +74,22 @@ public class HeroProxy : NetProxy
              return mPlayerHeadIcon;
          }
      }
-	private List<int> mListMSGInitersts;
+	private List<int> mListMSGInitersts = new List<int>()
+	{
+		(int)NGCmdType.NG_ACK_HEROLIST,
+		(int)NGCmdType.NG_NTY_ADDHERO,
+		(int)NGCmdType.NG_NTY_DELHERO,
+		(int)NGCmdType.NG_ACK_HEROLEVELUP,
+		(int)NGCmdType.NG_ACK_HEROBREARUP,
+		(int)eNetCmd.SCAckBagList,
+		(int)eNetCmd.NG_ACK_HEROSTAR_UP,
+		(int)CGCmdID.REQ_ACKCHANGEFRAGCONVERT,
+		(int)eNetCmd.NG_ACK_HEROFIGHTSOULLEVELUP,
+		(int)NGCmdType.REQ_ACKFASHIONBUYINFO,
+		(int)NGCmdType.NG_ACK_BUYHEROFASHION,
+		(int)NGCmdType.NG_ACK_WEARHEROFASHION,
+		(int)NGCmdType.NG_ACK_FASHIONICON,
+	};
 	public void RemoveHeroData(int id){
 	}
 	

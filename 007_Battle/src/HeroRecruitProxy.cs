@@ -16,6 +16,11 @@ public class HeroRecruitProxy : NetProxy
     public static bool haveActiveRecruitInfo = false;
     private bool isRecData = false;
     public static string NAME = "HeroRecruitProxy";
+
+    public HeroRecruitProxy()
+        : base(NAME)
+    {
+    }
     public NGAckHeroRecruitInfo heroRecInfo;
     public List<NGTRecruitHero> heroRec;
     public int purpleTime;
@@ -36,7 +41,17 @@ public class HeroRecruitProxy : NetProxy
     public int MagicalRareRemainTime { get { return mMagicalRareRemainTime; } }
     private static byte magicalBoxType;
 
-    private List<int> mListMSGInterests;
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        (int)CommandList.NG_ACK_HERO_RECRUIT_INFO,
+        (int)CommandList.NG_ACK_HERO_RECRUIT,
+        (int)CommandList.NG_ACK_HERO_RECRUIT_YUANBAO,
+        (int)CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO,
+        (int)CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD,
+        (int)CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO,
+        (int)CommandList.NG_ACK_MAGICAL_BOX_INFO,
+        (int)CommandList.NG_ACK_MAGICAL_BOX,
+    };
 
     public override IList<int> ListMSGInterests()
     {

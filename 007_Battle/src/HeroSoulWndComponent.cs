@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using PCustomDataType;
 using UnityEngine;
 using SanGuo.DB;
-using DR;
 
 /// <summary>
 /// Screen component that lists a hero's tags and soul skills and sends skill upgrade requests.

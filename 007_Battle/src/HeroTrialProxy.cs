@@ -105,6 +105,11 @@ public class HeroTrialProxy : NetProxy
 		}
 	}
 	public static string NAME = "HeroTrialProxy";
+
+	public HeroTrialProxy()
+		: base(NAME)
+	{
+	}
 	private bool mIsInfoUpdata = false;
 	public bool isInfoUpdata
 	{
@@ -143,7 +148,20 @@ public class HeroTrialProxy : NetProxy
 		PlayerProxy playerProxy = this.Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
 		return isOpen;
 	}
-	private List< int > mListMSGInitersts = new List< int >();
+	private List< int > mListMSGInitersts = new List<int>()
+	{
+		(int)CMD2_T.CMD_SC_REQ_HERO_TRIALS,
+		(int)CMD2_T.CMD_SC_REQ_TRIALSITEM_DETAIL,
+		(int)CMD2_T.CMD_SC_TRIALSFIGHT,
+		(int)CMD2_T.CMD_SC_TRIALSSTOREDATA,
+		(int)CMD2_T.CMD_SC_ACKTRIALSCAMPHISTORYLIST,
+		48908,
+		(int)CMD2_T.CMD_SC_OPEN_BOX,
+		(int)CMD2_T.CMD_SC_BUY_RELIVE,
+		48906,
+		48918,
+		45576,
+	};
 	public override IList< int > ListMSGInterests() {
 		return mListMSGInitersts;
 	}

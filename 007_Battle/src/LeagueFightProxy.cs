@@ -1,4 +1,3 @@
-using GCGame;
 using CALNEREN.Interfaces;
 using SanGuo.DB;
 using SanGuo.Protocol;
@@ -18,6 +17,11 @@ using GuildMember = GuildProxy.GuildMemberInfo.GuildMemberData;
 public class LeagueFightProxy : NetProxy
 {
     public static string NAME = "LeagueFightProxy";
+
+    public LeagueFightProxy()
+        : base(NAME)
+    {
+    }
     public static ErrorCodeWnd.Callback updateItemCallback1;
     private NGAckSelfInfo m_SelfInfo;
     private NGAckCityInfo m_CityInfo;

@@ -9,11 +9,15 @@ using SanGuo.Core;
 using SanGuo.DB;
 using OneBuf.Meta;
 using OneBuf;
-using GNET.Tool;
 
 public class LegionCheckpointProxy : NetProxy
 {
 	public static string NAME = "LegionCheckpointProxy";
+
+	public LegionCheckpointProxy()
+		: base(NAME)
+	{
+	}
 	public static bool mShowGangSignRedDot = false;
 	public static uint fightErrorCode = 0u;
 	public static Vector3 nowMove = new Vector3(1572f, 0f, 0f);
@@ -1127,5 +1131,25 @@ public class LegionCheckpointProxy : NetProxy
 	}
 	#endregion
 	#endregion
-	private List<int> mListMSGInitersts;
+	private List<int> mListMSGInitersts = new List<int>()
+	{
+		(int)ProtocolDef.GCACK_PVEBOSS_BASE_INFO,
+		(int)ProtocolDef.GCACK_OPEN_PVEBOSS,
+		(int)ProtocolDef.GCACK_SAVE_SPOT_STARS,
+		(int)ProtocolDef.GCACK_FIGTH_SPOT_LOG,
+		(int)ProtocolDef.GCACK_DAMANGE_RANK,
+		(int)ProtocolDef.GCACK_GET_COMM_PVEBATTLEGROUND,
+		(int)ProtocolDef.GCACK_COMMIT_COMM_PVEBATTLE,
+		(int)ProtocolDef.GTACK_ROULETTE_BASE_INFO,
+		(int)ProtocolDef.GTACK_ROULETTE_LOG,
+		(int)ProtocolDef.GTACK_ROULETTE_TURN,
+		(int)ProtocolDef.GCACK_NOTIFY_ROULETTE_AWARD_POND,
+		(int)ProtocolDef.GCACK_FORM_INFO_REQ,
+		61972,
+		(int)ProtocolDef.NGNOTIFY_PVEBOSS_RESET,
+		(int)ProtocolDef.NGNOTIFY_PVEBOSS_OPEN,
+		(int)ProtocolDef.GCACK_FIGHT_BOSS,
+		(int)ProtocolDef.NGACK_BACK_GIFT,
+		(int)ProtocolDef.NGACK_OP_BACK_ALL,
+	};
 }

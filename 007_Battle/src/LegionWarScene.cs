@@ -4,7 +4,6 @@ using UnityEngine;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using CALNEREN;
-using SocketClient;
 using SanGuo.DB;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
-using Protocol;
 
 /// <summary>
 /// Controller for the startup loading scene; it prepares the UI manager and then starts resource

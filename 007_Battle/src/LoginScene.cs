@@ -1,15 +1,12 @@
 using System.Collections;
 using System.Collections.Generic;
 
-using Protocol;
-using Protocol.Attri;
 using UnityEngine;
 using CALNEREN.Observer;
 using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
 using CALNEREN;
 using CALNEREN.Core;
-using SocketClient;
 
 
 /// <summary>

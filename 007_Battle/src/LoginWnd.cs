@@ -56,7 +56,27 @@ public class LoginWnd : BaseWnd
     }
 
     private GameLobbyProxy mLobbyProxy = null;
-	private List<int> mListNotification;
+	private List<int> mListNotification = new List<int>()
+	{
+		(int)ENotify.NETMSGDEFINE_LOGINLOBBY,
+		(int)ENotify.NETMSGDEFINE_REGISTERACCOUNT_LOBBY,
+		(int)ENotify.NOTIFYMGR_CONNECTEVENT_LOBBY_SUCCESS,
+		(int)ENotify.NETMSGDEFINE_LOGINGAME,
+		(int)ENotify.NOTIFYMGR_CONNECTEVENT_GAME_SUCCESS,
+		(int)ENotify.LOGIN_NET_SERVERLIST_SUCCESS,
+		(int)ENotify.LOGIN_NET_SERVERLIST_FAIL,
+		(int)ENotify.LOGIN_NET_SERVERNOTICE_SUCCESS,
+		(int)ENotify.LOGIN_SHOW_ACCOUNT,
+		(int)ENotify.LOGIN_ACCOUNT_OK,
+		(int)ENotify.LOGIN_LOGOUT_SUCCESS,
+		(int)ENotify.LOGIN_NET_CONNECT_FAIL_GAME,
+		(int)ENotify.LOGIN_NET_CONNECT_FAIL_LOBBY,
+		(int)ENotify.LOGIN_RES_UPDATE_PROGRESS,
+		(int)ENotify.LOGIN_RES_UPDATE_SUCCESS,
+		(int)ENotify.LOGIN_RES_UPDATE_ERROR,
+		(int)ENotify.LOGIN_RES_UPDATE_RESTART,
+		(int)ENotify.LOGIN_RES_UPDATE_RESTART_RELOGIN,
+	};
 	bool loginTimeDown = false;
 	float loginCurTime = 0;
 
@@ -64,7 +84,6 @@ public class LoginWnd : BaseWnd
 	//------------------------------------------------------------------------
 	public override IList<int> ListNotificationInterests()
 	{
-		// Returns mListNotification as it stands, which this class never assigns.
 		return mListNotification;
 	}
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ProtocelSerializer;
-using AlriTor.SD.UI;
 using CALNEREN.Patterns;
 
 /// <summary>

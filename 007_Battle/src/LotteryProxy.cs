@@ -1,5 +1,5 @@
 using OneBuf.Meta;
-using Protocol;
+using static Protocol;
 using System.Collections.Generic;
 using System.IO;
 using SanGuo.Protocol;
@@ -14,6 +14,11 @@ public class LotteryProxy : NetProxy
     public NGAckLotteryInfo lotteryInfo;
     public NGAckRequestLottery lotteryGet;
     public static string NAME = "LotteryProxy";
+
+    public LotteryProxy()
+        : base(NAME)
+    {
+    }
 
     /// <summary>
     /// The argument is copied unchanged into unCurLottery; its meaning and range are left to the
@@ -40,7 +45,11 @@ public class LotteryProxy : NetProxy
         Game.GetNetManager().SendProtocolToGS(null, ((int)eProtocolEventID.kProtocol_NGReqLotteryInfo), ((int)eGameType.GAME_TYPE_BASE));
     }
 
-    List<int> mListMSGInterests;
+    List<int> mListMSGInterests = new List<int>()
+    {
+        ((int)eProtocolEventID.kProtocol_NGAckLotteryInfo),
+        ((int)eProtocolEventID.kProtocol_NGAckRequestLottery),
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInterests;

@@ -4,9 +4,6 @@ using System.Collections.Generic;
 
 
 using SanGuo;
-using Protocol;
-using Protocol.Constant;
-using Protocol.Attri;
 using UnityEngine;
 
 using CALNEREN.Observer;
@@ -14,7 +11,6 @@ using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
 using CALNEREN;
 using CALNEREN.Core;
-using SocketClient;
 using SanGuo.DB;
 
 /// <summary>

@@ -1,4 +1,4 @@
-using Protocol;
+using static Protocol;
 using OneBuf.Meta;
 using System;
 using System.Collections.Generic;
@@ -44,6 +44,11 @@ public class MailProxy : NetProxy
     }
 
     public static string NAME = "MailProxy";
+
+    public MailProxy()
+        : base(NAME)
+    {
+    }
 
 
     //发请求id_list
@@ -98,7 +103,14 @@ public class MailProxy : NetProxy
         info = null;
     }
 
-    List<int> mListMSGInterests;
+    List<int> mListMSGInterests = new List<int>()
+    {
+        ((int)eProtocolEventID.kProtocol_NGAckMailList),
+        ((int)eProtocolEventID.kProtocol_NGAckMailInfo),
+        ((int)eProtocolEventID.kProtocol_NGAckSendMail),
+        ((int)eProtocolEventID.kProtocol_NGNtyUpdateMail),
+        ((int)eProtocolEventID.kProtocol_NGAckOperateMail),
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInterests;

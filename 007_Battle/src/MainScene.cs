@@ -1,9 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 
-using Protocol;
-using Protocol.Constant;
-using Protocol.Attri;
 using UnityEngine;
 
 using CALNEREN.Observer;
@@ -11,7 +8,6 @@ using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
 using CALNEREN;
 using CALNEREN.Core;
-using SocketClient;
 
 /// <summary>
 /// Controller for the main city scene. The city is shown only after both the level has loaded and

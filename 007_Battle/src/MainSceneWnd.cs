@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using CALNEREN.Interfaces;
-using Games.GlobeDefine;
-using Games.GameModes;
 using SanGuo.DB;
 
 public class MainSceneWnd : BaseWnd

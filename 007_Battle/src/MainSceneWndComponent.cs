@@ -4,9 +4,7 @@ using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
 using SanGuo.DB;
 using System.Collections.Generic;
-using Protocol;
 using SanGuo;
-using SanGuo.UI;
 using SanGuo.Common;
 using System;
 public class MainSceneWndComponent : MonoBehaviour {

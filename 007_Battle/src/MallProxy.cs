@@ -14,6 +14,11 @@ using SanGuo.DB;
 public class MallProxy : NetProxy
 {
     public static string NAME = "MallProxy";
+
+    public MallProxy()
+        : base(NAME)
+    {
+    }
     public static List<Shopitem> mListShopDatas = new List<Shopitem>();
     public bool isRecvData = false;//消息是否到来
     public Dictionary<uint, ShopDatas> mShopData;
@@ -33,7 +38,17 @@ public class MallProxy : NetProxy
     public static bool pMainShopR = false;
 
     public Dictionary<uint, NGAckSpecialShopList> mSpecialShopList;
-    private List<int> mListMSGInitersts;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        48388,
+        48386,
+        48390,
+        48392,
+        48396,
+        48398,
+        48400,
+        48401,
+    };
 
     #region Facade消息协议关注部分
 

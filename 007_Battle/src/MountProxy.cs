@@ -6,8 +6,6 @@ using CALNEREN.Patterns;
 using SanGuo.Protocol;
 using SanGuo.DB;
 using Object=System.Object;
-using CitConnectorMng;
-using StructConversion;
 using UnityEngine;
 ///////////////////////////////////////////////////////////////////////////////////
 // 马匹proxy
@@ -16,12 +14,27 @@ public class MountProxy : NetProxy
 {
     public static new string NAME = "MountProxy";
 
+    public MountProxy()
+        : base(NAME)
+    {
+    }
+
     private MountBaseInfo mMountBaseInfo;
 
     //可培养提示
     private int operationSum;
     //兴趣通知
-    private List<int> mListMSGInterests;
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        (int)GameCommand.NGAckGetMountInfo,
+        (int)GameCommand.NGAckUpMountEquip,
+        (int)GameCommand.NGAckFeedMount,
+        (int)GameCommand.NGAckUnMount,
+        (int)GameCommand.NGAckUpMount,
+        (int)GameCommand.NGAckChangeSkin,
+        (int)GameCommand.NGAckUpgradeStar,
+        (int)GameCommand.NGAckUpgradeGrade,
+    };
 
     //返回请求消息
     public MountBaseInfo mountBaseInfo

@@ -1,9 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Module.Log;
 using CALNEREN.Patterns;
-using Protocol;
 
 /// <summary>
 /// Builds one slide-in button for each act that can be shown. The button's name stores its 1-based

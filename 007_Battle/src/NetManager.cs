@@ -601,6 +601,11 @@ public class NetManager : MonoBehaviour
             mNetSocket.SendProtocolToLobby(protoMS, msgID, msgType);
         }
     }
+	// Callers that hold the message id or routing kind as uint; both fit in 16 bits.
+    public void SendProtocolToGS(MemoryStream protoMS, uint msgID, uint msgType)
+    {
+        SendProtocolToGS(protoMS, (ushort)msgID, (ushort)msgType);
+    }
 	//发送协议
     public void SendProtocolToGS(MemoryStream protoMS, ushort msgID, ushort msgType)
     {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using SanGuo.Message;
 using SanGuo.Protocol;
 using CALNEREN.Patterns;
 using System.Text.RegularExpressions;

@@ -5,7 +5,6 @@ using CALNEREN.Interfaces;
 using SanGuo.Core;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using Protocol;
 
 /// <summary>
 /// Guild member management window with two tabs sharing one recycled list: members (type 1) and

@@ -1,8 +1,5 @@
 using UnityEngine;
 using System;
-using Protocol;
-using Protocol.Constant;
-using DataContainer;
 using System.Collections.Generic;
 using SanGuo.DB;
 using CALNEREN.Patterns;

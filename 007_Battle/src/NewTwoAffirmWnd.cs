@@ -1,8 +1,6 @@
 using UnityEngine;
 using CALNEREN.Patterns;
-using SplitThousand;
 using SanGuo.DB;
-using Protocol;
 
 /// <summary>
 /// Confirmation dialog. Type 1 kicks a member, type 2 sends a member apply-list operation, and type

@@ -3,17 +3,19 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-using DataCenter;
-using CALNEREN.Patterns.Proxy;
 using CALNEREN.Interfaces;
-using Protocol;
+using static Protocol;
 using System.IO;
-using protocol;
 using SanGuo.DB;
 using SanGuo.Protocol;
 public class PVEProxy : NetProxy
 {
     public new static string NAME = "PVEProxy";
+
+    public PVEProxy()
+        : base(NAME)
+    {
+    }
     private static uint PVE_NEW_RECORD_ID = 30000;
     private static uint PVE_RECORD_BUFF_ID = 50000;
 
@@ -146,7 +148,29 @@ public class PVEProxy : NetProxy
         }
     }
 
-    private List<int> mListMSGInterests = null;
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        (int)CommandList.RESPONSE_CARBON_LIST,
+        (int)CommandList.RESPONSE_CHAPTER_BOX,
+        (int)CommandList.NOTIFY_BATTLE_RESULT,
+        (int)CommandList.RESPONSE_CARBON_SWEEP,
+        (int)CommandList.NOTICE_CHAPTER_BOX,
+        (int)CommandList.NOTIFY_PK_CUR_CAMP_INFO,
+        (int)CommandList.NOTIFY_MINE_CAMP_INFO,
+        (int)CommandList.RESPONSE_BATTLE_PVE,
+        (int)CommandList.RESPONSE_CARBON_BATTLE_GROUND,
+        (int)CommandList.RESPONSE_ACITIVITY_BATTLE_GROUND,
+        (int)CommandList.RESPONSE_LEAGUE_PVE_BATTLE_GROUND,
+        (int)CommandList.RESPONSE_COMPET_BATTLE_GROUND,
+        (int)CommandList.RESPONSE_CARBON_BATTLE_SUBMIT,
+        (int)CommandList.RESPONSE_ACITIVITY_BATTLE_SUBMIT,
+        (int)CommandList.RESPONSE_LEAGUE_PVE_BATTLE_SUBMIT,
+        (int)CommandList.RESPONSE_CUR_CAMP_SUBMIT,
+        (int)CommandList.RESPONSE_COMPET_BATTLE_SUBMIT,
+        (int)CommandList.RESPONSE_CARBON_RESET_FIGHT,
+        (int)CommandList.RESPONSE_GET_BOX_BUFF,
+        (int)CommandList.NOTIFY_BUY_POWER,
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInterests;

@@ -4,7 +4,6 @@ using UnityEngine;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using SanGuo.Core;
-using Protocol;
 using SanGuo.Protocol;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CALNEREN.Interfaces;
 using UnityEngine;
-using Module.Log;
 using SanGuo.DB;
 
 /// <summary>

@@ -4,7 +4,6 @@ using CALNEREN.Protocol.Managers;
 using CALNEREN.Protocol;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using com.game.module.test;
 
 public class PackLeftWndComponent : MonoBehaviour {
 	public UILabel itemName;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using Protocol;
 
 //回归玩家引导界面
 public class PlayerBackGiftWnd : BaseWnd {

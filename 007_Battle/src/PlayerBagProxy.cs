@@ -32,8 +32,21 @@ using SanGuo.DB;
 		public static bool CampResSign = false;  //英雄招募返回
 		public static bool CampResSignShow = false;       //英雄招募成功
 		public static ErrorCodeWnd.ItemCoinCollect.PlayEndCallBack mCallback = null;
-		private List<int> mListMSGInterests;
+		private List<int> mListMSGInterests = new List<int>()
+		{
+			(int)NetMsgEnum.Client_Reslut_BagList,
+			(int)NetMsgEnum.Client_Public_BagItem,
+			(int)NetMsgEnum.Client_Reslut_UseItem,
+			(int)NetMsgEnum.Client_Reslut_ComposeItem,
+			(int)NetMsgEnum.Client_Reslut_CombineFrag,
+			(int)NetMsgEnum.Client_Public_EquipSell,
+		};
 		public static string NAME = "PlayerBagProxy";
+
+		public PlayerBagProxy()
+			: base(NAME)
+		{
+		}
 
 		public class HeroPackItem
 		{

@@ -3,8 +3,6 @@ using CALNEREN.Interfaces;
 using System.Collections.Generic;
 
 using SanGuo.Protocol;
-using NetWorkPBForProtobuf;
-using NetWorkProtocol;
 
 /// <summary>
 /// Faction battle window; it shows activity and role rankings and forwards battle replies to its

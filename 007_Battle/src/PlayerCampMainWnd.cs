@@ -3,8 +3,6 @@ using CALNEREN.Interfaces;
 using System.Collections.Generic;
 
 using SanGuo.Protocol;
-using NetWorkPBForProtobuf;
-using NetWorkProtocol;
 
 /// <summary>
 /// Faction main window; it refreshes gold and data and can open the lucky wheel window.

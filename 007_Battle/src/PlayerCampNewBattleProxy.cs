@@ -13,6 +13,11 @@ public class PlayerCampNewBattleProxy : NetProxy
 {
     public static string NAME = "PlayerCampNewBattleProxy";
 
+    public PlayerCampNewBattleProxy()
+        : base(NAME)
+    {
+    }
+
     public bool isRecvData;
     public NGAckCampNewBattleInitData mNGAckCampNewBattleInitData;
     /// <summary>

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System;
 
 using SanGuo.Protocol;
-using NetWorkPBForProtobuf;
-using NetWorkProtocol;
 
 /// <summary>
 /// New faction battle window; it handles point, task, gift, rank and ghost replies and manages the

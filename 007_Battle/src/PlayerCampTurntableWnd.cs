@@ -3,8 +3,6 @@ using CALNEREN.Interfaces;
 using System.Collections.Generic;
 
 using SanGuo.Protocol;
-using NetWorkPBForProtobuf;
-using NetWorkProtocol;
 
 /// <summary>
 /// Lucky wheel window; it starts spins, shows rank data and keeps the gold display current.

@@ -3,8 +3,6 @@ using CALNEREN.Interfaces;
 using System.Collections.Generic;
 
 using SanGuo.Protocol;
-using NetWorkPBForProtobuf;
-using NetWorkProtocol;
 
 /// <summary>
 /// Faction selection window; once the server confirms a new faction, it moves on to the faction

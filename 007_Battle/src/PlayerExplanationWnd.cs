@@ -5,8 +5,6 @@ using CALNEREN.Interfaces;
 using CALNEREN.Implementations;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using Protocol;
-using NetworkWaitMannager;
 
 /// <summary>
 /// Window with no notification interests; it only caches its scene component on open.

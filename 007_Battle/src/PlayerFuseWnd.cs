@@ -5,8 +5,6 @@ using CALNEREN.Interfaces;
 using CALNEREN.Implementations;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using Protocol;
-using NetworkWaitMannager;
 
 /// <summary>
 /// Fuse window that forwards the equipment compound reply to its scene component.

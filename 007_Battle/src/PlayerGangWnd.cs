@@ -5,8 +5,6 @@ using CALNEREN.Interfaces;
 using CALNEREN.Implementations;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using Protocol;
-using NetworkWaitMannager;
 
 /// <summary>
 /// Gang window that routes prop updates, battle entry and gold changes to its scene component.

@@ -1,7 +1,5 @@
 using CALNEREN.Interfaces;
 using System.Collections.Generic;
-using Helper;
-using ccU3DEngine;
 using UnityEngine;
 public class PlayerGetStarWnd : BaseWnd
 {

@@ -1,4 +1,3 @@
-using Apprentice.Client;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using System.Collections;

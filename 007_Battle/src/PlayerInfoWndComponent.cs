@@ -1,12 +1,8 @@
 using System;
-using EngineDefine;
 using CALNEREN.Event;
 using CALNEREN.Patterns;
 using UnityEngine;
-using SanGuoDB;
 using SanGuo.Audio;
-using SanGuo.Interfaces;
-using SanGuo.Application.SDK;
 
 /// <summary>
 /// Window holding the profile, settings and help tabs.

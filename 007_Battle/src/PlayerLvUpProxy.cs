@@ -11,6 +11,11 @@ using SanGuo.Protocol;
 public class PlayerLvUpProxy : NetProxy
 {
     public static string NAME = "PlayerLvUpProxy";
+
+    public PlayerLvUpProxy()
+        : base(NAME)
+    {
+    }
     private static bool ifRefresh;
     public static bool IfRefresh { get { return PlayerLvUpProxy.ifRefresh; } set { PlayerLvUpProxy.ifRefresh = value; } }
 
@@ -18,7 +23,10 @@ public class PlayerLvUpProxy : NetProxy
 
     public PlayerLvUpData playerLvUpData { get { return mplayerLvUpData; } }
 
-    private List<int> mListMSGInitersts;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)MsgID.msgid_gn_hero_nty_levelup,
+    };
 
     /// <summary>
     /// Holds one level-up: the o fields keep the values before it and the n fields the values after

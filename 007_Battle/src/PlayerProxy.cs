@@ -14,7 +14,7 @@ using UnityEngine;
 public class PlayerProxy : NetProxy
 {
     public static bool isAllDataInit;
-    public List<ushort> netInitMSGs;
+    public List<ushort> netInitMSGs = new List<ushort>();
 
     private TDGAAccount tdGaAccount;
     public bool isNewUser;
@@ -165,9 +165,28 @@ public class PlayerProxy : NetProxy
     private bool mIsInfoUpdate;
 
     public static string NAME = "PlayerProxy";
+
+    public PlayerProxy()
+        : base(NAME)
+    {
+    }
     private PlayerBaseInfo mPlayerBaseInfo;
 
-    private List<int> mListMSGInterests;
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        0x6221,
+        0x621E,
+        0xD002,
+        0xB114,
+        0xB112,
+        0xD202,
+        0xD008,
+        0xD00A,
+        0xD604,
+        0xD602,
+        0xD857,
+        0xD859,
+    };
 
     #region 属性 getter  setter
     public string name

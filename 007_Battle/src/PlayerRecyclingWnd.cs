@@ -4,7 +4,6 @@ using SanGuo.DB;
 using SanGuo.Protocol;
 using UnityEngine;
 using System.Collections;
-using CodeStage.AntiCheat.ObscuredTypes;
 
 
 /// <summary>

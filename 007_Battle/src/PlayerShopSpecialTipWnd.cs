@@ -3,17 +3,11 @@ using System.Collections;
 using CALNEREN.Patterns;
 using CALNEREN.Controller.SimpleCommand;
 using CALNEREN.Interfaces;
-using SanGuo.Communication;
-using SanGuo.Data;
 using SanGuo.DB;
-using Game.Scenes;
-using Game.Torch;
 using System.Collections.Generic;
-using Game;
 using SanGuo.Protocol;
 using System;
 using SanGuoCommand;
-using SanGuoProtocol;
 
 /// <summary>
 /// Tip window for the special shop. It only caches its scene component and handles no reply IDs

@@ -3,17 +3,11 @@ using System.Collections;
 using CALNEREN.Patterns;
 using CALNEREN.Controller.SimpleCommand;
 using CALNEREN.Interfaces;
-using SanGuo.Communication;
-using SanGuo.Data;
 using SanGuo.DB;
-using Game.Scenes;
-using Game.Torch;
 using System.Collections.Generic;
-using Game;
 using SanGuo.Protocol;
 using System;
 using SanGuoCommand;
-using SanGuoProtocol;
 
 /// <summary>
 /// Main shop mediator, plus static helpers shared by the other shop windows for the panel slide-in

@@ -2,9 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using CALNEREN.Interfaces;
-using CALNEREN.Patterns.Observer;
-using SanGuo.Notification;
-using Protocol;
 using ProtoBuf;
 
 /// <summary>

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using CALNEREN.Interfaces;
-using CALNEREN.Patterns.Observer;
-using SanGuo.Notification;
 
 /// <summary>
 /// Confirmation tip window; registers for no notifications and keeps only its scene component.

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using CALNEREN.Interfaces;
-using CALNEREN.Patterns.Observer;
-using SanGuo.Notification;
 
 /// <summary>
 /// Tip window; subscribes to nothing and only caches its scene component on open.

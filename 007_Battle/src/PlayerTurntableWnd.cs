@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using CALNEREN.Interfaces;
-using CALNEREN.Patterns.Observer;
-using SanGuo.Notification;
 
 /// <summary>
 /// 名 称:玩家大转盘窗口

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
-using ProtoBufSerializer;
-using Protocol;
 
 public class PreResLoadWnd : BaseWnd
 {

@@ -10,6 +10,11 @@ using UnityEngine;
 public class PromotionsProxy : NetProxy
 {
     public static string NAME = "PromotionsProxy";
+
+    public PromotionsProxy()
+        : base(NAME)
+    {
+    }
     private int dailyLoginID;
     private List<TopActive> topActive;   //  服务器端活动数据列表
     private List<TopActiveData> topActieData; // 客户端  筛选后的活动列表
@@ -400,7 +405,31 @@ public class PromotionsProxy : NetProxy
         get { return mdailyPayNum; }
     }
 
-    private List<int> mListMSGInitersts;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)ClientMsgs.C_MsgGMTActiveList_Ret,
+        (int)ClientMsgs.C_MsgGetDailyLogin_Ret,
+        (int)ClientMsgs.C_MsgGetDailyLoginGift_Ret,
+        (int)ClientMsgs.C_MsgGetActAccCharge_Ret,
+        (int)ClientMsgs.C_MsgGetActDailyCharge_Ret,
+        (int)ClientMsgs.C_MsgRecvActDailyChargeGift_Ret,
+        (int)ClientMsgs.C_MsgAccGift_Ret,
+        (int)ClientMsgs.C_MsgGetLimitChargeList_Ret,
+        (int)ClientMsgs.C_MsgLimitChargeAward_Ret,
+        (int)ClientMsgs.C_MsgGetCostSum_Ret,
+        (int)ClientMsgs.C_MsgGetCostSumGift_Ret,
+        (int)ClientMsgs.C_MsgGetRecruit_Ret,
+        (int)ClientMsgs.C_MsgGetRecruitGift_Ret,
+        (int)ClientMsgs.C_MsgGetTimesCostSum_Ret,
+        (int)ClientMsgs.C_MsgGetTimesCostSumGift_Ret,
+        (int)ClientMsgs.C_MsgExChangeItem_Ret,
+        (int)ClientMsgs.C_MsgExChangeItemGift_Ret,
+        (int)ClientMsgs.C_MsgEquipBuyBaseInfo_Ret,
+        (int)ClientMsgs.C_MsgEquipAward_Ret,
+        (int)ClientMsgs.C_MsgEquipBuyRankInfo_Ret,
+        (int)ClientMsgs.C_MsgEquipBuyRankAward_Ret,
+        (int)ClientMsgs.C_MsgNgAckRoleFormsInfo_S_Error,
+    };
     public override IList<int> ListMSGInterests()
     {
         return mListMSGInitersts;

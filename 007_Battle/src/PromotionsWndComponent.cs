@@ -1,13 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
 using SanGuo.DB;
-using Process;
 using CALNEREN;
-using SelreNo;
 using SanGuo.Protocol;
-using Language;
 
-using Engine.Serializer;
 using PlayerProtocol = global::SanGuo.Protocol; 
 
 /// <summary>

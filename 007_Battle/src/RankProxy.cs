@@ -16,6 +16,11 @@ public class RankProxy : NetProxy {
     #region Constant &fields
 	public bool isRecvData = false;
     public static string NAME = "RankProxy";
+
+    public RankProxy()
+        : base(NAME)
+    {
+    }
     /// <summary>
     /// Keyed by board type; each board maps a 1-based rank number to its entry. Boards 5 to 9 are
     /// filled from arena zone replies, others from rank list replies.

@@ -16,6 +16,11 @@ public class RecyclingProxy : NetProxy {
 	public bool isRecvData = false;
     public static string NAME = "RecyclingProxy";
 
+    public RecyclingProxy()
+        : base(NAME)
+    {
+    }
+
     public static bool JumpBagSign = false;
 
     public NGAckEquipRecycle equipRecycle;

@@ -1,10 +1,8 @@
 using UnityEngine;
 using CALNEREN.Patterns;
 using CALNEREN.Event;
-using SanGuo.Interfaces;
 using System;
 using SanGuo.Audio;
-using SanGuo.Application;
 using CALNEREN.Interfaces;
 public class RedeemCodeWndComponent : MonoBehaviour {
 

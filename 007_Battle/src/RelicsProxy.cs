@@ -10,6 +10,11 @@ using OneBuf.Meta;
 public class RelicsProxy : NetProxy
 {
 	public static string NAME="RelicsProxy";
+
+	public RelicsProxy()
+		: base(NAME)
+	{
+	}
 	private List<RelicsData> relicsList;
 	private List<TRelicsBase> serverBase;
 	private int relicsOperation;
@@ -637,7 +642,13 @@ public class RelicsProxy : NetProxy
 	
 	#region Notification Event
 	
-	List<int> mListMSGInitersts;
+	List<int> mListMSGInitersts = new List<int>()
+	{
+		62210,
+		62212,
+		62214,
+		62216,
+	};
 	public override IList<int> ListMSGInterests()
 	{
 		return mListMSGInitersts;

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
-using SanGuo.Struct;
-using CALNEREN.Patterns.Facade;
 using CALNEREN.Interfaces;
 using SanGuo.DB;
-using CALNEREN.Patterns.Observer;
-using CALNEREN.Patterns.Mediator.Interfaces;
 using SanGuo.Core;
 
 public class RelicsWnd : BaseWnd 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using ZyGames;
-using AlriTor.SD.UI;
-using ProtocelSerializer;
 using CALNEREN.Patterns;
 
 /// <summary>

@@ -1,11 +1,9 @@
 using System;
 using UnityEngine;
 using CALNEREN.Patterns;
-using SanGuo.Net;
 using SanGuo.DB;
 using SanGuo.Core;
 using SanGuo.Protocol;
-using SanGuo.GUIData;
 
 public class SkillInfoWndComponent : MonoBehaviour {
 

@@ -109,9 +109,20 @@ public class SkillTreeProxy : NetProxy
         #endregion IComparer<RoleSkill> Members
     }
 
-    private List<int> mListMSGInterests = new List<int>();
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        (int)ProtoID.GS_ACK_ROLE_SKILL_LIST,
+        (int)ProtoID.GS_ACK_REQ_RESET_ROLE_SKILL,
+        (int)ProtoID.GS_ACK_UPDATE_ROLE_SKILL,
+        (int)ProtoID.GS_ACK_GIFT_SKILL_LIST,
+    };
 
     public static new string NAME = "SkillTreeProxy";
+
+    public SkillTreeProxy()
+        : base(NAME)
+    {
+    }
 
 
     public override IList<int> ListMSGInterests()

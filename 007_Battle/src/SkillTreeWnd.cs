@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using SanGuo.Net;
 using SanGuo.DB;
 using SanGuo.Core;
-using SanGuo.GUIData;
 using SanGuo.Protocol;
 
 public class SkillTreeWnd : BaseWnd

@@ -18,6 +18,11 @@ public class SnowManProxy : NetProxy
 {
 	public static string NAME = "SnowManProxy";
 
+	public SnowManProxy()
+		: base(NAME)
+	{
+	}
+
     //主界面小红点标识，服务器的数据
     public static bool haveAnsMainScene = true;
 
@@ -62,7 +67,17 @@ public class SnowManProxy : NetProxy
     /// <summary>
     /// 主动请求协议
     /// </summary>
-    private List<int> mListMSGInterests;
+    private List<int> mListMSGInterests = new List<int>()
+    {
+        (int)Protocol.GS_ACK_SNOW_BASE_INFO,
+        (int)Protocol.GS_TACK_SENT_ANSWER,
+        (int)Protocol.GS_TACK_SNOW_START_QUESTION,
+        (int)Protocol.GS_ACK_SNOW_AWS_QUESTION,
+        (int)Protocol.GS_ACK_GET_STARRANK_INFO,
+        (int)Protocol.GS_ACK_ROLEFORMS_INFO,
+        (int)Protocol.GS_ACK_EXP_SHOPINFP,
+        (int)Protocol.GS_ACK_EXP_SHOPING,
+    };
 
     /// <summary>
     /// 主动请求协议

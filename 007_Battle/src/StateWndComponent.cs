@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using Protocol;
 
 /// <summary>
 /// 沐关卡类的UI组件，关联各个UI控件

@@ -2,6 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using SanGuo.Plot;
 using Battle;
+using RoleID = SanGuo.Plot.RoleID;
+using BattlePos = SanGuo.Plot.BattlePos;
 
 
 public class StoryITweenLists : MonoBehaviour

@@ -14,6 +14,11 @@ using UnityEngine;
 public class TalentChooseCardProxy : NetProxy
 {
 	public static string NAME = "TalentChooseCardProxy";
+
+	public TalentChooseCardProxy()
+		: base(NAME)
+	{
+	}
 	//翻牌天赋基础信息
     public GSTAckExtractGiftBaseInfo mNGAckTalentChooseCardBaseInfo;
 	//翻牌天赋抽取列表
@@ -21,7 +26,12 @@ public class TalentChooseCardProxy : NetProxy
     //抽取道具列表
     public List<TExtGiftRwd> mChooseCardAwardList;
 	//主动请求协议
-	private List<int> mListMSGInterests;
+	private List<int> mListMSGInterests = new List<int>()
+	{
+		(int)Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO,
+		(int)Protocol.GS_ACK_CHOOSE_CARD,
+		(int)Protocol.GS_ACK_RESET_PLATE,
+	};
 	//主动请求协议
 	public override IList<int> ListMSGInterests()
 	{

@@ -5,9 +5,8 @@ using UnityEngine;
 using System.IO;
 using SanGuo.Protocol;
 using SanGuo.DB;
-using CommonDefine;
+using static CommonDefine;
 using OneBuf.Meta;
-using SanGuo.Net;
 
 /// <summary>
 /// 天赋觉醒
@@ -17,7 +16,16 @@ public class TalentProxy : NetProxy
 
     public static string NAME = "TalentProxy";
 
-    private List<int> mListMSGInitersts;
+    public TalentProxy()
+        : base(NAME)
+    {
+    }
+
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)Notifications.NW_TALENT_UP_DATA,
+        (int)Notifications.NW_HERO_AWAKE_UPDATA,
+    };
 
     /// <summary>
     /// TalentData is the per-hero talent and awakening state. It is built from a THeroCard and

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using SanGuo.Core;
 using SanGuo.DB;
-using DraririoTools;
 
 /// <summary>
 ///       Tips消耗

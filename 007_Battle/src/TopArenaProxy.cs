@@ -15,6 +15,11 @@ public class TopArenaProxy : NetProxy
     private static ErrorCodeWnd.ItemCoinCollect itemCoinCollect1 = null;
     public static string NAME = "TopArenaProxy";
 
+    public TopArenaProxy()
+        : base(NAME)
+    {
+    }
+
     public class TopArenaTargetData
     {
         public TopArenaTargetInfo targetInfo = new TopArenaTargetInfo();
@@ -163,7 +168,21 @@ public class TopArenaProxy : NetProxy
 
     uint currentPlayerUid = 0;
 
-    private List<int> mListMSGInitersts = null;
+    private List<int> mListMSGInitersts = new List<int>()
+    {
+        (int)MsgID.MSG_TA_INFO_ACK,
+        (int)MsgID.MSG_TA_INFO1_ACK,
+        (int)MsgID.MSG_TA_INFO2_ACK,
+        (int)MsgID.MSG_TA_INFO3_ACK,
+        (int)MsgID.MSG_TA_OK_ACK,
+        (int)MsgID.MSG_TA_OK3_ACK,
+        (int)MsgID.MSG_TA_REPORT_ACK,
+        (int)MsgID.MSG_TA_SAVE1_ACK,
+        (int)MsgID.MSG_TA_VIDEO_ACK,
+        (int)MsgID.MSG_ROLE_FROMS_INFO_ACK,
+        (int)MsgID.MSG_ROLE_SHOW_INFO_ACK,
+        ((int)MsgID.MSG_TA_GET_HERO_COIN_ACK),
+    };
     static private List<TopArenaType> m_saveArenaTram = new List<TopArenaType>();
     static private uint isWin = 0;
     static private uint mdwIndex = 0;//将要进入战报的index

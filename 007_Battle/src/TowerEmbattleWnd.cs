@@ -1,7 +1,6 @@
 using System;
 using SanGuo.DB;
 using UnityEngine;
-using onebuf.PBProtocol;
 
 public class TowerEmbattleWnd : BaseWnd {
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using PQSCmd;
 using System;
 using CALNEREN.Patterns;
 using SanGuo.DB;

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Patterns;
-using Protocol;
 
 /* 此脚本提供给 武将总览界面。
  */

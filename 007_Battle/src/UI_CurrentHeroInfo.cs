@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Protocol;
 using SanGuo.DB;
 using CALNEREN.Patterns;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using SanGuo.DB;
-using SanGuo.DataProxy;
 using CALNEREN.Patterns;
 
 

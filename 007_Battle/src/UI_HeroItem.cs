@@ -1,10 +1,8 @@
 using UnityEngine;
 
 using SanGuo.DB;
-using GSPB;
 
 
-using Protocol;
 
 
 /// <summary>

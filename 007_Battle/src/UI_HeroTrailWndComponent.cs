@@ -4,7 +4,6 @@ using System.Linq;
 using SanGuo.DB;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using SanGuo.Resource;
 using SanGuo.Protocol;
 using Battle;
 using UnityEngine;

@@ -1,8 +1,6 @@
 using UnityEngine;
-using PlayerProxy;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using Protocol.Message;
 
 /// <summary>
 /// Level-up panel for one hero. SetHeroUpgradeInfo must run before either button is clicked,

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using PlayerProxy;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 

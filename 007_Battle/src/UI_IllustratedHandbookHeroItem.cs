@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using PlayerProxy;
 
 public class UI_IllustratedHandbookHeroItem : MonoBehaviour
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CALNEREN.Patterns;
-using Protocol;
-using Protocol.Constant;
 
 public class UI_JurisdictionWnd : MonoBehaviour {
 	public GameObject[] btnS;

@@ -5,7 +5,6 @@ using SanGuo.DB;
 using CALNEREN.Model;
 using CALNEREN.Patterns;
 using CALNEREN.Controller.Commands;
-using ErrorCodeSpace;
 
 /// <summary>
 /// Picker for a single gear slot. Lists bag items of type 6 that fit the slot, and sends the

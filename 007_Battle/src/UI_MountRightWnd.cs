@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using SanGuo.Core;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using ProtoMsg;
 using SanGuo.DB;
 using SanGuo.Protocol;
-using GXPlugin;
 
 /// <summary>
 /// Right-hand panel of the mount screen: shows name, grade and star-stone count, and sends grade or

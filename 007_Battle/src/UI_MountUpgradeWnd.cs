@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SanGuo.DB;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using Protocol;
 using SanGuo.Core;
 
 /// <summary>

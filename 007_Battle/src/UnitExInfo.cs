@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Battle;
 using SanGuo.Battle;
+using Form = SanGuo.Battle.Form;
 using SanGuo.DB;
 
 /// <summary>

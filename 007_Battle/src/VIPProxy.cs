@@ -50,6 +50,11 @@ public class VIPProxy : NetProxy
     //VIP
     public static string NAME = "VIPProxy";
 
+    public VIPProxy()
+        : base(NAME)
+    {
+    }
+
     int mSendGetVIPShopDatas = 0;
     public byte mDayGift = 0;
     public List<NGTGift> mVIPDataList = new List<NGTGift>();

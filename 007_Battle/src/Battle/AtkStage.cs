@@ -1,8 +1,5 @@
-using NetMsg;
 using System;
 using System.Collections.Generic;
-using GM;
-using Message;
 using UnityEngine;
 using SanGuo.DB;
 using SanGuo.Battle;
@@ -56,7 +53,7 @@ namespace Battle
 			
 			// An own normal attack with an animation darkens the scene except for the targets, the
 			// attacker and any guards; lines 1539 onward undo it after the last hit.
-			if(!atkInfo.specialCamera && atkInfo.atk.type == Attack.eType.e_Norm && 
+			if(!atkInfo.specialCamera && atkInfo.atk.type == Attack.eType.Normal && 
 			   atkInfo.attackerUnit.isSelf)
 			{
 				if(!string.IsNullOrEmpty(atkInfo.skill.AttackAction))
@@ -84,7 +81,7 @@ namespace Battle
 			if(atkInfo.specialCamera)
 			{
 				// Counter attacks never use the special camera.
-				if(atkInfo.atk.type == Attack.eType.e_Assist)
+				if(atkInfo.atk.type == Attack.eType.Counter)
 				{
 					throw new UnityException("wrong!");
 				}
@@ -247,7 +244,7 @@ namespace Battle
 			
 			ShowSkillNameAction showAtkName = null;
 			if(!string.IsNullOrEmpty(atkInfo.skill.AttackAction) && 
-				atkInfo.atk.type == Attack.eType.e_Norm && 
+				atkInfo.atk.type == Attack.eType.Normal && 
 				!string.IsNullOrEmpty(atkInfo.skill.NameID))
 			{
 				showAtkName = new ShowSkillNameAction();
@@ -300,7 +297,7 @@ namespace Battle
 			UnLoopAnimAction attackerAtkUnLoopAcOfMid = null;
 			UnLoopAnimAction attackerIdleUnLoopAcOfEnd = null;
 			UnLoopAnimAction attackerIdleUnLoopAcOfEnd2 = null;
-			if(atkInfo.atk.type == Attack.eType.e_Assist)
+			if(atkInfo.atk.type == Attack.eType.Counter)
 			{
 				ShowSpecialTextAction zuhe = new ShowSpecialTextAction();
 				zuhe.actorId = (int)atkInfo.attackerUnit.uid;
@@ -377,7 +374,7 @@ namespace Battle
 			{
 				Action mvActOfBgn = CreateChangeDirAndMoveActorActionForAttack(
 					pointEvt,atkInfo.attackerUnit.uid,atkInfo.skill.AttackAction,atkInfo.destUnitExArr,atkInfo.skill,
-				    atkInfo.atk.type == Attack.eType.e_Assist);
+				    atkInfo.atk.type == Attack.eType.Counter);
 				if(mvActOfBgn != null)
 				{
 					pointEvt = mvActOfBgn.GetEndEvent();
@@ -494,7 +491,7 @@ namespace Battle
 			bool hasInvokedCamSmallMove = false;
 			bool hasInvokedAtkHitCamSmallMove = false;
 			EmptyAction multiAtkCamShakeEmpAc = null;
-			if(atkInfo.atk.type != Attack.eType.e_Assist && 
+			if(atkInfo.atk.type != Attack.eType.Counter && 
 				atkInfo.nestedAtkList != null &&
 			   atkInfo.nestedAtkList.Count > 0)
 			{
@@ -579,7 +576,7 @@ namespace Battle
 					if(damageList[i].status == SanGuo.Battle.Status.Status_Dead)
 					{
 						needPlayHitAnim = true;
-						if(atkInfo.atk.type == Attack.eType.e_Assist)
+						if(atkInfo.atk.type == Attack.eType.Counter)
 						{
 							if(atkInfo.isLastCounterAtk)
 							{
@@ -603,9 +600,9 @@ namespace Battle
 						}
 						hitAc.isCross = false;
 					}
-					else if(damageList[i].type == Damage.eType.e_Normal)
+					else if(damageList[i].type == Damage.eType.Normal)
 					{
-						anim_dodgeProperty = FindProperty(damageList[i].props,Property.eType.Hp);
+						anim_dodgeProperty = FindProperty(damageList[i].props,Property.eType.PROP_HP);
 						if(anim_dodgeProperty != null)
 						{
 							// The Hit anim plays for HP loss, or for zero change that still
@@ -645,7 +642,7 @@ namespace Battle
 							hitAc.fadeLength = 0.3f;
 						}
 					}
-					else if(damageList[i].type == Damage.eType.e_Dodge)
+					else if(damageList[i].type == Damage.eType.Dodge)
 					{
 						needPlayHitAnim = false;
 						hitAc.anim = "Duck";
@@ -692,7 +689,7 @@ namespace Battle
 						throw new UnityException("wrong");
 					}
 					
-					if(damageList[i].type == Damage.eType.e_Normal)
+					if(damageList[i].type == Damage.eType.Normal)
 					{
 						if(needPlayHitAnim)
 						{
@@ -862,7 +859,7 @@ namespace Battle
 					
 					// The nested follow-up attacks wait on this action, so they begin from the
 					// last hit of every target.
-					if(i == hitCount - 1 && atkInfo.atk.type != Attack.eType.e_Assist &&
+					if(i == hitCount - 1 && atkInfo.atk.type != Attack.eType.Counter &&
 						atkInfo.nestedAtkList != null && atkInfo.nestedAtkList.Count > 0)
 					{
 						costTimeCalClearStatusEvt.AddTriggeredAction(multiAtkCamShakeEmpAc);
@@ -870,7 +867,7 @@ namespace Battle
 					
 					costTimeCalClearStatusEvt.AddTriggeredAction(hitAc);
 					
-					if(damageList[i].type == Damage.eType.e_Normal)
+					if(damageList[i].type == Damage.eType.Normal)
 					{
 						BattleAction.DizzyStatus status1;
 						Event buffChgSetMaskEvt = atkInfo.battleAction.CreateBuffChangeActionTree(costTimeCalClearStatusEvt,(int)destUnitId,damageList[i].buffs,out status1);
@@ -911,16 +908,16 @@ namespace Battle
 					Event startFlyWord = hitAc.GetStartEvent();
 					Event startFlyWordForAttacker = hitAc.GetStartEvent();
 						
-					if(damageList[i].type == Damage.eType.e_Normal)
+					if(damageList[i].type == Damage.eType.Normal)
 					{
 						foreach(Property prop in damageList[i].props)
 						{
-							if(prop.prop == (uint)Property.eType.Hp)
+							if(prop.prop == (uint)Property.eType.PROP_HP)
 							{
 								Property absorbHp = null;
 								foreach(Property prop2 in damageList[i].props)
 								{
-									if(prop2.prop == (uint)Property.eType.AbsorbHp)
+									if(prop2.prop == (uint)Property.eType.PROP_HPABSORB)
 									{
 										absorbHp = prop2;	
 									}
@@ -963,12 +960,12 @@ namespace Battle
 								param.isMultiAtk = isMultiAtk;
 								unitEx.hp = atkInfo.battleAction.CreateChangeHpActionTree(startFlyWord,param,out startFlyWord);
 							}
-							else if(prop.prop == (uint)Property.eType.AbsorbHp)
+							else if(prop.prop == (uint)Property.eType.PROP_HPABSORB)
 							{
 								bool hasHpDamage = false;
 								foreach(Property prop2 in damageList[i].props)
 								{
-									if(prop2.prop == (uint)Property.eType.Hp)
+									if(prop2.prop == (uint)Property.eType.PROP_HP)
 									{
 										hasHpDamage = true;
 										break;
@@ -1000,7 +997,7 @@ namespace Battle
 									unitEx.hp = atkInfo.battleAction.CreateChangeHpActionTree(startFlyWord,param,out startFlyWord);
 								}
 							}
-							else if(prop.prop == (uint)Property.eType.Anger)
+							else if(prop.prop == (uint)Property.eType.PROP_ANGER)
 							{
 								unitEx.anger = atkInfo.battleAction.CreateChangeAngerHudActionTree(startFlyWord,(int)destUnitId,unitEx.anger,prop.value,null);
 								SgnBeforeZero sgn;
@@ -1166,7 +1163,7 @@ namespace Battle
 								UnitEX uex = atkInfo.battleAction.GetUnitByID(dm.unit);
 								foreach(Property prop in dm.props)
 								{
-									if(prop.prop == (uint)Property.eType.Hp)
+									if(prop.prop == (uint)Property.eType.PROP_HP)
 									{
 										bool isQueuedFlyWord;
 										bool isMultiAtk;
@@ -1176,7 +1173,7 @@ namespace Battle
 										Property absorbHp = null;
 										foreach(Property prop2 in dm.props)
 										{
-											if(prop2.prop == (uint)Property.eType.AbsorbHp)
+											if(prop2.prop == (uint)Property.eType.PROP_HPABSORB)
 											{
 												absorbHp = prop2;	
 											}
@@ -1205,12 +1202,12 @@ namespace Battle
 											containerEvt.AddTriggeredAction(empAcProcOnceHitOrDodgeOrImmu);
 										}
 									}
-									else if(prop.prop == (uint)Property.eType.AbsorbHp)
+									else if(prop.prop == (uint)Property.eType.PROP_HPABSORB)
 									{
 										bool hasHpDamage = false;
 										foreach(Property prop2 in dm.props)
 										{
-											if(prop2.prop == (uint)Property.eType.Hp)
+											if(prop2.prop == (uint)Property.eType.PROP_HP)
 											{
 												hasHpDamage = true;
 												break;
@@ -1340,7 +1337,7 @@ namespace Battle
 										}
 									}
 									
-									if(pe.change.prop == (uint)Property.eType.Anger)
+									if(pe.change.prop == (uint)Property.eType.PROP_ANGER)
 									{
 										if(pe.isAttacker == (uint)Attack.ePassiveEffectOpName.Attacker)
 										{
@@ -1358,7 +1355,7 @@ namespace Battle
 											atkInfo.battleAction.CreateChangeAngerHudActionTree(startFlyWord,(int)destUnitId,unitEx.anger,pe.change.value,null);	
 										}
 									}
-									else if(pe.change.prop == (uint)Property.eType.Hp)
+									else if(pe.change.prop == (uint)Property.eType.PROP_HP)
 									{
 										if(pe.isAttacker == (uint)Attack.ePassiveEffectOpName.Attacker)
 										{
@@ -1519,7 +1516,7 @@ namespace Battle
 				bool needDieEvt;
 				if(damageList[hitCount - 1].status == SanGuo.Battle.Status.Status_Dead)
 				{
-					if(atkInfo.atk.type == Attack.eType.e_Assist)
+					if(atkInfo.atk.type == Attack.eType.Counter)
 					{
 						if(atkInfo.isLastCounterAtk)
 						{
@@ -1648,7 +1645,7 @@ namespace Battle
 			pointEvt = empAcProcOnceHitOrDodgeOrImmu.GetEndEvent();
 			
 			if(!atkInfo.specialCamera &&
-				atkInfo.atk.type == Attack.eType.e_Norm && 
+				atkInfo.atk.type == Attack.eType.Normal && 
 				atkInfo.attackerUnit.isSelf &&
 			   !string.IsNullOrEmpty(atkInfo.skill.AttackAction))
 			{
@@ -1670,7 +1667,7 @@ namespace Battle
 					atkInfo.attackerUnit.hpMax,atkInfo.atk.hp,0);
 			}
 			
-			if(atkInfo.atk.type != Attack.eType.e_Assist && 
+			if(atkInfo.atk.type != Attack.eType.Counter && 
 				atkInfo.nestedAtkList != null &&
 				atkInfo.nestedAtkList.Count > 0)
 			{
@@ -1726,7 +1723,7 @@ namespace Battle
 				
 				unitEx = mAtkInfo.battleAction.GetUnitByID(id);
 				damage = pair.Value[0];
-				if(damage.type == Damage.eType.e_Normal)
+				if(damage.type == Damage.eType.Normal)
 				{
 					BattleAction.DizzyStatus status1;
 					Event mvStatusEvt = 
@@ -1744,7 +1741,7 @@ namespace Battle
 					Event ptEvt = evt1;
 					foreach(Property prop in damage.props)
 					{
-						if(prop.prop == (uint)Property.eType.Hp)
+						if(prop.prop == (uint)Property.eType.PROP_HP)
 						{
 							ChangeHpParam param = new ChangeHpParam();
 							param.actorId = (int)id;
@@ -1762,7 +1759,7 @@ namespace Battle
 							unitEx.hp = 
 								mAtkInfo.battleAction.CreateChangeHpActionTree(ptEvt,param,out ptEvt);
 						}
-						else if(prop.prop == (uint)Property.eType.Anger)
+						else if(prop.prop == (uint)Property.eType.PROP_ANGER)
 						{
 							unitEx.anger = 
 								mAtkInfo.battleAction.CreateChangeAngerHudActionTree(ptEvt,(int)id,unitEx.anger,prop.value,null);	
@@ -2251,7 +2248,7 @@ namespace Battle
 					overridenDmg = new Damage();
 					overridenDmg.unit = pair.Key;
 					overridenDmg.type = (Damage.eType)1000;
-					overridenDmg.status = SanGuo.Battle.Status.Status_Live;
+					overridenDmg.status = SanGuo.Battle.Status.Normal;
 					overridenDmg.crit = false;
 					list.Add(overridenDmg);
 				}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Battle;
 using SanGuo.Battle;
 using SanGuo.DB;
-using SanGuo.Config;
 
 namespace Battle
 {
@@ -48,9 +47,9 @@ namespace Battle
 				#region fills theAtkInfo.nestedAtkList.
 				// Attacks of these four types collect the unbroken run of eCounterPrepare entries
 				// that follows them; the run stops at the first other type.
-				if(atkList[theAtkIdx].type == Attack.eType.eFollow
+				if(atkList[theAtkIdx].type == Attack.eType.Chase
 				   || atkList[theAtkIdx].type == Attack.eType.eIncRage
-				   || atkList[theAtkIdx].type == Attack.eType.eNormal
+				   || atkList[theAtkIdx].type == Attack.eType.Normal
 				   || atkList[theAtkIdx].type == Attack.eType.eForward)
 				{
 					theAtkInfo.nestedAtkList = new List<Attack>();
@@ -72,7 +71,7 @@ namespace Battle
 
 					// Each counter overwrites lastCounterAtk, so after the loop only the final
 					// counter in the list is marked.
-					if(atkList[theAtkIdx].type == Attack.eType.eCounter)
+					if(atkList[theAtkIdx].type == Attack.eType.Counter)
 					{
 						theAtkInfo.isLastCounterAtk = false;
 						lastCounterAtk = theAtkInfo;
@@ -137,7 +136,7 @@ namespace Battle
 			#region 判断本次攻击是否播放特写
 			if(theAtkInfo.attackerUnit.isSelf)
 			{
-				if(theAtkInfo.atk.type == Attack.eType.eCounter
+				if(theAtkInfo.atk.type == Attack.eType.Counter
 				   || theAtkInfo.atk.type == Attack.eType.eCounterPrepare
 				   || string.IsNullOrEmpty(BattleGlobal.battleCameraId) == false)
 				{
@@ -202,7 +201,7 @@ namespace Battle
 							{
 								if(theHarmType == HarmType.Normal)
 								{
-									if(theDamage.status == Status.Die)
+									if(theDamage.status == Status.Status_Dead)
 									{
 										theHarmType = HarmType.Die;
 										break;
@@ -214,7 +213,7 @@ namespace Battle
 								}
 								else if(theHarmType == HarmType.Crit)//End of if(theHarmType == HarmType.Normal)
 								{
-									if(theDamage.status == Status.Die)
+									if(theDamage.status == Status.Status_Dead)
 									{
 										theHarmType = HarmType.Die;
 										break;
@@ -446,8 +445,8 @@ namespace Battle
 				{
 					theMissDamage = new Damage();
 					theMissDamage.unit = theItem.Key;
-					theMissDamage.type = Damage.eType.Miss;
-					theMissDamage.status = Status.Alive;
+					theMissDamage.type = Damage.eType.Dodge;
+					theMissDamage.status = Status.Normal;
 					theMissDamage.crit = false;
 
 					damageList.Add(theMissDamage);

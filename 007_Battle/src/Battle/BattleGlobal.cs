@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using Protocol;
 using UnityEngine;
 
 namespace Battle

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using SanGuo.DB;
-using BattleSerializer;
 using SanGuo;
 using CALNEREN.Patterns;
 

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 
-using BattleSerializer;
-using BattleProtocol;
 
 namespace Battle {
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using SanGuo.DB;
-using BattleSerializer;
 
 /// <summary>
 /// 控制一个战场场景的类

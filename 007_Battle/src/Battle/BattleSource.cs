@@ -237,6 +237,47 @@ public class BattleSourceImpl : IBattleSource
 		return mst.Deserialize(mTestStream, null, typeof(Form)) as Form;
 	}
 
+	/// <summary>
+	/// The native side writes the NextActionType into type and the message into buffer: an Action
+	/// for kNextActionType_Action, a FightEnd for the two fight ends, nothing for WaitSkill and kNull.
+	/// </summary>
+	public NextActionType TryGetNextAction(out object data)
+	{
+		data = null;
+		IntPtr type_ptr = Marshal.AllocHGlobal(sizeof(int));
+		IntPtr struct_ptr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(BattleBuffer)));
+
+		IntPtr errptr = DJ_SanGuo_Battle_GetNextAction(_source, type_ptr, struct_ptr);
+		if( errptr != IntPtr.Zero )
+		{
+			setStringError(Marshal.PtrToStringAnsi(errptr));
+			Marshal.FreeHGlobal(type_ptr);
+			Marshal.FreeHGlobal(struct_ptr);
+			return NextActionType.kNull;
+		}
+
+		NextActionType type = (NextActionType)Marshal.ReadInt32(type_ptr);
+		BattleBuffer buffer = (BattleBuffer)Marshal.PtrToStructure(struct_ptr, typeof(BattleBuffer));
+		byte[] Buffer = new byte[buffer.size];
+		if (buffer.size > 0)
+		{
+			Marshal.Copy(buffer.data, Buffer, 0, (int)buffer.size);
+		}
+		Marshal.FreeHGlobal(type_ptr);
+		Marshal.FreeHGlobal(struct_ptr);
+
+		SanGuo.Battle.BattleSerializer mst = new SanGuo.Battle.BattleSerializer();
+		if (NextActionType.kNextActionType_Action == type)
+		{
+			data = mst.Deserialize(new MemoryStream(Buffer), null, typeof(SanGuo.Battle.Action));
+		}
+		else if (NextActionType.kNextActionType_OneFightEnd == type || NextActionType.kNextActionType_AllFightEnd == type)
+		{
+			data = mst.Deserialize(new MemoryStream(Buffer), null, typeof(FightEnd));
+		}
+		return type;
+	}
+
     public void SetManual(uint unitId)
     {
         IntPtr errptr = DJ_SanGuo_Battle_SetManual(_source, unitId);

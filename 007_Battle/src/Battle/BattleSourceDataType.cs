@@ -1,4 +1,3 @@
-using PacketCommon;
 using ProtoBuf;
 
 namespace Battle

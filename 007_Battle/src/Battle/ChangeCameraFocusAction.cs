@@ -1,9 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using BattleSerializer;
-using BattleProtocol;
-using pbc = Google.ProtocolBuffers.Collections;
-using pb = Google.ProtocolBuffers;
 
 namespace Battle {
 	/// <summary>

@@ -1,8 +1,4 @@
 using UnityEngine;
-using pbc = Google.ProtocolBuffers.Collections;
-using pb  = Google.ProtocolBuffers;
-using BattleSerializer;
-using BattleProtocol;
 
 namespace Battle {
 	/// <summary>

@@ -1,7 +1,3 @@
-using pbc = Google.ProtocolBuffers.Collections;
-using pb  = Google.ProtocolBuffers;
-using BattleSerializer;
-using BattleProtocol;
 
 namespace Battle {
 	/// <summary>

@@ -1,9 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using pbc = Google.ProtocolBuffers.Collections;
-using pb  = Google.ProtocolBuffers;
-using BattleSerializer;
-using BattleProtocol;
 
 namespace Battle {
 	/// <summary>

@@ -2,10 +2,10 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using SanGuo.DB;
-using PVE;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using SanGuo.Battle;
+using Form = SanGuo.Battle.Form;
 
 namespace Battle
 {
@@ -2005,24 +2005,24 @@ namespace Battle
 			Event tmpEvt = rootEvt;
 			switch ( ac.type )
 			{
-                case SanGuo.Battle.Action.type_attack:
+                case SanGuo.Battle.Action.eType.Attack:
 				{
                     tmpEvt = PrepareAttack(tmpEvt);
 					tmpEvt = ParseAttack( tmpEvt, ac.attacks );
 					break;
 				}
-                case SanGuo.Battle.Action.type_effect:
+                case SanGuo.Battle.Action.eType.Effect:
 				{
                     PrepareBuffEffects(ac.effects);
 					tmpEvt = ParseBuffEffects( tmpEvt, ac.effects );
 					break;
 				}
-                case SanGuo.Battle.Action.type_start:
+                case SanGuo.Battle.Action.eType.Round:
 				{
                     tmpEvt = ParseNewRound(tmpEvt);
 					break;
 				}
-                case SanGuo.Battle.Action.type_atklist:
+                case SanGuo.Battle.Action.eType.Check:
                 {
                     HpAngerCheckAction tmpHpAngerCheckAction = new HpAngerCheckAction();
                     tmpEvt = tmpHpAngerCheckAction.Parse(tmpEvt, ac.checks, mUnitExInfo.allUnitInCurReportDic);
@@ -2200,7 +2200,7 @@ namespace Battle
                 unitEx = new UnitEX();
                 unitEx.uid = unit.uid;
                 unitEx.tid = unit.tid;
-                unitEx.unitType = unit.type;
+                unitEx.unitType = (UnitEX.UnitType)unit.type;
                 unitEx.angerSkillList = unit.anger_skills;
                 unitEx.normSkill = unit.normal_skill;
                 Skill dbSkill;

@@ -1,8 +1,4 @@
 using UnityEngine;
-using BattleSerializer;
-using BattleProtocol;
-using pbc = Google.ProtocolBuffers.Collections;
-using pb = Google.ProtocolBuffers;
 
 namespace Battle {
 	/// <summary>

@@ -1,8 +1,4 @@
 using UnityEngine;
-using BattleSerializer;
-using BattleProtocol;
-using pb = Google.ProtocolBuffers;
-using pbc = Google.ProtocolBuffers.Collections;
 
 namespace Battle {
 	public class MoveActorToSpotAndAnimAction : MoveActorToSpotAction {

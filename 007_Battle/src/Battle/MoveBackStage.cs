@@ -62,7 +62,7 @@ namespace Battle
 				actorMoveBackAction.GetEndEvent().AddTriggeredAction(theEmptyAction);
 				// Counters never use a close-up, so they skip the camera chain and move back at
 				// once.
-				if(atkInfo.atk.type == Attack.eType.eCounter)
+				if(atkInfo.atk.type == Attack.eType.Counter)
 				{
 					theFirstEvt.AddTriggeredAction(actorMoveBackAction);
 				}

@@ -1,6 +1,4 @@
 using UnityEngine;
-using BattleSerializer;
-using BattleProtocol;
 
 
 namespace Battle {

@@ -1,9 +1,5 @@
 using System;
-using pbc = Google.ProtocolBuffers.Collections;
-using pb  = Google.ProtocolBuffers;
 
-using BattleSerializer;
-using BattleProtocol;
 using SanGuo.DB;
 
 namespace Battle {

@@ -64,7 +64,7 @@ namespace Battle
 			// This matches the start notice in PreWholeAtkStage.
 			if(atkInfo.attackerUnit.unitType == UnitEX.UnitType.Actor
 			   && atkInfo.attackerUnit.isSelf
-			   && atkInfo.atk.type != Attack.eType.eCounter)
+			   && atkInfo.atk.type != Attack.eType.Counter)
 			{
 				NotifyUIMainActorFinishPlaySkillAction notifyMainActorFinishPlaySkillAct = new NotifyUIMainActorFinishPlaySkillAction();
 				notifyMainActorFinishPlaySkillAct.launchingSkillId = atkInfo.atk.skill;
@@ -89,7 +89,7 @@ namespace Battle
 			{
 				// CollectAtkInfo never gives a counter a close-up, so reaching this line means the
 				// info was built some other way.
-				if(atkInfo.atk.type == Attack.eType.eCounter)
+				if(atkInfo.atk.type == Attack.eType.Counter)
 				{
 					throw new UnityEngine.UnityException("wrong!");
 				}

@@ -25,7 +25,7 @@ namespace Battle
 			// counter, and only from round 3 on.
 			if(wholeAtkInfo.firstAttackerUnit.unitType == UnitEX.UnitType.Actor
 			   && wholeAtkInfo.firstAttackerUnit.isSelf
-			   && wholeAtkInfo.firstAtk.type != Attack.eType.eCounter
+			   && wholeAtkInfo.firstAtk.type != Attack.eType.Counter
 			   && BattleGlobal.RoundIndex >= 3)
 			{
 				NotifyUIMainActorStartPlaySkillAction notifyUIMainActorStartPlaySkillAct = new NotifyUIMainActorStartPlaySkillAction();

@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using pbc = Google.ProtocolBuffers.Collections;
-using pb  = Google.ProtocolBuffers;
-using BattleSerializer;
-using BattleProtocol;
-using SanGuoCfg;
 
 namespace Battle {
 	/// <summary>

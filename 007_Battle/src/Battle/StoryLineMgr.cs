@@ -1,10 +1,8 @@
 using UnityEngine;
 using SanGuo.Battle;
 using SanGuo;
-using Utilz;
 using SanGuo.Plot;
 using SanGuo.DB;
-using SanGuo.Data;
 
 
 namespace Battle

@@ -29,7 +29,7 @@ namespace Battle
 			// each chain, and any other type is skipped.
 			for(int theAtkIdx = 1; theAtkIdx < wholeAtkInfo.atkInfoList.Count; theAtkIdx++)
 			{
-				if(wholeAtkInfo.atkInfoList[theAtkIdx].atk.type == Attack.eType.eFollow)
+				if(wholeAtkInfo.atkInfoList[theAtkIdx].atk.type == Attack.eType.Chase)
 				{
 					theFirstEvt = GenerateAtkAndItsNestedAndCounterAtks(theFirstEvt, wholeAtkInfo, theAtkIdx, out theLastAtkAnimEndEvt, out lastAtkIsCounterAtk);
 				}
@@ -105,7 +105,7 @@ namespace Battle
 			// the first attack of any other type.
 			for(int theCounterAtkIdx = atkInfoIdx + 1; theCounterAtkIdx < wholeAtkInfo.atkInfoList.Count; theCounterAtkIdx++)
 			{
-				if(wholeAtkInfo.atkInfoList[theCounterAtkIdx].atk.type == Attack.eType.eCounter)
+				if(wholeAtkInfo.atkInfoList[theCounterAtkIdx].atk.type == Attack.eType.Counter)
 				{
 					lastAtkIsCounterAtk = true;
 					theCounterAtkStage = new AtkStage();

@@ -3,8 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using SanGuo.DB;
 using SanGuo.Core;
-using SanGuo.Data;
-using SanGuo.GUI;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;
 namespace TestSpace

@@ -5,10 +5,8 @@ using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
 using SanGuo.Core;
 using SanGuo.Protocol;
-using SanGuo.UI;
 using SanGuo.Battle;
 using SanGuo.DB;
-using SanGuo.Net;
 
 namespace SanGuo.Live
 {

@@ -12,9 +12,19 @@ namespace SanGuo.DataCenter.Proxy
     {
         public static new string NAME = "FBShareProxy";
 
+        public FBShareProxy()
+            : base(NAME)
+        {
+        }
+
         public NGAckShareInfo ackShareInfo = null;
 
-        List<int> mListMSGInterests;
+        List<int> mListMSGInterests = new List<int>()
+        {
+            55076,
+            55078,
+            55080,
+        };
         public override IList<int> ListMSGInterests() 
         {
             return mListMSGInterests;

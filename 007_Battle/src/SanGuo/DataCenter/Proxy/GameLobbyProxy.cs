@@ -26,7 +26,8 @@ namespace SanGuo.DataCenter.Proxy
         }
         public LobbyCountInfo PropLobbyCountInfo = new LobbyCountInfo();
 
-        List<int> mListMSGInterests;
+        // Lobby replies: login 0x7500 and register 0x7501, forwarded to the login window.
+        List<int> mListMSGInterests = new List<int>() { 29952, 29953 };
         public override IList<int> ListMSGInterests()
         {
             return mListMSGInterests;

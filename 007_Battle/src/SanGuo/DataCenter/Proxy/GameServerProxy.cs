@@ -28,7 +28,9 @@ namespace SanGuo.DataCenter.Proxy
             set { mCanSendAlive = value; }
         }
 
-        List<int> mListMSGInterests;
+        // Replies handled below (login, relogin, kick, keep-alive) and the create-role reply, all
+        // forwarded as notifications first.
+        List<int> mListMSGInterests = new List<int>() { 12368, 12361, 25089, 12309, 12369 };
         public override IList<int> ListMSGInterests()
         {
             return mListMSGInterests;

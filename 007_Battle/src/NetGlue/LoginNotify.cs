@@ -1,0 +1,64 @@
+/// <summary>
+/// Notifications of the login path. The three NETMSGDEFINE_* are the reply message ids the lobby
+/// and game-server proxies forward; the others share their values with NOTIFY_ID_DEFINE.ID.
+/// </summary>
+public enum ENotify
+{
+    NETMSGDEFINE_LOGINLOBBY = 0x7500,
+    NETMSGDEFINE_REGISTERACCOUNT_LOBBY = 0x7501,
+    NETMSGDEFINE_LOGINGAME = 0x3050,
+
+    LOGIN_NET_SERVERLIST_SUCCESS = (int)NOTIFY_ID_DEFINE.ID.SerListLoadSuccess,
+    LOGIN_NET_SERVERLIST_FAIL = (int)NOTIFY_ID_DEFINE.ID.SerListLoadFail,
+    LOGIN_RES_UPDATE_PROGRESS = (int)NOTIFY_ID_DEFINE.ID.ResUpdateProgress,
+    LOGIN_RES_UPDATE_SUCCESS = (int)NOTIFY_ID_DEFINE.ID.ResUpdateFinish,
+    LOGIN_RES_UPDATE_ERROR = (int)NOTIFY_ID_DEFINE.ID.ResUpdateError,
+    LOGIN_RES_UPDATE_RESTART_RELOGIN = (int)NOTIFY_ID_DEFINE.ID.ResCheckUpdateError,
+    LOGIN_RES_UPDATE_RESTART = (int)NOTIFY_ID_DEFINE.ID.ResCheckUpdateFinish,
+    ECommon_ShowSystemNotice = (int)NOTIFY_ID_DEFINE.ID.PopTextTipsNotify,
+    LOGIN_NET_SERVERNOTICE_SUCCESS = (int)NOTIFY_ID_DEFINE.ID.AckLoginNoticeSuccess,
+    LOGIN_SHOW_ACCOUNT = (int)NOTIFY_ID_DEFINE.ID.SdkInitFinshBack,
+    LOGIN_ACCOUNT_OK = (int)NOTIFY_ID_DEFINE.ID.SdkLoginSuccessCallBack,
+    LOGIN_LOGOUT_SUCCESS = (int)NOTIFY_ID_DEFINE.ID.SdkLogoutBack,
+    LOGIN_NET_CONNECT_FAIL_LOBBY = (int)NOTIFY_ID_DEFINE.ID.AckConnectLobbyFail,
+    LOGIN_NET_CONNECT_FAIL_GAME = (int)NOTIFY_ID_DEFINE.ID.AckConnectGSFail,
+    NOTIFYMGR_CONNECTEVENT_LOBBY_SUCCESS = 2097187,
+    NOTIFYMGR_CONNECTEVENT_GAME_SUCCESS = 2097188,
+}
+
+/// <summary>Message ids NetManager treats specially (never queued for resending).</summary>
+public static class MsgID
+{
+    public const ushort GSKEPPAlive_CMD = (ushort)NET_ID_DEFINE.ID.ReqMsgKeepAlive;
+    public const ushort ReLogin_REQ = (ushort)NET_ID_DEFINE.ID.ReqReloginGame;
+    public const ushort ReqLogin_REQ = (ushort)NET_ID_DEFINE.ID.ReqLoginGame;
+}
+
+public static class GameProtocol
+{
+    /// <summary>First-login guide finished (NGReqConfirmGuide); the next id after ReqCreateRole.</summary>
+    public const ushort CMD_NET_GUIDE_PASS = 0x12A6;
+}
+
+public enum eGameType
+{
+    GAME_TYPE_BASE = 4,
+}
+
+/// <summary>Mail and lottery message ids, the same values as NET_ID_DEFINE.ID.</summary>
+public enum eProtocolEventID
+{
+    kProtocol_NGReqMailList = (int)NET_ID_DEFINE.ID.ReqMailList,
+    kProtocol_NGAckMailList = (int)NET_ID_DEFINE.ID.AckMailList,
+    kProtocol_NGReqMailInfo = (int)NET_ID_DEFINE.ID.ReqMailInfo,
+    kProtocol_NGAckMailInfo = (int)NET_ID_DEFINE.ID.AckMailInfo,
+    kProtocol_NGReqSendMail = (int)NET_ID_DEFINE.ID.ReqSendMail,
+    kProtocol_NGAckSendMail = (int)NET_ID_DEFINE.ID.AckSendMail,
+    kProtocol_NGReqOperateMail = (int)NET_ID_DEFINE.ID.ReqOperateMail,
+    kProtocol_NGAckOperateMail = (int)NET_ID_DEFINE.ID.AckOperateMail,
+    kProtocol_NGNtyUpdateMail = (int)NET_ID_DEFINE.ID.GSNtyUpdateMail,
+    kProtocol_NGReqLotteryInfo = (int)NET_ID_DEFINE.ID.ReqGetLotteryInfo,
+    kProtocol_NGAckLotteryInfo = (int)NET_ID_DEFINE.ID.AckGetLotteryInfo,
+    kProtocol_NGReqRequestLottery = (int)NET_ID_DEFINE.ID.ReqRequestLottery,
+    kProtocol_NGAckRequestLottery = (int)NET_ID_DEFINE.ID.AckRequestLottery,
+}

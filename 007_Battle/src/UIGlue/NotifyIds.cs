@@ -1,0 +1,868 @@
+// Notification, command and message ids the windows, scenes and proxies name. They are int constants because
+// the framework's notification ids are ints. Names that match a message in NET_ID_DEFINE.ID carry its value;
+// the rest get unique values from 0x8001 up (a block NET_ID_DEFINE leaves free), so no two ids collide.
+
+public static class ArtNotificationType {
+    public const int RecruitHeroByItemResult = 32769;
+    public const int RecruitHeroByJadeResult = 32770;
+    public const int QueryRecruitTypeResult = 32771;
+    public const int QueryActiveRecruitTypeResult = 32772;
+    public const int QueryActiveBoxResult = 32773;
+    public const int RecruitActiveResult = 32774;
+    public const int PlayerInfoResult = 32775;
+    public const int LoginInitHeroResult = 32776;
+    public const int HeroRankUpResult = 32777;
+    public const int HeroExceedResult = 32778;
+    public const int UpgradeHeroStarResult = 32779;
+    public const int HeroTitleIpResult = 32780;
+    public const int HeroWakeUpResult = 32781;
+    public const int OpenSkinHeroWndResult = 32782;
+    public const int RefreshSkinHeroWndResult = 32783;
+    public const int HeroChangeSkinResult = 32784;
+    public const int HeroEquipIpResult = 32785;
+    public const int TakeoffItemResult = 32786;
+    public const int RefineItemResult = 32787;
+    public const int StrengthenItemResult = 32788;
+    public const int OneKeyFAEquipIpResult = 32789;
+    public const int AddPlayerIsHeroCountResult = 32790;
+    public const int SubPlayerIsHeroCountResult = 32791;
+    public const int OpenTopForceGuideResult = 32792;
+}
+
+public static class BaseViewEvent {
+    public const int Event_Close_Scene_Loading_Wnd = 32793;
+}
+
+public static class ClientNotifyID {
+    public const int CN_MainRedPoint = 32794;
+}
+
+public static class Cmd {
+    public const int MSG_ACK_ARTIFACT_PRO_QIANGHUA = 32795;
+    public const int MSG_M2C_PLAYER_COUNT = 32796;
+    public const int MSG_SHOW_CONTENT = 32797;
+    public const int MSG_ACK_LEAGUEFLAGINFO = 52015;
+    public const int MSG_ACK_UPLEAGUEFLAG = 51995;
+}
+
+public static class CommandList {
+    public const int RESPONSE_CARBON_LIST = 32798;
+    public const int RESPONSE_CHAPTER_BOX = 32799;
+    public const int NOTIFY_BATTLE_RESULT = 32800;
+    public const int RESPONSE_CARBON_SWEEP = 32801;
+    public const int NOTICE_CHAPTER_BOX = 32802;
+    public const int NOTIFY_PK_CUR_CAMP_INFO = 32803;
+    public const int NOTIFY_MINE_CAMP_INFO = 32804;
+    public const int RESPONSE_BATTLE_PVE = 32805;
+    public const int RESPONSE_CARBON_BATTLE_GROUND = 32806;
+    public const int RESPONSE_ACITIVITY_BATTLE_GROUND = 32807;
+    public const int RESPONSE_LEAGUE_PVE_BATTLE_GROUND = 32808;
+    public const int RESPONSE_COMPET_BATTLE_GROUND = 32809;
+    public const int RESPONSE_CARBON_BATTLE_SUBMIT = 32810;
+    public const int RESPONSE_ACITIVITY_BATTLE_SUBMIT = 32811;
+    public const int RESPONSE_LEAGUE_PVE_BATTLE_SUBMIT = 32812;
+    public const int RESPONSE_CUR_CAMP_SUBMIT = 32813;
+    public const int RESPONSE_COMPET_BATTLE_SUBMIT = 32814;
+    public const int RESPONSE_CARBON_RESET_FIGHT = 32815;
+    public const int RESPONSE_GET_BOX_BUFF = 32816;
+    public const int NOTIFY_BUY_POWER = 32817;
+    public const int REQUEST_CARBON_LIST = 32818;
+    public const int REQUEST_CARBON_RESET_FIGHT = 32819;
+    public const int REQUEST_CARBON_SWEEP = 32820;
+    public const int REQUEST_CHAPTER_BOX = 32821;
+    public const int REQUEST_BATTLE_PVE = 32822;
+    public const int REQUEST_CARBON_BATTLE_GROUND = 32823;
+    public const int REQUEST_CARBON_BATTLE_SUBMIT = 32824;
+    public const int REQUEST_ACITIVITY_BATTLE_GROUND = 32825;
+    public const int REQUEST_ACITIVITY_BATTLE_SUBMIT = 32826;
+    public const int REQUEST_BATTLE_ERR_REPORT = 32827;
+    public const int REQUEST_LEAGUE_PVE_BATTLE_GROUND = 32828;
+    public const int REQUEST_LEAGUE_PVE_BATTLE_SUBMIT = 32829;
+    public const int REQUEST_GET_BOX_BUFF = 32830;
+    public const int REQUEST_SET_BOX_BUFF = 32831;
+    public const int PlayerInPack = 32832;
+    public const int OpenItemPackInAckRecruit = 32833;
+    public const int OpenBoxGetGift = 32834;
+    public const int RmdJewelryBagInRUpdate = 32835;
+    public const int ProNtfGoldUpdate = 32836;
+    public const int PackDrop = 32837;
+    public const int ViewShowError = 32838;
+    public const int NG_ACK_HERO_RECRUIT_INFO = 32839;
+    public const int NG_ACK_HERO_RECRUIT = 32840;
+    public const int NG_ACK_HERO_RECRUIT_YUANBAO = 32841;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 32842;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 32843;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 32844;
+    public const int NG_ACK_MAGICAL_BOX_INFO = 56834;
+    public const int NG_ACK_MAGICAL_BOX = 56836;
+    public const int NG_REQ_HERO_RECRUIT = 32845;
+    public const int NF_REQ_HERO_RECRUIT_YUANBAO = 32846;
+    public const int NG_REQ_HERO_RECRUIT_INFO = 32847;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 32848;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 32849;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 32850;
+    public const int NG_REQ_MAGICAL_BOX = 56835;
+    public const int NG_REQ_MAGICAL_BOX_INFO = 56833;
+}
+
+public static class EGameEvent {
+    public const int GameEvent_EquipUpLevelACK = 32851;
+    public const int GameEvent_AlterEquipUpLevelSucceed = 32852;
+    public const int GameEvent_EquipUpgradeACK = 32853;
+    public const int GameEvent_AlterEquipUpgradeSucceed = 32854;
+    public const int GameEvent_EquipQuenchACK = 32855;
+    public const int GameEvent_AlterEquipQuenchFailed = 32856;
+    public const int GameEvent_AlterEquipQuenchSucceed = 32857;
+    public const int GameEvent_EquipGemInsertACK = 32858;
+    public const int GameEvent_AlterEquipGemInsertSucceed = 32859;
+    public const int GameEvent_EquipGemUpgradeACK = 32860;
+    public const int GameEvent_AlterEquipGemUpgradeSucceed = 32861;
+    public const int GameEvent_ReqGetBuffByKeyACK = 32862;
+    public const int GameEvent_EquipUpLevelREQ = 32863;
+    public const int GameEvent_EquipUpgradeREQ = 32864;
+    public const int GameEvent_EquipQuenchREQ = 32865;
+    public const int GameEvent_ReqGetBuffByKeyREQ = 32866;
+    public const int GameEvent_ReqRecordBuffByKeyREQ = 32867;
+    public const int GameEvent_EquipGemInsertREQ = 32868;
+    public const int GameEvent_EquipGemUpgradeREQ = 32869;
+}
+
+public static class EMsgID {
+    public const int MsgID_UserInfo_UpdateNotice = 32870;
+    public const int MsgID_WareFare_Notice = 32871;
+}
+
+public static class EventGuideIdTable {
+    public const int GUI_3003020 = 32872;
+}
+
+public static class EventID {
+    public const int TIPS_UI_ADD = 32873;
+    public const int N2U_UPDATE_ROLE_INFO = 32874;
+}
+
+public static class EventTypes {
+    public const int ACK_S2C_EQUIP_LIST = 32875;
+    public const int ACK_S2C_EQUIP_CHANGE_EQUIP_BODY = 32876;
+    public const int ACK_S2C_EQUIP_STRENGTH = 32877;
+    public const int ACK_S2C_EQUIP_STAR = 32878;
+    public const int ACK_S2C_EQUIP_WASH = 32879;
+    public const int ACK_S2C_EQUIP_SAVE_WASH_PROPERTY = 32880;
+    public const int ACK_S2C_EQUIP_COMPOUND = 32881;
+    public const int ACK_S2C_EQUIP_DEL_EQUIP = 32882;
+    public const int ACK_S2C_EQUIP_INHERIT = 32883;
+    public const int ACK_S2C_EQUIP_WEAR_EQUIP = 32884;
+    public const int ACK_S2C_EQUIP_AUTO_WASH = 32885;
+    public const int REQ_C2S_EQUIP_LIST = 32886;
+    public const int REQ_C2S_EQUIP_CHANGE_EQUIP_BODY = 32887;
+    public const int REQ_C2S_EQUIP_STRENGTH = 32888;
+    public const int REQ_C2S_EQUIP_STAR = 32889;
+    public const int REQ_C2S_EQUIP_WASH = 32890;
+    public const int REQ_C2S_EQUIP_SAVE_WASH_PROPERTY = 32891;
+    public const int REQ_C2S_EQUIP_COMPOUND = 32892;
+    public const int REQ_C2S_EQUIP_INHERIT = 32893;
+    public const int REQ_C2S_EQUIP_WEAR_EQUIP = 32894;
+    public const int REQ_C2S_EQUIP_AUTO_WASH = 32895;
+}
+
+public static class GUINotifyID {
+    public const int NOTIFY_TOPWND_TIP = 32896;
+    public const int NOTIFY_STARTSCENELOADANIM = 32897;
+}
+
+public static class GameCommand {
+    public const int SHOW_ERRORCODETIPS = 32898;
+    public const int SHOW_ERRORCODESTRINGTIPS = 32899;
+    public const int SHOW_ITEMGETTIPS = 32900;
+    public const int SHOW_COINGETTIPS = 32901;
+    public const int SHOW_COINBUYTIPS = 32902;
+    public const int PLAY_ITEM_COIN_COLLECT = 32903;
+    public const int NGAckGetMountInfo = 32904;
+    public const int NGAckUpMountEquip = 46858;
+    public const int NGAckFeedMount = 46856;
+    public const int NGAckUnMount = 46854;
+    public const int NGAckUpMount = 46852;
+    public const int NGAckChangeSkin = 46860;
+    public const int NGAckUpgradeStar = 32905;
+    public const int NGAckUpgradeGrade = 32906;
+    public const int NGReqGetMountInfo = 32907;
+    public const int NGReqUpMount = 46851;
+    public const int NGReqUnMount = 46853;
+    public const int NGReqFeedMount = 46855;
+    public const int NGReqUpMountEquip = 46857;
+    public const int NGReqChangeSkin = 46859;
+    public const int NGReqUpgradeStar = 32908;
+    public const int NGReqUpgradeGrade = 32909;
+    public const int NGAckCampJoin = 50180;
+    public const int GSTRolesShowInfo = 32910;
+    public const int NGAckCampActCampRank = 50186;
+    public const int NGAckCampActRoleRank = 50188;
+    public const int NGAckCampSelfTitle = 32911;
+    public const int NGAckCampActs = 50178;
+    public const int NGAckCampCloseActs = 50303;
+    public const int NGAckCampTurnItems = 50434;
+    public const int NGAckCampTurnEvent = 50436;
+    public const int NGAckCampTurnRoll = 50438;
+    public const int NGAckCampFightSelf = 51458;
+    public const int NGAckCampFightSelect = 51460;
+    public const int NGAckCampFightTarget = 51462;
+    public const int NGAckCampFightRecord = 51464;
+    public const int NtyCampFightRecord = 51465;
+    public const int NGAckLeaguePveList = 51997;
+    public const int NGReqReadGangSignAllInfo = 32912;
+    public const int NGAckFightLeaguePve = 52003;
+    public const int NGAckCampTrunOpen = 32913;
+    public const int NGAckCampActSelfRank = 50190;
+    public const int NtyCampStreakRecord = 51583;
+    public const int NtySelfScore = 50302;
+    public const int NGAckCampRolesNum = 50192;
+    public const int NGAckCampTitles = 50194;
+    public const int NGAckCampScores = 50196;
+    public const int NGReqCampScores = 50195;
+    public const int NGReqCampTitles = 50193;
+    public const int NGReqCampRolesNum = 50191;
+    public const int NGReqCampActRoleRank = 50187;
+    public const int NGAckCampActRank = 32914;
+    public const int NGReqCampActCampRank = 50185;
+    public const int NGReqCampJoin = 50179;
+    public const int GSTReqRolesShowInfo = 45573;
+    public const int WeeklyRankWnd_EVENT_UPDATEFORM = 32915;
+    public const int NGReqCampTurnItems = 50433;
+    public const int NGReqCampTurnEvent = 50435;
+    public const int NGReqInstanceDrop = 32916;
+    public const int NGReqCampTurnRoll = 50437;
+    public const int NGReqCampFightSelf = 51457;
+    public const int NGReqCampFightSelect = 51459;
+    public const int NGReqCampFightRecord = 51463;
+    public const int NGReqCampFightTarget = 51461;
+    public const int NGReqCampActSelfRank = 50189;
+    public const int NGReqLeaguePveList = 51996;
+    public const int NGReqOpenLeaguePve = 51998;
+    public const int NGReqFightLeaguePve = 52002;
+    public const int WARNING_MSG = 32917;
+}
+
+public static class GameCommandList {
+    public const int ACK_ROLE_EQUIP_TRUE = 32918;
+    public const int ACK_LEAGUE_CITY_INFO = 32919;
+    public const int ACK_LEAGUE_CITY_USER_INFO = 32920;
+    public const int ACK_LEAGUE_SCENE_USER = 32921;
+    public const int LEAGUE_CITY_END = 32922;
+    public const int CTS_COMMAND_LEAGUE_CITY_OPEN_MAINSCENE = 32923;
+    public const int SET_CHAT_RESET = 32924;
+    public const int SET_CHAT_RESET_NEW = 32925;
+    public const int SET_CHAT_RPG = 32926;
+    public const int ACK_ROLES_SHOWINFO = 45574;
+    public const int SET_CHAT_RESET_MAGICBOX = 32927;
+    public const int SYN_ROLES_USESTONES = 32928;
+    public const int HERO_TRIAL_TOLLGATE = 32929;
+    public const int HERO_TRIAL_GETBOX = 32930;
+    public const int HERO_TRIAL_RESURRECTION = 32931;
+    public const int HERO_TRIAL_GET_BATTLE_RESULT = 32932;
+    public const int SCENE_LOADING_START = 32933;
+}
+
+public static class GameEvent {
+    public const int SEND_PROTOCOL_SAVE_FORM_RESULT = 32934;
+    public const int UPDATE_PLAYER_INFORMATION = 32935;
+    public const int SEND_PROTOCOL_SAVE_CAMP_RESULT = 32936;
+    public const int SEND_PROTOCOL_TAKEOUT_HERO_RESULT = 32937;
+    public const int SEND_PROTOCOL_GET_FORM_RESULT = 32938;
+    public const int SEND_PROTOCOL_GET_CAMP_RESULT = 32939;
+    public const int SEND_PROTOCOL_SAVE_FORM = 32940;
+    public const int SEND_PROTOCOL_GET_FORM_MATRIX = 32941;
+    public const int SEND_PROTOCOL_SAVE_CAMP = 32942;
+    public const int SEND_PROTOCOL_GET_CAMP = 32943;
+    public const int UI_ADDLOG = 32944;
+    public const int Event_AskCreateRole = 32945;
+    public const int Event_Change_Progressbar = 32946;
+}
+
+public static class GlobalUIEvent {
+    public const int TextEvt_BattlePassiveShowBgn = 32947;
+    public const int TextEvt_BattlePassiveShowEnd = 32948;
+    public const int TextEvt_AttackerAddSkillNameBgn = 32949;
+    public const int TextEvt_AttackerAddSkillNameEnd = 32950;
+    public const int TextEvt_AttackerAtkActionBgn = 32951;
+    public const int TextEvt_AttackerAtkActionEnd = 32952;
+    public const int DirectorEvt_StartShowMainHpOnHitPoint = 32953;
+    public const int DirectorEvt_EndShowMainHpOnHitPoint = 32954;
+    public const int DirectorEvt_BeginCamSmallMove = 32955;
+    public const int DirectorEvt_EndCamSmallMove = 32956;
+    public const int DirectorEvt_BeginAtkHitCamSmallMove = 32957;
+}
+
+public static class NotificationConst {
+    public const int SHOW_PVE_WORLDMAP = 32958;
+    public const int PVE_BOX_OPEN = 32959;
+    public const int SHOW_GUIDE_CLOUND = 32960;
+    public const int PLAYER_TEMP_DATA_CHANGED = 32961;
+    public const int REQ_SHOW_GUIDE_TOP_CENTER_PANEL = 32962;
+    public const int PLAYER_NEW_BUBBLE_DATA_CHANGED = 32963;
+    public const int TOP_UI_HIDE = 32964;
+    public const int SHOW_SCENE_LOADING = 1245186;
+}
+
+public static class NotificationDef {
+    public const int ShowPromotionsWnd = 32965;
+    public const int PreRes_HotUpdate_Progress = 32966;
+    public const int PreRes_Altas_Progress = 32967;
+    public const int PreRes_HotUpdateStart = 32968;
+}
+
+public static class NotificationDefine {
+    public const int NQ_NewCampReq = 32969;
+    public const int NA_RetunNewCamp = 32970;
+    public const int NA_Camp_Data_WNDMAIN = 32971;
+    public const int NQ_ActInfoGetAndReturn = 32972;
+    public const int NQ_ActRank = 32973;
+    public const int NC_Unitl_Count_Response = 32974;
+    public const int NA_Camp_LoginInfo = 32975;
+    public const int NA_ACK_CampMainInfo = 32976;
+    public const int NA_Camp_Data = 32977;
+    public const int NA_RoleGoldsAdd = 32978;
+    public const int NA_RetunActivitysingInfo = 32979;
+    public const int NA_RetunActInfoGetAndReturn = 32980;
+    public const int NA_RetunActRank = 32981;
+    public const int NC_ActRankList = 32982;
+    public const int NA_CampBatleInfo = 32983;
+    public const int NA_CampBatleRoleInfo = 32984;
+    public const int NA_CampBatleRoleInfo_Response = 32985;
+    public const int NA_CampBatleFightRecord = 32986;
+    public const int NA_CampBatleFightRecord_Response = 32987;
+    public const int NQ_ACK_CampNewBattleInfo = 32988;
+    public const int NQ_ACK_CampNewBattleSelfGroupInfo = 32989;
+    public const int NQ_ACK_CampNewBattleOnePointData = 32990;
+    public const int NQ_ACK_CampNewBattleNationalTask = 32991;
+    public const int NQ_ACK_CampNewBattleLuckGift = 32992;
+    public const int NQ_ACK_CampNewBattleSelfTaskData = 32993;
+    public const int NQ_ACK_CampNewBattleSelfLuckGift = 32994;
+    public const int CampNewBattleHitRespone = 32995;
+    public const int NA_ACK_CampNewBattleGhostInfo = 32996;
+    public const int CampNewBattleDeleteGhosttRespone = 32997;
+    public const int LCYXJieMianChangeRsp = 32998;
+    public const int NC_Camp_New_Btl_Hit = 32999;
+    public const int NC_RPG_Result_Response = 33000;
+    public const int NA_NC_Role_LeaveScene = 33001;
+    public const int NC_RegreatMessage = 33002;
+    public const int NC_CleanMessage = 33003;
+    public const int NQ_CloseTitlePanel = 33004;
+    public const int NQ_ACK_CampNewBattleHit = 33005;
+    public const int NQ_BlackListReq = 33006;
+    public const int NA_RetunBlackListReq = 33007;
+    public const int NA_RetunBlackListAdd = 33008;
+    public const int MSG_GETVIPGIFTBACK_49666 = 33009;
+    public const int MSG_GETDAYVIPGIFTBACK_49668 = 33010;
+    public const int MSG_GETVIPGIFT_49670 = 33011;
+    public const int MSG_SHOPBUYBACK_48386 = 33012;
+    public const int NQ_ActivitysingInfo = 33013;
+    public const int NQ_ActivitysingStart = 33014;
+    public const int NA_RetunActivitysingStart = 33015;
+    public const int NA_RetunActivitysingAward = 33016;
+}
+
+public static class NotificationEnum {
+    public const int kShowMotdWnd = 33017;
+    public const int kSceneLoadingFadeInEnd = 33018;
+}
+
+public static class NotificationID {
+    public const int Notif_onGetGetStarSweepMailData = 33019;
+    public const int Notif_OpenLoadingScene = 33020;
+    public const int Notif_AfterLoadBundle = 33021;
+    public const int Notif_AfterLoadAllAtlas = 1048610;
+    public const int Notif_ResAfterLoadFinished = 1048609;
+    public const int Notif_BattleResLoad = 33022;
+    public const int Notif_UpDataAssistantData = 33023;
+    public const int NC_ResGuildSimpleInfo = 33024;
+    public const int NC_ResGuildApplyRecord = 33025;
+    public const int NC_ResGuildMemList = 33026;
+    public const int NC_ResGuildNotification = 33027;
+    public const int NC_RES_GUILD_DONATE = 33028;
+    public const int NC_RES_GUILD_MEMBER = 33029;
+    public const int NC_RES_GUILD_LOG = 33030;
+    public const int NC_RES_GUILD_OPERATION = 33031;
+    public const int NC_RES_GUILD_MODIFYFLAG = 33032;
+    public const int NC_RESPlayerInfo = 33033;
+    public const int NC_ResGuildModifyFlag = 33034;
+    public const int NC_ResGuildModifyName = 33035;
+    public const int NC_ResGuildModifyBroadcast = 33036;
+    public const int NC_ResGuildMemberData = 33037;
+    public const int MSG_HERO_TALENT_PROPERTY = 33038;
+    public const int MSG_HERO_HALO = 33039;
+    public const int MSG_HERO_FIGHT_SOUL_UP = 33040;
+    public const int NC_SHOW_FLOAT_TEXT = 33041;
+}
+
+public static class NotificationIDs {
+    public const int WND_SHOW_PANELRECORDTURNTABLE = 33042;
+    public const int WND_SHOW_PANELLOG = 33043;
+    public const int WND_SHOW_PANELTURNTABLE = 33044;
+    public const int WND_SHOW_PANELAWARDPOND = 33045;
+}
+
+public static class NotificationList {
+    public const int SCENE_LOADING_FADE_IN = 33046;
+    public const int SHOW_FLOAT_TIP = 33047;
+}
+
+public static class NotificationName {
+    public const int MSG_ERRORCODE_HINT = 33048;
+    public const int NOTIFI_ERROR_TIP = 33049;
+    public const int FORCE_GUIED_AFTERACTION_END = 33050;
+    public const int SNOWMAN_QUES_INFO = 33051;
+    public const int SNOWMAN = 33052;
+    public const int SNOWMAN_STARTQUES = 33053;
+    public const int SNOWMAN_SHOWRESULT = 33054;
+    public const int SNOWMAN_FLASHEND = 33055;
+}
+
+public static class NotificationNames {
+    public const int NG_ACK_SHOWROLEINFO = 33056;
+    public const int CS_REQ_BAG = 33057;
+    public const int G_SYSTEMUPDATE = 33058;
+    public const int GUI_ACTIVE_CLEAR_DATA = 33059;
+    public const int GUI_ACTIVE_FINISH_CLEAR_DATA = 33060;
+    public const int NG_ACK_LEAGUEFIGHTROLE = 33061;
+    public const int GUI_ACTIVE_OUT_CLEAR = 33062;
+    public const int NG_ACK_LEAGUEFIGHTSTATEINFO = 33063;
+}
+
+public static class Notifications {
+    public const int NOTIFICATION_RECEIVE_CHARACTER_RANKING_INFO = 33064;
+    public const int NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS = 33065;
+    public const int NOTIFICATION_GUILD_BATTLE_SNOW_RANK = 33066;
+    public const int NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK = 33067;
+    public const int NOTIFACATION_WARNING_STRING = 33068;
+    public const int NW_TALENT_UP_DATA = 33069;
+    public const int NW_HERO_AWAKE_UPDATA = 33070;
+    public const int NW_TALENT_UP_REQ = 33071;
+    public const int NW_HERO_AWAKE_UP_RED = 33072;
+}
+
+public static class NotifyCommand {
+    public const int BattleDrop = 33073;
+    public const int CampThroughOneCardInfo = 33074;
+    public const int CampThroughReset = 33075;
+    public const int ShowFlyWord = 33076;
+    public const int CampThroughRefreshCoin = 33077;
+    public const int ERROR_CODE = 33078;
+}
+
+public static class NotifyComment {
+    public const int TABLE_ADDITEM = 33079;
+    public const int MARKET_SILVER_CLICK = 33080;
+    public const int CloseSceneLoadingFadeIn = 33081;
+}
+
+public static class NotifyConsts {
+    public const int TIP_ERRORCODE = 33082;
+    public const int TIP_WORD = 33083;
+    public const int NBOSS_WND_BASE_INFO = 33084;
+    public const int NBOSS_WND_OPEN_PVEBOSS = 33085;
+    public const int NBOSS_WND_SAVE_SPOTSTARS = 33086;
+    public const int NGT_LEAGUE_LEADER_RESETPVEBOSS = 33087;
+}
+
+public static class NotifyDefine {
+    public const int BUYPOWERDATA = 33088;
+    public const int FadeInSceneLoading = 33089;
+    public const int ShowErrTipCode = 33090;
+}
+
+public static class NotifyID {
+    public const int SHOW_TALENT_CHOOSE_CARD = 33091;
+    public const int PVE_NEXT_CORP_RESULT = 33092;
+    public const int SHOW_SCENE_LOADING = 1245186;
+    public const int EVENT_RECRUIT_GET_INFO_BACK = 33093;
+    public const int MSGTIP_UPDATE = 33094;
+    public const int MAGICAL_BOX_INFO_BACK = 33095;
+    public const int MAGICAL_BOX_OPEN_BACK = 33096;
+    public const int MAGICAL_BOX_USE_SHOW_BACK = 33097;
+    public const int TOP_ARENA_TARGET_FORMATIONS = 33098;
+    public const int TOP_ARENA_DATA = 33099;
+    public const int TOP_ARENA_FORMATIONS = 33100;
+    public const int TOP_ARENA_HEROCOIN = 33101;
+    public const int SHOW_RANK_OK = 33102;
+    public const int SHOW_HONOR_OK = 33103;
+    public const int SHOW_TOP = 33104;
+    public const int CONNECT_LOBBYSERVER_FAIL = 2097169;
+    public const int CONNECT_GAMESERVER_FAIL = 2097170;
+    public const int SHOW_NEW_WORK_DECTION = 33105;
+    public const int HIDE_SCENE_LOADING = 1245187;
+    public const int LOTTERY_INFO_BACK = 33106;
+    public const int LOTTERY_BACK = 33107;
+    public const int TEAM_GAME_CHAT_MSG = 33108;
+    public const int TEAM_GAME_CHAT_HISTORY = 33109;
+    public const int TEAM_GAME_FINAL_LIST = 33110;
+    public const int TEAM_GAME_SELF_UPDATE = 33111;
+    public const int TEAM_GAME_CLEAR_CHATMSG = 33112;
+    public const int SEND_COMMAND = 33113;
+    public const int LIVE_ALIVE_ACTIVITY = 33114;
+    public const int LIVE_FORWARD_BETTING_REFRESH = 33115;
+    public const int LIVE_CLOSE_REWARD = 33116;
+    public const int LIVE_REALIVEDESC = 33117;
+    public const int UPDATE_GQJ_INFO = 33118;
+    public const int TEAM_GAME_NEWS_BRADCAST = 33119;
+    public const int USER_GOLD_UPDATE = 33120;
+    public const int USER_HP_UPDATE = 33121;
+}
+
+public static class NotifyPowerBuyType {
+    public const int TYPE_TIMES = 33122;
+}
+
+public static class NotifySubject {
+    public const int UI_TIPS_OPEN_TIP = 33123;
+    public const int BEGIN_FORCE_GUIDE = 33124;
+    public const int RESPONSE_MOUNT_LIST = 33125;
+    public const int RESPONSE_MOUNT_UPGRADE = 33126;
+    public const int RESPONSE_MOUNT_EQUIP_GETOFF = 33127;
+    public const int RESPONSE_MOUNT_EQUIP_MOUNT = 33128;
+    public const int RESPONSE_MOUNT_EQUIP_UPGRADE = 33129;
+    public const int UI_REFRESH_PACKAGE_ITEMCHANGE = 33130;
+    public const int RESPONSE_CHANGE_MOUNT = 33131;
+    public const int RESPONSE_MOUNT_UPGRADE_CHESS = 33132;
+    public const int RESPONSE_MOUNT_UPGRADE_STAR = 33133;
+}
+
+public static class NotifyType {
+    public const int UpdatePlayerLvUpWnd = 33134;
+    public const int ErrorCodeTips = 33135;
+    public const int SceneLoadingFadeIn = 33136;
+}
+
+public static class NotifyTypeServer {
+    public const int ACK_PLAYERBACK_GIFT = 33137;
+    public const int ACK_PLAYERBACK_OPALL = 33138;
+}
+
+public static class NotifyTypes {
+    public const int ERROR_CODE_5 = 33139;
+    public const int ITEM_COIN_COLLECT = 33140;
+    public const int _9_17 = 33141;
+    public const int LoadCompleteFadeInHead = 33142;
+    public const int MESSAGE_FLOATERROR = 33143;
+    public const int ITEM_COIN_COLLECT_PLAY_END = 33144;
+    public const int UpdatePanel = 33145;
+    public const int ACK_FIGHT_REPORT = 33146;
+    public const int ACK_BATTLE_PVE = 33147;
+    public const int ACK_TRIALS_BATTLE_GROUND = 33148;
+    public const int ACK_ACITIVITY_BATTLE_GROUND = 33149;
+    public const int ACK_ON_LEAGUE_PVEBATTLE_GROUND = 33150;
+    public const int ACK_CAMP_RES_BATTLE = 33151;
+    public const int ACK_BATTLE_COMMIT = 33152;
+    public const int ACK_LEAGUE_PVE_BATTLE_COMMIT = 33153;
+    public const int ACK_CAMP_RES_COMMIT = 33154;
+    public const int ACK_ACTIVITY_BATTLE_COMMIT = 33155;
+    public const int ACK_ON_LEAGUE_PVE_BATTLEGROUND_COMMIT = 33156;
+    public const int ACK_START_NEXT_FIGHT = 33157;
+    public const int ACK_GET_STAR_FIGHT = 33158;
+    public const int ACK_GET_STAR_COMMIT_FIGHT = 33159;
+    public const int ACK_FIGHT_BOSS = 33160;
+    public const int ACK_FIGHT_BOSS_COMMIT = 33161;
+    public const int ACK_GET_COMM_PVE_BATTLE_GROUND = 33162;
+    public const int ACK_COMMIT_COMM_PVE_BATTLE = 33163;
+    public const int LOCAL_SAFE_BATTLE_FADEINEND = 33164;
+    public const int LOCAL_SAFE_PLAY_NEXT = 33165;
+    public const int AckCampGrainInfo = 33166;
+    public const int AckCampGrainStart = 33167;
+    public const int AckCampGrainSelfCar = 33168;
+    public const int AckCampGrainRob = 33169;
+    public const int AckCampActCampRank = 33170;
+    public const int AckCampActRoleRank = 33171;
+    public const int AckRolesShowInfo = 33172;
+    public const int AckCampPopUpInstructionPanel = 33173;
+}
+
+public static class NtyCmd {
+    public const int NTFUnlockSell = 33174;
+}
+
+public static class ProtocolID {
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_INITDATA = 51478;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_START_FIND = 51480;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA = 51482;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_HIT = 51486;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA = 51488;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK = 51490;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT = 51492;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM = 51494;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION = 33175;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_RANK = 51498;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET = 51500;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA = 51502;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT = 33176;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_FULLHP = 51506;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO = 51508;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE = 33177;
+    public const int NID_ACK_ROLE_FORMSINFO = 45578;
+    public const int NID_GAME_ACK_Matrix1 = 33178;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_INITDATA = 51477;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_START_FIND = 51479;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEGROUPDATA = 51481;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_CHANGESIGN = 51483;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_HIT = 51485;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEPOINTDATA = 51487;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASK = 51489;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASKGETGIFT = 51491;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_PUTPHANTOM = 51493;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_PROVOATION = 33179;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_RANK = 51497;
+    public const int NID_REQ_STARRANK_FORMSINFO = 33180;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GET = 51499;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_DATA = 51501;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GIFT = 33181;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_FULLHP = 51505;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_GHOST_INFO = 51507;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_GHOST_DELETE = 33182;
+}
+
+public static class SGProtocolID {
+    public const int SC_CAMP_MINE_INFO = 33183;
+    public const int SC_CAMP_UNLOCK_MINE = 33184;
+    public const int SC_CAMP_MINE_REWARD = 33185;
+    public const int SC_CAMP_CHANGE_TYPE = 33186;
+    public const int SC_CAMP_SPEED_MINE = 33187;
+    public const int SC_CAMP_MINE_DEF_RECORD = 33188;
+    public const int SC_CAMP_MATCH_MINE = 33189;
+    public const int SC_WARN_CAMP_MATCH_MINE_ERROR = 33190;
+    public const int SC_CAMP_BATTLE_STATIONED = 33191;
+    public const int SC_PLAY_CAMP_MINE_ERROR = 33192;
+    public const int SC_ACTGET_SELF_CAMPSCORE = 33193;
+    public const int SC_ACTGET_CAMPS_SCORES = 33194;
+    public const int SC_ACTGET_ROLES_SCORES = 33195;
+    public const int SC_CAMPACT_END = 33196;
+}
+
+public static class SysNotify {
+    public const int GOOD_WILL_HERO_RECRUIT_UPDATE = 33197;
+}
+
+public static class UI2EventHandle {
+    public const int ShowPrompt = 33198;
+}
+
+public static class WindowCommand {
+    public const int Tips = 33199;
+}
+
+public static class WndCmdType {
+    public const int FLOATING_TEXT = 33200;
+}
+
+public static class WndMsg {
+    public const int SMSG_PLAYER_MAIL_INFO = 33201;
+    public const int SMSG_PLAYER_MAIL_INFO_REFRESH = 33202;
+}
+
+public static class WndMsgID {
+    public const int WND_MSG_PACKAGE_INSERT = 33203;
+    public const int WND_MSG_PACKAGE_ITEMUPDATE = 33204;
+    public const int WND_MSG_ROLE_BUYCOINRES = 33205;
+    public const int WND_MSG_ROLE_DOBODYUPGRADERES = 33206;
+    public const int WND_MSG_ROLE_DOBODYUPGRADE = 33207;
+    public const int WND_MSG_ROLE_DOBODYRECOVERRES = 33208;
+    public const int WND_MSG_O_HERO = 33209;
+    public const int WND_MSG_GUIDE_NEXT = 33210;
+    public const int WndMsg_SpecialSignFour_OpenWnd = 33211;
+    public const int WndMsg_MountSpecial_OpenWnd = 33212;
+    public const int WndMsg_FiveFold_OpenWnd = 33213;
+    public const int WND_MSG_PROMOTIONS_TOP_SEND_ACTIVE_DATA_SUCCESSED = 33214;
+    public const int WND_MAIN_MESSAGE_TIPS = 33215;
+}
+
+public static class Constant {
+    public static class NOTIFICATION {
+        public const int GUIDE_SUBWND_CLOSE = 33216;
+        public const int LOADING_SCENCE_FADEIN = 33217;
+    }
+}
+
+public static class ENUM_PanelID {
+    public const int ID_ErrorHintWindow = 33218;
+}
+
+public static class EView {
+    public const int SHOW_OKWND = 33219;
+}
+
+public static class E_ProxyId {
+    public const int ty_Guide = 33554432;
+    public const int ty_GameSet = 34603008;
+}
+
+public static class MessageID {
+    public const int BAG_EXPENSE_ITEM_BACK = 33220;
+    public const int BAG_GET_ITEM_BACK = 33221;
+    public const int PLAYER_GUILD_INFO_NOTI = 33222;
+    public const int PLAYER_INFO_BACK = 33223;
+    public const int PLAYER_UPDATE_RESOURCE = 33224;
+    public const int BAG_RECYCLING_SHOW = 33225;
+    public const int UPDATE_PUSH = 33226;
+    public const int NOTI_PUSH_CHANGE = 33227;
+    public const int TASK_10_FINISH = 33228;
+    public const int PLAYER_CHANGEGEMSTONEVIEW = 33229;
+}
+
+public static class NotiConst {
+    public const int UPDATE_CHECK_MSG = 33230;
+    public const int UPDATE_CONFIRM_MSG = 33231;
+}
+
+public static class NotiExistConst {
+    public const int ON_SCENE_LOADING_FADEIN_END = 33232;
+}
+
+public static class ProtoID {
+    public const int S2C_CAMP_THROUGH_INFO_CMD = 33233;
+    public const int S2C_CAMP_THROUGH_SOMEONE_RANK_CMD = 33234;
+    public const int S2C_CAMP_THROUGH_MY_RANKS_CMD = 33235;
+    public const int S2C_CAMP_THROUGH_START_BATTLE_NOTIFY_CMD = 33236;
+    public const int S2C_CAMP_THROUGH_BATTLE_RESULT_CMD = 33237;
+    public const int GS_ACK_ROLE_SKILL_LIST = 33238;
+    public const int GS_ACK_REQ_RESET_ROLE_SKILL = 33239;
+    public const int GS_ACK_UPDATE_ROLE_SKILL = 33240;
+    public const int GS_ACK_GIFT_SKILL_LIST = 33241;
+    public const int CG_ACK_INIT_ALL_PROTOCOL = 33242;
+    public const int CG_UPDATE_ROLE_SKILL = 33243;
+    public const int CG_REQ_ROLE_SKILL_LIST = 33244;
+    public const int CG_REQ_RESET_ROLE_SKILL = 33245;
+}
+
+public static class PushMessageID {
+    public const int OPEN_ACTIVITY_WND = 33246;
+    public const int ON_ACTIVITY_UPDATE = 33247;
+    public const int ON_GOTO_ACTIVITY_WND = 33248;
+}
+
+public static class UIMessageDef {
+    public const int UI_MESSAGE_GOODS_TIP = 33249;
+}
+
+public static class ViewMsg {
+    public const int WINDOW_MESAGE = 33250;
+    public const int MESSAGE_WINDOW_SHOW = 33251;
+}
+
+public static class CMD2_T {
+    public const int CMD_SC_REQ_HERO_TRIALS = 33252;
+    public const int CMD_SC_REQ_TRIALSITEM_DETAIL = 33253;
+    public const int CMD_SC_TRIALSFIGHT = 33254;
+    public const int CMD_SC_TRIALSSTOREDATA = 33255;
+    public const int CMD_SC_ACKTRIALSCAMPHISTORYLIST = 33256;
+    public const int CMD_SC_OPEN_BOX = 33257;
+    public const int CMD_SC_BUY_RELIVE = 33258;
+    public const ushort CMD_CS_REQ_HERO_TRIALS = 33259;
+    public const ushort CMD_CS_TRIALSRESET = 33260;
+    public const ushort CMD_CS_REQ_TRIALSITEM_DETAIL = 33261;
+    public const ushort CMD_CS_TRIALSFIGHT = 33262;
+    public const ushort CMD_CS_TRIALSBATTLEGROUND = 33263;
+    public const ushort CMD_CS_TRIALSBATTLESUBMIT = 33264;
+    public const ushort CMD_CS_TRIALSSTOREDATA = 33265;
+    public const ushort CMD_CS_TRIALSSETCAMP = 33266;
+    public const ushort CMD_CS_OPEN_BOX = 33267;
+    public const ushort CMD_CS_BUY_RELIVE = 33268;
+}
+
+public static class ClientMsg {
+    public const int NMSG_CM_CAMPTHROUGH_INFO = 33269;
+    public const int NMSG_CM_STARTCAMPTHROUGH = 33270;
+    public const int NMSG_CM_ONEMORE_NUM = 33271;
+    public const int NMSG_CM_RESET_NUM = 33272;
+    public const int NMSG_CM_GETCLEANREWAED = 33273;
+}
+
+public static class DATA_NOTIFAICATION_TYPE {
+    public const int SCENE_HOUSE_UPDATE_REQ = 33274;
+}
+
+public static class GSHeadCode {
+    public const int NAC_ACK_GET_STAR_BASE_INFO = 33275;
+    public const int NAC_ACK_GET_STAR_SWEET = 33276;
+    public const int NAC_ACK_GET_STAR_RESET = 33277;
+    public const int NAC_ACK_GET_STAR_GIFT = 33278;
+    public const int NAC_ACK_GET_STAR_FIGHT = 33279;
+    public const int NAC_ACK_GET_STAR_COMMIT_FIGHT = 33280;
+    public const int NAC_ACK_GET_STAR_FIGHT_LOG = 33281;
+    public const int NAC_ACK_GET_STAR_RANK = 33282;
+    public const int NAC_ACK_GET_STAR_BATTLE_REPORT = 33283;
+    public const int NAC_REQ_GET_STAR_BASE_INFO = 33284;
+    public const int NAC_REQ_GET_STAR_SWEET = 33285;
+    public const int NAC_REQ_GET_STAR_RESET = 33286;
+    public const int NAC_REQ_GET_STAR_GIFT = 33287;
+    public const int NAC_REQ_GET_STAR_FIGHT = 33288;
+    public const int NAC_REQ_GET_STAR_FIGHT_LOG = 33289;
+    public const int NAC_REQ_GET_STAR_COMMIT_FIGHT = 33290;
+    public const int NAC_REQ_GET_STAR_BATTLE_REPORT = 33291;
+    public const int NAC_REQ_GET_STAR_RANK = 33292;
+}
+
+public static class MessageTypeDefine {
+    public const int EVENT_PROTOCOL = 35651584;
+    public const int PROTOCOL_EVENT_BEGIN = 33295;
+    public const int EVENT_FLYUNIT = 33296;
+}
+
+public static class MessageTypes {
+    public const int MSGTYPE_PAYBILLIDSUCCESS = 2097159;
+    public const int MSGTYPE_PAYBILLIDFAIL = 2097160;
+    public const int MSGTYPE_VERIFICATIONBILLIDSUCCESS = 2097161;
+    public const int MSGTYPE_VERIFICATIONBILLIDFAIL = 2097168;
+}
+
+public static class NOTIFICATION {
+    public const int TASK_GETDAILYTASKDATA_BACK = 33297;
+    public const int TASK_FINISH_BACK = 33298;
+    public const int TASK_BUY_BACK = 33299;
+    public const int TASK_DELETE_BACK = 33300;
+    public const int PLAYER_INFO_UPDATE_NOTIFY = 33301;
+    public const int SERVER_SNED_RETURN_ERROR_MSG = 33302;
+    public const int BATTLEMAIN_UPDATE_15s_BUFF_ITEM = 33303;
+    public const int TASK_NOT_OPEN = 33304;
+}
+
+public static class NtfMSG {
+    public const int CAMP_MINE_ROBBED = 33305;
+    public const int CAMP_MINE_EMPTY = 33306;
+    public const int CAMP_CAMP_MINE_ZONE = 33307;
+}
+
+public static class ProtoIdDefine {
+    public const int ReqCampGrainInfo = 50689;
+    public const int ReqCampGrainStart = 50693;
+    public const int ReqCampGrainSelfCar = 50695;
+    public const int ReqCampActCampRank = 50185;
+    public const int ReqCampActRoleRank = 50187;
+    public const int ReqCampGrainRob = 50697;
+}
+
+public static class ProtoIndexes {
+    public const int S_CHATLOG_RETURN = 33308;
+    public const int CHAT_DATA_RETURN_ZT = 33309;
+    public const int CHAT_DATA_RETURN_ZT1 = 33310;
+    public const int CHAT_DATA_RETURN_ZT_SYS = 33311;
+    public const uint S_CHATINFO_RETURN = 33312;
+    public const int S_CHAT_RETURN = 33313;
+    public const int S_ADDBLACK_RETURN = 33314;
+    public const int S_DELBLACK_RETURN = 33315;
+    public const int S_BLACKLIST_RETURN = 33316;
+    public const int Ack_RolesFormInfo = 45576;
+    public const int NG_ACKLEAGUECHATLOG_RETURN = 33317;
+    public const int SHOW_TIPS_MESSAGE = 33318;
+    public const ushort S_CHATINFO_REQUEST = 33319;
+    public const ushort S_CHAT = 33320;
+    public const ushort S_CHATLOG_REQUEST = 33321;
+    public const ushort S_ADDBLACK_REQUEST = 33322;
+    public const ushort S_DELBLACK_REQUEST = 33323;
+    public const ushort S_BLACKLIST_REQUEST = 33324;
+    public const ushort NG_KNACKLEAGUECHATLOG = 33325;
+}
+
+public static class ServerMsg {
+    public const int NMSG_MC_CAMPTHROUGH_INFO = 33326;
+    public const int NMSG_MC_STARTCAMPTHROUGH = 33327;
+    public const int NMSG_MC_ONEMORE_NUM = 33328;
+    public const int NMSG_MC_RESEE_NUM = 33329;
+    public const int NMSG_MC_GETCLEANREWAED = 33330;
+}

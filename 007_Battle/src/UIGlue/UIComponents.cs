@@ -1,0 +1,162 @@
+using UnityEngine;
+
+// Small components the windows find on their prefabs. They keep the references and state the
+// window code reads and writes.
+
+/// <summary>The ranking panel of the camp resource window; the window shows and hides it.</summary>
+public class CampResRanking : MonoBehaviour
+{
+}
+
+/// <summary>A particle effect that re-initialises itself while mInitFlag is false.</summary>
+public class PFixParticle : MonoBehaviour
+{
+    public bool mInitFlag = false;
+}
+
+/// <summary>Spring movement of a scroll panel; windows remove it before moving the panel themselves.</summary>
+public class PSpringPosition : MonoBehaviour
+{
+}
+
+/// <summary>The explanation panel of the hero trial window.</summary>
+public class UI_ExplainoInfoWnd : MonoBehaviour
+{
+}
+
+/// <summary>The exploit shop panel of the hero trial window.</summary>
+public class UI_ExploitShopWnd : MonoBehaviour
+{
+}
+
+/// <summary>A formation slot of the trial line-up: which hero (uid, tid) stands at pos.</summary>
+public class TrialEmbattleItemMove : MonoBehaviour
+{
+    public UI_TrialFightWnd tfw;
+    public int pos;
+    public int tid;
+    public ulong uid;
+}
+
+/// <summary>One hero card of the trial and camp line-ups: name, hp bar, anger bar, death mark.</summary>
+public class TrialHeroItem : MonoBehaviour
+{
+    public ulong uid;
+    public int tid;
+    public int pos;
+    public new UILabel name;
+    public UISlider hp;
+    public UISlider anger;
+    public UISprite angerBg;
+    public UISprite die;
+    public UISprite moveSp;
+    public GameObject clone;
+    /// <summary>The anger at which the bar is full.</summary>
+    public int maxAnger = 100;
+
+    public void AngerValue(int value)
+    {
+        if (anger != null)
+            anger.value = maxAnger > 0 ? Mathf.Clamp01((float)value / maxAnger) : 0f;
+    }
+}
+
+/// <summary>
+/// The town camera. MajorMoveto centres it on the named building and returns the building's screen
+/// position, where the guide then puts its hand.
+/// </summary>
+public class MajorMoveCamera : MonoBehaviour
+{
+    public Vector3 MajorMoveto(string buildName)
+    {
+        GameObject build = GameObject.Find(buildName);
+        Camera cam = GetComponent<Camera>();
+        if (build == null || cam == null)
+            return Vector3.zero;
+        Vector3 pos = transform.position;
+        pos.x = build.transform.position.x;
+        transform.position = pos;
+        return cam.WorldToScreenPoint(build.transform.position);
+    }
+}
+
+/// <summary>The selection marker of the main city: it sits on the building under the pointer.</summary>
+public class MajorSelectObject : MonoBehaviour
+{
+    private MajorDoorplate mDoorplate;
+
+    public void Init(MajorDoorplate doorplate)
+    {
+        mDoorplate = doorplate;
+        gameObject.SetActive(false);
+    }
+
+    public void CheckMouseEnter(string name)
+    {
+        if (mDoorplate == null || mDoorplate.m_modelTransforms == null)
+            return;
+        foreach (Transform t in mDoorplate.m_modelTransforms)
+        {
+            if (t != null && t.name == name)
+            {
+                transform.position = t.position;
+                gameObject.SetActive(true);
+                return;
+            }
+        }
+    }
+
+    public void CheckMouseExit()
+    {
+        gameObject.SetActive(false);
+    }
+}
+
+/// <summary>
+/// The postman of the main city. It shows the mail sign while there is unread mail (OpenPost /
+/// ClosePost) and the snowman sign while a snowman answer waits. isOpen remembers the mail state
+/// while no postman exists.
+/// </summary>
+public class MajorPostManHandle : MonoBehaviour
+{
+    public static bool isOpen = false;
+    private static MajorPostManHandle instance;
+    public GameObject postSign;
+    public GameObject snowManSign;
+
+    public static MajorPostManHandle GetMajorPostManHandle()
+    {
+        return instance;
+    }
+
+    void Awake()
+    {
+        instance = this;
+        if (postSign != null)
+            postSign.SetActive(isOpen);
+    }
+
+    void OnDestroy()
+    {
+        if (instance == this)
+            instance = null;
+    }
+
+    public void OpenPost()
+    {
+        if (postSign != null)
+            postSign.SetActive(true);
+    }
+
+    public void ClosePost()
+    {
+        if (postSign != null)
+            postSign.SetActive(false);
+    }
+
+    public void SnowManState(bool show)
+    {
+        if (snowManSign != null)
+            snowManSign.SetActive(show);
+    }
+}
