@@ -134,7 +134,7 @@ public class BaseWnd : Mediator
 
         // The load is asynchronous. The window only becomes OPEN in OnResLoaded, and that runs
         // later.
-        Game.GetUIManager().AddUI(OnResLoaded, mStrWndName, showScaleIn, modal, transData, curLayer, bAsyn: true);
+        Game.GetUIManager().AddUI(OnResLoaded, mStrWndName, showScaleIn, modal, transData, curLayer);
     }
 
     // Close Ui Window.

@@ -285,7 +285,7 @@ public class CampGrainWndComponent : MonoBehaviour
                 m_transBtn.SetActive(true);
             }
         }
-        int audioID = int.Parse(DBStore.instance.getRoleBase((uint)RoleBaseIDEnum.MusicIndex).Value);
+        int audioID = int.Parse(DBStore.instance.getRoleBase((int)RoleBaseIDEnum.MusicIndex).Value);
         Game.GetAudioManager().PlayBackgroundMusic(audioID);
     }
 

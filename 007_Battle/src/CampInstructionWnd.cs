@@ -22,7 +22,7 @@ public class CampInstructionWnd : BaseWnd {
             UIEventListener.Get(mCampInstructionWndComp.m_close).onClick = close;
             // A key-press callback is pushed here and popped in close, so every open must be
             // matched by exactly one close.
-            Game.Instance().PushKeyPressedCallBack(delegate(GameObject go) { close(null); });
+            Game.Instance().PushKeyPressedCallBack(delegate() { close(null); });
 
             // transData must be a boxed int; unboxing anything else throws. Modes without their
             // own branch fall through to ShowInstruction.

@@ -754,7 +754,7 @@ public class ChatProxy : NetProxy {
 					}
 				}
 			}
-			SendNotification(ProtoIndexes.S_CHATINFO_RETURN);
+			SendNotification((int)ProtoIndexes.S_CHATINFO_RETURN);
 		}
 	}
     public GSTAckChatInfo mRPGData;
@@ -885,7 +885,7 @@ public class ChatProxy : NetProxy {
 			mTChatMsgLK.data = SendReqChatDat.data;
 			mTChatMsgLK.Type = 2;
 			mTChatMsgLK.bol = true;
-			long stime = Game.GetTimeManager().serverTime;
+			long stime = (long)Game.GetTimeManager().serverTime;
 			mTChatMsgLK.data.stime = (uint)stime;
 			mTChatMsgLK.data.user.tetile = (uint)CampProxy.mLastSelfRank;
 			mGSTNotifyChatListAll.Insert(0, mTChatMsgLK);

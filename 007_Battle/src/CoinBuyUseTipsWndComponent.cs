@@ -49,7 +49,7 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
         }
         // The back key closes the window the same way as the cancel button, keeping push and pop
         // balanced.
-        Game.Instance().PushKeyPressedCallBack(delegate(GameObject go)
+        Game.Instance().PushKeyPressedCallBack(delegate()
         {
             OnClickClose(null);
         });

@@ -7,6 +7,15 @@ using System.Collections.Generic;
 
 public class ErrorCodeWnd : BaseWnd {
     public static string NAME = "ErrorCodeWnd";
+    /// <summary>Notification ids of the windows that report server replies through this one.</summary>
+    public enum MAINTANCE_ID
+    {
+        WND_EQUIPCOMPOUND = 0x8F10,
+        WND_GANG_PROPS_UPTATE = 0x8F11,
+        WND_GANG_UNIQUE_INFO = 0x8F12,
+        WND_GANG_REWARD_INFO = 0x8F13,
+        WND_GANG_GAMBLE = 0x8F14,
+    }
     private List<int> mListNotification;
     public override IList<int> ListNotificationInterests()
     {

@@ -14,6 +14,9 @@ using SanGuo.DB;
 /// </summary>
 public class Game 
 {
+	/// <summary>Why the server logged the role out (the errno of the kick message).</summary>
+	public enum ELogout { LO_ROLE_NAME_CONFLICT = 1 }
+
 	public static Game Instance()
 	{
 		if(null == instance)
@@ -369,6 +372,32 @@ public class Game
 	public static APNComponent GetAPNComponent() {
 		return Instance().mAPNComponet;
 	}
+
+	/// <summary>The registered proxy of that name as T, or null.</summary>
+	public static T GetProxy<T>(string proxyName) where T : class {
+		return Facade.Instance.RetrieveProxy(proxyName) as T;
+	}
+
+	/// <summary>Vertical offset of the UI centre; this layout has none.</summary>
+	public static float DY = 0f;
+	/// <summary>Name prefix of the planted snowmen in the main city; clicks on them are ignored.</summary>
+	public const string PLANT_SNOWMAN = "Snowman";
+	/// <summary>Turns an upper-cased building name into its FunctionOpen key name.</summary>
+	public const string CUSTOM_FUNCTION_OPEN_KEY = "{0}";
+	/// <summary>Language key of the "opens at level" text after the level number.</summary>
+	public const string FUNCTION_OPEN_LEVEL_LABEL = "FunctionOpenLevel";
+
+	public static class NotifyMsg {
+		public const int OnRm_ICON_LOADED = 0x8F30;
+	}
+
+	/// <summary>Game-server messages PVESceneWnd names.</summary>
+	public static class GS {
+		public static class S2CMsg {
+			public const int S_MSG_PVESWEEP = (int)NET_ID_DEFINE.ID.AckPVESweep;
+			public const int S_MSG_NOTIFYPVESWEEPAWARD = 0x8F31;
+		}
+	}
 	
 	/// <summary>
 	/// Falls back to the key itself when no entry exists. Stored literal "\n" sequences are turned
@@ -392,7 +421,7 @@ public class Game
 	/// An empty objs array skips formatting, so text containing braces is returned as is. A null
 	/// objs would throw on Length.
 	/// </summary>
-	public static string GetLanguageByKeyValue(string key, object[] objs) 
+	public static string GetLanguageByKeyValue(string key, params object[] objs) 
 	{
 			SanGuo.DB.Language language = DBStore.instance.getLanguage(key);
 			if(null != language) 
@@ -414,7 +443,7 @@ public class Game
 	/// When the key is missing it is itself used as the format string, for example ("{0} gold",
 	/// [5]) gives "5 gold". A null or empty key is returned unchanged.
 	/// </summary>
-	public static string GetLanguageByKey(string key, object[] objs) 
+	public static string GetLanguageByKey(string key, params object[] objs) 
 	{
 		SanGuo.DB.Language language = DBStore.instance.getLanguage(key);
 		if(null != language) {

@@ -70,7 +70,7 @@ public class GuildPreRankItemComponent : MonoBehaviour {
         {
             guildProxy.applyGuildList.Add(guildID);
         }
-		guildProxy.SenReqGuildMemberOP(guildID, (uint)MemberOPMethod.Join);
+		guildProxy.SenReqGuildMemberOP(guildID, (byte)MemberOPMethod.Join);
 
         NGUITools.SetActive(addBtn.gameObject, false);
         applyLabel.gameObject.SetActive(true);
@@ -617,7 +617,7 @@ public class GuildSimpleCreateComponent : MonoBehaviour
             // The diamond use is recorded before the create request is sent, whatever the server
             // later answers.
             playerProxy.SetDiamondUse(PlayerProxy.DiamondUse.ARMY_CREATE, 1, createCost);
-            guildProxy.SendReqCreateGuild(guildName.value, (uint)CreateGuildType.Simple, leagueFlag);
+            guildProxy.SendReqCreateGuild(guildName.value, (byte)CreateGuildType.Simple, leagueFlag);
         }
 
     }

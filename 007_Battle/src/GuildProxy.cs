@@ -509,7 +509,7 @@ public class GuildProxy : NetProxy
             // Most leader operations re-query the award state, which in turn refreshes lobby info.
             // Refuse and Set also reload member page 0 so that roles and the member count show the
             // change.
-            switch(s2c.operation)
+            switch((uint)s2c.operation)
             {
                 case (uint)NGEnumLeaderOP.NG_LEADEROP_AUTO:
                     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using CALNEREN.Interfaces;
 using SanGuo.DB;
 using UnityEngine;
+using SanGuo.Live;
 
 public class GuildWarMainScene : SceneBase
 {

@@ -38,7 +38,7 @@ public class HRSceneTipWndComponent : MonoBehaviour
         if (ItemID == 10001)
         {
             var heroProxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
-            var baseHeroInfo = heroProxy.getHeroBaseInfo(HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
+            var baseHeroInfo = heroProxy.getHeroBaseInfo((ulong)HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
             if (baseHeroInfo.recycleSoulList.Count > 0)
             {
                 num = baseHeroInfo.recycleSoulList[0].count;
@@ -47,7 +47,7 @@ public class HRSceneTipWndComponent : MonoBehaviour
         else if (ItemID == 10002)
         {
             var heroProxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
-            var baseHeroInfo = heroProxy.getHeroBaseInfo(HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
+            var baseHeroInfo = heroProxy.getHeroBaseInfo((ulong)HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
             if (baseHeroInfo.recycleQuenchList.Count > 0)
             {
                 num = baseHeroInfo.recycleQuenchList[0].count;
@@ -261,7 +261,7 @@ public class HRSceneTipWndComponent : MonoBehaviour
         if (ItemID == 10001)
         {
             var heroProxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
-            var baseHeroInfo = heroProxy.getHeroBaseInfo(HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
+            var baseHeroInfo = heroProxy.getHeroBaseInfo((ulong)HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
             mListData = baseHeroInfo.recycleSoulList;
             // Soul and quench returns are shown through the count line only, so no pages are set
             // up and the scroll view is turned off below.
@@ -270,14 +270,14 @@ public class HRSceneTipWndComponent : MonoBehaviour
         else if (ItemID == 10002)
         {
             var heroProxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
-            var baseHeroInfo = heroProxy.getHeroBaseInfo(HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
+            var baseHeroInfo = heroProxy.getHeroBaseInfo((ulong)HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
             mListData = baseHeroInfo.recycleQuenchList;
             wrap.maxNum = 0;
         }
         else if (ItemID == 10003)
         {
             var heroProxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
-            var baseHeroInfo = heroProxy.getHeroBaseInfo(HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
+            var baseHeroInfo = heroProxy.getHeroBaseInfo((ulong)HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
             mListData = baseHeroInfo.recycleEquipList;
 
             numm = mListData.Count;
@@ -309,7 +309,7 @@ public class HRSceneTipWndComponent : MonoBehaviour
         else if (ItemID == 10004)
         {
             var heroProxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
-            var baseHeroInfo = heroProxy.getHeroBaseInfo(HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
+            var baseHeroInfo = heroProxy.getHeroBaseInfo((ulong)HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
             mListData = baseHeroInfo.recycleHeroList;
             numm = mListData.Count;
             EachTypeNum = wrap.EachPageNum;
@@ -324,7 +324,7 @@ public class HRSceneTipWndComponent : MonoBehaviour
         else if (ItemID == 10005)
         {
             var heroProxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
-            var baseHeroInfo = heroProxy.getHeroBaseInfo(HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
+            var baseHeroInfo = heroProxy.getHeroBaseInfo((ulong)HRSceneRecyclingWndComponent.mListRecycling[HRSceneRecyclingWndComponent.NowHeroId].ID);
             mListData = baseHeroInfo.recycleGemList;
 
             numm = mListData.Count;

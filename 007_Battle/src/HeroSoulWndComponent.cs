@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using SanGuo.DB;
+using CALNEREN.Patterns;
 
 /// <summary>
 /// Screen component that lists a hero's tags and soul skills and sends skill upgrade requests.

@@ -1,5 +1,6 @@
 using System;
 using CALNEREN.Patterns;
+using SanGuo.Live;
 
 public class LeagueEndTypeWnd : BaseWnd
 {

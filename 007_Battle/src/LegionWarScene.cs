@@ -5,6 +5,7 @@ using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using CALNEREN;
 using SanGuo.DB;
+using SanGuo.Live;
 
 /// <summary>
 /// Scene controller for the guild-war map; which camera and windows it shows after loading depends

@@ -335,7 +335,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
             if (info[i].mainState)
             {
                 sum += 1;
-                heroPosDic[info[i].mainStatePos - 1] = info[i];
+                heroPosDic[(uint)(info[i].mainStatePos - 1)] = info[i];
                 SetEmbattlePosData((int)(info[i].mainStatePos - 1), info[i]);
                 // totalForce is added to here and is not reset in this method.
                 totalForce += info[i].maxfighting;

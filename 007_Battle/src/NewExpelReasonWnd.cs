@@ -55,7 +55,7 @@ public class NewExpelReasonWnd : MonoBehaviour
         office.text = Game.GetLanguageByKey("GuildHallUI0069", Game.GetLanguageByKey(DBStore.instance.getGuildMember((int)info.serverInfo.oposition).PositionName));
         // Time since the member went offline, in the same units as serverTime; 86400 below is
         // taken as seconds per day.
-        long times = Game.GetTimeManager().serverTime - info.serverInfo.offline_time;
+        long times = (long)(Game.GetTimeManager().serverTime - info.serverInfo.offline_time);
         // Guild base entry 48 is used as a number of days: if it is 3, being offline for 259200 or
         // more shows a contribution of 0.
         if (times >= 86400 * int.Parse(DBStore.instance.getGuildBase(48).Value))

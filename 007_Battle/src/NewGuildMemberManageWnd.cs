@@ -220,7 +220,7 @@ public class NewGuildMemberManageWnd : MonoBehaviour
             {
                 heroIcon = Game.GetResourceManager().GetIconByKey(temp, (int)info.serverInfo.iconID, IconType.HeroIcon, 10, IconSize.Thick);
                 heroIcon.GetComponent<BoxCollider>().enabled = false;
-                HeroDB herodb = DBStore.instance.getHero((int)info.serverInfo.iconID);
+                SanGuo.DB.Hero herodb = DBStore.instance.getHero((int)info.serverInfo.iconID);
                 // Heroes of type 0 get the player-style icon, which also uses officeID.
                 if (herodb.HeroType == 0)
                 { 
@@ -233,7 +233,7 @@ public class NewGuildMemberManageWnd : MonoBehaviour
         {
             heroIcon = Game.GetResourceManager().GetIconByKey(heroIcon, (int)info.serverInfo.iconID, IconType.HeroIcon, 10, IconSize.Thick);
             heroIcon.GetComponent<BoxCollider>().enabled = false;
-            HeroDB herodb = DBStore.instance.getHero((int)info.serverInfo.iconID);
+            SanGuo.DB.Hero herodb = DBStore.instance.getHero((int)info.serverInfo.iconID);
             if (herodb.HeroType == 0)
             {
                 heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.serverInfo.iconID, (int)info.serverInfo.officeID);//设置玩家icon
@@ -367,7 +367,7 @@ public class NewGuildMemberManageWnd : MonoBehaviour
             {
                 heroIcon = Game.GetResourceManager().GetIconByKey(temp, (int)info.act_id, IconType.HeroIcon, 10, IconSize.Thick);
                 heroIcon.GetComponent<BoxCollider>().enabled = false;
-                HeroDB herodb = DBStore.instance.getHero((int)info.act_id);
+                SanGuo.DB.Hero herodb = DBStore.instance.getHero((int)info.act_id);
                 if (herodb.HeroType == 0)
                 {
                 heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.act_id, (int)info.officeID);//设置玩家icon
@@ -379,7 +379,7 @@ public class NewGuildMemberManageWnd : MonoBehaviour
         { 
             heroIcon = Game.GetResourceManager().GetIconByKey(heroIcon, (int)info.act_id, IconType.HeroIcon, 10, IconSize.Thick);
             heroIcon.GetComponent<BoxCollider>().enabled = false;
-            HeroDB herodb = DBStore.instance.getHero((int)info.act_id);
+            SanGuo.DB.Hero herodb = DBStore.instance.getHero((int)info.act_id);
             if (herodb.HeroType == 0)
             {
             heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.act_id, (int)info.officeID);//设置玩家icon

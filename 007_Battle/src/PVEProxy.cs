@@ -91,7 +91,7 @@ public class PVEProxy : NetProxy
         if (mMuChpaters == null)
         {
             mMuChpaters = new Dictionary<int, List<Chapter>>();
-            Dictionary<long, Chapter> chapterDic = DBStore.instance.ChapterDic();
+            Dictionary<int, Chapter> chapterDic = DBStore.instance.ChapterDic();
             foreach (var value in chapterDic.Values)
             {
                 List<Chapter> temChapters = null;

@@ -21,7 +21,7 @@ public class PlayerGetStarWnd : BaseWnd
 
         // Each server reply only tells the component to refresh. Notifications that arrive before
         // OnOpen, or when the root has no such component, are dropped by the null checks.
-        switch ((Protocol)notification.ID)
+        switch (notification.ID)
         {
              case Protocol.Get_Star_List_Sback:
                 if(mMainSceneWndComp!=null)

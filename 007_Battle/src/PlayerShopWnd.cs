@@ -18,6 +18,32 @@ public class PlayerShopWnd : BaseWnd
     public static String NAME = "PlayerShopWnd";
     public bool mLogSign;
     public static int mTypeSign;
+    // Shop ids (mTypeSign), as the shop tables' ShopID holds them.
+    public const int DIAMOND_SHOP = 1;
+    public const int JADE_SHOP = 2;
+    public const int HONOUR_SHOP = 3;
+    public const int GONGHUANG_SHOP = 4;
+    public const int EXPLOIT_SHOP = 5;
+    public const int NATION_SHOP = 6;
+    public const int ARMY_SHOP = 7;
+    public const int SPORTS_SHOP = 8;
+    public const int ARENA_SHOP = 9;
+    public const int WORLD_SHOP = 10;
+    public const int ALL_UNION_SHOP = 11;
+    public const int GLORY_SHOP = 12;
+    public const int EQUIPMENT_MYSTERIOUS_SHOP = 13;
+    public const int TALENT_SHOP = 14;
+    /// <summary>The shop each shop module jump opens (ModuleJumpManager).</summary>
+    public enum E_S_SignType
+    {
+        ET_S_S_FREE = DIAMOND_SHOP,
+        ET_S_S_GWEB = JADE_SHOP,
+        ET_S_S_ARENA = HONOUR_SHOP,
+        ET_S_S_VIPWEB = GONGHUANG_SHOP,
+        ET_S_S_CHIP = EXPLOIT_SHOP,
+        ET_S_S_CAMP = NATION_SHOP,
+        ET_S_S_GLORYARENA = GLORY_SHOP,
+    }
 
     // 和场景节点对应的组件
     private HRSceneShopWndComponent mMainSceneWndComp;

@@ -8,6 +8,7 @@ public class PreResLoadWnd : BaseWnd
     /// Both bar sizes come from SHADOW_LOAD_PROGRESS. The atlas share subtracts it twice, the
     /// update share once.
     /// </summary>
+    private const float SHADOW_LOAD_PROGRESS = 0.1f;                             // share of the bar kept for the loads after each step
     private float RES_UPDATE_PROGRESS = 1.0f - SHADOW_LOAD_PROGRESS;     // 热更进度条大小
     private float RES_ATLAS_PROGRESS = 1.0f - (SHADOW_LOAD_PROGRESS * 2.0f);     // 图集进度条大小
     public static string NAME = "PreResLoadWnd";                                // 窗口名

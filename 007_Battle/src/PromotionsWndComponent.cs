@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using SanGuo.DB;
 using CALNEREN;
 using SanGuo.Protocol;
+using CALNEREN.Patterns;
 
 using PlayerProtocol = global::SanGuo.Protocol; 
 
@@ -2282,7 +2283,7 @@ public class PromotionsWndComponent : MonoBehaviour {
     {
         //获取服务器时间
 
-        return CommonDefine.SeverTimeCDate(Game.GetTimeManager().serverTime);
+        return CommonDefine.SeverTimeCDate((long)Game.GetTimeManager().serverTime);
     }
     /// <summary>
     /// Top-up panel. `re` keeps the scroll position, and callers pass bl to it after a claim.

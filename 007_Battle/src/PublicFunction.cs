@@ -1241,7 +1241,7 @@ public static class PublicFunction
     /// <param name="DealClick"></param>
     /// <param name="callback"></param>
     /// <param name="first"></param>
-    public static void SetPUIWrapContent(PUIWrapContent wrap, bool bol, int nums, int maxnum, UIEventListener.VoidDelegate DealClick, PUIWrapContent.Callback callback, float first)
+    public static void SetPUIWrapContent(PUIWrapContent wrap, bool bol, int nums, int maxnum, UIEventListener.VoidDelegate DealClick, PUIWrapContent.Callback callback, float first = 0)
     {
         wrap.transform.localPosition = Vector3.zero;
         // These statics are read later by InitItemDataMain, so only one paged wrap can be set up

@@ -325,7 +325,7 @@ public class RelicsProxy : NetProxy
 		/// </summary>
 		Dictionary<CommonDefine.HeroProperty, int> CalculateAllProperty (Dictionary<CommonDefine.HeroProperty, int> upgradeData, Dictionary<CommonDefine.HeroProperty, int> gradeData) {
 			Dictionary<CommonDefine.HeroProperty, int> eventProperty = new Dictionary<CommonDefine.HeroProperty, int> ();
-			Type t = typeof(CommonDefine.HeroProperty);
+			System.Type t = typeof(CommonDefine.HeroProperty);
 			Array arr = Enum.GetValues (t);
 			for (int i = 0; i < arr.Length; i++) {
 				if (upgradeData != null && upgradeData.ContainsKey ((CommonDefine.HeroProperty)arr.GetValue (i)) && upgradeData [(CommonDefine.HeroProperty)arr.GetValue (i)] != 0) {

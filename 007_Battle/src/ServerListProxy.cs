@@ -60,6 +60,10 @@ public class ServerListProxy : NetProxy
     public int lastLoginServerID = -1;
 	
 	public static new string NAME = "ServerListProxy";
+
+	public ServerListProxy() : base(NAME)
+	{
+	}
 	
 	/// <summary>
 	/// IDs for HTTP results that this proxy listens to. Each Success/Fail pair is handed to the net

@@ -107,7 +107,7 @@ public class TipsConsumWndComponent : MonoBehaviour
                     else
                     {
                         back.enabled = false;
-                        UnityEngine.GameObject icon = Game.GetResourceManager().GetIconByKey(null, item.ItemID, IconType.ItemIcon);
+                        UnityEngine.GameObject icon = Game.GetResourceManager().GetIconByKey(null, item.ItemID, IconType.ItemIcon, 10);
                         icon.transform.parent = back.transform;
                         icon.transform.localPosition = UnityEngine.Vector3.zero;
                         icon.transform.localScale = UnityEngine.Vector3.one * 0.4f;

@@ -739,7 +739,7 @@ public class UIManager : MonoBehaviour, IMediator
         }
     }
 
-    public void OpenWnd(string strWndName, bool bModal, bool showScaleIn = true, object transData = null, EUILayer layer = EUILayer.MaxLayer)
+    public void OpenWnd(string strWndName, bool bModal = false, bool showScaleIn = true, object transData = null, EUILayer layer = EUILayer.MaxLayer)
     {
         // The VIP window is refused with a notice while the recharge sign is set and payment is
         // closed.
@@ -929,7 +929,7 @@ public class UIManager : MonoBehaviour, IMediator
         }
     }
 
-    public void CloseAllWndExcept(string[] wndNames)
+    public void CloseAllWndExcept(params string[] wndNames)
     {
         foreach (string name in this.mWndClassNames)
         {

@@ -338,7 +338,7 @@ public class UI_ActivityWnd : MonoBehaviour
             fightS1[i].SetActivate(true, string.Empty, Game.GetLanguageByKey(lastAF.Name), lastAF.Icon);
             fightS1[i].gameObject.SetActive(true);
             // The fight ID is stored in the object name so the click handler can parse it back.
-            fightS1[i].name = fightID.ToString();
+            fightS1[i].gameObject.name = fightID.ToString();
             UIEventListener.Get(fightS1[i].gameObject).onClick = MSGActivityFight;
         }
         else

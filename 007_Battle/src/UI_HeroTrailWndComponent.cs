@@ -191,8 +191,8 @@ public class UI_HeroTrailWndComponent : MonoBehaviour
     {
         PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         MountProxy mountProxy = Facade.Instance.RetrieveProxy(MountProxy.NAME) as MountProxy;
-        DBHero hero = DBStore.instance.getHero((int)playerProxy.mainRoleID);
-        DBSkin mount = DBStore.instance.getSkin((int)mountProxy.mountBaseInfo.NSkin);
+        SanGuo.DB.Hero hero = DBStore.instance.getHero((int)playerProxy.mainRoleID);
+        SanGuo.DB.Skin mount = DBStore.instance.getSkin((int)mountProxy.mountBaseInfo.NSkin);
         int id = (int)playerProxy.mainRoleID;
         int campTitle = CampProxy.mLastSelfRank;
         string heroModel = mountProxy.GetRoleModelByTitleID(id, campTitle);

@@ -26,12 +26,45 @@ public enum ENotify
     NOTIFYMGR_CONNECTEVENT_GAME_SUCCESS = 2097188,
 }
 
-/// <summary>Message ids NetManager treats specially (never queued for resending).</summary>
+/// <summary>
+/// Message ids by name: the session messages NetManager never queues for resending, the top-arena
+/// and form-info messages, and the gift / level-up / tip notifications.
+/// </summary>
 public static class MsgID
 {
     public const ushort GSKEPPAlive_CMD = (ushort)NET_ID_DEFINE.ID.ReqMsgKeepAlive;
     public const ushort ReLogin_REQ = (ushort)NET_ID_DEFINE.ID.ReqReloginGame;
     public const ushort ReqLogin_REQ = (ushort)NET_ID_DEFINE.ID.ReqLoginGame;
+
+    public const ushort MSG_TA_INFO_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqSelfInfo;
+    public const ushort MSG_TA_INFO_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckSelfInfo;
+    public const ushort MSG_TA_INFO1_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqTeamInfo;
+    public const ushort MSG_TA_INFO1_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckTeamInfo;
+    public const ushort MSG_TA_INFO2_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqSaveTeamInfo;
+    public const ushort MSG_TA_INFO2_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckSaveTeamInfo;
+    public const ushort MSG_TA_INFO3_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqTarget;
+    public const ushort MSG_TA_INFO3_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckTarget;
+    public const ushort MSG_TA_OK_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqFightTarget;
+    public const ushort MSG_TA_OK_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckFightTarget;
+    public const ushort MSG_TA_OK3_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqRank;
+    public const ushort MSG_TA_OK3_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckRank;
+    public const ushort MSG_TA_REPORT_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqFightLog;
+    public const ushort MSG_TA_REPORT_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckFightLog;
+    public const ushort MSG_TA_SAVE1_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqSaveSelfNotify;
+    public const ushort MSG_TA_SAVE1_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckSaveSelfNotify;
+    public const ushort MSG_TA_VIDEO_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqFightReport;
+    public const ushort MSG_TA_VIDEO_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckFightReport;
+    public const ushort MSG_TA_GET_HERO_COIN_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqHeroCoin;
+    public const ushort MSG_TA_GET_HERO_COIN_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckHeroCoin;
+    public const ushort MSG_ROLE_FROMS_INFO_REQ = (ushort)NET_ID_DEFINE.ID.ReqRolesFormInfo;
+    public const ushort MSG_ROLE_FROMS_INFO_ACK = (ushort)NET_ID_DEFINE.ID.AckRolesFormInfo;
+    public const ushort MSG_ROLE_SHOW_INFO_ACK = (ushort)NET_ID_DEFINE.ID.AckRolesShowInfo;
+
+    public const ushort msgid_gn_hero_nty_levelup = (ushort)NET_ID_DEFINE.ID.GSNtyUpdateRoleLevel;
+    public const ushort GainPropGift = (ushort)NET_ID_DEFINE.ID.AckActGetGift;
+    public const ushort GiftBackRed = (ushort)NET_ID_DEFINE.ID.AckActGiftRecord;
+    /// <summary>A text tip (body: the text), the same id as NOTIFY_ID_DEFINE.ID.PopTextTipsNotify.</summary>
+    public const int MsgID_Message = (int)NOTIFY_ID_DEFINE.ID.PopTextTipsNotify;
 }
 
 public static class GameProtocol

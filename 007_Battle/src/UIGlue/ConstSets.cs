@@ -137,7 +137,10 @@ public static class ItemType {
 }
 
 public static class JoystickController {
-    public const int PhysicsLayerState = 1;
+    /// <summary>Unity layers the joystick code puts objects on.</summary>
+    public static class PhysicsLayerState {
+        public const int wangGe = 8;
+    }
 }
 
 public static class MemberOPMethod {

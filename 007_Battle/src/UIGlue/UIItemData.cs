@@ -85,7 +85,7 @@ public class EquipQuenchIconData
     public string icon;
     public int star;
     public int lv;
-    public string quenchPercent;
+    public float quenchPercent;
 }
 
 /// <summary>One quench property line.</summary>
@@ -93,9 +93,9 @@ public class EquipQuenchItemData
 {
     public int pos;
     public string propertyName;
-    public string propertValue;
+    public int propertValue;
     public int maxPropertValue;
-    public int percent;
+    public double percent;
     public double addPercent;
     public bool locksp;
     public int locksum;
@@ -133,7 +133,7 @@ public class GodCastData
     public int tid;
     public int lv;
     public float fighting;
-    public string addFighting;
+    public int addFighting;
     public string property;
     public int value;
     public int addValue;
@@ -169,15 +169,15 @@ public class HeroItemData
 public class HeroUpgradeData
 {
     public ulong uid;
-    public string lv;
+    public int lv;
     public int maxLv;
     public int needExp;
     public int maxExp;
-    public string hp;
-    public string atk;
-    public string def;
-    public string matk;
-    public string mdef;
+    public int hp;
+    public int atk;
+    public int def;
+    public int matk;
+    public int mdef;
     public int addHp;
     public int addAtk;
     public int addDef;
@@ -207,6 +207,7 @@ public class EquipIntensifyData
     public int maxLv;
     public int star;
     public float fighting;
+    public float addFighting;
     public bool btnBl;
     public int maxSFB;
     public double consumeSFB;

@@ -113,3 +113,13 @@ namespace SanGuoCommand
         public const int UPDATE_RESOURCE = 0x8F04;
     }
 }
+
+/// <summary>Account kinds TDGAAccount.SetAccountType takes; the client names none.</summary>
+public enum AccountType
+{
+}
+
+/// <summary>Player genders TDGAAccount.SetGender takes; the client names none.</summary>
+public enum Gender
+{
+}

@@ -41,7 +41,7 @@ namespace SanGuo.Live
                 if (mMainSceneWndComp != null)
                 {
                     mMainSceneWndComp.mUILegionWarCommonPart.ChatWndComponent.ClearAllData10();
-                    mMainSceneWndComp.mUILegionWarCommonPart.ChatWndComponent.ClearAllData();
+                    mMainSceneWndComp.mUILegionWarCommonPart.ChatWndComponent.ClearAllData(false);
                 }
             }
             else if (notification.ID == NotifyID.TEAM_GAME_FINAL_LIST)
@@ -60,7 +60,7 @@ namespace SanGuo.Live
                         mMainSceneWndComp.mUILegionWarCommonPart.ChatWndComponent.ClearAllData11();
                     }
 
-                    mMainSceneWndComp.mUILegionWarCommonPart.ChatWndComponent.ClearAllData();
+                    mMainSceneWndComp.mUILegionWarCommonPart.ChatWndComponent.ClearAllData(false);
                 }
             }
             else if (notification.ID == NotifyID.TEAM_GAME_SELF_UPDATE)

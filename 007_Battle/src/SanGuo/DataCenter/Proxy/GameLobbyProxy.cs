@@ -14,6 +14,10 @@ namespace SanGuo.DataCenter.Proxy
     public class GameLobbyProxy : NetProxy
     {
         public static new string NAME = "GameLobbyProxy";
+
+        public GameLobbyProxy() : base(NAME)
+        {
+        }
         private string mRegistUserName;
         private string mRegistPassword;
 

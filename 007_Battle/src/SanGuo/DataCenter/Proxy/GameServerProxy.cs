@@ -17,6 +17,10 @@ namespace SanGuo.DataCenter.Proxy
     {
         public static new string NAME = "GameServerProxy";
 
+        public GameServerProxy() : base(NAME)
+        {
+        }
+
         public uint UserID { get; set; }
         public uint SessionID { get; set; }
         public uint UserKey { get; set; }
