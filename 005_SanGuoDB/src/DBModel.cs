@@ -175,38 +175,7 @@ namespace SanGuo.DB
             [global::ProtoBuf.ProtoEnum(Name = @"TOOLRESULT_ARTIFACTRANK", Value = 30001)]
             TOOLRESULT_ARTIFACTRANK = 30001,
             [global::ProtoBuf.ProtoEnum(Name = @"TOOLRESULT_ACTIVITYSHOP", Value = 40001)]
-            TOOLRESULT_ACTIVITYSHOP = 40001,
-            // The same keys under the row-id names the promotions code switches on.
-            ID1 = 1,
-            ID2 = 2,
-            ID3 = 3,
-            ID4 = 4,
-            ID5 = 5,
-            ID6 = 6,
-            ID7 = 7,
-            ID8 = 8,
-            ID9 = 9,
-            ID10 = 10,
-            ID14 = 14,
-            ID101 = 101,
-            ID201 = 201,
-            ID301 = 301,
-            ID401 = 401,
-            ID501 = 501,
-            ID601 = 601,
-            ID1001 = 1001,
-            ID2001 = 2001,
-            ID3001 = 3001,
-            ID4001 = 4001,
-            ID5001 = 5001,
-            ID6001 = 6001,
-            ID7001 = 7001,
-            ID8001 = 8001,
-            ID9001 = 9001,
-            ID10001 = 10001,
-            ID20001 = 20001,
-            ID30001 = 30001,
-            ID40001 = 40001
+            TOOLRESULT_ACTIVITYSHOP = 40001
         }
   
     }

@@ -63,6 +63,34 @@ namespace SanGuo.DB {
       IntegralWar = 17,
       [global::ProtoBuf.ProtoEnum(Name=@"AcceptTask", Value=18)]
       AcceptTask = 18,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHENMISHANGDIAN", Value=19)]
+      SHENMISHANGDIAN = 19,
+      [global::ProtoBuf.ProtoEnum(Name=@"YUANBAOSHANGDIAN", Value=20)]
+      YUANBAOSHANGDIAN = 20,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHENGWANGSHANGDIAN", Value=21)]
+      SHENGWANGSHANGDIAN = 21,
+      [global::ProtoBuf.ProtoEnum(Name=@"HANTIE", Value=22)]
+      HANTIE = 22,
+      [global::ProtoBuf.ProtoEnum(Name=@"YUELISHANGDIAN", Value=23)]
+      YUELISHANGDIAN = 23,
+      [global::ProtoBuf.ProtoEnum(Name=@"NATIONCONTRIBUTESHANGDIAN", Value=24)]
+      NATIONCONTRIBUTESHANGDIAN = 24,
+      [global::ProtoBuf.ProtoEnum(Name=@"DEFAULT", Value=25)]
+      DEFAULT = 25,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHOP_DIAMOND", Value=26)]
+      SHOP_DIAMOND = 26,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHOP_JADE", Value=27)]
+      SHOP_JADE = 27,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHOP_HONOUR", Value=28)]
+      SHOP_HONOUR = 28,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHOP_GONG", Value=29)]
+      SHOP_GONG = 29,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHOP_EXPLOIT", Value=30)]
+      SHOP_EXPLOIT = 30,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHOP_NATION_GONG", Value=31)]
+      SHOP_NATION_GONG = 31,
+      [global::ProtoBuf.ProtoEnum(Name=@"SHOP_GUO", Value=32)]
+      SHOP_GUO = 32,
     }
     private global::ProtoBuf.IExtension extensionObject;
 

@@ -4,7 +4,6 @@ using CALNEREN.Interfaces;
 using OneBuf;
 using SanGuo.Protocol;
 using SanGuo.DB;
-using BigInt;
 
 // 竞技场基础信息
 public class ArenaBaseInfo

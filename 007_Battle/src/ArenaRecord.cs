@@ -4,7 +4,6 @@ using UnityEngine;
 using System;
 using CALNEREN.Patterns;
 using SanGuo.DB;
-using SanGuo.Model;
 using SanGuo.Protocol;
 
 public class ArenaRecord : MonoBehaviour

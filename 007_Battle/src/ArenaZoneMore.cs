@@ -2,9 +2,7 @@ using SanGuo.Protocol;
 using UnityEngine;
 using System.Collections.Generic;
 using SanGuo.DB;
-using UsefullData;
 using CALNEREN.Patterns;
-using Obj = CData;
 
 public class ArenaZoneMore : MonoBehaviour
 {

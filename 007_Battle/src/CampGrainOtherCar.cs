@@ -1,12 +1,7 @@
 using System.Collections.Generic;
-using DataCenter;
-using DataCenter.ResData;
 using UnityEngine;
 using SanGuo.Protocol;
-using SanGuo.Models;
 using SanGuo.DB;
-using SanGuo.Util;
-using Event;
 using CALNEREN.Patterns;
 
 

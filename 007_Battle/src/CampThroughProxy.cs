@@ -53,17 +53,17 @@ public class CampThroughProxy : NetProxy
 	{
 		//从DB里取出占鹤ID
 		CampBase baseVale;
-		baseVale = DBStore.instance.getCampBase ((uint)(CampBase.EnumKeys.Campthrough_StartId));
+		baseVale = DBStore.instance.getCampBase ((int)(CampBase.EnumKeys.CAMPBASE_STARTCUSTOMS));
 		if (baseVale != null) {
 			int.TryParse (baseVale.Value, out startThroughID);
 		}
 		//从DB里取出赤壁大战ID
-		baseVale = DBStore.instance.getCampBase ((uint)(CampBase.EnumKeys.Campthrough_EndId));
+		baseVale = DBStore.instance.getCampBase ((int)(CampBase.EnumKeys.CAMPBASE_ENDINGCUSTOMS));
 		if (baseVale != null) {
 			int.TryParse (baseVale.Value, out endThroughID);
 		}
 		//从DB里取出单次快速通关消耗的次数
-		baseVale = DBStore.instance.getCampBase ((uint)(CampBase.EnumKeys.Campthrough_FastClearance));
+		baseVale = DBStore.instance.getCampBase ((int)(CampBase.EnumKeys.CAMPBASE_CUSTOMSCLEARANCE));
 		if (baseVale != null) {
 			int.TryParse (baseVale.Value, out maxOneMoreCost);
 		}
@@ -145,7 +145,7 @@ public class CampThroughProxy : NetProxy
 				VIPProxy viPProxy = Facade.RetrieveProxy (VIPProxy.NAME) as VIPProxy;
 				
 				int num = campProxy.GetCampActNum ((int)(CampActivityBase.EnumID.CampthroughNum));
-				int vipNum = viPProxy.GetFunctionNumByVIPLv ((VipBase.EnumKeys.Campthrough_RestNum));
+				int vipNum = viPProxy.GetFunctionNumByVIPLv ((VipBase.EnumKeys.VIPBASE_BUYCAMPTHROUGHONCEMORENUM));
 				
 				// After a reset the remaining count is the camp activity base plus the VIP bonus,
 				// not an increment of the old value; 3 plus 2 gives 5.

@@ -207,6 +207,36 @@ public class CommonDefine
         /// </summary>
         nine = 9,
     }
+    /// <summary>
+    /// Hero table HeroType: the main role's heroes are Leader; they have no fragments of their own.
+    /// </summary>
+    public enum HeroType
+    {
+        Leader = 1,
+    }
+    /// <summary>
+    /// Hero table Quality (a lower number is better): up to HeroRedPrompt a combinable fragment
+    /// lights the red hint.
+    /// </summary>
+    public enum HeroTalentValue
+    {
+        HeroRedPrompt = 2,
+    }
+    /// <summary>
+    /// Hero table Display
+    /// </summary>
+    public enum HeroIsDisplay
+    {
+        notDisplay = 0,
+        display = 1,
+    }
+    /// <summary>
+    /// Equip table Part: parts after Seal hold gem sockets.
+    /// </summary>
+    public enum EquipPart
+    {
+        Seal = 4,
+    }
 
 
     public struct CommonDefineData

@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using CALNEREN.Patterns;
-using SanGuo.Net;
 using SanGuo.DB;
 
 public class EqSkillComponent : MonoBehaviour {

@@ -135,7 +135,7 @@ public class EquipmentBaseInfo
 		Facade facade = Facade.Instance;
 		PlayerBagProxy proxy_bag = facade.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
 		foreach (var pair in proxy_bag.packItems) {
-						if(pair.Value.clientInfo.ItemType == (int)CommonDefine.UseType.Gem)
+						if(pair.Value.clientInfo.ItemType == (int)PlayerBagProxy.BagItemType.GEM)
 						{
 							b4 = true;
 						}

@@ -9,6 +9,8 @@ using CALNEREN.Interfaces ;
 public class EquipmentWnd : BaseWnd 
 { 
     public static  string NAME = "EquipmentWnd" ; 
+    /// <summary>First field of the open argument: 1 opens the given hero's equipment (OnOpen).</summary>
+    public enum PageType { PT_FORGE = 1 }
 	public EquipmentSceneWndComponent mEquipWndComp ; 
     private List<int> mListNotification ;  
     

@@ -1,7 +1,6 @@
 using UnityEngine;
 using SanGuo.Core;
 using CALNEREN.Interfaces;
-using SanGuo.Framework;
 
 public class FontMgr
 {

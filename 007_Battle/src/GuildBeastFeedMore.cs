@@ -1,6 +1,5 @@
 using UnityEngine;
 using SanGuo.DB;
-using SanGuo.Share;
 using SanGuo.Protocol;
 
 using CALNEREN.Patterns;   // Facade, for using Facade functions.

@@ -1,8 +1,6 @@
 using UnityEngine;
-using DataContainer;
 using CALNEREN.Patterns;
-using Protocol;
-using Protocol.Constant;
+using static Protocol;
 using SanGuo.DB;
 using SanGuo.Protocol;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataContainer;
 using SanGuo.DB;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using DataTable;
 
 /// <summary>
 /// Drags the camera sideways along local X and eases it toward targetVector3 with SmoothDamp.

@@ -4,6 +4,7 @@ using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using SanGuo;
 using SanGuo.DB;
+using SanGuo.Live;
 
 /// <summary>
 /// Screen for the inner-city stage of a guild city battle. Strongholds map to wStrongPoint slots:

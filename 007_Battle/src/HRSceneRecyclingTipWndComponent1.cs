@@ -1,7 +1,7 @@
 using UnityEngine;
 using ProtoBuf;
 using System.Collections.Generic;
-using Protocol;
+using static Protocol;
 using System;
 
 /// <summary>

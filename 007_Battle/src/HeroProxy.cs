@@ -100,7 +100,7 @@ public class HeroProxy : NetProxy
 	
 	void Init()
 	{
-        RoleBase role = DBStore.instance.getRoleBase((int)CommonDefine.RoleBase.maxRoleLevel);
+        RoleBase role = DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_MAXROLELEVEL);
         if (role != null)
 		    int.TryParse(role.Value, out roleMaxLevel);
 	}
@@ -1095,7 +1095,7 @@ public class HeroProxy : NetProxy
 			foreach(var item in ack.items)
 			{
                 Item itemInfo = DBStore.instance.getItem((int)item.tid);
-                if (itemInfo != null && itemInfo.ItemType == (int)CommonDefine.BackpackClassification.HeroFragment)
+                if (itemInfo != null && itemInfo.ItemType == (int)PlayerBagProxy.BagItemType.HERO_FRAG)
 				{
 					if (mHeroFragmentItem.ContainsKey(item.tid))
 					{

@@ -5,7 +5,6 @@ using System;
 using SanGuo;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;
-using onebuf;
 using SanGuo.Common;
 
 /// <summary>

@@ -3,7 +3,6 @@ using SanGuo.DB;
 using UnityEngine;
 using SanGuo;
 using Battle;
-using SanGuoDataBase;
 using CALNEREN.Patterns;
 
 public class MailAwardItem : MonoBehaviour 

@@ -212,7 +212,7 @@ public class MallProxy : NetProxy
             // Remaining refreshes are the VIP allowance for this function minus the refreshes the
             // server reports as used, clamped at zero. For example, an allowance of 5 with 7 used
             // gives 0, not -2.
-            mLessReftimeNum = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.ShopSecondCount) - mHaveReftimeNum;
+            mLessReftimeNum = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.VIPBASE_BUYMYSTICSHOPREFRESHCOUNT) - mHaveReftimeNum;
             if (mLessReftimeNum <= 0)
             {
                 mLessReftimeNum = 0;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using SanGuo.DB;
-using CommonDefine;
+using static CommonDefine;
 using CALNEREN.Patterns;
 using System;
 using SanGuo.Protocol;

@@ -1,6 +1,6 @@
 using UnityEngine;
 using Battle;
-using SanGuo.Battle.UnitEX;
+using static SanGuo.Battle.UnitEX;
 
 /// <summary>
 /// 单挑统计条目

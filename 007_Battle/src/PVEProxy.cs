@@ -139,7 +139,7 @@ public class PVEProxy : NetProxy
         // the list is empty.
         if (muOpenLevels == null || muOpenLevels.Count == 0)
         {
-            RoleBase roleBase = DBStore.instance.getRoleBase((int)CommonDefine.FUNCTION_FUNW_OPEN_LEVEL);
+            RoleBase roleBase = DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_LINEOPENLEVEL);
             if (roleBase != null)
             {
                 muOpenLevels = new List<int>();

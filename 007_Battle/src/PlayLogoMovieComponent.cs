@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Moon3DModel;
 using UnityEngine;
 using SanGuo.Core;
 

@@ -2,8 +2,6 @@ using System;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using OneBuf.Meta;
-using net.unity3d.cross;
-using C2GameProtocol;
 using SanGuo.DB;
 using SanGuo.Protocol;
 

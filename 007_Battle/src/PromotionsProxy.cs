@@ -679,78 +679,78 @@ public class PromotionsProxy : NetProxy
         topActiveData.m_TopActive = data;
         switch ((ToolResult.EnumKeys)data.activeID)
         {
-            case ToolResult.EnumKeys.ID7001:
+            case ToolResult.EnumKeys.TOOLRESULT_ACTIVERECRUIT:
                 topActiveData.Type = PromotionsType.common; //  特价服饰
                 // Shop-style events have no tier list, so only a window message is sent.
                 SendNotification((int)WndMsgID.WndMsg_SpecialSignFour_OpenWnd); //  特价服饰
                 break;
-            case ToolResult.EnumKeys.ID20001:  // 铸造神火
+            case ToolResult.EnumKeys.TOOLRESULT_ADDARTIFACT:  // 铸造神火
                 topActiveData.Type = PromotionsType.AddArtifact;    
                 SendReqEquipBuyBaseInfo();  
                 break;
-            case ToolResult.EnumKeys.ID401:  // 累计消费
+            case ToolResult.EnumKeys.TOOLRESULT_ADDCOST:  // 累计消费
                 topActiveData.Type = PromotionsType.CostSum;
                 SendReqGetCostSum();  
                 break;
-            case ToolResult.EnumKeys.ID5001:  // 累计招募
+            case ToolResult.EnumKeys.TOOLRESULT_ADDRECRUIT:  // 累计招募
                 topActiveData.Type = PromotionsType.Recruit;
                 SendReqGetRecruit();
                 break;
-            case ToolResult.EnumKeys.ID201:  // 累计充值
+            case ToolResult.EnumKeys.TOOLRESULT_ADDPAY:  // 累计充值
                 topActiveData.Type = PromotionsType.Prepaid;
                 SendReqGetAccLogin();
                 break;
-            case ToolResult.EnumKeys.ID30001: // 铸造排行   
+            case ToolResult.EnumKeys.TOOLRESULT_ARTIFACTRANK: // 铸造排行   
                 topActiveData.Type = PromotionsType.ArtifactRank;
                 SendReqEquipBuyRankInfo();  
                 break;
-            case ToolResult.EnumKeys.ID501: // 单日累计消费
+            case ToolResult.EnumKeys.TOOLRESULT_DAILYADDCOST: // 单日累计消费
                 topActiveData.Type = PromotionsType.SingleDayCostSum;
                 SendReqSingleDayCostSum();  
                 break;
-            case ToolResult.EnumKeys.ID601: // 每日充值
+            case ToolResult.EnumKeys.TOOLRESULT_DAILYADDPAY: // 每日充值
                 topActiveData.Type = PromotionsType.DailyPaySum;
                 SendReqGetDailyPay(); 
                 break;
-            case ToolResult.EnumKeys.ID101: // 每日签到
+            case ToolResult.EnumKeys.TOOLRESULT_DAILYLOGIN: // 每日签到
                 topActiveData.Type = PromotionsType.Daily;
                 // Sign-in type 1 is the only type requested here, and it matches the type used in
                 // claims.
                 SendReqGetDailyLogin((byte)1);
                 break;
-            case ToolResult.EnumKeys.ID6001:  
+            case ToolResult.EnumKeys.TOOLRESULT_LOTTERY:  
                 topActiveData.Type = PromotionsType.common;   //  特价坐骑
                 SendNotification((int)WndMsgID.WndMsg_MountSpecial_OpenWnd);
                 break;
-            case ToolResult.EnumKeys.ID10001: 
+            case ToolResult.EnumKeys.TOOLRESULT_NEWLUCKYTURNTABLE: 
                 topActiveData.Type = PromotionsType.common;   //  暴击折扣
                 SendNotification((int)WndMsgID.WndMsg_FiveFold_OpenWnd);
                 break;
-            case ToolResult.EnumKeys.ID8001: // 道具兑换 
+            case ToolResult.EnumKeys.TOOLRESULT_NEWYEARACTIVITY: // 道具兑换 
                 topActiveData.Type = PromotionsType.Exchange;
                 SendReqGetExchangeRecord();
                 break;
-            case ToolResult.EnumKeys.ID301: // 限时充值
+            case ToolResult.EnumKeys.TOOLRESULT_PAYREBATE: // 限时充值
                 topActiveData.Type = PromotionsType.PayRebate;
                 SendReqGetLimitCharge();
                 break;
-           case ToolResult.EnumKeys.ID1:
-           case ToolResult.EnumKeys.ID2:
-           case ToolResult.EnumKeys.ID3:
-           case ToolResult.EnumKeys.ID4:
-           case ToolResult.EnumKeys.ID5:
-           case ToolResult.EnumKeys.ID6:
-           case ToolResult.EnumKeys.ID7:
-           case ToolResult.EnumKeys.ID8:
-           case ToolResult.EnumKeys.ID9:
-           case ToolResult.EnumKeys.ID10:
-           case ToolResult.EnumKeys.ID14:
-           case ToolResult.EnumKeys.ID1001:
-           case ToolResult.EnumKeys.ID2001:
-           case ToolResult.EnumKeys.ID3001:
-           case ToolResult.EnumKeys.ID4001:
-           case ToolResult.EnumKeys.ID9001:
-           case ToolResult.EnumKeys.ID40001:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALPVE:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALARENA:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALTRIALS:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALLEAGUEBOSS:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALLEAGUECARBON:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALCAMPWAR:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALCAMPGRAIN:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALCAMPMINE:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALACTIVITY:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALACTIVITYBATTLE:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALELITEPVE:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALTRIALSREWARD:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALCAMPGRAINREWARD:
+           case ToolResult.EnumKeys.TOOLRESULT_DUALCAMPMINEREWARD:
+           case ToolResult.EnumKeys.TOOLRESULT_EDITEVENT:
+           case ToolResult.EnumKeys.TOOLRESULT_LUCKYTURNTABLE:
+           case ToolResult.EnumKeys.TOOLRESULT_ACTIVITYSHOP:
                 topActiveData.Type = PromotionsType.common;
                 break;
         }

@@ -2,11 +2,9 @@ using UnityEngine;
 using SanGuo.Core;
 using System.Collections.Generic;
 using SanGuo.Protocol;
-using SGFree.Log;
 using System;
 using UnityEngine.UI;
 using CALNEREN.MVC;
-using CSProtocol;
 
 /// <summary>
 /// Shows the fight at one map point: the current attacker and defender slots, queued teams on both

@@ -2,11 +2,9 @@ using UnityEngine;
 using SanGuo.Core;
 using System.Collections.Generic;
 using SanGuo.Protocol;
-using SGFree.Log;
 using System;
 using UnityEngine.UI;
 using CALNEREN.MVC;
-using CSProtocol;
 
 /// <summary>
 /// Shows a point that has no attackers: the defender queue and a single paid action button.

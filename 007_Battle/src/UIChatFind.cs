@@ -4,10 +4,8 @@ using UnityEngine;
 using CALNEREN.Patterns;
 using SanGuo.Core;
 using SanGuo.DB;
-using SanGuo.Utils;
 using CALNEREN.Interfaces;
 using SanGuo.Protocol;
-using SanGuo.Framework;
 
 /// <summary>
 /// Panel that looks up a player by numeric ID, shows their card in BigBG and can open a private

@@ -1,6 +1,5 @@
 using System;
 using SanGuo.DB;
-using onebuf.PBProtocol;
 using System.Collections.Generic;
 using UnityEngine;
 public class UIIconManager : MonoBehaviour

@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using SanGuo.Core;
-using SanGuo.Net;
-using SanGuo.UI;
 using SanGuo.DB;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;

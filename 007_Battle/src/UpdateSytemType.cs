@@ -1,12 +1,6 @@
-using LitJson;
-using PacketCommon;
 using UnityEngine;
-using Map;
-using PacketDistributed;
-using PacketCommonEx;
 using CALNEREN.Net;
 
-using SanGuo.Battle.Rules;
 
 public enum UpdateSytemType
 {

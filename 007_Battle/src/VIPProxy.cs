@@ -901,11 +901,11 @@ public class VIPProxy : NetProxy
         PlayerBaseInfo _PlayerBaseInfo = _PlayerProxy.playerBaseInfo;
         int vipLv = _PlayerBaseInfo.vipLevel;
         // This throws if the table has no row for the player's VIP level. If the row exists but
-        // lacks FREE_PRESIGN, it warns and returns 0.
+        // lacks VIPBASE_BUYSIGNREWARDNUM, it warns and returns 0.
         List<IDCount> id = DBStore.instance.VipCountDic()[vipLv].Privilege;
         for (int i = 0; i < id.Count; i++)
         {
-            if (id[i].id == (int)VipBase.EnumKeys.FREE_PRESIGN)
+            if (id[i].id == (int)VipBase.EnumKeys.VIPBASE_BUYSIGNREWARDNUM)
             {
                 return id[i].count;
             }

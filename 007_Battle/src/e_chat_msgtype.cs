@@ -1,7 +1,4 @@
 using System.Net.Sockets;
-using PacketDistributed;
-using PacketCommon;
-using PacketID;
 using ProtoBuf;
 using CALNEREN.Net;
 

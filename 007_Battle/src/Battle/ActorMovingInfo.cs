@@ -26,6 +26,16 @@ namespace Battle {
 	}
 
 	public class ActorMovingToSpotInfo : ActorMovingInfo {
+		// The skill table's MovePlace values.
+		public enum ActorMoveTo {
+			SceneForward = 1,
+			EnemyCenterVerticalExtends = 2,
+			EnemyCenterHorizontalExtends = 3,
+			EnemyCenterVerticalBalanced = 4,
+			EnemyCenterHorizontalBalanced = 5,
+			SceneCenter = 6,
+			EnemyCenter = 7,
+		}
 		public int moveActorId;
 		public Camp destSpotCamp;
 		public int destSpotIdx;

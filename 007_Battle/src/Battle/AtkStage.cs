@@ -1794,7 +1794,7 @@ namespace Battle
 			bool isMvToSpot;
 			// Only a SceneForward place with a non-Fast move goes to the target actor itself;
 			// every other case moves to a spot.
-			if(skill.MovePlace == (uint)ActorMovingToSpotInfo.ActorMoveTo.SceneForward &&
+			if(skill.MovePlace == (int)ActorMovingToSpotInfo.ActorMoveTo.SceneForward &&
 				skill.MoveType != (int)ActorMoveMode.Fast)
 			{
 				isMvToSpot = false;
@@ -1938,27 +1938,27 @@ namespace Battle
 			ChangeActorDirMode changeActorDirMode;
 			switch(skill.MovePlace)
 			{
-				case (uint)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterVerticalExtends:
+				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterVerticalExtends:
 					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Verticle;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
-				case (uint)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterHorizontalExtends:
+				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterHorizontalExtends:
 					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Horizontal;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
-				case (uint)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterVerticalBalanced:
+				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterVerticalBalanced:
 					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Verticle;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
-				case (uint)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterHorizontalBalanced:
+				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterHorizontalBalanced:
 					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Horizontal;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
-				case (uint)ActorMovingToSpotInfo.ActorMoveTo.SceneCenter:
+				case (int)ActorMovingToSpotInfo.ActorMoveTo.SceneCenter:
 					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.SceneCenter;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
-				case (uint)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenter:
+				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenter:
 					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.TeamCenter;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;

@@ -25,9 +25,9 @@ namespace Battle
 		}
 		private BattleAudioCfgMgr()
 		{
-			// The enum's AudioSourceTypeNum sets the number of categories. Every other enum value
+			// The enum's _COUNT sets the number of categories. Every other enum value
 			// must be below it, because it is used as an index into these lists.
-			int tempAudioSourceTypeNum = (int)AudioSourceType.AudioSourceTypeNum;
+			int tempAudioSourceTypeNum = (int)AudioSourceType._COUNT;
 			mAudioSourceDicList = new List<Dictionary<int, AudioSource>>(tempAudioSourceTypeNum);
 			mVolumeList = new List<float>(tempAudioSourceTypeNum);
 			mMuteList = new List<bool>(tempAudioSourceTypeNum);
@@ -43,27 +43,27 @@ namespace Battle
 		{
 			// Both effect categories share the effect volume and mute setting from the audio
 			// manager.
-			mVolumeList[(int)AudioSourceType.Music] = Game.GetAudioManager().GetMusicVolume();
-			mVolumeList[(int)AudioSourceType.Effect_Global] = Game.GetAudioManager().GetEffectAudioVolume();
-			mVolumeList[(int)AudioSourceType.Effect_Prefab] = Game.GetAudioManager().GetEffectAudioVolume();
+			mVolumeList[(int)AudioSourceType.BkgMusic] = Game.GetAudioManager().GetMusicVolume();
+			mVolumeList[(int)AudioSourceType.EffectSound] = Game.GetAudioManager().GetEffectAudioVolume();
+			mVolumeList[(int)AudioSourceType.ModelSound] = Game.GetAudioManager().GetEffectAudioVolume();
 			
-			mMuteList[(int)AudioSourceType.Music] = !Game.GetAudioManager().isPlayMusic;
-			mMuteList[(int)AudioSourceType.Effect_Global] = !Game.GetAudioManager().isPlayEffectAudio;
-			mMuteList[(int)AudioSourceType.Effect_Prefab] = !Game.GetAudioManager().isPlayEffectAudio;
+			mMuteList[(int)AudioSourceType.BkgMusic] = !Game.GetAudioManager().isPlayMusic;
+			mMuteList[(int)AudioSourceType.EffectSound] = !Game.GetAudioManager().isPlayEffectAudio;
+			mMuteList[(int)AudioSourceType.ModelSound] = !Game.GetAudioManager().isPlayEffectAudio;
 		}
 		
 		public void ResetFromAudioMgr()
 		{
-			mVolumeList[(int)AudioSourceType.Music] = Game.GetAudioManager().GetMusicVolume();
-			mVolumeList[(int)AudioSourceType.Effect_Global] = Game.GetAudioManager().GetEffectAudioVolume();
-			mVolumeList[(int)AudioSourceType.Effect_Prefab] = Game.GetAudioManager().GetEffectAudioVolume();
+			mVolumeList[(int)AudioSourceType.BkgMusic] = Game.GetAudioManager().GetMusicVolume();
+			mVolumeList[(int)AudioSourceType.EffectSound] = Game.GetAudioManager().GetEffectAudioVolume();
+			mVolumeList[(int)AudioSourceType.ModelSound] = Game.GetAudioManager().GetEffectAudioVolume();
 
-			mMuteList[(int)AudioSourceType.Music] = !Game.GetAudioManager().isPlayMusic;
-			mMuteList[(int)AudioSourceType.Effect_Global] = !Game.GetAudioManager().isPlayEffectAudio;
-			mMuteList[(int)AudioSourceType.Effect_Prefab] = !Game.GetAudioManager().isPlayEffectAudio;
+			mMuteList[(int)AudioSourceType.BkgMusic] = !Game.GetAudioManager().isPlayMusic;
+			mMuteList[(int)AudioSourceType.EffectSound] = !Game.GetAudioManager().isPlayEffectAudio;
+			mMuteList[(int)AudioSourceType.ModelSound] = !Game.GetAudioManager().isPlayEffectAudio;
 
 			{
-				int tempAudioSourceTypeNum = (int)AudioSourceType.AudioSourceTypeNum;
+				int tempAudioSourceTypeNum = (int)AudioSourceType._COUNT;
 				AudioSource tempAudioSource;
 				for(int i = 0; i < tempAudioSourceTypeNum; ++i)
 				{

@@ -96,11 +96,14 @@ namespace Battle
 
     #region ActorMove
 
+    // The values are also the skill table's MoveType: AtkStage and MoveBackStage compare them.
     public enum ActorMoveMode
     {
         NONE = 0,
-        Instant = 1,                // 瞬时
-        Fast = 2,
+        Normal = 1,
+        PresetTime = 2,
+        Instant = 3,                // 瞬时
+        Fast = 4,
     }
 
     public enum PointActorMoveTo

@@ -37,6 +37,9 @@ namespace Battle
         // [临时] 是否在选择主角积分章节中
         public static bool isChoosingMainActorScene = false;
 
+        // Divisor of the per-100000 rates in the skill table (Skill.CameraRate).
+        public const float CONST_FLOAT_100000 = 100000f;
+
          // 剧情的进展状态
         public static int plotIdx;
         public static int reportCount = 0;

@@ -393,7 +393,7 @@ namespace Battle
 			FillUnchangeFormationData();
             PrepareStoryLineDataIfNeedPlot();
 			LoadActorAndEffectRes();
-            if (GameSpeed.SPEED_0 == BattleGlobal.mFightSpeed)
+            if (BattleGlobal.FightSpeedType.FightSpeedNone == BattleGlobal.mFightSpeed)
             {
                 mBattleHudSys.speedBtn.SetSpeed(1);
             }
@@ -1068,7 +1068,7 @@ namespace Battle
             {
                 switch (mBattleDataCollection.guideType)
                 {
-                    case global::BattleGuideType.Strict:
+                    case BattleGuideType.Strict:
                         if (mIsInGuideWaitingStatus)
                         {
                             BattleGuide.Segment segment = BattleGuideMgr.Instance.GetStrictGuideSegment(BattleGlobal.curReportIdx, BattleGlobal.RoundIndex - 2);
@@ -1838,7 +1838,7 @@ namespace Battle
                         mBattleHudSys.battleCtrlUI.RefreshAudioAndMusic();
                     }
                     break;
-                case global::CtrlUI.BattleCtrlType.BattleMusic:
+                case CtrlUI.BattleCtrlType.BattleMusic:
                     {
                         AudioManager tmpAudioMgr = Game.GetAudioManager();
                         tmpAudioMgr.isPlayMusic = !tmpAudioMgr.isPlayMusic;
@@ -1846,10 +1846,10 @@ namespace Battle
                         mBattleHudSys.battleCtrlUI.RefreshAudioAndMusic();
                     }
                     break;
-                case global::CtrlUI.BattleCtrlType.ContinueBattle:
+                case CtrlUI.BattleCtrlType.ContinueBattle:
                     Time.timeScale = mTimeScaleBeforePause;
                     break;
-                case global::CtrlUI.BattleCtrlType.ExitBattle:
+                case CtrlUI.BattleCtrlType.ExitBattle:
                     Time.timeScale = mTimeScaleBeforePause;
                     if (null != mBattleDataCollection.exitBattleDel)
                     {

@@ -245,7 +245,7 @@ namespace Battle
 	
 	public class ExecuteStoryCameraAction : SceneAction
 	{
-		public delegate int GetActorIdFromOrgRoleIdDelegate(RoleID orgRoleId);
+		public delegate int GetActorIdFromOrgRoleIdDelegate(SanGuo.Plot.RoleID orgRoleId);
 		public string camResId;
 		public GetActorIdFromOrgRoleIdDelegate getActorIdFromOrgRoleIdDel;
 		
@@ -261,7 +261,7 @@ namespace Battle
 			NotifyActionEventHappen(GetEndEvent());
 		}
 		
-		private Transform onNotifyAndGetTraceTrans(RoleID roldId)
+		private Transform onNotifyAndGetTraceTrans(SanGuo.Plot.RoleID roldId)
 		{
 			Debug.LogWarning(roldId.battlePos.gridIndex + "Enter onNotifyAndGetTraceTrans");
 			int actorId = getActorIdFromOrgRoleIdDel(roldId);
@@ -327,10 +327,10 @@ namespace Battle
 		protected override void onDoAction(BattleSceneSys battleSceneSys, BattleHudSys battleHudSys)
 		{
 			Vector3 tarPos;
-			if(posMode == RolePosMode.OrgIndex)
+			if(posMode == RolePosMode.BattlePos)
 			{
 				// gridNumber is 1-based and the spot lookup is 0-based. Any mode other than
-				// OrgIndex uses worldPos directly.
+				// BattlePos uses worldPos directly.
 				tarPos = battleSceneSys.GetActorSpotPosOnOneFightSpot(fightSpotIdx, battlePos.camp, battlePos.gridNumber-1);
 			}
 			else

@@ -193,7 +193,7 @@ namespace Battle
 		{
 			// With no speed-up allowed, a click plays a different sound and sends a localized
 			// notice, and the speed is left unchanged.
-			if(BattleGlobal.mFightSpeed == BattleGlobal.FightSpeedType.NoFightSpeed)
+			if(BattleGlobal.mFightSpeed == BattleGlobal.FightSpeedType.FightSpeedNone)
 			{
 				Game.GetAudioManager().PlayUIAudio(1002, 0f);
 				

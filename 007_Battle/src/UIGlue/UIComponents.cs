@@ -160,3 +160,9 @@ public class MajorPostManHandle : MonoBehaviour
             snowManSign.SetActive(show);
     }
 }
+
+/// <summary>The path a camp-battle team walks: its nodes, filled by HRSceneCampNewBattleWndComponent.</summary>
+public class MajorNPCDrawPath : MonoBehaviour
+{
+    public Transform[] controlPath;
+}
