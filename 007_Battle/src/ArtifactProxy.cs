@@ -10,6 +10,12 @@ using CALNEREN.Patterns;
 
 public class ArtifactProxy:NetProxy
 {
+    /// <summary>Panel type of UpgradeWnd, the first field of its argument; 6 shows the artifact star-up.</summary>
+    public enum EquipType
+    {
+        Artifact = 6,
+    }
+
     /// <summary>
     /// One artifact item, either a template or an owned server record, with its properties derived
     /// from the strengthen, star, innate and refined layers.

@@ -591,7 +591,7 @@ public class EquipmentBaseInfo
 	public Dictionary<CommonDefine.HeroProperty,int> CalculateEquipmentAllProperty (Dictionary<CommonDefine.HeroProperty,int> basisProperty,Dictionary<CommonDefine.HeroProperty,int> addProperty, Dictionary<CommonDefine.HeroProperty,int> concealProperty, Dictionary<CommonDefine.HeroProperty,int> quenchesProperty,Dictionary<CommonDefine.HeroProperty,int> gemProperty)
 	{
 		Dictionary<CommonDefine.HeroProperty,int> apDic = new Dictionary<CommonDefine.HeroProperty,int>();
-		Type type = typeof(CommonDefine.HeroProperty);
+		System.Type type = typeof(CommonDefine.HeroProperty);
 		Array Arr = Enum.GetValues(type);
 		for (int i = 0; i < Arr.Length; i++) {
 			// Enum value 99 is kept out of the totals. Every other HeroProperty gets a key, even

@@ -859,7 +859,7 @@ public class HeroBaseInfo{
         dictionaryBaseProperty = CalculateHeroTalentBaseProperty(talentDB);//天赋基础属性
         dictionarySkillProperty = CalculateHeroTalentSkillProperty(talentSkillList);//天赋技能属性
 
-        Type type = typeof(CommonDefine.HeroProperty);
+        System.Type type = typeof(CommonDefine.HeroProperty);
         Array valuesList = Enum.GetValues(type);
         for (int i = 0; i < valuesList.Length; i++)
         {
@@ -981,7 +981,7 @@ public class HeroBaseInfo{
     public Dictionary<CommonDefine.HeroProperty, int> CalculateHeroTalentAndAwake(Dictionary<CommonDefine.HeroProperty, int> talent, Dictionary<CommonDefine.HeroProperty, int> awake)
     {
         Dictionary<CommonDefine.HeroProperty, int> dictionary = new Dictionary<CommonDefine.HeroProperty, int>();
-        Type type = typeof(CommonDefine.HeroProperty);
+        System.Type type = typeof(CommonDefine.HeroProperty);
         Array valuesList = Enum.GetValues(type);
         for (int i = 0; i < valuesList.Length; i++)
         {
@@ -1208,7 +1208,7 @@ public class HeroBaseInfo{
     {
         Dictionary<CommonDefine.HeroProperty, int> dictionary = new Dictionary<CommonDefine.HeroProperty, int>();
 
-        Type type = typeof(CommonDefine.HeroProperty);
+        System.Type type = typeof(CommonDefine.HeroProperty);
         Array valuesList = Enum.GetValues(type);
         for (int i = 0; i < valuesList.Length; i++)
         {
@@ -1277,7 +1277,7 @@ public class HeroBaseInfo{
     {
         Dictionary<CommonDefine.HeroProperty, int> dictionary = new Dictionary<CommonDefine.HeroProperty, int>();
 
-        Type type = typeof(CommonDefine.HeroProperty);
+        System.Type type = typeof(CommonDefine.HeroProperty);
         Array valuesList = Enum.GetValues(type);
         for (int i = 0; i < valuesList.Length; i++)
         {

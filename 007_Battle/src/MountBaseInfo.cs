@@ -339,7 +339,7 @@ public class MountBaseInfo
     public Dictionary<CommonDefine.HeroProperty, int> CalculateMountAllProperty(Dictionary<CommonDefine.HeroProperty, int> mount, Dictionary<CommonDefine.HeroProperty, int> equip)
     {
         var allProperty = new Dictionary<CommonDefine.HeroProperty, int>();
-        Type type = typeof(CommonDefine.HeroProperty);
+        System.Type type = typeof(CommonDefine.HeroProperty);
         Array arrays = Enum.GetValues(type);
         for (int j = 0; j < arrays.Length; j++)
         {

@@ -103,5 +103,11 @@ namespace YunvaIM
         {
             Answer(callback, new ImSpeechStopResp { result = NoService, msg = NoServiceMsg });
         }
+
+        /// <summary>The same request with a recognition type and a file url; answered the same way.</summary>
+        public void SpeechStartRequest(string filePath, string ext, Action<ImSpeechStopResp> callback, int type, string url)
+        {
+            SpeechStartRequest(filePath, ext, callback);
+        }
     }
 }
