@@ -90,7 +90,7 @@ public void ShowToggle(List<NGTCodeBackItem> list)
         effTog.GetComponent<SetToggleComponent>().InitItemData(true, Game.GetAudioManager().isPlayEffectAudio, 2,comp);
         bool batleAnim = false;
         // The battle effect toggle shows as on only in low performance mode.
-        if (GameConfig.Instance.graphicPerformanceMode == GameConfig.SaoPerformMode.LoPerformMode){
+        if (GameConfig.Instance.graphicPerformanceMode == GameConfig.GraphicPerformanceMode.Smooth){
             batleAnim  = true;
         }
         

@@ -1,6 +1,7 @@
 using UnityEngine;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
+using SanGuo.Live;
 
 public class CameraJumpLegion1 : MonoBehaviour {
 

@@ -28,7 +28,7 @@ public class CampGrainRanking : MonoBehaviour
     private float m_argument = 0;//系数
     public void InitCampRanking()
     {
-        CommonDefine.ClearList<GameObject>(m_campList);
+        CommonDefine.ClearList(m_campList);
         CampBase configData = (CampBase)DBStore.instance.getCampBase(43);
         if (configData != null)
         {

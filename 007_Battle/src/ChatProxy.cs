@@ -12,6 +12,12 @@ using System.Text;
 
 public class ChatProxy : NetProxy {
 	public static string NAME = "ChatProxy";
+	/// <summary>System notice kinds: the ChatNotice row id a notice carries in dwType.</summary>
+	public enum eLNOTICETYPE
+	{
+		DRAGON_SYSTEM = 1,
+		Bad_Raine = 2,
+	}
 
 	public ChatProxy()
 		: base(NAME)

@@ -25,7 +25,7 @@ public class FunctionOpenLevel : MonoBehaviour
             dicOpen = new Dictionary<ModuleJumpManager.MODULE, SanGuo.DB.Function>();
             foreach (SanGuo.DB.Function cell in DBStore.instance.FunctionDic().Values)
             {
-                ModuleJumpManager.MODULE fType = ModuleJumpManager.MODULE.EQUIP;
+                ModuleJumpManager.MODULE fType = ModuleJumpManager.MODULE.ID_MODULE_EQUIP;
                 fType = (ModuleJumpManager.MODULE)System.Enum.Parse(typeof(ModuleJumpManager.MODULE), cell.Key);
                 dicOpen[fType] = cell;
                 
@@ -56,7 +56,7 @@ public class FunctionOpenLevel : MonoBehaviour
 			dicOpen = new Dictionary<ModuleJumpManager.MODULE, SanGuo.DB.Function>();
 			foreach (SanGuo.DB.Function cell in DBStore.instance.FunctionDic().Values)
 			{
-				ModuleJumpManager.MODULE fType = ModuleJumpManager.MODULE.EQUIP;
+				ModuleJumpManager.MODULE fType = ModuleJumpManager.MODULE.ID_MODULE_EQUIP;
 				fType = (ModuleJumpManager.MODULE)System.Enum.Parse(typeof(ModuleJumpManager.MODULE), cell.Key);
 				dicOpen[fType] = cell;
 				

@@ -69,7 +69,7 @@ public class GetStarProxy : NetProxy
         (int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT_LOG,
         (int)GSHeadCode.NAC_ACK_GET_STAR_RANK,
         (int)GSHeadCode.NAC_ACK_GET_STAR_BATTLE_REPORT,
-        (int)BattleProtocol.ACTION.NGACK_ROLE_FORM_INFO,
+        (int)NET_ID_DEFINE.ID.AckRoleFormsInfo,
     };
     public override IList<int> ListMSGInterests()
     {
@@ -114,7 +114,7 @@ public class GetStarProxy : NetProxy
             case (int)GSHeadCode.NAC_ACK_GET_STAR_BATTLE_REPORT: //获得闯塔战斗战报
                 RetrunAckGetStarBattleReport(netData);
                 break;
-            case (int)BattleProtocol.ACTION.NGACK_ROLE_FORM_INFO: //附加信息数据
+            case (int)NET_ID_DEFINE.ID.AckRoleFormsInfo: //附加信息数据
                 RetrunAckGetStarRankInfo(netData);
                 break;
         }
@@ -540,7 +540,7 @@ public class GetStarProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer p = new ProtocolSerializer();
         p.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)BattleProtocol.ACTION.NGREQ_ROLE_FORM_INFO, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, (int)NET_ID_DEFINE.ID.ReqRoleFormsInfo, 4);
         req = null;
         stream = null;
         p = null;

@@ -55,7 +55,7 @@ public class GuildStoDetails : MonoBehaviour
         SanGuo.DB.Item itemData = DBStore.instance.getItem((int)id);
         ShowIcon(m_icon, (int)id, IconType.ItemIcon, (int)count);
         m_name.text = CommonDefine.NameColor(itemData.ItemColor, Game.GetLanguageByKey(itemData.ItemName));
-        if (itemData.ItemType == (int)BagItemType.BIT_SOLDIER)
+        if (itemData.ItemType == (int)PlayerBagProxy.BagItemType.HERO_FRAG)
         {
             Hero heroData = DBStore.instance.getHero((int)id);
             // For soldier items, the description is formatted with the combine count and the item

@@ -42,19 +42,19 @@ public class GuildStoMemberItem : MonoBehaviour
 
         switch (data.memberData.serverInfo.campid)
         {
-            case (uint)CampType.CAMP_WEI:
+            case (uint)CommonDefine.HeroCountry.WEI:
                 m_camp.spriteName = "SG_UI_BCAMP_Flag_wei";
                 break;
              
-            case (uint)CampType.CAMP_SU:
+            case (uint)CommonDefine.HeroCountry.SHU:
                 m_camp.spriteName = "SG_UI_BCAMP_Flag_shu";
                 break;
              
-            case (uint)CampType.CAMP_WU:
+            case (uint)CommonDefine.HeroCountry.WU:
                 m_camp.spriteName = "SG_UI_BCAMP_Flag_wu";
                 break;
                
-            case (uint)CampType.CAMP_QUN:
+            case (uint)CommonDefine.HeroCountry.QUN:
                 m_camp.spriteName = "SG_UI_BCAMP_Flag_qun";
                 break;
 

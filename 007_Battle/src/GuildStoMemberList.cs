@@ -35,7 +35,7 @@ public class GuildStoMemberList : MonoBehaviour
 		// Pushes a key callback that closes the list; onClickClose pops it, so every Init needs a
 		// matching close to keep the callback stack balanced.
 		Game.Instance().PushKeyPressedCallBack(
-			delegate(KeyCode code)
+			delegate()
 			{
 				onClickClose(null);
 			} 

@@ -67,7 +67,7 @@ public class HeroFragTransComponent : MonoBehaviour
             if (itemClientList.Count > 0)
             {
                 starNeedTid = heroStar.GiftItemClient[0].id;
-                ItemBase item = DBStore.instance.getItem(starNeedTid);
+                Item item = DBStore.instance.getItem(starNeedTid);
                 if (item != null)
                 {
                     // Hero shards (type 4) are counted from heroFragmentItems, all other items

@@ -9,6 +9,11 @@ using SanGuo.DB;
 public class HeroProxy : NetProxy
 {
 	public static string NAME = "HeroProxy";
+	/// <summary>Message type of the hero requests: 4, the game-server kind the other proxies send with.</summary>
+	enum eSubmitAgent
+	{
+		Http = 4,
+	}
 
 	public HeroProxy()
 		: base(NAME)
@@ -81,10 +86,10 @@ public class HeroProxy : NetProxy
 		(int)NGCmdType.NG_NTY_DELHERO,
 		(int)NGCmdType.NG_ACK_HEROLEVELUP,
 		(int)NGCmdType.NG_ACK_HEROBREARUP,
-		(int)eNetCmd.SCAckBagList,
-		(int)eNetCmd.NG_ACK_HEROSTAR_UP,
+		(int)NET_ID_DEFINE.ID.AckBagItems,
+		(int)NET_ID_DEFINE.ID.AckHeroStarUp,
 		(int)CGCmdID.REQ_ACKCHANGEFRAGCONVERT,
-		(int)eNetCmd.NG_ACK_HEROFIGHTSOULLEVELUP,
+		(int)NET_ID_DEFINE.ID.AckHeroFightSoulUpLevel,
 		(int)NGCmdType.REQ_ACKFASHIONBUYINFO,
 		(int)NGCmdType.NG_ACK_BUYHEROFASHION,
 		(int)NGCmdType.NG_ACK_WEARHEROFASHION,
@@ -862,13 +867,13 @@ public class HeroProxy : NetProxy
 			SendNotification((int)NGCmdType.NG_ACK_HEROBREARUP);
 		}
 
-        if (notification.ID == (int)eNetCmd.SCAckBagList)
+        if (notification.ID == (int)NET_ID_DEFINE.ID.AckBagItems)
         {
             NetEventData data = notification.Body as NetEventData;
             HandleAckBagList(data);
         }
 
-        if (notification.ID == (int)eNetCmd.NG_ACK_HEROSTAR_UP)
+        if (notification.ID == (int)NET_ID_DEFINE.ID.AckHeroStarUp)
         {
             NetEventData data = notification.Body as NetEventData;
 
@@ -889,7 +894,7 @@ public class HeroProxy : NetProxy
             // Star-up does not recount the hint totals here, unlike level-up and break-up.
             AlterStar(ack.uid, (byte)ack.star);
 
-            SendNotification((int)eNetCmd.NG_ACK_HEROSTAR_UP);
+            SendNotification((int)NET_ID_DEFINE.ID.AckHeroStarUp);
         }
 
         if (notification.ID == (int)CGCmdID.REQ_ACKCHANGEFRAGCONVERT)
@@ -916,7 +921,7 @@ public class HeroProxy : NetProxy
 
         
 
-        if (notification.ID == (int)eNetCmd.NG_ACK_HEROFIGHTSOULLEVELUP)
+        if (notification.ID == (int)NET_ID_DEFINE.ID.AckHeroFightSoulUpLevel)
         {
             NetEventData data = notification.Body as NetEventData;
 
@@ -940,7 +945,7 @@ public class HeroProxy : NetProxy
             idCount.count = (int)ack.dwSkillId;
             // Entries are only ever added here, so the list keeps growing across level-ups.
             upSoulSkill.Add(idCount);
-            SendNotification((int)eNetCmd.NG_ACK_HEROFIGHTSOULLEVELUP);
+            SendNotification((int)NET_ID_DEFINE.ID.AckHeroFightSoulUpLevel);
         }
         if (notification.ID == (int)NGCmdType.REQ_ACKFASHIONBUYINFO)
         {
@@ -1130,7 +1135,7 @@ public class HeroProxy : NetProxy
     public void SendReqHeroList()
     {
         // Requests with no body send a null stream.
-        Game.GetNetManager().SendProtocolToGS(null, (int)eNetCmd.CS_REQ_HEROLIST, (int)eSubmitAgent.Http);
+        Game.GetNetManager().SendProtocolToGS(null, (int)NET_ID_DEFINE.ID.ReqHeroList, (int)eSubmitAgent.Http);
     }
 
     public void SendReqHeroBreakUp(ulong uid)
@@ -1140,7 +1145,7 @@ public class HeroProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
         ser.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)eNetCmd.CS_REQ_HEROBREARUP, (int)eSubmitAgent.Http);
+        Game.GetNetManager().SendProtocolToGS(stream, (int)NET_ID_DEFINE.ID.ReqHeroBreakUp, (int)eSubmitAgent.Http);
 
         ser = null;
         req = null;
@@ -1156,7 +1161,7 @@ public class HeroProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
         ser.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)eNetCmd.CS_REQ_HEROLEVELUP, (int)eSubmitAgent.Http);
+        Game.GetNetManager().SendProtocolToGS(stream, (int)NET_ID_DEFINE.ID.ReqHeroLevelUp, (int)eSubmitAgent.Http);
 
         ser = null;
         req = null;
@@ -1170,7 +1175,7 @@ public class HeroProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
         ser.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)eNetCmd.CS_REQ_HEROSTAR_UP, (int)eSubmitAgent.Http);
+        Game.GetNetManager().SendProtocolToGS(stream, (int)NET_ID_DEFINE.ID.ReqHeroStarUp, (int)eSubmitAgent.Http);
 
         ser = null;
         req = null;
@@ -1185,7 +1190,7 @@ public class HeroProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
         ser.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)eNetCmd.CS_REQ_HEROFIGHTSOULLEVELUP, (int)eSubmitAgent.Http);
+        Game.GetNetManager().SendProtocolToGS(stream, (int)NET_ID_DEFINE.ID.ReqHeroFightSoulUpLevel, (int)eSubmitAgent.Http);
 
         ser = null;
         req = null;

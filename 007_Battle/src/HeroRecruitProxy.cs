@@ -13,6 +13,11 @@ using OneBuf;
 
 public class HeroRecruitProxy : NetProxy
 {
+    /// <summary>Status of a limited-recruit milestone chest (0 not reached, 2 claimed).</summary>
+    public enum eRecruitReward
+    {
+        eRecruitReward_COULD_RECEIVE = 1,
+    }
     public static bool haveActiveRecruitInfo = false;
     private bool isRecData = false;
     public static string NAME = "HeroRecruitProxy";
@@ -205,7 +210,7 @@ public class HeroRecruitProxy : NetProxy
                 magicalBoxInfo = msgProtocol;
 
                 int sliverTotal = 0;
-                RoleBase roleContribuet = DBStore.instance.getRoleBase((int)eRoleAttr.ROLE_ATTR_SILVER);
+                RoleBase roleContribuet = DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_ARTIFACTMONEYTREASUREONCETIMESMAX);
                 int.TryParse(roleContribuet.Value, out sliverTotal);
                 // The player's silver attribute is parsed from its stored string. If parsing
                 // fails, TryParse leaves 0, so the result becomes minus silverOneToal. A missing
@@ -279,7 +284,7 @@ public class HeroRecruitProxy : NetProxy
     /// </summary>
     public bool IsOpen()
     {
-        RecruitBase recruitbase = DBStore.instance.getRecruitBase((int)eRecruitID.RECRUIT_NORMAL_OPENLEVEL);
+        RecruitBase recruitbase = DBStore.instance.getRecruitBase((int)RecruitBase.EnumKeys.RECRUITBASE_OPENLEVEL);
         PlayerProxy _Proxy = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         if (recruitbase == null || _Proxy == null)
             return false;
@@ -399,7 +404,7 @@ public class HeroRecruitProxy : NetProxy
     /// </summary>
     public bool IsMagicalBoxOpen()
     {
-        RoleBase _openBase = DBStore.instance.getRoleBase((int)eRoleAttr.ROLE_ATTR_MAGIC_BOX_OVER_ONCE_LEVEL);
+        RoleBase _openBase = DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_ARTIFACTUNLOCKLEVEL);
         PlayerProxy _Proxy = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         if (_openBase == null || _Proxy == null)
         {

@@ -463,7 +463,7 @@ public class ItemGetWndComponent : MonoBehaviour {
                 iconSprite.atlas = Game.GetResourceManager().GetIconAtlasByKey("TaskIcon10101");
                 iconSprite.spriteName = "TaskIcon10101"; 
                 // Only NoPass counts as locked. Any other state makes the row clickable.
-                if (cs.openSate != PveSceneState.NoPass)
+                if (cs.openSate != PVEProxy.ChapterScene.OpenSate.CLOSE)
                 {
                     UIEventListener.Get(go).onClick = OnClickGoPVEScene;
                     if (lab != null)

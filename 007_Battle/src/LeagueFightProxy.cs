@@ -1,6 +1,7 @@
 using CALNEREN.Interfaces;
 using SanGuo.DB;
 using SanGuo.Protocol;
+using SanGuo.Live;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -9,6 +9,7 @@ using SanGuo.DB;
 using Battle;
 
 using UnityEngine;
+using SanGuo.Live;
 
 /// <summary>
 /// Plays the camera flight along "CameraPath_39", shows the player's hero riding the current mount,

@@ -13,6 +13,11 @@ using OneBuf;
 public class LegionCheckpointProxy : NetProxy
 {
 	public static string NAME = "LegionCheckpointProxy";
+	/// <summary>Message type of these requests: 4, the game-server kind the other proxies send with.</summary>
+	static class HeroProperty
+	{
+		public const ushort PROP_ROLE_ID = 4;
+	}
 
 	public LegionCheckpointProxy()
 		: base(NAME)

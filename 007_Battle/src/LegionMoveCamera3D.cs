@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using SanGuo.Live;
 
 /// <summary>
 /// Map camera for dragging, pinching or scrolling to pan and zoom, and for tapping a building to

@@ -368,7 +368,7 @@ public class MajorCityClick : MonoBehaviour
                 m_MountProxy.SendReqGetMount();
 
                 MainSceneWnd mainSceneWnd = (MainSceneWnd)Facade.Instance.RetrieveMediator(MainSceneWnd.NAME);
-                mainSceneWnd.OpenHeroTrial();
+                mainSceneWnd.OpenHeroTrial(null);
                 break;
 
             case "procedure_need_recruit":
@@ -461,7 +461,7 @@ public class MajorCityClick : MonoBehaviour
                 GetStarProxy mGetStarProxy = (GetStarProxy)Facade.Instance.RetrieveProxy(GetStarProxy.NAME);
                 mGetStarProxy.mGetStarNowFloorShow = 0;
                 MainSceneWnd mSceneWnd = (MainSceneWnd)Facade.Instance.RetrieveMediator(MainSceneWnd.NAME);
-                mSceneWnd.OpenGetStar();
+                mSceneWnd.OpenGetStar(null);
                 break;
             // add for MagicalBox
             case "procedure_need_Artifact":

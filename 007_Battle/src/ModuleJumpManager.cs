@@ -863,7 +863,7 @@ public class ModuleJumpManager : MonoBehaviour
 			{
 				PVEProxy.ChapterScene chapScene = pveProxy.GetSceneBySceneID(sceneID);
 				// A stage whose open state is Invalid shows an error tip and no window.
-				if (chapScene.openSate != PVEProxy.SceneType.Invalid)
+				if (chapScene.openSate != PVEProxy.ChapterScene.OpenSate.CLOSE)
 				{
 					// Closes the window first so that a window already open is reopened with the
 					// new stage data.

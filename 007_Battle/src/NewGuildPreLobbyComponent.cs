@@ -304,14 +304,14 @@ public class NewGuildPreLobbyComponent : MonoBehaviour
 
     void SetGuildNum(int value,int lv)
     {
-        GuildLvlTempate tempate = DBStore.instance.getGuildLv(lv);
+        GuildLv tempate = DBStore.instance.getGuildLv(lv);
         int maxNum = tempate.MaxMember;
         guildSum.text = string.Format("[b]{0}/{1}[-]", value,maxNum);
     }
 
     void SetGuildLv(int value, int lv)
     {
-        GuildLvlTempate tempate = DBStore.instance.getGuildLv(lv);
+        GuildLv tempate = DBStore.instance.getGuildLv(lv);
         float maxNum = tempate.GuildExp;
         SetGuildLevel(lv);
         guildExp.text = string.Format("[b]{0}/{1}[-]", value, maxNum);
@@ -507,7 +507,7 @@ public class NewGuildPreLobbyComponent : MonoBehaviour
             // Offline time is in the same units as serverTime. Whole days are shown only when the
             // gap exceeds 86400. For example, 200000 gives 200000 / 86400 = 2 days. Anything
             // shorter uses a fixed text.
-            long OfflineTime = Game.GetTimeManager().serverTime - data.serverInfo.offline_time;
+            long OfflineTime = (long)(Game.GetTimeManager().serverTime - data.serverInfo.offline_time);
             if (OfflineTime > (24 * 60 * 60))
             {
                 TimeSpirite.GetComponent<UILabel>().text = string.Format("[88898e]{0}[-]", Game.GetLanguageByKey("GuildHallUI0064", OfflineTime / (24 * 60 * 60)));

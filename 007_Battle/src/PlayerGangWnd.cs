@@ -48,7 +48,7 @@ public class PlayerGangWnd : BaseWnd
             mMainSceneWndComp.IntoBattle();
         }
             // 金币改变
-        else if (notification.ID == (int)SanGuo.DB.EModuleID.EMID_Private)
+        else if (notification.ID == NotifyID.USER_GOLD_UPDATE)
         {
             mMainSceneWndComp.RefreshGolds();
         }

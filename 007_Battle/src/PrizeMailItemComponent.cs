@@ -54,7 +54,7 @@ public class PrizeMailItemComponent : MonoBehaviour
         Game.Instance().PushKeyPressedCallBack(() => { OnClickSpaceClose(null); });
         prizeMailItem = item;
 
-        if (item.type == (uint)MailType.MT_TEMPLATE)
+        if (item.type == (uint)NGTMailType.NGT_MAIL_TYPE_MAIL)
         {
             // Random-tagged template mails carry a serialized NGTMailTemplate in info; every other
             // template mail carries an NGTMailText.

@@ -16,12 +16,17 @@ public static class PublicFunction
     public static int num = 0;
     public static int EachTypeNum;
     public static int EachTypeSpacing;
+    /// <summary>Arena zone ids: zones up to TwelveZone are marked by a sprite, ThirteenZone has no path.</summary>
+    public const int TwelveZone = 12;
+    public const int ThirteenZone = 13;
     // 深拷贝
     public static T Clone<T>(T RealObject)
     {
         using (Stream objStream = new MemoryStream())
         {
+#pragma warning disable SYSLIB0011
             IFormatter formatter = new BinaryFormatter();
+#pragma warning restore SYSLIB0011
             formatter.Serialize(objStream, RealObject);
             // The stream must be rewound to the start before reading back what was just written.
             objStream.Seek(0, SeekOrigin.Begin);

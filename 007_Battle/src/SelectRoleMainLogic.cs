@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using SanGuo.DB;
 
 /// <summary>
 /// Drives the 3D hero choice. There are two models; the selected one moves to slot 2 and the other

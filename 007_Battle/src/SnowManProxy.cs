@@ -17,6 +17,13 @@ using UnityEngine;
 public class SnowManProxy : NetProxy
 {
 	public static string NAME = "SnowManProxy";
+	/// <summary>Quiz state in NGAckSnowBaseInfo.status; 0, the unset value, is not started.</summary>
+	public enum eSnowAnswerStatus
+	{
+		AnswerStatus_Doing = 1,
+		AnswerStatus_CanReward = 2,
+		AnswerStatus_Finished = 3,
+	}
 
 	public SnowManProxy()
 		: base(NAME)

@@ -591,7 +591,7 @@ public class StateWndComponent : MonoBehaviour {
             // chapter reports its error only once the level requirement passes.
             if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_LEVEL, info.chapter.OpenLv))
             {
-                if (info.openSate != PVEProxy.ChapterInfo.OpenSate.LOCK)
+                if (info.openSate != PVEProxy.ChapterInfo.OpenSate.CLOSE)
                 {
                     mPVEUIWndComp.ShowPVEChapterPoints(info, info.boxs);
                     // The return button is hidden while the chapter points view is shown.

@@ -49,7 +49,7 @@ public class TaskComponent : MonoBehaviour
             string redStr = m_task.JumpUIValue;
             // Chapter jumps are gated by the chapter's open level. Every other module jumps
             // without a level check.
-            if (m_task.JumpUI == (int)ModuleJumpManager.MODULE.CHAPTER)
+            if (m_task.JumpUI == (int)ModuleJumpManager.MODULE.ID_MODULE_PVEScene)
             {
                 int sceneId = 1;
                 string sceneIdStr = m_task.JumpUIValue;
@@ -98,7 +98,7 @@ public class TaskComponent : MonoBehaviour
         if (m_task != null)
         {
             string redStr = m_task.JumpUIValue;
-            if (m_task.JumpUI == (int)ModuleJumpManager.MODULE.CHAPTER)
+            if (m_task.JumpUI == (int)ModuleJumpManager.MODULE.ID_MODULE_PVEScene)
             {
                 int sceneId = 1;
                 string sceneIdStr = m_task.JumpUIValue;

@@ -151,7 +151,7 @@ public class TaskSingleTask : MonoBehaviour
                     float num = info.GoldGetTask * moneys[i].count;
                     countLabel.text = string.Format("[b]{0}x", num);
                 }
-                else if (moneys[i].id.Equals((int)PlayerProxy.CoinType.EXP))
+                else if (moneys[i].id.Equals((int)PlayerProxy.CoinType.MAINHEROEXP))
                 {
                     PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
                     SanGuo.DB.RoleExp info = DBStore.instance.getRoleExp(playerProxy.level);
@@ -167,7 +167,7 @@ public class TaskSingleTask : MonoBehaviour
                 iconObj.SetActive(true);
                 UISprite sprite = iconObj.GetComponent<UISprite>();
                 sprite.spriteName = DBStore.instance.getCoin(moneys[i].id).CoinIcon;
-                if (moneys[i].id.Equals((int)PlayerProxy.CoinType.EXP))
+                if (moneys[i].id.Equals((int)PlayerProxy.CoinType.MAINHEROEXP))
                 {
                     // Exp icons are forced to 45 by 45.
                     sprite.SetRect(0, 0, 45, 45);
@@ -221,7 +221,7 @@ public class TaskSingleTask : MonoBehaviour
                     SanGuo.DB.RoleExp info = DBStore.instance.getRoleExp(playerProxy.level);
                     num = info.GoldGetTask * moneys[i].count;
                 }
-                else if (moneys[i].id.Equals((int)PlayerProxy.CoinType.EXP))
+                else if (moneys[i].id.Equals((int)PlayerProxy.CoinType.MAINHEROEXP))
                 {
                     PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
                     SanGuo.DB.RoleExp info = DBStore.instance.getRoleExp(playerProxy.level);
@@ -338,7 +338,7 @@ public class TaskSingleTask : MonoBehaviour
                         // The cast to int drops the fraction. Example: 7 times 1.5 gives 10.
                         info.count = (int)(moneys[i].count * levelInfo.GoldGetTask);
                     }
-                    else if (moneys[i].id.Equals((int)PlayerProxy.CoinType.EXP))
+                    else if (moneys[i].id.Equals((int)PlayerProxy.CoinType.MAINHEROEXP))
                     {
                         info.count = (int)(moneys[i].count * levelInfo.ExpGetTask);
                     }

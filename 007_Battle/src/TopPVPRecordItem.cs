@@ -134,7 +134,7 @@ public class TopPVPRecordItem : MonoBehaviour {
 
         // Replay is offered only while the fight is no older than the arena base value with id 16,
         // which is parsed as an int each time.
-        if( timeNow > int.Parse( SanGuo.DB.DBStore.instance.getArenaBase( (uint)16 ).Value) )
+        if( timeNow > int.Parse( SanGuo.DB.DBStore.instance.getArenaBase( 16 ).Value) )
         {
             TrueBtn.gameObject.SetActive(false);
         }

@@ -49,7 +49,7 @@ public static class UI3DButton
         
     }
 
-    public static GameObject GetRayModel(float distance)
+    public static GameObject GetRayModel(float distance = 500f)
     {
         Ray ray;
         ray = UnityEngine.Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -61,7 +61,7 @@ public static class UI3DButton
         return null;
     }
 
-    public static bool isHandClickUI(GameObject ignoreGo)
+    public static bool isHandClickUI(GameObject ignoreGo = null)
     {
 
         if (m_camera == null)

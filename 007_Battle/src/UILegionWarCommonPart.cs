@@ -5,6 +5,7 @@ using SanGuo.DB;
 using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
 using SanGuo.Protocol;
+using SanGuo.Live;
 
 /// <summary>
 /// Overlay shared by three battle windows; LegionSign picks which one it serves and so which labels

@@ -289,19 +289,19 @@ public class UI_AllHeroWnd : MonoBehaviour {
 				continue;
 			}
 			switch (fragmentInfo[i].clientInfo.Job) { //根据武将类型分类
-			case (int)HeroJob.HJ_TANKER:
+			case (int)CommonDefine.HeroJob.Defense:
 				defenseFragmentList.Add (fragmentInfo [i]);
 				break;
-			case (int)HeroJob.HJ_POISON:
+			case (int)CommonDefine.HeroJob.MAtk:
 				mAtkFragmentList.Add (fragmentInfo [i]);
 				break;
-			case (int)HeroJob.HJ_SHOOTER:
+			case (int)CommonDefine.HeroJob.Snipe:
 				snipeFragmentList.Add (fragmentInfo [i]);
 				break;
-			case (int)HeroJob.HJ_ASSISTANT:
+			case (int)CommonDefine.HeroJob.Assist:
 				assistFragmentList.Add (fragmentInfo [i]);
 				break;
-			case (int)HeroJob.HJ_DPS:
+			case (int)CommonDefine.HeroJob.Atk:
 				atkFragmentList.Add (fragmentInfo [i]);
 				break;
 			}
@@ -329,19 +329,19 @@ public class UI_AllHeroWnd : MonoBehaviour {
 		
 		for (int j = 0; j < info.Count; j++) { //根据武将类型分类
 			switch (info [j].heroData.Job) {
-			case (int)HeroJob.HJ_ASSISTANT:
+			case (int)CommonDefine.HeroJob.Assist:
 				assistHeroList.Add (info [j]);
 				break;
-			case (int)HeroJob.HJ_DPS:
+			case (int)CommonDefine.HeroJob.Atk:
 				atkHeroList.Add (info [j]);
 				break;
-			case (int)HeroJob.HJ_TANKER:
+			case (int)CommonDefine.HeroJob.Defense:
 				defenseHeroList.Add (info [j]);
 				break;
-			case (int)HeroJob.HJ_POISON:
+			case (int)CommonDefine.HeroJob.MAtk:
 				mAtkHeroList.Add (info [j]);
 				break;
-			case (int)HeroJob.HJ_SHOOTER:
+			case (int)CommonDefine.HeroJob.Snipe:
 				snipeHeroList.Add (info [j]);
 				break;
 			}

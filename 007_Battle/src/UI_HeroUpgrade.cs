@@ -147,7 +147,7 @@ public class UI_HeroUpgrade : MonoBehaviour {
 		if(mUpgradeData.needExp > mUpgradeData.maxExp)
 		{
 		    Game.GetAudioManager().PlayUIAudio(1002);
-            ErrorCodeWnd.PlayerInfoCheck(RoleAttrType.RA_SOUL, mUpgradeData.needExp);
+            ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_SOUL, mUpgradeData.needExp);
 			return;
 		}
 		Game.GetAudioManager().PlayUIAudio(1005);
@@ -167,7 +167,7 @@ public class UI_HeroUpgrade : MonoBehaviour {
 		if(mUpgradeData.needExp > mUpgradeData.maxExp)
 		{
 		    Game.GetAudioManager().PlayUIAudio(1002);
-            ErrorCodeWnd.PlayerInfoCheck(RoleAttrType.RA_SOUL, mUpgradeData.needExp);
+            ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_SOUL, mUpgradeData.needExp);
 			return;
 		}
 		Game.GetAudioManager().PlayUIAudio(1005);

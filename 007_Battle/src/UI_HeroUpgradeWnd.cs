@@ -357,7 +357,7 @@ public class UI_HeroUpgradeWnd : MonoBehaviour {
         var needSoulValue = float.Parse(SanGuo.DB.DBStore.instance.getRoleBase(62).Value);
         // PlayerInfoCheck returns whether enough soul is held. The request goes out only when the
         // check passes.
-        if (ErrorCodeWnd.PlayerInfoCheck(RoleAttrType.RA_SOUL, (int)Math.Ceiling(heroInfo.curLevelExpDiff / needSoulValue)))
+        if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_SOUL, (int)Math.Ceiling(heroInfo.curLevelExpDiff / needSoulValue)))
         {
             Game.GetAudioManager().PlayUIAudio(1005);
             HeroProxy.SendReqHeroLevelUp(heroInfo.uid, 0);
@@ -381,7 +381,7 @@ public class UI_HeroUpgradeWnd : MonoBehaviour {
 
         //分解所需清魂水晶 = 升级所需经验 / Value
         var needSoulValue = float.Parse(SanGuo.DB.DBStore.instance.getRoleBase(62).Value);
-        if (ErrorCodeWnd.PlayerInfoCheck(RoleAttrType.RA_SOUL, (int)Math.Ceiling(heroInfo.curLevelExpDiff / needSoulValue)))
+        if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_SOUL, (int)Math.Ceiling(heroInfo.curLevelExpDiff / needSoulValue)))
         {
             Game.GetAudioManager().PlayUIAudio(1005);
             HeroProxy.SendReqHeroLevelUp(heroInfo.uid, 1);   

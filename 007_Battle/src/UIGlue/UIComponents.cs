@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 // Small components the windows find on their prefabs. They keep the references and state the
@@ -165,4 +166,71 @@ public class MajorPostManHandle : MonoBehaviour
 public class MajorNPCDrawPath : MonoBehaviour
 {
     public Transform[] controlPath;
+}
+
+/// <summary>
+/// The highlight of a legion-city building: InitMy hides it, the pointer entering the building's
+/// collider shows it and leaving hides it again. The highlight is the child named "Selected".
+/// </summary>
+public class MajorShowSelected : MonoBehaviour
+{
+    public GameObject selected;
+
+    public void InitMy()
+    {
+        if (selected == null)
+        {
+            Transform t = transform.Find("Selected");
+            if (t != null)
+                selected = t.gameObject;
+        }
+        CheckMouseExit();
+    }
+
+    public void CheckMouseEnter()
+    {
+        if (selected != null)
+            selected.SetActive(true);
+    }
+
+    public void CheckMouseExit()
+    {
+        if (selected != null)
+            selected.SetActive(false);
+    }
+}
+
+/// <summary>
+/// A sprite animation over an explicit list of sprite names (mSpriteNames), shown on the UISprite
+/// of the same object at framesPerSecond, looping. Reset starts it again from the first name.
+/// </summary>
+public class UISpriteAnimationEx : MonoBehaviour
+{
+    public int framesPerSecond = 30;
+    public List<string> mSpriteNames = new List<string>();
+    int mIndex;
+    float mDelta;
+
+    public void Reset()
+    {
+        mIndex = 0;
+        mDelta = 0f;
+        UISprite sprite = GetComponent<UISprite>();
+        if (sprite != null && mSpriteNames.Count > 0)
+            sprite.spriteName = mSpriteNames[0];
+    }
+
+    void Update()
+    {
+        if (framesPerSecond <= 0 || mSpriteNames.Count == 0)
+            return;
+        mDelta += Time.deltaTime;
+        float rate = 1f / framesPerSecond;
+        while (mDelta >= rate)
+        {
+            mDelta -= rate;
+            mIndex = (mIndex + 1) % mSpriteNames.Count;
+            GetComponent<UISprite>().spriteName = mSpriteNames[mIndex];
+        }
+    }
 }
