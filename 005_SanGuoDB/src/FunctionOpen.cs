@@ -91,6 +91,43 @@ namespace SanGuo.DB {
       SHOP_NATION_GONG = 31,
       [global::ProtoBuf.ProtoEnum(Name=@"SHOP_GUO", Value=32)]
       SHOP_GUO = 32,
+      // The main-city buildings: each name is the building's object name upper-cased (MajorCityClick).
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_FIGHT", Value=33)]
+      PROCEDURE_NEED_FIGHT = 33,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_TEAM", Value=34)]
+      PROCEDURE_NEED_TEAM = 34,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_TRIAL", Value=35)]
+      PROCEDURE_NEED_TRIAL = 35,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_RECRUIT", Value=36)]
+      PROCEDURE_NEED_RECRUIT = 36,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_ARENA", Value=37)]
+      PROCEDURE_NEED_ARENA = 37,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_ARMYGROUP", Value=38)]
+      PROCEDURE_NEED_ARMYGROUP = 38,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_REFININGANDCHEMICALS", Value=39)]
+      PROCEDURE_NEED_REFININGANDCHEMICALS = 39,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_SHOP", Value=40)]
+      PROCEDURE_NEED_SHOP = 40,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_MOUNT", Value=41)]
+      PROCEDURE_NEED_MOUNT = 41,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_POSTMAN", Value=42)]
+      PROCEDURE_NEED_POSTMAN = 42,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_RANK", Value=43)]
+      PROCEDURE_NEED_RANK = 43,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_BATTLE", Value=44)]
+      PROCEDURE_NEED_BATTLE = 44,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_CRUSADE", Value=45)]
+      PROCEDURE_NEED_CRUSADE = 45,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_PEAKARENA", Value=46)]
+      PROCEDURE_NEED_PEAKARENA = 46,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_SPECIALSHOP", Value=47)]
+      PROCEDURE_NEED_SPECIALSHOP = 47,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_TOWER", Value=48)]
+      PROCEDURE_NEED_TOWER = 48,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_ARTIFACT", Value=49)]
+      PROCEDURE_NEED_ARTIFACT = 49,
+      [global::ProtoBuf.ProtoEnum(Name=@"PROCEDURE_NEED_SNOWMAN", Value=50)]
+      PROCEDURE_NEED_SNOWMAN = 50,
     }
     private global::ProtoBuf.IExtension extensionObject;
 

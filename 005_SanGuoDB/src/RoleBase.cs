@@ -697,12 +697,17 @@ namespace SanGuo.DB
         [global::ProtoBuf.ProtoEnum(Name=@"ROLEBASE_MYSTICSHOPREFRESHLIMITPRICE", Value=198)]
         ROLEBASE_MYSTICSHOPREFRESHLIMITPRICE = 198,
               
-        /// <summary>
-        /// This is the last member and has no trailing comma. A new key must add a comma here and
-        /// take a number above 199, or an unused one, so that existing numbers keep their meaning.
-        /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"ROLEBASE_CAMPBATTLESOUND", Value=199)]
-        ROLEBASE_CAMPBATTLESOUND = 199
+        ROLEBASE_CAMPBATTLESOUND = 199,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ROLEBASE_HANDANDTIPSLEVEL", Value=200)]
+        ROLEBASE_HANDANDTIPSLEVEL = 200,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ROLEBASE_GUILDBATTLEWAITSOUND", Value=201)]
+        ROLEBASE_GUILDBATTLEWAITSOUND = 201,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ROLEBASE_GETSTARSUCCESSSOUND", Value=202)]
+        ROLEBASE_GETSTARSUCCESSSOUND = 202
       }
   
   }

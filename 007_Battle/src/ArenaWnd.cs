@@ -47,49 +47,49 @@ public class ArenaWnd : BaseWnd
 	public override void HandleNotification (CALNEREN.Interfaces.INotification notification)
 	{
 		base.HandleNotification (notification);
-		if(notification.ID == ArenaProxy.ACK_MATCH_INFO)
+		if(notification.ID == NGPlayerProtocol.NTF_ARENA_BASE_INFO)
 		{
 			if(mArenaWndCmp != null)
 			{
 				mArenaWndCmp.HandleAckMatchList();
 			}
 		}
-		else if(notification.ID == ArenaProxy.NTY_ARENA_COMBAT_REPORTS)
+		else if(notification.ID == NGPlayerProtocol.ACK_ARENA_RESULT)
 		{
 			if(mArenaWndCmp != null)
 			{
 				mArenaWndCmp.HandleAckReports();
 			}
 		}
-		else if(notification.ID == ArenaProxy.ACK_ARENA_RANK)
+		else if(notification.ID == NGPlayerProtocol.ACK_ARENA_ZONE_RANKS)
 		{
 			if(mArenaWndCmp != null)
 			{
 				mArenaWndCmp.HandleAckArenaRanks();
 			}
 		}
-		else if(notification.ID == ArenaProxy.ACK_ARENA_FIGHT)
+		else if(notification.ID == NGPlayerProtocol.ACK_ARENA_BATTLE)
 		{
 			if(mArenaWndCmp != null)
 			{
 				mArenaWndCmp.HandleAckClickPk();
 			}
 		}
-		else if(notification.ID == ArenaProxy.NTY_ARENA_FIGHT)
+		else if(notification.ID == NGPlayerProtocol.ACK_FIGHT_HIGHER_TARGET)
 		{
 			if(mArenaWndCmp != null)
 			{
 				mArenaWndCmp.HandleAckClickPk();
 			}
 		}
-		else if (notification.ID == ArenaProxy.ACK_ARENA_RESULT)
+		else if (notification.ID == NGPlayerProtocol.ACK_SINGLE_RECORD_REPORT)
 		{
 			if(mArenaWndCmp != null)
 			{
 				mArenaWndCmp.HandleAckSeeResult();
 			}
 		}
-		else if(notification.ID == (int)(EmbattleProxy.TYPE_SPECIAL_FORM | EmbattleProxy.ACTION_NTY))
+		else if(notification.ID == GameEvent.SEND_PROTOCOL_SAVE_FORM_RESULT)
 		{
 			if(mArenaWndCmp != null)
 			{

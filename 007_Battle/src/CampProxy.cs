@@ -11,6 +11,9 @@ using SanGuo.Protocol;
 using SanGuo.DB;
 public class CampProxy : NetProxy
 {
+    /// <summary>Camp ranks; 0 is a player with no rank yet.</summary>
+    public enum CampRank { ROOKIE_RANK = 0 }
+
     public static string NAME = "CampProxy";
 
     public CampProxy()

@@ -83,7 +83,7 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
         int hadBuyCount = 0;
         if (curBuyCoinID == 2)//金币
         {
-            allBuyCount = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.BUY_GOLD);
+            allBuyCount = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.VIPBASE_BUYMONEYCOUNT);
             hadBuyCount = playerProxy.playerBaseInfo.goldBuyCount;
             CoinPurchase coinPurchase = null;
             // The price row is the next purchase (hadBuyCount + 1), capped at the limit; with
@@ -136,7 +136,7 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
         int hadBuyCount = 0;
         if (curBuyCoinID == 3)//精力
         {
-            allBuyCount = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.BUY_POWER);
+            allBuyCount = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.VIPBASE_BUYSPIRITCOUNT);
             hadBuyCount = playerProxy.playerBaseInfo.powerBuyCount;
             SpiritPurchase spiritPurchase = null;
             if (hadBuyCount + 1 >= allBuyCount)
@@ -161,7 +161,7 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
         }
         else
         {
-            allBuyCount = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.BUY_STAMINA);
+            allBuyCount = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.VIPBASE_BUYSTAMINACOUNT);
             hadBuyCount = playerProxy.playerBaseInfo.staminaBuyCount;
             StaminaPurchase staminaPurchase = null;
             if (hadBuyCount + 1 >= allBuyCount)

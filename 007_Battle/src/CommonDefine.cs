@@ -14,6 +14,16 @@ using CALNEREN.Patterns;
 [Serializable]
 public class CommonDefine
 {
+    /// <summary>UI sounds: a click, a refused click, a purchase.</summary>
+    public const int SFX_UI_CLICK = 1001;
+    public const int SFX_UI_CLICK_INVALID = 1002;
+    public const int SFX_UI_SHOP_PURCHASE = 1003;
+    /// <summary>Shop item limit periods (CountCondition): for good, per week, per month.</summary>
+    public const int Count_PERM = 1;
+    public const int Count_WEEK = 2;
+    public const int Count_MONTH = 3;
+    /// <summary>Coin id of the equipment blessing currency (after PlayerProxy.CoinType's ids).</summary>
+    public const int Icon_DWEQUIPBENEDICTION = 17;
 
     /// <summary>
     /// Resolved when the instance is created, so PlayerBagProxy must already be registered with the

@@ -2375,7 +2375,7 @@ public class GuideWnd : BaseWnd
             {
                 mGuideHandTips.SetActive(true);
                 PlayerProxy playerData = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
-                RecruitBase baseData = DBStore.instance.getRecruitBase((int)RecruitBase.EnumKeys.StudyTimes);
+                RecruitBase baseData = DBStore.instance.getRecruitBase((int)RecruitBase.EnumKeys.RECRUITBASE_EXTRACTIONSNUM);
                 int AlongTimes = 0;
                 int.TryParse(baseData.Value, out AlongTimes);
                 // Hand position and size are fixed to "-280,-240,200,150", replacing the row's
@@ -3250,7 +3250,7 @@ public class GuideWnd : BaseWnd
             // 17 is the starting value, but int.TryParse sets levelMax to 0 when the table value
             // does not parse.
             int levelMax = 17;
-            RoleBase levelBase = DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.HandAndTipsLevel);
+            RoleBase levelBase = DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_HANDANDTIPSLEVEL);
             int.TryParse(levelBase.Value, out levelMax);
             // The hint shows only when there is no forced guide, no queued hand or tips, and the
             // level is below the limit. For example, with limit 17, level 16 gets the hint and

@@ -86,7 +86,7 @@ public class GuildBeastChallenge : MonoBehaviour {
 		PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
 		PlayerBaseInfo playerBaseInfo = playerProxy.playerBaseInfo;
 		VIPProxy vipProxy = (Facade.Instance.RetrieveProxy(VIPProxy.NAME) as VIPProxy);
-		int extraNum = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.OpenExtraArmyBossFightNum);
+		int extraNum = vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.VIPBASE_BUYGUILDBOSSFIGHTNUM);
 		// Allowed tries are the position's base count plus the VIP extra. For example, 3 base, 2
 		// VIP and 1 used shows "4/5".
 		int totalCount = extraNum + gm.GuildBossFightNum;

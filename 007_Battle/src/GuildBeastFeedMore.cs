@@ -98,7 +98,7 @@ public class GuildBeastFeedMore : MonoBehaviour {
 		PlayerProxy p = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         PlayerBaseInfo pInfo = p.playerBaseInfo;
 		VIPProxy vip = Facade.Instance.RetrieveProxy (VIPProxy.NAME) as VIPProxy;
-		int num = vip.GetFunctionNumByVIPLv (SanGuo.DB.VipBase.EnumKeys.Enum_KEY_GUILDBOSS);
+		int num = vip.GetFunctionNumByVIPLv (SanGuo.DB.VipBase.EnumKeys.VIPBASE_BUYGUILDBOSSGOLDNUM);
         // The gold allowance is the VIP bonus plus the position allowance. For example VIP 2 +
         // position 3 - used 4 leaves 1 of 5.
         m_remainGoldCount = num + g.GuildBossGoldNum - goldFeededCount;

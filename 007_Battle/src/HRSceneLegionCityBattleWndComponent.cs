@@ -824,7 +824,7 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
             // gives 0, the first row.
             int.TryParse(clickBtn.transform.parent.parent.gameObject.name, out index);
             LeagueFightProxy.UserInfo userInfo = mUserInfoList.userInfo[index];
-            LeagueFightProxy.SendReqFightTarget(proxy.innerCityInfo.byCityId, proxy.innerCityInfo.byCityStep, iddata, userInfo.info.dwUserId, userInfo.info.dwCopyId);
+            LeagueFightProxy.SendReqFightTarget(proxy.innerCityInfo.byCityId, proxy.innerCityInfo.byCityStep, iddata, userInfo.info.dwUserId, userInfo.info.dwCopyId, 0);
         }
 
         if (clickBtn.name.Equals("SG_Env_neifu"))

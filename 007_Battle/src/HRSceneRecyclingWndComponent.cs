@@ -1520,7 +1520,7 @@ public class HRSceneRecyclingWndComponent:MonoBehaviour
         }
         if (idCounts.Count > 0)
         {
-            mPlayerBagProxy.OpenShowGiftWnd(idCounts, false, false, null, null, Game.GetLanguageByKey("Artifact00071"));
+            mPlayerBagProxy.OpenShowGiftWnd(idCounts, false, false, null, null, Game.GetLanguageByKey("Artifact00071"), null);
         }
         else
         {

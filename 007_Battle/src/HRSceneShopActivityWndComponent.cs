@@ -1439,25 +1439,25 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
         Buy.spriteName = mShopXml[data.ShopItemID].ItemIcon;
         switch (data.CostValue[0])
         {
-            case CommonDefine.Icon_DIAMOND:
+            case (int)PlayerProxy.CoinType.DIAMOND:
                 goldgo.spriteName = "SG_UI_AIngame_gold";
                 break;
-            case CommonDefine.Icon_SILVER:
+            case (int)PlayerProxy.CoinType.GOLD:
                 goldgo.spriteName = "SG_UI_AIngame_silver";
                 break;
-            case CommonDefine.Icon_EXPLOIT:
+            case (int)PlayerProxy.CoinType.EXPLOIT:
                 goldgo.spriteName = "SG_UI_BTrial_exploit";
                 break;
-            case CommonDefine.Icon_ARENAREPUTATION:
+            case (int)PlayerProxy.CoinType.HONOUR:
                 goldgo.spriteName = "SG_UI_BPvp_reputation";
                 break;
-            case CommonDefine.Icon_JADE:
+            case (int)PlayerProxy.CoinType.JADE:
                 goldgo.spriteName = "JiangHun_Icon";
                 break;
-            case CommonDefine.Icon_WORLD_OFFER:
+            case (int)PlayerProxy.CoinType.NATION_CONTRIBUTE:
                 goldgo.spriteName = "SG_UI_BCAMP_Offer";
                 break;
-            case CommonDefine.Icon_GONG:
+            case (int)PlayerProxy.CoinType.GONG:
                 goldgo.spriteName = "SG_UI_BPvp_reputation";
                 break;
         }
@@ -1561,49 +1561,49 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
         mBuyText5.text = string.Format("[b][4f392c]{0}", itd.CostValue[1] * ChooseUseNum);
         // The currency is taken from gShopItemWhithClick, but the price from itd. The "Buy"
         // handler sets both to the same item.
-        if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_DIAMOND)
+        if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.DIAMOND)
         {
             if (proxy.playerBaseInfo.diamond < itd.CostValue[1] * ChooseUseNum)
             {
                 mBuyText5.text = string.Format("[b][FF0000]{0}", itd.CostValue[1] * ChooseUseNum);
             }
         }
-        else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_SILVER)
+        else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.GOLD)
         {
             if (proxy.playerBaseInfo.silver < itd.CostValue[1] * ChooseUseNum)
             {
                 mBuyText5.text = string.Format("[b][FF0000]{0}", itd.CostValue[1] * ChooseUseNum);
             }
         }
-        else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_GUOZHAN)
+        else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.HONOUR)
         {
             if (proxy.playerBaseInfo.honour < itd.CostValue[1] * ChooseUseNum)
             {
                 mBuyText5.text = string.Format("[b][FF0000]{0}", itd.CostValue[1] * ChooseUseNum);
             }
         }
-        else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_GONG)
+        else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.GONG)
         {
             if (proxy.playerBaseInfo.gong < itd.CostValue[1] * ChooseUseNum)
             {
                 mBuyText5.text = string.Format("[b][FF0000]{0}", itd.CostValue[1] * ChooseUseNum);
             }
         }
-        else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_EXPLOIT)
+        else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.EXPLOIT)
         {
             if (proxy.playerBaseInfo.exploit < itd.CostValue[1] * ChooseUseNum)
             {
                 mBuyText5.text = string.Format("[b][FF0000]{0}", itd.CostValue[1] * ChooseUseNum);
             }
         }
-        else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_NCCONTRIBUTION)
+        else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.NATION_CONTRIBUTE)
         {
             if (proxy.playerBaseInfo.nationContribute < itd.CostValue[1] * ChooseUseNum)
             {
                 mBuyText5.text = string.Format("[b][FF0000]{0}", itd.CostValue[1] * ChooseUseNum);
             }
         }
-        else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_JADE)
+        else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.JADE)
         {
             if (proxy.playerBaseInfo.jade < itd.CostValue[1] * ChooseUseNum)
             {
@@ -2029,7 +2029,7 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
             }
             // The player must hold at least unit price × quantity of the item's currency. Only
             // diamond spending is recorded as diamond use.
-            if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_DIAMOND)
+            if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.DIAMOND)
             {
                 if (!ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_DIAMOND, gShopItemWhithClick.CostValue[1] * ChooseUseNum, false))
                 {
@@ -2039,7 +2039,7 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
                 PlayerProxy pp = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
                 pp.SetDiamondUse(PlayerProxy.DiamondUse.DIAMOND_SHOP, 1, gShopItemWhithClick.CostValue[1] * ChooseUseNum);
             }
-            else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_SILVER)
+            else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.GOLD)
             {
                 if (!ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_GOLD, gShopItemWhithClick.CostValue[1] * ChooseUseNum, false))
                 {
@@ -2047,7 +2047,7 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
                     return;
                 }
             }
-            else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_GUOZHAN)
+            else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.HONOUR)
             {
                 if (!ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_HONOUR, gShopItemWhithClick.CostValue[1] * ChooseUseNum, false))
                 {
@@ -2055,7 +2055,7 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
                     return;
                 }
             }
-            else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_GONG)
+            else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.GONG)
             {
                 if (!ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_GONG, gShopItemWhithClick.CostValue[1] * ChooseUseNum, false))
                 {
@@ -2063,7 +2063,7 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
                     return;
                 }
             }
-            else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_EXPLOIT)
+            else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.EXPLOIT)
             {
                 if (!ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_EXPLOIT, gShopItemWhithClick.CostValue[1] * ChooseUseNum, false))
                 {
@@ -2071,7 +2071,7 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
                     return;
                 }
             }
-            else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_NCCONTRIBUTION)
+            else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.NATION_CONTRIBUTE)
             {
                 if (!ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_NATION_CONTRIBUTE, gShopItemWhithClick.CostValue[1] * ChooseUseNum, false))
                 {
@@ -2079,7 +2079,7 @@ public class HRSceneShopActivityWndComponent : MonoBehaviour
                     return;
                 }
             }
-            else if (gShopItemWhithClick.CostValue[0] == CommonDefine.Icon_JADE)
+            else if (gShopItemWhithClick.CostValue[0] == (int)PlayerProxy.CoinType.JADE)
             {
                 if (!ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_JADE, gShopItemWhithClick.CostValue[1] * ChooseUseNum, false))
                 {

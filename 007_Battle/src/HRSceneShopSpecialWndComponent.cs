@@ -466,10 +466,10 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
         //价格图标设置
         switch (lis.nCostType)
         {
-            case (uint)Coin.COIN_RMB:
+            case (uint)PlayerProxy.CoinType.DIAMOND:
                 Pic.spriteName = "SG_UI_AIngame_gold";
                 break;
-            case (uint)Coin.COIN_GOLD:
+            case (uint)PlayerProxy.CoinType.GOLD:
                 Pic.spriteName = "SG_UI_AIngame_silver";
                 break;
         }

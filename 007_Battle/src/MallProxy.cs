@@ -13,6 +13,9 @@ using SanGuo.DB;
 /// </summary>
 public class MallProxy : NetProxy
 {
+    /// <summary>The shop id of the activity recruit shop (after the ids PlayerShopWnd and EShopType name).</summary>
+    public const int MALL_TYPE_ACTIVITYRECRUIT = 16;
+
     public static string NAME = "MallProxy";
 
     public MallProxy()

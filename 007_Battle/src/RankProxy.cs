@@ -12,6 +12,9 @@ using SanGuo.Protocol;
 /// shown next to each rank.
 /// </summary>
 public class RankProxy : NetProxy {
+    /// <summary>Rank list kinds, as the ranking window numbers its tabs (10: the guild list).</summary>
+    public enum RANK_TYPE { RT_ARMY = 10 }
+
 	
     #region Constant &fields
 	public bool isRecvData = false;

@@ -17,6 +17,9 @@ using UnityEngine;
 /// </summary>
 public class SkillTreeProxy : NetProxy
 {
+    /// <summary>Skill kinds of the skill tree table; only PHYSICAL skills go into the skill holes.</summary>
+    public enum SkillType { PHYSICAL = 2 }
+
     public bool isRecvData = false;
     public Dictionary<int, RoleSkill> roleSkillDic = new Dictionary<int, RoleSkill>();
     public Dictionary<int, RoleEqSkill> roleEqSkillDic = new Dictionary<int, RoleEqSkill>(5);

@@ -92,27 +92,27 @@ public class TopArenaBattleEmbattleWnd : BaseWnd
                         //排位赛特殊阵型
                         switch (proxy.TopArenaSelfInfo.byFightType)
                         {
-                            case (byte)TopArenaProxy.FightType.Elite://一骑讨
+                            case (byte)TopArenaProxy.FightType.three://一骑讨
                                 {
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattle1V1));
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleDefend1V1));
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleAttack1V1));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId6));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId7));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId8));
                                 }
                                 break;
-                            case (byte)TopArenaProxy.FightType.General://三国志
+                            case (byte)TopArenaProxy.FightType.one://三国志
                                 {
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleBrother));
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleBrotherDefend));
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleBrotherAttack1));
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleBrotherAttack2));
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleBrotherAttack3));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId1));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId2));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId3));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId4));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId5));
                                 }
                                 break;
-                            case (byte)TopArenaProxy.FightType.Common://单挑王
+                            case (byte)TopArenaProxy.FightType.six://单挑王
                                 {
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleSolo));
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleSoloDefend));
-                                    req.vecForms.Add(((uint)TopArenaProxy.TopArenaFormation.TopArenaEmbattleSoloAttack));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId9));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId10));
+                                    req.vecForms.Add(((uint)EmbattleProxy.EmbattleType.kLeagueFormId11));
                                 }
                                 break;
                         }

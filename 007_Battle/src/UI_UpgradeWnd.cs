@@ -231,8 +231,8 @@ public class UI_UpgradeWnd : MonoBehaviour {
 		guildValue1.text = string.Format("[b]{0}[-]",guildMyCell.GuildDonateCoinNum);
 		guildAddValue1.text = string.Format("[b]{0}[-]",guildOldMyCell.GuildDonateCoinNum);
 		guildValueName2.text = Game.GetLanguageByKey("GuildHallUI0058");
-		guildValue2.text = string.Format("[b]{0}[-]",guildMyCell.GuildDonateGoldNum + vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.GuildDonateGold));
-		guildAddValue2.text = string.Format("[b]{0}[-]",guildOldMyCell.GuildDonateGoldNum + vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.GuildDonateGold));
+		guildValue2.text = string.Format("[b]{0}[-]",guildMyCell.GuildDonateGoldNum + vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.VIPBASE_BUYGUILDDONATEGOLDNUM));
+		guildAddValue2.text = string.Format("[b]{0}[-]",guildOldMyCell.GuildDonateGoldNum + vipProxy.GetFunctionNumByVIPLv(VipBase.EnumKeys.VIPBASE_BUYGUILDDONATEGOLDNUM));
 	}
 	
 	/// <summary>

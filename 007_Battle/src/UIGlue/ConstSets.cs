@@ -80,7 +80,7 @@ public static class ELayer {
 }
 
 public static class EShopType {
-    public const int PEAK_SHOP = 1;
+    public const int PEAK_SHOP = 15;
 }
 
 public static class E_GameSet {
@@ -93,14 +93,14 @@ public static class E_GuideType {
 
 public static class GameConst {
     public static class ROLE_BASE_ID {
-        public const int MAGICAL_BOX_NOMAL_USE_TEN = 1;
-        public const int MAGICAL_BOX_NOMAL_USE_ONE = 2;
-        public const int MAGICAL_BOX_RARE_USE_TEN = 3;
-        public const int MAGICAL_BOX_RARE_USE_ONE = 4;
-        public const int MAGICALBOX_RARE_TEN_REPLACE_ITEM = 5;
-        public const int MAGICAL_BOX_NOMAL_REFRESH_SECOND = 6;
-        public const int MAGICAL_BOX_RARE_REFRESH_SECOND = 7;
-        public const int ARTIFACTBOXMAX = 8;
+        public const int MAGICAL_BOX_NOMAL_USE_TEN = (int)SanGuo.DB.RoleBase.EnumKeys.ROLEBASE_ARTIFACTMONEYTREASURETENCOST;
+        public const int MAGICAL_BOX_NOMAL_USE_ONE = (int)SanGuo.DB.RoleBase.EnumKeys.ROLEBASE_ARTIFACTMONEYTREASUREONCECOST;
+        public const int MAGICAL_BOX_RARE_USE_TEN = (int)SanGuo.DB.RoleBase.EnumKeys.ROLEBASE_ARTIFACTGOLDTREASURETENCOST;
+        public const int MAGICAL_BOX_RARE_USE_ONE = (int)SanGuo.DB.RoleBase.EnumKeys.ROLEBASE_ARTIFACTGOLDTREASUREONCECOST;
+        public const int MAGICALBOX_RARE_TEN_REPLACE_ITEM = (int)SanGuo.DB.RoleBase.EnumKeys.ROLEBASE_ARTIFACTGOLDTREASURETENCOSTITEM;
+        public const int MAGICAL_BOX_NOMAL_REFRESH_SECOND = (int)SanGuo.DB.RoleBase.EnumKeys.ROLEBASE_ARTIFACTMONEYTREASURECD;
+        public const int MAGICAL_BOX_RARE_REFRESH_SECOND = (int)SanGuo.DB.RoleBase.EnumKeys.ROLEBASE_ARTIFACTGOLDTREASURECD;
+        public const int ARTIFACTBOXMAX = (int)SanGuo.DB.RoleBase.EnumKeys.ROLEBASE_ARTIFACTMAXPACK;
     }
     public static class AudioSoundId {
         public const int ENTER_ACTIVITY = 1;
@@ -299,7 +299,7 @@ public static class EMSG_CONNECTION_TYPE {
 }
 
 public static class ENUM_UPGRADE_TYPE {
-    public const int GUILD_UPGRADE = 1;
+    public const int GUILD_UPGRADE = 2;
 }
 
 public static class E_MODULE_SWITCH {
@@ -378,17 +378,17 @@ public static class PushSettingID {
 }
 
 public static class RoleFormValue {
-    public const int FormType4 = 1;
-    public const int FormType5 = 2;
-    public const int FormType6 = 3;
-    public const int FormType7 = 4;
-    public const int FormType8 = 5;
-    public const int FormType9 = 6;
-    public const int FormType10 = 7;
-    public const int FormType11 = 8;
-    public const int FormType12 = 9;
-    public const int FormType13 = 10;
-    public const int FormType14 = 11;
+    public const int FormType4 = (int)EmbattleProxy.EmbattleType.kLeagueFormId1;
+    public const int FormType5 = (int)EmbattleProxy.EmbattleType.kLeagueFormId2;
+    public const int FormType6 = (int)EmbattleProxy.EmbattleType.kLeagueFormId3;
+    public const int FormType7 = (int)EmbattleProxy.EmbattleType.kLeagueFormId4;
+    public const int FormType8 = (int)EmbattleProxy.EmbattleType.kLeagueFormId5;
+    public const int FormType9 = (int)EmbattleProxy.EmbattleType.kLeagueFormId6;
+    public const int FormType10 = (int)EmbattleProxy.EmbattleType.kLeagueFormId7;
+    public const int FormType11 = (int)EmbattleProxy.EmbattleType.kLeagueFormId8;
+    public const int FormType12 = (int)EmbattleProxy.EmbattleType.kLeagueFormId9;
+    public const int FormType13 = (int)EmbattleProxy.EmbattleType.kLeagueFormId10;
+    public const int FormType14 = (int)EmbattleProxy.EmbattleType.kLeagueFormId11;
 }
 
 public static class SGGame {

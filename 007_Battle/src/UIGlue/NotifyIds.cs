@@ -46,7 +46,7 @@ public static class Cmd {
 }
 
 public static class CommandList {
-    public const int RESPONSE_CARBON_LIST = 32798;
+    public const int RESPONSE_CARBON_LIST = (int)NET_ID_DEFINE.ID.AckChapterList;
     public const int RESPONSE_CHAPTER_BOX = 32799;
     public const int NOTIFY_BATTLE_RESULT = 32800;
     public const int RESPONSE_CARBON_SWEEP = 32801;
@@ -66,7 +66,7 @@ public static class CommandList {
     public const int RESPONSE_CARBON_RESET_FIGHT = 32815;
     public const int RESPONSE_GET_BOX_BUFF = 32816;
     public const int NOTIFY_BUY_POWER = 32817;
-    public const int REQUEST_CARBON_LIST = 32818;
+    public const int REQUEST_CARBON_LIST = (int)NET_ID_DEFINE.ID.ReqChapterList;
     public const int REQUEST_CARBON_RESET_FIGHT = 32819;
     public const int REQUEST_CARBON_SWEEP = 32820;
     public const int REQUEST_CHAPTER_BOX = 32821;
@@ -87,7 +87,7 @@ public static class CommandList {
     public const int ProNtfGoldUpdate = 32836;
     public const int PackDrop = 32837;
     public const int ViewShowError = 32838;
-    public const int NG_ACK_HERO_RECRUIT_INFO = 32839;
+    public const int NG_ACK_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.AckGetRecruitInfo;
     public const int NG_ACK_HERO_RECRUIT = 32840;
     public const int NG_ACK_HERO_RECRUIT_YUANBAO = 32841;
     public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 32842;
@@ -97,7 +97,7 @@ public static class CommandList {
     public const int NG_ACK_MAGICAL_BOX = 56836;
     public const int NG_REQ_HERO_RECRUIT = 32845;
     public const int NF_REQ_HERO_RECRUIT_YUANBAO = 32846;
-    public const int NG_REQ_HERO_RECRUIT_INFO = 32847;
+    public const int NG_REQ_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.ReqGetRecruitInfo;
     public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 32848;
     public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 32849;
     public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 32850;
@@ -117,11 +117,11 @@ public static class EGameEvent {
     public const int GameEvent_AlterEquipGemInsertSucceed = 32859;
     public const int GameEvent_EquipGemUpgradeACK = 32860;
     public const int GameEvent_AlterEquipGemUpgradeSucceed = 32861;
-    public const int GameEvent_ReqGetBuffByKeyACK = 32862;
+    public const int GameEvent_ReqGetBuffByKeyACK = (int)NET_ID_DEFINE.ID.AckGetBuffByKey;
     public const int GameEvent_EquipUpLevelREQ = 32863;
     public const int GameEvent_EquipUpgradeREQ = 32864;
     public const int GameEvent_EquipQuenchREQ = 32865;
-    public const int GameEvent_ReqGetBuffByKeyREQ = 32866;
+    public const int GameEvent_ReqGetBuffByKeyREQ = (int)NET_ID_DEFINE.ID.ReqGetBuffByKey;
     public const int GameEvent_ReqRecordBuffByKeyREQ = 32867;
     public const int GameEvent_EquipGemInsertREQ = 32868;
     public const int GameEvent_EquipGemUpgradeREQ = 32869;
@@ -177,7 +177,7 @@ public static class GameCommand {
     public const int SHOW_COINGETTIPS = 32901;
     public const int SHOW_COINBUYTIPS = 32902;
     public const int PLAY_ITEM_COIN_COLLECT = 32903;
-    public const int NGAckGetMountInfo = 32904;
+    public const int NGAckGetMountInfo = (int)NET_ID_DEFINE.ID.AckGetMount;
     public const int NGAckUpMountEquip = 46858;
     public const int NGAckFeedMount = 46856;
     public const int NGAckUnMount = 46854;
@@ -185,7 +185,7 @@ public static class GameCommand {
     public const int NGAckChangeSkin = 46860;
     public const int NGAckUpgradeStar = 32905;
     public const int NGAckUpgradeGrade = 32906;
-    public const int NGReqGetMountInfo = 32907;
+    public const int NGReqGetMountInfo = (int)NET_ID_DEFINE.ID.ReqGetMount;
     public const int NGReqUpMount = 46851;
     public const int NGReqUnMount = 46853;
     public const int NGReqFeedMount = 46855;
@@ -720,13 +720,13 @@ public static class ProtoID {
     public const int S2C_CAMP_THROUGH_MY_RANKS_CMD = 33235;
     public const int S2C_CAMP_THROUGH_START_BATTLE_NOTIFY_CMD = 33236;
     public const int S2C_CAMP_THROUGH_BATTLE_RESULT_CMD = 33237;
-    public const int GS_ACK_ROLE_SKILL_LIST = 33238;
+    public const int GS_ACK_ROLE_SKILL_LIST = (int)NET_ID_DEFINE.ID.AckGetRoleSkills;
     public const int GS_ACK_REQ_RESET_ROLE_SKILL = 33239;
     public const int GS_ACK_UPDATE_ROLE_SKILL = 33240;
     public const int GS_ACK_GIFT_SKILL_LIST = 33241;
     public const int CG_ACK_INIT_ALL_PROTOCOL = 33242;
     public const int CG_UPDATE_ROLE_SKILL = 33243;
-    public const int CG_REQ_ROLE_SKILL_LIST = 33244;
+    public const int CG_REQ_ROLE_SKILL_LIST = (int)NET_ID_DEFINE.ID.ReqGetRoleSkills;
     public const int CG_REQ_RESET_ROLE_SKILL = 33245;
 }
 
@@ -838,7 +838,7 @@ public static class ProtoIdDefine {
 }
 
 public static class ProtoIndexes {
-    public const int S_CHATLOG_RETURN = 33308;
+    public const int S_CHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckChatLog;
     public const int CHAT_DATA_RETURN_ZT = 33309;
     public const int CHAT_DATA_RETURN_ZT1 = 33310;
     public const int CHAT_DATA_RETURN_ZT_SYS = 33311;
@@ -848,15 +848,15 @@ public static class ProtoIndexes {
     public const int S_DELBLACK_RETURN = 33315;
     public const int S_BLACKLIST_RETURN = 33316;
     public const int Ack_RolesFormInfo = 45576;
-    public const int NG_ACKLEAGUECHATLOG_RETURN = 33317;
+    public const int NG_ACKLEAGUECHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckLeagueChatLog;
     public const int SHOW_TIPS_MESSAGE = 33318;
     public const ushort S_CHATINFO_REQUEST = 33319;
     public const ushort S_CHAT = 33320;
-    public const ushort S_CHATLOG_REQUEST = 33321;
+    public const ushort S_CHATLOG_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqChatLog;
     public const ushort S_ADDBLACK_REQUEST = 33322;
     public const ushort S_DELBLACK_REQUEST = 33323;
     public const ushort S_BLACKLIST_REQUEST = 33324;
-    public const ushort NG_KNACKLEAGUECHATLOG = 33325;
+    public const ushort NG_KNACKLEAGUECHATLOG = (ushort)NET_ID_DEFINE.ID.ReqLeagueChatLog;
 }
 
 public static class ServerMsg {
