@@ -45,7 +45,7 @@ namespace GameServer
 
         // Init request -> its paired reply and the reply's message class, as the client's handlers read it.
         // Indexer form: where two client names carry the same id the later entry wins instead of throwing.
-        static readonly Dictionary<int, KeyValuePair<int, Type>> initReplies = new Dictionary<int, KeyValuePair<int, Type>>
+        static readonly Dictionary<int, KeyValuePair<int, System.Type>> initReplies = new Dictionary<int, KeyValuePair<int, System.Type>>
         {
             [(int)ID.ReqBagItems] = Pair(ID.AckBagItems, typeof(NGAckBagList)),
             [(int)ID.ReqHeroList] = Pair(ID.AckHeroList, typeof(NGAckHeroList)),
@@ -71,9 +71,9 @@ namespace GameServer
             [(int)ID.ReqWareFareStatus] = Pair(ID.AckWareFareStatus, typeof(NGWareFareStatus)),
         };
 
-        static KeyValuePair<int, Type> Pair(ID ack, Type type)
+        static KeyValuePair<int, System.Type> Pair(ID ack, System.Type type)
         {
-            return new KeyValuePair<int, Type>((int)ack, type);
+            return new KeyValuePair<int, System.Type>((int)ack, type);
         }
 
         readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
@@ -348,7 +348,7 @@ namespace GameServer
             }
             else if (initReplies.ContainsKey(cmd))
             {
-                KeyValuePair<int, Type> reply = initReplies[cmd];
+                KeyValuePair<int, System.Type> reply = initReplies[cmd];
                 object ack = Minimal(reply.Value);
                 // A keyed buffer reply names the key that was asked for.
                 if (ack is NGAckKeyBuff && body.Length > 0)
@@ -378,12 +378,12 @@ namespace GameServer
         /// record present but empty: the serializer writes nothing for a null one while the client's
         /// reader always reads it.
         /// </summary>
-        static object Minimal(Type type)
+        static object Minimal(System.Type type)
         {
             object msg = Activator.CreateInstance(type);
             foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
-                Type ft = f.FieldType;
+                System.Type ft = f.FieldType;
                 if (f.GetValue(msg) != null)
                     continue;
                 if (ft == typeof(string))
