@@ -46,6 +46,7 @@ using SanGuo.DB;
 		public PlayerBagProxy()
 			: base(NAME)
 		{
+			InitMsgData();
 		}
 
 		public class HeroPackItem

@@ -1,0 +1,76 @@
+using System.IO;
+using System.Reflection;
+using System.Text;
+using Battle;
+using SanGuo.Battle;
+using UnityEngine;
+using Xunit;
+using BattleAction = SanGuo.Battle.Action;
+
+[Collection("client")]
+public class BattleSourceTests
+{
+    // The native stand-in's framing (stubs/SanGuoBattle/SanGuoBattle.c): "SGBT", u32 version, then
+    // entries of u8 kind, u32 length, payload.
+    static byte[] Buffer(uint version, params (byte kind, object msg)[] entries)
+    {
+        MemoryStream ms = new MemoryStream();
+        BinaryWriter w = new BinaryWriter(ms);
+        w.Write(Encoding.ASCII.GetBytes("SGBT"));
+        w.Write(version);
+        foreach (var (kind, msg) in entries)
+        {
+            MemoryStream body = new MemoryStream();
+            new BattleSerializer().Serialize(body, msg);
+            w.Write(kind);
+            w.Write((uint)body.Length);
+            w.Write(body.ToArray());
+        }
+        return ms.ToArray();
+    }
+
+    [Fact]
+    public void TwoActionsComeOutInOrderAndTheFirstBecomesItsActionTree()
+    {
+        BattleAction check = new BattleAction { type = BattleAction.eType.Check };
+        check.checks.Add(new Check { unit = 7, hp = 90, anger = 2 });
+        byte[] buf = Buffer(1, (1, new GroundInfo { scene_id = 5 }),
+            (4, new BattleAction { type = BattleAction.eType.Round }), (4, check));
+
+        BattleSourceImpl source = new BattleSourceImpl(1, buf);
+        Assert.True(source.CheckVersion());
+
+        object first, second, third;
+        Assert.Equal(NextActionType.kNextActionType_Action, source.TryGetNextAction(out first));
+        Assert.Equal(NextActionType.kNextActionType_Action, source.TryGetNextAction(out second));
+        Assert.Equal(NextActionType.kNull, source.TryGetNextAction(out third));
+        Assert.Null(source.GetLastErr());
+        Assert.Equal(BattleAction.eType.Round, ((BattleAction)first).type);
+        Assert.Equal(90, ((BattleAction)second).checks[0].hp);
+        Assert.Null(third);
+
+        BattleGlobal.RoundIndex = 0;
+        InterCmdCtrl ctrl = new GameObject("InterCmdCtrl").AddComponent<InterCmdCtrl>();
+        Battle.Event root = new EmptyAction().GetEndEvent();
+        Battle.Event end = (Battle.Event)typeof(InterCmdCtrl)
+            .GetMethod("ParseAction", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(ctrl, new object[] { root, first });
+
+        ChangeRoundHudAction round = Assert.IsType<ChangeRoundHudAction>(Assert.Single(root.triggeredActionList));
+        Assert.Equal(1, BattleGlobal.RoundIndex);
+        Assert.Equal(0, round.curRound); // the first three rounds show as round 0
+        ChangeStarEstimate star = Assert.IsType<ChangeStarEstimate>(Assert.Single(round.GetEndEvent().triggeredActionList));
+        Assert.Same(star.GetEndEvent(), end);
+    }
+
+    [Fact]
+    public void CheckVersionRefusesAnotherEngineVersion()
+    {
+        BattleSourceImpl source = new BattleSourceImpl(1, Buffer(2, (4, new BattleAction())));
+
+        Assert.False(source.CheckVersion());
+        BattleSourceErr err = source.GetLastErr();
+        Assert.Equal(1, err.type);
+        Assert.Contains("another engine version", (string)err.data);
+    }
+}
