@@ -16,6 +16,7 @@ public static class Program
         string account = args.Length > 0 ? args[0] : "player01";
         int frames = args.Length > 1 ? int.Parse(args[1]) : 3000;
 
+        if (Environment.GetEnvironmentVariable("EXDEBUG") != null) Application.RegisterLogCallback((c, st, t) => { if (t == LogType.Exception) Console.Error.WriteLine(st); });//TEMP
         GameObject go = new GameObject("GameEntry");
         go.SetActive(false);
         GameEntry entry = go.AddComponent<GameEntry>();
@@ -28,11 +29,14 @@ public static class Program
 
         string last = null;
         bool typed = false, entered = false, created = false;
+        int still = 0; // frames the screen has not changed: a person acts on what has been shown for a moment
         for (int i = 0; i < frames; i++)
         {
             Player.Step();
+            System.Threading.Thread.Sleep((int)(Player.FrameTime * 1000)); // frames at the engine's pace, so the network keeps up
             string screen = Screen();
-            if (screen != last) { Console.WriteLine("--- frame " + Time.frameCount + "\n" + screen); last = screen; }
+            if (screen != last) { Console.WriteLine("--- frame " + Time.frameCount + "\n" + screen); last = screen; still = 0; }
+            if (++still < 5) continue;
 
             AccountWndComponent acc = Active<AccountWndComponent>();
             if (!typed && acc != null && acc.accountInput != null)
@@ -70,7 +74,7 @@ public static class Program
 
     static T Active<T>() where T : Component
     {
-        T c = Object.FindObjectOfType(typeof(T)) as T;
+        T c = UnityEngine.Object.FindObjectOfType(typeof(T)) as T;
         return c != null && c.gameObject.activeInHierarchy ? c : null;
     }
 
@@ -78,7 +82,7 @@ public static class Program
     static string Screen()
     {
         StringBuilder sb = new StringBuilder();
-        UIManager ui = Object.FindObjectOfType(typeof(UIManager)) as UIManager;
+        UIManager ui = UnityEngine.Object.FindObjectOfType(typeof(UIManager)) as UIManager;
         sb.Append("scene ").Append(Application.loadedLevelName).Append('\n');
         if (ui == null) return sb.ToString();
         foreach (var layer in ui.DicUIAdd.OrderBy(l => l.Key))

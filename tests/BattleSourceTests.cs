@@ -5,14 +5,14 @@ using Battle;
 using SanGuo.Battle;
 using UnityEngine;
 using Xunit;
-using BattleAction = SanGuo.Battle.Action;
+using FightAction = SanGuo.Battle.Action;
 
 [Collection("client")]
 public class BattleSourceTests
 {
     // The native stand-in's framing (stubs/SanGuoBattle/SanGuoBattle.c): "SGBT", u32 version, then
     // entries of u8 kind, u32 length, payload.
-    static byte[] Buffer(uint version, params (byte kind, object msg)[] entries)
+    static byte[] Buffer(uint version, params (int kind, object msg)[] entries)
     {
         MemoryStream ms = new MemoryStream();
         BinaryWriter w = new BinaryWriter(ms);
@@ -22,7 +22,7 @@ public class BattleSourceTests
         {
             MemoryStream body = new MemoryStream();
             new BattleSerializer().Serialize(body, msg);
-            w.Write(kind);
+            w.Write((byte)kind);
             w.Write((uint)body.Length);
             w.Write(body.ToArray());
         }
@@ -32,10 +32,10 @@ public class BattleSourceTests
     [Fact]
     public void TwoActionsComeOutInOrderAndTheFirstBecomesItsActionTree()
     {
-        BattleAction check = new BattleAction { type = BattleAction.eType.Check };
+        FightAction check = new FightAction { type = FightAction.eType.Check };
         check.checks.Add(new Check { unit = 7, hp = 90, anger = 2 });
         byte[] buf = Buffer(1, (1, new GroundInfo { scene_id = 5 }),
-            (4, new BattleAction { type = BattleAction.eType.Round }), (4, check));
+            (4, new FightAction { type = FightAction.eType.Round }), (4, check));
 
         BattleSourceImpl source = new BattleSourceImpl(1, buf);
         Assert.True(source.CheckVersion());
@@ -45,8 +45,8 @@ public class BattleSourceTests
         Assert.Equal(NextActionType.kNextActionType_Action, source.TryGetNextAction(out second));
         Assert.Equal(NextActionType.kNull, source.TryGetNextAction(out third));
         Assert.Null(source.GetLastErr());
-        Assert.Equal(BattleAction.eType.Round, ((BattleAction)first).type);
-        Assert.Equal(90, ((BattleAction)second).checks[0].hp);
+        Assert.Equal(FightAction.eType.Round, ((FightAction)first).type);
+        Assert.Equal(90u, ((FightAction)second).checks[0].hp);
         Assert.Null(third);
 
         BattleGlobal.RoundIndex = 0;
@@ -61,12 +61,13 @@ public class BattleSourceTests
         Assert.Equal(0, round.curRound); // the first three rounds show as round 0
         ChangeStarEstimate star = Assert.IsType<ChangeStarEstimate>(Assert.Single(round.GetEndEvent().triggeredActionList));
         Assert.Same(star.GetEndEvent(), end);
+        Object.DestroyImmediate(ctrl.gameObject);
     }
 
     [Fact]
     public void CheckVersionRefusesAnotherEngineVersion()
     {
-        BattleSourceImpl source = new BattleSourceImpl(1, Buffer(2, (4, new BattleAction())));
+        BattleSourceImpl source = new BattleSourceImpl(1, Buffer(2, (4, new FightAction())));
 
         Assert.False(source.CheckVersion());
         BattleSourceErr err = source.GetLastErr();

@@ -4,6 +4,7 @@ using SanGuo.DB;
 using UnityEngine;
 using Xunit;
 
+[Collection("client")] // DBStore.instance is shared with the client tests
 public class DBStoreTests
 {
     static DBStoreEx NewStore()

@@ -15,7 +15,7 @@ public class RelicsProxy : NetProxy
 		: base(NAME)
 	{
 	}
-	private List<RelicsData> relicsList;
+	private List<RelicsData> relicsList = new List<RelicsData>();
 	private List<TRelicsBase> serverBase;
 	private int relicsOperation;
 	private List<RelicsData.StrengthProperty> addProperty;

@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using CALNEREN.Custom;
+using CALNEREN.Interfaces;
+using CALNEREN.Patterns;
+using SanGuo.DataCenter.Proxy;
+using SanGuo.DB;
+using SanGuo.Protocol;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The data-center proxies: NetManager.RegistNetProxys subscribes each to its message ids, and a reply changes the proxy's data.</summary>
+[Collection("client")]
+public class ProxyTests : System.IDisposable
+{
+    /// <summary>Exposes the manager's observer map to the test.</summary>
+    private class ProbeNetManager : NetManager
+    {
+        public IDictionary<int, IList<IObserver>> Observers { get { return mObserverMap; } }
+    }
+
+    private static readonly FieldInfo NetMgrField = typeof(Game).GetField("mNetMgr", BindingFlags.NonPublic | BindingFlags.Instance);
+    private readonly object oldNetMgr;
+    private readonly ProbeNetManager net;
+
+    public ProxyTests()
+    {
+        CustomFacade.Instance.ClearProxys();
+        DBStore.instance = new DBStoreEx(); // the shipped tables; DBStoreTests may have left another store
+        // Game's managers are made by its private CreateManagers during the start; only the NetManager is needed here.
+        oldNetMgr = NetMgrField.GetValue(Game.Instance());
+        net = new GameObject("NetManager").AddComponent<ProbeNetManager>();
+        NetMgrField.SetValue(Game.Instance(), net);
+        net.RegistNetProxys(true);
+    }
+
+    public void Dispose()
+    {
+        CustomFacade.Instance.ClearProxys();
+        NetMgrField.SetValue(Game.Instance(), oldNetMgr);
+        Object.DestroyImmediate(net.gameObject);
+    }
+
+    [Fact]
+    public void EveryRegisteredProxyObservesItsMessageIds()
+    {
+        List<string> unsubscribed = new List<string>();
+        foreach (string name in new[] { PlayerBagProxy.NAME, PlayerProxy.NAME, HeroProxy.NAME, GameLobbyProxy.NAME, GameServerProxy.NAME, TaskProxy.NAME })
+        {
+            NetProxy proxy = CustomFacade.Instance.RetrieveProxy(name) as NetProxy;
+            Assert.NotNull(proxy);
+            Assert.NotEmpty(proxy.ListMSGInterests());
+            foreach (int id in proxy.ListMSGInterests())
+            {
+                IList<IObserver> observers;
+                if (!net.Observers.TryGetValue(id, out observers) || !System.Linq.Enumerable.Any(observers, o => o.CompareNotifyContext(proxy)))
+                    unsubscribed.Add(name + ":" + id);
+            }
+        }
+        Assert.Empty(unsubscribed);
+        Assert.Contains((int)NetMsgEnum.Client_Reslut_BagList, ((NetProxy)CustomFacade.Instance.RetrieveProxy(PlayerBagProxy.NAME)).ListMSGInterests());
+    }
+
+    [Fact]
+    public void BagListReplyFillsTheBag()
+    {
+        NGAckBagList ack = new NGAckBagList();
+        ack.items.Add(new TPackItem { tid = 50001, count = 3 });
+        ack.items.Add(new TPackItem { tid = 424242, count = 1 }); // not in the item table: skipped
+        MemoryStream body = new MemoryStream();
+        new ProtocolSerializer().Serialize(body, ack);
+        MemoryStream packet = new MemoryStream();
+        new ProtocolSerializer().Serialize(packet, new MSGHead { uMsgSize = MSGHeadInfo.HeadLen + (uint)body.Length, uMsgMagic = MSGHeadInfo.MagicNum, uMsgCmd = (ushort)NetMsgEnum.Client_Reslut_BagList });
+        body.WriteTo(packet);
+        byte[] recv = packet.ToArray();
+
+        net.HandleRecvMSG(recv, recv.Length);
+
+        PlayerBagProxy bag = (PlayerBagProxy)CustomFacade.Instance.RetrieveProxy(PlayerBagProxy.NAME);
+        Assert.True(bag.isRecvData);
+        Assert.Equal(3, bag.GetItemCountByID(50001));
+        Assert.Single(bag.packItems);
+    }
+}
