@@ -16,7 +16,6 @@ public static class Program
         string account = args.Length > 0 ? args[0] : "player01";
         int frames = args.Length > 1 ? int.Parse(args[1]) : 3000;
 
-        if (Environment.GetEnvironmentVariable("EXDEBUG") != null) Application.RegisterLogCallback((c, st, t) => { if (t == LogType.Exception) Console.Error.WriteLine(st); });//TEMP
         GameObject go = new GameObject("GameEntry");
         go.SetActive(false);
         GameEntry entry = go.AddComponent<GameEntry>();

@@ -28,7 +28,7 @@ public class ChatProxy : NetProxy {
     ///  消息列表
     /// </summary>
     public Dictionary<string, string> mGSTNotifyChatListAllChangeDic;
-    public List<TChatMsgLK> mGSTNotifyChatListAll;
+    public List<TChatMsgLK> mGSTNotifyChatListAll = new List<TChatMsgLK>();
     public TChatMsgLK mGSTNotifyChatListFu;
     /// <summary>
     /// 各个频道的标志

@@ -13,6 +13,10 @@ public class GameStartLoad : CALNEREN.Patterns.Mediator
 {
     public static string NAME = "GameStartLoad";
 
+    public GameStartLoad() : base(NAME)
+    {
+    }
+
     private bool mEnableLogin = false;
     private bool mResLoadEnd = false;
     private bool mVersionUpdateComplated = false;

@@ -47,8 +47,8 @@ public class HeroProxy : NetProxy
     private bool mIsInfoUpdata = false;						
 
 	
-	private Dictionary<ulong, HeroBaseInfo> mHeroBaseInfo;
-	private Dictionary<uint, PlayerBagProxy.HeroPackItem> mHeroFragmentItem;
+	private Dictionary<ulong, HeroBaseInfo> mHeroBaseInfo = new Dictionary<ulong, HeroBaseInfo>();
+	private Dictionary<uint, PlayerBagProxy.HeroPackItem> mHeroFragmentItem = new Dictionary<uint, PlayerBagProxy.HeroPackItem>();
     NGAckFashionBuyInfo fashionBuyInfo;
 	public NGAckFashionBuyInfo FashionBuyInfo
     {
@@ -59,7 +59,7 @@ public class HeroProxy : NetProxy
     }
 	private int type;
 
-    List<HeroBaseInfo> embattleHero;
+    List<HeroBaseInfo> embattleHero = new List<HeroBaseInfo>();
 	public List<HeroBaseInfo> EmbattleHero
 	{
         get {

@@ -13,8 +13,8 @@ using SanGuo.Protocol;
 public class MailProxy : NetProxy
 {
     public bool isRecvData = false;
-    public List<UInt64> newMailIDs;
-    public Dictionary<UInt64, NGTMailEntity> mails;
+    public List<UInt64> newMailIDs = new List<UInt64>();
+    public Dictionary<UInt64, NGTMailEntity> mails = new Dictionary<UInt64, NGTMailEntity>();
 
     public enum MailType
     {

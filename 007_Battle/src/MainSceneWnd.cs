@@ -7,7 +7,9 @@ public class MainSceneWnd : BaseWnd
     public static string NAME = "MainSceneWnd";
 
     public MainSceneWndComponent mMainSceneWndComp = null;
-    private List<int> mListNotification;
+    // The ids HandleNotification acts on.
+    private List<int> mListNotification = new List<int> { 25121, 1179649, 1179650, 53514, 53518, 53509, 53764, 45574, 53515, 45332,
+        1179651, 1179654, 48396, 53256, 53258, 2097174, 2097176, 2097177, 2097175, 2097184, 2097185 };
     public static bool IsOpenAct = true;
     public static bool IsOpenTurntableCountdown = false;
     public static bool IsFromJump=false;

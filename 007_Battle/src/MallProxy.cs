@@ -40,7 +40,7 @@ public class MallProxy : NetProxy
     public static int mShopRefTime = 0;
     public static bool pMainShopR = false;
 
-    public Dictionary<uint, NGAckSpecialShopList> mSpecialShopList;
+    public Dictionary<uint, NGAckSpecialShopList> mSpecialShopList = new Dictionary<uint, NGAckSpecialShopList>();
     private List<int> mListMSGInitersts = new List<int>()
     {
         48388,

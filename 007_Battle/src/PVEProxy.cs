@@ -81,7 +81,7 @@ public class PVEProxy : NetProxy
     }//当前打开的战斗模块
 
     public bool isPlayPrologue;
-    public bool shouldRefresh;
+    public bool shouldRefresh = true; // no chapter list yet: the first request goes out
 
     public void Init()
     {

@@ -328,7 +328,7 @@ public class PromotionsProxy : NetProxy
     /// Maps event ID to an open/closed flag. It is cleared and refilled on every active-list reply,
     /// and PromotionClose writes an entry for every event, including those it drops.
     /// </summary>
-    private Dictionary<int, bool> mPromotionISOpenDic;
+    private Dictionary<int, bool> mPromotionISOpenDic = new Dictionary<int, bool>();
     public Dictionary<int, bool> PromotionISOpenDic
     {
         get { return mPromotionISOpenDic; }
@@ -435,7 +435,7 @@ public class PromotionsProxy : NetProxy
         return mListMSGInitersts;
     }
 
-    private List<int> MianPromotion;
+    private List<int> MianPromotion = new List<int>();
 
     /// <summary>
     /// Dispatches server replies. Fetch replies store the data and then recompute the badge counter

@@ -21,7 +21,7 @@ public class SelectRoleWnd : BaseWnd
 
     private SelectRoleMainLogic m_selectRoleMainLogic;
 
-    private List<int> mListNotification = null;
+    private List<int> mListNotification = new List<int> { GameEvent.Event_AskCreateRole };
 
     public override IList<int> ListNotificationInterests()
     {

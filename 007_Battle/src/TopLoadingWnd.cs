@@ -15,7 +15,7 @@ public class TopLoadingWnd : BaseWnd
 
     public bool showNetLoading;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int> { NotifyID.SHOW_NEW_WORK_DECTION, NotifyID.SHOW_SCENE_LOADING, NotifyID.HIDE_SCENE_LOADING };
 
     private TopLoadingWndComponent mTopLoadingWndComp;
 

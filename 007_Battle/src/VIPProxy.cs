@@ -88,9 +88,9 @@ public class VIPProxy : NetProxy
         }
     }
     public NGAckActLevelGiftRecord mNGAckActLevelGiftRecord = null;
-    public List<levelgift> mlevelgift = null;
+    public List<levelgift> mlevelgift = new List<levelgift>();
     public NGAckActLevelGiftRecord mNGAckActLevelGiftRecord1 = null;
-    public List<levelgift> mlevelgift1 = null;
+    public List<levelgift> mlevelgift1 = new List<levelgift>();
     int gif = 0;
     int gif1 = 0;
 

@@ -18,8 +18,11 @@ namespace UnityEngine
 
         public Transform parent { get { return parentT; } set { SetParent(value, true); } }
         public Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
-        public int childCount { get { return children.Count; } }
-        public int GetChildCount() { return children.Count; }
+        // A placeholder stands for art whose children are not known, so it does not report itself empty: GetChild(0)
+        // gives a blank; that blank itself reports only what it has, so walks over the tree end.
+        public int childCount { get { return go.isPlaceholder && !filler && children.Count == 0 ? 1 : children.Count; } }
+        public int GetChildCount() { return childCount; }
+        bool filler;
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         public void SetParent(Transform p) { SetParent(p, true); }
@@ -105,7 +108,7 @@ namespace UnityEngine
 
         public Transform GetChild(int index)
         {
-            if (go.isPlaceholder) while (children.Count <= index) Blank("Child" + children.Count);
+            if (go.isPlaceholder) while (children.Count <= index) Blank("Child" + children.Count).filler = true;
             if (index < 0 || index >= children.Count) throw new UnityException("Transform child out of bounds");
             return children[index];
         }

@@ -30,7 +30,7 @@ public static class ArtNotificationType {
 }
 
 public static class BaseViewEvent {
-    public const int Event_Close_Scene_Loading_Wnd = 32793;
+    public const int Event_Close_Scene_Loading_Wnd = NotifyID.SHOW_SCENE_LOADING; // the scene fade that ends in the sender's callback
 }
 
 public static class ClientNotifyID {
@@ -274,7 +274,7 @@ public static class GameEvent {
     public const int SEND_PROTOCOL_SAVE_CAMP = 32942;
     public const int SEND_PROTOCOL_GET_CAMP = 32943;
     public const int UI_ADDLOG = 32944;
-    public const int Event_AskCreateRole = 32945;
+    public const int Event_AskCreateRole = (int)NET_ID_DEFINE.ID.AckCreateRole; // GameServerProxy forwards the reply under its id
     public const int Event_Change_Progressbar = 32946;
 }
 
