@@ -12,36 +12,8 @@ using Xunit;
 
 /// <summary>The data-center proxies: NetManager.RegistNetProxys subscribes each to its message ids, and a reply changes the proxy's data.</summary>
 [Collection("client")]
-public class ProxyTests : System.IDisposable
+public class ProxyTests : ClientProxyTestBase
 {
-    /// <summary>Exposes the manager's observer map to the test.</summary>
-    private class ProbeNetManager : NetManager
-    {
-        public IDictionary<int, IList<IObserver>> Observers { get { return mObserverMap; } }
-    }
-
-    private static readonly FieldInfo NetMgrField = typeof(Game).GetField("mNetMgr", BindingFlags.NonPublic | BindingFlags.Instance);
-    private readonly object oldNetMgr;
-    private readonly ProbeNetManager net;
-
-    public ProxyTests()
-    {
-        CustomFacade.Instance.ClearProxys();
-        DBStore.instance = new DBStoreEx(); // the shipped tables; DBStoreTests may have left another store
-        // Game's managers are made by its private CreateManagers during the start; only the NetManager is needed here.
-        oldNetMgr = NetMgrField.GetValue(Game.Instance());
-        net = new GameObject("NetManager").AddComponent<ProbeNetManager>();
-        NetMgrField.SetValue(Game.Instance(), net);
-        net.RegistNetProxys(true);
-    }
-
-    public void Dispose()
-    {
-        CustomFacade.Instance.ClearProxys();
-        NetMgrField.SetValue(Game.Instance(), oldNetMgr);
-        Object.DestroyImmediate(net.gameObject);
-    }
-
     [Fact]
     public void EveryRegisteredProxyObservesItsMessageIds()
     {
@@ -68,14 +40,8 @@ public class ProxyTests : System.IDisposable
         NGAckBagList ack = new NGAckBagList();
         ack.items.Add(new TPackItem { tid = 50001, count = 3 });
         ack.items.Add(new TPackItem { tid = 424242, count = 1 }); // not in the item table: skipped
-        MemoryStream body = new MemoryStream();
-        new ProtocolSerializer().Serialize(body, ack);
-        MemoryStream packet = new MemoryStream();
-        new ProtocolSerializer().Serialize(packet, new MSGHead { uMsgSize = MSGHeadInfo.HeadLen + (uint)body.Length, uMsgMagic = MSGHeadInfo.MagicNum, uMsgCmd = (ushort)NetMsgEnum.Client_Reslut_BagList });
-        body.WriteTo(packet);
-        byte[] recv = packet.ToArray();
 
-        net.HandleRecvMSG(recv, recv.Length);
+        Deliver((int)NetMsgEnum.Client_Reslut_BagList, ack);
 
         PlayerBagProxy bag = (PlayerBagProxy)CustomFacade.Instance.RetrieveProxy(PlayerBagProxy.NAME);
         Assert.True(bag.isRecvData);
