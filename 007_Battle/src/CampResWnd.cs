@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Interfaces;
 using SanGuo.Protocol;
-using SanGuo.Core;
 
 /// <summary>
 /// Mediator for the resource mine window; it forwards each server reply to the view component, when

@@ -5,7 +5,6 @@ using UnityEngine;
 using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
 using SanGuo.DB;
-using SanGuo.Core;
 using SanGuo.Protocol;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
-using SanGuo.Core;
 using SanGuo.Protocol;
 
 public class FBShareWnd : BaseWnd

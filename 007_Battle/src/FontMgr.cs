@@ -1,5 +1,4 @@
 using UnityEngine;
-using SanGuo.Core;
 using CALNEREN.Interfaces;
 
 public class FontMgr

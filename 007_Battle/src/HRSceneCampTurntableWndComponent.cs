@@ -1,5 +1,4 @@
 using UnityEngine;
-using SanGuo.Core;
 using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
 using System.Collections.Generic;

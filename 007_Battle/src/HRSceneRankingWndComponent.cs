@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;
-using SanGuo.Core;
 using SanGuo.DB;
 
 

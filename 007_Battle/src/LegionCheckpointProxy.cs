@@ -5,7 +5,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using SanGuo.Protocol;
-using SanGuo.Core;
 using SanGuo.DB;
 using OneBuf.Meta;
 using OneBuf;

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Patterns;
-using SanGuo.Core;
 using CALNEREN.Interfaces;
 using SanGuo.Protocol;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
-using SanGuo.Core;
 using SanGuo.DB;
 using SanGuo.Protocol;
 

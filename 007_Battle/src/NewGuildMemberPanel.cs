@@ -1,7 +1,6 @@
 using UnityEngine;
 using CALNEREN.Patterns;
 using SanGuo.DB;
-using SanGuo.Core;
 using SanGuo.Protocol;
 using CALNEREN.Interfaces;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using SanGuo.Core;
 using SanGuo.Protocol;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using SanGuo.Core;
 
 /// <summary>
 /// logo 播放组的ui组件

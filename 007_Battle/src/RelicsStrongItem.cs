@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using SanGuo.Core;
 using SanGuo.DB;
 public class RelicsStrongItem : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Interfaces;
 using SanGuo.DB;
-using SanGuo.Core;
 
 public class RelicsWnd : BaseWnd 
 {

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using CALNEREN.Patterns;
 using SanGuo.DB;
-using SanGuo.Core;
 using SanGuo.Protocol;
 
 public class SkillInfoWndComponent : MonoBehaviour {

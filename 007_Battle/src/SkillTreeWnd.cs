@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using SanGuo.DB;
-using SanGuo.Core;
 using SanGuo.Protocol;
 
 public class SkillTreeWnd : BaseWnd

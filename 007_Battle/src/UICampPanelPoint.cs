@@ -1,5 +1,4 @@
 using UnityEngine;
-using SanGuo.Core;
 using System.Collections.Generic;
 using SanGuo.Protocol;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using CALNEREN.Patterns;
-using SanGuo.Core;
 using SanGuo.DB;
 using CALNEREN.Interfaces;
 using SanGuo.Protocol;

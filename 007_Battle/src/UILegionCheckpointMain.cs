@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using SanGuo.Core;
 using SanGuo.DB;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;

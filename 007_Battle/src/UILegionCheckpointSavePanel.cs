@@ -1,5 +1,4 @@
 using UnityEngine;
-using SanGuo.Core;
 using SanGuo.DB;
 using System.Collections.Generic;
 using CALNEREN.Patterns;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using SanGuo.Core;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using SanGuo.DB;

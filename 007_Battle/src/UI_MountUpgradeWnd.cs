@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SanGuo.DB;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
-using SanGuo.Core;
 
 /// <summary>
 /// Full-screen reveal after an upgrade: the mount model is rendered through a RenderTexture, then

@@ -46,7 +46,7 @@ public class UpgradeWnd : BaseWnd
 
     private void OnCloseUpgradeWnd(GameObject go)
     {
-        SanGuo.Core.Game.GetUIManager().CloseWnd(NAME);
+        Game.GetUIManager().CloseWnd(NAME);
     }
   
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Interfaces;
 using SanGuo.Protocol;
-using SanGuo.Core;
 
 /// <summary>
 /// 应用宝登录界面

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using SanGuo.DB;
-using SanGuo.Core;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;
 namespace TestSpace

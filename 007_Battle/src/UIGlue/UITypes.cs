@@ -72,18 +72,6 @@ public static class GameGraphicPerformanceMode
     public const GameConfig.GraphicPerformanceMode HIGH = GameConfig.GraphicPerformanceMode.Perfect;
 }
 
-namespace SanGuo.Core
-{
-    /// <summary>The game singleton's UI manager, as UpgradeWnd reaches it under this namespace.</summary>
-    public static class Game
-    {
-        public static UIManager GetUIManager()
-        {
-            return global::Game.GetUIManager();
-        }
-    }
-}
-
 namespace SanGuo.Common
 {
     /// <summary>Item kinds as DB item records store them.</summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using CALNEREN.Patterns;
 using CALNEREN.Interfaces;
-using SanGuo.Core;
 using SanGuo.Protocol;
 using SanGuo.Battle;
 using SanGuo.DB;
