@@ -15,7 +15,7 @@ public class ActiveShopWnd : BaseWnd
     //组件
     private ActiveShopWndComponent activeShopWndComp = null;
 
-    private List<int> mListNotification = null;
+    private List<int> mListNotification = new List<int>() { 55072, 55074 };
 
     protected override void OnOpen(object transData)
     {

@@ -95,8 +95,8 @@ public class ActivityProxy : NetProxy
         : base(NAME)
     {
     }
-    private List<ActivityBaseInfo> activityResourceBaseDic;
-    private List<ActivityBaseInfo> activityMaterialBaseDic;
+    private List<ActivityBaseInfo> activityResourceBaseDic = new List<ActivityBaseInfo>();
+    private List<ActivityBaseInfo> activityMaterialBaseDic = new List<ActivityBaseInfo>();
     public  List<ActivityBaseInfo> ActivityResourceBaseDic
     {
         get { return activityResourceBaseDic; }
@@ -107,7 +107,7 @@ public class ActivityProxy : NetProxy
     }
     Week mWeek;
     public ActType nActType;
-    private List<ActivityBaseInfo> activityCurrentBaseDic;
+    private List<ActivityBaseInfo> activityCurrentBaseDic = new List<ActivityBaseInfo>();
     public  List<ActivityBaseInfo> ActivityCurrentBaseDic
     {
         get { return activityCurrentBaseDic; }

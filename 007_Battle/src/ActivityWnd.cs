@@ -9,11 +9,14 @@ public class ActivityWnd : BaseWnd
 {
     public static string NAME = "ActivityWnd";
     private UI_ActivityWndComponent mActivityWndComp;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)PushMessageID.OPEN_ACTIVITY_WND,
+        (int)PushMessageID.ON_ACTIVITY_UPDATE,
+        (int)PushMessageID.ON_GOTO_ACTIVITY_WND
+    };
     public override IList<int> ListNotificationInterests()
     {
-        // The notification list is never filled here; the returned list decides which IDs reach
-        // HandleNotification.
         return mListNotification;
     }
 

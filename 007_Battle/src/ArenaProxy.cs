@@ -19,11 +19,11 @@ public class ArenaProxy : NetProxy
     private uint m_sendReqArenaResultList_version;
     private Dictionary<uint, uint> m_sendReqArenaZoneRanking_versions;
     private List<NGTArenaRankUid> m_targets;
-    private List<NGTRoleFormInfo> m_arenaApponents;
-    private Dictionary<uint, List<NGTRoleFormInfo>> m_arenaZoneRanks;
-    private List<NGTArenaResult> m_arenaResults;
-    private ArenaBaseInfo m_arenaBaseInfo;
-    private NGAckArenaBattle m_arenaBattleInfo;
+    private List<NGTRoleFormInfo> m_arenaApponents = new List<NGTRoleFormInfo>();
+    private Dictionary<uint, List<NGTRoleFormInfo>> m_arenaZoneRanks = new Dictionary<uint, List<NGTRoleFormInfo>>();
+    private List<NGTArenaResult> m_arenaResults = new List<NGTArenaResult>();
+    private ArenaBaseInfo m_arenaBaseInfo = new ArenaBaseInfo();
+    private NGAckArenaBattle m_arenaBattleInfo = new NGAckArenaBattle();
     private NGAckSingleRecordReport m_arenaSingleRecordReport;
     private int m_arenaReportNum;
     public static bool isHaveTopRankReward = false;

@@ -11,7 +11,11 @@ public class ArmyFlagWnd : BaseWnd
 {
 	ArmyFlagWndComponent mArmyFlagWndComp = null;		// 军团旗帜主面板
 	// 命令队列
-	List<int> mListNotification = null;
+	List<int> mListNotification = new List<int>()
+    {
+        Cmd.MSG_ACK_LEAGUEFLAGINFO,
+        Cmd.MSG_ACK_UPLEAGUEFLAG
+    };
 	
 	public static string          NAME = "ArmyFlagWnd";			// 军团旗帜命名
 	

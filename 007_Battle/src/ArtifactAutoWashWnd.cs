@@ -9,7 +9,11 @@ public class ArtifactAutoWashWnd : BaseWnd
 {	
 	ArtifactAutoWashWndComp artifactAutoWashWndComp = null;
 	// 命令队列
-	List<int> mlistNotification = null;
+	List<int> mlistNotification = new List<int>()
+    {
+        Cmd.MSG_ACK_ARTIFACT_PRO_QIANGHUA,
+        Cmd.MSG_M2C_PLAYER_COUNT
+    };
 	
 	public static string NAME = "ArtifactAutoWashWnd";
 	protected override void OnOpen(object transData)

@@ -17,7 +17,10 @@ public class ArtifactSwitchWnd : BaseWnd
     public int lastSelectSide = 0;
     public ArtifactSwitchWndComponent mSwitchWndComp;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        56595
+    };
 
     public override IList<int> ListNotificationInterests()
     {

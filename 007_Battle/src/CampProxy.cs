@@ -93,7 +93,7 @@ public class CampProxy : NetProxy
     public NGAckCampActSelfRank mCampActSelfRank = null;
 
     public List<CampTurnItem> mTurnListInfo;                            //活动奖励列表 设置玩家位置后可免翻牌
-    public List<CampTurnEvent> mTurnEventListInfo;                      //玩家路过玩家记录列表
+    public List<CampTurnEvent> mTurnEventListInfo = new List<CampTurnEvent>();                      //玩家路过玩家记录列表
     public int mTurnRoll;                                               //玩家当前位置
     public bool mBianType=false;
 

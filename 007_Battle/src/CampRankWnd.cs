@@ -19,7 +19,13 @@ public class CampRankWnd : BaseWnd
     public static int actID;
     public static int campID;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)SGProtocolID.SC_ACTGET_SELF_CAMPSCORE,
+        (int)SGProtocolID.SC_ACTGET_CAMPS_SCORES,
+        (int)SGProtocolID.SC_ACTGET_ROLES_SCORES,
+        (int)SGProtocolID.SC_CAMPACT_END
+    };
 
     protected override void OnOpen(object transData)
     {

@@ -16,7 +16,21 @@ public class CampResWnd : BaseWnd
 
     public static int mIsInBattle = 0;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)SGProtocolID.SC_CAMP_MINE_INFO,
+        (int)SGProtocolID.SC_CAMP_UNLOCK_MINE,
+        (int)SGProtocolID.SC_CAMP_MINE_REWARD,
+        (int)SGProtocolID.SC_CAMP_CHANGE_TYPE,
+        (int)SGProtocolID.SC_CAMP_SPEED_MINE,
+        25118,
+        (int)SGProtocolID.SC_CAMP_MINE_DEF_RECORD,
+        (int)SGProtocolID.SC_CAMP_MATCH_MINE,
+        (int)SGProtocolID.SC_WARN_CAMP_MATCH_MINE_ERROR,
+        (int)SGProtocolID.SC_CAMP_BATTLE_STATIONED,
+        (int)SGProtocolID.SC_PLAY_CAMP_MINE_ERROR,
+        50303
+    };
 
 	protected override void OnOpen(object transData)
 	{

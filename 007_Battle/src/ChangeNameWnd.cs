@@ -65,10 +65,10 @@ public class ChangeNameWnd : BaseWnd {
         }
     }
     
-    /// <summary>
-    /// Never assigned here, so this list of interests returns null unless a base class sets it.
-    /// </summary>
-    private List<int> mListNotification; 
+    private List<int> mListNotification = new List<int>()
+    {
+        45332
+    }; 
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

@@ -14,7 +14,15 @@ using SanGuo.Protocol;
 public class CoinBuyUseTipsWnd : BaseWnd
 {
     public static string NAME = "CoinBuyUseTipsWnd";
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        WndMsgID.WND_MSG_PACKAGE_INSERT,
+        WndMsgID.WND_MSG_PACKAGE_ITEMUPDATE,
+        WndMsgID.WND_MSG_ROLE_BUYCOINRES,
+        WndMsgID.WND_MSG_ROLE_DOBODYUPGRADERES,
+        WndMsgID.WND_MSG_ROLE_DOBODYUPGRADE,
+        WndMsgID.WND_MSG_ROLE_DOBODYRECOVERRES
+    };
     private CoinBuyUseTipsWndComponent mItemCoinGetWndComp = null;
     private CoinBuyUseTipsWndComponent mGoldBuyWndComp = null;
     public override IList<int> ListNotificationInterests()

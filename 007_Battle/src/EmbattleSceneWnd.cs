@@ -23,7 +23,11 @@ public class EmbattleSceneWnd : BaseWnd
     private OpenEmbattleData openEmbattleData;
     public NEWEmbattleWndComponent mEmbattleSceneWndCom;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        48910,
+        45334
+    };
 
     public override IList<int> ListNotificationInterests()
     {

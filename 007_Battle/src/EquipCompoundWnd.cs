@@ -11,7 +11,11 @@ public class EquipCompoundWnd : BaseWnd
 { 
     public static  string NAME = "EquipCompoundWnd" ; 
     public UI_EquipCompoundWndComponent m_EquipWndCmp ; 
-     private List<int> mListNotification ;  
+     private List<int> mListNotification = new List<int>()
+    {
+        (int)PLAYER_ATTRIBUTE.RESPONSE_COMPOUND,
+        (int)PLAYER_ATTRIBUTE.RS_MATERIALWNDREFRESH
+    };  
     
     public override IList<int> ListNotificationInterests ()  
     { 

@@ -12,7 +12,15 @@ public class EquipmentWnd : BaseWnd
     /// <summary>First field of the open argument: 1 opens the given hero's equipment (OnOpen).</summary>
     public enum PageType { PT_FORGE = 1 }
 	public EquipmentSceneWndComponent mEquipWndComp ; 
-    private List<int> mListNotification ;  
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)PLAYER_ATTRIBUTE.PIECEINTENSIFY,
+        (int)PLAYER_ATTRIBUTE.NOTIFICATION_UPSTARREQUESTRESSULT,
+        (int)PLAYER_ATTRIBUTE.RS_EQUIPQUENCH,
+        (int)PLAYER_ATTRIBUTE.RS_KOWLEDGEDATA,
+        (int)PLAYER_ATTRIBUTE.GEMINLAYREQUESTRESULT,
+        (int)PLAYER_ATTRIBUTE.RESPONSE_COMPOUND
+    };  
     
     public override IList<int> ListNotificationInterests ()  
     { 

@@ -16,7 +16,15 @@ public class ErrorCodeWnd : BaseWnd {
         WND_GANG_REWARD_INFO = 0x8F13,
         WND_GANG_GAMBLE = 0x8F14,
     }
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        GameCommand.SHOW_ERRORCODETIPS,
+        GameCommand.SHOW_ERRORCODESTRINGTIPS,
+        GameCommand.SHOW_ITEMGETTIPS,
+        GameCommand.SHOW_COINGETTIPS,
+        GameCommand.SHOW_COINBUYTIPS,
+        GameCommand.PLAY_ITEM_COIN_COLLECT
+    };
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

@@ -16,7 +16,10 @@ public class ExpChangeWnd:BaseWnd
     //组件
     private ExpChangeWndComponent expChangeWndComp = null; 
 
-    private List<int> mListNotification = null;
+    private List<int> mListNotification = new List<int>()
+    {
+        61710
+    };
 
     
 

@@ -18,7 +18,10 @@ public class GemCompoundWnd : BaseWnd
     /// </summary>
     public  static uint gemID ;
     
-    List<int> mListNotification;
+    List<int> mListNotification = new List<int>()
+    {
+        NotificationID.Notif_UpDataAssistantData
+    };
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

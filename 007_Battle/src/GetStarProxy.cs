@@ -18,10 +18,10 @@ public class GetStarProxy : NetProxy
     public bool isShowFightReport;
 
     public NGAckGetStarBaseInfo mGetStarBaseInfo;
-    public List<TGiftList> mTowerAwardList;
+    public List<TGiftList> mTowerAwardList = new List<TGiftList>();
     public NGAckGetStarSweet mGetStarSweet;
     public NGAckGetStarFightLog mGetStarFightLog;
-    public Dictionary<uint, uint> mNPCDieList;
+    public Dictionary<uint, uint> mNPCDieList = new Dictionary<uint, uint>();
     public int mNowWartoNPC;
     public int mGetStarNowFloor = 0;
     public int mGetStarNowFloorShow = 0;

@@ -79,7 +79,10 @@ public class GuideWnd : BaseWnd
     /// Notification ids this mediator listens to. HandleNotification acts only on
     /// GUIDE_SUBWND_CLOSE, so the list must contain that id for the guide to advance.
     /// </summary>
-    List<int> mListNotification;
+    List<int> mListNotification = new List<int>()
+    {
+        (int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE
+    };
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

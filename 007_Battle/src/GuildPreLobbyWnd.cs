@@ -10,7 +10,23 @@ using SanGuo.Protocol;
 public class GuildPreLobbyWnd : BaseWnd
 {
     public NewGuildPreLobbyComponent mGuildPreLobbyComp;
-    public List<int> mListNotification;
+    public List<int> mListNotification = new List<int>()
+    {
+        NotificationID.NC_ResGuildSimpleInfo,
+        NotificationID.NC_ResGuildApplyRecord,
+        NotificationID.NC_ResGuildMemList,
+        NotificationID.NC_ResGuildNotification,
+        NotificationID.NC_RES_GUILD_DONATE,
+        NotificationID.NC_RES_GUILD_MEMBER,
+        NotificationID.NC_RES_GUILD_LOG,
+        NotificationID.NC_RES_GUILD_OPERATION,
+        NotificationID.NC_RES_GUILD_MODIFYFLAG,
+        NotificationID.NC_RESPlayerInfo,
+        NotificationID.NC_ResGuildModifyFlag,
+        NotificationID.NC_ResGuildModifyName,
+        NotificationID.NC_ResGuildModifyBroadcast,
+        NotificationID.NC_ResGuildMemberData
+    };
 
 
 

@@ -8,7 +8,7 @@ using SanGuo.Protocol;
 public class GuildPreWnd : BaseWnd
 {
     public GuildPreWndComponent mGuildPreWndComp;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>() { 51970, 58114, 1179653, 51972, 51988, 51974, 51976, 1179652, 51990, 52039, 51993 };
 
     public static string NAME = "GuildPreWnd";
     public override IList<int> ListNotificationInterests()

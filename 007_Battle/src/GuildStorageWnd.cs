@@ -13,11 +13,12 @@ public class GuildStorageWnd : BaseWnd
 
 	private GuildStorageWndComponent mGuildStorageWnsComp = null;
 
-    private List<int> mlistNotification;
-	/// <summary>
-	/// mlistNotification is never assigned in this class, so ListNotificationInterests returns null
-	/// unless it is filled elsewhere.
-	/// </summary>
+    private List<int> mlistNotification = new List<int>()
+    {
+        56101,
+        56103,
+        56105
+    };
 	protected override void OnOpen (object transData)
 	{
 		base.OnOpen (transData);

@@ -9,7 +9,10 @@ public class GuildWarRecordWnd : BaseWnd
 {
 	private GuildWarRecordWndComponent mGuildWarRecordComp;
 
-	private List<int> mNotification;
+	private List<int> mNotification = new List<int>()
+    {
+        56099
+    };
 
 	public static string NAME = "GuildWarRecordWnd";
 
@@ -48,8 +51,6 @@ public class GuildWarRecordWnd : BaseWnd
 
 	public override IList<int> ListNotificationInterests()
 	{
-		// mNotification is never assigned here, so this returns whatever the base class or a
-		// subclass provides.
 		return mNotification;
 	}
 }

@@ -11,7 +11,16 @@ public class HeroRecruitWnd : BaseWnd
     public HeroRecruitWndComponent heroRecruitWndComp;
     private HeroRecruitCamera heroRecruitCamera;
     private LimitRecruitWndComponent limitRcruitComp;
-    private System.Collections.Generic.List<int> mListNotification;
+    private System.Collections.Generic.List<int> mListNotification = new System.Collections.Generic.List<int>()
+    {
+        ArtNotificationType.RecruitHeroByItemResult,
+        ArtNotificationType.RecruitHeroByJadeResult,
+        ArtNotificationType.QueryRecruitTypeResult,
+        ArtNotificationType.QueryActiveRecruitTypeResult,
+        ArtNotificationType.QueryActiveBoxResult,
+        ArtNotificationType.RecruitActiveResult,
+        ArtNotificationType.PlayerInfoResult
+    };
 
     public static string NAME = "HeroRecruitWnd";
 

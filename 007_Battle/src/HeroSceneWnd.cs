@@ -12,7 +12,25 @@ public class HeroSceneWnd : BaseWnd
     /// 窗口组件
     /// </summary>
     public HeroSceneWndComponent mHeroSceneWndComp;
-    private System.Collections.Generic.List<int> mListNotification;
+    private System.Collections.Generic.List<int> mListNotification = new System.Collections.Generic.List<int>()
+    {
+        ArtNotificationType.LoginInitHeroResult,
+        ArtNotificationType.HeroRankUpResult,
+        ArtNotificationType.HeroExceedResult,
+        ArtNotificationType.UpgradeHeroStarResult,
+        ArtNotificationType.HeroTitleIpResult,
+        ArtNotificationType.HeroWakeUpResult,
+        ArtNotificationType.OpenSkinHeroWndResult,
+        ArtNotificationType.RefreshSkinHeroWndResult,
+        ArtNotificationType.HeroChangeSkinResult,
+        ArtNotificationType.HeroEquipIpResult,
+        ArtNotificationType.TakeoffItemResult,
+        ArtNotificationType.RefineItemResult,
+        ArtNotificationType.StrengthenItemResult,
+        ArtNotificationType.OneKeyFAEquipIpResult,
+        ArtNotificationType.AddPlayerIsHeroCountResult,
+        ArtNotificationType.SubPlayerIsHeroCountResult
+    };
     public static string NAME = "HeroSceneWnd";
 
     public override System.Collections.Generic.IList<int> ListNotificationInterests()

@@ -10,12 +10,14 @@ public class HeroTrialWnd : BaseWnd
     public static String NAME = "HeroTrialWnd";
 
     private UI_HeroTrailWndComponent mHeroTrailWndComp = null;
-    private List<int> mListNotification = null;
+    private List<int> mListNotification = new List<int>()
+    {
+        GameCommandList.HERO_TRIAL_TOLLGATE,
+        GameCommandList.HERO_TRIAL_GETBOX,
+        GameCommandList.HERO_TRIAL_RESURRECTION,
+        GameCommandList.HERO_TRIAL_GET_BATTLE_RESULT
+    };
 
-    /// <summary>
-    /// Returns the field as is; it is never filled in this file, so which notifications arrive
-    /// depends on the base window.
-    /// </summary>
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

@@ -7,7 +7,10 @@ public class HeroUpgradeWnd : BaseWnd
     public UI_HeroUpgradeWnd mHeroUpgrade;
 
     public static String NAME = "HeroUpgradeWnd";
-    private List<int> mListNotification = null;
+    private List<int> mListNotification = new List<int>()
+    {
+        GameCommandList.ACK_ROLE_EQUIP_TRUE
+    };
 
     public override IList<int> ListNotificationInterests()
     {

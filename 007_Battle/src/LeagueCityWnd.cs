@@ -7,13 +7,23 @@ using CALNEREN.Interfaces;
 public class LeagueCityWnd : BaseWnd
 {
     public UI_LeagueCityWnd m_league;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        GameCommandList.ACK_LEAGUE_CITY_INFO,
+        GameCommandList.ACK_LEAGUE_CITY_USER_INFO,
+        GameCommandList.ACK_LEAGUE_SCENE_USER,
+        GameCommandList.LEAGUE_CITY_END,
+        GameCommandList.CTS_COMMAND_LEAGUE_CITY_OPEN_MAINSCENE,
+        GameCommandList.SET_CHAT_RESET,
+        GameCommandList.SET_CHAT_RESET_NEW,
+        GameCommandList.SET_CHAT_RPG,
+        GameCommandList.ACK_ROLES_SHOWINFO,
+        GameCommandList.SET_CHAT_RESET_MAGICBOX,
+        GameCommandList.SYN_ROLES_USESTONES
+    };
 
     public static String NAME = "LeagueCityWnd";
 
-    /// <summary>
-    /// Returns the field unchanged; nothing here assigns it.
-    /// </summary>
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

@@ -46,7 +46,7 @@ public class LegionCheckpointProxy : NetProxy
 	/// <summary>
 	/// 关卡信息
 	/// </summary>
-	private List<TPVEBossSpot> mTPVEBossSpotList;
+	private List<TPVEBossSpot> mTPVEBossSpotList = new List<TPVEBossSpot>();
 	/// <summary>
 	/// 是否是Boss战
 	/// </summary>
@@ -86,13 +86,13 @@ public class LegionCheckpointProxy : NetProxy
 	/// <summary>
 	/// 盘子记录
 	/// </summary>
-	public List<TGlobalRouletteLog> mRouletteLogList;
+	public List<TGlobalRouletteLog> mRouletteLogList = new List<TGlobalRouletteLog>();
 	/// <summary>
 	/// 收集盘子的信息
 	/// </summary>
-	public Dictionary<uint, TRouletteBase> mRouletteBaseList;
+	public Dictionary<uint, TRouletteBase> mRouletteBaseList = new Dictionary<uint, TRouletteBase>();
 
-	public List<PIDCOUNT> mRouletteList;
+	public List<PIDCOUNT> mRouletteList = new List<PIDCOUNT>();
 
 	public int mRouletteAwardPondValue;
 

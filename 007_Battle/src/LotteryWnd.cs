@@ -13,7 +13,11 @@ public class LotteryWnd : BaseWnd
 {
     public static new string NAME = "LotteryWnd";
     private LotteryWndComponent lotteryWndComp;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        NotifyID.LOTTERY_INFO_BACK,
+        NotifyID.LOTTERY_BACK
+    };
     
     protected override void OnOpen(object transData)
 
@@ -57,10 +61,6 @@ public class LotteryWnd : BaseWnd
         }
     }
     
-    /// <summary>
-    /// mListNotification is never filled here, so the returned list is null unless the base class
-    /// sets it.
-    /// </summary>
     public override IList<int> ListNotificationInterests()
     {
          return mListNotification;

@@ -19,7 +19,12 @@ public class MagicalBoxWnd : BaseWnd
 
     public static new string NAME = "MagicalBoxWnd";
     
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        NotifyID.MAGICAL_BOX_INFO_BACK,
+        NotifyID.MAGICAL_BOX_OPEN_BACK,
+        NotifyID.MAGICAL_BOX_USE_SHOW_BACK
+    };
     
     public override IList<int> ListNotificationInterests()
     {

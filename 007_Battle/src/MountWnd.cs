@@ -11,7 +11,18 @@ public class MountWnd:BaseWnd
 	
 	public MountSceneWndComponent mMountWndComp;
 
-	private List<int> mListNotification;
+	private List<int> mListNotification = new List<int>()
+    {
+        (int)NotifySubject.RESPONSE_MOUNT_LIST,
+        (int)NotifySubject.RESPONSE_MOUNT_UPGRADE,
+        (int)NotifySubject.RESPONSE_MOUNT_EQUIP_GETOFF,
+        (int)NotifySubject.RESPONSE_MOUNT_EQUIP_MOUNT,
+        (int)NotifySubject.RESPONSE_MOUNT_EQUIP_UPGRADE,
+        (int)NotifySubject.UI_REFRESH_PACKAGE_ITEMCHANGE,
+        (int)NotifySubject.RESPONSE_CHANGE_MOUNT,
+        (int)NotifySubject.RESPONSE_MOUNT_UPGRADE_CHESS,
+        (int)NotifySubject.RESPONSE_MOUNT_UPGRADE_STAR
+    };
 	
 	override public IList<int> ListNotificationInterests()
 	{

@@ -13,7 +13,12 @@ public class NewCampThroughWnd : BaseWnd
 {
     public NewCampThroughWndComponent mCampThroughWndComp;
     //监听的事件列表
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        NotifyCommand.CampThroughOneCardInfo,
+        NotifyCommand.CampThroughReset,
+        NotifyCommand.CampThroughRefreshCoin
+    };
     private CampThroughSceneComp mCampThroughSceneComp;
     public static string NAME = "NewCampThroughWnd";
 

@@ -11,7 +11,10 @@ using SanGuo.Protocol;
 public class PVEResultWnd : BaseWnd
 {
     //监听的事件列表
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        NotifyCommand.BattleDrop
+    };
     private PVEProxy proxy;
     /// <summary>
     /// 0 means not shown; OnClose resets it to 0.

@@ -17,7 +17,12 @@ public class PVESceneWnd : BaseWnd
 	/// <summary> Wnd的名称 </summary>
 	public static string NAME = "PVESceneWnd";
 
-	private List<int> mListNotification = null;
+	private List<int> mListNotification = new List<int>()
+    {
+        (int)Game.GS.S2CMsg.S_MSG_PVESWEEP,
+        (int)Game.GS.S2CMsg.S_MSG_NOTIFYPVESWEEPAWARD,
+        (int)EventID.N2U_UPDATE_ROLE_INFO
+    };
 	override public IList<int> ListNotificationInterests()
 	{
 		// Returns whatever the list holds, which may be null; nothing in this class fills it.

@@ -13,7 +13,13 @@ public class PVEUIWnd : BaseWnd
     private PVEProxy proxy;
     private int mOpenBoxIndex = 0;
     public PVEUIWndComponent pveUIWndComp;
-    List<int> mListNotification = null;
+    List<int> mListNotification = new List<int>()
+    {
+        NotificationConst.SHOW_PVE_WORLDMAP,
+        NotificationConst.PVE_BOX_OPEN,
+        NotificationConst.SHOW_GUIDE_CLOUND,
+        NotificationConst.PLAYER_TEMP_DATA_CHANGED
+    };
 
     public override IList<int> ListNotificationInterests()
     {

@@ -23,7 +23,12 @@ public class PlayerBackGiftWnd : BaseWnd {
     HRSceneBackGiftWndComponent mMainSceneWndComp;
 
     //监听列表
-    List<int> mListNotification;
+    List<int> mListNotification = new List<int>()
+    {
+        (int)NotifyTypeServer.ACK_PLAYERBACK_GIFT,
+        (int)NotifyTypeServer.ACK_PLAYERBACK_OPALL,
+        (int)NotifyType.UpdatePlayerLvUpWnd
+    };
 
     /// <summary>
     /// 获得界面监听列表

@@ -17,11 +17,10 @@ public class PlayerFuseWnd : BaseWnd
 
     private HRSceneFuseWndComponent mMainSceneWndComp;
 
-    /// <summary>
-    /// Left null, so this window reports no notification interests unless the base class handles
-    /// null.
-    /// </summary>
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)ErrorCodeWnd.MAINTANCE_ID.WND_EQUIPCOMPOUND
+    };
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

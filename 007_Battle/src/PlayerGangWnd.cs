@@ -17,10 +17,14 @@ public class PlayerGangWnd : BaseWnd
 
     private HRSceneGangWndComponent mMainSceneWndComp;
 
-    /// <summary>
-    /// Never assigned here, so the interest list returned is null.
-    /// </summary>
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)ErrorCodeWnd.MAINTANCE_ID.WND_GANG_PROPS_UPTATE,
+        (int)ErrorCodeWnd.MAINTANCE_ID.WND_GANG_UNIQUE_INFO,
+        (int)ErrorCodeWnd.MAINTANCE_ID.WND_GANG_REWARD_INFO,
+        (int)ErrorCodeWnd.MAINTANCE_ID.WND_GANG_GAMBLE,
+        NotifyID.USER_GOLD_UPDATE
+    };
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

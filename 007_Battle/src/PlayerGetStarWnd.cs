@@ -7,7 +7,12 @@ public class PlayerGetStarWnd : BaseWnd
 
     public bool mLogSign = false;
     public static string NAME = "PlayerGetStarWnd";
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        Protocol.Get_Star_List_Sback,
+        Protocol.Get_Star_Gift_List_Sback,
+        Protocol.Get_Activity_Gift_Sback
+    };
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

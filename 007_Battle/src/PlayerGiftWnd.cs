@@ -14,14 +14,17 @@ public class PlayerGiftWnd : BaseWnd
     public static new string NAME = "PlayerGiftWnd";
     public bool mLogSign = false;
     HRSceneGiftWndComponent mMainSceneWndComp;
-    List<int> mListNotification;
+    List<int> mListNotification = new List<int>()
+    {
+        MessageID.BAG_EXPENSE_ITEM_BACK,
+        MessageID.BAG_GET_ITEM_BACK,
+        MsgID.GainPropGift,
+        MsgID.GiftBackRed
+    };
 
 
 
 
-    /// <summary>
-    /// Returns mListNotification, which this class never fills.
-    /// </summary>
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

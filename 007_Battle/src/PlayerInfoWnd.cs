@@ -13,7 +13,17 @@ public class PlayerInfoWnd : BaseWnd
 {
     public static new string NAME = "PlayerInfoWnd";
     public PlayerInfoWndComponent mPlayerInfoWndComp;
-    List<int> mListNotification;
+    List<int> mListNotification = new List<int>()
+    {
+        MessageID.PLAYER_GUILD_INFO_NOTI,
+        MessageID.PLAYER_INFO_BACK,
+        MessageID.PLAYER_UPDATE_RESOURCE,
+        MessageID.BAG_RECYCLING_SHOW,
+        MessageID.UPDATE_PUSH,
+        MessageID.NOTI_PUSH_CHANGE,
+        MessageID.TASK_10_FINISH,
+        MessageID.PLAYER_CHANGEGEMSTONEVIEW
+    };
 
     public override void HandleNotification(INotification notification)
     {
@@ -143,9 +153,6 @@ public class PlayerInfoWnd : BaseWnd
         base.OnClose();
     }
 
-    /// <summary>
-    /// Returns mListNotification, which this class never fills.
-    /// </summary>
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

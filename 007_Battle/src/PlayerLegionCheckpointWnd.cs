@@ -16,11 +16,13 @@ public class PlayerLegionCheckpointWnd : BaseWnd
 
     HRSceneLegionCheckpointWndComponent mMainSceneWndComp;
 
-    private List<int> mListNotification = null;
-    /// <summary>
-    /// Returns null because the list is never filled; the notifications handled below depend on
-    /// what the base class registers.
-    /// </summary>
+    private List<int> mListNotification = new List<int>()
+    {
+        NotifyConsts.NBOSS_WND_BASE_INFO,
+        NotifyConsts.NBOSS_WND_OPEN_PVEBOSS,
+        NotifyConsts.NBOSS_WND_SAVE_SPOTSTARS,
+        NotifyConsts.NGT_LEAGUE_LEADER_RESETPVEBOSS
+    };
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

@@ -12,7 +12,11 @@ public class PlayerMailWnd : BaseWnd
 	MailProxy proxy;
 	PlayerMailWndComponent mMailWndComp;
 	public static string NAME = "PlayerMailWnd";
-	List<int> mListNotification = null;
+	List<int> mListNotification = new List<int>()
+    {
+        (int)WndMsg.SMSG_PLAYER_MAIL_INFO,
+        (int)WndMsg.SMSG_PLAYER_MAIL_INFO_REFRESH
+    };
 
 	public override IList<int> ListNotificationInterests()
 	{

@@ -150,7 +150,7 @@ public class PlayerProxy : NetProxy
         CAMP_TALENTCHOOSECARD_RESET,            // 36.邯郸 - 重置天赋选牌
     }
 
-    public List<NGTCodeBackItem> itemList;
+    public List<NGTCodeBackItem> itemList = new List<NGTCodeBackItem>();
     /// <summary>
     /// all push message
     /// </summary>

@@ -11,13 +11,15 @@ public class PlayerRPGWnd : BaseWnd
 	public static string NAME = "PlayerRPGWnd";
 	public bool mLogSign;
 	HRSceneRPGWndComponent mMainSceneWndComp;
-	private List<int> mListNotification = null;
+	private List<int> mListNotification = new List<int>()
+    {
+        53509
+    };
 	#endregion
 
 	#region Override Parent
 	public override IList<int> ListNotificationInterests()
 	{
-		// The list stays null, so this window declares no interests of its own.
 		return mListNotification;
 	}
 

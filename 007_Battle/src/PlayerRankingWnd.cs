@@ -11,13 +11,18 @@ public class PlayerRankingWnd : BaseWnd
 	public static string NAME = "PlayerRankingWnd";
 	public bool mLogSign;
 	HRSceneRankingWndComponent mMainSceneWndComp;
-	private List<int> mListNotification = null;
+	private List<int> mListNotification = new List<int>()
+    {
+        45574,
+        58114,
+        48652,
+        1179653
+    };
 	#endregion
 
 	#region Override Parent
 	public override IList<int> ListNotificationInterests()
 	{
-		// The list stays null, so this window declares no interests of its own.
 		return mListNotification;
 	}
 

@@ -19,7 +19,13 @@ public class PlayerShopActivityWnd : BaseWnd
     public bool mLogSign;
     // 和场景节点对应的组件
     private HRSceneShopActivityWndComponent mMainSceneWndComp;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        48388,
+        (int)SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF,
+        (int)SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH,
+        (int)SanGuoCommand.CommandList.UPDATE_RESOURCE
+    };
 
     public delegate void FlyCallback();
     public static FlyCallback updateItemCallback;

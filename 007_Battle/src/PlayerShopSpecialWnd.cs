@@ -21,7 +21,13 @@ public class PlayerShopSpecialWnd : BaseWnd
 
     // 和场景节点对应的组件
     private HRSceneShopSpecialWndComponent mMainSceneWndComp;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        48396,
+        48398,
+        48400,
+        (int)SanGuoCommand.CommandList.UPDATE_RESOURCE
+    };
 
     public delegate void FlyCallback();
     public static FlyCallback updateItemCallback;

@@ -47,7 +47,13 @@ public class PlayerShopWnd : BaseWnd
 
     // 和场景节点对应的组件
     private HRSceneShopWndComponent mMainSceneWndComp;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        48388,
+        (int)SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF,
+        (int)SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH,
+        (int)SanGuoCommand.CommandList.UPDATE_RESOURCE
+    };
 
     public delegate void FlyCallback();
     public static FlyCallback updateItemCallback;

@@ -13,11 +13,13 @@ public class PlayerTurntableWnd : BaseWnd
 
 	HRSceneTurntableWndComponent mMainSceneWndComp;
 
-	/// <summary>
-	/// Never assigned here; the four panel IDs handled below arrive only if the base registers
-	/// them.
-	/// </summary>
-	List<int> mListNotification;
+	List<int> mListNotification = new List<int>()
+    {
+        (int)NotificationIDs.WND_SHOW_PANELRECORDTURNTABLE,
+        (int)NotificationIDs.WND_SHOW_PANELLOG,
+        (int)NotificationIDs.WND_SHOW_PANELTURNTABLE,
+        (int)NotificationIDs.WND_SHOW_PANELAWARDPOND
+    };
 
 	public override IList<int> ListNotificationInterests()
 	{

@@ -7,7 +7,14 @@ public class RelicsWnd : BaseWnd
 {
     public RelicsWndCpmponent mRelicsCpm;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        62210,
+        62212,
+        62214,
+        62216,
+        2097186
+    };
     public static string NAME = "RelicsWnd";
     /**********************加载界面****************************/
 

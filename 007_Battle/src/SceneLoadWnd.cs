@@ -9,11 +9,11 @@ public class SceneLoadWnd : BaseWnd
     private SceneLoadWndComponent mSceneLoadWndComp = null;
     public static string NAME = "SceneLoadWnd";
 
-    private List<int> mListNotification = null;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)GameEvent.Event_Change_Progressbar
+    };
 
-    /// <summary>
-    /// Returns null.
-    /// </summary>
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;

@@ -10,7 +10,13 @@ public class SevenTaskWnd : BaseWnd
     //七日任务组件控制类
     private SevenTaskWndComponent mTaskWndCmp;
     //通知列表
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        52750,
+        52740,
+        52746,
+        52752
+    };
     //窗口的名字
     public static string NAME = "SevenTaskWnd";
 
@@ -32,8 +38,6 @@ public class SevenTaskWnd : BaseWnd
 
 
     public override IList<int> ListNotificationInterests(){
-        // Returns the field as is; nothing in this class fills it, so which IDs reach
-        // HandleNotification depends on what sets it.
         return mListNotification;
 
     }

@@ -14,7 +14,10 @@ public class SkillTreeWnd : BaseWnd
 
     public SkillTreeWndComponent skillTreeWndComp;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        48130
+    };
 
     public override IList<int> ListNotificationInterests()
     {

@@ -38,7 +38,7 @@ public class SnowManProxy : NetProxy
 
 	private NGAckSnowBaseInfo m_snowBaseInfo;
 
-	private List<uint> msnowQuesList;
+	private List<uint> msnowQuesList = new List<uint>();
 
     /// <summary>
     /// 当前答的题目id

@@ -8,7 +8,14 @@ public class SnowManWnd : BaseWnd
 
     private SnowManWndComponent snowManWndComp = null;	
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)NotificationName.SNOWMAN_QUES_INFO,
+        (int)NotificationName.SNOWMAN,
+        (int)NotificationName.SNOWMAN_STARTQUES,
+        (int)NotificationName.SNOWMAN_SHOWRESULT,
+        (int)NotificationName.SNOWMAN_FLASHEND
+    };
 
 
 	/// <summary>
@@ -79,10 +86,6 @@ public class SnowManWnd : BaseWnd
 		}
 	}
 
-	/// <summary>
-	/// mListNotification is never assigned in this class, so this returns null unless BaseWnd or a
-	/// subclass sets it.
-	/// </summary>
 	public override IList<int> ListNotificationInterests()
 	{
 		return mListNotification;		

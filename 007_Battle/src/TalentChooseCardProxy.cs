@@ -22,7 +22,7 @@ public class TalentChooseCardProxy : NetProxy
 	//翻牌天赋基础信息
     public GSTAckExtractGiftBaseInfo mNGAckTalentChooseCardBaseInfo;
 	//翻牌天赋抽取列表
-	public Dictionary<uint, TExtractGiftItem> mTalentChooseCardBaseList;
+	public Dictionary<uint, TExtractGiftItem> mTalentChooseCardBaseList = new Dictionary<uint, TExtractGiftItem>();
     //抽取道具列表
     public List<TExtGiftRwd> mChooseCardAwardList;
 	//主动请求协议

@@ -16,7 +16,13 @@ public class TalentChooseCardWnd : BaseWnd
     public static int lastTalentCoin; //记录之前的天命币，在重置动画的时候调动
     private bool haveShowMain = false;
     public TalentChooseCardWndComponent mTalentChooseCardWndComp;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)SanGuo.Protocol.ECommandID.ECMDID_NgTalentChooseCardBaseInfo,
+        (int)SanGuo.Protocol.ECommandID.ECMDID_TalentChooseCard,
+        (int)SanGuo.Protocol.ECommandID.ECMDID_TalentChooseCardReset,
+        (int)ECommandID.ECMDID_AckPlayerInfo
+    };
     public static string NAME = "TalentChooseCardWnd";
     public override IList<int> ListNotificationInterests()
     {

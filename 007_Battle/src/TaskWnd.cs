@@ -118,7 +118,14 @@ public class TaskWnd : BaseWnd
     public static TaskProxy.TaskType s_taskType;
     public static bool s_levelUpdate;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        (int)NOTIFICATION.TASK_GETDAILYTASKDATA_BACK,
+        (int)NOTIFICATION.TASK_FINISH_BACK,
+        (int)NOTIFICATION.TASK_BUY_BACK,
+        (int)NOTIFICATION.TASK_DELETE_BACK,
+        (int)NOTIFICATION.PLAYER_INFO_UPDATE_NOTIFY
+    };
 
 
 }

@@ -21,7 +21,11 @@ public class TopArenaBattleEmbattleWnd : BaseWnd
 
     public TopArenaBattlePrepareWndComponent mTopArenaMainWnd;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        56324,
+        NotifyID.TOP_ARENA_TARGET_FORMATIONS
+    };
 
     public override IList<int> ListNotificationInterests()
     {

@@ -20,7 +20,11 @@ public class TopArenaEmbattleWnd : BaseWnd
 
     public TopArenaEmbattleWndComponent mTopArenaMainWnd;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        56324,
+        NotifyID.TOP_ARENA_TARGET_FORMATIONS
+    };
 
     public override IList<int> ListNotificationInterests()
     {

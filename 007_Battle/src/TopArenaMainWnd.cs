@@ -10,7 +10,12 @@ public class TopArenaMainWnd : BaseWnd
 
     public TopArenaMainWndComponent mTopArenaMainWnd;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        NotifyID.TOP_ARENA_DATA,
+        NotifyID.TOP_ARENA_FORMATIONS,
+        NotifyID.TOP_ARENA_HEROCOIN
+    };
 
     public override IList<int> ListNotificationInterests()
     {

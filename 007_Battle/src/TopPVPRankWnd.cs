@@ -8,7 +8,12 @@ public class TopPVPRankWnd : BaseWnd {
 	public static string NAME="TopPVPRankWnd";
     private TopPVPRankWndComponent topPVPRankWndWndComp;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        NotifyID.SHOW_RANK_OK,
+        NotifyID.SHOW_HONOR_OK,
+        NotifyID.SHOW_TOP
+    };
 
     /// <summary>
     /// Static zone id, set on open and read when rank data arrives.

@@ -9,7 +9,12 @@ public class TopPVPRecordWnd : BaseWnd
 {
     int type;
     TopPVPRecordWndComponent  topPVPRecordWndComponent;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>()
+    {
+        56334,
+        61452,
+        61968
+    };
 
     public static string NAME = "TopPVPRecordWnd";
 

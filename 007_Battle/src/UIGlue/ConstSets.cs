@@ -332,21 +332,21 @@ public static class MessageHead {
 }
 
 public static class OPERATION {
-    public const int OP_ACK_RANK_LIST = 1;
-    public const int OP_ACK_COMM_PLAYER_DETAIL_ACK = 2;
+    public const int OP_ACK_RANK_LIST = (int)NET_ID_DEFINE.ID.AckRankList;
+    public const int OP_ACK_COMM_PLAYER_DETAIL_ACK = (int)NET_ID_DEFINE.ID.AckRolesShowInfo;
     public const int OP_ACK_NEW_ZONE_RANKS = 3;
-    public const int NG_ACK_LEAGUE_LIST = 4;
-    public const int NG_REQ_LEAGUE_LIST = 5;
+    public const int NG_ACK_LEAGUE_LIST = (int)NET_ID_DEFINE.ID.AckLeagueList;
+    public const int NG_REQ_LEAGUE_LIST = (int)NET_ID_DEFINE.ID.ReqLeagueList;
     public const int OP_REQ_NEW_ZONE_RANKS = 6;
-    public const int OP_REQ_COMM_PLAYER_DETAIL_REQ = 7;
-    public const int OP_REQ_RANK_LIST = 8;
-    public const int OP_ACK_SELL_ITEM = 9;
-    public const int OP_ACK_SELL_HERO = 10;
-    public const int NG_ACK_EQUIP_RECYCLE = 11;
-    public const int OP_REQ_SELL_ITEM = 12;
-    public const int OP_REQ_SELL_HERO = 13;
+    public const int OP_REQ_COMM_PLAYER_DETAIL_REQ = (int)NET_ID_DEFINE.ID.ReqRolesShowInfo;
+    public const int OP_REQ_RANK_LIST = (int)NET_ID_DEFINE.ID.ReqRankList;
+    public const int OP_ACK_SELL_ITEM = 0xC302;
+    public const int OP_ACK_SELL_HERO = 0xC304;
+    public const int NG_ACK_EQUIP_RECYCLE = 0xDD1B;
+    public const int OP_REQ_SELL_ITEM = 0xC301;
+    public const int OP_REQ_SELL_HERO = 0xC303;
     public const int OP_NOTIFY_NPC = 14;
-    public const int NG_REQ_EQUIP_RECYCLE = 15;
+    public const int NG_REQ_EQUIP_RECYCLE = 0xDD1A;
 }
 
 public static class PROTOCOL_TYPE {

@@ -47,32 +47,32 @@ public static class Cmd {
 
 public static class CommandList {
     public const int RESPONSE_CARBON_LIST = (int)NET_ID_DEFINE.ID.AckChapterList;
-    public const int RESPONSE_CHAPTER_BOX = 32799;
+    public const int RESPONSE_CHAPTER_BOX = (int)NET_ID_DEFINE.ID.AckChapterBox;
     public const int NOTIFY_BATTLE_RESULT = 32800;
-    public const int RESPONSE_CARBON_SWEEP = 32801;
-    public const int NOTICE_CHAPTER_BOX = 32802;
+    public const int RESPONSE_CARBON_SWEEP = (int)NET_ID_DEFINE.ID.AckPVESweep;
+    public const int NOTICE_CHAPTER_BOX = (int)NET_ID_DEFINE.ID.NtyChapterBox;
     public const int NOTIFY_PK_CUR_CAMP_INFO = 32803;
     public const int NOTIFY_MINE_CAMP_INFO = 32804;
-    public const int RESPONSE_BATTLE_PVE = 32805;
-    public const int RESPONSE_CARBON_BATTLE_GROUND = 32806;
+    public const int RESPONSE_BATTLE_PVE = (int)NET_ID_DEFINE.ID.AckBattlePVE;
+    public const int RESPONSE_CARBON_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckCarbonBattleGround;
     public const int RESPONSE_ACITIVITY_BATTLE_GROUND = 32807;
     public const int RESPONSE_LEAGUE_PVE_BATTLE_GROUND = 32808;
     public const int RESPONSE_COMPET_BATTLE_GROUND = 32809;
-    public const int RESPONSE_CARBON_BATTLE_SUBMIT = 32810;
+    public const int RESPONSE_CARBON_BATTLE_SUBMIT = (int)NET_ID_DEFINE.ID.AckCarbonBattleSubmit;
     public const int RESPONSE_ACITIVITY_BATTLE_SUBMIT = 32811;
     public const int RESPONSE_LEAGUE_PVE_BATTLE_SUBMIT = 32812;
     public const int RESPONSE_CUR_CAMP_SUBMIT = 32813;
     public const int RESPONSE_COMPET_BATTLE_SUBMIT = 32814;
-    public const int RESPONSE_CARBON_RESET_FIGHT = 32815;
+    public const int RESPONSE_CARBON_RESET_FIGHT = (int)NET_ID_DEFINE.ID.AckResetPVEFightCount;
     public const int RESPONSE_GET_BOX_BUFF = 32816;
-    public const int NOTIFY_BUY_POWER = 32817;
+    public const int NOTIFY_BUY_POWER = (int)NET_ID_DEFINE.ID.NtyStaminaReward;
     public const int REQUEST_CARBON_LIST = (int)NET_ID_DEFINE.ID.ReqChapterList;
-    public const int REQUEST_CARBON_RESET_FIGHT = 32819;
-    public const int REQUEST_CARBON_SWEEP = 32820;
-    public const int REQUEST_CHAPTER_BOX = 32821;
-    public const int REQUEST_BATTLE_PVE = 32822;
-    public const int REQUEST_CARBON_BATTLE_GROUND = 32823;
-    public const int REQUEST_CARBON_BATTLE_SUBMIT = 32824;
+    public const int REQUEST_CARBON_RESET_FIGHT = (int)NET_ID_DEFINE.ID.ReqResetPVEFightCount;
+    public const int REQUEST_CARBON_SWEEP = (int)NET_ID_DEFINE.ID.ReqPVESweep;
+    public const int REQUEST_CHAPTER_BOX = (int)NET_ID_DEFINE.ID.ReqChapterBox;
+    public const int REQUEST_BATTLE_PVE = (int)NET_ID_DEFINE.ID.ReqBattlePVE;
+    public const int REQUEST_CARBON_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.ReqCarbonBattleGround;
+    public const int REQUEST_CARBON_BATTLE_SUBMIT = (int)NET_ID_DEFINE.ID.ReqCarbonBattleSubmit;
     public const int REQUEST_ACITIVITY_BATTLE_GROUND = 32825;
     public const int REQUEST_ACITIVITY_BATTLE_SUBMIT = 32826;
     public const int REQUEST_BATTLE_ERR_REPORT = 32827;
@@ -88,43 +88,43 @@ public static class CommandList {
     public const int PackDrop = 32837;
     public const int ViewShowError = 32838;
     public const int NG_ACK_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.AckGetRecruitInfo;
-    public const int NG_ACK_HERO_RECRUIT = 32840;
-    public const int NG_ACK_HERO_RECRUIT_YUANBAO = 32841;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 32842;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 32843;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 32844;
+    public const int NG_ACK_HERO_RECRUIT = 0xCA04;
+    public const int NG_ACK_HERO_RECRUIT_YUANBAO = 0xCA06;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 0xCA24;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 0xCA22;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 0xCA20;
     public const int NG_ACK_MAGICAL_BOX_INFO = 56834;
     public const int NG_ACK_MAGICAL_BOX = 56836;
-    public const int NG_REQ_HERO_RECRUIT = 32845;
-    public const int NF_REQ_HERO_RECRUIT_YUANBAO = 32846;
+    public const int NG_REQ_HERO_RECRUIT = 0xCA03;
+    public const int NF_REQ_HERO_RECRUIT_YUANBAO = 0xCA05;
     public const int NG_REQ_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.ReqGetRecruitInfo;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 32848;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 32849;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 32850;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 0xCA23;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 0xCA21;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 0xCA1F;
     public const int NG_REQ_MAGICAL_BOX = 56835;
     public const int NG_REQ_MAGICAL_BOX_INFO = 56833;
 }
 
 public static class EGameEvent {
-    public const int GameEvent_EquipUpLevelACK = 32851;
+    public const int GameEvent_EquipUpLevelACK = (int)NET_ID_DEFINE.ID.AckEquipUpLevel;
     public const int GameEvent_AlterEquipUpLevelSucceed = 32852;
-    public const int GameEvent_EquipUpgradeACK = 32853;
+    public const int GameEvent_EquipUpgradeACK = (int)NET_ID_DEFINE.ID.AckEquipUpgrade;
     public const int GameEvent_AlterEquipUpgradeSucceed = 32854;
-    public const int GameEvent_EquipQuenchACK = 32855;
+    public const int GameEvent_EquipQuenchACK = (int)NET_ID_DEFINE.ID.AckEquipQuench;
     public const int GameEvent_AlterEquipQuenchFailed = 32856;
     public const int GameEvent_AlterEquipQuenchSucceed = 32857;
-    public const int GameEvent_EquipGemInsertACK = 32858;
+    public const int GameEvent_EquipGemInsertACK = (int)NET_ID_DEFINE.ID.AckEquipGemInsert;
     public const int GameEvent_AlterEquipGemInsertSucceed = 32859;
-    public const int GameEvent_EquipGemUpgradeACK = 32860;
+    public const int GameEvent_EquipGemUpgradeACK = (int)NET_ID_DEFINE.ID.AckEquipGemUpgrade;
     public const int GameEvent_AlterEquipGemUpgradeSucceed = 32861;
     public const int GameEvent_ReqGetBuffByKeyACK = (int)NET_ID_DEFINE.ID.AckGetBuffByKey;
-    public const int GameEvent_EquipUpLevelREQ = 32863;
-    public const int GameEvent_EquipUpgradeREQ = 32864;
-    public const int GameEvent_EquipQuenchREQ = 32865;
+    public const int GameEvent_EquipUpLevelREQ = (int)NET_ID_DEFINE.ID.ReqEquipUpLevel;
+    public const int GameEvent_EquipUpgradeREQ = (int)NET_ID_DEFINE.ID.ReqEquipUpgrade;
+    public const int GameEvent_EquipQuenchREQ = (int)NET_ID_DEFINE.ID.ReqEquipQuench;
     public const int GameEvent_ReqGetBuffByKeyREQ = (int)NET_ID_DEFINE.ID.ReqGetBuffByKey;
     public const int GameEvent_ReqRecordBuffByKeyREQ = 32867;
-    public const int GameEvent_EquipGemInsertREQ = 32868;
-    public const int GameEvent_EquipGemUpgradeREQ = 32869;
+    public const int GameEvent_EquipGemInsertREQ = (int)NET_ID_DEFINE.ID.ReqEquipGemInsert;
+    public const int GameEvent_EquipGemUpgradeREQ = (int)NET_ID_DEFINE.ID.ReqEquipGemUpgrade;
 }
 
 public static class EMsgID {
@@ -142,27 +142,27 @@ public static class EventID {
 }
 
 public static class EventTypes {
-    public const int ACK_S2C_EQUIP_LIST = 32875;
-    public const int ACK_S2C_EQUIP_CHANGE_EQUIP_BODY = 32876;
-    public const int ACK_S2C_EQUIP_STRENGTH = 32877;
-    public const int ACK_S2C_EQUIP_STAR = 32878;
-    public const int ACK_S2C_EQUIP_WASH = 32879;
-    public const int ACK_S2C_EQUIP_SAVE_WASH_PROPERTY = 32880;
-    public const int ACK_S2C_EQUIP_COMPOUND = 32881;
-    public const int ACK_S2C_EQUIP_DEL_EQUIP = 32882;
-    public const int ACK_S2C_EQUIP_INHERIT = 32883;
-    public const int ACK_S2C_EQUIP_WEAR_EQUIP = 32884;
-    public const int ACK_S2C_EQUIP_AUTO_WASH = 32885;
-    public const int REQ_C2S_EQUIP_LIST = 32886;
-    public const int REQ_C2S_EQUIP_CHANGE_EQUIP_BODY = 32887;
-    public const int REQ_C2S_EQUIP_STRENGTH = 32888;
-    public const int REQ_C2S_EQUIP_STAR = 32889;
-    public const int REQ_C2S_EQUIP_WASH = 32890;
-    public const int REQ_C2S_EQUIP_SAVE_WASH_PROPERTY = 32891;
-    public const int REQ_C2S_EQUIP_COMPOUND = 32892;
-    public const int REQ_C2S_EQUIP_INHERIT = 32893;
-    public const int REQ_C2S_EQUIP_WEAR_EQUIP = 32894;
-    public const int REQ_C2S_EQUIP_AUTO_WASH = 32895;
+    public const int ACK_S2C_EQUIP_LIST = 0xDD02;
+    public const int ACK_S2C_EQUIP_CHANGE_EQUIP_BODY = 0xDD04;
+    public const int ACK_S2C_EQUIP_STRENGTH = 0xDD06;
+    public const int ACK_S2C_EQUIP_STAR = 0xDD08;
+    public const int ACK_S2C_EQUIP_WASH = 0xDD0A;
+    public const int ACK_S2C_EQUIP_SAVE_WASH_PROPERTY = 0xDD0C;
+    public const int ACK_S2C_EQUIP_COMPOUND = 0xDD0E;
+    public const int ACK_S2C_EQUIP_DEL_EQUIP = 0xDD11;
+    public const int ACK_S2C_EQUIP_INHERIT = 0xDD13;
+    public const int ACK_S2C_EQUIP_WEAR_EQUIP = 0xDD15;
+    public const int ACK_S2C_EQUIP_AUTO_WASH = 0xDD17;
+    public const int REQ_C2S_EQUIP_LIST = 0xDD01;
+    public const int REQ_C2S_EQUIP_CHANGE_EQUIP_BODY = 0xDD03;
+    public const int REQ_C2S_EQUIP_STRENGTH = 0xDD05;
+    public const int REQ_C2S_EQUIP_STAR = 0xDD07;
+    public const int REQ_C2S_EQUIP_WASH = 0xDD09;
+    public const int REQ_C2S_EQUIP_SAVE_WASH_PROPERTY = 0xDD0B;
+    public const int REQ_C2S_EQUIP_COMPOUND = 0xDD0D;
+    public const int REQ_C2S_EQUIP_INHERIT = 0xDD12;
+    public const int REQ_C2S_EQUIP_WEAR_EQUIP = 0xDD14;
+    public const int REQ_C2S_EQUIP_AUTO_WASH = 0xDD16;
 }
 
 public static class GUINotifyID {
@@ -265,13 +265,13 @@ public static class GameCommandList {
 public static class GameEvent {
     public const int SEND_PROTOCOL_SAVE_FORM_RESULT = 32934;
     public const int UPDATE_PLAYER_INFORMATION = 32935;
-    public const int SEND_PROTOCOL_SAVE_CAMP_RESULT = 32936;
-    public const int SEND_PROTOCOL_TAKEOUT_HERO_RESULT = 32937;
-    public const int SEND_PROTOCOL_GET_FORM_RESULT = 32938;
+    public const int SEND_PROTOCOL_SAVE_CAMP_RESULT = (int)NET_ID_DEFINE.ID.AckHeroSaveCamp;
+    public const int SEND_PROTOCOL_TAKEOUT_HERO_RESULT = (int)NET_ID_DEFINE.ID.AckHeroLeaveCamp;
+    public const int SEND_PROTOCOL_GET_FORM_RESULT = (int)NET_ID_DEFINE.ID.AckMatrixForm;
     public const int SEND_PROTOCOL_GET_CAMP_RESULT = 32939;
     public const int SEND_PROTOCOL_SAVE_FORM = 32940;
-    public const int SEND_PROTOCOL_GET_FORM_MATRIX = 32941;
-    public const int SEND_PROTOCOL_SAVE_CAMP = 32942;
+    public const int SEND_PROTOCOL_GET_FORM_MATRIX = (int)NET_ID_DEFINE.ID.ReqMatrixForm;
+    public const int SEND_PROTOCOL_SAVE_CAMP = (int)NET_ID_DEFINE.ID.ReqHeroSaveCamp;
     public const int SEND_PROTOCOL_GET_CAMP = 32943;
     public const int UI_ADDLOG = 32944;
     public const int Event_AskCreateRole = (int)NET_ID_DEFINE.ID.AckCreateRole; // GameServerProxy forwards the reply under its id
@@ -434,10 +434,10 @@ public static class Notifications {
     public const int NOTIFICATION_GUILD_BATTLE_SNOW_RANK = 33066;
     public const int NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK = 33067;
     public const int NOTIFACATION_WARNING_STRING = 33068;
-    public const int NW_TALENT_UP_DATA = 33069;
-    public const int NW_HERO_AWAKE_UPDATA = 33070;
-    public const int NW_TALENT_UP_REQ = 33071;
-    public const int NW_HERO_AWAKE_UP_RED = 33072;
+    public const int NW_TALENT_UP_DATA = (int)NET_ID_DEFINE.ID.AckTalentLevelUp;
+    public const int NW_HERO_AWAKE_UPDATA = (int)NET_ID_DEFINE.ID.AckHeroAwake;
+    public const int NW_TALENT_UP_REQ = (int)NET_ID_DEFINE.ID.ReqTalentLevelUp;
+    public const int NW_HERO_AWAKE_UP_RED = (int)NET_ID_DEFINE.ID.ReqHeroAwake;
 }
 
 public static class NotifyCommand {
@@ -565,10 +565,10 @@ public static class NotifyTypes {
     public const int ACK_COMMIT_COMM_PVE_BATTLE = 33163;
     public const int LOCAL_SAFE_BATTLE_FADEINEND = 33164;
     public const int LOCAL_SAFE_PLAY_NEXT = 33165;
-    public const int AckCampGrainInfo = 33166;
-    public const int AckCampGrainStart = 33167;
-    public const int AckCampGrainSelfCar = 33168;
-    public const int AckCampGrainRob = 33169;
+    public const int AckCampGrainInfo = (int)NET_ID_DEFINE.ID.AckCampGrainInfo;
+    public const int AckCampGrainStart = (int)NET_ID_DEFINE.ID.AckCampGrainStart;
+    public const int AckCampGrainSelfCar = (int)NET_ID_DEFINE.ID.AckCampGrainSelfCar;
+    public const int AckCampGrainRob = (int)NET_ID_DEFINE.ID.AckCampGrainRob;
     public const int AckCampActCampRank = 33170;
     public const int AckCampActRoleRank = 33171;
     public const int AckRolesShowInfo = 33172;
@@ -721,13 +721,13 @@ public static class ProtoID {
     public const int S2C_CAMP_THROUGH_START_BATTLE_NOTIFY_CMD = 33236;
     public const int S2C_CAMP_THROUGH_BATTLE_RESULT_CMD = 33237;
     public const int GS_ACK_ROLE_SKILL_LIST = (int)NET_ID_DEFINE.ID.AckGetRoleSkills;
-    public const int GS_ACK_REQ_RESET_ROLE_SKILL = 33239;
-    public const int GS_ACK_UPDATE_ROLE_SKILL = 33240;
+    public const int GS_ACK_REQ_RESET_ROLE_SKILL = (int)NET_ID_DEFINE.ID.AckResetRoleSkills;
+    public const int GS_ACK_UPDATE_ROLE_SKILL = (int)NET_ID_DEFINE.ID.AckUpdateRoleSkills;
     public const int GS_ACK_GIFT_SKILL_LIST = 33241;
     public const int CG_ACK_INIT_ALL_PROTOCOL = 33242;
-    public const int CG_UPDATE_ROLE_SKILL = 33243;
+    public const int CG_UPDATE_ROLE_SKILL = (int)NET_ID_DEFINE.ID.ReqUpdateRoleSkills;
     public const int CG_REQ_ROLE_SKILL_LIST = (int)NET_ID_DEFINE.ID.ReqGetRoleSkills;
-    public const int CG_REQ_RESET_ROLE_SKILL = 33245;
+    public const int CG_REQ_RESET_ROLE_SKILL = (int)NET_ID_DEFINE.ID.ReqResetRoleSkills;
 }
 
 public static class PushMessageID {
@@ -746,31 +746,31 @@ public static class ViewMsg {
 }
 
 public static class CMD2_T {
-    public const int CMD_SC_REQ_HERO_TRIALS = 33252;
-    public const int CMD_SC_REQ_TRIALSITEM_DETAIL = 33253;
-    public const int CMD_SC_TRIALSFIGHT = 33254;
-    public const int CMD_SC_TRIALSSTOREDATA = 33255;
-    public const int CMD_SC_ACKTRIALSCAMPHISTORYLIST = 33256;
-    public const int CMD_SC_OPEN_BOX = 33257;
-    public const int CMD_SC_BUY_RELIVE = 33258;
-    public const ushort CMD_CS_REQ_HERO_TRIALS = 33259;
-    public const ushort CMD_CS_TRIALSRESET = 33260;
-    public const ushort CMD_CS_REQ_TRIALSITEM_DETAIL = 33261;
-    public const ushort CMD_CS_TRIALSFIGHT = 33262;
-    public const ushort CMD_CS_TRIALSBATTLEGROUND = 33263;
-    public const ushort CMD_CS_TRIALSBATTLESUBMIT = 33264;
-    public const ushort CMD_CS_TRIALSSTOREDATA = 33265;
-    public const ushort CMD_CS_TRIALSSETCAMP = 33266;
-    public const ushort CMD_CS_OPEN_BOX = 33267;
-    public const ushort CMD_CS_BUY_RELIVE = 33268;
+    public const int CMD_SC_REQ_HERO_TRIALS = 0xBF02;
+    public const int CMD_SC_REQ_TRIALSITEM_DETAIL = 0xBF04;
+    public const int CMD_SC_TRIALSFIGHT = 0xBF06;
+    public const int CMD_SC_TRIALSSTOREDATA = 0xBF08;
+    public const int CMD_SC_ACKTRIALSCAMPHISTORYLIST = 0xBF0E;
+    public const int CMD_SC_OPEN_BOX = 0xBF10;
+    public const int CMD_SC_BUY_RELIVE = 0xBF12;
+    public const ushort CMD_CS_REQ_HERO_TRIALS = 0xBF01;
+    public const ushort CMD_CS_TRIALSRESET = 0xBF0B;
+    public const ushort CMD_CS_REQ_TRIALSITEM_DETAIL = 0xBF03;
+    public const ushort CMD_CS_TRIALSFIGHT = 0xBF05;
+    public const ushort CMD_CS_TRIALSBATTLEGROUND = 0xBF15;
+    public const ushort CMD_CS_TRIALSBATTLESUBMIT = 0xBF17;
+    public const ushort CMD_CS_TRIALSSTOREDATA = 0xBF07;
+    public const ushort CMD_CS_TRIALSSETCAMP = 0xBF09;
+    public const ushort CMD_CS_OPEN_BOX = 0xBF0F;
+    public const ushort CMD_CS_BUY_RELIVE = 0xBF11;
 }
 
 public static class ClientMsg {
-    public const int NMSG_CM_CAMPTHROUGH_INFO = 33269;
-    public const int NMSG_CM_STARTCAMPTHROUGH = 33270;
-    public const int NMSG_CM_ONEMORE_NUM = 33271;
-    public const int NMSG_CM_RESET_NUM = 33272;
-    public const int NMSG_CM_GETCLEANREWAED = 33273;
+    public const int NMSG_CM_CAMPTHROUGH_INFO = (int)NET_ID_DEFINE.ID.ReqCampThroughInfo;
+    public const int NMSG_CM_STARTCAMPTHROUGH = (int)NET_ID_DEFINE.ID.ReqStartCampThrough;
+    public const int NMSG_CM_ONEMORE_NUM = (int)NET_ID_DEFINE.ID.ReqOnceMoreNum;
+    public const int NMSG_CM_RESET_NUM = (int)NET_ID_DEFINE.ID.ReqResetCampThrough;
+    public const int NMSG_CM_GETCLEANREWAED = (int)NET_ID_DEFINE.ID.ReqGetClearanceReward;
 }
 
 public static class DATA_NOTIFAICATION_TYPE {
@@ -778,28 +778,28 @@ public static class DATA_NOTIFAICATION_TYPE {
 }
 
 public static class GSHeadCode {
-    public const int NAC_ACK_GET_STAR_BASE_INFO = 33275;
-    public const int NAC_ACK_GET_STAR_SWEET = 33276;
-    public const int NAC_ACK_GET_STAR_RESET = 33277;
-    public const int NAC_ACK_GET_STAR_GIFT = 33278;
-    public const int NAC_ACK_GET_STAR_FIGHT = 33279;
-    public const int NAC_ACK_GET_STAR_COMMIT_FIGHT = 33280;
-    public const int NAC_ACK_GET_STAR_FIGHT_LOG = 33281;
-    public const int NAC_ACK_GET_STAR_RANK = 33282;
-    public const int NAC_ACK_GET_STAR_BATTLE_REPORT = 33283;
-    public const int NAC_REQ_GET_STAR_BASE_INFO = 33284;
-    public const int NAC_REQ_GET_STAR_SWEET = 33285;
-    public const int NAC_REQ_GET_STAR_RESET = 33286;
-    public const int NAC_REQ_GET_STAR_GIFT = 33287;
-    public const int NAC_REQ_GET_STAR_FIGHT = 33288;
-    public const int NAC_REQ_GET_STAR_FIGHT_LOG = 33289;
-    public const int NAC_REQ_GET_STAR_COMMIT_FIGHT = 33290;
-    public const int NAC_REQ_GET_STAR_BATTLE_REPORT = 33291;
-    public const int NAC_REQ_GET_STAR_RANK = 33292;
+    public const int NAC_ACK_GET_STAR_BASE_INFO = 0xF002;
+    public const int NAC_ACK_GET_STAR_SWEET = 0xF004;
+    public const int NAC_ACK_GET_STAR_RESET = 0xF006;
+    public const int NAC_ACK_GET_STAR_GIFT = 0xF00E;
+    public const int NAC_ACK_GET_STAR_FIGHT = 0xF00A;
+    public const int NAC_ACK_GET_STAR_COMMIT_FIGHT = 0xF010;
+    public const int NAC_ACK_GET_STAR_FIGHT_LOG = 0xF00C;
+    public const int NAC_ACK_GET_STAR_RANK = 0xF012;
+    public const int NAC_ACK_GET_STAR_BATTLE_REPORT = 0xF014;
+    public const int NAC_REQ_GET_STAR_BASE_INFO = 0xF001;
+    public const int NAC_REQ_GET_STAR_SWEET = 0xF003;
+    public const int NAC_REQ_GET_STAR_RESET = 0xF005;
+    public const int NAC_REQ_GET_STAR_GIFT = 0xF00D;
+    public const int NAC_REQ_GET_STAR_FIGHT = 0xF009;
+    public const int NAC_REQ_GET_STAR_FIGHT_LOG = 0xF00B;
+    public const int NAC_REQ_GET_STAR_COMMIT_FIGHT = 0xF00F;
+    public const int NAC_REQ_GET_STAR_BATTLE_REPORT = 0xF013;
+    public const int NAC_REQ_GET_STAR_RANK = 0xF011;
 }
 
 public static class MessageTypeDefine {
-    public const int EVENT_PROTOCOL = 35651584;
+    public const int EVENT_PROTOCOL = 0; // a reply's notification id is its message id
     public const int PROTOCOL_EVENT_BEGIN = 33295;
     public const int EVENT_FLYUNIT = 33296;
 }
@@ -839,30 +839,30 @@ public static class ProtoIdDefine {
 
 public static class ProtoIndexes {
     public const int S_CHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckChatLog;
-    public const int CHAT_DATA_RETURN_ZT = 33309;
+    public const int CHAT_DATA_RETURN_ZT = (int)NET_ID_DEFINE.ID.ID_GSTNotifyChat;
     public const int CHAT_DATA_RETURN_ZT1 = 33310;
     public const int CHAT_DATA_RETURN_ZT_SYS = 33311;
-    public const uint S_CHATINFO_RETURN = 33312;
-    public const int S_CHAT_RETURN = 33313;
-    public const int S_ADDBLACK_RETURN = 33314;
-    public const int S_DELBLACK_RETURN = 33315;
-    public const int S_BLACKLIST_RETURN = 33316;
+    public const uint S_CHATINFO_RETURN = (uint)NET_ID_DEFINE.ID.AckChatInfo;
+    public const int S_CHAT_RETURN = (int)NET_ID_DEFINE.ID.AckChat;
+    public const int S_ADDBLACK_RETURN = (int)NET_ID_DEFINE.ID.AckAddBlack;
+    public const int S_DELBLACK_RETURN = (int)NET_ID_DEFINE.ID.AckDelBlack;
+    public const int S_BLACKLIST_RETURN = (int)NET_ID_DEFINE.ID.AckBlackList;
     public const int Ack_RolesFormInfo = 45576;
     public const int NG_ACKLEAGUECHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckLeagueChatLog;
     public const int SHOW_TIPS_MESSAGE = 33318;
-    public const ushort S_CHATINFO_REQUEST = 33319;
-    public const ushort S_CHAT = 33320;
+    public const ushort S_CHATINFO_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqChatInfo;
+    public const ushort S_CHAT = (ushort)NET_ID_DEFINE.ID.ReqChat;
     public const ushort S_CHATLOG_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqChatLog;
-    public const ushort S_ADDBLACK_REQUEST = 33322;
-    public const ushort S_DELBLACK_REQUEST = 33323;
-    public const ushort S_BLACKLIST_REQUEST = 33324;
+    public const ushort S_ADDBLACK_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqAddBlack;
+    public const ushort S_DELBLACK_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqDelBlack;
+    public const ushort S_BLACKLIST_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqBlackList;
     public const ushort NG_KNACKLEAGUECHATLOG = (ushort)NET_ID_DEFINE.ID.ReqLeagueChatLog;
 }
 
 public static class ServerMsg {
-    public const int NMSG_MC_CAMPTHROUGH_INFO = 33326;
-    public const int NMSG_MC_STARTCAMPTHROUGH = 33327;
-    public const int NMSG_MC_ONEMORE_NUM = 33328;
-    public const int NMSG_MC_RESEE_NUM = 33329;
-    public const int NMSG_MC_GETCLEANREWAED = 33330;
+    public const int NMSG_MC_CAMPTHROUGH_INFO = (int)NET_ID_DEFINE.ID.AckCampThroughInfo;
+    public const int NMSG_MC_STARTCAMPTHROUGH = (int)NET_ID_DEFINE.ID.AckStartCampThrough;
+    public const int NMSG_MC_ONEMORE_NUM = (int)NET_ID_DEFINE.ID.AckOnceMoreNum;
+    public const int NMSG_MC_RESEE_NUM = (int)NET_ID_DEFINE.ID.AckResetCampThrough;
+    public const int NMSG_MC_GETCLEANREWAED = (int)NET_ID_DEFINE.ID.AckGetClearanceReward;
 }

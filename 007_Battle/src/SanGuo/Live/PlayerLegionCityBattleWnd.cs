@@ -17,7 +17,23 @@ namespace SanGuo.Live
 
         private HRSceneLegionCityBattleWndComponent mMainSceneWndComp;
 
-        private List<int> mListNotification;
+        private List<int> mListNotification = new List<int>()
+    {
+        NotifyID.TEAM_GAME_CHAT_MSG,
+        NotifyID.TEAM_GAME_CHAT_HISTORY,
+        NotifyID.TEAM_GAME_FINAL_LIST,
+        NotifyID.TEAM_GAME_SELF_UPDATE,
+        NotifyID.TEAM_GAME_CLEAR_CHATMSG,
+        NotifyID.SEND_COMMAND,
+        NotifyID.LIVE_ALIVE_ACTIVITY,
+        NotifyID.LIVE_FORWARD_BETTING_REFRESH,
+        NotifyID.LIVE_CLOSE_REWARD,
+        NotifyID.LIVE_REALIVEDESC,
+        NotifyID.UPDATE_GQJ_INFO,
+        NotifyID.TEAM_GAME_NEWS_BRADCAST,
+        NotifyID.USER_GOLD_UPDATE,
+        NotifyID.USER_HP_UPDATE
+    };
 
         public override IList<int> ListNotificationInterests()
         {

@@ -1,0 +1,47 @@
+using SanGuo.Protocol;
+using Xunit;
+
+/// <summary>Job 44, chat: channel pushes and the blacklist.</summary>
+[Collection("client")]
+public class ChatJobTests : ClientProxyTestBase
+{
+    private static GSTNotifyChat WorldLine(uint from, string text)
+    {
+        GSTNotifyChat push = new GSTNotifyChat { channel = (ushort)ChetchankangID.WORLD1 };
+        push.msg.Add(new TChatMsg { user = new TChatUser { id = from, name = "p" + from }, text = text });
+        return push;
+    }
+
+    public ChatJobTests()
+    {
+        // Chat pushes arrive after the login data (0x6221), which gives the player's own id.
+        PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 1, stRecoverTime = new TGameAPStaminaTime() });
+        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
+    }
+
+    [Fact]
+    public void ChannelPushAddsTheLineForTheChatPanel()
+    {
+        using (JobHeard heard = new JobHeard(ProtoIndexes.CHAT_DATA_RETURN_ZT))
+        {
+            Deliver((int)NET_ID_DEFINE.ID.ID_GSTNotifyChat, WorldLine(78, "hello"));
+            ChatProxy chat = Proxy<ChatProxy>(ChatProxy.NAME);
+            Assert.Equal("hello", chat.mGSTNotifyChatListAll[0].data.text);
+            Assert.Equal(1, heard.Count(ProtoIndexes.CHAT_DATA_RETURN_ZT));
+        }
+    }
+
+    [Fact]
+    public void LinesFromABlacklistedPlayerAreDropped()
+    {
+        GSTAckBlackList black = new GSTAckBlackList();
+        black.users.Add(new TChatUser { id = 77, name = "p77" });
+        Deliver((int)NET_ID_DEFINE.ID.AckBlackList, black);
+        ChatProxy chat = Proxy<ChatProxy>(ChatProxy.NAME);
+        int before = chat.mGSTNotifyChatListAll.Count;
+
+        Deliver((int)NET_ID_DEFINE.ID.ID_GSTNotifyChat, WorldLine(77, "spam"));
+
+        Assert.Equal(before, chat.mGSTNotifyChatListAll.Count);
+    }
+}

@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using CALNEREN.Custom;
+using CALNEREN.Interfaces;
+using CALNEREN.Patterns;
+using SanGuo.Protocol;
+using Xunit;
+
+/// <summary>Records the notifications a window listening to these ids would hear, through the facade's view.</summary>
+internal sealed class JobHeard : System.IDisposable
+{
+    private readonly List<INotification> heard = new List<INotification>();
+    private readonly int[] ids;
+
+    public JobHeard(params int[] ids)
+    {
+        this.ids = ids;
+        foreach (int id in ids) CustomView.Instance.RegisterObserver(id, new Observer("On", this));
+    }
+
+    private void On(INotification n) { heard.Add(n); }
+
+    public int Count(int id) { return heard.FindAll(n => n.ID == id).Count; }
+
+    public INotification Last(int id) { return heard.FindLast(n => n.ID == id); }
+
+    public void Dispose() { foreach (int id in ids) CustomView.Instance.RemoveObserver(id, this); }
+}
+
+/// <summary>Job 39, gifts and welfare: the sign-in record and the fund status replies.</summary>
+[Collection("client")]
+public class GiftJobTests : ClientProxyTestBase
+{
+    [Fact]
+    public void MonthCardRecordReplyFillsTheSignInWindow()
+    {
+        NGAckActGiftRecord ack = new NGAckActGiftRecord { type = 2, sign_times = 3, Mon = 12, Days = 30, qian = 2 };
+        ack.sign.Add(new TRewardRecord { day = 1, status = 1 });
+
+        using (JobHeard heard = new JobHeard(53764))
+        {
+            Deliver(53764, ack);
+            VIPProxy vip = Proxy<VIPProxy>(VIPProxy.NAME);
+            Assert.Single(vip.mListRewardRecord);
+            Assert.Equal(2, vip.mQian);
+            Assert.Equal(12, VIPProxy.mMon);
+            Assert.Equal(1, heard.Count(53764));
+        }
+    }
+
+    [Fact]
+    public void FundStatusWithAClaimableLevelLightsTheFundEntry()
+    {
+        NGAckFundStatus ack = new NGAckFundStatus { status = 1 };
+        ack.rewards.Add(new STFundReward { level = 10, status = 2 });
+        ack.rewards.Add(new STFundReward { level = 20, status = 1 });
+
+        Deliver(53782, ack);
+
+        VIPProxy vip = Proxy<VIPProxy>(VIPProxy.NAME);
+        Assert.True(vip.isBuyFund);
+        Assert.True(vip.act4);
+        Assert.Equal(2, vip.mListFundStatus.Count);
+    }
+}

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using CALNEREN.Custom;
+using CALNEREN.Interfaces;
+using CALNEREN.Patterns;
+using SanGuo.Protocol;
+using Xunit;
+
+/// <summary>Collects the notifications a window would hear, for the job tests.</summary>
+public class NotificationsHeard : Mediator, System.IDisposable
+{
+    private readonly List<int> ids;
+    public readonly List<INotification> Heard = new List<INotification>();
+
+    public NotificationsHeard(params int[] ids) : base("NotificationsHeard")
+    {
+        this.ids = new List<int>(ids);
+        CustomFacade.Instance.RegisterMediator(this);
+    }
+
+    public override IList<int> ListNotificationInterests() { return ids; }
+    public override void HandleNotification(INotification notification) { Heard.Add(notification); }
+    public void Dispose() { CustomFacade.Instance.RemoveMediator(MediatorName); }
+}
+
+/// <summary>Job 3, the main city and HUD: level-up notice and the stamina meal state.</summary>
+[Collection("client")]
+public class PlayerJobTests : ClientProxyTestBase
+{
+    [Fact]
+    public void LevelUpNoticeIsKeptForThePopup()
+    {
+        using (NotificationsHeard heard = new NotificationsHeard(MsgID.msgid_gn_hero_nty_levelup))
+        {
+            Deliver((int)NET_ID_DEFINE.ID.GSNtyUpdateRoleLevel, new NGNtyLevelUp { oLevel = 4, nLevel = 5, oAp = 10, nAp = 40 });
+
+            PlayerLvUpProxy lvUp = Proxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME);
+            Assert.Equal(5u, lvUp.playerLvUpData.nLevel);
+            Assert.Equal(40u, lvUp.playerLvUpData.nAp);
+            Assert.Single(heard.Heard);
+        }
+    }
+
+    [Fact]
+    public void RefusedLevelUpNoticeChangesNothing()
+    {
+        using (NotificationsHeard heard = new NotificationsHeard(MsgID.msgid_gn_hero_nty_levelup))
+        {
+            Deliver((int)NET_ID_DEFINE.ID.GSNtyUpdateRoleLevel, new NGNtyLevelUp { nLevel = 5 }, 1);
+
+            Assert.Null(Proxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME).playerLvUpData);
+            Assert.Empty(heard.Heard);
+        }
+    }
+
+    [Fact]
+    public void BunStateReplyIsKeptForTheMealButton()
+    {
+        using (NotificationsHeard heard = new NotificationsHeard(0xD00A))
+        {
+            Deliver(0xD00A, new NGAckGetBunState { bunStateAM = 1, bunStatePM = 0 });
+
+            NGAckGetBunState state = Proxy<PlayerProxy>(PlayerProxy.NAME).bunState;
+            Assert.Equal(1, state.bunStateAM);
+            Assert.Equal(0, state.bunStatePM);
+            Assert.Single(heard.Heard);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using SanGuo.Protocol;
+using Xunit;
+
+/// <summary>Jobs 36-38: shops, the activity shop and the VIP pay switch, each reply delivered as the socket would.</summary>
+[Collection("client")]
+public class ShopJobTests : ClientProxyTestBase
+{
+    [Fact]
+    public void ActiveShopReplyKeepsKnownItemsLastFirst()
+    {
+        NGAckActiveShopInfo ack = new NGAckActiveShopInfo { timeOutSeconds = 60 };
+        ack.itemList.Add(new NGTActiveShop { itemID = 10001 });
+        ack.itemList.Add(new NGTActiveShop { itemID = 424242 }); // not in the item table: dropped
+        ack.itemList.Add(new NGTActiveShop { itemID = 20001 });
+
+        List<int> heard = GuildJobTests.HeardBy<ActiveShopWnd>(() => Deliver(55072, ack));
+
+        NGAckActiveShopInfo shop = Proxy<ActiveShopProxy>(ActiveShopProxy.NAME).mShopInfo;
+        Assert.Equal(new uint[] { 20001, 10001 }, shop.itemList.ConvertAll(i => i.itemID).ToArray());
+        Assert.Contains(55072, heard);
+    }
+
+    [Fact]
+    public void ActiveShopErrorReplyKeepsTheOldStock()
+    {
+        ActiveShopProxy proxy = Proxy<ActiveShopProxy>(ActiveShopProxy.NAME);
+        Deliver(55072, new NGAckActiveShopInfo { timeOutSeconds = 60 }, 3);
+
+        Assert.Null(proxy.mShopInfo);
+    }
+
+    [Fact]
+    public void PayOpenReplySetsThePaySwitch()
+    {
+        Deliver(55377, new NGAckPayOpen { status = 1, cdkystatus = 0 });
+        Assert.True(VIPProxy.IsOpenPay);
+
+        Deliver(55377, new NGAckPayOpen { status = 0, cdkystatus = 0 });
+        Assert.False(VIPProxy.IsOpenPay);
+    }
+}

@@ -1,0 +1,32 @@
+using SanGuo.Protocol;
+using Xunit;
+
+/// <summary>Job 24: the tower; the tower info, and a refused fight commit.</summary>
+[Collection("client")]
+public class TowerJobTests : ClientProxyTestBase
+{
+    [Fact]
+    public void TowerInfoSetsTheFloor()
+    {
+        using (SentNotes notes = new SentNotes(GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO))
+        {
+            Deliver(0xF002, new NGAckGetStarBaseInfo { unCurLayer = 6 });
+
+            Assert.Equal(6, Proxy<GetStarProxy>(GetStarProxy.NAME).mGetStarNowFloor);
+            Assert.True(notes.Saw(GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO));
+        }
+    }
+
+    [Fact]
+    public void OnlyARefusedCommitIsAnnounced()
+    {
+        using (SentNotes notes = new SentNotes(GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT))
+        {
+            Deliver(0xF010, null);
+            Assert.Empty(notes.Got);
+
+            Deliver(0xF010, null, 9);
+            Assert.Single(notes.Got);
+        }
+    }
+}
