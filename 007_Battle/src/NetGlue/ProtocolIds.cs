@@ -207,8 +207,8 @@ public static class ProtocolDef
     public const int NGNOTIFY_PVEBOSS_OPEN = (int)NET_ID_DEFINE.ID.NtyLeagueLeaderOpenPVEBOSS;
     public const ushort GCREQ_FIGHT_BOSS = (ushort)NET_ID_DEFINE.ID.ReqFightBoss;
     public const int GCACK_FIGHT_BOSS = (int)NET_ID_DEFINE.ID.AckFightBoss;
-    public const ushort GCREQ_FORM_INFO_REQ = (ushort)NET_ID_DEFINE.ID.ReqRolesFormInfo;
-    public const int GCACK_FORM_INFO_REQ = (int)NET_ID_DEFINE.ID.AckRolesFormInfo;
+    public const ushort GCREQ_FORM_INFO_REQ = (ushort)NET_ID_DEFINE.ID.ReqRoleFormsInfo;
+    public const int GCACK_FORM_INFO_REQ = (int)NET_ID_DEFINE.ID.AckRoleFormsInfo;
     public const ushort GTREQ_ROULETTE_BASE_INFO = (ushort)NET_ID_DEFINE.ID.ID_GSTReqRouletteBaseInfo;
     public const int GTACK_ROULETTE_BASE_INFO = (int)NET_ID_DEFINE.ID.ID_GSTAckRouletteBaseInfo;
     public const ushort GTREQ_ROULETTE_TURN = (ushort)NET_ID_DEFINE.ID.ID_GSTReqRoulette;
