@@ -39,4 +39,26 @@ public class ShopJobTests : ClientProxyTestBase
         Deliver(55377, new NGAckPayOpen { status = 0, cdkystatus = 0 });
         Assert.False(VIPProxy.IsOpenPay);
     }
+
+    [Fact]
+    public void ShopDataReplyCountsDownAndClampsTheRefreshesLeft()
+    {
+        // The shop opens after the login data (0x6221), which gives the player's VIP level (0 here: 2 refreshes).
+        PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 30, stRecoverTime = new TGameAPStaminaTime() });
+        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
+        NGAckShopData ack = new NGAckShopData { nShopType = 1, nTimeOut = 200, nMysteryFreeRefreshUsedCount = 3 };
+        ack.unItemList.Add(new NGAckShopItems { unItemID = 10001, nBuyCount = 1 });
+
+        using (SentNotes notes = new SentNotes(48388))
+        {
+            Deliver(48388, ack);
+
+            MallProxy mall = Proxy<MallProxy>(MallProxy.NAME);
+            Assert.Equal(0, mall.mLessReftimeNum); // 2 allowed, 3 used
+            Assert.Equal(7200 - 200, MallProxy.mShopRefTime); // RoleBase 43 less the server's time-out
+            Assert.Equal(1u, mall.mShopData[10001].num);
+            Assert.True(mall.isRecvData);
+            Assert.True(notes.Saw(48388));
+        }
+    }
 }

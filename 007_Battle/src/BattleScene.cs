@@ -2190,12 +2190,12 @@ public class BattleScene : SceneBase
         {
             // If the name is taken, a counter is added until a free name is found. For example,
             // with "rep" and "rep1" present, the report is saved as "rep2.bytes".
-            string path = Application.dataPath + "\\" + fileName + ".bytes";
+            string path = Path.Combine(Application.dataPath, fileName + ".bytes");
             int count = 1;
             while (File.Exists(path))
             {
                 string tmpName = fileName + count.ToString();
-                path = Application.dataPath + "\\" + tmpName + ".bytes";
+                path = Path.Combine(Application.dataPath, tmpName + ".bytes");
                 ++count;
             }
             UnityEngine.Debug.Log(path);

@@ -72,7 +72,7 @@ public class GameStartLoad : CALNEREN.Patterns.Mediator
 		{
 			// The report file is read from the data path, so local replay needs
 			// FightReportData.bytes placed there.
-			PostLoad(Application.dataPath +"\\FightReportData.bytes");
+			PostLoad(System.IO.Path.Combine(Application.dataPath, "FightReportData.bytes"));
 		}
 		
         return true;

@@ -81,9 +81,9 @@ namespace CALNEREN.Patterns
             {
                 method.Invoke(m_notifyContext, new object[] { notification });
             }
-            catch (TargetInvocationException e)
+            catch (TargetInvocationException e) when (e.InnerException != null)
             {
-                throw e.InnerException ?? e;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
             }
         }
 

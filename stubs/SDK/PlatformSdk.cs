@@ -47,6 +47,7 @@ namespace PlatformSDK
         /// <summary>No app update is ever offered.</summary>
         public static bool CheckUpdate(bool force)
         {
+            Events.Add(force ? "update:force" : "update");
             return false;
         }
 

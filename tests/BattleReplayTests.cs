@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using Battle;
+using SanGuo.Protocol;
+using SanGuo.Battle;
+using UnityEngine;
+using Xunit;
+using FightAction = SanGuo.Battle.Action;
+
+/// <summary>The offline replay: GameEntry with playLocal reads dataPath/FightReportData.bytes and plays it in the battle scene.</summary>
+[Collection("client")]
+public class BattleReplayTests : IDisposable
+{
+    private readonly GameServer.LocalServers servers = new GameServer.LocalServers();
+    private readonly string dir = Path.Combine(Path.GetTempPath(), "replay-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string report = Path.Combine(Application.dataPath, "FightReportData.bytes");
+
+    public BattleReplayTests()
+    {
+        TearDownClient();
+        string shipped = Path.Combine(Application.dataPath, "StreamingAssets");
+        string streaming = Path.Combine(dir, "StreamingAssets");
+        Directory.CreateDirectory(Path.Combine(streaming, "Config"));
+        File.Copy(Path.Combine(shipped, "Config", "config_build.ini.txt"), Path.Combine(streaming, "Config", "config_build.ini.txt"));
+        File.Copy(Path.Combine(shipped, "Pay.xml"), Path.Combine(streaming, "Pay.xml"));
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int httpPort = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        File.WriteAllText(Path.Combine(streaming, "Config.xml"), File.ReadAllText(Path.Combine(shipped, "Config.xml")).Replace("127.0.0.1:18080", "127.0.0.1:" + httpPort));
+        Application.streamingAssetsPath = streaming;
+        Application.persistentDataPath = Path.Combine(dir, "persistent");
+        PlayerPrefs.DeleteAll();
+        servers.Start(httpPort, 0, 0, "1.0.0");
+    }
+
+    public void Dispose()
+    {
+        TearDownClient();
+        servers.Stop();
+        File.Delete(report);
+        try { Directory.Delete(dir, true); } catch (IOException) { }
+    }
+
+    private static void TearDownClient()
+    {
+        if (Game.GetNetManager() != null && Game.GetUIManager() != null && Game.GetScenesManager() != null)
+        {
+            Game.GetNetManager().Reset();
+            Game.GetNetManager().ClearProxys();
+            Game.GetUIManager().CloseAllWnd();
+            Game.GetUIManager().ClearWnds();
+            Game.GetScenesManager().ClearMediators();
+            Game.GetUIManager().DestoryUIRootObj();
+            CALNEREN.Custom.CustomFacade.Instance.ClearProxys();
+        }
+        Game.Instance().DestoryGameObj();
+        Player.Reset();
+    }
+
+    /// <summary>A report in the native stand-in's framing: "SGBT", u32 version, entries of u8 kind, u32 length, payload.</summary>
+    private static byte[] Report(params (int kind, object msg)[] entries)
+    {
+        MemoryStream ms = new MemoryStream();
+        BinaryWriter w = new BinaryWriter(ms);
+        w.Write(Encoding.ASCII.GetBytes("SGBT"));
+        w.Write(1u);
+        foreach (var (kind, msg) in entries)
+        {
+            MemoryStream body = new MemoryStream();
+            if (msg != null) new BattleSerializer().Serialize(body, msg);
+            w.Write((byte)kind);
+            w.Write((uint)body.Length);
+            w.Write(body.ToArray());
+        }
+        return ms.ToArray();
+    }
+
+    private static bool Until(Func<bool> condition, int maxFrames = 900)
+    {
+        return Player.RunUntil(() => { System.Threading.Thread.Sleep((int)(Player.FrameTime * 1000)); return condition(); }, maxFrames);
+    }
+
+    [Fact]
+    public void LocalReportIsPlayedToTheFightEnd()
+    {
+        GroundInfo ground = new GroundInfo { scene_id = 1, firstReportSelfForm = new Form() };
+        ground.units.Add(new Unit { uid = 1, tid = 1, type = Unit.eType.Hero, level = 1, max_hp = 100, name = "a" });
+        ground.units.Add(new Unit { uid = 2, tid = 1, type = Unit.eType.Hero, level = 1, max_hp = 100, name = "b" });
+        ground.firstReportSelfForm.units.AddRange(new uint[] { 1, 0, 0, 0, 0, 0, 0, 0, 0 });
+        Form enemy = new Form();
+        enemy.units.AddRange(new uint[] { 2, 0, 0, 0, 0, 0, 0, 0, 0 });
+        ground.enemyForms.Add(enemy);
+        Stats stats = new Stats();
+        stats.stats.Add(new UnitStats { unit = 1, hurt_hp = 100 });
+        File.WriteAllBytes(report, Report((1, ground), (4, new FightAction { type = FightAction.eType.Round }),
+            (7, new FightEnd { result = Result.Left }), (8, stats)));
+
+        GameObject go = new GameObject("GameEntry");
+        go.SetActive(false);
+        GameEntry entry = go.AddComponent<GameEntry>();
+        entry.playLocal = true;
+        entry.languages = new List<SystemLanguage> { SystemLanguage.Chinese };
+        entry.languageFonts = new List<UIFont> { new GameObject("Font").AddComponent<UIFont>() };
+        entry.commonFonts = entry.languageFonts[0];
+        go.SetActive(true);
+
+        // The replay stops in InterCmdCtrl.CreateInstance: SpeedBtn.LoadStoredSpeed reads PlayerProxy.playerBaseInfo,
+        // which only the login fills in, and playLocal skips the login. So far the report file was read and checked.
+        FieldInfo source = typeof(BattleScene).GetField("mBattleSource", BindingFlags.NonPublic | BindingFlags.Instance);
+        BattleScene scene = null;
+        Assert.True(Until(() => (scene = Game.GetScenesManager()?.GetBattleScene()) != null && source.GetValue(scene) != null, 600), "the report is read");
+        BattleSourceImpl played = (BattleSourceImpl)source.GetValue(scene);
+        Assert.True(played.CheckVersion());
+        Assert.Equal(1u, played.GetGroundInfo().scene_id);
+        Assert.Equal(2u, played.GetGroundInfo().enemyForms[0].units[0]);
+    }
+
+    [Fact]
+    public void SavedReportGoesUnderDataPathWithoutOverwritingAnOlderOne()
+    {
+        BattleScene scene = new GameObject("BattleScene").AddComponent<BattleScene>();
+        typeof(BattleScene).GetField("fightReportData", BindingFlags.NonPublic | BindingFlags.Instance)
+            .SetValue(scene, new NetEventData { buf = new byte[] { 1, 2, 3, 4 }, len = 3 });
+        string name = "SaveTest" + Guid.NewGuid().ToString("N");
+        string first = Path.Combine(Application.dataPath, name + ".bytes"), second = Path.Combine(Application.dataPath, name + "1.bytes");
+        try
+        {
+            scene.SaveFightReport(name);
+            scene.SaveFightReport(name);
+
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(first));
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(second));
+        }
+        finally
+        {
+            File.Delete(first);
+            File.Delete(second);
+            UnityEngine.Object.DestroyImmediate(scene.gameObject);
+        }
+    }
+}

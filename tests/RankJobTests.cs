@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using SanGuo.Protocol;
+using Xunit;
+
+/// <summary>Job 46, ranking: a board page, the profiles for its rows, and a refused page.</summary>
+[Collection("client")]
+public class RankJobTests : ClientProxyTestBase
+{
+    private static RankProxy OpenedRanking()
+    {
+        RankProxy rank = Proxy<RankProxy>(RankProxy.NAME);
+        rank.mRankDatas = new Dictionary<int, RankProxy.MainRankDatas>(); // as the ranking window does when it opens
+        return rank;
+    }
+
+    private static NGAckRankList Page(uint uid)
+    {
+        NGAckRankList ack = new NGAckRankList { type = 1, total = 50, selfscore = 9 };
+        ack.listdata.Add(new TRankItem { rank = 1, uid = uid, score = 900 });
+        return ack;
+    }
+
+    [Fact]
+    public void RankListReplyMakesTheBoardAndIsAnnounced()
+    {
+        RankProxy rank = OpenedRanking();
+        using (SentNotes notes = new SentNotes(OPERATION.OP_ACK_RANK_LIST))
+        {
+            Deliver((int)NET_ID_DEFINE.ID.AckRankList, Page(77));
+
+            Assert.Equal(50u, rank.mRankDatas[1].maxnum);
+            Assert.Equal(9u, rank.mRankDatas[1].mSelfScore);
+            Assert.Equal(77u, rank.GetRankDatas(1, 1).rankid);
+            Assert.True(notes.Saw(OPERATION.OP_ACK_RANK_LIST));
+        }
+    }
+
+    [Fact]
+    public void ProfileReplyFillsItsBoardAndKeepsTheRowAgainstALaterPage()
+    {
+        RankProxy rank = OpenedRanking();
+        Deliver((int)NET_ID_DEFINE.ID.AckRankList, Page(77));
+        NGAckRolesShowInfo profiles = new NGAckRolesShowInfo { sessionId = 1 };
+        profiles.roles.Add(new RoleShowInfo { roleId = 77, roleName = "Lu", leagueName = "" });
+
+        Deliver((int)NET_ID_DEFINE.ID.AckRolesShowInfo, profiles);
+        Deliver((int)NET_ID_DEFINE.ID.AckRankList, Page(88)); // rank 1 already has a profile: left as it is
+
+        Assert.Equal("Lu", rank.GetRankDatas(1, 1).data.roleName);
+        Assert.Equal(77u, rank.GetRankDatas(1, 1).rankid);
+    }
+
+    [Fact]
+    public void RefusedRankListMakesNoBoard()
+    {
+        RankProxy rank = OpenedRanking();
+        using (SentNotes notes = new SentNotes(OPERATION.OP_ACK_RANK_LIST))
+        {
+            Deliver((int)NET_ID_DEFINE.ID.AckRankList, Page(77), 4);
+
+            Assert.Empty(rank.mRankDatas);
+            Assert.False(notes.Saw(OPERATION.OP_ACK_RANK_LIST));
+        }
+    }
+}
