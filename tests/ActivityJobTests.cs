@@ -10,7 +10,7 @@ public class ActivityJobTests : ClientProxyTestBase
     {
         NGAckGetActivityList ack = new NGAckGetActivityList { nActType = 1 };
         ack.ActArray.Add(new tActivity { unActID = 999, unWeedDay = 3 });
-        using (SentNotes notes = new SentNotes(54530))
+        using (NotificationsHeard notes = new NotificationsHeard(54530))
         {
             Deliver(54530, ack);
 

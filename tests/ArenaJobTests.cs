@@ -8,7 +8,7 @@ public class ArenaJobTests : ClientProxyTestBase
     [Fact]
     public void MatchListWithoutRivalsShowsTheArenaAtOnce()
     {
-        using (SentNotes notes = new SentNotes(NGPlayerProtocol.NTF_ARENA_BASE_INFO))
+        using (NotificationsHeard notes = new NotificationsHeard(NGPlayerProtocol.NTF_ARENA_BASE_INFO))
         {
             Deliver(NGPlayerProtocol.NTF_ARENA_BASE_INFO, new NGAckNewArenaMatchList { rank = 12, zone = 2, dwRemainderCount = 4 });
 
@@ -28,12 +28,12 @@ public class ArenaJobTests : ClientProxyTestBase
         audio.SetValue(Game.Instance(), new UnityEngine.GameObject("AudioManager").AddComponent<AudioManager>());
         try
         {
-            using (SentNotes notes = new SentNotes(NotifyDefine.BUYPOWERDATA, NGPlayerProtocol.ACK_ARENA_BATTLE))
+            using (NotificationsHeard notes = new NotificationsHeard(NotifyDefine.BUYPOWERDATA, NGPlayerProtocol.ACK_ARENA_BATTLE))
             {
                 Deliver(NGPlayerProtocol.ACK_ARENA_BATTLE, null, (uint)NGModuleRetProtocol.ATPK_ARENA_NO_ENOUGH_CHALLENGE_COUNT);
 
                 Assert.True(notes.Saw(NotifyDefine.BUYPOWERDATA));
-                Assert.Equal(NotifyPowerBuyType.TYPE_TIMES, notes.Got[0].Body);
+                Assert.Equal(NotifyPowerBuyType.TYPE_TIMES, notes.Heard[0].Body);
                 Assert.False(notes.Saw(NGPlayerProtocol.ACK_ARENA_BATTLE));
             }
         }

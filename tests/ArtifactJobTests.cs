@@ -12,7 +12,7 @@ public class ArtifactJobTests : ClientProxyTestBase
         list.vecEquipList.Add(new StEquipInfo { qwEquipId = 7, dwItemId = 999999 }); // no table row: dropped
         NGAckEquipListOneOrMore change = new NGAckEquipListOneOrMore();
         change.vecEquipList.Add(new StEquipInfo { qwEquipId = 8, dwItemId = 999999 });
-        using (SentNotes notes = new SentNotes(EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY))
+        using (NotificationsHeard notes = new NotificationsHeard(EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY))
         {
             Deliver(EventTypes.ACK_S2C_EQUIP_LIST, list);
             ArtifactProxy proxy = Proxy<ArtifactProxy>(ArtifactProxy.NAME);

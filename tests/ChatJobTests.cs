@@ -22,7 +22,7 @@ public class ChatJobTests : ClientProxyTestBase
     [Fact]
     public void ChannelPushAddsTheLineForTheChatPanel()
     {
-        using (JobHeard heard = new JobHeard(ProtoIndexes.CHAT_DATA_RETURN_ZT))
+        using (NotificationsHeard heard = new NotificationsHeard(ProtoIndexes.CHAT_DATA_RETURN_ZT))
         {
             Deliver((int)NET_ID_DEFINE.ID.ID_GSTNotifyChat, WorldLine(78, "hello"));
             ChatProxy chat = Proxy<ChatProxy>(ChatProxy.NAME);

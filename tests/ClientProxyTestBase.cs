@@ -62,3 +62,23 @@ public abstract class ClientProxyTestBase : System.IDisposable
     }
 }
 
+/// <summary>Collects the notifications with the given ids that the proxies send to their windows.</summary>
+public class NotificationsHeard : Mediator, System.IDisposable
+{
+    private static int count;
+    private readonly List<int> ids;
+    public readonly List<INotification> Heard = new List<INotification>();
+
+    public NotificationsHeard(params int[] ids) : base("NotificationsHeard" + (++count))
+    {
+        this.ids = new List<int>(ids);
+        CustomFacade.Instance.RegisterMediator(this);
+    }
+
+    public override IList<int> ListNotificationInterests() { return ids; }
+    public override void HandleNotification(INotification notification) { Heard.Add(notification); }
+    public bool Saw(int id) { return Heard.Exists(n => n.ID == id); }
+    public int Count(int id) { return Heard.FindAll(n => n.ID == id).Count; }
+    public INotification Last(int id) { return Heard.FindLast(n => n.ID == id); }
+    public void Dispose() { CustomFacade.Instance.RemoveMediator(MediatorName); }
+}

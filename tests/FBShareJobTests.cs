@@ -9,7 +9,7 @@ public class FBShareJobTests : ClientProxyTestBase
     [Fact]
     public void ShareInfoThenReportMarksTheShareDone()
     {
-        using (JobHeard heard = new JobHeard(55076, 55078))
+        using (NotificationsHeard heard = new NotificationsHeard(55076, 55078))
         {
             Deliver(55076, new NGAckShareInfo { shareOpen = 1, shareStatus = 0 });
             Deliver(55078, null);

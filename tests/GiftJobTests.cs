@@ -5,27 +5,6 @@ using CALNEREN.Patterns;
 using SanGuo.Protocol;
 using Xunit;
 
-/// <summary>Records the notifications a window listening to these ids would hear, through the facade's view.</summary>
-internal sealed class JobHeard : System.IDisposable
-{
-    private readonly List<INotification> heard = new List<INotification>();
-    private readonly int[] ids;
-
-    public JobHeard(params int[] ids)
-    {
-        this.ids = ids;
-        foreach (int id in ids) CustomView.Instance.RegisterObserver(id, new Observer("On", this));
-    }
-
-    private void On(INotification n) { heard.Add(n); }
-
-    public int Count(int id) { return heard.FindAll(n => n.ID == id).Count; }
-
-    public INotification Last(int id) { return heard.FindLast(n => n.ID == id); }
-
-    public void Dispose() { foreach (int id in ids) CustomView.Instance.RemoveObserver(id, this); }
-}
-
 /// <summary>Job 39, gifts and welfare: the sign-in record and the fund status replies.</summary>
 [Collection("client")]
 public class GiftJobTests : ClientProxyTestBase
@@ -36,7 +15,7 @@ public class GiftJobTests : ClientProxyTestBase
         NGAckActGiftRecord ack = new NGAckActGiftRecord { type = 2, sign_times = 3, Mon = 12, Days = 30, qian = 2 };
         ack.sign.Add(new TRewardRecord { day = 1, status = 1 });
 
-        using (JobHeard heard = new JobHeard(53764))
+        using (NotificationsHeard heard = new NotificationsHeard(53764))
         {
             Deliver(53764, ack);
             VIPProxy vip = Proxy<VIPProxy>(VIPProxy.NAME);

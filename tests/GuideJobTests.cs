@@ -25,7 +25,7 @@ public class GuideJobTests : ClientProxyTestBase
     public void NoSavedProgressStartsTheFirstForcedGuide()
     {
         GuideProxy guide = LoggedIn(1);
-        using (SentNotes notes = new SentNotes((int)Protocol.Type.NEWBIE_FORCE_GUIDE_NEXT))
+        using (NotificationsHeard notes = new NotificationsHeard((int)Protocol.Type.NEWBIE_FORCE_GUIDE_NEXT))
         {
             Deliver((int)Protocol.Type.NEWBIE_ACK_GUIDE_BUFF, Saved(null));
 

@@ -11,7 +11,7 @@ public class HeroTrialJobTests : ClientProxyTestBase
         NGAckTrials ack = new NGAckTrials { nHistoryCount = 10 };
         ack.TrialsRecordList.Add(new TTrialsRecod { nState = 1, unUserID = 5 });
         ack.TrialsRecordList.Add(new TTrialsRecod { nState = 0, unUserID = 6 });
-        using (SentNotes notes = new SentNotes(CMD2_T.CMD_SC_REQ_HERO_TRIALS))
+        using (NotificationsHeard notes = new NotificationsHeard(CMD2_T.CMD_SC_REQ_HERO_TRIALS))
         {
             Deliver(0xBF02, ack);
 
@@ -25,7 +25,7 @@ public class HeroTrialJobTests : ClientProxyTestBase
     [Fact]
     public void RefusedReportEndsTheLoading()
     {
-        using (SentNotes notes = new SentNotes(1245187, CMD2_T.CMD_SC_REQ_HERO_TRIALS))
+        using (NotificationsHeard notes = new NotificationsHeard(1245187, CMD2_T.CMD_SC_REQ_HERO_TRIALS))
         {
             Deliver(0xBF02, new NGAckTrials(), 4);
 

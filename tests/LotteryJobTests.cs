@@ -8,7 +8,7 @@ public class LotteryJobTests : ClientProxyTestBase
     [Fact]
     public void LotteryInfoIsKeptAndShown()
     {
-        using (SentNotes notes = new SentNotes((int)eProtocolEventID.kProtocol_NGAckLotteryInfo))
+        using (NotificationsHeard notes = new NotificationsHeard((int)eProtocolEventID.kProtocol_NGAckLotteryInfo))
         {
             Deliver((int)eProtocolEventID.kProtocol_NGAckLotteryInfo, new NGAckLotteryInfo { unCurLottery = 2, unRemainTimeSeconds = 60 });
 
@@ -20,12 +20,12 @@ public class LotteryJobTests : ClientProxyTestBase
     [Fact]
     public void RefusedDrawLeavesNoPrize()
     {
-        using (SentNotes notes = new SentNotes((int)eProtocolEventID.kProtocol_NGAckRequestLottery))
+        using (NotificationsHeard notes = new NotificationsHeard((int)eProtocolEventID.kProtocol_NGAckRequestLottery))
         {
             Deliver((int)eProtocolEventID.kProtocol_NGAckRequestLottery, new NGAckRequestLottery { unCurLottery = 1 }, 3);
 
             Assert.Null(Proxy<LotteryProxy>(LotteryProxy.NAME).lotteryGet);
-            Assert.Empty(notes.Got);
+            Assert.Empty(notes.Heard);
         }
     }
 }

@@ -8,7 +8,7 @@ public class MagicalBoxJobTests : ClientProxyTestBase
     [Fact]
     public void BoxInfoGivesTheDrawsLeftInTheCycle()
     {
-        using (SentNotes notes = new SentNotes(CommandList.NG_ACK_MAGICAL_BOX_INFO))
+        using (NotificationsHeard notes = new NotificationsHeard(CommandList.NG_ACK_MAGICAL_BOX_INFO))
         {
             Deliver(CommandList.NG_ACK_MAGICAL_BOX_INFO, new NGAckMagicalBoxInfo { silverRemainTimes = 3, diamRemainTimes = 9 });
 
@@ -28,7 +28,7 @@ public class MagicalBoxJobTests : ClientProxyTestBase
         typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
         GSTAckExtractGiftBaseInfo ack = new GSTAckExtractGiftBaseInfo { exgiftscore = 40 };
         ack.extractlist.Add(new TExtractGiftItem { id = 3, ic = new IdCount() });
-        using (SentNotes notes = new SentNotes(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO))
+        using (NotificationsHeard notes = new NotificationsHeard(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO))
         {
             Deliver(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO, ack);
 

@@ -12,7 +12,7 @@ public class MailJobTests : ClientProxyTestBase
         ack.mails.Add(new NGTMailEntity { id = 101, status = 0, info = new byte[0] });
         ack.mails.Add(new NGTMailEntity { id = 102, status = 0x04, info = new byte[0] });
 
-        using (JobHeard heard = new JobHeard((int)eProtocolEventID.kProtocol_NGAckMailInfo))
+        using (NotificationsHeard heard = new NotificationsHeard((int)eProtocolEventID.kProtocol_NGAckMailInfo))
         {
             Deliver((int)eProtocolEventID.kProtocol_NGAckMailInfo, ack);
             MailProxy mail = Proxy<MailProxy>(MailProxy.NAME);

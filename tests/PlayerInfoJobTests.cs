@@ -11,7 +11,7 @@ public class PlayerInfoJobTests : ClientProxyTestBase
         NGAckActCode ack = new NGAckActCode();
         ack.itemList.Add(new NGTCodeBackItem { tid = 50001, count = 5 });
 
-        using (JobHeard heard = new JobHeard(0xD202))
+        using (NotificationsHeard heard = new NotificationsHeard(0xD202))
         {
             Deliver(0xD202, ack);
             PlayerProxy player = Proxy<PlayerProxy>(PlayerProxy.NAME);
@@ -24,7 +24,7 @@ public class PlayerInfoJobTests : ClientProxyTestBase
     [Fact]
     public void UsedRedeemCodeShowsItsMessageInsteadOfItems()
     {
-        using (JobHeard heard = new JobHeard(0x110005, 0xD202))
+        using (NotificationsHeard heard = new NotificationsHeard(0x110005, 0xD202))
         {
             Deliver(0xD202, null, 0xD203);
             Assert.Equal(1, heard.Count(0x110005));

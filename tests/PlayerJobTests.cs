@@ -5,23 +5,6 @@ using CALNEREN.Patterns;
 using SanGuo.Protocol;
 using Xunit;
 
-/// <summary>Collects the notifications a window would hear, for the job tests.</summary>
-public class NotificationsHeard : Mediator, System.IDisposable
-{
-    private readonly List<int> ids;
-    public readonly List<INotification> Heard = new List<INotification>();
-
-    public NotificationsHeard(params int[] ids) : base("NotificationsHeard")
-    {
-        this.ids = new List<int>(ids);
-        CustomFacade.Instance.RegisterMediator(this);
-    }
-
-    public override IList<int> ListNotificationInterests() { return ids; }
-    public override void HandleNotification(INotification notification) { Heard.Add(notification); }
-    public void Dispose() { CustomFacade.Instance.RemoveMediator(MediatorName); }
-}
-
 /// <summary>Job 3, the main city and HUD: level-up notice and the stamina meal state.</summary>
 [Collection("client")]
 public class PlayerJobTests : ClientProxyTestBase

@@ -24,7 +24,7 @@ public class RankJobTests : ClientProxyTestBase
     public void RankListReplyMakesTheBoardAndIsAnnounced()
     {
         RankProxy rank = OpenedRanking();
-        using (SentNotes notes = new SentNotes(OPERATION.OP_ACK_RANK_LIST))
+        using (NotificationsHeard notes = new NotificationsHeard(OPERATION.OP_ACK_RANK_LIST))
         {
             Deliver((int)NET_ID_DEFINE.ID.AckRankList, Page(77));
 
@@ -54,7 +54,7 @@ public class RankJobTests : ClientProxyTestBase
     public void RefusedRankListMakesNoBoard()
     {
         RankProxy rank = OpenedRanking();
-        using (SentNotes notes = new SentNotes(OPERATION.OP_ACK_RANK_LIST))
+        using (NotificationsHeard notes = new NotificationsHeard(OPERATION.OP_ACK_RANK_LIST))
         {
             Deliver((int)NET_ID_DEFINE.ID.AckRankList, Page(77), 4);
 

@@ -8,7 +8,7 @@ public class RecruitJobTests : ClientProxyTestBase
     [Fact]
     public void RecruitInfoIsKeptAndBadgesRecount()
     {
-        using (SentNotes notes = new SentNotes(CommandList.NG_ACK_HERO_RECRUIT_INFO, SysNotify.GOOD_WILL_HERO_RECRUIT_UPDATE))
+        using (NotificationsHeard notes = new NotificationsHeard(CommandList.NG_ACK_HERO_RECRUIT_INFO, SysNotify.GOOD_WILL_HERO_RECRUIT_UPDATE))
         {
             Deliver(CommandList.NG_ACK_HERO_RECRUIT_INFO, new NGAckHeroRecruitInfo { last_time = 0, purple_times = 4 });
 
@@ -24,12 +24,12 @@ public class RecruitJobTests : ClientProxyTestBase
     {
         NGAckHeroRecruit ack = new NGAckHeroRecruit { purple_times = 2 };
         ack.len.Add(new NGTRecruitHero());
-        using (SentNotes notes = new SentNotes(CommandList.NG_ACK_HERO_RECRUIT))
+        using (NotificationsHeard notes = new NotificationsHeard(CommandList.NG_ACK_HERO_RECRUIT))
         {
             Deliver(0xCA04, ack);
 
-            Assert.Single(notes.Got);
-            Assert.Single(((NGAckHeroRecruit)notes.Got[0].Body).len);
+            Assert.Single(notes.Heard);
+            Assert.Single(((NGAckHeroRecruit)notes.Heard[0].Body).len);
         }
     }
 }

@@ -10,7 +10,7 @@ public class RelicsJobTests : ClientProxyTestBase
     {
         NGAckRelicsBaseInfo ack = new NGAckRelicsBaseInfo();
         ack.relicsBaseList.Add(new TRelicsBase { relicsid = 1, state = 0 });
-        using (SentNotes notes = new SentNotes(62210))
+        using (NotificationsHeard notes = new NotificationsHeard(62210))
         {
             Deliver(62210, ack);
 
@@ -24,7 +24,7 @@ public class RelicsJobTests : ClientProxyTestBase
     [Fact]
     public void RefusedRelicInfoChangesNothing()
     {
-        using (SentNotes notes = new SentNotes(62210))
+        using (NotificationsHeard notes = new NotificationsHeard(62210))
         {
             Deliver(62210, new NGAckRelicsBaseInfo(), 5);
 

@@ -36,7 +36,7 @@ public class ResourceUpdateTests : ClientProxyTestBase, System.IDisposable
     {
         string url = "http://127.0.0.1:" + FreePort() + "/";
         using (HttpListener http = new HttpListener())
-        using (SentNotes notes = new SentNotes(LaunchProxy.ParseVersionEnded))
+        using (NotificationsHeard notes = new NotificationsHeard(LaunchProxy.ParseVersionEnded))
         {
             http.Prefixes.Add(url);
             http.Start();

@@ -49,7 +49,7 @@ public class ShopJobTests : ClientProxyTestBase
         NGAckShopData ack = new NGAckShopData { nShopType = 1, nTimeOut = 200, nMysteryFreeRefreshUsedCount = 3 };
         ack.unItemList.Add(new NGAckShopItems { unItemID = 10001, nBuyCount = 1 });
 
-        using (SentNotes notes = new SentNotes(48388))
+        using (NotificationsHeard notes = new NotificationsHeard(48388))
         {
             Deliver(48388, ack);
 

@@ -11,7 +11,7 @@ public class SnowManJobTests : ClientProxyTestBase
         NGAckSnowBaseInfo ack = new NGAckSnowBaseInfo { curquestid = 11000001, status = 0 };
         ack.ques.AddRange(new uint[] { 11000003, 11000001, 11000002 });
 
-        using (JobHeard heard = new JobHeard(Protocol.GS_ACK_SNOW_BASE_INFO))
+        using (NotificationsHeard heard = new NotificationsHeard(Protocol.GS_ACK_SNOW_BASE_INFO))
         {
             Deliver(Protocol.GS_ACK_SNOW_BASE_INFO, ack);
             SnowManProxy snow = Proxy<SnowManProxy>(SnowManProxy.NAME);

@@ -14,7 +14,7 @@ public class TaskJobTests : ClientProxyTestBase
         GSTNtyTaskComplete done = new GSTNtyTaskComplete();
         done.finishedList.Add(301);
 
-        using (JobHeard heard = new JobHeard(NOTIFICATION.TASK_GETDAILYTASKDATA_BACK))
+        using (NotificationsHeard heard = new NotificationsHeard(NOTIFICATION.TASK_GETDAILYTASKDATA_BACK))
         {
             Deliver((int)NET_ID_DEFINE.ID.AckDailyTasks, list);
             Deliver((int)NET_ID_DEFINE.ID.GSTAckTaskComplete, done);

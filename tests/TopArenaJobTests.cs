@@ -8,7 +8,7 @@ public class TopArenaJobTests : ClientProxyTestBase
     [Fact]
     public void SelfInfoIsKeptWithItsFightType()
     {
-        using (SentNotes notes = new SentNotes((int)MsgID.MSG_TA_INFO_ACK))
+        using (NotificationsHeard notes = new NotificationsHeard((int)MsgID.MSG_TA_INFO_ACK))
         {
             Deliver((int)MsgID.MSG_TA_INFO_ACK, new NGTopArenaAckSelfInfo { dwUserId = 77, byFightType = 3 });
 

@@ -8,7 +8,7 @@ public class TowerJobTests : ClientProxyTestBase
     [Fact]
     public void TowerInfoSetsTheFloor()
     {
-        using (SentNotes notes = new SentNotes(GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO))
+        using (NotificationsHeard notes = new NotificationsHeard(GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO))
         {
             Deliver(0xF002, new NGAckGetStarBaseInfo { unCurLayer = 6 });
 
@@ -20,13 +20,13 @@ public class TowerJobTests : ClientProxyTestBase
     [Fact]
     public void OnlyARefusedCommitIsAnnounced()
     {
-        using (SentNotes notes = new SentNotes(GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT))
+        using (NotificationsHeard notes = new NotificationsHeard(GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT))
         {
             Deliver(0xF010, null);
-            Assert.Empty(notes.Got);
+            Assert.Empty(notes.Heard);
 
             Deliver(0xF010, null, 9);
-            Assert.Single(notes.Got);
+            Assert.Single(notes.Heard);
         }
     }
 }

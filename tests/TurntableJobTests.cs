@@ -11,7 +11,7 @@ public class TurntableJobTests : ClientProxyTestBase
         GSTAckRouletteBaseInfo ack = new GSTAckRouletteBaseInfo { unPrizePool = 5000, unOncePrice = 20 };
         ack.prizelist.Add(new TRouletteBase { slotid = 3, itemid = 50001, count = 2 });
 
-        using (JobHeard heard = new JobHeard(ProtocolDef.GTACK_ROULETTE_BASE_INFO))
+        using (NotificationsHeard heard = new NotificationsHeard(ProtocolDef.GTACK_ROULETTE_BASE_INFO))
         {
             Deliver(ProtocolDef.GTACK_ROULETTE_BASE_INFO, ack);
             LegionCheckpointProxy proxy = Proxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME);
@@ -24,7 +24,7 @@ public class TurntableJobTests : ClientProxyTestBase
     [Fact]
     public void RefusedSpinClearsTheRewardsAndStillTellsTheWheel()
     {
-        using (JobHeard heard = new JobHeard(ProtocolDef.GTACK_ROULETTE_TURN))
+        using (NotificationsHeard heard = new NotificationsHeard(ProtocolDef.GTACK_ROULETTE_TURN))
         {
             Deliver(ProtocolDef.GTACK_ROULETTE_TURN, null, 7);
             Assert.Empty(Proxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME).mRouletteList);
