@@ -356,7 +356,7 @@ namespace GameServer
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
             }
-            else
+            else if (!ReplyPaired(conn, cmd, body))
             {
                 Print("[game] no reply for 0x" + cmd.ToString("X4"));
             }

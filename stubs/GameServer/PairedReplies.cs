@@ -1,0 +1,126 @@
+// Stand-in for the game's servers: the answer to any other request the client pairs with a reply.
+// The pairs are the client's own (NetManager.InitReqAckMsgDic); the reply's message class is the one
+// the client's handler reads, found by name (reply id AckXxx -> class NGAckXxx or GSTAckXxx) or listed below.
+// The reply carries the request's same-named fields (ids, type, index, ...), every list empty, errno 0.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using SanGuo.Protocol;
+using ID = NET_ID_DEFINE.ID;
+
+namespace GameServer
+{
+    public partial class LocalServers
+    {
+        // Replies whose handler reads a class the id's name does not give (read off the client's handlers).
+        static readonly Dictionary<int, System.Type> replyClasses = new Dictionary<int, System.Type>
+        {
+            [(int)ID.AckHeroSaveCamp] = typeof(NGAckSaveForm),
+            [(int)ID.AckShopDataGet] = typeof(NGAckShoping),
+            [(int)ID.AckGetShopList] = typeof(NGAckShopData),
+            [GameCommand.NGAckFeedMount] = typeof(NGAckFeedMount),
+            [GameCommand.NGAckUnMount] = typeof(NGAckUnMount),
+            [GameCommand.NGAckUpMount] = typeof(NGAckUpMount),
+            [(int)ID.AckRecruit] = typeof(NGAckHeroRecruit),
+            [(int)ID.AckUpdateRoleSkills] = typeof(NGReqAckSkillShare),
+            [(int)ID.AckResetRoleSkills] = typeof(NGReqAckSkillShare),
+            [(int)ID.AckUserLeagueApplyList] = typeof(NGAckApplyList),
+            [(int)ID.LFAckHasAward] = typeof(NGAckHasAward),
+        };
+
+        static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
+
+        /// <summary>Request id -> (reply id, reply class, or null where none is found), from the client's pair table.</summary>
+        static Dictionary<int, KeyValuePair<int, System.Type>> PairedReplies()
+        {
+            lock (replyClasses)
+            {
+                if (pairedReplies != null)
+                    return pairedReplies;
+                NetManager net = new UnityEngine.GameObject("NetManager").AddComponent<NetManager>();
+                net.InitReqAckMsgDic();
+                pairedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>();
+                foreach (KeyValuePair<ushort, ushort> pair in net.reqAckMsgDic)
+                    pairedReplies[pair.Key] = new KeyValuePair<int, System.Type>(pair.Value, ReplyClass(pair.Value));
+                return pairedReplies;
+            }
+        }
+
+        static System.Type ReplyClass(int ack)
+        {
+            System.Type type;
+            if (replyClasses.TryGetValue(ack, out type))
+                return type;
+            return MessageClass(ack);
+        }
+
+        /// <summary>The protocol class named "NG" or "GST" + a client name of the id (ReqXxx -> NGReqXxx, AckXxx -> NGAckXxx).</summary>
+        static System.Type MessageClass(int id)
+        {
+            foreach (string name in Enum.GetNames(typeof(ID)))
+            {
+                if ((int)Enum.Parse(typeof(ID), name) != id)
+                    continue;
+                foreach (System.Type t in typeof(MSGHead).Assembly.GetTypes())
+                {
+                    if ((t.Name == "NG" + name || t.Name == "GST" + name) && t.IsClass && !t.IsAbstract)
+                        return t;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Answers a paired request; false where the client's table has no pair for it.</summary>
+        bool ReplyPaired(Conn conn, int cmd, byte[] body)
+        {
+            KeyValuePair<int, System.Type> reply;
+            if (!PairedReplies().TryGetValue(cmd, out reply))
+                return false;
+            if (reply.Value == null)
+            {
+                Print("[game] no reply for 0x" + cmd.ToString("X4") + " (no class for 0x" + reply.Key.ToString("X4") + ")");
+                return true;
+            }
+            object ack = Minimal(reply.Value);
+            CopySharedFields(cmd, body, ack);
+            try
+            {
+                Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
+                Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
+            }
+            catch (Exception e)
+            {
+                // Send serializes the whole body before it writes, so nothing went out.
+                Print("[game] no reply for 0x" + cmd.ToString("X4") + " (" + reply.Value.Name + ": " + e.Message + ")");
+            }
+            return true;
+        }
+
+        /// <summary>Copies the request's fields into the reply's fields of the same name and type; lists stay empty.</summary>
+        static void CopySharedFields(int cmd, byte[] body, object ack)
+        {
+            System.Type reqType = MessageClass(cmd);
+            if (reqType == null || body.Length == 0)
+                return;
+            // Only a class that reads the whole body exactly is taken as the request's.
+            System.IO.MemoryStream stream = new System.IO.MemoryStream(body);
+            object req;
+            try { req = new ProtocolSerializer().Deserialize(stream, null, reqType); }
+            catch (Exception) { return; }
+            if (req == null || stream.Position != body.Length)
+                return;
+            const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            foreach (FieldInfo to in ack.GetType().GetFields(all))
+            {
+                FieldInfo from = reqType.GetField(to.Name, all);
+                if (from == null || from.FieldType != to.FieldType)
+                    continue;
+                if (to.FieldType.IsGenericType && to.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                    continue;
+                object value = from.GetValue(req);
+                if (value != null)
+                    to.SetValue(ack, value);
+            }
+        }
+    }
+}
