@@ -22,16 +22,13 @@ public class BattleReplayTests : IDisposable
 
     public BattleReplayTests()
     {
-        TearDownClient();
+        StartTests.TearDownClient();
         string shipped = Path.Combine(Application.dataPath, "StreamingAssets");
         string streaming = Path.Combine(dir, "StreamingAssets");
         Directory.CreateDirectory(Path.Combine(streaming, "Config"));
         File.Copy(Path.Combine(shipped, "Config", "config_build.ini.txt"), Path.Combine(streaming, "Config", "config_build.ini.txt"));
         File.Copy(Path.Combine(shipped, "Pay.xml"), Path.Combine(streaming, "Pay.xml"));
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int httpPort = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
+        int httpPort = StartTests.FreePort();
         File.WriteAllText(Path.Combine(streaming, "Config.xml"), File.ReadAllText(Path.Combine(shipped, "Config.xml")).Replace("127.0.0.1:18080", "127.0.0.1:" + httpPort));
         Application.streamingAssetsPath = streaming;
         Application.persistentDataPath = Path.Combine(dir, "persistent");
@@ -41,26 +38,10 @@ public class BattleReplayTests : IDisposable
 
     public void Dispose()
     {
-        TearDownClient();
+        StartTests.TearDownClient();
         servers.Stop();
         File.Delete(report);
         try { Directory.Delete(dir, true); } catch (IOException) { }
-    }
-
-    private static void TearDownClient()
-    {
-        if (Game.GetNetManager() != null && Game.GetUIManager() != null && Game.GetScenesManager() != null)
-        {
-            Game.GetNetManager().Reset();
-            Game.GetNetManager().ClearProxys();
-            Game.GetUIManager().CloseAllWnd();
-            Game.GetUIManager().ClearWnds();
-            Game.GetScenesManager().ClearMediators();
-            Game.GetUIManager().DestoryUIRootObj();
-            CALNEREN.Custom.CustomFacade.Instance.ClearProxys();
-        }
-        Game.Instance().DestoryGameObj();
-        Player.Reset();
     }
 
     /// <summary>A report in the native stand-in's framing: "SGBT", u32 version, entries of u8 kind, u32 length, payload.</summary>

@@ -51,7 +51,7 @@ public class StartTests : IDisposable
         try { Directory.Delete(dir, true); } catch (IOException) { }
     }
 
-    private static int FreePort()
+    internal static int FreePort()
     {
         TcpListener l = new TcpListener(IPAddress.Loopback, 0);
         l.Start();
@@ -61,7 +61,7 @@ public class StartTests : IDisposable
     }
 
     /// <summary>The client's own teardown (as before its restart after a resource update), then a clean player.</summary>
-    private static void TearDownClient()
+    internal static void TearDownClient()
     {
         if (Game.GetNetManager() != null && Game.GetUIManager() != null && Game.GetScenesManager() != null)
         {
