@@ -846,9 +846,14 @@ public class NetSocket
             }
 
 
-            // A 0 return is an orderly close by the peer, but it is not checked here. Receiving
-            // simply continues.
+            // A 0 return is an orderly close by the peer: the link is closed as after a bad packet.
             int recvLen = mLobbySocket.EndReceive(AR);
+            if (recvLen == 0)
+            {
+                CloseLobby();
+                PushEvent(eNetEvent.EVENT_CLOSE, 0);
+                return;
+            }
             mLobbyNowPos += recvLen;
 
             do
@@ -1049,9 +1054,14 @@ public class NetSocket
                 return;
             }
 
-            // A 0 return from a closed peer is not detected. The next BeginReceive is posted
-            // anyway.
+            // A 0 return is an orderly close by the peer: the link is closed as after a bad packet.
             int recvLen = mGameServerSocket.EndReceive(AR);
+            if (recvLen == 0)
+            {
+                CloseGameServer();
+                PushEvent(eNetEvent.EVENT_CLOSE_GS, 0);
+                return;
+            }
             mGameNowPos += recvLen;
 
             do
