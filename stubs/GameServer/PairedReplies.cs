@@ -37,7 +37,7 @@ namespace GameServer
             {
                 if (pairedReplies != null)
                     return pairedReplies;
-                NetManager net = new UnityEngine.GameObject("NetManager").AddComponent<NetManager>();
+                NetManager net = new NetManager(); // only its pair table is read: no GameObject, so nothing joins the client's world
                 net.InitReqAckMsgDic();
                 pairedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>();
                 foreach (KeyValuePair<ushort, ushort> pair in net.reqAckMsgDic)
