@@ -2633,7 +2633,7 @@ public class PromotionsWndComponent : MonoBehaviour {
                 GameObject leftTimeLabelObj = PublicFunction.GetComponentByLocalPath<Transform>(rankInfoObj, "LeftTimeLabel").gameObject;
                 GameObject needBuyCountLabelObj = PublicFunction.GetComponentByLocalPath<Transform>(rankInfoObj, "NeedBuyCountLabel").gameObject;
                 buyCountLabelObj.GetComponent<UILabel>().text = Game.GetLanguageByKeyValue("Promotionstips1000102", info.buyTimes);
-                leftTimeLabelObj.GetComponent<UILabel>().text = CommonFunc.Seconds2String((uint)info.endRankSeconds);
+                leftTimeLabelObj.GetComponent<UILabel>().text = PublicFunction.TransTimeSecondIntToString((uint)info.endRankSeconds);
                 needBuyCountLabelObj.GetComponent<UILabel>().text = Game.GetLanguageByKeyValue("Promotionstips1000103", info.rankNeedTimes);
                 // The countdown component is reused if the label already has one, so reopening the
                 // panel does not stack several timers on it.
@@ -2652,7 +2652,7 @@ public class PromotionsWndComponent : MonoBehaviour {
                     // Each tick writes the remaining time back into the proxy's message. A redraw
                     // then resumes from the current value instead of from the time first received.
                     info.endRankSeconds = (uint)timeCutDown.totalTime;
-                    leftTimeLabelObj.GetComponent<UILabel>().text = CommonFunc.Seconds2String((uint)timeCutDown.totalTime);
+                    leftTimeLabelObj.GetComponent<UILabel>().text = PublicFunction.TransTimeSecondIntToString((uint)timeCutDown.totalTime);
                 }, () =>
                 {
                     // When the countdown ends, fresh ranking data is requested, and its answer

@@ -125,14 +125,6 @@ public class CommonFunc
     }
 
     /// <summary>
-    /// A count of seconds as "hh:mm:ss" (hours are not wrapped at a day).
-    /// </summary>
-    public static string Seconds2String(uint seconds)
-    {
-        return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds % 3600 / 60, seconds % 60);
-    }
-
-    /// <summary>
     /// Puts t and everything under it on the given layer.
     /// </summary>
     public static void SetLayer(Transform t, int layer)
