@@ -14,7 +14,7 @@ public class ActivityJobTests : ClientProxyTestBase
         {
             Deliver(54530, ack);
 
-            ActivityProxy proxy = Proxy<ActivityProxy>(ActivityProxy.NAME);
+            ActivityProxy proxy = Game.GetProxy<ActivityProxy>(ActivityProxy.NAME);
             Assert.Equal(new[] { 101, 102 }, proxy.ActivityResourceBaseDic.ConvertAll(s => s.tollgateID).ToArray());
             Assert.False(proxy.ActivityResourceBaseDic[0].openBl);
             Assert.True(notes.Saw(54530));

@@ -12,7 +12,7 @@ public class ArenaJobTests : ClientProxyTestBase
         {
             Deliver(NGPlayerProtocol.NTF_ARENA_BASE_INFO, new NGAckNewArenaMatchList { rank = 12, zone = 2, dwRemainderCount = 4 });
 
-            ArenaProxy proxy = Proxy<ArenaProxy>(ArenaProxy.NAME);
+            ArenaProxy proxy = Game.GetProxy<ArenaProxy>(ArenaProxy.NAME);
             Assert.Equal(12u, (uint)proxy.PropArenaBaseInfo.rank);
             Assert.Equal(4u, (uint)proxy.PropArenaBaseInfo.remainderCount);
             Assert.True(notes.Saw(NGPlayerProtocol.NTF_ARENA_BASE_INFO));

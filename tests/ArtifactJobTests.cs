@@ -15,7 +15,7 @@ public class ArtifactJobTests : ClientProxyTestBase
         using (NotificationsHeard notes = new NotificationsHeard(EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY))
         {
             Deliver(EventTypes.ACK_S2C_EQUIP_LIST, list);
-            ArtifactProxy proxy = Proxy<ArtifactProxy>(ArtifactProxy.NAME);
+            ArtifactProxy proxy = Game.GetProxy<ArtifactProxy>(ArtifactProxy.NAME);
             Assert.Empty(proxy.BagArtufactDic);
 
             Deliver(EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY, change);

@@ -13,7 +13,7 @@ public class BattleLotteryJobTests : ClientProxyTestBase
 
         Deliver(CommandList.NOTIFY_BUY_POWER, nty);
 
-        PVEProxy pve = Proxy<PVEProxy>(PVEProxy.NAME);
+        PVEProxy pve = Game.GetProxy<PVEProxy>(PVEProxy.NAME);
         Assert.Equal(7u, pve.ntyStaminaReward.lucky);
         Assert.Equal(50001u, pve.ntyStaminaReward.drops[0].tid);
     }

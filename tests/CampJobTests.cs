@@ -12,7 +12,7 @@ public class CampJobTests : ClientProxyTestBase
     {
         // The join comes after the login data (0x6221), which gives the player's base info.
         PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 30, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
+        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
 
         Deliver((int)NET_ID_DEFINE.ID.AckCampJoin, new NGAckCampJoin { campId = 2 });
 
@@ -27,7 +27,7 @@ public class CampJobTests : ClientProxyTestBase
 
         Deliver((int)NET_ID_DEFINE.ID.AckMineInfo, ack);
 
-        CampResProxy res = Proxy<CampResProxy>(CampResProxy.NAME);
+        CampResProxy res = Game.GetProxy<CampResProxy>(CampResProxy.NAME);
         Assert.True(res.mMineInfoDic.ContainsKey(7));
         Assert.Equal(600, res.mProtectionTime);
     }
@@ -37,7 +37,7 @@ public class CampJobTests : ClientProxyTestBase
     {
         Deliver((int)NET_ID_DEFINE.ID.AckCampGrainInfo, new NGAckCampGrainInfo { robCount = 3, status = 1, refleshCount = 2 });
 
-        CampGrainInfo info = Proxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainInfo;
+        CampGrainInfo info = Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainInfo;
         Assert.Equal(3u, info.robCount);
         Assert.Equal(1u, info.status);
     }
@@ -50,7 +50,7 @@ public class CampJobTests : ClientProxyTestBase
 
         Deliver((int)NET_ID_DEFINE.ID.AckCampThroughInfo, ack);
 
-        NGAckCampThroughInfo info = Proxy<CampThroughProxy>(CampThroughProxy.NAME).campThroughInfo;
+        NGAckCampThroughInfo info = Game.GetProxy<CampThroughProxy>(CampThroughProxy.NAME).campThroughInfo;
         Assert.Equal((uint)CampThroughProxy.startThroughID, info.curTollgateID);
         Assert.Equal(0, (int)info.isClearance);
         Assert.Empty(info.records);
@@ -65,7 +65,7 @@ public class CampJobTests : ClientProxyTestBase
 
         Deliver((int)NET_ID_DEFINE.ID.AckCampNewBattleInitData, ack);
 
-        PlayerCampNewBattleProxy battle = Proxy<PlayerCampNewBattleProxy>(PlayerCampNewBattleProxy.NAME);
+        PlayerCampNewBattleProxy battle = Game.GetProxy<PlayerCampNewBattleProxy>(PlayerCampNewBattleProxy.NAME);
         Assert.True(battle.mTeamstatusDic.ContainsKey(1));
         Assert.True(battle.mMapPoinDic.ContainsKey(12));
     }

@@ -16,7 +16,7 @@ public class ChatJobTests : ClientProxyTestBase
     {
         // Chat pushes arrive after the login data (0x6221), which gives the player's own id.
         PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 1, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
+        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
     }
 
     [Fact]
@@ -25,7 +25,7 @@ public class ChatJobTests : ClientProxyTestBase
         using (NotificationsHeard heard = new NotificationsHeard(ProtoIndexes.CHAT_DATA_RETURN_ZT))
         {
             Deliver((int)NET_ID_DEFINE.ID.ID_GSTNotifyChat, WorldLine(78, "hello"));
-            ChatProxy chat = Proxy<ChatProxy>(ChatProxy.NAME);
+            ChatProxy chat = Game.GetProxy<ChatProxy>(ChatProxy.NAME);
             Assert.Equal("hello", chat.mGSTNotifyChatListAll[0].data.text);
             Assert.Equal(1, heard.Count(ProtoIndexes.CHAT_DATA_RETURN_ZT));
         }
@@ -37,7 +37,7 @@ public class ChatJobTests : ClientProxyTestBase
         GSTAckBlackList black = new GSTAckBlackList();
         black.users.Add(new TChatUser { id = 77, name = "p77" });
         Deliver((int)NET_ID_DEFINE.ID.AckBlackList, black);
-        ChatProxy chat = Proxy<ChatProxy>(ChatProxy.NAME);
+        ChatProxy chat = Game.GetProxy<ChatProxy>(ChatProxy.NAME);
         int before = chat.mGSTNotifyChatListAll.Count;
 
         Deliver((int)NET_ID_DEFINE.ID.ID_GSTNotifyChat, WorldLine(77, "spam"));

@@ -44,11 +44,6 @@ public abstract class ClientProxyTestBase : System.IDisposable
         Object.DestroyImmediate(net.gameObject);
     }
 
-    protected static T Proxy<T>(string name) where T : class
-    {
-        return CustomFacade.Instance.RetrieveProxy(name) as T;
-    }
-
     /// <summary>A 24-byte header and the message's body, given to HandleRecvMSG.</summary>
     protected void Deliver(int cmd, object message, uint errno = 0)
     {

@@ -13,7 +13,7 @@ public class EmbattleJobTests : ClientProxyTestBase
             NGAckMatrixFrom ack = new NGAckMatrixFrom { dwType = (uint)EmbattleProxy.EmbattleType.kTrialsFormId, heros = new NGReqSaveCamp { id1 = 1001 } };
             Deliver((int)NET_ID_DEFINE.ID.AckMatrixForm, ack);
 
-            EmbattleProxy embattle = Proxy<EmbattleProxy>(EmbattleProxy.NAME);
+            EmbattleProxy embattle = Game.GetProxy<EmbattleProxy>(EmbattleProxy.NAME);
             Assert.Equal(1001ul, embattle.TrialsEmbattle.heros.id1);
             Assert.Single(heard.Heard);
         }

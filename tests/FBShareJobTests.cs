@@ -13,7 +13,7 @@ public class FBShareJobTests : ClientProxyTestBase
         {
             Deliver(55076, new NGAckShareInfo { shareOpen = 1, shareStatus = 0 });
             Deliver(55078, null);
-            FBShareProxy share = Proxy<FBShareProxy>(FBShareProxy.NAME);
+            FBShareProxy share = Game.GetProxy<FBShareProxy>(FBShareProxy.NAME);
             Assert.Equal(1u, share.ackShareInfo.shareOpen);
             Assert.Equal(1u, share.ackShareInfo.shareStatus);
             Assert.Equal(1, heard.Count(55078));

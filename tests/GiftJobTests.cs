@@ -18,7 +18,7 @@ public class GiftJobTests : ClientProxyTestBase
         using (NotificationsHeard heard = new NotificationsHeard(53764))
         {
             Deliver(53764, ack);
-            VIPProxy vip = Proxy<VIPProxy>(VIPProxy.NAME);
+            VIPProxy vip = Game.GetProxy<VIPProxy>(VIPProxy.NAME);
             Assert.Single(vip.mListRewardRecord);
             Assert.Equal(2, vip.mQian);
             Assert.Equal(12, VIPProxy.mMon);
@@ -35,7 +35,7 @@ public class GiftJobTests : ClientProxyTestBase
 
         Deliver(53782, ack);
 
-        VIPProxy vip = Proxy<VIPProxy>(VIPProxy.NAME);
+        VIPProxy vip = Game.GetProxy<VIPProxy>(VIPProxy.NAME);
         Assert.True(vip.isBuyFund);
         Assert.True(vip.act4);
         Assert.Equal(2, vip.mListFundStatus.Count);

@@ -10,8 +10,8 @@ public class GuideJobTests : ClientProxyTestBase
     private static GuideProxy LoggedIn(int level)
     {
         PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 4801, level = (byte)level, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
-        return Proxy<GuideProxy>(GuideProxy.NAME);
+        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
+        return Game.GetProxy<GuideProxy>(GuideProxy.NAME);
     }
 
     private static NGAckKeyBuff Saved(NGTGuideData data)

@@ -39,7 +39,7 @@ public class GuildJobTests : ClientProxyTestBase
     [Fact]
     public void BeastReplyIsCached()
     {
-        GuildBeastProxy beast = Proxy<GuildBeastProxy>(GuildBeastProxy.NAME);
+        GuildBeastProxy beast = Game.GetProxy<GuildBeastProxy>(GuildBeastProxy.NAME);
         Deliver((int)NET_ID_DEFINE.ID.AckLeagueBossMonster, new NGAckLeagueBossMonster { nEnergy = 40, ncurrHp = 900, nTotalHp = 1000 });
 
         Assert.Equal(900u, beast.PropCommon.ncurrHp);
@@ -53,7 +53,7 @@ public class GuildJobTests : ClientProxyTestBase
 
         Deliver(ProtocolDef.GCACK_PVEBOSS_BASE_INFO, ack);
 
-        LegionCheckpointProxy dungeon = Proxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME);
+        LegionCheckpointProxy dungeon = Game.GetProxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME);
         Assert.Equal(99u, dungeon.GetNGAckPvebossBaseInfo().pvebosslv);
         Assert.Empty(dungeon.GetTPVEBossSpotList());
     }
@@ -67,7 +67,7 @@ public class GuildJobTests : ClientProxyTestBase
 
         Deliver((int)NET_ID_DEFINE.ID.LFAckSelfInfo, ack);
 
-        LeagueFightProxy fight = Proxy<LeagueFightProxy>(LeagueFightProxy.NAME);
+        LeagueFightProxy fight = Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME);
         Assert.False(fight.IsBattle);
         Assert.Equal(5, (int)fight.selfInfo.wCity[0].byCityId);
     }

@@ -12,7 +12,7 @@ public class HeroJobTests : ClientProxyTestBase
         {
             Deliver((int)NET_ID_DEFINE.ID.AckHeroList, new NGAckHeroList());
 
-            Assert.Empty(Proxy<HeroProxy>(HeroProxy.NAME).heroBaseInfo);
+            Assert.Empty(Game.GetProxy<HeroProxy>(HeroProxy.NAME).heroBaseInfo);
             Assert.Single(heard.Heard);
         }
     }
@@ -37,7 +37,7 @@ public class HeroJobTests : ClientProxyTestBase
             ack.heroIcon.Add(2002);
             Deliver((int)NET_ID_DEFINE.ID.AckFashionIdList, ack);
 
-            Assert.Equal(new ulong[] { 2002 }, Proxy<HeroProxy>(HeroProxy.NAME).PlayerHeadIcon);
+            Assert.Equal(new ulong[] { 2002 }, Game.GetProxy<HeroProxy>(HeroProxy.NAME).PlayerHeadIcon);
             Assert.Single(heard.Heard);
         }
     }

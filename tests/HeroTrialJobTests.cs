@@ -15,7 +15,7 @@ public class HeroTrialJobTests : ClientProxyTestBase
         {
             Deliver(0xBF02, ack);
 
-            HeroTrialProxy.TrialTollgate trial = Proxy<HeroTrialProxy>(HeroTrialProxy.NAME).trialTollgate;
+            HeroTrialProxy.TrialTollgate trial = Game.GetProxy<HeroTrialProxy>(HeroTrialProxy.NAME).trialTollgate;
             Assert.Equal(2, trial.tollgateCount);
             Assert.Equal(6ul, trial.currentEmeny);
             Assert.True(notes.Saw(CMD2_T.CMD_SC_REQ_HERO_TRIALS));
@@ -30,7 +30,7 @@ public class HeroTrialJobTests : ClientProxyTestBase
             Deliver(0xBF02, new NGAckTrials(), 4);
 
             Assert.True(notes.Saw(1245187));
-            Assert.Null(Proxy<HeroTrialProxy>(HeroTrialProxy.NAME).trialTollgate);
+            Assert.Null(Game.GetProxy<HeroTrialProxy>(HeroTrialProxy.NAME).trialTollgate);
         }
     }
 }

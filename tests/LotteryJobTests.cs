@@ -12,7 +12,7 @@ public class LotteryJobTests : ClientProxyTestBase
         {
             Deliver((int)eProtocolEventID.kProtocol_NGAckLotteryInfo, new NGAckLotteryInfo { unCurLottery = 2, unRemainTimeSeconds = 60 });
 
-            Assert.Equal(60u, Proxy<LotteryProxy>(LotteryProxy.NAME).lotteryInfo.unRemainTimeSeconds);
+            Assert.Equal(60u, Game.GetProxy<LotteryProxy>(LotteryProxy.NAME).lotteryInfo.unRemainTimeSeconds);
             Assert.True(notes.Saw((int)eProtocolEventID.kProtocol_NGAckLotteryInfo));
         }
     }
@@ -24,7 +24,7 @@ public class LotteryJobTests : ClientProxyTestBase
         {
             Deliver((int)eProtocolEventID.kProtocol_NGAckRequestLottery, new NGAckRequestLottery { unCurLottery = 1 }, 3);
 
-            Assert.Null(Proxy<LotteryProxy>(LotteryProxy.NAME).lotteryGet);
+            Assert.Null(Game.GetProxy<LotteryProxy>(LotteryProxy.NAME).lotteryGet);
             Assert.Empty(notes.Heard);
         }
     }

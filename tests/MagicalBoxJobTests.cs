@@ -12,7 +12,7 @@ public class MagicalBoxJobTests : ClientProxyTestBase
         {
             Deliver(CommandList.NG_ACK_MAGICAL_BOX_INFO, new NGAckMagicalBoxInfo { silverRemainTimes = 3, diamRemainTimes = 9 });
 
-            HeroRecruitProxy proxy = Proxy<HeroRecruitProxy>(HeroRecruitProxy.NAME);
+            HeroRecruitProxy proxy = Game.GetProxy<HeroRecruitProxy>(HeroRecruitProxy.NAME);
             Assert.Equal(7, proxy.MagicalNomalRemainTime);
             Assert.Equal(1, proxy.MagicalRareRemainTime);
             Assert.Equal(50, proxy.SilverTotal);
@@ -25,15 +25,15 @@ public class MagicalBoxJobTests : ClientProxyTestBase
     {
         // The card draw opens after the login data (0x6221), which made the player's base info.
         PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 1, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
+        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
         GSTAckExtractGiftBaseInfo ack = new GSTAckExtractGiftBaseInfo { exgiftscore = 40 };
         ack.extractlist.Add(new TExtractGiftItem { id = 3, ic = new IdCount() });
         using (NotificationsHeard notes = new NotificationsHeard(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO))
         {
             Deliver(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO, ack);
 
-            Assert.Equal(40, Proxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.talentCoin);
-            Assert.True(Proxy<TalentChooseCardProxy>(TalentChooseCardProxy.NAME).mTalentChooseCardBaseList.ContainsKey(3));
+            Assert.Equal(40, Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.talentCoin);
+            Assert.True(Game.GetProxy<TalentChooseCardProxy>(TalentChooseCardProxy.NAME).mTalentChooseCardBaseList.ContainsKey(3));
             Assert.True(notes.Saw(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO));
         }
     }

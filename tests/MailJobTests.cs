@@ -15,7 +15,7 @@ public class MailJobTests : ClientProxyTestBase
         using (NotificationsHeard heard = new NotificationsHeard((int)eProtocolEventID.kProtocol_NGAckMailInfo))
         {
             Deliver((int)eProtocolEventID.kProtocol_NGAckMailInfo, ack);
-            MailProxy mail = Proxy<MailProxy>(MailProxy.NAME);
+            MailProxy mail = Game.GetProxy<MailProxy>(MailProxy.NAME);
             Assert.Single(mail.mails);
             Assert.True(mail.mails.ContainsKey(101));
             Assert.Equal(1, heard.Count((int)eProtocolEventID.kProtocol_NGAckMailInfo));
@@ -25,7 +25,7 @@ public class MailJobTests : ClientProxyTestBase
     [Fact]
     public void ReadReplyRemovesDeleteOnReadMailAndMarksTheOthersRead()
     {
-        MailProxy mail = Proxy<MailProxy>(MailProxy.NAME);
+        MailProxy mail = Game.GetProxy<MailProxy>(MailProxy.NAME);
         mail.mails[201] = new NGTMailEntity { id = 201 };
         mail.mails[202] = new NGTMailEntity { id = 202, tag = (uint)MailProxy.MailTag.eDeleteOnRead };
         NGAckOperateMail ack = new NGAckOperateMail { operation = (uint)MailProxy.MailOperateType.kRead };

@@ -9,7 +9,7 @@ public class MountJobTests : ClientProxyTestBase
     private static void LoggedIn()
     {
         PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 30, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
+        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
     }
 
     [Fact]
@@ -20,7 +20,7 @@ public class MountJobTests : ClientProxyTestBase
         {
             Deliver(GameCommand.NGAckGetMountInfo, new NGAckGetMountInfo { nskin = 0, vecEquips = new byte[0] });
 
-            MountProxy mount = Proxy<MountProxy>(MountProxy.NAME);
+            MountProxy mount = Game.GetProxy<MountProxy>(MountProxy.NAME);
             Assert.True(mount.mountBaseInfo.hasInit);
             Assert.Equal(1, mount.GetCurMountID()); // RoleBase 101, the starting mount's skin
             Assert.False(mount.mountBaseInfo.UpgradeGrade); // no slot open yet: no grade hint
@@ -33,7 +33,7 @@ public class MountJobTests : ClientProxyTestBase
     public void SkinChangeReplySwapsTheShownMount()
     {
         LoggedIn();
-        MountProxy mount = Proxy<MountProxy>(MountProxy.NAME);
+        MountProxy mount = Game.GetProxy<MountProxy>(MountProxy.NAME);
         Deliver(GameCommand.NGAckGetMountInfo, new NGAckGetMountInfo { nskin = 1, vecEquips = new byte[0] });
 
         Deliver(GameCommand.NGAckChangeSkin, new NGAckChangeSkin { nskin = 7 });
@@ -45,7 +45,7 @@ public class MountJobTests : ClientProxyTestBase
     public void RefusedSkinChangeKeepsTheMount()
     {
         LoggedIn();
-        MountProxy mount = Proxy<MountProxy>(MountProxy.NAME);
+        MountProxy mount = Game.GetProxy<MountProxy>(MountProxy.NAME);
         Deliver(GameCommand.NGAckGetMountInfo, new NGAckGetMountInfo { nskin = 1, vecEquips = new byte[0] });
 
         Deliver(GameCommand.NGAckChangeSkin, new NGAckChangeSkin { nskin = 7 }, 5);

@@ -15,7 +15,7 @@ public class PVEJobTests : ClientProxyTestBase
             ack.sceneStars.Add(new NGTSceneStar { id = 101, count = 3 });
             Deliver((int)NET_ID_DEFINE.ID.AckChapterList, ack);
 
-            PVEProxy pve = Proxy<PVEProxy>(PVEProxy.NAME);
+            PVEProxy pve = Game.GetProxy<PVEProxy>(PVEProxy.NAME);
             Assert.Equal(3, pve.sceneStarDic[101]);
             Assert.Equal(new uint[] { 7 }, pve.chapterAndSceneBoxs);
             Assert.Single(heard.Heard);

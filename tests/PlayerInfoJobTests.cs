@@ -14,7 +14,7 @@ public class PlayerInfoJobTests : ClientProxyTestBase
         using (NotificationsHeard heard = new NotificationsHeard(0xD202))
         {
             Deliver(0xD202, ack);
-            PlayerProxy player = Proxy<PlayerProxy>(PlayerProxy.NAME);
+            PlayerProxy player = Game.GetProxy<PlayerProxy>(PlayerProxy.NAME);
             Assert.Single(player.itemList);
             Assert.Equal(5u, player.itemList[0].count);
             Assert.Equal(1, heard.Count(0xD202));

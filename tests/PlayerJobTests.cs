@@ -16,7 +16,7 @@ public class PlayerJobTests : ClientProxyTestBase
         {
             Deliver((int)NET_ID_DEFINE.ID.GSNtyUpdateRoleLevel, new NGNtyLevelUp { oLevel = 4, nLevel = 5, oAp = 10, nAp = 40 });
 
-            PlayerLvUpProxy lvUp = Proxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME);
+            PlayerLvUpProxy lvUp = Game.GetProxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME);
             Assert.Equal(5u, lvUp.playerLvUpData.nLevel);
             Assert.Equal(40u, lvUp.playerLvUpData.nAp);
             Assert.Single(heard.Heard);
@@ -30,7 +30,7 @@ public class PlayerJobTests : ClientProxyTestBase
         {
             Deliver((int)NET_ID_DEFINE.ID.GSNtyUpdateRoleLevel, new NGNtyLevelUp { nLevel = 5 }, 1);
 
-            Assert.Null(Proxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME).playerLvUpData);
+            Assert.Null(Game.GetProxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME).playerLvUpData);
             Assert.Empty(heard.Heard);
         }
     }
@@ -42,7 +42,7 @@ public class PlayerJobTests : ClientProxyTestBase
         {
             Deliver(0xD00A, new NGAckGetBunState { bunStateAM = 1, bunStatePM = 0 });
 
-            NGAckGetBunState state = Proxy<PlayerProxy>(PlayerProxy.NAME).bunState;
+            NGAckGetBunState state = Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).bunState;
             Assert.Equal(1, state.bunStateAM);
             Assert.Equal(0, state.bunStatePM);
             Assert.Single(heard.Heard);

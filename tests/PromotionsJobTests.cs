@@ -15,7 +15,7 @@ public class PromotionsJobTests : ClientProxyTestBase
 
         Deliver((int)ClientMsgs.C_MsgGMTActiveList_Ret, ack);
 
-        PromotionsProxy promotions = Proxy<PromotionsProxy>(PromotionsProxy.NAME);
+        PromotionsProxy promotions = Game.GetProxy<PromotionsProxy>(PromotionsProxy.NAME);
         Assert.Single(promotions.TopAcTiveData);
         Assert.Equal(PromotionsProxy.PromotionsType.common, promotions.TopAcTiveData[0].Type);
         Assert.Equal((uint)ToolResult.EnumKeys.TOOLRESULT_LUCKYTURNTABLE, promotions.TopAcTiveData[0].m_TopActive.activeID);

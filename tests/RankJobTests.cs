@@ -8,7 +8,7 @@ public class RankJobTests : ClientProxyTestBase
 {
     private static RankProxy OpenedRanking()
     {
-        RankProxy rank = Proxy<RankProxy>(RankProxy.NAME);
+        RankProxy rank = Game.GetProxy<RankProxy>(RankProxy.NAME);
         rank.mRankDatas = new Dictionary<int, RankProxy.MainRankDatas>(); // as the ranking window does when it opens
         return rank;
     }

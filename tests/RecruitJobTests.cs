@@ -12,7 +12,7 @@ public class RecruitJobTests : ClientProxyTestBase
         {
             Deliver(CommandList.NG_ACK_HERO_RECRUIT_INFO, new NGAckHeroRecruitInfo { last_time = 0, purple_times = 4 });
 
-            HeroRecruitProxy proxy = Proxy<HeroRecruitProxy>(HeroRecruitProxy.NAME);
+            HeroRecruitProxy proxy = Game.GetProxy<HeroRecruitProxy>(HeroRecruitProxy.NAME);
             Assert.Equal(1, proxy.CheckRecruitUpdate());
             Assert.True(notes.Saw(CommandList.NG_ACK_HERO_RECRUIT_INFO));
             Assert.True(notes.Saw(SysNotify.GOOD_WILL_HERO_RECRUIT_UPDATE));

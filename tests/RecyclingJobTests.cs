@@ -19,7 +19,7 @@ public class RecyclingJobTests : ClientProxyTestBase
         {
             Deliver(0xDD1B, ack);
 
-            RecyclingProxy proxy = Proxy<RecyclingProxy>(RecyclingProxy.NAME);
+            RecyclingProxy proxy = Game.GetProxy<RecyclingProxy>(RecyclingProxy.NAME);
             Assert.Equal(5u, proxy.equipRecycle.vecItemRecycle[0].dwCount);
             Assert.True(notes.Saw(done));
         }

@@ -14,7 +14,7 @@ public class RelicsJobTests : ClientProxyTestBase
         {
             Deliver(62210, ack);
 
-            RelicsProxy proxy = Proxy<RelicsProxy>(RelicsProxy.NAME);
+            RelicsProxy proxy = Game.GetProxy<RelicsProxy>(RelicsProxy.NAME);
             Assert.Equal(1, proxy.RelicsList[0].RelicsID);
             Assert.False(proxy.RelicsList[0].IsOpen);
             Assert.True(notes.Saw(62210));
@@ -28,7 +28,7 @@ public class RelicsJobTests : ClientProxyTestBase
         {
             Deliver(62210, new NGAckRelicsBaseInfo(), 5);
 
-            Assert.Empty(Proxy<RelicsProxy>(RelicsProxy.NAME).RelicsList);
+            Assert.Empty(Game.GetProxy<RelicsProxy>(RelicsProxy.NAME).RelicsList);
             Assert.False(notes.Saw(62210));
         }
     }

@@ -62,7 +62,7 @@ public class ServerListTests : ClientProxyTestBase, System.IDisposable
             + "<row CIndex=\"3\" ServerType=\"3\" text=\"Unmarked\"/>"
             + "<row CIndex=\"4\" ServerType=\"4\" text=\"Newer\" SupportVersion=\"1.3\"/></ServerList>");
 
-        ServerListProxy proxy = Proxy<ServerListProxy>(ServerListProxy.NAME);
+        ServerListProxy proxy = Game.GetProxy<ServerListProxy>(ServerListProxy.NAME);
         Assert.Equal(new[] { 2 }, proxy.mServerDic.Keys);
         Assert.Equal(2, proxy.GetLastestServer().ServerID);
     }

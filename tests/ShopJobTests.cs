@@ -16,7 +16,7 @@ public class ShopJobTests : ClientProxyTestBase
 
         List<int> heard = GuildJobTests.HeardBy<ActiveShopWnd>(() => Deliver(55072, ack));
 
-        NGAckActiveShopInfo shop = Proxy<ActiveShopProxy>(ActiveShopProxy.NAME).mShopInfo;
+        NGAckActiveShopInfo shop = Game.GetProxy<ActiveShopProxy>(ActiveShopProxy.NAME).mShopInfo;
         Assert.Equal(new uint[] { 20001, 10001 }, shop.itemList.ConvertAll(i => i.itemID).ToArray());
         Assert.Contains(55072, heard);
     }
@@ -24,7 +24,7 @@ public class ShopJobTests : ClientProxyTestBase
     [Fact]
     public void ActiveShopErrorReplyKeepsTheOldStock()
     {
-        ActiveShopProxy proxy = Proxy<ActiveShopProxy>(ActiveShopProxy.NAME);
+        ActiveShopProxy proxy = Game.GetProxy<ActiveShopProxy>(ActiveShopProxy.NAME);
         Deliver(55072, new NGAckActiveShopInfo { timeOutSeconds = 60 }, 3);
 
         Assert.Null(proxy.mShopInfo);
@@ -45,7 +45,7 @@ public class ShopJobTests : ClientProxyTestBase
     {
         // The shop opens after the login data (0x6221), which gives the player's VIP level (0 here: 2 refreshes).
         PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 30, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Proxy<PlayerProxy>(PlayerProxy.NAME), me);
+        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
         NGAckShopData ack = new NGAckShopData { nShopType = 1, nTimeOut = 200, nMysteryFreeRefreshUsedCount = 3 };
         ack.unItemList.Add(new NGAckShopItems { unItemID = 10001, nBuyCount = 1 });
 
@@ -53,7 +53,7 @@ public class ShopJobTests : ClientProxyTestBase
         {
             Deliver(48388, ack);
 
-            MallProxy mall = Proxy<MallProxy>(MallProxy.NAME);
+            MallProxy mall = Game.GetProxy<MallProxy>(MallProxy.NAME);
             Assert.Equal(0, mall.mLessReftimeNum); // 2 allowed, 3 used
             Assert.Equal(7200 - 200, MallProxy.mShopRefTime); // RoleBase 43 less the server's time-out
             Assert.Equal(1u, mall.mShopData[10001].num);

@@ -14,7 +14,7 @@ public class SnowManJobTests : ClientProxyTestBase
         using (NotificationsHeard heard = new NotificationsHeard(Protocol.GS_ACK_SNOW_BASE_INFO))
         {
             Deliver(Protocol.GS_ACK_SNOW_BASE_INFO, ack);
-            SnowManProxy snow = Proxy<SnowManProxy>(SnowManProxy.NAME);
+            SnowManProxy snow = Game.GetProxy<SnowManProxy>(SnowManProxy.NAME);
             Assert.Equal((uint)SnowManProxy.eSnowAnswerStatus.AnswerStatus_Doing, snow.SnowBaseInfo.status);
             Assert.Equal(new uint[] { 11000001, 11000002, 11000003 }, snow.SnowBaseInfo.ques.ToArray());
             Assert.False(SnowManProxy.haveAns);

@@ -18,7 +18,7 @@ public class TaskJobTests : ClientProxyTestBase
         {
             Deliver((int)NET_ID_DEFINE.ID.AckDailyTasks, list);
             Deliver((int)NET_ID_DEFINE.ID.GSTAckTaskComplete, done);
-            TaskProxy tasks = Proxy<TaskProxy>(TaskProxy.NAME);
+            TaskProxy tasks = Game.GetProxy<TaskProxy>(TaskProxy.NAME);
             Assert.True(tasks.isRecvDaliyData);
             Assert.Equal(2, tasks.dailyTaskList.Count);
             Assert.Equal(1, tasks.CheckDailyTaskUpdata());

@@ -12,7 +12,7 @@ public class TopArenaJobTests : ClientProxyTestBase
         {
             Deliver((int)MsgID.MSG_TA_INFO_ACK, new NGTopArenaAckSelfInfo { dwUserId = 77, byFightType = 3 });
 
-            TopArenaProxy proxy = Proxy<TopArenaProxy>(TopArenaProxy.NAME);
+            TopArenaProxy proxy = Game.GetProxy<TopArenaProxy>(TopArenaProxy.NAME);
             Assert.Equal(77u, proxy.TopArenaSelfInfo.dwUserId);
             Assert.True(notes.Saw((int)MsgID.MSG_TA_INFO_ACK));
         }

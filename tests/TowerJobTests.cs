@@ -12,7 +12,7 @@ public class TowerJobTests : ClientProxyTestBase
         {
             Deliver(0xF002, new NGAckGetStarBaseInfo { unCurLayer = 6 });
 
-            Assert.Equal(6, Proxy<GetStarProxy>(GetStarProxy.NAME).mGetStarNowFloor);
+            Assert.Equal(6, Game.GetProxy<GetStarProxy>(GetStarProxy.NAME).mGetStarNowFloor);
             Assert.True(notes.Saw(GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO));
         }
     }

@@ -14,7 +14,7 @@ public class TurntableJobTests : ClientProxyTestBase
         using (NotificationsHeard heard = new NotificationsHeard(ProtocolDef.GTACK_ROULETTE_BASE_INFO))
         {
             Deliver(ProtocolDef.GTACK_ROULETTE_BASE_INFO, ack);
-            LegionCheckpointProxy proxy = Proxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME);
+            LegionCheckpointProxy proxy = Game.GetProxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME);
             Assert.Equal(50001u, proxy.mRouletteBaseList[3].itemid);
             Assert.Equal(5000u, proxy.mNGAckRouletteBaseInfo.unPrizePool);
             Assert.Equal(1, heard.Count(ProtocolDef.GTACK_ROULETTE_BASE_INFO));
@@ -27,7 +27,7 @@ public class TurntableJobTests : ClientProxyTestBase
         using (NotificationsHeard heard = new NotificationsHeard(ProtocolDef.GTACK_ROULETTE_TURN))
         {
             Deliver(ProtocolDef.GTACK_ROULETTE_TURN, null, 7);
-            Assert.Empty(Proxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME).mRouletteList);
+            Assert.Empty(Game.GetProxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME).mRouletteList);
             Assert.Equal(1, heard.Count(ProtocolDef.GTACK_ROULETTE_TURN));
         }
     }
