@@ -54,8 +54,21 @@ namespace GameServer
             return MessageClass(ack);
         }
 
-        /// <summary>The protocol class named "NG" or "GST" + a client name of the id (ReqXxx -> NGReqXxx, AckXxx -> NGAckXxx).</summary>
+        static readonly Dictionary<int, System.Type> messageClasses = new Dictionary<int, System.Type>();
+
+        /// <summary>The protocol class named "NG" or "GST" + a client name of the id (ReqXxx -> NGReqXxx, AckXxx -> NGAckXxx), looked up once per id.</summary>
         static System.Type MessageClass(int id)
+        {
+            lock (messageClasses)
+            {
+                System.Type type;
+                if (!messageClasses.TryGetValue(id, out type))
+                    messageClasses[id] = type = FindMessageClass(id);
+                return type;
+            }
+        }
+
+        static System.Type FindMessageClass(int id)
         {
             foreach (string name in Enum.GetNames(typeof(ID)))
             {
