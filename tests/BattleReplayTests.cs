@@ -10,6 +10,7 @@ using SanGuo.Protocol;
 using SanGuo.Battle;
 using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 using FightAction = SanGuo.Battle.Action;
 
 /// <summary>The offline replay: GameEntry with playLocal reads dataPath/FightReportData.bytes and plays it in the battle scene.</summary>
@@ -23,16 +24,7 @@ public class BattleReplayTests : IDisposable
     public BattleReplayTests()
     {
         StartTests.TearDownClient();
-        string shipped = Path.Combine(Application.dataPath, "StreamingAssets");
-        string streaming = Path.Combine(dir, "StreamingAssets");
-        Directory.CreateDirectory(Path.Combine(streaming, "Config"));
-        File.Copy(Path.Combine(shipped, "Config", "config_build.ini.txt"), Path.Combine(streaming, "Config", "config_build.ini.txt"));
-        File.Copy(Path.Combine(shipped, "Pay.xml"), Path.Combine(streaming, "Pay.xml"));
-        int httpPort = StartTests.FreePort();
-        File.WriteAllText(Path.Combine(streaming, "Config.xml"), File.ReadAllText(Path.Combine(shipped, "Config.xml")).Replace("127.0.0.1:18080", "127.0.0.1:" + httpPort));
-        Application.streamingAssetsPath = streaming;
-        Application.persistentDataPath = Path.Combine(dir, "persistent");
-        PlayerPrefs.DeleteAll();
+        int httpPort = LoggedInClientFixture.SetUpFiles(dir);
         servers.Start(httpPort, 0, 0, "1.0.0");
     }
 
@@ -60,11 +52,6 @@ public class BattleReplayTests : IDisposable
             w.Write(body.ToArray());
         }
         return ms.ToArray();
-    }
-
-    private static bool Until(Func<bool> condition, int maxFrames = 900)
-    {
-        return Player.RunUntil(() => { System.Threading.Thread.Sleep((int)(Player.FrameTime * 1000)); return condition(); }, maxFrames);
     }
 
     [Fact]

@@ -8,6 +8,7 @@ using CALNEREN.Patterns;
 using SanGuo.DataCenter.Proxy;
 using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
 /// <summary>The start: GameEntry in the stand-in player against the server stand-in, as a person logs in.</summary>
 [Collection("client")]
@@ -29,17 +30,7 @@ public class StartTests : IDisposable
     public StartTests()
     {
         TearDownClient();
-        // The client's own run-time files, with Config.xml pointing at this run's ports.
-        string shipped = Path.Combine(Application.dataPath, "StreamingAssets");
-        string streaming = Path.Combine(dir, "StreamingAssets");
-        Directory.CreateDirectory(Path.Combine(streaming, "Config"));
-        File.Copy(Path.Combine(shipped, "Config", "config_build.ini.txt"), Path.Combine(streaming, "Config", "config_build.ini.txt"));
-        File.Copy(Path.Combine(shipped, "Pay.xml"), Path.Combine(streaming, "Pay.xml"));
-        int httpPort = FreePort();
-        File.WriteAllText(Path.Combine(streaming, "Config.xml"), File.ReadAllText(Path.Combine(shipped, "Config.xml")).Replace("127.0.0.1:18080", "127.0.0.1:" + httpPort));
-        Application.streamingAssetsPath = streaming;
-        Application.persistentDataPath = Path.Combine(dir, "persistent");
-        PlayerPrefs.DeleteAll();
+        int httpPort = LoggedInClientFixture.SetUpFiles(dir);
         servers.Log = serverLog;
         servers.Start(httpPort, 0, 0, "1.0.0");
     }
@@ -78,41 +69,12 @@ public class StartTests : IDisposable
         PlayerProxy.isAllDataInit = false;
     }
 
-    /// <summary>The engine's part: the GameEntry object with its inspector values.</summary>
-    private static void StartClient()
-    {
-        GameObject go = new GameObject("GameEntry");
-        go.SetActive(false);
-        GameEntry entry = go.AddComponent<GameEntry>();
-        entry.playLocal = false;
-        entry.languages = new List<SystemLanguage> { SystemLanguage.Chinese };
-        entry.languageFonts = new List<UIFont> { new GameObject("Font").AddComponent<UIFont>() };
-        entry.commonFonts = entry.languageFonts[0];
-        go.SetActive(true);
-    }
-
-    private static T Shown<T>() where T : Component
-    {
-        T c = UnityEngine.Object.FindObjectOfType(typeof(T)) as T;
-        return c != null && c.gameObject.activeInHierarchy ? c : null;
-    }
-
-    /// <summary>Steps frames at the engine's pace (so the network keeps up, as in a real player) until the condition holds, then a few more for the window to settle.</summary>
-    private static bool Until(Func<bool> condition, int maxFrames = 900)
-    {
-        bool ok = Player.RunUntil(() => { System.Threading.Thread.Sleep((int)(Player.FrameTime * 1000)); return condition(); }, maxFrames);
-        Player.Run(5);
-        return ok;
-    }
-
     private string ServerLog() { lock (serverLog) return serverLog.ToString(); }
-
-    private static void Click(GameObject go) { UICamera.Notify(go, "OnClick", null); }
 
     [Fact]
     public void NewAccountCreatesItsRoleAndReachesTheMainCity()
     {
-        StartClient();
+        StartGameEntry();
         Assert.True(Until(() => Shown<AccountWndComponent>() != null), "the account window opens");
         AccountWndComponent account = Shown<AccountWndComponent>();
         account.accountInput.value = "tester01";
@@ -142,7 +104,7 @@ public class StartTests : IDisposable
     [InlineData("abc12", "LoginCode0002")]
     public void AccountWindowRefusesAWrongNameAndSendsNothing(string typed, string messageKey)
     {
-        StartClient();
+        StartGameEntry();
         NoticeProbe probe = new NoticeProbe();
         Facade.Instance.RegisterMediator(probe);
         try
