@@ -157,7 +157,7 @@ namespace UnityEngine
             if (loaded.TryGetValue(key, out Object o) && o) return o;
             string file = FileFor(Path.Combine(Root, path));
             o = file != null ? FromFile(file, systemTypeInstance) : null;
-            if (o == null) o = Blank(Path.GetFileName(path), systemTypeInstance);
+            if (o == null) o = Blank(path, systemTypeInstance);
             if (o != null) loaded[key] = o;
             return o;
         }
@@ -195,12 +195,14 @@ namespace UnityEngine
             return null; // other files (scenes, prefabs, models) are the engine's formats: a placeholder stands in
         }
 
-        // A blank object of the requested kind; prefabs (and untyped loads) become an empty GameObject.
-        internal static Object Blank(string name, Type type)
+        // A blank object of the requested kind; prefabs (and untyped loads) become an empty GameObject, built out from
+        // the prefab's view when there is one (View.cs).
+        internal static Object Blank(string path, Type type)
         {
+            string name = Path.GetFileName(path);
             if (type == typeof(TextAsset)) return null; // data, not art: a missing text file is missing
-            if (type == null || type == typeof(Object) || type == typeof(GameObject)) return GameObject.Placeholder(name);
-            if (typeof(Component).IsAssignableFrom(type)) return GameObject.Placeholder(name).GetComponent(type);
+            if (type == null || type == typeof(Object) || type == typeof(GameObject)) return View.Load(Root, path);
+            if (typeof(Component).IsAssignableFrom(type)) return View.Load(Root, path).GetComponent(type);
             if (type == typeof(Texture2D) || type == typeof(Texture)) return new Texture2D(0, 0) { name = name };
             if (type == typeof(Material)) return new Material((Shader)null) { name = name };
             if (type == typeof(Shader)) return Shader.Find(name);
