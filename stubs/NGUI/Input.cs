@@ -169,11 +169,15 @@ public class UICamera : MonoBehaviour
 		return go != null && hoveredObject == go;
 	}
 
-	/// <summary>Sends the event to the object's scripts and to the generic handler, if the object is active.</summary>
+	/// <summary>Sends the event to the object's scripts and to the generic handler, if the object is active; while it
+	/// is handled, currentTouch is the touch (or the mouse) on that object, as when the camera processes a touch.</summary>
 	public static void Notify(GameObject go, string funcName, object obj)
 	{
 		if (mNotifying) return;
 		mNotifying = true;
+		MouseOrTouch before = currentTouch;
+		currentTouch = GetTouch(currentTouchID);
+		currentTouch.current = currentTouch.pressed = go;
 		try
 		{
 			if (NGUITools.GetActive(go))
@@ -183,7 +187,7 @@ public class UICamera : MonoBehaviour
 					NGUITools.SendMessage(genericEventHandler, funcName, obj, false);
 			}
 		}
-		finally { mNotifying = false; }
+		finally { mNotifying = false; currentTouch = before; }
 	}
 }
 
