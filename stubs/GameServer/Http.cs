@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
+using SanGuo.Protocol;
 
 namespace GameServer
 {
@@ -79,7 +80,7 @@ namespace GameServer
             {
                 Account acc;
                 if (account != null && accounts.TryGetValue(account, out acc) && acc.Role != null)
-                    rows.Add("{\"sid\":" + ServerId + ",\"name\":\"" + acc.Role.Name.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",\"lv\":1,\"vipLv\":0}");
+                    rows.Add("{\"sid\":" + ServerId + ",\"name\":\"" + acc.Role.Name.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",\"lv\":" + ((NGNtyLoginInitInfo)Filled(typeof(NGNtyLoginInitInfo))).level + ",\"vipLv\":0}");
             }
             return "[" + string.Join(",", rows) + "]";
         }

@@ -85,6 +85,9 @@ namespace GameServer
         volatile bool running;
 
         public TextWriter Log = Console.Out;
+        /// <summary>The data file the replies are filled from; Start reads it. By default the shipped ServerData.txt.</summary>
+        public string DataFile = Path.Combine(AppContext.BaseDirectory, "ServerData.txt");
+        ServerData data;
         public int HttpPort { get; private set; }
         public int LobbyPort { get; private set; }
         public int GamePort { get; private set; }
@@ -95,6 +98,7 @@ namespace GameServer
         public void Start(int httpPort, int lobbyPort, int gamePort, string appVersion)
         {
             AppVersion = appVersion;
+            data = new ServerData(DataFile);
             running = true;
             lobbyListener = new TcpListener(IPAddress.Loopback, lobbyPort);
             lobbyListener.Start();
@@ -349,12 +353,13 @@ namespace GameServer
             else if (initReplies.ContainsKey(cmd))
             {
                 KeyValuePair<int, System.Type> reply = initReplies[cmd];
-                object ack = Minimal(reply.Value);
+                object ack = Filled(reply.Value);
                 // A keyed buffer reply names the key that was asked for.
                 if (ack is NGAckKeyBuff && body.Length > 0)
                     ((NGAckKeyBuff)ack).key = Read<NGReqAckKey>(body).key;
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
+                SendPushes(conn, ack);
             }
             else if (!ReplyPaired(conn, cmd, body))
             {
@@ -365,37 +370,30 @@ namespace GameServer
         /// <summary>Pushes the role's base data; the client then sends its init requests.</summary>
         void SendLoginInitInfo(Conn conn, Account acc)
         {
-            NGNtyLoginInitInfo info = (NGNtyLoginInitInfo)Minimal(typeof(NGNtyLoginInitInfo));
+            NGNtyLoginInitInfo info = (NGNtyLoginInitInfo)Filled(typeof(NGNtyLoginInitInfo));
             info.userID = acc.UserID;
             info.name = acc.Role.Name;
             info.mainRoleID = acc.Role.RoleId;
-            info.level = 1;
             Send(conn, (int)ID.GSNtyLoginInitInfo, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, info);
         }
 
-        /// <summary>
-        /// A message with every field at its default, and every string, byte array, list and nested
-        /// record present but empty: the serializer writes nothing for a null one while the client's
-        /// reader always reads it.
-        /// </summary>
-        static object Minimal(System.Type type)
+        /// <summary>A message of the class filled from the data file's lines for it; a class with no line stays empty.</summary>
+        object Filled(System.Type type)
         {
-            object msg = Activator.CreateInstance(type);
-            foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-            {
-                System.Type ft = f.FieldType;
-                if (f.GetValue(msg) != null)
-                    continue;
-                if (ft == typeof(string))
-                    f.SetValue(msg, string.Empty);
-                else if (ft == typeof(byte[]))
-                    f.SetValue(msg, new byte[0]);
-                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
-                    f.SetValue(msg, Activator.CreateInstance(ft));
-                else if (ft.IsClass && ft.Assembly == typeof(MSGHead).Assembly)
-                    f.SetValue(msg, Minimal(ft));
-            }
+            object msg = ServerData.Empty(type);
+            data.Fill(msg);
             return msg;
+        }
+
+        /// <summary>Sends the pushes the data file names after a reply of this class, each filled from its own line.</summary>
+        void SendPushes(Conn conn, object reply)
+        {
+            foreach (KeyValuePair<int, string> push in data.PushesAfter(reply.GetType().Name))
+            {
+                object msg = Filled(Array.Find(typeof(MSGHead).Assembly.GetTypes(), t => t.Name == push.Value));
+                Print("[game] push 0x" + push.Key.ToString("X4") + " " + push.Value);
+                Send(conn, push.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, msg);
+            }
         }
     }
 }

@@ -94,12 +94,13 @@ namespace GameServer
                 Print("[game] no reply for 0x" + cmd.ToString("X4") + " (no class for 0x" + reply.Key.ToString("X4") + ")");
                 return true;
             }
-            object ack = Minimal(reply.Value);
+            object ack = Filled(reply.Value);
             CopySharedFields(cmd, body, ack);
             try
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
+                SendPushes(conn, ack);
             }
             catch (Exception e)
             {

@@ -1,0 +1,144 @@
+// Stand-in for the game's servers: the server's side of a made-up account, read from a data file
+// (ServerData.txt beside the program by default; its top says the line kinds). The stand-in fills each
+// message of a class from that class's lines and sends the pushes the file names after a reply.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Text.Json;
+
+namespace GameServer
+{
+    public class ServerData
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        readonly Dictionary<string, List<JsonElement>> lines = new Dictionary<string, List<JsonElement>>();
+        readonly Dictionary<string, List<KeyValuePair<int, string>>> pushes = new Dictionary<string, List<KeyValuePair<int, string>>>();
+
+        public ServerData(string path)
+        {
+            int number = 0;
+            foreach (string raw in File.ReadAllLines(path, Encoding.UTF8))
+            {
+                number++;
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                    continue;
+                string[] words = line.Split((char[])null, 2, StringSplitOptions.RemoveEmptyEntries);
+                string rest = words.Length > 1 ? words[1].Trim() : "";
+                try
+                {
+                    if (words[0] == "push")
+                    {
+                        string[] p = rest.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                        int id = p[1].StartsWith("0x") ? int.Parse(p[1].Substring(2), NumberStyles.HexNumber) : int.Parse(p[1]);
+                        Add(pushes, p[0], new KeyValuePair<int, string>(id, p[2]));
+                    }
+                    else
+                        Add(lines, words[0], JsonDocument.Parse(rest).RootElement.Clone());
+                }
+                catch (Exception e)
+                {
+                    throw new FormatException(path + ":" + number + ": " + e.Message, e);
+                }
+            }
+        }
+
+        static void Add<T>(Dictionary<string, List<T>> dic, string key, T value)
+        {
+            List<T> list;
+            if (!dic.TryGetValue(key, out list))
+                dic[key] = list = new List<T>();
+            list.Add(value);
+        }
+
+        /// <summary>The pushes (message id, class name) the file sends after a reply of this class, in file order.</summary>
+        public List<KeyValuePair<int, string>> PushesAfter(string replyClass)
+        {
+            List<KeyValuePair<int, string>> list;
+            return pushes.TryGetValue(replyClass, out list) ? list : new List<KeyValuePair<int, string>>();
+        }
+
+        /// <summary>Fills a message from the lines of its class, in file order: each sets the fields it names, a list gets the items of every line.</summary>
+        public void Fill(object msg)
+        {
+            List<JsonElement> list;
+            if (lines.TryGetValue(msg.GetType().Name, out list))
+                foreach (JsonElement json in list)
+                    Fill(msg, json);
+        }
+
+        static void Fill(object target, JsonElement json)
+        {
+            System.Type type = target.GetType();
+            foreach (JsonProperty p in json.EnumerateObject())
+            {
+                PropertyInfo prop = type.GetProperty(p.Name, All);
+                FieldInfo field = prop == null ? type.GetField(p.Name, All) : null;
+                if (prop == null && field == null)
+                    throw new FormatException(type.Name + " has no field " + p.Name);
+                System.Type ft = prop != null ? prop.PropertyType : field.FieldType;
+                object now = prop != null ? prop.GetValue(target) : field.GetValue(target);
+                if (now is IList && !(now is Array))
+                {
+                    foreach (JsonElement item in p.Value.EnumerateArray())
+                        ((IList)now).Add(Value(item, ft.GetGenericArguments()[0]));
+                }
+                else if (prop != null)
+                    prop.SetValue(target, Value(p.Value, ft));
+                else
+                    field.SetValue(target, Value(p.Value, ft));
+            }
+        }
+
+        /// <summary>A JSON value as the given type: an object fills a new, empty message of that type; a string gives a byte array its UTF-8 bytes.</summary>
+        static object Value(JsonElement json, System.Type type)
+        {
+            if (type == typeof(byte[]) && json.ValueKind == JsonValueKind.String)
+                return Encoding.UTF8.GetBytes(json.GetString());
+            if (json.ValueKind == JsonValueKind.Object)
+            {
+                object msg = Empty(type);
+                Fill(msg, json);
+                return msg;
+            }
+            if (json.ValueKind == JsonValueKind.Array && typeof(IList).IsAssignableFrom(type) && !type.IsArray)
+            {
+                IList list = (IList)Activator.CreateInstance(type);
+                foreach (JsonElement item in json.EnumerateArray())
+                    list.Add(Value(item, type.GetGenericArguments()[0]));
+                return list;
+            }
+            return json.Deserialize(type);
+        }
+
+        /// <summary>
+        /// A message with every field at its default, and every string, byte array, list and nested
+        /// record present but empty: the serializer writes nothing for a null one while the client's
+        /// reader always reads it.
+        /// </summary>
+        public static object Empty(System.Type type)
+        {
+            object msg = Activator.CreateInstance(type);
+            foreach (FieldInfo f in type.GetFields(All))
+            {
+                System.Type ft = f.FieldType;
+                if (f.GetValue(msg) != null)
+                    continue;
+                if (ft == typeof(string))
+                    f.SetValue(msg, string.Empty);
+                else if (ft == typeof(byte[]))
+                    f.SetValue(msg, new byte[0]);
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                    f.SetValue(msg, Activator.CreateInstance(ft));
+                else if (ft.IsClass && ft.Assembly == type.Assembly)
+                    f.SetValue(msg, Empty(ft));
+            }
+            return msg;
+        }
+    }
+}
