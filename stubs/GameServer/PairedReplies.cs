@@ -1,7 +1,10 @@
 // Stand-in for the game's servers: the answer to any other request the client pairs with a reply.
-// The pairs are the client's own (NetManager.InitReqAckMsgDic); the reply's message class is the one
-// the client's handler reads, found by name (reply id AckXxx -> class NGAckXxx or GSTAckXxx) or listed below.
-// The reply carries the request's same-named fields (ids, type, index, ...), every list empty, errno 0.
+// The pairs are the client's own (NetManager.InitReqAckMsgDic), then for every other request id of
+// NET_ID_DEFINE the id named alike with "Ack" for its "Req" (ReqXxx -> AckXxx, TopArenaReqXxx -> TopArenaAckXxx).
+// The reply's message class is the one the client's handler reads, found by name (reply id AckXxx ->
+// class NGAckXxx, GSTAckXxx or NGTAckXxx) or listed below; where none is found the reply has no body
+// (the handler reads only its errno). The reply is filled from the data file, then carries the
+// request's same-named fields (ids, type, index, ...); errno 0.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -26,11 +29,24 @@ namespace GameServer
             [(int)ID.AckResetRoleSkills] = typeof(NGReqAckSkillShare),
             [(int)ID.AckUserLeagueApplyList] = typeof(NGAckApplyList),
             [(int)ID.LFAckHasAward] = typeof(NGAckHasAward),
+            [(int)ID.AckRelicsInfo] = typeof(NGAckRelicsBaseInfo),
+            [(int)ID.AckGetLotteryInfo] = typeof(NGAckLotteryInfo),
+            [(int)ID.AckMatrixForm] = typeof(NGAckMatrixFrom),
+            [(int)ID.AckHeroFightSoulUpLevel] = typeof(NGAckFightSoulLevelUp),
+            [(int)ID.AckHeroFashionInfo] = typeof(NGAckFashionBuyInfo),
+            [(int)ID.AckFashionIdList] = typeof(NGAckFashionICon),
+            [(int)ID.AckPushList] = typeof(NGTPushList),
+            [(int)ID.AckGetBun] = typeof(NGAckGetBunState),
+            [(int)ID.AckSevenDayTasks] = typeof(NGAckGetSevenTaskList),
+            [(int)ID.AckSnowRank] = typeof(NGAckGetStarRank),
+            [(int)ID.AckLevelGiftRecord] = typeof(NGAckActLevelGiftRecord),
+            [(int)ID.AckArenaInfo] = typeof(NGAckNewArenaMatchList),
+            [(int)ID.AckArenaReports] = typeof(NGAckArenaResult),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
 
-        /// <summary>Request id -> (reply id, reply class, or null where none is found), from the client's pair table.</summary>
+        /// <summary>Request id -> (reply id, reply class, or null where none is found), from the client's pair table and the ids' names.</summary>
         static Dictionary<int, KeyValuePair<int, System.Type>> PairedReplies()
         {
             lock (replyClasses)
@@ -42,6 +58,14 @@ namespace GameServer
                 pairedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>();
                 foreach (KeyValuePair<ushort, ushort> pair in net.reqAckMsgDic)
                     pairedReplies[pair.Key] = new KeyValuePair<int, System.Type>(pair.Value, ReplyClass(pair.Value));
+                foreach (string name in Enum.GetNames(typeof(ID)))
+                {
+                    int at = name.IndexOf("Req");
+                    ID ack;
+                    int req = (int)Enum.Parse(typeof(ID), name);
+                    if (at >= 0 && Enum.TryParse(name.Substring(0, at) + "Ack" + name.Substring(at + 3), out ack) && !pairedReplies.ContainsKey(req))
+                        pairedReplies[req] = new KeyValuePair<int, System.Type>((int)ack, ReplyClass((int)ack));
+                }
                 return pairedReplies;
             }
         }
@@ -56,7 +80,7 @@ namespace GameServer
 
         static readonly Dictionary<int, System.Type> messageClasses = new Dictionary<int, System.Type>();
 
-        /// <summary>The protocol class named "NG" or "GST" + a client name of the id (ReqXxx -> NGReqXxx, AckXxx -> NGAckXxx), looked up once per id.</summary>
+        /// <summary>The protocol class named "NG", "GST", "NGT" or nothing + a client name of the id without "ID_" (ReqXxx -> NGReqXxx, ID_GSTAckXxx -> GSTAckXxx), looked up once per id.</summary>
         static System.Type MessageClass(int id)
         {
             lock (messageClasses)
@@ -74,9 +98,10 @@ namespace GameServer
             {
                 if ((int)Enum.Parse(typeof(ID), name) != id)
                     continue;
+                string n = name.StartsWith("ID_") ? name.Substring(3) : name;
                 foreach (System.Type t in typeof(MSGHead).Assembly.GetTypes())
                 {
-                    if ((t.Name == "NG" + name || t.Name == "GST" + name) && t.IsClass && !t.IsAbstract)
+                    if ((t.Name == "NG" + n || t.Name == "GST" + n || t.Name == "NGT" + n || t.Name == n) && t.IsClass && !t.IsAbstract)
                         return t;
                 }
             }
@@ -91,7 +116,8 @@ namespace GameServer
                 return false;
             if (reply.Value == null)
             {
-                Print("[game] no reply for 0x" + cmd.ToString("X4") + " (no class for 0x" + reply.Key.ToString("X4") + ")");
+                Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, null);
+                Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " (no class: no body)");
                 return true;
             }
             object ack = Filled(reply.Value);
