@@ -85,8 +85,8 @@ namespace GameServer
         volatile bool running;
 
         public TextWriter Log = Console.Out;
-        /// <summary>The data file the replies are filled from; Start reads it. By default the shipped ServerData.txt.</summary>
-        public string DataFile = Path.Combine(AppContext.BaseDirectory, "ServerData.txt");
+        /// <summary>The data file the replies are filled from; Start reads it. By default the setting GAMESERVER_DATA, else the shipped ServerData.txt.</summary>
+        public string DataFile = Environment.GetEnvironmentVariable("GAMESERVER_DATA") ?? Path.Combine(AppContext.BaseDirectory, "ServerData.txt");
         ServerData data;
         public int HttpPort { get; private set; }
         public int LobbyPort { get; private set; }
