@@ -18,7 +18,7 @@ public class RelicsProxy : NetProxy
 	private List<RelicsData> relicsList = new List<RelicsData>();
 	private List<TRelicsBase> serverBase;
 	private int relicsOperation;
-	private List<RelicsData.StrengthProperty> addProperty;
+	private List<RelicsData.StrengthProperty> addProperty = new List<RelicsData.StrengthProperty>();
 	
 	//1 遗物数值变化
 	public List<RelicsData.StrengthProperty> AddProperty{

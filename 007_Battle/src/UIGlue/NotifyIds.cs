@@ -80,8 +80,8 @@ public static class CommandList {
     public const int REQUEST_LEAGUE_PVE_BATTLE_SUBMIT = 32829;
     public const int REQUEST_GET_BOX_BUFF = 32830;
     public const int REQUEST_SET_BOX_BUFF = 32831;
-    public const int PlayerInPack = 32832;
-    public const int OpenItemPackInAckRecruit = 32833;
+    public const int PlayerInPack = (int)NET_ID_DEFINE.ID.AckBagItems;
+    public const int OpenItemPackInAckRecruit = (int)NET_ID_DEFINE.ID.AckBagUseItem;
     public const int OpenBoxGetGift = 32834;
     public const int RmdJewelryBagInRUpdate = 32835;
     public const int ProNtfGoldUpdate = 32836;
@@ -183,7 +183,7 @@ public static class GameCommand {
     public const int NGAckUnMount = 46854;
     public const int NGAckUpMount = 46852;
     public const int NGAckChangeSkin = 46860;
-    public const int NGAckUpgradeStar = 32905;
+    public const int NGAckUpgradeStar = (int)NET_ID_DEFINE.ID.AckMountUpgradeStar;
     public const int NGAckUpgradeGrade = 32906;
     public const int NGReqGetMountInfo = (int)NET_ID_DEFINE.ID.ReqGetMount;
     public const int NGReqUpMount = 46851;
@@ -191,7 +191,7 @@ public static class GameCommand {
     public const int NGReqFeedMount = 46855;
     public const int NGReqUpMountEquip = 46857;
     public const int NGReqChangeSkin = 46859;
-    public const int NGReqUpgradeStar = 32908;
+    public const int NGReqUpgradeStar = (int)NET_ID_DEFINE.ID.ReqMountUpgradeStar;
     public const int NGReqUpgradeGrade = 32909;
     public const int NGAckCampJoin = 50180;
     public const int GSTRolesShowInfo = 32910;
@@ -515,7 +515,7 @@ public static class NotifyPowerBuyType {
 public static class NotifySubject {
     public const int UI_TIPS_OPEN_TIP = 33123;
     public const int BEGIN_FORCE_GUIDE = 33124;
-    public const int RESPONSE_MOUNT_LIST = 33125;
+    public const int RESPONSE_MOUNT_LIST = (int)NET_ID_DEFINE.ID.AckGetMount;
     public const int RESPONSE_MOUNT_UPGRADE = 33126;
     public const int RESPONSE_MOUNT_EQUIP_GETOFF = 33127;
     public const int RESPONSE_MOUNT_EQUIP_MOUNT = 33128;
@@ -523,7 +523,7 @@ public static class NotifySubject {
     public const int UI_REFRESH_PACKAGE_ITEMCHANGE = 33130;
     public const int RESPONSE_CHANGE_MOUNT = 33131;
     public const int RESPONSE_MOUNT_UPGRADE_CHESS = 33132;
-    public const int RESPONSE_MOUNT_UPGRADE_STAR = 33133;
+    public const int RESPONSE_MOUNT_UPGRADE_STAR = (int)NET_ID_DEFINE.ID.AckMountUpgradeStar;
 }
 
 public static class NotifyType {
@@ -576,7 +576,7 @@ public static class NotifyTypes {
 }
 
 public static class NtyCmd {
-    public const int NTFUnlockSell = 33174;
+    public const int NTFUnlockSell = (int)NET_ID_DEFINE.ID.AckEquipSell;
 }
 
 public static class ProtocolID {
