@@ -154,13 +154,13 @@ public class PlayerProxy : NetProxy
     /// <summary>
     /// all push message
     /// </summary>
-    public List<NGTCodeBackItem> pushList;
-    public Dictionary<uint, NGTCodeBackItem> pushDic;
+    public List<NGTCodeBackItem> pushList = new List<NGTCodeBackItem>();
+    public Dictionary<uint, NGTCodeBackItem> pushDic = new Dictionary<uint, NGTCodeBackItem>();
     /// <summary>
     /// temporary storage pushmessage,
     /// after get the server message ,than you can overlay temList to list
     /// </summary>
-    private List<NGTCodeBackItem> tempList;
+    private List<NGTCodeBackItem> tempList = new List<NGTCodeBackItem>();
 
     private bool mIsInfoUpdate;
 

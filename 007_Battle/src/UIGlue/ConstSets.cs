@@ -370,11 +370,11 @@ public static class ProtoErrorCode {
 }
 
 public static class PushSettingID {
-    public const int LitChat = 1;
-    public const int LegoChat = 2;
-    public const int ALlChat = 3;
-    public const int CampChat = 4;
-    public const int VIPHide = 5;
+    public const int LitChat = (int)SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_WORLD;
+    public const int LegoChat = (int)SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_GUILD;
+    public const int ALlChat = (int)SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_PRIVATE;
+    public const int CampChat = (int)SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_CAMP;
+    public const int VIPHide = (int)SanGuo.DB.SysSwitch.EnumKeys.SYSSWITCH_TALKVIP;
 }
 
 public static class RoleFormValue {
