@@ -1054,12 +1054,13 @@ public class NetSocket
                 return;
             }
 
-            // A 0 return is an orderly close by the peer: the link is closed as after a bad packet.
+            // A 0 return is an orderly close by the peer: the link is lost as after a receive error.
             int recvLen = mGameServerSocket.EndReceive(AR);
             if (recvLen == 0)
             {
+                PushEvent(eNetEvent.EVENT_ERROR_GS, (int)ERROR.NET);
                 CloseGameServer();
-                PushEvent(eNetEvent.EVENT_CLOSE_GS, 0);
+                PushEvent(eNetEvent.EVENT_CLOSE_GS, 1);
                 return;
             }
             mGameNowPos += recvLen;

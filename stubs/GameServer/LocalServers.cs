@@ -135,9 +135,18 @@ namespace GameServer
             }
         }
 
+        readonly List<TcpClient> gameLinks = new List<TcpClient>();
+
+        /// <summary>Drops every open game link with an orderly close, as a game server that goes away does.</summary>
+        public void DropGameLinks()
+        {
+            lock (gameLinks) foreach (TcpClient c in gameLinks) c.Client.Shutdown(SocketShutdown.Both);
+        }
+
         void Serve(TcpClient client, bool lobby)
         {
             string side = lobby ? "[lobby]" : "[game]";
+            if (!lobby) lock (gameLinks) gameLinks.Add(client);
             Conn conn = new Conn { Stream = client.GetStream() };
             byte[] head = new byte[MSGHeadInfo.HeadLen];
             try
@@ -163,6 +172,7 @@ namespace GameServer
             {
                 if (running) Print(side + " link closed: " + e.Message);
             }
+            lock (gameLinks) gameLinks.Remove(client);
             client.Close();
         }
 
