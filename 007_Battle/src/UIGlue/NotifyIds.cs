@@ -167,7 +167,7 @@ public static class EventTypes {
 
 public static class GUINotifyID {
     public const int NOTIFY_TOPWND_TIP = 32896;
-    public const int NOTIFY_STARTSCENELOADANIM = 32897;
+    public const int NOTIFY_STARTSCENELOADANIM = 1245186;
 }
 
 public static class GameCommand {
