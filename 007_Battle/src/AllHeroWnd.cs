@@ -5,7 +5,7 @@ using CALNEREN.Patterns;
 public class AllHeroWnd : BaseWnd
 {
     public UI_AllHeroWnd mAllHero;
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>() { WndMsgID.WND_MSG_O_HERO };
     /// <summary>
     /// Hides the base NAME so the UI manager opens and closes this window by its own key.
     /// </summary>

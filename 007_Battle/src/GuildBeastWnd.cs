@@ -10,7 +10,7 @@ public class GuildBeastWnd : BaseWnd {
 	public static string NAME = "GuildBeastWnd";
 
 	private GuildBeastComponent mGuildBeastWndCmp;
-	private List<int> mListNotification = null;
+	private List<int> mListNotification = new List<int>() { (int)CALNEREN.NotificationList.LEAGUEBOSS_MONSTER_UPDATE, (int)CALNEREN.NotificationList.LEAGUEBOSS_MONSTER_SHOW, (int)CALNEREN.NotificationList.LEAGUEBOSS_MONSTER_FEED_BACK, (int)CALNEREN.NotificationList.LEAGUEBOSS_MONSTER_FIGHT_BACK };
 	protected override void OnOpen(object transData)
 	{
 		base.OnOpen(transData);
@@ -45,10 +45,6 @@ public class GuildBeastWnd : BaseWnd {
 		}
 	}
 
-	/// <summary>
-	/// This returns mListNotification, which is never filled here, so what the window gets depends
-	/// on how the base class treats null.
-	/// </summary>
 	public override IList<int> ListNotificationInterests()
 	{
 		return mListNotification;

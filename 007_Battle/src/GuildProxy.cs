@@ -15,7 +15,7 @@ public class GuildProxy : NetProxy
     {
     }
 
-    public Dictionary<uint, NGAckLeagueList> guildPages;
+    public Dictionary<uint, NGAckLeagueList> guildPages = new Dictionary<uint, NGAckLeagueList>();
     public uint totalPage;
     public uint mHasAward;
     public uint mStore;
@@ -24,7 +24,7 @@ public class GuildProxy : NetProxy
     /// Member pages keyed by page number. guildMemberPages below is whichever page was received
     /// most recently.
     /// </summary>
-    public Dictionary<uint, GuildMemberInfo> guildMemberPagesDic;
+    public Dictionary<uint, GuildMemberInfo> guildMemberPagesDic = new Dictionary<uint, GuildMemberInfo>();
     public GuildMemberInfo guildMemberPages;
     uint OPID;
     private List<int> mListMSGInitersts = new List<int>()

@@ -155,7 +155,7 @@ public class PlayerProxy : NetProxy
     /// all push message
     /// </summary>
     public List<NGTCodeBackItem> pushList;
-    public Dictionary<uint, NGTCodeBackItem> pushDic;
+    public Dictionary<uint, NGTCodeBackItem> pushDic = new Dictionary<uint, NGTCodeBackItem>();
     /// <summary>
     /// temporary storage pushmessage,
     /// after get the server message ,than you can overlay temList to list

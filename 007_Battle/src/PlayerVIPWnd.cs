@@ -11,7 +11,7 @@ using UnityEngine;
        public static string NAME = "PlayerVIPWnd";
        public static int mVIPType;
        private HRSceneVIPWndComponent mMainSceneWndComp;
-       private List<int> mListNotification;
+       private List<int> mListNotification = new List<int>() { 0xc202, 0xc204, 0xc206, 0xbd02, 0x621e, 0xd853 };
  
        public bool mLogSign;
        private int i;

@@ -11,7 +11,7 @@ public class WareFareWnd : BaseWnd
 
     private WareFareWndComponent wndComponent;
 
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int>() { (int)EMsgID.MsgID_UserInfo_UpdateNotice, (int)EMsgID.MsgID_WareFare_Notice };
     public override IList<int> ListNotificationInterests()
     {
         return this.mListNotification;

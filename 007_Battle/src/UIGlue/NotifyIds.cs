@@ -3,30 +3,30 @@
 // the rest get unique values from 0x8001 up (a block NET_ID_DEFINE leaves free), so no two ids collide.
 
 public static class ArtNotificationType {
-    public const int RecruitHeroByItemResult = 32769;
-    public const int RecruitHeroByJadeResult = 32770;
-    public const int QueryRecruitTypeResult = 32771;
-    public const int QueryActiveRecruitTypeResult = 32772;
-    public const int QueryActiveBoxResult = 32773;
-    public const int RecruitActiveResult = 32774;
-    public const int PlayerInfoResult = 32775;
-    public const int LoginInitHeroResult = 32776;
-    public const int HeroRankUpResult = 32777;
-    public const int HeroExceedResult = 32778;
-    public const int UpgradeHeroStarResult = 32779;
-    public const int HeroTitleIpResult = 32780;
-    public const int HeroWakeUpResult = 32781;
-    public const int OpenSkinHeroWndResult = 32782;
-    public const int RefreshSkinHeroWndResult = 32783;
-    public const int HeroChangeSkinResult = 32784;
-    public const int HeroEquipIpResult = 32785;
-    public const int TakeoffItemResult = 32786;
-    public const int RefineItemResult = 32787;
-    public const int StrengthenItemResult = 32788;
-    public const int OneKeyFAEquipIpResult = 32789;
-    public const int AddPlayerIsHeroCountResult = 32790;
-    public const int SubPlayerIsHeroCountResult = 32791;
-    public const int OpenTopForceGuideResult = 32792;
+    public const int RecruitHeroByItemResult = CommandList.NG_ACK_HERO_RECRUIT; // HeroRecruitProxy forwards the recruit replies under their ids
+    public const int RecruitHeroByJadeResult = CommandList.NG_ACK_HERO_RECRUIT_YUANBAO;
+    public const int QueryRecruitTypeResult = CommandList.NG_ACK_HERO_RECRUIT_INFO;
+    public const int QueryActiveRecruitTypeResult = CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO;
+    public const int QueryActiveBoxResult = CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD;
+    public const int RecruitActiveResult = CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO;
+    public const int PlayerInfoResult = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
+    public const int LoginInitHeroResult = (int)NGCmdType.NG_ACK_HEROLIST; // HeroProxy, TalentProxy and ArtifactProxy forward their replies under their ids
+    public const int HeroRankUpResult = (int)NGCmdType.NG_ACK_HEROLEVELUP;
+    public const int HeroExceedResult = (int)NGCmdType.NG_ACK_HEROBREARUP;
+    public const int UpgradeHeroStarResult = (int)NET_ID_DEFINE.ID.AckHeroStarUp;
+    public const int HeroTitleIpResult = 32780; // heard by HeroSceneWnd, sent by no code in the project
+    public const int HeroWakeUpResult = Notifications.NW_HERO_AWAKE_UPDATA;
+    public const int OpenSkinHeroWndResult = (int)NGCmdType.REQ_ACKFASHIONBUYINFO;
+    public const int RefreshSkinHeroWndResult = (int)NGCmdType.NG_ACK_BUYHEROFASHION;
+    public const int HeroChangeSkinResult = (int)NGCmdType.NG_ACK_WEARHEROFASHION;
+    public const int HeroEquipIpResult = EventTypes.ACK_S2C_EQUIP_WEAR_EQUIP;
+    public const int TakeoffItemResult = 32786; // heard by HeroSceneWnd, sent by no code in the project
+    public const int RefineItemResult = EventTypes.ACK_S2C_EQUIP_WASH;
+    public const int StrengthenItemResult = EventTypes.ACK_S2C_EQUIP_STRENGTH;
+    public const int OneKeyFAEquipIpResult = 32789; // heard by HeroSceneWnd, sent by no code in the project
+    public const int AddPlayerIsHeroCountResult = (int)NGCmdType.NG_NTY_ADDHERO;
+    public const int SubPlayerIsHeroCountResult = (int)NGCmdType.NG_NTY_DELHERO;
+    public const int OpenTopForceGuideResult = Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE;
 }
 
 public static class BaseViewEvent {
@@ -40,7 +40,7 @@ public static class ClientNotifyID {
 public static class Cmd {
     public const int MSG_ACK_ARTIFACT_PRO_QIANGHUA = 32795;
     public const int MSG_M2C_PLAYER_COUNT = 32796;
-    public const int MSG_SHOW_CONTENT = 32797;
+    public const int MSG_SHOW_CONTENT = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int MSG_ACK_LEAGUEFLAGINFO = 52015;
     public const int MSG_ACK_UPLEAGUEFLAG = 51995;
 }
@@ -51,16 +51,16 @@ public static class CommandList {
     public const int NOTIFY_BATTLE_RESULT = 32800;
     public const int RESPONSE_CARBON_SWEEP = (int)NET_ID_DEFINE.ID.AckPVESweep;
     public const int NOTICE_CHAPTER_BOX = (int)NET_ID_DEFINE.ID.NtyChapterBox;
-    public const int NOTIFY_PK_CUR_CAMP_INFO = 32803;
+    public const int NOTIFY_PK_CUR_CAMP_INFO = (int)NET_ID_DEFINE.ID.TrialsNtyCurCampInfo;
     public const int NOTIFY_MINE_CAMP_INFO = 32804;
     public const int RESPONSE_BATTLE_PVE = (int)NET_ID_DEFINE.ID.AckBattlePVE;
     public const int RESPONSE_CARBON_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckCarbonBattleGround;
-    public const int RESPONSE_ACITIVITY_BATTLE_GROUND = 32807;
-    public const int RESPONSE_LEAGUE_PVE_BATTLE_GROUND = 32808;
+    public const int RESPONSE_ACITIVITY_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckAcitivityBattleGround;
+    public const int RESPONSE_LEAGUE_PVE_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckOnLeaguePveBattleGround;
     public const int RESPONSE_COMPET_BATTLE_GROUND = 32809;
     public const int RESPONSE_CARBON_BATTLE_SUBMIT = (int)NET_ID_DEFINE.ID.AckCarbonBattleSubmit;
-    public const int RESPONSE_ACITIVITY_BATTLE_SUBMIT = 32811;
-    public const int RESPONSE_LEAGUE_PVE_BATTLE_SUBMIT = 32812;
+    public const int RESPONSE_ACITIVITY_BATTLE_SUBMIT = (int)NET_ID_DEFINE.ID.AckAcitivityBattleSubmit;
+    public const int RESPONSE_LEAGUE_PVE_BATTLE_SUBMIT = (int)NET_ID_DEFINE.ID.AckOnLeaguePveBattleSubmit;
     public const int RESPONSE_CUR_CAMP_SUBMIT = 32813;
     public const int RESPONSE_COMPET_BATTLE_SUBMIT = 32814;
     public const int RESPONSE_CARBON_RESET_FIGHT = (int)NET_ID_DEFINE.ID.AckResetPVEFightCount;
@@ -73,20 +73,20 @@ public static class CommandList {
     public const int REQUEST_BATTLE_PVE = (int)NET_ID_DEFINE.ID.ReqBattlePVE;
     public const int REQUEST_CARBON_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.ReqCarbonBattleGround;
     public const int REQUEST_CARBON_BATTLE_SUBMIT = (int)NET_ID_DEFINE.ID.ReqCarbonBattleSubmit;
-    public const int REQUEST_ACITIVITY_BATTLE_GROUND = 32825;
-    public const int REQUEST_ACITIVITY_BATTLE_SUBMIT = 32826;
-    public const int REQUEST_BATTLE_ERR_REPORT = 32827;
-    public const int REQUEST_LEAGUE_PVE_BATTLE_GROUND = 32828;
-    public const int REQUEST_LEAGUE_PVE_BATTLE_SUBMIT = 32829;
+    public const int REQUEST_ACITIVITY_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.ReqAcitivityBattleGround;
+    public const int REQUEST_ACITIVITY_BATTLE_SUBMIT = (int)NET_ID_DEFINE.ID.ReqAcitivityBattleSubmit;
+    public const int REQUEST_BATTLE_ERR_REPORT = (int)NET_ID_DEFINE.ID.ReqBattleErrReport;
+    public const int REQUEST_LEAGUE_PVE_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.ReqOnLeaguePveBattleGround;
+    public const int REQUEST_LEAGUE_PVE_BATTLE_SUBMIT = (int)NET_ID_DEFINE.ID.ReqOnLeaguePveBattleSubmit;
     public const int REQUEST_GET_BOX_BUFF = 32830;
     public const int REQUEST_SET_BOX_BUFF = 32831;
-    public const int PlayerInPack = 32832;
-    public const int OpenItemPackInAckRecruit = 32833;
-    public const int OpenBoxGetGift = 32834;
-    public const int RmdJewelryBagInRUpdate = 32835;
-    public const int ProNtfGoldUpdate = 32836;
-    public const int PackDrop = 32837;
-    public const int ViewShowError = 32838;
+    public const int PlayerInPack = (int)NET_ID_DEFINE.ID.AckBagItems; // PlayerBagProxy forwards the bag list under its id
+    public const int OpenItemPackInAckRecruit = (int)NET_ID_DEFINE.ID.AckBagUseItem;
+    public const int OpenBoxGetGift = 32834; // heard by PlayerBagWnd, sent by no code in the project
+    public const int RmdJewelryBagInRUpdate = (int)NET_ID_DEFINE.ID.AckCombineFrag;
+    public const int ProNtfGoldUpdate = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo; // PlayerProxy announces every role-attribute update under its id
+    public const int PackDrop = (int)NET_ID_DEFINE.ID.AckBagItemCombine;
+    public const int ViewShowError = GameCommand.PLAY_ITEM_COIN_COLLECT;
     public const int NG_ACK_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.AckGetRecruitInfo;
     public const int NG_ACK_HERO_RECRUIT = 0xCA04;
     public const int NG_ACK_HERO_RECRUIT_YUANBAO = 0xCA06;
@@ -128,8 +128,8 @@ public static class EGameEvent {
 }
 
 public static class EMsgID {
-    public const int MsgID_UserInfo_UpdateNotice = 32870;
-    public const int MsgID_WareFare_Notice = 32871;
+    public const int MsgID_UserInfo_UpdateNotice = (int)NET_ID_DEFINE.ID.AckWareFareStatus; // PlayerProxy forwards the replies under their ids
+    public const int MsgID_WareFare_Notice = (int)NET_ID_DEFINE.ID.AckWareFareReward;
 }
 
 public static class EventGuideIdTable {
@@ -137,7 +137,7 @@ public static class EventGuideIdTable {
 }
 
 public static class EventID {
-    public const int TIPS_UI_ADD = 32873;
+    public const int TIPS_UI_ADD = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int N2U_UPDATE_ROLE_INFO = 32874;
 }
 
@@ -166,33 +166,33 @@ public static class EventTypes {
 }
 
 public static class GUINotifyID {
-    public const int NOTIFY_TOPWND_TIP = 32896;
-    public const int NOTIFY_STARTSCENELOADANIM = 32897;
+    public const int NOTIFY_TOPWND_TIP = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int NOTIFY_STARTSCENELOADANIM = NotifyID.SHOW_SCENE_LOADING;
 }
 
 public static class GameCommand {
-    public const int SHOW_ERRORCODETIPS = 32898;
-    public const int SHOW_ERRORCODESTRINGTIPS = 32899;
-    public const int SHOW_ITEMGETTIPS = 32900;
-    public const int SHOW_COINGETTIPS = 32901;
-    public const int SHOW_COINBUYTIPS = 32902;
-    public const int PLAY_ITEM_COIN_COLLECT = 32903;
+    public const int SHOW_ERRORCODETIPS = (int)NOTIFY_ID_DEFINE.ID.TextTipsNetErrorNotify; // the tip window's (ErrorCodeWnd) notifications
+    public const int SHOW_ERRORCODESTRINGTIPS = (int)NOTIFY_ID_DEFINE.ID.PopTextTipsNotify;
+    public const int SHOW_ITEMGETTIPS = (int)NOTIFY_ID_DEFINE.ID.ItemToOtherModlueTips;
+    public const int SHOW_COINGETTIPS = (int)NOTIFY_ID_DEFINE.ID.CoinToOtherModlueTips;
+    public const int SHOW_COINBUYTIPS = (int)NOTIFY_ID_DEFINE.ID.CoinToBuyAndUseTips;
+    public const int PLAY_ITEM_COIN_COLLECT = (int)NOTIFY_ID_DEFINE.ID.ItemCoinCollectAnim;
     public const int NGAckGetMountInfo = (int)NET_ID_DEFINE.ID.AckGetMount;
     public const int NGAckUpMountEquip = 46858;
     public const int NGAckFeedMount = 46856;
     public const int NGAckUnMount = 46854;
     public const int NGAckUpMount = 46852;
     public const int NGAckChangeSkin = 46860;
-    public const int NGAckUpgradeStar = 32905;
-    public const int NGAckUpgradeGrade = 32906;
+    public const int NGAckUpgradeStar = (int)NET_ID_DEFINE.ID.AckMountUpgradeStar;
+    public const int NGAckUpgradeGrade = (int)NET_ID_DEFINE.ID.AckMountUpgradeGrade;
     public const int NGReqGetMountInfo = (int)NET_ID_DEFINE.ID.ReqGetMount;
     public const int NGReqUpMount = 46851;
     public const int NGReqUnMount = 46853;
     public const int NGReqFeedMount = 46855;
     public const int NGReqUpMountEquip = 46857;
     public const int NGReqChangeSkin = 46859;
-    public const int NGReqUpgradeStar = 32908;
-    public const int NGReqUpgradeGrade = 32909;
+    public const int NGReqUpgradeStar = (int)NET_ID_DEFINE.ID.ReqMountUpgradeStar;
+    public const int NGReqUpgradeGrade = (int)NET_ID_DEFINE.ID.ReqMountUpgradeGrade;
     public const int NGAckCampJoin = 50180;
     public const int GSTRolesShowInfo = 32910;
     public const int NGAckCampActCampRank = 50186;
@@ -239,7 +239,7 @@ public static class GameCommand {
     public const int NGReqLeaguePveList = 51996;
     public const int NGReqOpenLeaguePve = 51998;
     public const int NGReqFightLeaguePve = 52002;
-    public const int WARNING_MSG = 32917;
+    public const int WARNING_MSG = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class GameCommandList {
@@ -259,23 +259,23 @@ public static class GameCommandList {
     public const int HERO_TRIAL_GETBOX = 32930;
     public const int HERO_TRIAL_RESURRECTION = 32931;
     public const int HERO_TRIAL_GET_BATTLE_RESULT = 32932;
-    public const int SCENE_LOADING_START = 32933;
+    public const int SCENE_LOADING_START = NotifyID.SHOW_SCENE_LOADING;
 }
 
 public static class GameEvent {
-    public const int SEND_PROTOCOL_SAVE_FORM_RESULT = 32934;
+    public const int SEND_PROTOCOL_SAVE_FORM_RESULT = (int)NET_ID_DEFINE.ID.AckHeroSaveCamp;
     public const int UPDATE_PLAYER_INFORMATION = 32935;
-    public const int SEND_PROTOCOL_SAVE_CAMP_RESULT = (int)NET_ID_DEFINE.ID.AckHeroSaveCamp;
+    public const int SEND_PROTOCOL_SAVE_CAMP_RESULT = 32934; // the legion-war lineup save (SendCreateCampTeam, called by no code) has no message of its own in NET_ID_DEFINE
     public const int SEND_PROTOCOL_TAKEOUT_HERO_RESULT = (int)NET_ID_DEFINE.ID.AckHeroLeaveCamp;
     public const int SEND_PROTOCOL_GET_FORM_RESULT = (int)NET_ID_DEFINE.ID.AckMatrixForm;
     public const int SEND_PROTOCOL_GET_CAMP_RESULT = 32939;
-    public const int SEND_PROTOCOL_SAVE_FORM = 32940;
+    public const int SEND_PROTOCOL_SAVE_FORM = (int)NET_ID_DEFINE.ID.ReqHeroSaveCamp;
     public const int SEND_PROTOCOL_GET_FORM_MATRIX = (int)NET_ID_DEFINE.ID.ReqMatrixForm;
-    public const int SEND_PROTOCOL_SAVE_CAMP = (int)NET_ID_DEFINE.ID.ReqHeroSaveCamp;
+    public const int SEND_PROTOCOL_SAVE_CAMP = 32940;
     public const int SEND_PROTOCOL_GET_CAMP = 32943;
-    public const int UI_ADDLOG = 32944;
+    public const int UI_ADDLOG = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int Event_AskCreateRole = (int)NET_ID_DEFINE.ID.AckCreateRole; // GameServerProxy forwards the reply under its id
-    public const int Event_Change_Progressbar = 32946;
+    public const int Event_Change_Progressbar = NotifyTypes.LOCAL_SAFE_PLAY_NEXT;
 }
 
 public static class GlobalUIEvent {
@@ -297,7 +297,7 @@ public static class NotificationConst {
     public const int PVE_BOX_OPEN = 32959;
     public const int SHOW_GUIDE_CLOUND = 32960;
     public const int PLAYER_TEMP_DATA_CHANGED = 32961;
-    public const int REQ_SHOW_GUIDE_TOP_CENTER_PANEL = 32962;
+    public const int REQ_SHOW_GUIDE_TOP_CENTER_PANEL = Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE;
     public const int PLAYER_NEW_BUBBLE_DATA_CHANGED = 32963;
     public const int TOP_UI_HIDE = 32964;
     public const int SHOW_SCENE_LOADING = 1245186;
@@ -351,10 +351,10 @@ public static class NotificationDefine {
     public const int NQ_BlackListReq = 33006;
     public const int NA_RetunBlackListReq = 33007;
     public const int NA_RetunBlackListAdd = 33008;
-    public const int MSG_GETVIPGIFTBACK_49666 = 33009;
-    public const int MSG_GETDAYVIPGIFTBACK_49668 = 33010;
-    public const int MSG_GETVIPGIFT_49670 = 33011;
-    public const int MSG_SHOPBUYBACK_48386 = 33012;
+    public const int MSG_GETVIPGIFTBACK_49666 = (int)NET_ID_DEFINE.ID.AckGetVipGift;
+    public const int MSG_GETDAYVIPGIFTBACK_49668 = (int)NET_ID_DEFINE.ID.AckGetVipDayGift;
+    public const int MSG_GETVIPGIFT_49670 = (int)NET_ID_DEFINE.ID.AckGetVipGiftList;
+    public const int MSG_SHOPBUYBACK_48386 = (int)NET_ID_DEFINE.ID.AckShopDataGet;
     public const int NQ_ActivitysingInfo = 33013;
     public const int NQ_ActivitysingStart = 33014;
     public const int NA_RetunActivitysingStart = 33015;
@@ -362,8 +362,8 @@ public static class NotificationDefine {
 }
 
 public static class NotificationEnum {
-    public const int kShowMotdWnd = 33017;
-    public const int kSceneLoadingFadeInEnd = 33018;
+    public const int kShowMotdWnd = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int kSceneLoadingFadeInEnd = NotifyID.SHOW_SCENE_LOADING;
 }
 
 public static class NotificationID {
@@ -374,47 +374,47 @@ public static class NotificationID {
     public const int Notif_ResAfterLoadFinished = 1048609;
     public const int Notif_BattleResLoad = 33022;
     public const int Notif_UpDataAssistantData = 33023;
-    public const int NC_ResGuildSimpleInfo = 33024;
-    public const int NC_ResGuildApplyRecord = 33025;
-    public const int NC_ResGuildMemList = 33026;
-    public const int NC_ResGuildNotification = 33027;
-    public const int NC_RES_GUILD_DONATE = 33028;
-    public const int NC_RES_GUILD_MEMBER = 33029;
-    public const int NC_RES_GUILD_LOG = 33030;
-    public const int NC_RES_GUILD_OPERATION = 33031;
-    public const int NC_RES_GUILD_MODIFYFLAG = 33032;
-    public const int NC_RESPlayerInfo = 33033;
-    public const int NC_ResGuildModifyFlag = 33034;
-    public const int NC_ResGuildModifyName = 33035;
-    public const int NC_ResGuildModifyBroadcast = 33036;
-    public const int NC_ResGuildMemberData = 33037;
-    public const int MSG_HERO_TALENT_PROPERTY = 33038;
-    public const int MSG_HERO_HALO = 33039;
-    public const int MSG_HERO_FIGHT_SOUL_UP = 33040;
-    public const int NC_SHOW_FLOAT_TEXT = 33041;
+    public const int NC_ResGuildSimpleInfo = (int)MSGID.NG_RESP_LEAGUE_LOBBY_INFO; // GuildProxy forwards the league replies under their ids
+    public const int NC_ResGuildApplyRecord = (int)MSGID.NG_RESP_LEAGUE_APPLY_LIST;
+    public const int NC_ResGuildMemList = (int)MSGID.NG_RESP_LEAGUE_MEMBER_LIST;
+    public const int NC_ResGuildNotification = 33027; // heard by GuildPreLobbyWnd (an empty branch), sent by no code in the project
+    public const int NC_RES_GUILD_DONATE = (int)MSGID.NG_RESP_LEAGUE_DONATE;
+    public const int NC_RES_GUILD_MEMBER = (int)MSGID.NG_RESP_LEAGUE_LEADER_OP;
+    public const int NC_RES_GUILD_LOG = (int)MSGID.NG_RESP_LEAGUE_LOG_LIST;
+    public const int NC_RES_GUILD_OPERATION = (int)MSGID.NG_RESP_LEAGUE_MEMBER_OP;
+    public const int NC_RES_GUILD_MODIFYFLAG = (int)NOTIFY_ID_DEFINE.ID.ChangeGuildFlag; // the flag editor's choice
+    public const int NC_RESPlayerInfo = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
+    public const int NC_ResGuildModifyFlag = (int)MSGID.NG_RESP_LEAGUE_FLAG;
+    public const int NC_ResGuildModifyName = (int)MSGID.NG_RESP_CHANGE_NAME;
+    public const int NC_ResGuildModifyBroadcast = (int)MSGID.NG_NTY_WATCH_ONLINE_STATE;
+    public const int NC_ResGuildMemberData = (int)MSGID.NG_RESP_LEAGUE_FIND_DATA_ROLE;
+    public const int MSG_HERO_TALENT_PROPERTY = Notifications.NW_TALENT_UP_DATA; // TalentProxy and HeroProxy forward the replies under their ids
+    public const int MSG_HERO_HALO = Notifications.NW_HERO_AWAKE_UPDATA;
+    public const int MSG_HERO_FIGHT_SOUL_UP = (int)NET_ID_DEFINE.ID.AckHeroFightSoulUpLevel;
+    public const int NC_SHOW_FLOAT_TEXT = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class NotificationIDs {
-    public const int WND_SHOW_PANELRECORDTURNTABLE = 33042;
-    public const int WND_SHOW_PANELLOG = 33043;
-    public const int WND_SHOW_PANELTURNTABLE = 33044;
-    public const int WND_SHOW_PANELAWARDPOND = 33045;
+    public const int WND_SHOW_PANELRECORDTURNTABLE = (int)NET_ID_DEFINE.ID.ID_GSTAckRouletteBaseInfo; // LegionCheckpointProxy forwards the turntable replies under their ids
+    public const int WND_SHOW_PANELLOG = (int)NET_ID_DEFINE.ID.ID_GSTAckRouletteLog;
+    public const int WND_SHOW_PANELTURNTABLE = (int)NET_ID_DEFINE.ID.ID_GSTAckRoulette;
+    public const int WND_SHOW_PANELAWARDPOND = (int)NET_ID_DEFINE.ID.ID_GSTNtyRoulettePrizePool;
 }
 
 public static class NotificationList {
-    public const int SCENE_LOADING_FADE_IN = 33046;
-    public const int SHOW_FLOAT_TIP = 33047;
+    public const int SCENE_LOADING_FADE_IN = NotifyID.SHOW_SCENE_LOADING;
+    public const int SHOW_FLOAT_TIP = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class NotificationName {
-    public const int MSG_ERRORCODE_HINT = 33048;
-    public const int NOTIFI_ERROR_TIP = 33049;
-    public const int FORCE_GUIED_AFTERACTION_END = 33050;
-    public const int SNOWMAN_QUES_INFO = 33051;
-    public const int SNOWMAN = 33052;
-    public const int SNOWMAN_STARTQUES = 33053;
-    public const int SNOWMAN_SHOWRESULT = 33054;
-    public const int SNOWMAN_FLASHEND = 33055;
+    public const int MSG_ERRORCODE_HINT = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int NOTIFI_ERROR_TIP = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int FORCE_GUIED_AFTERACTION_END = Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE;
+    public const int SNOWMAN_QUES_INFO = (int)NET_ID_DEFINE.ID.AckSnowBaseInfo; // SnowManProxy forwards its replies under their ids
+    public const int SNOWMAN = 33052; // heard by SnowManWnd, sent by no code in the project
+    public const int SNOWMAN_STARTQUES = (int)NET_ID_DEFINE.ID.AckSnowStartQuestion;
+    public const int SNOWMAN_SHOWRESULT = (int)NET_ID_DEFINE.ID.AckSnowAwsQuestion;
+    public const int SNOWMAN_FLASHEND = 33055; // heard by SnowManWnd, sent by no code in the project
 }
 
 public static class NotificationNames {
@@ -433,7 +433,7 @@ public static class Notifications {
     public const int NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS = 33065;
     public const int NOTIFICATION_GUILD_BATTLE_SNOW_RANK = 33066;
     public const int NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK = 33067;
-    public const int NOTIFACATION_WARNING_STRING = 33068;
+    public const int NOTIFACATION_WARNING_STRING = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int NW_TALENT_UP_DATA = (int)NET_ID_DEFINE.ID.AckTalentLevelUp;
     public const int NW_HERO_AWAKE_UPDATA = (int)NET_ID_DEFINE.ID.AckHeroAwake;
     public const int NW_TALENT_UP_REQ = (int)NET_ID_DEFINE.ID.ReqTalentLevelUp;
@@ -444,20 +444,20 @@ public static class NotifyCommand {
     public const int BattleDrop = 33073;
     public const int CampThroughOneCardInfo = 33074;
     public const int CampThroughReset = 33075;
-    public const int ShowFlyWord = 33076;
+    public const int ShowFlyWord = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int CampThroughRefreshCoin = 33077;
-    public const int ERROR_CODE = 33078;
+    public const int ERROR_CODE = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class NotifyComment {
-    public const int TABLE_ADDITEM = 33079;
-    public const int MARKET_SILVER_CLICK = 33080;
-    public const int CloseSceneLoadingFadeIn = 33081;
+    public const int TABLE_ADDITEM = GameCommand.PLAY_ITEM_COIN_COLLECT;
+    public const int MARKET_SILVER_CLICK = GameCommand.SHOW_COINBUYTIPS;
+    public const int CloseSceneLoadingFadeIn = NotifyID.SHOW_SCENE_LOADING;
 }
 
 public static class NotifyConsts {
-    public const int TIP_ERRORCODE = 33082;
-    public const int TIP_WORD = 33083;
+    public const int TIP_ERRORCODE = GameCommand.SHOW_ERRORCODETIPS;
+    public const int TIP_WORD = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int NBOSS_WND_BASE_INFO = 33084;
     public const int NBOSS_WND_OPEN_PVEBOSS = 33085;
     public const int NBOSS_WND_SAVE_SPOTSTARS = 33086;
@@ -466,8 +466,8 @@ public static class NotifyConsts {
 
 public static class NotifyDefine {
     public const int BUYPOWERDATA = 33088;
-    public const int FadeInSceneLoading = 33089;
-    public const int ShowErrTipCode = 33090;
+    public const int FadeInSceneLoading = NotifyID.SHOW_SCENE_LOADING;
+    public const int ShowErrTipCode = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class NotifyID {
@@ -475,7 +475,7 @@ public static class NotifyID {
     public const int PVE_NEXT_CORP_RESULT = 33092;
     public const int SHOW_SCENE_LOADING = 1245186;
     public const int EVENT_RECRUIT_GET_INFO_BACK = 33093;
-    public const int MSGTIP_UPDATE = 33094;
+    public const int MSGTIP_UPDATE = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int MAGICAL_BOX_INFO_BACK = 33095;
     public const int MAGICAL_BOX_OPEN_BACK = 33096;
     public const int MAGICAL_BOX_USE_SHOW_BACK = 33097;
@@ -513,23 +513,23 @@ public static class NotifyPowerBuyType {
 }
 
 public static class NotifySubject {
-    public const int UI_TIPS_OPEN_TIP = 33123;
-    public const int BEGIN_FORCE_GUIDE = 33124;
-    public const int RESPONSE_MOUNT_LIST = 33125;
-    public const int RESPONSE_MOUNT_UPGRADE = 33126;
-    public const int RESPONSE_MOUNT_EQUIP_GETOFF = 33127;
-    public const int RESPONSE_MOUNT_EQUIP_MOUNT = 33128;
-    public const int RESPONSE_MOUNT_EQUIP_UPGRADE = 33129;
-    public const int UI_REFRESH_PACKAGE_ITEMCHANGE = 33130;
-    public const int RESPONSE_CHANGE_MOUNT = 33131;
-    public const int RESPONSE_MOUNT_UPGRADE_CHESS = 33132;
-    public const int RESPONSE_MOUNT_UPGRADE_STAR = 33133;
+    public const int UI_TIPS_OPEN_TIP = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int BEGIN_FORCE_GUIDE = Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE;
+    public const int RESPONSE_MOUNT_LIST = (int)NET_ID_DEFINE.ID.AckGetMount; // MountProxy forwards each reply under its id
+    public const int RESPONSE_MOUNT_UPGRADE = (int)NET_ID_DEFINE.ID.AckFeedMount;
+    public const int RESPONSE_MOUNT_EQUIP_GETOFF = (int)NET_ID_DEFINE.ID.AckUnMount;
+    public const int RESPONSE_MOUNT_EQUIP_MOUNT = (int)NET_ID_DEFINE.ID.AckUpMount;
+    public const int RESPONSE_MOUNT_EQUIP_UPGRADE = (int)NET_ID_DEFINE.ID.AckUpMountEquip;
+    public const int UI_REFRESH_PACKAGE_ITEMCHANGE = (int)NET_ID_DEFINE.ID.AckBagItems;
+    public const int RESPONSE_CHANGE_MOUNT = (int)NET_ID_DEFINE.ID.AckChangeSkin;
+    public const int RESPONSE_MOUNT_UPGRADE_CHESS = (int)NET_ID_DEFINE.ID.AckMountUpgradeGrade;
+    public const int RESPONSE_MOUNT_UPGRADE_STAR = (int)NET_ID_DEFINE.ID.AckMountUpgradeStar;
 }
 
 public static class NotifyType {
     public const int UpdatePlayerLvUpWnd = 33134;
-    public const int ErrorCodeTips = 33135;
-    public const int SceneLoadingFadeIn = 33136;
+    public const int ErrorCodeTips = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int SceneLoadingFadeIn = NotifyID.SHOW_SCENE_LOADING;
 }
 
 public static class NotifyTypeServer {
@@ -538,32 +538,32 @@ public static class NotifyTypeServer {
 }
 
 public static class NotifyTypes {
-    public const int ERROR_CODE_5 = 33139;
-    public const int ITEM_COIN_COLLECT = 33140;
-    public const int _9_17 = 33141;
-    public const int LoadCompleteFadeInHead = 33142;
-    public const int MESSAGE_FLOATERROR = 33143;
+    public const int ERROR_CODE_5 = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int ITEM_COIN_COLLECT = GameCommand.PLAY_ITEM_COIN_COLLECT;
+    public const int _9_17 = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int LoadCompleteFadeInHead = NotifyID.SHOW_SCENE_LOADING;
+    public const int MESSAGE_FLOATERROR = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int ITEM_COIN_COLLECT_PLAY_END = 33144;
     public const int UpdatePanel = 33145;
-    public const int ACK_FIGHT_REPORT = 33146;
-    public const int ACK_BATTLE_PVE = 33147;
-    public const int ACK_TRIALS_BATTLE_GROUND = 33148;
-    public const int ACK_ACITIVITY_BATTLE_GROUND = 33149;
-    public const int ACK_ON_LEAGUE_PVEBATTLE_GROUND = 33150;
-    public const int ACK_CAMP_RES_BATTLE = 33151;
-    public const int ACK_BATTLE_COMMIT = 33152;
-    public const int ACK_LEAGUE_PVE_BATTLE_COMMIT = 33153;
-    public const int ACK_CAMP_RES_COMMIT = 33154;
-    public const int ACK_ACTIVITY_BATTLE_COMMIT = 33155;
-    public const int ACK_ON_LEAGUE_PVE_BATTLEGROUND_COMMIT = 33156;
-    public const int ACK_START_NEXT_FIGHT = 33157;
-    public const int ACK_GET_STAR_FIGHT = 33158;
-    public const int ACK_GET_STAR_COMMIT_FIGHT = 33159;
-    public const int ACK_FIGHT_BOSS = 33160;
-    public const int ACK_FIGHT_BOSS_COMMIT = 33161;
-    public const int ACK_GET_COMM_PVE_BATTLE_GROUND = 33162;
-    public const int ACK_COMMIT_COMM_PVE_BATTLE = 33163;
-    public const int LOCAL_SAFE_BATTLE_FADEINEND = 33164;
+    public const int ACK_FIGHT_REPORT = (int)NET_ID_DEFINE.ID.AckBattlePVE; // PVEProxy and the other battle proxies forward these replies under their ids
+    public const int ACK_BATTLE_PVE = (int)NET_ID_DEFINE.ID.AckCarbonBattleGround;
+    public const int ACK_TRIALS_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckTrialsBattleGround;
+    public const int ACK_ACITIVITY_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckAcitivityBattleGround;
+    public const int ACK_ON_LEAGUE_PVEBATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckOnLeaguePveBattleGround;
+    public const int ACK_CAMP_RES_BATTLE = 33151; // CampResProxy sends its reply under its id without the body BattleScene reads
+    public const int ACK_BATTLE_COMMIT = (int)NET_ID_DEFINE.ID.AckCarbonBattleSubmit;
+    public const int ACK_LEAGUE_PVE_BATTLE_COMMIT = (int)NET_ID_DEFINE.ID.AckOnLeaguePveBattleSubmit;
+    public const int ACK_CAMP_RES_COMMIT = 33154; // CampResProxy announces only the accepted commit, BattleScene hears the refused one: no sender in the project
+    public const int ACK_ACTIVITY_BATTLE_COMMIT = (int)NET_ID_DEFINE.ID.AckAcitivityBattleSubmit;
+    public const int ACK_ON_LEAGUE_PVE_BATTLEGROUND_COMMIT = (int)NET_ID_DEFINE.ID.AckOnLeaguePveBattleSubmit;
+    public const int ACK_START_NEXT_FIGHT = 33157; // heard by BattleScene, sent by no code in the project
+    public const int ACK_GET_STAR_FIGHT = (int)NET_ID_DEFINE.ID.AckGetStarFight;
+    public const int ACK_GET_STAR_COMMIT_FIGHT = (int)NET_ID_DEFINE.ID.AckGetStarCommitFight;
+    public const int ACK_FIGHT_BOSS = (int)NET_ID_DEFINE.ID.AckFightBoss;
+    public const int ACK_FIGHT_BOSS_COMMIT = (int)NET_ID_DEFINE.ID.AckFightPvebossBattleCommit;
+    public const int ACK_GET_COMM_PVE_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckGetCommPveBattleGround;
+    public const int ACK_COMMIT_COMM_PVE_BATTLE = (int)NET_ID_DEFINE.ID.AckCommitCommPveBattle;
+    public const int LOCAL_SAFE_BATTLE_FADEINEND = NotifyID.SHOW_SCENE_LOADING;
     public const int LOCAL_SAFE_PLAY_NEXT = 33165;
     public const int AckCampGrainInfo = (int)NET_ID_DEFINE.ID.AckCampGrainInfo;
     public const int AckCampGrainStart = (int)NET_ID_DEFINE.ID.AckCampGrainStart;
@@ -576,7 +576,7 @@ public static class NotifyTypes {
 }
 
 public static class NtyCmd {
-    public const int NTFUnlockSell = 33174;
+    public const int NTFUnlockSell = (int)NET_ID_DEFINE.ID.AckEquipSell;
 }
 
 public static class ProtocolID {
@@ -640,20 +640,20 @@ public static class SysNotify {
 }
 
 public static class UI2EventHandle {
-    public const int ShowPrompt = 33198;
+    public const int ShowPrompt = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class WindowCommand {
-    public const int Tips = 33199;
+    public const int Tips = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class WndCmdType {
-    public const int FLOATING_TEXT = 33200;
+    public const int FLOATING_TEXT = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class WndMsg {
-    public const int SMSG_PLAYER_MAIL_INFO = 33201;
-    public const int SMSG_PLAYER_MAIL_INFO_REFRESH = 33202;
+    public const int SMSG_PLAYER_MAIL_INFO = (int)NET_ID_DEFINE.ID.AckMailInfo; // MailProxy forwards the replies under their ids
+    public const int SMSG_PLAYER_MAIL_INFO_REFRESH = (int)NET_ID_DEFINE.ID.AckOperateMail;
 }
 
 public static class WndMsgID {
@@ -663,28 +663,28 @@ public static class WndMsgID {
     public const int WND_MSG_ROLE_DOBODYUPGRADERES = 33206;
     public const int WND_MSG_ROLE_DOBODYUPGRADE = 33207;
     public const int WND_MSG_ROLE_DOBODYRECOVERRES = 33208;
-    public const int WND_MSG_O_HERO = 33209;
-    public const int WND_MSG_GUIDE_NEXT = 33210;
+    public const int WND_MSG_O_HERO = (int)NET_ID_DEFINE.ID.AckCombineFrag; // PlayerBagProxy forwards the combined hero's tid under the reply's id
+    public const int WND_MSG_GUIDE_NEXT = Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE;
     public const int WndMsg_SpecialSignFour_OpenWnd = 33211;
     public const int WndMsg_MountSpecial_OpenWnd = 33212;
     public const int WndMsg_FiveFold_OpenWnd = 33213;
     public const int WND_MSG_PROMOTIONS_TOP_SEND_ACTIVE_DATA_SUCCESSED = 33214;
-    public const int WND_MAIN_MESSAGE_TIPS = 33215;
+    public const int WND_MAIN_MESSAGE_TIPS = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class Constant {
     public static class NOTIFICATION {
-        public const int GUIDE_SUBWND_CLOSE = 33216;
-        public const int LOADING_SCENCE_FADEIN = 33217;
+        public const int GUIDE_SUBWND_CLOSE = (int)NOTIFY_ID_DEFINE.ID.DoNextForceGuide; // the forced guide's next step, heard by GuideWnd
+        public const int LOADING_SCENCE_FADEIN = NotifyID.SHOW_SCENE_LOADING;
     }
 }
 
 public static class ENUM_PanelID {
-    public const int ID_ErrorHintWindow = 33218;
+    public const int ID_ErrorHintWindow = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class EView {
-    public const int SHOW_OKWND = 33219;
+    public const int SHOW_OKWND = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class E_ProxyId {
@@ -706,12 +706,12 @@ public static class MessageID {
 }
 
 public static class NotiConst {
-    public const int UPDATE_CHECK_MSG = 33230;
+    public const int UPDATE_CHECK_MSG = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int UPDATE_CONFIRM_MSG = 33231;
 }
 
 public static class NotiExistConst {
-    public const int ON_SCENE_LOADING_FADEIN_END = 33232;
+    public const int ON_SCENE_LOADING_FADEIN_END = NotifyID.SHOW_SCENE_LOADING;
 }
 
 public static class ProtoID {
@@ -801,7 +801,7 @@ public static class GSHeadCode {
 public static class MessageTypeDefine {
     public const int EVENT_PROTOCOL = 0; // a reply's notification id is its message id
     public const int PROTOCOL_EVENT_BEGIN = 33295;
-    public const int EVENT_FLYUNIT = 33296;
+    public const int EVENT_FLYUNIT = GameCommand.PLAY_ITEM_COIN_COLLECT;
 }
 
 public static class MessageTypes {
@@ -817,8 +817,8 @@ public static class NOTIFICATION {
     public const int TASK_BUY_BACK = 33299;
     public const int TASK_DELETE_BACK = 33300;
     public const int PLAYER_INFO_UPDATE_NOTIFY = 33301;
-    public const int SERVER_SNED_RETURN_ERROR_MSG = 33302;
-    public const int BATTLEMAIN_UPDATE_15s_BUFF_ITEM = 33303;
+    public const int SERVER_SNED_RETURN_ERROR_MSG = GameCommand.SHOW_ERRORCODESTRINGTIPS;
+    public const int BATTLEMAIN_UPDATE_15s_BUFF_ITEM = GameCommand.PLAY_ITEM_COIN_COLLECT;
     public const int TASK_NOT_OPEN = 33304;
 }
 
@@ -849,7 +849,7 @@ public static class ProtoIndexes {
     public const int S_BLACKLIST_RETURN = (int)NET_ID_DEFINE.ID.AckBlackList;
     public const int Ack_RolesFormInfo = 45576;
     public const int NG_ACKLEAGUECHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckLeagueChatLog;
-    public const int SHOW_TIPS_MESSAGE = 33318;
+    public const int SHOW_TIPS_MESSAGE = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const ushort S_CHATINFO_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqChatInfo;
     public const ushort S_CHAT = (ushort)NET_ID_DEFINE.ID.ReqChat;
     public const ushort S_CHATLOG_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqChatLog;
