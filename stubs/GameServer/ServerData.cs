@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: the server's side of a made-up account, read from a data file
 // (ServerData.txt beside the program by default; its top says the line kinds). The stand-in fills each
-// message of a class from that class's lines and sends the pushes the file names after a reply.
+// message of a class from that class's lines, writes the battle buffers the file gives (in the native
+// battle stand-in's framing, stubs/SanGuoBattle) and sends the pushes the file names after a reply.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,6 +10,7 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Text.Json;
+using SanGuo.Battle;
 
 namespace GameServer
 {
@@ -18,6 +20,14 @@ namespace GameServer
 
         readonly Dictionary<string, List<JsonElement>> lines = new Dictionary<string, List<JsonElement>>();
         readonly Dictionary<string, List<KeyValuePair<int, string>>> pushes = new Dictionary<string, List<KeyValuePair<int, string>>>();
+        readonly Dictionary<string, List<KeyValuePair<string, JsonElement>>> battles = new Dictionary<string, List<KeyValuePair<string, JsonElement>>>();
+
+        // The message class of each entry kind of a battle buffer (kind 5, wait for a skill, has no payload).
+        static readonly Dictionary<int, System.Type> battleKinds = new Dictionary<int, System.Type>
+        {
+            [1] = typeof(GroundInfo), [2] = typeof(Form), [3] = typeof(Form), [4] = typeof(SanGuo.Battle.Action),
+            [6] = typeof(FightEnd), [7] = typeof(FightEnd), [8] = typeof(Stats),
+        };
 
         public ServerData(string path)
         {
@@ -37,6 +47,11 @@ namespace GameServer
                         string[] p = rest.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                         int id = p[1].StartsWith("0x") ? int.Parse(p[1].Substring(2), NumberStyles.HexNumber) : int.Parse(p[1]);
                         Add(pushes, p[0], new KeyValuePair<int, string>(id, p[2]));
+                    }
+                    else if (words[0] == "battle")
+                    {
+                        string[] p = rest.Split((char[])null, 3, StringSplitOptions.RemoveEmptyEntries);
+                        Add(battles, p[0], new KeyValuePair<string, JsonElement>(p[1], JsonDocument.Parse(p[2]).RootElement.Clone()));
                     }
                     else
                         Add(lines, words[0], JsonDocument.Parse(rest).RootElement.Clone());
@@ -63,13 +78,43 @@ namespace GameServer
             return pushes.TryGetValue(replyClass, out list) ? list : new List<KeyValuePair<int, string>>();
         }
 
-        /// <summary>Fills a message from the lines of its class, in file order: each sets the fields it names, a list gets the items of every line.</summary>
+        /// <summary>Fills a message from the lines of its class, in file order: each sets the fields it names, a list gets the items of every line; then its battle buffers.</summary>
         public void Fill(object msg)
         {
             List<JsonElement> list;
             if (lines.TryGetValue(msg.GetType().Name, out list))
                 foreach (JsonElement json in list)
                     Fill(msg, json);
+            List<KeyValuePair<string, JsonElement>> buffers;
+            if (battles.TryGetValue(msg.GetType().Name, out buffers))
+                foreach (KeyValuePair<string, JsonElement> b in buffers)
+                {
+                    PropertyInfo prop = msg.GetType().GetProperty(b.Key, All);
+                    if (prop != null)
+                        prop.SetValue(msg, BattleBuffer(b.Value));
+                    else
+                        msg.GetType().GetField(b.Key, All).SetValue(msg, BattleBuffer(b.Value));
+                }
+        }
+
+        /// <summary>"SGBT", u32 version, then per entry u8 kind, u32 length and the message written with BattleSerializer.</summary>
+        static byte[] BattleBuffer(JsonElement json)
+        {
+            MemoryStream ms = new MemoryStream();
+            BinaryWriter w = new BinaryWriter(ms);
+            w.Write(Encoding.ASCII.GetBytes("SGBT"));
+            w.Write(json.GetProperty("version").GetUInt32());
+            foreach (JsonElement entry in json.GetProperty("entries").EnumerateArray())
+            {
+                int kind = entry[0].GetInt32();
+                MemoryStream body = new MemoryStream();
+                if (kind != 5)
+                    new BattleSerializer().Serialize(body, Value(entry[1], battleKinds[kind]));
+                w.Write((byte)kind);
+                w.Write((uint)body.Length);
+                body.WriteTo(ms);
+            }
+            return ms.ToArray();
         }
 
         static void Fill(object target, JsonElement json)
@@ -102,7 +147,8 @@ namespace GameServer
                 return Encoding.UTF8.GetBytes(json.GetString());
             if (json.ValueKind == JsonValueKind.Object)
             {
-                object msg = Empty(type);
+                // A battle message's absent parts stay absent (BattleSerializer writes only what is set).
+                object msg = type.Assembly == typeof(GroundInfo).Assembly ? Activator.CreateInstance(type) : Empty(type);
                 Fill(msg, json);
                 return msg;
             }
