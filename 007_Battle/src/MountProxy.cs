@@ -19,7 +19,7 @@ public class MountProxy : NetProxy
     {
     }
 
-    private MountBaseInfo mMountBaseInfo;
+    private MountBaseInfo mMountBaseInfo = new MountBaseInfo();
 
     //可培养提示
     private int operationSum;
@@ -343,9 +343,8 @@ public class MountProxy : NetProxy
     //发送请求坐骑信息
     public void SendReqGetMount()
     {
-        // hasInit stays false until a fresh NGAckGetMountInfo reply builds new mount data (none yet before the first).
-        if (mMountBaseInfo != null)
-            mMountBaseInfo.hasInit = false;
+        // hasInit stays false until a fresh NGAckGetMountInfo reply builds new mount data.
+        mMountBaseInfo.hasInit = false;
         // This request carries no body, so a null stream is sent.
         Game.GetNetManager().SendProtocolToGS(null, GameCommand.NGReqGetMountInfo, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
     }
