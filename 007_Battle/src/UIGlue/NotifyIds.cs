@@ -546,7 +546,7 @@ public static class NotifyTypes {
     public const int ITEM_COIN_COLLECT_PLAY_END = 33144;
     public const int UpdatePanel = 33145;
     public const int ACK_FIGHT_REPORT = 33146;
-    public const int ACK_BATTLE_PVE = 33147;
+    public const int ACK_BATTLE_PVE = (int)NET_ID_DEFINE.ID.AckCarbonBattleGround;
     public const int ACK_TRIALS_BATTLE_GROUND = 33148;
     public const int ACK_ACITIVITY_BATTLE_GROUND = 33149;
     public const int ACK_ON_LEAGUE_PVEBATTLE_GROUND = 33150;
