@@ -1,10 +1,35 @@
 using System.IO;
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
+
+/// <summary>Job 48, the guide: a new role's main window shows the first forced step, and a click on it moves the guide on.</summary>
+[Collection("client")]
+public class GuideJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void NewRoleSeesTheFirstForcedStepAndItsClickShowsTheHand()
+    {
+        GuideProxy guide = Game.GetProxy<GuideProxy>(GuideProxy.NAME);
+        BackToCity();
+        Game.GetUIManager().CloseWnd(MainSceneWnd.NAME); // the main window opening again raises the guide, as the city's scene does
+        Game.GetUIManager().OpenWnd(MainSceneWnd.NAME);
+        Player.Run(10);
+
+        UI_GuideBottomTips tips = Shown<UI_GuideBottomTips>();
+        Assert.Equal(Game.GetLanguageByKey("GuideTips11"), tips.tipContent.text);
+        Click(tips.bgSprite.gameObject);
+        Player.Run(10);
+
+        Assert.Equal(12, guide.topForceGuideStep.curSubGuideID);
+        Assert.Equal(Game.GetLanguageByKey("GuideTips12"), Shown<UI_GuideHandTips>().tipsLabel.text);
+    }
+}
 
 /// <summary>Job 48, the guide: the saved-progress reply picks the forced guide to run next.</summary>
 [Collection("client")]
-public class GuideJobTests : ClientProxyTestBase
+public class GuideProgressTests : ClientProxyTestBase
 {
     /// <summary>The guide data is asked for after the login data (0x6221), which gives the player's base info.</summary>
     private static GuideProxy LoggedIn(int level)
@@ -19,21 +44,6 @@ public class GuideJobTests : ClientProxyTestBase
         MemoryStream body = new MemoryStream();
         if (data != null) new ProtocolSerializer().Serialize(body, data);
         return new NGAckKeyBuff { key = 10000, buff = body.ToArray() };
-    }
-
-    [Fact]
-    public void NoSavedProgressStartsTheFirstForcedGuide()
-    {
-        GuideProxy guide = LoggedIn(1);
-        using (NotificationsHeard notes = new NotificationsHeard((int)Protocol.Type.NEWBIE_FORCE_GUIDE_NEXT))
-        {
-            Deliver((int)Protocol.Type.NEWBIE_ACK_GUIDE_BUFF, Saved(null));
-
-            Assert.Equal(101101, guide.topForceGuideStep.guideID);
-            Assert.Equal(1, guide.topForceGuideStep.curSubGuideID);
-            Assert.False(guide.IsForeceEnd());
-            Assert.True(notes.Saw((int)Protocol.Type.NEWBIE_FORCE_GUIDE_NEXT));
-        }
     }
 
     [Fact]

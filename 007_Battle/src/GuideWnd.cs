@@ -3296,6 +3296,7 @@ public class GuideWnd : BaseWnd
     protected override void OnOpen(object transData)
     {
         base.OnOpen(transData);
+        InitSubGuideStepDic();
         mGuideBottomTips = WndRootGameobject.transform.FindChild("UI_BottomTips").gameObject;
         mGuideHandTips = WndRootGameobject.transform.FindChild("UI_HandTips").gameObject;
     }

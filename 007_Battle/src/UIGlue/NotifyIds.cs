@@ -674,7 +674,7 @@ public static class WndMsgID {
 
 public static class Constant {
     public static class NOTIFICATION {
-        public const int GUIDE_SUBWND_CLOSE = 33216;
+        public const int GUIDE_SUBWND_CLOSE = (int)NOTIFY_ID_DEFINE.ID.DoNextForceGuide;
         public const int LOADING_SCENCE_FADEIN = 33217;
     }
 }
