@@ -170,7 +170,7 @@ public class PlayerProxy : NetProxy
         : base(NAME)
     {
     }
-    private PlayerBaseInfo mPlayerBaseInfo;
+    private PlayerBaseInfo mPlayerBaseInfo = new PlayerBaseInfo();
 
     private List<int> mListMSGInterests = new List<int>()
     {
