@@ -383,7 +383,6 @@ namespace GameServer
             NGNtyLoginInitInfo info = (NGNtyLoginInitInfo)Filled(typeof(NGNtyLoginInitInfo));
             info.userID = acc.UserID;
             info.name = acc.Role.Name;
-            info.mainRoleID = acc.Role.RoleId;
             Send(conn, (int)ID.GSNtyLoginInitInfo, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, info);
         }
 
