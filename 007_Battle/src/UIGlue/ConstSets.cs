@@ -170,8 +170,8 @@ public static class PLAYER_ATTRIBUTE {
 }
 
 public static class PromoteType {
-    public const int MountSharp = 1;
-    public const int MountStar = 2;
+    public const int MountSharp = 4;
+    public const int MountStar = 3;
 }
 
 public static class PromotionType {
