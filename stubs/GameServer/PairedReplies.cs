@@ -24,6 +24,7 @@ namespace GameServer
             [GameCommand.NGAckFeedMount] = typeof(NGAckFeedMount),
             [GameCommand.NGAckUnMount] = typeof(NGAckUnMount),
             [GameCommand.NGAckUpMount] = typeof(NGAckUpMount),
+            [(int)ID.AckMountUpgradeStar] = typeof(NGAckUpgradeStar),
             [(int)ID.AckRecruit] = typeof(NGAckHeroRecruit),
             [(int)ID.AckUpdateRoleSkills] = typeof(NGReqAckSkillShare),
             [(int)ID.AckResetRoleSkills] = typeof(NGReqAckSkillShare),
