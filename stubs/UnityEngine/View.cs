@@ -12,7 +12,8 @@
 // field=value sets a field (public or not) or property of the last component named before it; before any
 // component, active=false sets the object inactive. Values: numbers, true/false, enum names, strings ("..." for
 // spaces), and for an object or component field the path of an object of the view from the root (Grid/Item);
-// arrays and lists take their items separated by commas. Everything not written stays the placeholder behaviour;
+// arrays and lists take their items separated by commas, a plain record its fields in order separated by ':'
+// (UIAtlas spriteList=bg:1024:768,icon:78:78). Everything not written stays the placeholder behaviour;
 // the blank children given for a script's empty inspector references are named after the field ("doorplateUIs 17"
 // for an array's element: GameObject.SupplyReferences), so a view may name them to give them children.
 using System;
@@ -102,6 +103,15 @@ namespace UnityEngine
                 return type == typeof(GameObject) ? (object)t.gameObject : t.gameObject.GetComponent(type);
             }
             if (type.IsEnum) return Enum.Parse(type, s);
+            if (type.IsClass && type != typeof(string))
+            {
+                // A plain record (an atlas's UISpriteData): its public fields in order, separated by ':'.
+                object o = Activator.CreateInstance(type);
+                FieldInfo[] fields = type.GetFields();
+                string[] parts = s.Split(':');
+                for (int i = 0; i < parts.Length; i++) fields[i].SetValue(o, Value(fields[i].FieldType, parts[i], root, file));
+                return o;
+            }
             return Convert.ChangeType(s, type, CultureInfo.InvariantCulture);
         }
     }

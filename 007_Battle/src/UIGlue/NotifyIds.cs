@@ -64,7 +64,7 @@ public static class CommandList {
     public const int RESPONSE_CUR_CAMP_SUBMIT = 32813;
     public const int RESPONSE_COMPET_BATTLE_SUBMIT = 32814;
     public const int RESPONSE_CARBON_RESET_FIGHT = (int)NET_ID_DEFINE.ID.AckResetPVEFightCount;
-    public const int RESPONSE_GET_BOX_BUFF = 32816;
+    public const int RESPONSE_GET_BOX_BUFF = (int)NET_ID_DEFINE.ID.AckGetBuffByKey;
     public const int NOTIFY_BUY_POWER = (int)NET_ID_DEFINE.ID.NtyStaminaReward;
     public const int REQUEST_CARBON_LIST = (int)NET_ID_DEFINE.ID.ReqChapterList;
     public const int REQUEST_CARBON_RESET_FIGHT = (int)NET_ID_DEFINE.ID.ReqResetPVEFightCount;
@@ -78,8 +78,8 @@ public static class CommandList {
     public const int REQUEST_BATTLE_ERR_REPORT = 32827;
     public const int REQUEST_LEAGUE_PVE_BATTLE_GROUND = 32828;
     public const int REQUEST_LEAGUE_PVE_BATTLE_SUBMIT = 32829;
-    public const int REQUEST_GET_BOX_BUFF = 32830;
-    public const int REQUEST_SET_BOX_BUFF = 32831;
+    public const int REQUEST_GET_BOX_BUFF = (int)NET_ID_DEFINE.ID.ReqGetBuffByKey;
+    public const int REQUEST_SET_BOX_BUFF = (int)NET_ID_DEFINE.ID.ReqRecordBuffByKey;
     public const int PlayerInPack = (int)NET_ID_DEFINE.ID.AckBagItems;
     public const int OpenItemPackInAckRecruit = (int)NET_ID_DEFINE.ID.AckBagUseItem;
     public const int OpenBoxGetGift = 32834;
