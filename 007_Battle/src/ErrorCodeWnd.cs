@@ -10,7 +10,7 @@ public class ErrorCodeWnd : BaseWnd {
     /// <summary>Notification ids of the windows that report server replies through this one.</summary>
     public enum MAINTANCE_ID
     {
-        WND_EQUIPCOMPOUND = 0x8F10,
+        WND_EQUIPCOMPOUND = (int)NET_ID_DEFINE.ID.AckEquipCompound, // ArtifactProxy forwards the reply under its id
         WND_GANG_PROPS_UPTATE = 0x8F11,
         WND_GANG_UNIQUE_INFO = 0x8F12,
         WND_GANG_REWARD_INFO = 0x8F13,

@@ -16,7 +16,9 @@ public class SkillTreeWnd : BaseWnd
 
     private List<int> mListNotification = new List<int>()
     {
-        48130
+        48130,
+        ProtoID.GS_ACK_REQ_RESET_ROLE_SKILL,
+        ProtoID.GS_ACK_UPDATE_ROLE_SKILL
     };
 
     public override IList<int> ListNotificationInterests()
@@ -29,8 +31,8 @@ public class SkillTreeWnd : BaseWnd
         // Notifications that arrive while the window has no root object are ignored.
         if(WndRootGameobject != null ){
             proxy = Facade.RetrieveProxy(SkillTreeProxy.NAME) as SkillTreeProxy;
-            // 48130 redraws the whole tree from the proxy's current data.
-            if(notification.ID == 48130){
+            // 48130, the reset and the learn replies redraw the whole tree from the proxy's current data.
+            if(notification.ID == 48130 || notification.ID == ProtoID.GS_ACK_REQ_RESET_ROLE_SKILL || notification.ID == ProtoID.GS_ACK_UPDATE_ROLE_SKILL){
                 skillTreeWndComp.ShowSkillTree(proxy);
 
             }

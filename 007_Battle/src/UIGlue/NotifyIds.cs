@@ -38,8 +38,8 @@ public static class ClientNotifyID {
 }
 
 public static class Cmd {
-    public const int MSG_ACK_ARTIFACT_PRO_QIANGHUA = 32795;
-    public const int MSG_M2C_PLAYER_COUNT = 32796;
+    public const int MSG_ACK_ARTIFACT_PRO_QIANGHUA = EventTypes.ACK_S2C_EQUIP_AUTO_WASH; // ArtifactProxy forwards the reply under its id
+    public const int MSG_M2C_PLAYER_COUNT = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int MSG_SHOW_CONTENT = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int MSG_ACK_LEAGUEFLAGINFO = 52015;
     public const int MSG_ACK_UPLEAGUEFLAG = 51995;
@@ -111,7 +111,7 @@ public static class EGameEvent {
     public const int GameEvent_EquipUpgradeACK = (int)NET_ID_DEFINE.ID.AckEquipUpgrade;
     public const int GameEvent_AlterEquipUpgradeSucceed = 32854;
     public const int GameEvent_EquipQuenchACK = (int)NET_ID_DEFINE.ID.AckEquipQuench;
-    public const int GameEvent_AlterEquipQuenchFailed = 32856;
+    public const int GameEvent_AlterEquipQuenchFailed = GameEvent_AlterEquipQuenchSucceed; // EquipmentWnd hears both quench results under one id; the body tells them apart
     public const int GameEvent_AlterEquipQuenchSucceed = 32857;
     public const int GameEvent_EquipGemInsertACK = (int)NET_ID_DEFINE.ID.AckEquipGemInsert;
     public const int GameEvent_AlterEquipGemInsertSucceed = 32859;
@@ -138,7 +138,7 @@ public static class EventGuideIdTable {
 
 public static class EventID {
     public const int TIPS_UI_ADD = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int N2U_UPDATE_ROLE_INFO = 32874;
+    public const int N2U_UPDATE_ROLE_INFO = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
 }
 
 public static class EventTypes {
@@ -229,7 +229,7 @@ public static class GameCommand {
     public const int WeeklyRankWnd_EVENT_UPDATEFORM = 32915;
     public const int NGReqCampTurnItems = 50433;
     public const int NGReqCampTurnEvent = 50435;
-    public const int NGReqInstanceDrop = 32916;
+    public const int NGReqInstanceDrop = GameCommand.PLAY_ITEM_COIN_COLLECT;
     public const int NGReqCampTurnRoll = 50437;
     public const int NGReqCampFightSelf = 51457;
     public const int NGReqCampFightSelect = 51459;
@@ -243,7 +243,7 @@ public static class GameCommand {
 }
 
 public static class GameCommandList {
-    public const int ACK_ROLE_EQUIP_TRUE = 32918;
+    public const int ACK_ROLE_EQUIP_TRUE = (int)NGCmdType.NG_ACK_HEROLEVELUP; // HeroProxy forwards the hero level-up reply under its id
     public const int ACK_LEAGUE_CITY_INFO = 32919;
     public const int ACK_LEAGUE_CITY_USER_INFO = 32920;
     public const int ACK_LEAGUE_SCENE_USER = 32921;
@@ -255,10 +255,10 @@ public static class GameCommandList {
     public const int ACK_ROLES_SHOWINFO = 45574;
     public const int SET_CHAT_RESET_MAGICBOX = 32927;
     public const int SYN_ROLES_USESTONES = 32928;
-    public const int HERO_TRIAL_TOLLGATE = 32929;
-    public const int HERO_TRIAL_GETBOX = 32930;
-    public const int HERO_TRIAL_RESURRECTION = 32931;
-    public const int HERO_TRIAL_GET_BATTLE_RESULT = 32932;
+    public const int HERO_TRIAL_TOLLGATE = CMD2_T.CMD_SC_REQ_HERO_TRIALS; // HeroTrialProxy forwards the replies under their ids
+    public const int HERO_TRIAL_GETBOX = 32930; // heard by HeroTrialWnd, sent by no code in the project
+    public const int HERO_TRIAL_RESURRECTION = 32931; // heard by HeroTrialWnd, sent by no code in the project
+    public const int HERO_TRIAL_GET_BATTLE_RESULT = CMD2_T.CMD_SC_OPEN_BOX;
     public const int SCENE_LOADING_START = NotifyID.SHOW_SCENE_LOADING;
 }
 
@@ -293,8 +293,8 @@ public static class GlobalUIEvent {
 }
 
 public static class NotificationConst {
-    public const int SHOW_PVE_WORLDMAP = 32958;
-    public const int PVE_BOX_OPEN = 32959;
+    public const int SHOW_PVE_WORLDMAP = CommandList.RESPONSE_CARBON_LIST; // PVEProxy forwards the chapter replies under their ids
+    public const int PVE_BOX_OPEN = CommandList.RESPONSE_CHAPTER_BOX;
     public const int SHOW_GUIDE_CLOUND = 32960;
     public const int PLAYER_TEMP_DATA_CHANGED = 32961;
     public const int REQ_SHOW_GUIDE_TOP_CENTER_PANEL = Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE;
@@ -304,7 +304,7 @@ public static class NotificationConst {
 }
 
 public static class NotificationDef {
-    public const int ShowPromotionsWnd = 32965;
+    public const int ShowPromotionsWnd = WndMsgID.WND_MSG_PROMOTIONS_TOP_SEND_ACTIVE_DATA_SUCCESSED;
     public const int PreRes_HotUpdate_Progress = 32966;
     public const int PreRes_Altas_Progress = 32967;
     public const int PreRes_HotUpdateStart = 32968;
@@ -312,34 +312,34 @@ public static class NotificationDef {
 
 public static class NotificationDefine {
     public const int NQ_NewCampReq = 32969;
-    public const int NA_RetunNewCamp = 32970;
+    public const int NA_RetunNewCamp = GameCommand.NGAckCampJoin; // CampProxy and PlayerCampNewBattleProxy forward the replies under their ids
     public const int NA_Camp_Data_WNDMAIN = 32971;
     public const int NQ_ActInfoGetAndReturn = 32972;
-    public const int NQ_ActRank = 32973;
+    public const int NQ_ActRank = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK;
     public const int NC_Unitl_Count_Response = 32974;
     public const int NA_Camp_LoginInfo = 32975;
     public const int NA_ACK_CampMainInfo = 32976;
     public const int NA_Camp_Data = 32977;
-    public const int NA_RoleGoldsAdd = 32978;
-    public const int NA_RetunActivitysingInfo = 32979;
-    public const int NA_RetunActInfoGetAndReturn = 32980;
-    public const int NA_RetunActRank = 32981;
+    public const int NA_RoleGoldsAdd = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
+    public const int NA_RetunActivitysingInfo = GameCommand.NGAckCampTurnItems;
+    public const int NA_RetunActInfoGetAndReturn = GameCommand.NGAckCampActCampRank;
+    public const int NA_RetunActRank = GameCommand.NGAckCampActRoleRank;
     public const int NC_ActRankList = 32982;
-    public const int NA_CampBatleInfo = 32983;
-    public const int NA_CampBatleRoleInfo = 32984;
-    public const int NA_CampBatleRoleInfo_Response = 32985;
-    public const int NA_CampBatleFightRecord = 32986;
-    public const int NA_CampBatleFightRecord_Response = 32987;
-    public const int NQ_ACK_CampNewBattleInfo = 32988;
-    public const int NQ_ACK_CampNewBattleSelfGroupInfo = 32989;
-    public const int NQ_ACK_CampNewBattleOnePointData = 32990;
-    public const int NQ_ACK_CampNewBattleNationalTask = 32991;
-    public const int NQ_ACK_CampNewBattleLuckGift = 32992;
-    public const int NQ_ACK_CampNewBattleSelfTaskData = 32993;
-    public const int NQ_ACK_CampNewBattleSelfLuckGift = 32994;
-    public const int CampNewBattleHitRespone = 32995;
-    public const int NA_ACK_CampNewBattleGhostInfo = 32996;
-    public const int CampNewBattleDeleteGhosttRespone = 32997;
+    public const int NA_CampBatleInfo = GameCommand.NGAckCampFightSelf;
+    public const int NA_CampBatleRoleInfo = GameCommand.NGAckCampFightSelect;
+    public const int NA_CampBatleRoleInfo_Response = GameCommand.NGAckCampFightTarget;
+    public const int NA_CampBatleFightRecord = GameCommand.NGAckCampFightRecord;
+    public const int NA_CampBatleFightRecord_Response = GameCommand.NtyCampFightRecord;
+    public const int NQ_ACK_CampNewBattleInfo = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_INITDATA;
+    public const int NQ_ACK_CampNewBattleSelfGroupInfo = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA;
+    public const int NQ_ACK_CampNewBattleOnePointData = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA;
+    public const int NQ_ACK_CampNewBattleNationalTask = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK;
+    public const int NQ_ACK_CampNewBattleLuckGift = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT;
+    public const int NQ_ACK_CampNewBattleSelfTaskData = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA;
+    public const int NQ_ACK_CampNewBattleSelfLuckGift = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT;
+    public const int CampNewBattleHitRespone = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION;
+    public const int NA_ACK_CampNewBattleGhostInfo = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO;
+    public const int CampNewBattleDeleteGhosttRespone = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE;
     public const int LCYXJieMianChangeRsp = 32998;
     public const int NC_Camp_New_Btl_Hit = 32999;
     public const int NC_RPG_Result_Response = 33000;
@@ -347,17 +347,17 @@ public static class NotificationDefine {
     public const int NC_RegreatMessage = 33002;
     public const int NC_CleanMessage = 33003;
     public const int NQ_CloseTitlePanel = 33004;
-    public const int NQ_ACK_CampNewBattleHit = 33005;
-    public const int NQ_BlackListReq = 33006;
-    public const int NA_RetunBlackListReq = 33007;
-    public const int NA_RetunBlackListAdd = 33008;
+    public const int NQ_ACK_CampNewBattleHit = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_HIT;
+    public const int NQ_BlackListReq = 33006; // heard by PlayerBlackListWnd, sent by no code in the project
+    public const int NA_RetunBlackListReq = ProtoIndexes.S_BLACKLIST_RETURN; // ChatProxy forwards the replies under their ids
+    public const int NA_RetunBlackListAdd = ProtoIndexes.S_ADDBLACK_RETURN;
     public const int MSG_GETVIPGIFTBACK_49666 = (int)NET_ID_DEFINE.ID.AckGetVipGift;
     public const int MSG_GETDAYVIPGIFTBACK_49668 = (int)NET_ID_DEFINE.ID.AckGetVipDayGift;
     public const int MSG_GETVIPGIFT_49670 = (int)NET_ID_DEFINE.ID.AckGetVipGiftList;
     public const int MSG_SHOPBUYBACK_48386 = (int)NET_ID_DEFINE.ID.AckShopDataGet;
     public const int NQ_ActivitysingInfo = 33013;
     public const int NQ_ActivitysingStart = 33014;
-    public const int NA_RetunActivitysingStart = 33015;
+    public const int NA_RetunActivitysingStart = GameCommand.NGAckCampTurnRoll;
     public const int NA_RetunActivitysingAward = 33016;
 }
 
@@ -367,13 +367,13 @@ public static class NotificationEnum {
 }
 
 public static class NotificationID {
-    public const int Notif_onGetGetStarSweepMailData = 33019;
+    public const int Notif_onGetGetStarSweepMailData = GSHeadCode.NAC_ACK_GET_STAR_SWEET; // GetStarProxy forwards the reply under its id
     public const int Notif_OpenLoadingScene = 33020;
     public const int Notif_AfterLoadBundle = 33021;
     public const int Notif_AfterLoadAllAtlas = 1048610;
     public const int Notif_ResAfterLoadFinished = 1048609;
     public const int Notif_BattleResLoad = 33022;
-    public const int Notif_UpDataAssistantData = 33023;
+    public const int Notif_UpDataAssistantData = 33023; // heard by GemCompoundWnd, sent by no code in the project
     public const int NC_ResGuildSimpleInfo = (int)MSGID.NG_RESP_LEAGUE_LOBBY_INFO; // GuildProxy forwards the league replies under their ids
     public const int NC_ResGuildApplyRecord = (int)MSGID.NG_RESP_LEAGUE_APPLY_LIST;
     public const int NC_ResGuildMemList = (int)MSGID.NG_RESP_LEAGUE_MEMBER_LIST;
@@ -441,11 +441,11 @@ public static class Notifications {
 }
 
 public static class NotifyCommand {
-    public const int BattleDrop = 33073;
-    public const int CampThroughOneCardInfo = 33074;
-    public const int CampThroughReset = 33075;
+    public const int BattleDrop = CommandList.NOTIFY_BATTLE_RESULT;
+    public const int CampThroughOneCardInfo = ServerMsg.NMSG_MC_STARTCAMPTHROUGH; // CampThroughProxy forwards the replies under their ids
+    public const int CampThroughReset = ServerMsg.NMSG_MC_RESEE_NUM;
     public const int ShowFlyWord = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int CampThroughRefreshCoin = 33077;
+    public const int CampThroughRefreshCoin = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int ERROR_CODE = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
@@ -458,10 +458,10 @@ public static class NotifyComment {
 public static class NotifyConsts {
     public const int TIP_ERRORCODE = GameCommand.SHOW_ERRORCODETIPS;
     public const int TIP_WORD = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int NBOSS_WND_BASE_INFO = 33084;
-    public const int NBOSS_WND_OPEN_PVEBOSS = 33085;
-    public const int NBOSS_WND_SAVE_SPOTSTARS = 33086;
-    public const int NGT_LEAGUE_LEADER_RESETPVEBOSS = 33087;
+    public const int NBOSS_WND_BASE_INFO = ProtocolDef.GCACK_PVEBOSS_BASE_INFO; // LegionCheckpointProxy forwards the replies under their ids
+    public const int NBOSS_WND_OPEN_PVEBOSS = ProtocolDef.GCACK_OPEN_PVEBOSS;
+    public const int NBOSS_WND_SAVE_SPOTSTARS = ProtocolDef.GCACK_SAVE_SPOT_STARS;
+    public const int NGT_LEAGUE_LEADER_RESETPVEBOSS = ProtocolDef.NGNOTIFY_PVEBOSS_RESET;
 }
 
 public static class NotifyDefine {
@@ -476,22 +476,22 @@ public static class NotifyID {
     public const int SHOW_SCENE_LOADING = 1245186;
     public const int EVENT_RECRUIT_GET_INFO_BACK = 33093;
     public const int MSGTIP_UPDATE = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int MAGICAL_BOX_INFO_BACK = 33095;
-    public const int MAGICAL_BOX_OPEN_BACK = 33096;
-    public const int MAGICAL_BOX_USE_SHOW_BACK = 33097;
-    public const int TOP_ARENA_TARGET_FORMATIONS = 33098;
-    public const int TOP_ARENA_DATA = 33099;
-    public const int TOP_ARENA_FORMATIONS = 33100;
-    public const int TOP_ARENA_HEROCOIN = 33101;
-    public const int SHOW_RANK_OK = 33102;
-    public const int SHOW_HONOR_OK = 33103;
-    public const int SHOW_TOP = 33104;
+    public const int MAGICAL_BOX_INFO_BACK = CommandList.NG_ACK_MAGICAL_BOX_INFO; // HeroRecruitProxy forwards the replies under their ids
+    public const int MAGICAL_BOX_OPEN_BACK = CommandList.NG_ACK_MAGICAL_BOX;
+    public const int MAGICAL_BOX_USE_SHOW_BACK = 33097; // heard by MagicalBoxWnd, sent by no code in the project
+    public const int TOP_ARENA_TARGET_FORMATIONS = MsgID.MSG_TA_INFO3_ACK; // TopArenaProxy forwards the replies under these ids
+    public const int TOP_ARENA_DATA = MsgID.MSG_TA_INFO_ACK;
+    public const int TOP_ARENA_FORMATIONS = MsgID.MSG_TA_INFO1_ACK;
+    public const int TOP_ARENA_HEROCOIN = MsgID.MSG_TA_GET_HERO_COIN_ACK;
+    public const int SHOW_RANK_OK = MsgID.MSG_TA_OK3_ACK;
+    public const int SHOW_HONOR_OK = MsgID.MSG_TA_INFO_REQ;
+    public const int SHOW_TOP = 33104; // heard by TopPVPRankWnd (an empty branch), sent by no code in the project
     public const int CONNECT_LOBBYSERVER_FAIL = 2097169;
     public const int CONNECT_GAMESERVER_FAIL = 2097170;
     public const int SHOW_NEW_WORK_DECTION = 33105;
     public const int HIDE_SCENE_LOADING = 1245187;
-    public const int LOTTERY_INFO_BACK = 33106;
-    public const int LOTTERY_BACK = 33107;
+    public const int LOTTERY_INFO_BACK = (int)eProtocolEventID.kProtocol_NGAckLotteryInfo; // LotteryProxy forwards the replies under their ids
+    public const int LOTTERY_BACK = (int)eProtocolEventID.kProtocol_NGAckRequestLottery;
     public const int TEAM_GAME_CHAT_MSG = 33108;
     public const int TEAM_GAME_CHAT_HISTORY = 33109;
     public const int TEAM_GAME_FINAL_LIST = 33110;
@@ -504,7 +504,7 @@ public static class NotifyID {
     public const int LIVE_REALIVEDESC = 33117;
     public const int UPDATE_GQJ_INFO = 33118;
     public const int TEAM_GAME_NEWS_BRADCAST = 33119;
-    public const int USER_GOLD_UPDATE = 33120;
+    public const int USER_GOLD_UPDATE = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int USER_HP_UPDATE = 33121;
 }
 
@@ -527,14 +527,14 @@ public static class NotifySubject {
 }
 
 public static class NotifyType {
-    public const int UpdatePlayerLvUpWnd = 33134;
+    public const int UpdatePlayerLvUpWnd = (int)NOTIFY_ID_DEFINE.ID.LevelUpdate; // PlayerProxy's level-up
     public const int ErrorCodeTips = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int SceneLoadingFadeIn = NotifyID.SHOW_SCENE_LOADING;
 }
 
 public static class NotifyTypeServer {
-    public const int ACK_PLAYERBACK_GIFT = 33137;
-    public const int ACK_PLAYERBACK_OPALL = 33138;
+    public const int ACK_PLAYERBACK_GIFT = ProtocolDef.NGACK_BACK_GIFT; // LegionCheckpointProxy forwards the reply under its id
+    public const int ACK_PLAYERBACK_OPALL = 33138; // heard by PlayerBackGiftWnd; its sender's reply is the gift one above: no sender of its own in the project
 }
 
 public static class NotifyTypes {
@@ -543,7 +543,7 @@ public static class NotifyTypes {
     public const int _9_17 = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int LoadCompleteFadeInHead = NotifyID.SHOW_SCENE_LOADING;
     public const int MESSAGE_FLOATERROR = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int ITEM_COIN_COLLECT_PLAY_END = 33144;
+    public const int ITEM_COIN_COLLECT_PLAY_END = 33144; // heard by FBShareWnd, sent by no code in the project
     public const int UpdatePanel = 33145;
     public const int ACK_FIGHT_REPORT = (int)NET_ID_DEFINE.ID.AckBattlePVE; // PVEProxy and the other battle proxies forward these replies under their ids
     public const int ACK_BATTLE_PVE = (int)NET_ID_DEFINE.ID.AckCarbonBattleGround;
@@ -619,20 +619,20 @@ public static class ProtocolID {
 }
 
 public static class SGProtocolID {
-    public const int SC_CAMP_MINE_INFO = 33183;
-    public const int SC_CAMP_UNLOCK_MINE = 33184;
-    public const int SC_CAMP_MINE_REWARD = 33185;
-    public const int SC_CAMP_CHANGE_TYPE = 33186;
-    public const int SC_CAMP_SPEED_MINE = 33187;
-    public const int SC_CAMP_MINE_DEF_RECORD = 33188;
-    public const int SC_CAMP_MATCH_MINE = 33189;
-    public const int SC_WARN_CAMP_MATCH_MINE_ERROR = 33190;
-    public const int SC_CAMP_BATTLE_STATIONED = 33191;
-    public const int SC_PLAY_CAMP_MINE_ERROR = 33192;
-    public const int SC_ACTGET_SELF_CAMPSCORE = 33193;
-    public const int SC_ACTGET_CAMPS_SCORES = 33194;
-    public const int SC_ACTGET_ROLES_SCORES = 33195;
-    public const int SC_CAMPACT_END = 33196;
+    public const int SC_CAMP_MINE_INFO = SendMSG.GMSG_CAMPRES_MINE_INFO; // CampResProxy and CampProxy forward the replies under their ids
+    public const int SC_CAMP_UNLOCK_MINE = SendMSG.GMSG_CAMPRES_UNLOCK_MINE;
+    public const int SC_CAMP_MINE_REWARD = SendMSG.GMSG_CAMPRES_MINE_REWARD;
+    public const int SC_CAMP_CHANGE_TYPE = SendMSG.GMSG_CAMPRES_CHANGE_TYPE;
+    public const int SC_CAMP_SPEED_MINE = SendMSG.GMSG_CAMPRES_SPEED_MINE;
+    public const int SC_CAMP_MINE_DEF_RECORD = SendMSG.GMSG_CAMPRES_DEFEND_RECORD;
+    public const int SC_CAMP_MATCH_MINE = SendMSG.GMSG_CAMPRES_MATCH_MINE;
+    public const int SC_WARN_CAMP_MATCH_MINE_ERROR = ViewMsg.MESSAGE_WINDOW_SHOW;
+    public const int SC_CAMP_BATTLE_STATIONED = 33191; // heard by CampResWnd, sent by no code in the project
+    public const int SC_PLAY_CAMP_MINE_ERROR = SendMSG.GMSG_CAMPRES_GROUND;
+    public const int SC_ACTGET_SELF_CAMPSCORE = GameCommand.NGAckCampActSelfRank;
+    public const int SC_ACTGET_CAMPS_SCORES = GameCommand.NGAckCampActCampRank;
+    public const int SC_ACTGET_ROLES_SCORES = GameCommand.NGAckCampActRoleRank;
+    public const int SC_CAMPACT_END = GameCommand.NGAckCampCloseActs;
 }
 
 public static class SysNotify {
@@ -657,10 +657,10 @@ public static class WndMsg {
 }
 
 public static class WndMsgID {
-    public const int WND_MSG_PACKAGE_INSERT = 33203;
-    public const int WND_MSG_PACKAGE_ITEMUPDATE = 33204;
-    public const int WND_MSG_ROLE_BUYCOINRES = 33205;
-    public const int WND_MSG_ROLE_DOBODYUPGRADERES = 33206;
+    public const int WND_MSG_PACKAGE_INSERT = 33203; // heard by CoinBuyUseTipsWnd; the bag's change is the ITEMUPDATE below: no sender of its own in the project
+    public const int WND_MSG_PACKAGE_ITEMUPDATE = (int)NET_ID_DEFINE.ID.AckBagItems;
+    public const int WND_MSG_ROLE_BUYCOINRES = (int)NET_ID_DEFINE.ID.AckBuyConsumable; // PlayerProxy forwards the reply under its id
+    public const int WND_MSG_ROLE_DOBODYUPGRADERES = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int WND_MSG_ROLE_DOBODYUPGRADE = 33207;
     public const int WND_MSG_ROLE_DOBODYRECOVERRES = 33208;
     public const int WND_MSG_O_HERO = (int)NET_ID_DEFINE.ID.AckCombineFrag; // PlayerBagProxy forwards the combined hero's tid under the reply's id
@@ -693,16 +693,16 @@ public static class E_ProxyId {
 }
 
 public static class MessageID {
-    public const int BAG_EXPENSE_ITEM_BACK = 33220;
-    public const int BAG_GET_ITEM_BACK = 33221;
-    public const int PLAYER_GUILD_INFO_NOTI = 33222;
-    public const int PLAYER_INFO_BACK = 33223;
-    public const int PLAYER_UPDATE_RESOURCE = 33224;
-    public const int BAG_RECYCLING_SHOW = 33225;
-    public const int UPDATE_PUSH = 33226;
-    public const int NOTI_PUSH_CHANGE = 33227;
-    public const int TASK_10_FINISH = 33228;
-    public const int PLAYER_CHANGEGEMSTONEVIEW = 33229;
+    public const int BAG_EXPENSE_ITEM_BACK = 33220; // heard by PlayerGiftWnd, sent by no code in the project
+    public const int BAG_GET_ITEM_BACK = 33221; // heard by PlayerGiftWnd, sent by no code in the project
+    public const int PLAYER_GUILD_INFO_NOTI = (int)MSGID.NG_RESP_LEAGUE_LOBBY_INFO; // PlayerInfoWnd hears these replies under the ids their proxies forward them
+    public const int PLAYER_INFO_BACK = (int)NET_ID_DEFINE.ID.AckModPic;
+    public const int PLAYER_UPDATE_RESOURCE = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
+    public const int BAG_RECYCLING_SHOW = (int)NET_ID_DEFINE.ID.AckActCode;
+    public const int UPDATE_PUSH = (int)NET_ID_DEFINE.ID.AckPushList;
+    public const int NOTI_PUSH_CHANGE = 33227; // heard by PlayerInfoWnd (an empty branch), sent by no code in the project
+    public const int TASK_10_FINISH = (int)NET_ID_DEFINE.ID.AckExpShopInfo;
+    public const int PLAYER_CHANGEGEMSTONEVIEW = 33229; // heard by PlayerInfoWnd, sent by no code in the project
 }
 
 public static class NotiConst {
@@ -731,9 +731,9 @@ public static class ProtoID {
 }
 
 public static class PushMessageID {
-    public const int OPEN_ACTIVITY_WND = 33246;
-    public const int ON_ACTIVITY_UPDATE = 33247;
-    public const int ON_GOTO_ACTIVITY_WND = 33248;
+    public const int OPEN_ACTIVITY_WND = (int)NET_ID_DEFINE.ID.AckGetActivityList; // ActivityProxy forwards the list under its id
+    public const int ON_ACTIVITY_UPDATE = 33247; // heard by ActivityWnd (an empty branch), sent by no code in the project
+    public const int ON_GOTO_ACTIVITY_WND = 33248; // heard by ActivityWnd (an empty branch), sent by no code in the project
 }
 
 public static class UIMessageDef {
@@ -814,9 +814,9 @@ public static class MessageTypes {
 public static class NOTIFICATION {
     public const int TASK_GETDAILYTASKDATA_BACK = 33297;
     public const int TASK_FINISH_BACK = 33298;
-    public const int TASK_BUY_BACK = 33299;
+    public const int TASK_BUY_BACK = 33299; // heard by TaskWnd, sent by no code in the project
     public const int TASK_DELETE_BACK = 33300;
-    public const int PLAYER_INFO_UPDATE_NOTIFY = 33301;
+    public const int PLAYER_INFO_UPDATE_NOTIFY = (int)NOTIFY_ID_DEFINE.ID.LevelUpdate;
     public const int SERVER_SNED_RETURN_ERROR_MSG = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int BATTLEMAIN_UPDATE_15s_BUFF_ITEM = GameCommand.PLAY_ITEM_COIN_COLLECT;
     public const int TASK_NOT_OPEN = 33304;

@@ -95,10 +95,10 @@ namespace SanGuoCommand
     /// <summary>Shop notification ids that the shop windows name under this namespace.</summary>
     public static class CommandList
     {
-        public const int ERRORCODE_FLYANIPLAY = 0x8F01;
-        public const int RESPONSE_FRAGOBJEFF = 0x8F02;
-        public const int RESPONSE_SHOPREFRESH = 0x8F03;
-        public const int UPDATE_RESOURCE = 0x8F04;
+        public const int ERRORCODE_FLYANIPLAY = global::GameCommand.PLAY_ITEM_COIN_COLLECT;
+        public const int RESPONSE_FRAGOBJEFF = (int)NET_ID_DEFINE.ID.AckShopDataGet; // MallProxy forwards the replies under their ids
+        public const int RESPONSE_SHOPREFRESH = (int)NET_ID_DEFINE.ID.AckRefreshShopList;
+        public const int UPDATE_RESOURCE = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     }
 }
 
