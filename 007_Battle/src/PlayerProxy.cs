@@ -154,13 +154,13 @@ public class PlayerProxy : NetProxy
     /// <summary>
     /// all push message
     /// </summary>
-    public List<NGTCodeBackItem> pushList;
+    public List<NGTCodeBackItem> pushList = new List<NGTCodeBackItem>();
     public Dictionary<uint, NGTCodeBackItem> pushDic = new Dictionary<uint, NGTCodeBackItem>();
     /// <summary>
     /// temporary storage pushmessage,
     /// after get the server message ,than you can overlay temList to list
     /// </summary>
-    private List<NGTCodeBackItem> tempList;
+    private List<NGTCodeBackItem> tempList = new List<NGTCodeBackItem>();
 
     private bool mIsInfoUpdate;
 
@@ -170,7 +170,7 @@ public class PlayerProxy : NetProxy
         : base(NAME)
     {
     }
-    private PlayerBaseInfo mPlayerBaseInfo;
+    private PlayerBaseInfo mPlayerBaseInfo = new PlayerBaseInfo();
 
     private List<int> mListMSGInterests = new List<int>()
     {
