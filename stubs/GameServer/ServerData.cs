@@ -50,8 +50,10 @@ namespace GameServer
                     }
                     else if (words[0] == "battle")
                     {
-                        string[] p = rest.Split((char[])null, 3, StringSplitOptions.RemoveEmptyEntries);
-                        Add(battles, p[0], new KeyValuePair<string, JsonElement>(p[1], JsonDocument.Parse(p[2]).RootElement.Clone()));
+                        string[] p = rest.Split((char[])null, 2, StringSplitOptions.RemoveEmptyEntries);
+                        JsonElement fight = JsonDocument.Parse(p[1]).RootElement.Clone();
+                        foreach (string target in p[0].Split(','))
+                            Add(battles, target.Split('.')[0], new KeyValuePair<string, JsonElement>(target.Split('.')[1], fight));
                     }
                     else
                         Add(lines, words[0], JsonDocument.Parse(rest).RootElement.Clone());
