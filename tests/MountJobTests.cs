@@ -1,55 +1,43 @@
-using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 18, mounts: the mount info reply and a skin change.</summary>
+/// <summary>Job 18, mounts: from the mount building, star-up shows the next star's cost and the upgrade window; grade-up with the slots closed is refused.</summary>
 [Collection("client")]
-public class MountJobTests : ClientProxyTestBase
+public class MountJobTests : IClassFixture<LoggedInClientFixture>
 {
-    /// <summary>The mount replies come after the login data (0x6221), which gives the player's base info.</summary>
-    private static void LoggedIn()
+    private static UI_MountRightWnd OpenMount()
     {
-        PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 30, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
+        BackToCity();
+        Tap("procedure_need_mount");
+        Assert.True(Until(() => Shown<UI_MountRightWnd>() != null && Shown<UI_MountRightWnd>().maxGrowLb.text == "[b]10/5"));
+        return Shown<UI_MountRightWnd>();
     }
 
     [Fact]
-    public void MountInfoWithoutSkinTakesTheDefaultSkinAndIsAnnounced()
+    public void StarUpShowsTheNextStarAndTheUpgradeWindow()
     {
-        LoggedIn();
-        using (NotificationsHeard heard = new NotificationsHeard(GameCommand.NGAckGetMountInfo))
+        UI_MountRightWnd right = OpenMount();
+
+        ClickBound("MSGUpgradeStar");
+
+        Assert.True(Until(() => Shown<UI_UpgradeWnd>() != null));
+        Assert.Equal("[b]10/10", right.maxGrowLb.text);
+        Assert.Equal(Game.GetLanguageByKey("Global00042"), Shown<UI_UpgradeWnd>().title.text);
+    }
+
+    [Fact]
+    public void GradeUpWithClosedSlotsIsRefusedWithItsMessage()
+    {
+        OpenMount();
+
+        using (NotificationsHeard tips = new NotificationsHeard(NotifyCommand.ShowFlyWord))
         {
-            Deliver(GameCommand.NGAckGetMountInfo, new NGAckGetMountInfo { nskin = 0, vecEquips = new byte[0] });
+            ClickBound("MSGUpgradeGrade");
+            Player.Run(10);
 
-            MountProxy mount = Game.GetProxy<MountProxy>(MountProxy.NAME);
-            Assert.True(mount.mountBaseInfo.hasInit);
-            Assert.Equal(1, mount.GetCurMountID()); // RoleBase 101, the starting mount's skin
-            Assert.False(mount.mountBaseInfo.UpgradeGrade); // no slot open yet: no grade hint
-            Assert.Equal(0, mount.MountOperation);
-            Assert.Single(heard.Heard);
+            Assert.Equal(Game.GetLanguageByKey("MountLackingEquip"), tips.Last(NotifyCommand.ShowFlyWord).Body);
         }
-    }
-
-    [Fact]
-    public void SkinChangeReplySwapsTheShownMount()
-    {
-        LoggedIn();
-        MountProxy mount = Game.GetProxy<MountProxy>(MountProxy.NAME);
-        Deliver(GameCommand.NGAckGetMountInfo, new NGAckGetMountInfo { nskin = 1, vecEquips = new byte[0] });
-
-        Deliver(GameCommand.NGAckChangeSkin, new NGAckChangeSkin { nskin = 7 });
-
-        Assert.Equal(7, mount.GetCurMountID());
-    }
-
-    [Fact]
-    public void RefusedSkinChangeKeepsTheMount()
-    {
-        LoggedIn();
-        MountProxy mount = Game.GetProxy<MountProxy>(MountProxy.NAME);
-        Deliver(GameCommand.NGAckGetMountInfo, new NGAckGetMountInfo { nskin = 1, vecEquips = new byte[0] });
-
-        Deliver(GameCommand.NGAckChangeSkin, new NGAckChangeSkin { nskin = 7 }, 5);
-
-        Assert.Equal(1, mount.GetCurMountID());
+        Assert.Null(Shown<UI_UpgradeWnd>());
     }
 }

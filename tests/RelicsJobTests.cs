@@ -1,35 +1,53 @@
-using SanGuo.Protocol;
+using System.Linq;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 17: relics; the relic info reply and a refused reply.</summary>
+/// <summary>Job 17, relics: from the bottom bar's relic button, unlock relic 1, strengthen it and raise its grade; relic 2's unlock is refused.</summary>
 [Collection("client")]
-public class RelicsJobTests : ClientProxyTestBase
+public class RelicsJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void RelicInfoReplyBuildsTheRelicCards()
-    {
-        NGAckRelicsBaseInfo ack = new NGAckRelicsBaseInfo();
-        ack.relicsBaseList.Add(new TRelicsBase { relicsid = 1, state = 0 });
-        using (NotificationsHeard notes = new NotificationsHeard(62210))
-        {
-            Deliver(62210, ack);
+    private readonly LoggedInClientFixture client;
+    public RelicsJobTests(LoggedInClientFixture client) { this.client = client; }
 
-            RelicsProxy proxy = Game.GetProxy<RelicsProxy>(RelicsProxy.NAME);
-            Assert.Equal(1, proxy.RelicsList[0].RelicsID);
-            Assert.False(proxy.RelicsList[0].IsOpen);
-            Assert.True(notes.Saw(62210));
-        }
+    private static string[] Labels() { return Shown<RelicsWndCpmponent>().GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray(); }
+
+    private static void OpenRelics()
+    {
+        BackToCity();
+        ClickBound("OpenRelics");
+        Assert.True(Until(() => Shown<RelicsWndCpmponent>() != null && Labels().Contains(Game.GetLanguageByKey("RelicsName1"))));
     }
 
     [Fact]
-    public void RefusedRelicInfoChangesNothing()
+    public void UnlockStrengthenAndGradeShowTheRelicsNewState()
     {
-        using (NotificationsHeard notes = new NotificationsHeard(62210))
-        {
-            Deliver(62210, new NGAckRelicsBaseInfo(), 5);
+        OpenRelics();
 
-            Assert.Empty(Game.GetProxy<RelicsProxy>(RelicsProxy.NAME).RelicsList);
-            Assert.False(notes.Saw(62210));
+        ClickBound("MSGUnLock");
+        Assert.True(Until(() => Labels().Contains("[b]1") && Labels().Contains("[b]0/20")));
+        ClickBound("MSGStreng");
+        Assert.True(Until(() => Labels().Contains("[b]2")));
+        ClickBound("MSGRelicsGrade");
+        ClickBound("MSGRelicsGradeWnd");
+
+        Assert.True(Until(() => Labels().Contains("[b]" + Game.GetLanguageByKey("RelicsName1") + " +1")));
+    }
+
+    [Fact]
+    public void UnlockBeforeItsTaskIsDoneIsRefusedWithItsMessage()
+    {
+        OpenRelics();
+        ClickBound("MSGRight");
+        int unlocks = client.ServerLog().Split("0xF307").Length;
+
+        using (NotificationsHeard tips = new NotificationsHeard(1114117))
+        {
+            ClickBound("MSGUnLock");
+            Player.Run(20);
+
+            Assert.Equal(Game.GetLanguageByKey("Des0xF310"), tips.Last(1114117).Body);
         }
+        Assert.Equal(unlocks, client.ServerLog().Split("0xF307").Length);
     }
 }
