@@ -1,26 +1,62 @@
 using SanGuo.Protocol;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 47, player info: the redeem-code reply.</summary>
+/// <summary>Job 47, player info, from the HUD's role-info button: rename (an empty or shielded name refused with its tip),
+/// the music switch, a redeem code whose items are shown.</summary>
 [Collection("client")]
-public class PlayerInfoJobTests : ClientProxyTestBase
+public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
 {
     [Fact]
-    public void RedeemCodeReplyListsTheItemsGiven()
+    public void RenameRefusesEmptyAndShieldedNamesThenTheProfileShowsTheNewOne()
     {
-        NGAckActCode ack = new NGAckActCode();
-        ack.itemList.Add(new NGTCodeBackItem { tid = 50001, count = 5 });
+        BackToCity();
+        ClickBound("OnClickRoleInfoBtn");
+        Until(() => Shown<RoleInfoWndComponent>() != null);
+        ClickBound("OnclickChangeNameBtn");
+        Until(() => Shown<ChangeNameWndComponent>() != null);
+        ChangeNameWndComponent rename = Shown<ChangeNameWndComponent>();
 
-        using (NotificationsHeard heard = new NotificationsHeard(0xD202))
-        {
-            Deliver(0xD202, ack);
-            PlayerProxy player = Game.GetProxy<PlayerProxy>(PlayerProxy.NAME);
-            Assert.Single(player.itemList);
-            Assert.Equal(5u, player.itemList[0].count);
-            Assert.Equal(1, heard.Count(0xD202));
-        }
+        rename.name.value = "";
+        Click(rename.sureBtn.gameObject);
+        Assert.Contains(Game.GetLanguageByKey("Des0xB117"), Shown<ErrorCodeWndComponent>().popTexts);
+        rename.name.value = "admin77";
+        Click(rename.sureBtn.gameObject);
+        Assert.Contains(Game.GetLanguageByKey("RoleInformCode0004"), Shown<ErrorCodeWndComponent>().popTexts);
+        rename.name.value = "Hero77";
+        Click(rename.sureBtn.gameObject);
+
+        Assert.True(Until(() => Shown<ChangeNameWndComponent>() == null));
+        Assert.Equal("[b]Hero77", Shown<RoleInfoWndComponent>().name.text);
     }
 
+    [Fact]
+    public void SettingsToggleTheMusicAndARedeemCodeShowsItsItems()
+    {
+        BackToCity();
+        ClickBound("OnClickRoleInfoBtn");
+        Until(() => Shown<RoleInfoWndComponent>() != null);
+        ClickBound("OnclickSystemSettingBtn");
+        Assert.True(Until(() => Shown<AudioSetWndComponent>() != null));
+        bool music = Game.GetAudioManager().isPlayMusic;
+        Click(Shown<AudioSetWndComponent>().musicTog);
+        Assert.Equal(!music, Game.GetAudioManager().isPlayMusic);
+
+        ClickBound("OnclickRedeemCodeBtn");
+        Until(() => Shown<RedeemCodeWndComponent>() != null);
+        RedeemCodeWndComponent redeem = Shown<RedeemCodeWndComponent>();
+        redeem.code.value = "ABC123";
+        Click(redeem.sureBtn.gameObject);
+
+        Assert.True(Until(() => Shown<HRSceneBagTipWndComponent>() != null));
+        Assert.Equal(10001, Game.GetProxy<RecyclingProxy>(RecyclingProxy.NAME).mRecyclingGoodsList[0].tid);
+    }
+}
+
+/// <summary>Job 47, player info: a used redeem code.</summary>
+[Collection("client")]
+public class RedeemCodeTests : ClientProxyTestBase
+{
     [Fact]
     public void UsedRedeemCodeShowsItsMessageInsteadOfItems()
     {

@@ -696,13 +696,13 @@ public static class MessageID {
     public const int BAG_EXPENSE_ITEM_BACK = 33220;
     public const int BAG_GET_ITEM_BACK = 33221;
     public const int PLAYER_GUILD_INFO_NOTI = 33222;
-    public const int PLAYER_INFO_BACK = 33223;
+    public const int PLAYER_INFO_BACK = (int)NET_ID_DEFINE.ID.AckModNick;
     public const int PLAYER_UPDATE_RESOURCE = 33224;
-    public const int BAG_RECYCLING_SHOW = 33225;
-    public const int UPDATE_PUSH = 33226;
+    public const int BAG_RECYCLING_SHOW = (int)NET_ID_DEFINE.ID.AckActCode;
+    public const int UPDATE_PUSH = (int)NET_ID_DEFINE.ID.AckPushList;
     public const int NOTI_PUSH_CHANGE = 33227;
     public const int TASK_10_FINISH = 33228;
-    public const int PLAYER_CHANGEGEMSTONEVIEW = 33229;
+    public const int PLAYER_CHANGEGEMSTONEVIEW = (int)NET_ID_DEFINE.ID.AckFashionIdList;
 }
 
 public static class NotiConst {
