@@ -696,13 +696,13 @@ public static class MessageID {
     public const int BAG_EXPENSE_ITEM_BACK = 33220; // heard by PlayerGiftWnd, sent by no code in the project
     public const int BAG_GET_ITEM_BACK = 33221; // heard by PlayerGiftWnd, sent by no code in the project
     public const int PLAYER_GUILD_INFO_NOTI = (int)MSGID.NG_RESP_LEAGUE_LOBBY_INFO; // PlayerInfoWnd hears these replies under the ids their proxies forward them
-    public const int PLAYER_INFO_BACK = (int)NET_ID_DEFINE.ID.AckModPic;
+    public const int PLAYER_INFO_BACK = (int)NET_ID_DEFINE.ID.AckModNick;
     public const int PLAYER_UPDATE_RESOURCE = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int BAG_RECYCLING_SHOW = (int)NET_ID_DEFINE.ID.AckActCode;
     public const int UPDATE_PUSH = (int)NET_ID_DEFINE.ID.AckPushList;
     public const int NOTI_PUSH_CHANGE = 33227; // heard by PlayerInfoWnd (an empty branch), sent by no code in the project
     public const int TASK_10_FINISH = (int)NET_ID_DEFINE.ID.AckExpShopInfo;
-    public const int PLAYER_CHANGEGEMSTONEVIEW = 33229; // heard by PlayerInfoWnd, sent by no code in the project
+    public const int PLAYER_CHANGEGEMSTONEVIEW = (int)NET_ID_DEFINE.ID.AckFashionIdList;
 }
 
 public static class NotiConst {
