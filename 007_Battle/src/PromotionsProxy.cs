@@ -17,14 +17,14 @@ public class PromotionsProxy : NetProxy
     }
     private int dailyLoginID;
     private List<TopActive> topActive;   //  服务器端活动数据列表
-    private List<TopActiveData> topActieData; // 客户端  筛选后的活动列表
+    private List<TopActiveData> topActieData = new List<TopActiveData>(); // 客户端  筛选后的活动列表
 
     private NGAckGetDailyLogin dailyLogin;  //每日登录
     public NGAckGetCostSum accDiamondUse;  //累计钻石花费
 
     private List<AckGetAccLogin> accLogin;   // 累计充值
     private List<AckGetAccLogin> dailyPay;   //每日充值
-    private AckGetDailyLogin mDailyLogin; // 每日签到
+    private AckGetDailyLogin mDailyLogin = new AckGetDailyLogin(); // 每日签到
     private NGAckGetCostSum singleDay;  //单日钻石花费
     private NGAckGetExChangeRecord exchangeRecord;//物品兑换
     private NGAckLimitChargeList mChargeList;  //充值返利
