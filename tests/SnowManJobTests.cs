@@ -1,24 +1,27 @@
-using SanGuo.Protocol;
+using System.Linq;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 42, the snowman quiz: the base info reply.</summary>
+/// <summary>Job 42, the snowman quiz: from its building, a question shows, the right answer is given and its result shows.</summary>
 [Collection("client")]
-public class SnowManJobTests : ClientProxyTestBase
+public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
 {
     [Fact]
-    public void BaseInfoAtTheFirstQuestionIsInProgress()
+    public void QuestionIsAnsweredAndItsResultShows()
     {
-        NGAckSnowBaseInfo ack = new NGAckSnowBaseInfo { curquestid = 11000001, status = 0 };
-        ack.ques.AddRange(new uint[] { 11000003, 11000001, 11000002 });
+        Tap("procedure_need_Snowman");
+        SnowManWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<SnowManWndComponent>()) != null && wnd.m_tips.text == Game.GetLanguageByKey("Snowman10000001")), "the quiz opens at its first question");
 
-        using (NotificationsHeard heard = new NotificationsHeard(Protocol.GS_ACK_SNOW_BASE_INFO))
-        {
-            Deliver(Protocol.GS_ACK_SNOW_BASE_INFO, ack);
-            SnowManProxy snow = Game.GetProxy<SnowManProxy>(SnowManProxy.NAME);
-            Assert.Equal((uint)SnowManProxy.eSnowAnswerStatus.AnswerStatus_Doing, snow.SnowBaseInfo.status);
-            Assert.Equal(new uint[] { 11000001, 11000002, 11000003 }, snow.SnowBaseInfo.ques.ToArray());
-            Assert.False(SnowManProxy.haveAns);
-            Assert.Equal(1, heard.Count(Protocol.GS_ACK_SNOW_BASE_INFO));
-        }
+        Click(wnd.m_answerQ);
+        SnowManQuestionWndComponent question = wnd.snowQueComp;
+        Assert.True(Until(() => question.m_question.text == "[b]一年有几个季节？"), "the first question of the server's list shows");
+        Click(question.m_answerList.First(a => a.GetComponentInChildren<UILabel>().text == "[b]四个"));
+
+        Assert.True(Until(() => question.m_resultObj.activeSelf), "the answer's result shows");
+        Assert.Equal(Game.GetLanguageByKey("Lottery1000007"), question.m_result.text);
+        Assert.Equal("[b]10", question.m_score.text);
+        BackToCity();
     }
 }
