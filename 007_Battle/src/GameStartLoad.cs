@@ -80,6 +80,7 @@ public class GameStartLoad : CALNEREN.Patterns.Mediator
 
     private void LoadGameRes()
     {
+        IconManager.GetInstance().LoadIcon();
         mResLoadEnd = true;
     }
 
