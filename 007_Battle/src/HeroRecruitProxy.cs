@@ -26,7 +26,7 @@ public class HeroRecruitProxy : NetProxy
         : base(NAME)
     {
     }
-    public NGAckHeroRecruitInfo heroRecInfo;
+    public NGAckHeroRecruitInfo heroRecInfo = new NGAckHeroRecruitInfo();
     public List<NGTRecruitHero> heroRec;
     public int purpleTime;
 
