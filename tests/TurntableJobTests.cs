@@ -1,26 +1,64 @@
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 41, the lucky wheel: base info and spin replies.</summary>
+/// <summary>Job 41, the lucky wheel: the spin and its prize, through a logged-in client.</summary>
 [Collection("client")]
-public class TurntableJobTests : ClientProxyTestBase
+public class TurntableSpinTests : IClassFixture<LoggedInClientFixture>
 {
     [Fact]
-    public void BaseInfoReplyFillsTheWheelSlots()
+    public void SpinShowsItsPrize()
     {
-        GSTAckRouletteBaseInfo ack = new GSTAckRouletteBaseInfo { unPrizePool = 5000, unOncePrice = 20 };
-        ack.prizelist.Add(new TRouletteBase { slotid = 3, itemid = 50001, count = 2 });
+        ClickBound("OnClickActiveTableBtn");
+        HRSceneTurntableWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneTurntableWndComponent>()) != null && wnd.transform.Find("PanelShow/LabelList").GetComponent<UILabel>().text != ""), "the wheel gets its base info and log");
+        Assert.Equal("[b]50", wnd.transform.Find("BtnTurn1/LabelGold").GetComponent<UILabel>().text);
+        Assert.StartsWith(string.Format(Game.GetLanguageByKey("LuckyTurntable006"), "lucky01", Game.GetLanguageByKey("ItemName20001")), wnd.transform.Find("PanelShow/LabelList").GetComponent<UILabel>().text);
 
-        using (NotificationsHeard heard = new NotificationsHeard(ProtocolDef.GTACK_ROULETTE_BASE_INFO))
+        using (NotificationsHeard prize = new NotificationsHeard(GameCommand.NGReqInstanceDrop))
         {
-            Deliver(ProtocolDef.GTACK_ROULETTE_BASE_INFO, ack);
-            LegionCheckpointProxy proxy = Game.GetProxy<LegionCheckpointProxy>(LegionCheckpointProxy.NAME);
-            Assert.Equal(50001u, proxy.mRouletteBaseList[3].itemid);
-            Assert.Equal(5000u, proxy.mNGAckRouletteBaseInfo.unPrizePool);
-            Assert.Equal(1, heard.Count(ProtocolDef.GTACK_ROULETTE_BASE_INFO));
+            Click(wnd.transform.Find("BtnTurn1").gameObject);
+            Assert.True(Until(() => prize.Heard.Count > 0, 300), "the wheel stops and its prize flies to the bag");
+            ErrorCodeWnd.ItemCoinCollectInfo got = Assert.Single(((ErrorCodeWnd.ItemCoinCollect)prize.Heard[0].Body).collects);
+            Assert.Equal(20003u, got.tid);
+            Assert.Equal(3, got.count);
         }
+        BackToCity();
+    }
+}
+
+/// <summary>Job 41, the lucky wheel: a spin the role's diamonds do not cover is refused with the recharge question, and nothing is sent.</summary>
+[Collection("client")]
+public class TurntablePoorRoleTests : IClassFixture<TurntablePoorRoleTests.ExpensiveWheel>
+{
+    public class ExpensiveWheel : LoggedInClientFixture
+    {
+        public ExpensiveWheel() : base("GSTAckRouletteBaseInfo {\"unOncePrice\":20000}") { }
     }
 
+    private readonly ExpensiveWheel client;
+    public TurntablePoorRoleTests(ExpensiveWheel client) { this.client = client; }
+
+    [Fact]
+    public void SpinBeyondTheDiamondsIsRefused()
+    {
+        ClickBound("OnClickActiveTableBtn");
+        HRSceneTurntableWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneTurntableWndComponent>()) != null && wnd.transform.Find("BtnTurn1/LabelGold").GetComponent<UILabel>().text == "[b]20000"), "the wheel gets its base info");
+
+        Click(wnd.transform.Find("BtnTurn1").gameObject);
+        Assert.True(Until(() => Shown<HRSceneTipConfirmationWndComponent>() != null), "the recharge question shows");
+        Assert.Equal("[F9F3C9][b]" + Game.GetLanguageByKey("RecruitCode00000011"), Shown<HRSceneTipConfirmationWndComponent>().transform.Find("Text").GetComponent<UILabel>().text);
+        Assert.DoesNotContain("0xF504", client.ServerLog());
+        BackToCity();
+    }
+}
+
+/// <summary>Job 41, the lucky wheel: a refused spin's reply.</summary>
+[Collection("client")]
+public class TurntableReplyTests : ClientProxyTestBase
+{
     [Fact]
     public void RefusedSpinClearsTheRewardsAndStillTellsTheWheel()
     {
