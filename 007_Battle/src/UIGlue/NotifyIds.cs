@@ -34,7 +34,7 @@ public static class BaseViewEvent {
 }
 
 public static class ClientNotifyID {
-    public const int CN_MainRedPoint = 32794;
+    public const int CN_MainRedPoint = (int)NOTIFY_ID_DEFINE.ID.SnowManState; // the main window's snowman state
 }
 
 public static class Cmd {
@@ -116,7 +116,7 @@ public static class EGameEvent {
     public const int GameEvent_EquipGemInsertACK = (int)NET_ID_DEFINE.ID.AckEquipGemInsert;
     public const int GameEvent_AlterEquipGemInsertSucceed = 32859;
     public const int GameEvent_EquipGemUpgradeACK = (int)NET_ID_DEFINE.ID.AckEquipGemUpgrade;
-    public const int GameEvent_AlterEquipGemUpgradeSucceed = 32861;
+    public const int GameEvent_AlterEquipGemUpgradeSucceed = 32861; // sent by EquipmentProxy.cs, heard by no window in the project
     public const int GameEvent_ReqGetBuffByKeyACK = (int)NET_ID_DEFINE.ID.AckGetBuffByKey;
     public const int GameEvent_EquipUpLevelREQ = (int)NET_ID_DEFINE.ID.ReqEquipUpLevel;
     public const int GameEvent_EquipUpgradeREQ = (int)NET_ID_DEFINE.ID.ReqEquipUpgrade;
@@ -194,10 +194,10 @@ public static class GameCommand {
     public const int NGReqUpgradeStar = (int)NET_ID_DEFINE.ID.ReqMountUpgradeStar;
     public const int NGReqUpgradeGrade = (int)NET_ID_DEFINE.ID.ReqMountUpgradeGrade;
     public const int NGAckCampJoin = 50180;
-    public const int GSTRolesShowInfo = 32910;
+    public const int GSTRolesShowInfo = 32910; // sent by CampProxy.cs, heard by no window in the project
     public const int NGAckCampActCampRank = 50186;
     public const int NGAckCampActRoleRank = 50188;
-    public const int NGAckCampSelfTitle = 32911;
+    public const int NGAckCampSelfTitle = 32911; // sent by CampProxy.cs, heard by no window in the project
     public const int NGAckCampActs = 50178;
     public const int NGAckCampCloseActs = 50303;
     public const int NGAckCampTurnItems = 50434;
@@ -226,7 +226,7 @@ public static class GameCommand {
     public const int NGReqCampActCampRank = 50185;
     public const int NGReqCampJoin = 50179;
     public const int GSTReqRolesShowInfo = 45573;
-    public const int WeeklyRankWnd_EVENT_UPDATEFORM = 32915;
+    public const int WeeklyRankWnd_EVENT_UPDATEFORM = 32915; // sent by CampProxy.cs, heard by no window in the project
     public const int NGReqCampTurnItems = 50433;
     public const int NGReqCampTurnEvent = 50435;
     public const int NGReqInstanceDrop = GameCommand.PLAY_ITEM_COIN_COLLECT;
@@ -244,17 +244,17 @@ public static class GameCommand {
 
 public static class GameCommandList {
     public const int ACK_ROLE_EQUIP_TRUE = (int)NGCmdType.NG_ACK_HEROLEVELUP; // HeroProxy forwards the hero level-up reply under its id
-    public const int ACK_LEAGUE_CITY_INFO = 32919;
-    public const int ACK_LEAGUE_CITY_USER_INFO = 32920;
-    public const int ACK_LEAGUE_SCENE_USER = 32921;
-    public const int LEAGUE_CITY_END = 32922;
-    public const int CTS_COMMAND_LEAGUE_CITY_OPEN_MAINSCENE = 32923;
-    public const int SET_CHAT_RESET = 32924;
-    public const int SET_CHAT_RESET_NEW = 32925;
-    public const int SET_CHAT_RPG = 32926;
+    public const int ACK_LEAGUE_CITY_INFO = 32919; // heard by LeagueCityWnd.cs, sent by no code in the project
+    public const int ACK_LEAGUE_CITY_USER_INFO = 32920; // heard by LeagueCityWnd.cs, sent by no code in the project
+    public const int ACK_LEAGUE_SCENE_USER = 32921; // heard by LeagueCityWnd.cs, sent by no code in the project
+    public const int LEAGUE_CITY_END = 32922; // heard by LeagueCityWnd.cs, sent by no code in the project
+    public const int CTS_COMMAND_LEAGUE_CITY_OPEN_MAINSCENE = 32923; // heard by LeagueCityWnd.cs, sent by no code in the project
+    public const int SET_CHAT_RESET = 32924; // heard by LeagueCityWnd.cs, sent by no code in the project
+    public const int SET_CHAT_RESET_NEW = 32925; // heard by LeagueCityWnd.cs, sent by no code in the project
+    public const int SET_CHAT_RPG = 32926; // heard by LeagueCityWnd.cs, sent by no code in the project
     public const int ACK_ROLES_SHOWINFO = 45574;
-    public const int SET_CHAT_RESET_MAGICBOX = 32927;
-    public const int SYN_ROLES_USESTONES = 32928;
+    public const int SET_CHAT_RESET_MAGICBOX = 32927; // heard by LeagueCityWnd.cs, sent by no code in the project
+    public const int SYN_ROLES_USESTONES = 32928; // heard by LeagueCityWnd.cs, sent by no code in the project
     public const int HERO_TRIAL_TOLLGATE = CMD2_T.CMD_SC_REQ_HERO_TRIALS; // HeroTrialProxy forwards the replies under their ids
     public const int HERO_TRIAL_GETBOX = 32930; // heard by HeroTrialWnd, sent by no code in the project
     public const int HERO_TRIAL_RESURRECTION = 32931; // heard by HeroTrialWnd, sent by no code in the project
@@ -264,7 +264,7 @@ public static class GameCommandList {
 
 public static class GameEvent {
     public const int SEND_PROTOCOL_SAVE_FORM_RESULT = (int)NET_ID_DEFINE.ID.AckHeroSaveCamp;
-    public const int UPDATE_PLAYER_INFORMATION = 32935;
+    public const int UPDATE_PLAYER_INFORMATION = 32935; // sent by EmbattleProxy.cs, heard by no window in the project
     public const int SEND_PROTOCOL_SAVE_CAMP_RESULT = 32934; // the legion-war lineup save (SendCreateCampTeam, called by no code) has no message of its own in NET_ID_DEFINE
     public const int SEND_PROTOCOL_TAKEOUT_HERO_RESULT = (int)NET_ID_DEFINE.ID.AckHeroLeaveCamp;
     public const int SEND_PROTOCOL_GET_FORM_RESULT = (int)NET_ID_DEFINE.ID.AckMatrixForm;
@@ -298,33 +298,33 @@ public static class NotificationConst {
     public const int SHOW_GUIDE_CLOUND = 32960;
     public const int PLAYER_TEMP_DATA_CHANGED = 32961;
     public const int REQ_SHOW_GUIDE_TOP_CENTER_PANEL = Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE;
-    public const int PLAYER_NEW_BUBBLE_DATA_CHANGED = 32963;
-    public const int TOP_UI_HIDE = 32964;
+    public const int PLAYER_NEW_BUBBLE_DATA_CHANGED = 32963; // sent by PVESweepDropWndComponent.cs, heard by no window in the project
+    public const int TOP_UI_HIDE = 32964; // sent by PVESweepDropWndComponent.cs, heard by no window in the project
     public const int SHOW_SCENE_LOADING = 1245186;
 }
 
 public static class NotificationDef {
     public const int ShowPromotionsWnd = WndMsgID.WND_MSG_PROMOTIONS_TOP_SEND_ACTIVE_DATA_SUCCESSED;
-    public const int PreRes_HotUpdate_Progress = 32966;
-    public const int PreRes_Altas_Progress = 32967;
-    public const int PreRes_HotUpdateStart = 32968;
+    public const int PreRes_HotUpdate_Progress = 32966; // heard by PreResLoadWnd.cs, sent by no code in the project
+    public const int PreRes_Altas_Progress = 32967; // heard by PreResLoadWnd.cs, sent by no code in the project
+    public const int PreRes_HotUpdateStart = 32968; // sent by PreResLoadWnd.cs, heard by no window in the project
 }
 
 public static class NotificationDefine {
-    public const int NQ_NewCampReq = 32969;
+    public const int NQ_NewCampReq = 32969; // heard by PlayerCampWnd.cs, sent by no code in the project
     public const int NA_RetunNewCamp = GameCommand.NGAckCampJoin; // CampProxy and PlayerCampNewBattleProxy forward the replies under their ids
-    public const int NA_Camp_Data_WNDMAIN = 32971;
-    public const int NQ_ActInfoGetAndReturn = 32972;
+    public const int NA_Camp_Data_WNDMAIN = 32971; // heard by PlayerCampWnd.cs, sent by no code in the project
+    public const int NQ_ActInfoGetAndReturn = 32972; // heard by PlayerCampBattleWnd.cs, PlayerCampMainWnd.cs, sent by no code in the project
     public const int NQ_ActRank = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK;
-    public const int NC_Unitl_Count_Response = 32974;
-    public const int NA_Camp_LoginInfo = 32975;
-    public const int NA_ACK_CampMainInfo = 32976;
-    public const int NA_Camp_Data = 32977;
+    public const int NC_Unitl_Count_Response = 32974; // heard by PlayerCampMainWnd.cs, sent by no code in the project
+    public const int NA_Camp_LoginInfo = 32975; // heard by PlayerCampMainWnd.cs, sent by no code in the project
+    public const int NA_ACK_CampMainInfo = 32976; // heard by PlayerCampBattleWnd.cs, PlayerCampMainWnd.cs, sent by no code in the project
+    public const int NA_Camp_Data = 32977; // heard by PlayerCampMainWnd.cs, sent by no code in the project
     public const int NA_RoleGoldsAdd = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int NA_RetunActivitysingInfo = GameCommand.NGAckCampTurnItems;
     public const int NA_RetunActInfoGetAndReturn = GameCommand.NGAckCampActCampRank;
     public const int NA_RetunActRank = GameCommand.NGAckCampActRoleRank;
-    public const int NC_ActRankList = 32982;
+    public const int NC_ActRankList = 32982; // heard by PlayerCampBattleWnd.cs, sent by no code in the project
     public const int NA_CampBatleInfo = GameCommand.NGAckCampFightSelf;
     public const int NA_CampBatleRoleInfo = GameCommand.NGAckCampFightSelect;
     public const int NA_CampBatleRoleInfo_Response = GameCommand.NGAckCampFightTarget;
@@ -340,13 +340,13 @@ public static class NotificationDefine {
     public const int CampNewBattleHitRespone = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION;
     public const int NA_ACK_CampNewBattleGhostInfo = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO;
     public const int CampNewBattleDeleteGhosttRespone = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE;
-    public const int LCYXJieMianChangeRsp = 32998;
-    public const int NC_Camp_New_Btl_Hit = 32999;
-    public const int NC_RPG_Result_Response = 33000;
-    public const int NA_NC_Role_LeaveScene = 33001;
-    public const int NC_RegreatMessage = 33002;
-    public const int NC_CleanMessage = 33003;
-    public const int NQ_CloseTitlePanel = 33004;
+    public const int LCYXJieMianChangeRsp = 32998; // heard by PlayerCampNewBattleWnd.cs, sent by no code in the project
+    public const int NC_Camp_New_Btl_Hit = 32999; // heard by PlayerCampNewBattleWnd.cs, sent by no code in the project
+    public const int NC_RPG_Result_Response = 33000; // heard by PlayerCampNewBattleWnd.cs, sent by no code in the project
+    public const int NA_NC_Role_LeaveScene = 33001; // heard by PlayerCampNewBattleWnd.cs, sent by no code in the project
+    public const int NC_RegreatMessage = 33002; // heard by PlayerCampNewBattleWnd.cs, sent by no code in the project
+    public const int NC_CleanMessage = 33003; // heard by PlayerCampNewBattleWnd.cs, sent by no code in the project
+    public const int NQ_CloseTitlePanel = 33004; // heard by PlayerCampNewBattleWnd.cs, sent by no code in the project
     public const int NQ_ACK_CampNewBattleHit = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_HIT;
     public const int NQ_BlackListReq = 33006; // heard by PlayerBlackListWnd, sent by no code in the project
     public const int NA_RetunBlackListReq = ProtoIndexes.S_BLACKLIST_RETURN; // ChatProxy forwards the replies under their ids
@@ -355,10 +355,10 @@ public static class NotificationDefine {
     public const int MSG_GETDAYVIPGIFTBACK_49668 = (int)NET_ID_DEFINE.ID.AckGetVipDayGift;
     public const int MSG_GETVIPGIFT_49670 = (int)NET_ID_DEFINE.ID.AckGetVipGiftList;
     public const int MSG_SHOPBUYBACK_48386 = (int)NET_ID_DEFINE.ID.AckShopDataGet;
-    public const int NQ_ActivitysingInfo = 33013;
-    public const int NQ_ActivitysingStart = 33014;
+    public const int NQ_ActivitysingInfo = 33013; // heard by PlayerCampTurntableWnd.cs, sent by no code in the project
+    public const int NQ_ActivitysingStart = 33014; // heard by PlayerCampTurntableWnd.cs, sent by no code in the project
     public const int NA_RetunActivitysingStart = GameCommand.NGAckCampTurnRoll;
-    public const int NA_RetunActivitysingAward = 33016;
+    public const int NA_RetunActivitysingAward = 33016; // heard by PlayerCampTurntableWnd.cs, sent by no code in the project
 }
 
 public static class NotificationEnum {
@@ -418,21 +418,21 @@ public static class NotificationName {
 }
 
 public static class NotificationNames {
-    public const int NG_ACK_SHOWROLEINFO = 33056;
-    public const int CS_REQ_BAG = 33057;
-    public const int G_SYSTEMUPDATE = 33058;
-    public const int GUI_ACTIVE_CLEAR_DATA = 33059;
-    public const int GUI_ACTIVE_FINISH_CLEAR_DATA = 33060;
-    public const int NG_ACK_LEAGUEFIGHTROLE = 33061;
-    public const int GUI_ACTIVE_OUT_CLEAR = 33062;
-    public const int NG_ACK_LEAGUEFIGHTSTATEINFO = 33063;
+    public const int NG_ACK_SHOWROLEINFO = 33056; // heard by GuildWarDoorWnd.cs, GuildWarMainWnd.cs, sent by no code in the project
+    public const int CS_REQ_BAG = 33057; // heard by GuildWarMainWnd.cs, sent by no code in the project
+    public const int G_SYSTEMUPDATE = 33058; // heard by GuildWarMainWnd.cs, sent by no code in the project
+    public const int GUI_ACTIVE_CLEAR_DATA = 33059; // heard by GuildWarMainWnd.cs, sent by no code in the project
+    public const int GUI_ACTIVE_FINISH_CLEAR_DATA = 33060; // heard by GuildWarMainWnd.cs, sent by no code in the project
+    public const int NG_ACK_LEAGUEFIGHTROLE = 33061; // heard by GuildWarMainWnd.cs, sent by no code in the project
+    public const int GUI_ACTIVE_OUT_CLEAR = 33062; // heard by GuildWarMainWnd.cs, sent by no code in the project
+    public const int NG_ACK_LEAGUEFIGHTSTATEINFO = 33063; // heard by GuildWarMainWnd.cs, sent by no code in the project
 }
 
 public static class Notifications {
-    public const int NOTIFICATION_RECEIVE_CHARACTER_RANKING_INFO = 33064;
-    public const int NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS = 33065;
-    public const int NOTIFICATION_GUILD_BATTLE_SNOW_RANK = 33066;
-    public const int NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK = 33067;
+    public const int NOTIFICATION_RECEIVE_CHARACTER_RANKING_INFO = 33064; // heard by GuildWarRankWnd.cs, sent by no code in the project
+    public const int NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS = 33065; // heard by GuildWarRankWnd.cs, sent by no code in the project
+    public const int NOTIFICATION_GUILD_BATTLE_SNOW_RANK = 33066; // heard by GuildWarRankWnd.cs, sent by no code in the project
+    public const int NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK = 33067; // heard by GuildWarRankWnd.cs, sent by no code in the project
     public const int NOTIFACATION_WARNING_STRING = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int NW_TALENT_UP_DATA = (int)NET_ID_DEFINE.ID.AckTalentLevelUp;
     public const int NW_HERO_AWAKE_UPDATA = (int)NET_ID_DEFINE.ID.AckHeroAwake;
@@ -465,16 +465,16 @@ public static class NotifyConsts {
 }
 
 public static class NotifyDefine {
-    public const int BUYPOWERDATA = 33088;
+    public const int BUYPOWERDATA = 33088; // sent by ArenaProxy.cs, heard by no window in the project
     public const int FadeInSceneLoading = NotifyID.SHOW_SCENE_LOADING;
     public const int ShowErrTipCode = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
 public static class NotifyID {
-    public const int SHOW_TALENT_CHOOSE_CARD = 33091;
-    public const int PVE_NEXT_CORP_RESULT = 33092;
+    public const int SHOW_TALENT_CHOOSE_CARD = 33091; // sent by TalentChooseCardScene.cs, heard by no window in the project
+    public const int PVE_NEXT_CORP_RESULT = 33092; // sent by TopArenaBattleOneEnd.Wnd.cs, heard by no window in the project
     public const int SHOW_SCENE_LOADING = 1245186;
-    public const int EVENT_RECRUIT_GET_INFO_BACK = 33093;
+    public const int EVENT_RECRUIT_GET_INFO_BACK = 33093; // sent by LotteryWndComponent.cs, heard by no window in the project
     public const int MSGTIP_UPDATE = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int MAGICAL_BOX_INFO_BACK = CommandList.NG_ACK_MAGICAL_BOX_INFO; // HeroRecruitProxy forwards the replies under their ids
     public const int MAGICAL_BOX_OPEN_BACK = CommandList.NG_ACK_MAGICAL_BOX;
@@ -488,28 +488,28 @@ public static class NotifyID {
     public const int SHOW_TOP = 33104; // heard by TopPVPRankWnd (an empty branch), sent by no code in the project
     public const int CONNECT_LOBBYSERVER_FAIL = 2097169;
     public const int CONNECT_GAMESERVER_FAIL = 2097170;
-    public const int SHOW_NEW_WORK_DECTION = 33105;
+    public const int SHOW_NEW_WORK_DECTION = (int)NOTIFY_ID_DEFINE.ID.ShowNetLoading; // NetManager's spinner
     public const int HIDE_SCENE_LOADING = 1245187;
     public const int LOTTERY_INFO_BACK = (int)eProtocolEventID.kProtocol_NGAckLotteryInfo; // LotteryProxy forwards the replies under their ids
     public const int LOTTERY_BACK = (int)eProtocolEventID.kProtocol_NGAckRequestLottery;
-    public const int TEAM_GAME_CHAT_MSG = 33108;
-    public const int TEAM_GAME_CHAT_HISTORY = 33109;
-    public const int TEAM_GAME_FINAL_LIST = 33110;
-    public const int TEAM_GAME_SELF_UPDATE = 33111;
-    public const int TEAM_GAME_CLEAR_CHATMSG = 33112;
-    public const int SEND_COMMAND = 33113;
-    public const int LIVE_ALIVE_ACTIVITY = 33114;
-    public const int LIVE_FORWARD_BETTING_REFRESH = 33115;
-    public const int LIVE_CLOSE_REWARD = 33116;
-    public const int LIVE_REALIVEDESC = 33117;
-    public const int UPDATE_GQJ_INFO = 33118;
-    public const int TEAM_GAME_NEWS_BRADCAST = 33119;
+    public const int TEAM_GAME_CHAT_MSG = 33108; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int TEAM_GAME_CHAT_HISTORY = 33109; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int TEAM_GAME_FINAL_LIST = 33110; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int TEAM_GAME_SELF_UPDATE = 33111; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int TEAM_GAME_CLEAR_CHATMSG = 33112; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int SEND_COMMAND = 33113; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int LIVE_ALIVE_ACTIVITY = 33114; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int LIVE_FORWARD_BETTING_REFRESH = 33115; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int LIVE_CLOSE_REWARD = 33116; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int LIVE_REALIVEDESC = 33117; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int UPDATE_GQJ_INFO = 33118; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int TEAM_GAME_NEWS_BRADCAST = 33119; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
     public const int USER_GOLD_UPDATE = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
-    public const int USER_HP_UPDATE = 33121;
+    public const int USER_HP_UPDATE = 33121; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
 }
 
 public static class NotifyPowerBuyType {
-    public const int TYPE_TIMES = 33122;
+    public const int TYPE_TIMES = 33122; // sent by ArenaProxy.cs, heard by no window in the project
 }
 
 public static class NotifySubject {
@@ -544,7 +544,7 @@ public static class NotifyTypes {
     public const int LoadCompleteFadeInHead = NotifyID.SHOW_SCENE_LOADING;
     public const int MESSAGE_FLOATERROR = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int ITEM_COIN_COLLECT_PLAY_END = 33144; // heard by FBShareWnd, sent by no code in the project
-    public const int UpdatePanel = 33145;
+    public const int UpdatePanel = 33145; // heard by PlayerLvUpWnd.cs, sent by no code in the project
     public const int ACK_FIGHT_REPORT = (int)NET_ID_DEFINE.ID.AckBattlePVE; // PVEProxy and the other battle proxies forward these replies under their ids
     public const int ACK_BATTLE_PVE = (int)NET_ID_DEFINE.ID.AckCarbonBattleGround;
     public const int ACK_TRIALS_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckTrialsBattleGround;
@@ -556,7 +556,7 @@ public static class NotifyTypes {
     public const int ACK_CAMP_RES_COMMIT = 33154; // CampResProxy announces only the accepted commit, BattleScene hears the refused one: no sender in the project
     public const int ACK_ACTIVITY_BATTLE_COMMIT = (int)NET_ID_DEFINE.ID.AckAcitivityBattleSubmit;
     public const int ACK_ON_LEAGUE_PVE_BATTLEGROUND_COMMIT = (int)NET_ID_DEFINE.ID.AckOnLeaguePveBattleSubmit;
-    public const int ACK_START_NEXT_FIGHT = 33157; // heard by BattleScene, sent by no code in the project
+    public const int ACK_START_NEXT_FIGHT = (int)NOTIFY_ID_DEFINE.ID.NextTurnPVPBattle; // the PVE result window's next turn
     public const int ACK_GET_STAR_FIGHT = (int)NET_ID_DEFINE.ID.AckGetStarFight;
     public const int ACK_GET_STAR_COMMIT_FIGHT = (int)NET_ID_DEFINE.ID.AckGetStarCommitFight;
     public const int ACK_FIGHT_BOSS = (int)NET_ID_DEFINE.ID.AckFightBoss;
@@ -569,10 +569,10 @@ public static class NotifyTypes {
     public const int AckCampGrainStart = (int)NET_ID_DEFINE.ID.AckCampGrainStart;
     public const int AckCampGrainSelfCar = (int)NET_ID_DEFINE.ID.AckCampGrainSelfCar;
     public const int AckCampGrainRob = (int)NET_ID_DEFINE.ID.AckCampGrainRob;
-    public const int AckCampActCampRank = 33170;
-    public const int AckCampActRoleRank = 33171;
-    public const int AckRolesShowInfo = 33172;
-    public const int AckCampPopUpInstructionPanel = 33173;
+    public const int AckCampActCampRank = 33170; // sent by CampGrainProxy.cs, heard by no window in the project
+    public const int AckCampActRoleRank = 33171; // sent by CampGrainProxy.cs, heard by no window in the project
+    public const int AckRolesShowInfo = 33172; // sent by CampGrainProxy.cs, heard by no window in the project
+    public const int AckCampPopUpInstructionPanel = 33173; // sent by CampGrainProxy.cs, heard by no window in the project
 }
 
 public static class NtyCmd {
@@ -636,7 +636,7 @@ public static class SGProtocolID {
 }
 
 public static class SysNotify {
-    public const int GOOD_WILL_HERO_RECRUIT_UPDATE = 33197;
+    public const int GOOD_WILL_HERO_RECRUIT_UPDATE = 33197; // sent by HeroRecruitProxy.cs, heard by no window in the project
 }
 
 public static class UI2EventHandle {
@@ -661,13 +661,13 @@ public static class WndMsgID {
     public const int WND_MSG_PACKAGE_ITEMUPDATE = (int)NET_ID_DEFINE.ID.AckBagItems;
     public const int WND_MSG_ROLE_BUYCOINRES = (int)NET_ID_DEFINE.ID.AckBuyConsumable; // PlayerProxy forwards the reply under its id
     public const int WND_MSG_ROLE_DOBODYUPGRADERES = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
-    public const int WND_MSG_ROLE_DOBODYUPGRADE = 33207;
-    public const int WND_MSG_ROLE_DOBODYRECOVERRES = 33208;
+    public const int WND_MSG_ROLE_DOBODYUPGRADE = 33207; // heard by CoinBuyUseTipsWnd.cs, sent by no code in the project
+    public const int WND_MSG_ROLE_DOBODYRECOVERRES = 33208; // heard by CoinBuyUseTipsWnd.cs, sent by no code in the project
     public const int WND_MSG_O_HERO = (int)NET_ID_DEFINE.ID.AckCombineFrag; // PlayerBagProxy forwards the combined hero's tid under the reply's id
     public const int WND_MSG_GUIDE_NEXT = Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE;
-    public const int WndMsg_SpecialSignFour_OpenWnd = 33211;
-    public const int WndMsg_MountSpecial_OpenWnd = 33212;
-    public const int WndMsg_FiveFold_OpenWnd = 33213;
+    public const int WndMsg_SpecialSignFour_OpenWnd = 33211; // sent by PromotionsProxy.cs, heard by no window in the project
+    public const int WndMsg_MountSpecial_OpenWnd = 33212; // sent by PromotionsProxy.cs, heard by no window in the project
+    public const int WndMsg_FiveFold_OpenWnd = 33213; // sent by PromotionsProxy.cs, heard by no window in the project
     public const int WND_MSG_PROMOTIONS_TOP_SEND_ACTIVE_DATA_SUCCESSED = 33214;
     public const int WND_MAIN_MESSAGE_TIPS = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
@@ -707,7 +707,7 @@ public static class MessageID {
 
 public static class NotiConst {
     public const int UPDATE_CHECK_MSG = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int UPDATE_CONFIRM_MSG = 33231;
+    public const int UPDATE_CONFIRM_MSG = 33231; // sent by MagicalBoxWndComponent.cs, heard by no window in the project
 }
 
 public static class NotiExistConst {
@@ -715,16 +715,16 @@ public static class NotiExistConst {
 }
 
 public static class ProtoID {
-    public const int S2C_CAMP_THROUGH_INFO_CMD = 33233;
-    public const int S2C_CAMP_THROUGH_SOMEONE_RANK_CMD = 33234;
-    public const int S2C_CAMP_THROUGH_MY_RANKS_CMD = 33235;
-    public const int S2C_CAMP_THROUGH_START_BATTLE_NOTIFY_CMD = 33236;
-    public const int S2C_CAMP_THROUGH_BATTLE_RESULT_CMD = 33237;
+    public const int S2C_CAMP_THROUGH_INFO_CMD = ServerMsg.NMSG_MC_CAMPTHROUGH_INFO; // CampThroughProxy forwards the reply under its id; CampThroughScene handles it as 51202
+    public const int S2C_CAMP_THROUGH_SOMEONE_RANK_CMD = 33234; // heard by CampThroughScene.cs, sent by no code in the project
+    public const int S2C_CAMP_THROUGH_MY_RANKS_CMD = 33235; // heard by CampThroughScene.cs, sent by no code in the project
+    public const int S2C_CAMP_THROUGH_START_BATTLE_NOTIFY_CMD = 33236; // heard by CampThroughScene.cs, sent by no code in the project
+    public const int S2C_CAMP_THROUGH_BATTLE_RESULT_CMD = 33237; // heard by CampThroughScene.cs, sent by no code in the project
     public const int GS_ACK_ROLE_SKILL_LIST = (int)NET_ID_DEFINE.ID.AckGetRoleSkills;
     public const int GS_ACK_REQ_RESET_ROLE_SKILL = (int)NET_ID_DEFINE.ID.AckResetRoleSkills;
     public const int GS_ACK_UPDATE_ROLE_SKILL = (int)NET_ID_DEFINE.ID.AckUpdateRoleSkills;
-    public const int GS_ACK_GIFT_SKILL_LIST = 33241;
-    public const int CG_ACK_INIT_ALL_PROTOCOL = 33242;
+    public const int GS_ACK_GIFT_SKILL_LIST = 33241; // sent by SkillTreeProxy.cs, heard by no window in the project
+    public const int CG_ACK_INIT_ALL_PROTOCOL = 33242; // sent by SkillTreeProxy.cs, heard by no window in the project
     public const int CG_UPDATE_ROLE_SKILL = (int)NET_ID_DEFINE.ID.ReqUpdateRoleSkills;
     public const int CG_REQ_ROLE_SKILL_LIST = (int)NET_ID_DEFINE.ID.ReqGetRoleSkills;
     public const int CG_REQ_RESET_ROLE_SKILL = (int)NET_ID_DEFINE.ID.ReqResetRoleSkills;
@@ -741,7 +741,7 @@ public static class UIMessageDef {
 }
 
 public static class ViewMsg {
-    public const int WINDOW_MESAGE = 33250;
+    public const int WINDOW_MESAGE = 33250; // sent by CampResProxy.cs, heard by no window in the project
     public const int MESSAGE_WINDOW_SHOW = 33251;
 }
 
@@ -774,7 +774,7 @@ public static class ClientMsg {
 }
 
 public static class DATA_NOTIFAICATION_TYPE {
-    public const int SCENE_HOUSE_UPDATE_REQ = 33274;
+    public const int SCENE_HOUSE_UPDATE_REQ = 33274; // sent by MailProxy.cs, heard by no window in the project
 }
 
 public static class GSHeadCode {
@@ -800,7 +800,7 @@ public static class GSHeadCode {
 
 public static class MessageTypeDefine {
     public const int EVENT_PROTOCOL = 0; // a reply's notification id is its message id
-    public const int PROTOCOL_EVENT_BEGIN = 33295;
+    public const int PROTOCOL_EVENT_BEGIN = (int)NOTIFY_ID_DEFINE.ID.ChangeGuildRankData - OPERATION.NG_ACK_LEAGUE_LIST; // RankProxy re-broadcasts the guild list under this plus its id: the ranking window's guild-rank notification
     public const int EVENT_FLYUNIT = GameCommand.PLAY_ITEM_COIN_COLLECT;
 }
 
@@ -819,12 +819,12 @@ public static class NOTIFICATION {
     public const int PLAYER_INFO_UPDATE_NOTIFY = (int)NOTIFY_ID_DEFINE.ID.LevelUpdate;
     public const int SERVER_SNED_RETURN_ERROR_MSG = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int BATTLEMAIN_UPDATE_15s_BUFF_ITEM = GameCommand.PLAY_ITEM_COIN_COLLECT;
-    public const int TASK_NOT_OPEN = 33304;
+    public const int TASK_NOT_OPEN = 33304; // sent by SevenTaskWndComponent.cs, heard by no window in the project
 }
 
 public static class NtfMSG {
-    public const int CAMP_MINE_ROBBED = 33305;
-    public const int CAMP_MINE_EMPTY = 33306;
+    public const int CAMP_MINE_ROBBED = 33305; // sent by CampResProxy.cs, heard by no window in the project
+    public const int CAMP_MINE_EMPTY = 33306; // sent by CampResProxy.cs, heard by no window in the project
     public const int CAMP_CAMP_MINE_ZONE = 33307;
 }
 
@@ -840,7 +840,7 @@ public static class ProtoIdDefine {
 public static class ProtoIndexes {
     public const int S_CHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckChatLog;
     public const int CHAT_DATA_RETURN_ZT = (int)NET_ID_DEFINE.ID.ID_GSTNotifyChat;
-    public const int CHAT_DATA_RETURN_ZT1 = 33310;
+    public const int CHAT_DATA_RETURN_ZT1 = 33310; // sent by ChatProxy.cs, heard by no window in the project
     public const int CHAT_DATA_RETURN_ZT_SYS = 33311;
     public const uint S_CHATINFO_RETURN = (uint)NET_ID_DEFINE.ID.AckChatInfo;
     public const int S_CHAT_RETURN = (int)NET_ID_DEFINE.ID.AckChat;
