@@ -1,6 +1,6 @@
 // Stand-in for the game's servers: the answer to any other request the client pairs with a reply.
 // The pairs are the client's own (NetManager.InitReqAckMsgDic), then for every other request id of
-// NET_ID_DEFINE the id named alike with "Ack" for its "Req" (ReqXxx -> AckXxx, TopArenaReqXxx -> TopArenaAckXxx).
+// NET_ID_DEFINE the id named alike with "Ack" for its "Req" (ReqXxx -> AckXxx, TopArenaReqXxx -> TopArenaAckXxx; case aside).
 // The reply's message class is the one the client's handler reads, found by name (reply id AckXxx ->
 // class NGAckXxx, GSTAckXxx or NGTAckXxx) or listed below; where none is found the reply has no body
 // (the handler reads only its errno). The reply is filled from the data file, then carries the
@@ -87,7 +87,7 @@ namespace GameServer
                     int at = name.IndexOf("Req");
                     ID ack;
                     int req = (int)Enum.Parse(typeof(ID), name);
-                    if (at >= 0 && Enum.TryParse(name.Substring(0, at) + "Ack" + name.Substring(at + 3), out ack) && !pairedReplies.ContainsKey(req))
+                    if (at >= 0 && Enum.TryParse(name.Substring(0, at) + "Ack" + name.Substring(at + 3), true, out ack) && !pairedReplies.ContainsKey(req))
                         pairedReplies[req] = new KeyValuePair<int, System.Type>((int)ack, ReplyClass((int)ack));
                 }
                 return pairedReplies;
@@ -104,7 +104,7 @@ namespace GameServer
 
         static readonly Dictionary<int, System.Type> messageClasses = new Dictionary<int, System.Type>();
 
-        /// <summary>The protocol class named "NG", "GST", "NGT" or nothing + a client name of the id without "ID_" (ReqXxx -> NGReqXxx, ID_GSTAckXxx -> GSTAckXxx), looked up once per id.</summary>
+        /// <summary>The protocol class named "NG", "GST", "NGT" or nothing + a client name of the id without "ID_", case aside (ReqXxx -> NGReqXxx, ID_GSTAckXxx -> GSTAckXxx), looked up once per id.</summary>
         static System.Type MessageClass(int id)
         {
             lock (messageClasses)
@@ -125,7 +125,7 @@ namespace GameServer
                 string n = name.StartsWith("ID_") ? name.Substring(3) : name;
                 foreach (System.Type t in typeof(MSGHead).Assembly.GetTypes())
                 {
-                    if ((t.Name == "NG" + n || t.Name == "GST" + n || t.Name == "NGT" + n || t.Name == n) && t.IsClass && !t.IsAbstract)
+                    if (Array.Exists(new[] { "NG", "GST", "NGT", "" }, p => string.Equals(t.Name, p + n, StringComparison.OrdinalIgnoreCase)) && t.IsClass && !t.IsAbstract)
                         return t;
                 }
             }
