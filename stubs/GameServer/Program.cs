@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: the console entry. Usage:
 //   GameServer [httpPort lobbyPort gamePort [appVersion]]
 // Without an app version it reads "[build] version" from the client's config_build.ini.txt.
+// Replies are filled from the data file the setting GAMESERVER_DATA names, else ServerData.txt beside the program.
 using System;
 using System.IO;
 using System.Threading;
