@@ -6,14 +6,8 @@ using static LoggedInClientFixture;
 
 /// <summary>Job 48, the guide: a new role's main window shows the first forced step, and a click on it moves the guide on.</summary>
 [Collection("client")]
-public class GuideJobTests : IClassFixture<GuideJobTests.NewRoleFixture>
+public class GuideJobTests : IClassFixture<LoggedInClientFixture>
 {
-    /// <summary>The guide's steps open at level 1: the shipped account's role, at level 1.</summary>
-    public class NewRoleFixture : LoggedInClientFixture
-    {
-        public NewRoleFixture() : base("NGNtyLoginInitInfo {\"level\":1}") { }
-    }
-
     [Fact]
     public void NewRoleSeesTheFirstForcedStepAndItsClickShowsTheHand()
     {
