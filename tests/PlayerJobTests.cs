@@ -49,3 +49,32 @@ public class PlayerJobTests : ClientProxyTestBase
         }
     }
 }
+
+/// <summary>Job 3, the HUD: the "+" by the stamina opens the buy window, a buy goes out and the HUD shows the new stamina.</summary>
+[Collection("client")]
+public class HudJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void BuyingStaminaShowsTheNewAmount()
+    {
+        LoggedInClientFixture.BackToCity();
+        Game.GetUIManager().CloseWnd(MainSceneWnd.NAME); // the main window opened before the recruit info came, so it binds its buttons when it opens again
+        Game.GetUIManager().OpenWnd(MainSceneWnd.NAME);
+        LoggedInClientFixture.Until(() => LoggedInClientFixture.Shown<MainSceneWndComponent>() != null);
+
+        LoggedInClientFixture.ClickBound("OnClickAddStaminaBtn");
+        LoggedInClientFixture.Until(() => LoggedInClientFixture.Shown<CoinBuyUseTipsWndComponent>() != null);
+        CoinBuyUseTipsWndComponent buy = LoggedInClientFixture.Shown<CoinBuyUseTipsWndComponent>();
+        Assert.Equal("[b]120", buy.oneBuyCountLabel.text);
+
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            LoggedInClientFixture.ClickBound("OnClickBuy");
+            LoggedInClientFixture.Until(() => Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.stamina == 220);
+
+            Assert.Equal(Game.GetLanguageByKeyValue("ErrorCode0019", 120), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+            Assert.Contains("220", LoggedInClientFixture.Shown<MainSceneWndComponent>().stamina.text);
+            Assert.Equal(Game.GetLanguageByKey("ErrorCode0016") + "2/3", buy.limitBuyLabel.text);
+        }
+    }
+}

@@ -659,7 +659,7 @@ public static class WndMsg {
 public static class WndMsgID {
     public const int WND_MSG_PACKAGE_INSERT = 33203;
     public const int WND_MSG_PACKAGE_ITEMUPDATE = 33204;
-    public const int WND_MSG_ROLE_BUYCOINRES = 33205;
+    public const int WND_MSG_ROLE_BUYCOINRES = (int)NET_ID_DEFINE.ID.AckBuyConsumable; // PlayerProxy forwards the reply under its id
     public const int WND_MSG_ROLE_DOBODYUPGRADERES = 33206;
     public const int WND_MSG_ROLE_DOBODYUPGRADE = 33207;
     public const int WND_MSG_ROLE_DOBODYRECOVERRES = 33208;
