@@ -29,7 +29,7 @@ public class RecyclingProxy : NetProxy {
     #region Getter & Setter
 
     public int RecyclingHunSignNum;
-    public List<HeroBaseInfo.RecycleItem> mRecyclingGoodsList ;
+    public List<HeroBaseInfo.RecycleItem> mRecyclingGoodsList = new List<HeroBaseInfo.RecycleItem>();
     public string mRecyclingGoodsTips;
     public string mRecyclingGoodsLabelText;
 

@@ -25,6 +25,7 @@ namespace GameServer
             [GameCommand.NGAckUnMount] = typeof(NGAckUnMount),
             [GameCommand.NGAckUpMount] = typeof(NGAckUpMount),
             [(int)ID.AckMountUpgradeStar] = typeof(NGAckUpgradeStar),
+            [(int)ID.AckBagUseItem] = typeof(NGAckUseItem),
             [(int)ID.AckRecruit] = typeof(NGAckHeroRecruit),
             [(int)ID.AckUpdateRoleSkills] = typeof(NGReqAckSkillShare),
             [(int)ID.AckResetRoleSkills] = typeof(NGReqAckSkillShare),

@@ -162,11 +162,11 @@ public static class PLAYERCAREER {
 public static class PLAYER_ATTRIBUTE {
     public const int RESPONSE_COMPOUND = 1;
     public const int RS_MATERIALWNDREFRESH = 2;
-    public const int PIECEINTENSIFY = 3;
-    public const int NOTIFICATION_UPSTARREQUESTRESSULT = 4;
-    public const int RS_EQUIPQUENCH = 5;
+    public const int PIECEINTENSIFY = EGameEvent.GameEvent_AlterEquipUpLevelSucceed;
+    public const int NOTIFICATION_UPSTARREQUESTRESSULT = EGameEvent.GameEvent_AlterEquipUpgradeSucceed;
+    public const int RS_EQUIPQUENCH = EGameEvent.GameEvent_AlterEquipQuenchSucceed;
     public const int RS_KOWLEDGEDATA = 6;
-    public const int GEMINLAYREQUESTRESULT = 7;
+    public const int GEMINLAYREQUESTRESULT = EGameEvent.GameEvent_AlterEquipGemInsertSucceed;
 }
 
 public static class PromoteType {
