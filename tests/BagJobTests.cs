@@ -1,9 +1,31 @@
+using System.Linq;
 using SanGuo.Protocol;
 using Xunit;
+using static LoggedInClientFixture;
+
+/// <summary>Job 14, the bag: from the bottom bar's bag button the list shows the items with the first selected; using it shows what it gave.</summary>
+[Collection("client")]
+public class BagJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void UsingTheSelectedItemShowsWhatItGave()
+    {
+        BackToCity();
+        ClickBound("ShowBagWnd");
+        Assert.True(Until(() => Shown<PackLeftWndComponent>() != null && Shown<PackLeftWndComponent>().itemName.text.Length > 0)); // the first item is selected
+
+        ClickBound("OnClickCountUseBtn");
+
+        Assert.True(Until(() => Shown<HRSceneRecyclingTipWndComponent>() != null));
+        string[] shown = Shown<HRSceneRecyclingTipWndComponent>().GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray();
+        Assert.Contains("[b]1000[-]", shown);
+        Assert.Contains(Game.GetLanguageByKey("CampWar00000010"), shown);
+    }
+}
 
 /// <summary>Jobs 13 and 14, compound and the bag: the replies the compound and bag windows wait for.</summary>
 [Collection("client")]
-public class BagJobTests : ClientProxyTestBase
+public class BagReplyTests : ClientProxyTestBase
 {
     [Fact]
     public void CompoundReplyIsAnnounced()
@@ -13,20 +35,6 @@ public class BagJobTests : ClientProxyTestBase
             Deliver((int)NET_ID_DEFINE.ID.AckBagItemCombine, null);
 
             Assert.Single(heard.Heard);
-        }
-    }
-
-    [Fact]
-    public void UseItemReplyCarriesTheDrops()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard((int)NetMsgEnum.Client_Reslut_UseItem))
-        {
-            NGAckUseItem ack = new NGAckUseItem();
-            ack.itemDrops.Add(new NGTDrop { tid = 50001, count = 2 });
-            Deliver((int)NET_ID_DEFINE.ID.AckBagUseItem, ack);
-
-            NGAckUseItem shown = (NGAckUseItem)Assert.Single(heard.Heard).Body;
-            Assert.Equal(50001u, Assert.Single(shown.itemDrops).tid);
         }
     }
 
