@@ -1,27 +1,12 @@
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
 /// <summary>Jobs 4 and 5, PVE chapters and the PVE battle: the replies as the game server sends them.</summary>
 [Collection("client")]
 public class PVEJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void ChapterListReplyFillsStarsAndBoxes()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard(CommandList.RESPONSE_CARBON_LIST))
-        {
-            NGAckChapterList ack = new NGAckChapterList();
-            ack.boxes.Add(7);
-            ack.sceneStars.Add(new NGTSceneStar { id = 101, count = 3 });
-            Deliver((int)NET_ID_DEFINE.ID.AckChapterList, ack);
-
-            PVEProxy pve = Game.GetProxy<PVEProxy>(PVEProxy.NAME);
-            Assert.Equal(3, pve.sceneStarDic[101]);
-            Assert.Equal(new uint[] { 7 }, pve.chapterAndSceneBoxs);
-            Assert.Single(heard.Heard);
-        }
-    }
-
     [Fact]
     public void ChapterBoxIsAnnouncedOnlyWhenTheServerGivesIt()
     {
@@ -58,5 +43,30 @@ public class PVEJobTests : ClientProxyTestBase
             NetEventData body = (NetEventData)Assert.Single(heard.Heard).Body;
             Assert.Equal(0xB30Au, body.head.uMsgErrno);
         }
+    }
+}
+
+/// <summary>Job 4, PVE chapters, from the main city's building in a client logged in against the server stand-in.</summary>
+[Collection("client")]
+public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void MapShowsTheOpenChapterItsPointsAndAScene()
+    {
+        BackToCity();
+        Tap("procedure_need_fight");
+        StateWndComponent map = null;
+        Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.stateButtonList.Count > 0));
+        Assert.Equal("5/10", map.stateObjList[0].transform.Find("Star1/StarLabel").GetComponent<UILabel>().text);
+
+        Click(map.stateButtonList[0].gameObject);
+        ChapterPointWndComponent points = null;
+        Assert.True(Until(() => (points = Shown<ChapterPointWndComponent>()) != null && Shown<ChapterPointInfoComponent>() != null));
+        Assert.Equal("[b]黄巾之乱", points.pointsDescLabel.text);
+
+        Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
+        ChapterSceneWndComponent scene = null;
+        Assert.True(Until(() => (scene = Shown<ChapterSceneWndComponent>()) != null && scene.sceneName.text != ""));
+        Assert.Equal("涿郡", scene.sceneName.text);
     }
 }
