@@ -1,5 +1,6 @@
 using SanGuo.Protocol;
 using Xunit;
+using static LoggedInClientFixture;
 
 /// <summary>Job 19: recruiting heroes; the recruit info and a draw.</summary>
 [Collection("client")]
@@ -18,18 +19,25 @@ public class RecruitJobTests : ClientProxyTestBase
             Assert.True(notes.Saw(SysNotify.GOOD_WILL_HERO_RECRUIT_UPDATE));
         }
     }
+}
 
+/// <summary>Job 19, recruit, from the main city's building in a client logged in against the server stand-in.</summary>
+[Collection("client")]
+public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
+{
     [Fact]
-    public void DrawReplyReachesTheRecruitWindow()
+    public void WindowShowsThePricesAndADrawBringsTheHero()
     {
-        NGAckHeroRecruit ack = new NGAckHeroRecruit { purple_times = 2 };
-        ack.len.Add(new NGTRecruitHero());
-        using (NotificationsHeard notes = new NotificationsHeard(CommandList.NG_ACK_HERO_RECRUIT))
-        {
-            Deliver(0xCA04, ack);
+        BackToCity();
+        Tap("procedure_need_recruit");
+        HeroRecruitWndComponent recruit = null;
+        Assert.True(Until(() => (recruit = Shown<HeroRecruitWndComponent>()) != null && recruit.purpleTimeLable.text != ""));
+        Assert.Equal("[b][ffdb00]2520", recruit.diaUseTen.text);
+        Assert.Equal("本次必得紫将", recruit.purpleTimeLable.text);
 
-            Assert.Single(notes.Heard);
-            Assert.Single(((NGAckHeroRecruit)notes.Heard[0].Body).len);
-        }
+        Click(recruit.oneBtn);
+        HeroRecruitProxy proxy = Game.GetProxy<HeroRecruitProxy>(HeroRecruitProxy.NAME);
+        Assert.True(Until(() => proxy.heroRec != null && proxy.heroRec.Count == 1));
+        Assert.Equal(1003u, proxy.heroRec[0].tid);
     }
 }
