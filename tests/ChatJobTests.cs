@@ -1,9 +1,36 @@
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
+
+/// <summary>Job 44, chat, from the HUD's chat button: a world line is sent, the player's own line is added and the chat's ticker label carries it.</summary>
+[Collection("client")]
+public class ChatJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public ChatJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void WorldLineIsSentAndShowsInThePanel()
+    {
+        BackToCity();
+        ((MainSceneWnd)CALNEREN.Patterns.Facade.Instance.RetrieveMediator(MainSceneWnd.NAME)).OpenChat(null);
+        HRSceneChatWndComponent chat = Shown<MainSceneWndComponent>().ChatWndComponent;
+        Player.Run(5);
+        PublicFunction.GetComponentByLocalPath<UIInput>(chat.gameObject, "PanelBg/Input1").value = "hello world";
+        Click(PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, "PanelBg/BtnSend").gameObject);
+        Player.Run(10);
+
+        Assert.Contains("0xD101", client.ServerLog());
+        var mine = Game.GetProxy<ChatProxy>(ChatProxy.NAME).mGSTNotifyChatListAll[0];
+        Assert.Equal(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.name, mine.data.user.name);
+        Assert.StartsWith("[b]" + Game.GetLanguageByKey("LingKai1015009") + "：hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelBg/ShowText/Label").text);
+    }
+}
 
 /// <summary>Job 44, chat: channel pushes and the blacklist.</summary>
 [Collection("client")]
-public class ChatJobTests : ClientProxyTestBase
+public class ChatPushTests : ClientProxyTestBase
 {
     private static GSTNotifyChat WorldLine(uint from, string text)
     {
@@ -12,7 +39,7 @@ public class ChatJobTests : ClientProxyTestBase
         return push;
     }
 
-    public ChatJobTests()
+    public ChatPushTests()
     {
         // Chat pushes arrive after the login data (0x6221), which gives the player's own id.
         PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 1, stRecoverTime = new TGameAPStaminaTime() });
@@ -45,3 +72,4 @@ public class ChatJobTests : ClientProxyTestBase
         Assert.Equal(before, chat.mGSTNotifyChatListAll.Count);
     }
 }
+
