@@ -13,7 +13,7 @@ using Xunit;
 using static LoggedInClientFixture;
 using FightAction = SanGuo.Battle.Action;
 
-/// <summary>The offline replay: GameEntry with playLocal reads dataPath/FightReportData.bytes and plays it in the battle scene.</summary>
+/// <summary>Reports the client plays with no battle from a server: the offline replay (playLocal reads dataPath/FightReportData.bytes) and the prologue of a first login.</summary>
 [Collection("client")]
 public class BattleReplayTests : IDisposable
 {
@@ -31,6 +31,8 @@ public class BattleReplayTests : IDisposable
     public void Dispose()
     {
         StartTests.TearDownClient();
+        // The fight stops before its battle field, so InterCmdCtrl.OnDestroy throws before it clears its one-instance flag.
+        typeof(InterCmdCtrl).GetField("msHasInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         servers.Stop();
         File.Delete(report);
         try { Directory.Delete(dir, true); } catch (IOException) { }
@@ -55,7 +57,7 @@ public class BattleReplayTests : IDisposable
     }
 
     [Fact]
-    public void LocalReportIsPlayedToTheFightEnd()
+    public void LocalReportIsReadAndItsGroundLoads()
     {
         GroundInfo ground = new GroundInfo { scene_id = 1, firstReportSelfForm = new Form() };
         ground.units.Add(new Unit { uid = 1, tid = 1, type = Unit.eType.Hero, level = 1, max_hp = 100, name = "a" });
@@ -78,15 +80,43 @@ public class BattleReplayTests : IDisposable
         entry.commonFonts = entry.languageFonts[0];
         go.SetActive(true);
 
-        // The replay stops in InterCmdCtrl.CreateInstance: SpeedBtn.LoadStoredSpeed reads PlayerProxy.playerBaseInfo,
-        // which only the login fills in, and playLocal skips the login. So far the report file was read and checked.
-        FieldInfo source = typeof(BattleScene).GetField("mBattleSource", BindingFlags.NonPublic | BindingFlags.Instance);
-        BattleScene scene = null;
-        Assert.True(Until(() => (scene = Game.GetScenesManager()?.GetBattleScene()) != null && source.GetValue(scene) != null, 600), "the report is read");
-        BattleSourceImpl played = (BattleSourceImpl)source.GetValue(scene);
-        Assert.True(played.CheckVersion());
+        // With no login the player's base info is the empty one, and the fight's ground loads. The battle field itself
+        // (the art scene's "Scene" object) is art the project does not have, so the fight stops there.
+        BattleSourceImpl played = ReadReport(600);
         Assert.Equal(1u, played.GetGroundInfo().scene_id);
         Assert.Equal(2u, played.GetGroundInfo().enemyForms[0].units[0]);
+        Assert.True(Until(() => Application.loadedLevelName == "scene1_fight"), "the fight's ground (FightBorn 1) loads");
+    }
+
+    private static BattleSourceImpl ReadReport(int maxFrames)
+    {
+        FieldInfo source = typeof(BattleScene).GetField("mBattleSource", BindingFlags.NonPublic | BindingFlags.Instance);
+        BattleScene scene = null;
+        Assert.True(Until(() => (scene = Game.GetScenesManager()?.GetBattleScene()) != null && source.GetValue(scene) != null, maxFrames), "the report is read");
+        BattleSourceImpl played = (BattleSourceImpl)source.GetValue(scene);
+        Assert.True(played.CheckVersion());
+        return played;
+    }
+
+    [Fact]
+    public void FirstLoginWithTheProloguePlaysTheShippedPrologueReport()
+    {
+        StringWriter log = new StringWriter();
+        servers.Log = log;
+        LoggedInClientFixture.StartGameEntry(e => e.prologue = true);
+        Assert.True(Until(() => LoggedInClientFixture.Shown<AccountWndComponent>() != null), "the account window opens");
+        AccountWndComponent account = LoggedInClientFixture.Shown<AccountWndComponent>();
+        account.accountInput.value = "prologue01";
+        LoggedInClientFixture.Click(account.okBtn.gameObject);
+        LoginWndComponent login = null;
+        Assert.True(Until(() => (login = LoggedInClientFixture.Shown<LoginWndComponent>()) != null && login.goBtnEnterGame.activeInHierarchy), "enter game");
+        LoggedInClientFixture.Click(login.goBtnEnterGame);
+
+        // The first login has no role yet: the prologue's report (resource PrologueFightData) is played before one is made.
+        Assert.Equal(1u, ReadReport(900).GetGroundInfo().scene_id);
+        Assert.True(Game.GetProxy<PVEProxy>(PVEProxy.NAME).isPlayPrologue);
+        Assert.True(Until(() => Application.loadedLevelName == "scene1_fight"), "the prologue's ground loads");
+        lock (log) Assert.Contains("[game] login prologue01 -> ERROR_LOGINGAME_RESID_SUCCESS_FIRST", log.ToString());
     }
 
     [Fact]
