@@ -3,11 +3,58 @@ using CALNEREN.Custom;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
+
+/// <summary>Job 39, gifts and welfare, from the HUD: the welfare reward is claimed; the first charge's "go and pay" is refused while the pay switch is off.</summary>
+[Collection("client")]
+public class GiftJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public GiftJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void WelfareRewardIsClaimedAndTheDaysLeftGoDown()
+    {
+        ClickBound("OnClickWareFare");
+        WareFareWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<WareFareWndComponent>()) != null), "the welfare window opens");
+        Assert.Equal("[b]29/30", wnd.rewardProgressBar.progressLabel.text);
+
+        using (NotificationsHeard notice = new NotificationsHeard(MsgID.MsgID_Message))
+        {
+            Click(wnd.getRewardBtn.gameObject);
+            Assert.True(Until(() => wnd.hasGetReardSprite.gameObject.activeSelf), "the claim is answered and shown");
+            Assert.Equal("[b]28/30", wnd.rewardProgressBar.progressLabel.text);
+            Assert.Equal(Game.GetLanguageByKey("WareFare008", 100), notice.Last(MsgID.MsgID_Message).Body);
+        }
+        Assert.Contains("0xD858 -> 0xD859", client.ServerLog());
+        BackToCity();
+    }
+
+    [Fact]
+    public void FirstChargeGoToPayIsRefusedWhilePayIsClosed()
+    {
+        ClickBound("OnClickFirstCharge");
+        HRSceneFirstWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneFirstWndComponent>()) != null), "the first-charge window opens");
+
+        using (NotificationsHeard notice = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            Click(wnd.transform.Find("Yes1").gameObject);
+            Player.Run(10);
+            Assert.Equal(Game.GetLanguageByKey("ErrorTestcode000001"), notice.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+        }
+        Assert.Null(Shown<HRSceneVIPWndComponent>());
+        VIPProxy.mPanelRechargeSign = false;
+        BackToCity();
+    }
+}
 
 /// <summary>Job 39, gifts and welfare: the sign-in record and the fund status replies.</summary>
 [Collection("client")]
-public class GiftJobTests : ClientProxyTestBase
+public class GiftRecordTests : ClientProxyTestBase
 {
     [Fact]
     public void MonthCardRecordReplyFillsTheSignInWindow()
