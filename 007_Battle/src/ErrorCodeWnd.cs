@@ -11,10 +11,10 @@ public class ErrorCodeWnd : BaseWnd {
     public enum MAINTANCE_ID
     {
         WND_EQUIPCOMPOUND = (int)NET_ID_DEFINE.ID.AckEquipCompound, // ArtifactProxy forwards the reply under its id
-        WND_GANG_PROPS_UPTATE = 0x8F11,
-        WND_GANG_UNIQUE_INFO = 0x8F12,
-        WND_GANG_REWARD_INFO = 0x8F13,
-        WND_GANG_GAMBLE = 0x8F14,
+        WND_GANG_PROPS_UPTATE = 0x8F11, // heard by PlayerGangWnd, sent by no code in the project
+        WND_GANG_UNIQUE_INFO = 0x8F12, // heard by PlayerGangWnd, sent by no code in the project
+        WND_GANG_REWARD_INFO = 0x8F13, // heard by PlayerGangWnd, sent by no code in the project
+        WND_GANG_GAMBLE = 0x8F14, // heard by PlayerGangWnd, sent by no code in the project
     }
     private List<int> mListNotification = new List<int>()
     {
