@@ -1,22 +1,12 @@
+using System.Linq;
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 7, 8 and 10, heroes: the hero list, a fight-soul level-up and the avatar icons.</summary>
+/// <summary>Jobs 8 and 10, heroes: a fight-soul level-up and the avatar icons.</summary>
 [Collection("client")]
 public class HeroJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void EmptyHeroListReplyClearsTheHeroes()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard((int)NGCmdType.NG_ACK_HEROLIST))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckHeroList, new NGAckHeroList());
-
-            Assert.Empty(Game.GetProxy<HeroProxy>(HeroProxy.NAME).heroBaseInfo);
-            Assert.Single(heard.Heard);
-        }
-    }
-
     [Fact]
     public void RefusedFightSoulLevelUpIsNotAnnounced()
     {
@@ -39,6 +29,53 @@ public class HeroJobTests : ClientProxyTestBase
 
             Assert.Equal(new ulong[] { 2002 }, Game.GetProxy<HeroProxy>(HeroProxy.NAME).PlayerHeadIcon);
             Assert.Single(heard.Heard);
+        }
+    }
+}
+
+/// <summary>Job 7, heroes, from the bottom bar's hero button in a logged-in client: the list, and a hero's level-up.</summary>
+[Collection("client")]
+public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
+{
+    /// <summary>The hero list, then the hero's window and its upgrade window, as the hero's slot and the upgrade button open them.</summary>
+    private static UI_HeroUpgradeWnd OpenUpgrade(uint tid)
+    {
+        LoggedInClientFixture.BackToCity();
+        LoggedInClientFixture.ClickBound("ShowHeroWnd");
+        LoggedInClientFixture.Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
+        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        UI_FragmentHeroItem[] heroes = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Where(h => h.gameObject.activeInHierarchy && h.heroIcon).ToArray();
+        Assert.Equal(new uint[] { 1001, 1002, 1003 }, heroes.Select(h => (uint)h.hData.tid).OrderBy(t => t));
+
+        LoggedInClientFixture.Call(list, "MSGClickHeroIcon", heroes.First(h => h.hData.tid == tid).gameObject);
+        LoggedInClientFixture.Until(() => ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME))?.mHeroSceneWndComp != null);
+        LoggedInClientFixture.Click(((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME)).mHeroSceneWndComp.currentHeroInfo.upgradeBtn);
+        LoggedInClientFixture.Until(() => ((HeroUpgradeWnd)Game.GetUIManager().GetWnd(HeroUpgradeWnd.NAME))?.mHeroUpgrade != null);
+        return ((HeroUpgradeWnd)Game.GetUIManager().GetWnd(HeroUpgradeWnd.NAME)).mHeroUpgrade;
+    }
+
+    [Fact]
+    public void AHeroLevelsUpAndItsWindowShowsTheNewLevel()
+    {
+        UI_HeroUpgradeWnd upgrade = OpenUpgrade(1002);
+        Assert.Contains("1000/1000", upgrade.consumeLabel.text);
+
+        LoggedInClientFixture.Click(upgrade.upgradeBtn);
+        LoggedInClientFixture.Until(() => Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1002).heroLevel == 11);
+
+        Assert.Contains("1000/1100", upgrade.consumeLabel.text); // the next level's cost: the window redrew for level 11
+    }
+
+    [Fact]
+    public void ALevelUpWithoutEnoughSoulIsRefusedWithItsMessage()
+    {
+        UI_HeroUpgradeWnd upgrade = OpenUpgrade(1003);
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            LoggedInClientFixture.Click(upgrade.upgradeBtn);
+
+            Assert.Equal(Game.GetLanguageByKey("UpgradeEro000002"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+            Assert.Equal(15, (int)Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1003).heroLevel);
         }
     }
 }
