@@ -1,22 +1,11 @@
 using SanGuo.Protocol;
 using Xunit;
+using static LoggedInClientFixture;
 
 /// <summary>Job 21: the lottery; the lottery info and a refused draw.</summary>
 [Collection("client")]
 public class LotteryJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void LotteryInfoIsKeptAndShown()
-    {
-        using (NotificationsHeard notes = new NotificationsHeard((int)eProtocolEventID.kProtocol_NGAckLotteryInfo))
-        {
-            Deliver((int)eProtocolEventID.kProtocol_NGAckLotteryInfo, new NGAckLotteryInfo { unCurLottery = 2, unRemainTimeSeconds = 60 });
-
-            Assert.Equal(60u, Game.GetProxy<LotteryProxy>(LotteryProxy.NAME).lotteryInfo.unRemainTimeSeconds);
-            Assert.True(notes.Saw((int)eProtocolEventID.kProtocol_NGAckLotteryInfo));
-        }
-    }
-
     [Fact]
     public void RefusedDrawLeavesNoPrize()
     {
@@ -27,5 +16,26 @@ public class LotteryJobTests : ClientProxyTestBase
             Assert.Null(Game.GetProxy<LotteryProxy>(LotteryProxy.NAME).lotteryGet);
             Assert.Empty(notes.Heard);
         }
+    }
+}
+
+/// <summary>Job 21, the lottery, from the HUD's lottery button in a client logged in against the server stand-in.</summary>
+[Collection("client")]
+public class LotteryDrawJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void WindowShowsTheTierAndADrawShowsItsPrize()
+    {
+        BackToCity();
+        ClickBound("OnClickLotteryBtn");
+        LotteryWndComponent lottery = null;
+        Assert.True(Until(() => (lottery = Shown<LotteryWndComponent>()) != null && lottery.m_needDiam.text != ""));
+        Assert.Equal("[b]100", lottery.m_needDiam.text);
+        Assert.Equal("[b]300", lottery.m_maygetDiam.text);
+
+        ClickBound("onClickLotteryBtn");
+        LotteryEffectWnd prize = null;
+        Assert.True(Until(() => (prize = Shown<LotteryEffectWnd>()) != null && prize.m_getDiam.activeSelf, 600));
+        Assert.Equal("[b]180", prize.m_getDiamLabel.text);
     }
 }
