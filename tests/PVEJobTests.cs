@@ -1,3 +1,4 @@
+using Battle;
 using SanGuo.Protocol;
 using UnityEngine;
 using Xunit;
@@ -17,19 +18,6 @@ public class PVEJobTests : ClientProxyTestBase
 
             Deliver((int)NET_ID_DEFINE.ID.AckChapterBox, null);
             Assert.Single(heard.Heard);
-        }
-    }
-
-    [Fact]
-    public void BattleGroundReplyIsHandedToTheBattleWithItsBody()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard(CommandList.RESPONSE_CARBON_BATTLE_GROUND))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckCarbonBattleGround, new NGAckCarbonBattleGround { sceneID = 101 });
-
-            NetEventData body = (NetEventData)Assert.Single(heard.Heard).Body;
-            Assert.Equal((ushort)NET_ID_DEFINE.ID.AckCarbonBattleGround, body.head.uMsgCmd);
-            Assert.True(body.len > 0);
         }
     }
 
@@ -68,5 +56,32 @@ public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
         ChapterSceneWndComponent scene = null;
         Assert.True(Until(() => (scene = Shown<ChapterSceneWndComponent>()) != null && scene.sceneName.text != ""));
         Assert.Equal("涿郡", scene.sceneName.text);
+    }
+}
+
+/// <summary>Job 5, the PVE fight, from a scene's fight button: the ground comes back and the battle reads it.</summary>
+[Collection("client")]
+public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void FightButtonBringsTheGroundToTheBattle()
+    {
+        BackToCity();
+        Tap("procedure_need_fight");
+        StateWndComponent map = null;
+        Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.stateButtonList.Count > 0));
+        Click(map.stateButtonList[0].gameObject);
+        Assert.True(Until(() => Shown<ChapterPointInfoComponent>() != null));
+        Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
+        Assert.True(Until(() => Shown<ChapterSceneWndComponent>() != null));
+
+        ClickBound("OnClickBattleBtn");
+        System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        BattleScene battle = Game.GetScenesManager().GetBattleScene();
+        Assert.True(Until(() => source.GetValue(battle) != null, 600));
+        BattleSourceImpl ground = (BattleSourceImpl)source.GetValue(battle);
+        Assert.True(ground.CheckVersion());
+        Assert.Equal(2u, ground.GetGroundInfo().enemyForms[0].units[0]);
+        Assert.NotNull(Shown<SceneLoadWndComponent>());
     }
 }
