@@ -14,8 +14,9 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
     public void WorldLineIsSentAndShowsInThePanel()
     {
         BackToCity();
-        ((MainSceneWnd)CALNEREN.Patterns.Facade.Instance.RetrieveMediator(MainSceneWnd.NAME)).OpenChat(null);
-        HRSceneChatWndComponent chat = Shown<MainSceneWndComponent>().ChatWndComponent;
+        MainSceneWnd main = (MainSceneWnd)CALNEREN.Patterns.Facade.Instance.RetrieveMediator(MainSceneWnd.NAME);
+        main.OpenChat(null);
+        HRSceneChatWndComponent chat = main.mMainSceneWndComp.ChatWndComponent;
         Player.Run(5);
         PublicFunction.GetComponentByLocalPath<UIInput>(chat.gameObject, "PanelBg/Input1").value = "hello world";
         Click(PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, "PanelBg/BtnSend").gameObject);
