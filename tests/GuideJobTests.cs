@@ -49,7 +49,7 @@ public class GuideProgressTests : ClientProxyTestBase
     [Fact]
     public void ServerProgressSkipsTheGuidesAlreadyDone()
     {
-        GuideProxy guide = LoggedIn(1);
+        GuideProxy guide = LoggedIn(60);
 
         Deliver((int)Protocol.Type.NEWBIE_ACK_GUIDE_BUFF, Saved(new NGTGuideData { forceID = 101101 }));
 

@@ -20,9 +20,18 @@ public class LoggedInClientFixture : IDisposable
     private readonly string dir = Path.Combine(Path.GetTempPath(), "client-tests-" + Guid.NewGuid().ToString("N"));
     public readonly string Account = "tester" + (++accounts).ToString("D2") + Guid.NewGuid().ToString("N").Substring(0, 6);
 
-    public LoggedInClientFixture()
+    public LoggedInClientFixture() : this(new string[0]) { }
+
+    /// <summary>Logs in against a server stand-in whose data file is the shipped one with these lines after it (a later line of a class sets its fields again).</summary>
+    protected LoggedInClientFixture(params string[] dataLines)
     {
         StartTests.TearDownClient();
+        if (dataLines.Length > 0)
+        {
+            Directory.CreateDirectory(dir);
+            Servers.DataFile = Path.Combine(dir, "ServerData.txt");
+            File.WriteAllLines(Servers.DataFile, File.ReadAllLines(new GameServer.LocalServers().DataFile).Concat(dataLines));
+        }
         Servers.Log = serverLog;
         Servers.Start(SetUpFiles(dir), 0, 0, "1.0.0");
         if (!LogIn(Account))
