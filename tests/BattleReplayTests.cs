@@ -31,8 +31,6 @@ public class BattleReplayTests : IDisposable
     public void Dispose()
     {
         StartTests.TearDownClient();
-        // The fight stops before its battle field, so InterCmdCtrl.OnDestroy throws before it clears its one-instance flag.
-        typeof(InterCmdCtrl).GetField("msHasInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         servers.Stop();
         File.Delete(report);
         try { Directory.Delete(dir, true); } catch (IOException) { }

@@ -67,6 +67,9 @@ public class StartTests : IDisposable
         Game.Instance().DestoryGameObj();
         Player.Reset();
         PlayerProxy.isAllDataInit = false;
+        // A fight stopped before its battle field (art the project lacks) throws in InterCmdCtrl.OnDestroy before it
+        // clears its one-instance flag, and the next fight would refuse to start.
+        typeof(Battle.InterCmdCtrl).GetField("msHasInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
     }
 
     private string ServerLog() { lock (serverLog) return serverLog.ToString(); }
