@@ -473,7 +473,6 @@ public class MajorCityClick : MonoBehaviour
                 mWnd.OpenMagicalBoxAndTalentChooseCardPanel();
                 break;
             case "procedure_need_bun":
-                playerProxy.SendReqGetBun();
                 int _hour = Game.GetTimeManager().serverDataTime().Hour;
                 string head_time = DBStore.instance.getRoleBase(139).Value;
                 string foot_time = DBStore.instance.getRoleBase(140).Value;
