@@ -1,21 +1,28 @@
-using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 6, formations: a lineup reply is stored under its type and the formation window is told.</summary>
+/// <summary>Job 6, the line-up, from the bottom bar's line-up button in a logged-in client.</summary>
 [Collection("client")]
-public class EmbattleJobTests : ClientProxyTestBase
+public class EmbattleJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void TrialLineupReplyIsStoredForTheFormationWindow()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard(GameEvent.SEND_PROTOCOL_GET_FORM_RESULT))
-        {
-            NGAckMatrixFrom ack = new NGAckMatrixFrom { dwType = (uint)EmbattleProxy.EmbattleType.kTrialsFormId, heros = new NGReqSaveCamp { id1 = 1001 } };
-            Deliver((int)NET_ID_DEFINE.ID.AckMatrixForm, ack);
+    private readonly LoggedInClientFixture client;
+    public EmbattleJobTests(LoggedInClientFixture client) { this.client = client; }
 
-            EmbattleProxy embattle = Game.GetProxy<EmbattleProxy>(EmbattleProxy.NAME);
-            Assert.Equal(1001ul, embattle.TrialsEmbattle.heros.id1);
-            Assert.Single(heard.Heard);
-        }
+    [Fact]
+    public void AHeroPlacedInTheLineUpIsSavedWhenTheWindowCloses()
+    {
+        BackToCity();
+        ClickBound("ShowEmbattleWnd");
+        Until(() => ((EmbattleSceneWnd)Game.GetUIManager().GetWnd(EmbattleSceneWnd.NAME))?.mEmbattleSceneWndCom != null);
+        NEWEmbattleWndComponent lineUp = ((EmbattleSceneWnd)Game.GetUIManager().GetWnd(EmbattleSceneWnd.NAME)).mEmbattleSceneWndCom;
+        Assert.Equal("2/6", lineUp.sumLab.text); // the leader and 1003 stand in the server's line-up
+
+        Click(lineUp.wrap.transform.Find("Row/Item0").gameObject); // 1002, the one hero not in it
+        Player.Run(5);
+        Assert.Equal("3/6", lineUp.sumLab.text);
+
+        ClickBound("MSGCloseWnd");
+        Assert.True(Until(() => client.ServerLog().Contains("0xB107 -> 0xB108")));
     }
 }
