@@ -3,7 +3,10 @@ using CALNEREN.Custom;
 using CALNEREN.Interfaces;
 using CALNEREN.Patterns;
 using SanGuo.Protocol;
+using System.Linq;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
 /// <summary>Job 15: recycling; the equipment-recycle reply and a refused sale.</summary>
 [Collection("client")]
@@ -34,6 +37,27 @@ public class RecyclingJobTests : ClientProxyTestBase
 
             Assert.True(notes.Saw(OPERATION.OP_NOTIFY_NPC));
             Assert.False(notes.Saw(OPERATION.OP_ACK_SELL_HERO));
+        }
+    }
+}
+
+/// <summary>Job 15, recycling: the building's window lists the heroes that can be recycled (not the leader); recycling with none chosen is refused.</summary>
+[Collection("client")]
+public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void RecyclingWithNoHeroChosenIsRefusedWithItsMessage()
+    {
+        BackToCity();
+        Tap("procedure_need_refiningAndChemicals");
+        Assert.True(Until(() => Shown<HRSceneRecyclingWndComponent>() != null
+            && Shown<HRSceneRecyclingWndComponent>().GetComponentsInChildren<UILabel>().Any(l => l.text.Contains(Game.GetLanguageByKey("HeroName1003")))));
+
+        using (NotificationsHeard tips = new NotificationsHeard(NotificationName.MSG_ERRORCODE_HINT))
+        {
+            Click(GameObject.Find("BtnRefinery"));
+
+            Assert.Equal(Game.GetLanguageByKey("ItemRecycle0000021"), tips.Last(NotificationName.MSG_ERRORCODE_HINT).Body);
         }
     }
 }
