@@ -1,27 +1,13 @@
+using Battle;
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
 /// <summary>Jobs 4 and 5, PVE chapters and the PVE battle: the replies as the game server sends them.</summary>
 [Collection("client")]
 public class PVEJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void ChapterListReplyFillsStarsAndBoxes()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard(CommandList.RESPONSE_CARBON_LIST))
-        {
-            NGAckChapterList ack = new NGAckChapterList();
-            ack.boxes.Add(7);
-            ack.sceneStars.Add(new NGTSceneStar { id = 101, count = 3 });
-            Deliver((int)NET_ID_DEFINE.ID.AckChapterList, ack);
-
-            PVEProxy pve = Game.GetProxy<PVEProxy>(PVEProxy.NAME);
-            Assert.Equal(3, pve.sceneStarDic[101]);
-            Assert.Equal(new uint[] { 7 }, pve.chapterAndSceneBoxs);
-            Assert.Single(heard.Heard);
-        }
-    }
-
     [Fact]
     public void ChapterBoxIsAnnouncedOnlyWhenTheServerGivesIt()
     {
@@ -36,19 +22,6 @@ public class PVEJobTests : ClientProxyTestBase
     }
 
     [Fact]
-    public void BattleGroundReplyIsHandedToTheBattleWithItsBody()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard(CommandList.RESPONSE_CARBON_BATTLE_GROUND))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckCarbonBattleGround, new NGAckCarbonBattleGround { sceneID = 101 });
-
-            NetEventData body = (NetEventData)Assert.Single(heard.Heard).Body;
-            Assert.Equal((ushort)NET_ID_DEFINE.ID.AckCarbonBattleGround, body.head.uMsgCmd);
-            Assert.True(body.len > 0);
-        }
-    }
-
-    [Fact]
     public void RefusedSubmitIsReportedToTheResultScreen()
     {
         using (NotificationsHeard heard = new NotificationsHeard(CommandList.RESPONSE_CARBON_BATTLE_SUBMIT))
@@ -58,5 +31,57 @@ public class PVEJobTests : ClientProxyTestBase
             NetEventData body = (NetEventData)Assert.Single(heard.Heard).Body;
             Assert.Equal(0xB30Au, body.head.uMsgErrno);
         }
+    }
+}
+
+/// <summary>Job 4, PVE chapters, from the main city's building in a client logged in against the server stand-in.</summary>
+[Collection("client")]
+public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void MapShowsTheOpenChapterItsPointsAndAScene()
+    {
+        BackToCity();
+        Tap("procedure_need_fight");
+        StateWndComponent map = null;
+        Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.stateButtonList.Count > 0));
+        Assert.Equal("5/10", map.stateObjList[0].transform.Find("Star1/StarLabel").GetComponent<UILabel>().text);
+
+        Click(map.stateButtonList[0].gameObject);
+        ChapterPointWndComponent points = null;
+        Assert.True(Until(() => (points = Shown<ChapterPointWndComponent>()) != null && Shown<ChapterPointInfoComponent>() != null));
+        Assert.Equal("[b]黄巾之乱", points.pointsDescLabel.text);
+
+        Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
+        ChapterSceneWndComponent scene = null;
+        Assert.True(Until(() => (scene = Shown<ChapterSceneWndComponent>()) != null && scene.sceneName.text != ""));
+        Assert.Equal("涿郡", scene.sceneName.text);
+    }
+}
+
+/// <summary>Job 5, the PVE fight, from a scene's fight button: the ground comes back and the battle reads it.</summary>
+[Collection("client")]
+public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void FightButtonBringsTheGroundToTheBattle()
+    {
+        BackToCity();
+        Tap("procedure_need_fight");
+        StateWndComponent map = null;
+        Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.stateButtonList.Count > 0));
+        Click(map.stateButtonList[0].gameObject);
+        Assert.True(Until(() => Shown<ChapterPointInfoComponent>() != null));
+        Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
+        Assert.True(Until(() => Shown<ChapterSceneWndComponent>() != null));
+
+        ClickBound("OnClickBattleBtn");
+        System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        BattleScene battle = Game.GetScenesManager().GetBattleScene();
+        Assert.True(Until(() => source.GetValue(battle) != null, 600));
+        BattleSourceImpl ground = (BattleSourceImpl)source.GetValue(battle);
+        Assert.True(ground.CheckVersion());
+        Assert.Equal(2u, ground.GetGroundInfo().enemyForms[0].units[0]);
+        Assert.NotNull(Shown<SceneLoadWndComponent>());
     }
 }
