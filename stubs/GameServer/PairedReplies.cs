@@ -43,6 +43,7 @@ namespace GameServer
             [(int)ID.AckLevelGiftRecord] = typeof(NGAckActLevelGiftRecord),
             [(int)ID.AckArenaInfo] = typeof(NGAckNewArenaMatchList),
             [(int)ID.AckArenaReports] = typeof(NGAckArenaResult),
+            [(int)ID.AckPVESweep] = typeof(NGAckPVESweepDrop),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
