@@ -56,6 +56,11 @@ public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
         ChapterSceneWndComponent scene = null;
         Assert.True(Until(() => (scene = Shown<ChapterSceneWndComponent>()) != null && scene.sceneName.text != ""));
         Assert.Equal("涿郡", scene.sceneName.text);
+
+        ClickBound("OnClickSweepBtn");
+        PVESweepDropWndComponent sweep = null;
+        Assert.True(Until(() => (sweep = Shown<PVESweepDropWndComponent>()) != null));
+        Assert.Contains(sweep.GetComponentsInChildren<UILabel>(), l => l.name == "quantity" && l.text == "[b]2[-]");
     }
 }
 
@@ -83,5 +88,49 @@ public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(ground.CheckVersion());
         Assert.Equal(2u, ground.GetGroundInfo().enemyForms[0].units[0]);
         Assert.NotNull(Shown<SceneLoadWndComponent>());
+    }
+}
+
+/// <summary>Job 4's mistake: a sweep without sweep tickets is refused with its tip (the shipped data without the tickets).</summary>
+[Collection("client")]
+public class PVESweepWithoutTicketsTests : System.IDisposable
+{
+    private readonly GameServer.LocalServers servers = new GameServer.LocalServers();
+    private readonly string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sweep-tests-" + System.Guid.NewGuid().ToString("N"));
+
+    public PVESweepWithoutTicketsTests()
+    {
+        StartTests.TearDownClient();
+        int httpPort = SetUpFiles(dir);
+        servers.DataFile = System.IO.Path.Combine(dir, "ServerData.txt");
+        System.IO.File.WriteAllLines(servers.DataFile, System.Linq.Enumerable.Where(System.IO.File.ReadAllLines(System.IO.Path.Combine(System.AppContext.BaseDirectory, "ServerData.txt")), l => !l.Contains("\"tid\":10002")));
+        servers.Log = System.IO.TextWriter.Null;
+        servers.Start(httpPort, 0, 0, "1.0.0");
+    }
+
+    public void Dispose()
+    {
+        StartTests.TearDownClient();
+        servers.Stop();
+        try { System.IO.Directory.Delete(dir, true); } catch (System.IO.IOException) { }
+    }
+
+    [Fact]
+    public void SweepIsRefusedWithTheTicketTip()
+    {
+        Assert.True(LogIn("sweeptest01"));
+        Tap("procedure_need_fight");
+        StateWndComponent map = null;
+        Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.stateButtonList.Count > 0));
+        Click(map.stateButtonList[0].gameObject);
+        Assert.True(Until(() => Shown<ChapterPointInfoComponent>() != null));
+        Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
+        Assert.True(Until(() => Shown<ChapterSceneWndComponent>() != null));
+
+        ClickBound("OnClickSweepBtn");
+        TextTipsComponent tip = null;
+        Assert.True(Until(() => (tip = Shown<TextTipsComponent>()) != null));
+        Assert.Equal("扫荡券不足", tip.contentLabel.text);
+        Assert.Null(Shown<PVESweepDropWndComponent>());
     }
 }
