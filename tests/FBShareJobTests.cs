@@ -1,22 +1,30 @@
 using SanGuo.DataCenter.Proxy;
-using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 49, the share reward: share info, then the share report reply.</summary>
+/// <summary>Job 49, the share reward, from the HUD's share button: the window shows the reward; sharing goes to the SDK
+/// stand-in, which shares nothing, so no share is reported and the reward stays unclaimable.</summary>
 [Collection("client")]
-public class FBShareJobTests : ClientProxyTestBase
+public class FBShareJobTests : IClassFixture<LoggedInClientFixture>
 {
+    private readonly LoggedInClientFixture client;
+    public FBShareJobTests(LoggedInClientFixture client) { this.client = client; }
+
     [Fact]
-    public void ShareInfoThenReportMarksTheShareDone()
+    public void ShareWindowShowsTheRewardAndSharingReportsNothing()
     {
-        using (NotificationsHeard heard = new NotificationsHeard(55076, 55078))
-        {
-            Deliver(55076, new NGAckShareInfo { shareOpen = 1, shareStatus = 0 });
-            Deliver(55078, null);
-            FBShareProxy share = Game.GetProxy<FBShareProxy>(FBShareProxy.NAME);
-            Assert.Equal(1u, share.ackShareInfo.shareOpen);
-            Assert.Equal(1u, share.ackShareInfo.shareStatus);
-            Assert.Equal(1, heard.Count(55078));
-        }
+        BackToCity();
+        Call(CALNEREN.Patterns.Facade.Instance.RetrieveMediator(MainSceneWnd.NAME), "OnClickFBShareBtn", new object[] { null });
+        FBShareWndComponent share = null;
+        Assert.True(Until(() => (share = Shown<FBShareWndComponent>()) != null && share.shareBtn.activeSelf));
+        Assert.Contains(share.GetComponentsInChildren<UILabel>(), l => l.text == "[b]5[-]");
+
+        Click(share.shareBtn);
+        Player.Run(20);
+
+        Assert.DoesNotContain("0xD725", client.ServerLog());
+        Assert.Equal(0u, Game.GetProxy<FBShareProxy>(FBShareProxy.NAME).ackShareInfo.shareStatus);
+        BackToCity();
     }
 }

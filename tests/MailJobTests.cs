@@ -1,27 +1,37 @@
 using SanGuo.Protocol;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 43, mail: the mail bodies and the read operation replies.</summary>
+/// <summary>Job 43, mail, from the postman: the list shows the mails, one is read and its items claimed, and it leaves the list.</summary>
 [Collection("client")]
-public class MailJobTests : ClientProxyTestBase
+public class MailJobTests : IClassFixture<LoggedInClientFixture>
 {
     [Fact]
-    public void MailInfoReplyStoresMailsButNotTemplates()
+    public void MailIsReadAndClaimedAndLeavesTheList()
     {
-        NGAckMailInfo ack = new NGAckMailInfo();
-        ack.mails.Add(new NGTMailEntity { id = 101, status = 0, info = new byte[0] });
-        ack.mails.Add(new NGTMailEntity { id = 102, status = 0x04, info = new byte[0] });
+        BackToCity();
+        Tap("procedure_need_postMan");
+        PlayerMailWndComponent list = null;
+        Assert.True(Until(() => (list = Shown<PlayerMailWndComponent>()) != null && list.wrap.GetComponentsInChildren<PlayerMailItemComponent>().Length == 2));
+        PlayerMailItemComponent first = list.wrap.GetComponentsInChildren<PlayerMailItemComponent>()[0];
+        Assert.Equal("[b]Zhao Yun", first.senderName.text);
+        Assert.Equal("[b]Supplies", first.theme.text);
 
-        using (NotificationsHeard heard = new NotificationsHeard((int)eProtocolEventID.kProtocol_NGAckMailInfo))
-        {
-            Deliver((int)eProtocolEventID.kProtocol_NGAckMailInfo, ack);
-            MailProxy mail = Game.GetProxy<MailProxy>(MailProxy.NAME);
-            Assert.Single(mail.mails);
-            Assert.True(mail.mails.ContainsKey(101));
-            Assert.Equal(1, heard.Count((int)eProtocolEventID.kProtocol_NGAckMailInfo));
-        }
+        list.OnClickUserMailItem(first.gameObject); // the row's click, as the list's wrap hands it on
+        PrizeMailItemComponent mail = Shown<PrizeMailItemComponent>();
+        Assert.Equal("[b]Take these supplies, my lord.", mail.detail.text);
+        Click(mail.receivePrizeBtn.gameObject);
+
+        Assert.True(Until(() => list.wrap.GetComponentsInChildren<PlayerMailItemComponent>().Length == 1));
+        Assert.Equal("[b]Liu Bei", list.wrap.GetComponentsInChildren<PlayerMailItemComponent>()[0].senderName.text);
+        BackToCity();
     }
+}
 
+/// <summary>Job 43, mail: the read operation reply.</summary>
+[Collection("client")]
+public class MailReadTests : ClientProxyTestBase
+{
     [Fact]
     public void ReadReplyRemovesDeleteOnReadMailAndMarksTheOthersRead()
     {
