@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using UnityEngine;
+using static LoggedInClientFixture;
 using SanGuo.Protocol;
 using Xunit;
 
-/// <summary>Jobs 36-38: shops, the activity shop and the VIP pay switch, each reply delivered as the socket would.</summary>
+/// <summary>Jobs 36-38: the shops' refresh count, the activity shop and the VIP pay switch, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class ShopJobTests : ClientProxyTestBase
 {
@@ -49,16 +51,62 @@ public class ShopJobTests : ClientProxyTestBase
         NGAckShopData ack = new NGAckShopData { nShopType = 1, nTimeOut = 200, nMysteryFreeRefreshUsedCount = 3 };
         ack.unItemList.Add(new NGAckShopItems { unItemID = 10001, nBuyCount = 1 });
 
-        using (NotificationsHeard notes = new NotificationsHeard(48388))
-        {
-            Deliver(48388, ack);
+        Deliver(48388, ack);
 
-            MallProxy mall = Game.GetProxy<MallProxy>(MallProxy.NAME);
-            Assert.Equal(0, mall.mLessReftimeNum); // 2 allowed, 3 used
-            Assert.Equal(7200 - 200, MallProxy.mShopRefTime); // RoleBase 43 less the server's time-out
-            Assert.Equal(1u, mall.mShopData[10001].num);
-            Assert.True(mall.isRecvData);
-            Assert.True(notes.Saw(48388));
+        MallProxy mall = Game.GetProxy<MallProxy>(MallProxy.NAME);
+        Assert.Equal(0, mall.mLessReftimeNum); // 2 allowed, 3 used
+        Assert.Equal(7200 - 200, MallProxy.mShopRefTime); // RoleBase 43 less the server's time-out
+    }
+}
+
+/// <summary>Job 36, shops: from the shop building, the goods show, one is bought and the list shows one fewer left.</summary>
+[Collection("client")]
+public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public ShopBuyTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void GoodsShowAndOneIsBought()
+    {
+        Tap("procedure_need_shop");
+        HRSceneShopWndComponent wnd = null;
+        Transform item = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneShopWndComponent>()) != null && (item = wnd.mGameObjectItems.transform.Find("Row/Item")).gameObject.activeInHierarchy), "the diamond shop's goods show");
+        Assert.Equal("[009eff][b]" + Game.GetLanguageByKey("ItemName10001") + "[-]", item.Find("Icon/Label").GetComponent<UILabel>().text);
+        Assert.Equal("[b]100", item.Find("Gold/Gold").GetComponent<UILabel>().text);
+        Assert.Equal("[b]" + string.Format(Game.GetLanguageByKey("ShopUI00000015"), 5), item.Find("Gold/Text").GetComponent<UILabel>().text);
+
+        Click(item.Find("Buy").gameObject);
+        Assert.True(Until(() => wnd.mPanelBuy.activeInHierarchy), "the buy panel shows");
+        Click(wnd.mPanelBuy.transform.Find("Yes").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xBD01 -> 0xBD02") && item.Find("Gold/Text").GetComponent<UILabel>().text.EndsWith(string.Format(Game.GetLanguageByKey("ShopUI00000015"), 4))), "the bought goods show one fewer left");
+        BackToCity();
+    }
+}
+
+/// <summary>Job 36, shops: below the shop's level the building only tells the level it opens at.</summary>
+[Collection("client")]
+public class ShopLowLevelTests : IClassFixture<ShopLowLevelTests.NewRole>
+{
+    public class NewRole : LoggedInClientFixture
+    {
+        public NewRole() : base("NGNtyLoginInitInfo {\"level\":5}") { }
+    }
+
+    private readonly NewRole client;
+    public ShopLowLevelTests(NewRole client) { this.client = client; }
+
+    [Fact]
+    public void ShopBelowItsLevelShowsTheTip()
+    {
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            Tap("procedure_need_shop");
+            Player.Run(10);
+            Assert.Equal(Game.GetLanguageByKey("FunctionName40") + 8 + Game.GetLanguageByKey(Game.FUNCTION_OPEN_LEVEL_LABEL), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+            Assert.Null(Shown<HRSceneShopWndComponent>());
+            Assert.DoesNotContain("0xBD03", client.ServerLog());
         }
     }
 }
