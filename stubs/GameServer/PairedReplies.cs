@@ -69,6 +69,14 @@ namespace GameServer
             [(int)ID.LFAckCityChange] = typeof(NGAckCityChange),
         };
 
+        // Requests whose class the id's name does not give (read off the client's senders), for copying their fields.
+        static readonly Dictionary<int, System.Type> requestClasses = new Dictionary<int, System.Type>
+        {
+            [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
+            [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
+            [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
+        };
+
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
 
         /// <summary>Request id -> (reply id, reply class, or null where none is found), from the client's pair table and the ids' names.</summary>
@@ -164,7 +172,9 @@ namespace GameServer
         /// <summary>Copies the request's fields into the reply's fields of the same name and type; lists stay empty.</summary>
         static void CopySharedFields(int cmd, byte[] body, object ack)
         {
-            System.Type reqType = MessageClass(cmd);
+            System.Type reqType;
+            if (!requestClasses.TryGetValue(cmd, out reqType))
+                reqType = MessageClass(cmd);
             if (reqType == null || body.Length == 0)
                 return;
             // Only a class that reads the whole body exactly is taken as the request's.
