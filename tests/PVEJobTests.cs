@@ -68,10 +68,9 @@ public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
 [Collection("client")]
 public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void FightButtonBringsTheGroundToTheBattle()
+    /// <summary>The player's way from the main city to the first chapter's first scene window.</summary>
+    internal static void OpenFirstScene()
     {
-        BackToCity();
         Tap("procedure_need_fight");
         StateWndComponent map = null;
         Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.stateButtonList.Count > 0));
@@ -79,6 +78,13 @@ public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => Shown<ChapterPointInfoComponent>() != null));
         Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
         Assert.True(Until(() => Shown<ChapterSceneWndComponent>() != null));
+    }
+
+    [Fact]
+    public void FightButtonBringsTheGroundToTheBattle()
+    {
+        BackToCity();
+        OpenFirstScene();
 
         ClickBound("OnClickBattleBtn");
         System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -119,13 +125,7 @@ public class PVESweepWithoutTicketsTests : System.IDisposable
     public void SweepIsRefusedWithTheTicketTip()
     {
         Assert.True(LogIn("sweeptest01"));
-        Tap("procedure_need_fight");
-        StateWndComponent map = null;
-        Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.stateButtonList.Count > 0));
-        Click(map.stateButtonList[0].gameObject);
-        Assert.True(Until(() => Shown<ChapterPointInfoComponent>() != null));
-        Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
-        Assert.True(Until(() => Shown<ChapterSceneWndComponent>() != null));
+        PVEFightJobTests.OpenFirstScene();
 
         ClickBound("OnClickSweepBtn");
         TextTipsComponent tip = null;
