@@ -1,28 +1,34 @@
-using SanGuo.Protocol;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 45, tasks: the daily task list and the completion push.</summary>
+/// <summary>Job 45, tasks, from the bottom bar's task button: the rows show, a finished task's reward is claimed and the
+/// task-list push that follows marks it claimed.</summary>
 [Collection("client")]
-public class TaskJobTests : ClientProxyTestBase
+public class TaskJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void DailyListThenCompletionPushMakesATaskClaimable()
+    private static List<TaskSingleTask> Rows()
     {
-        NGAckTaskList list = new NGAckTaskList();
-        list.taskList.Add(new NGTTaskItem { taskID = 301, status = 0, count = 1 });
-        list.taskList.Add(new NGTTaskItem { taskID = 302, status = 0 });
-        GSTNtyTaskComplete done = new GSTNtyTaskComplete();
-        done.finishedList.Add(301);
+        Transform wrap = Shown<TaskComponent>().m_taskMgr.m_resultWrapContent.transform;
+        return Enumerable.Range(0, wrap.childCount).Select(i => wrap.GetChild(i)).Where(r => r.gameObject.activeSelf && r.childCount > 0)
+            .Select(r => r.GetChild(0).GetComponent<TaskSingleTask>()).ToList();
+    }
 
-        using (NotificationsHeard heard = new NotificationsHeard(NOTIFICATION.TASK_GETDAILYTASKDATA_BACK))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckDailyTasks, list);
-            Deliver((int)NET_ID_DEFINE.ID.GSTAckTaskComplete, done);
-            TaskProxy tasks = Game.GetProxy<TaskProxy>(TaskProxy.NAME);
-            Assert.True(tasks.isRecvDaliyData);
-            Assert.Equal(2, tasks.dailyTaskList.Count);
-            Assert.Equal(1, tasks.CheckDailyTaskUpdata());
-            Assert.Equal(1, heard.Count(NOTIFICATION.TASK_GETDAILYTASKDATA_BACK));
-        }
+    [Fact]
+    public void FinishedTaskIsClaimedAndThePushMarksItClaimed()
+    {
+        BackToCity();
+        ClickBound("OpenTask");
+        Assert.True(Until(() => Shown<TaskComponent>() != null && Rows().Any(t => t.m_taskName.text == Game.GetLanguageByKey("TaskName101001"))));
+        TaskSingleTask finished = Rows().First(t => t.m_taskName.text == Game.GetLanguageByKey("TaskName101001"));
+        Assert.True(finished.m_getRewardBtn.activeSelf);
+        Assert.False(Rows().First(t => t.m_taskName.text == Game.GetLanguageByKey("TaskName101002")).m_getRewardBtn.activeSelf);
+
+        Click(finished.m_getRewardBtn);
+
+        Assert.True(Until(() => Game.GetProxy<TaskProxy>(TaskProxy.NAME).taskList[101001].status == 2, 300));
+        BackToCity();
     }
 }
