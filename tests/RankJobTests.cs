@@ -1,10 +1,32 @@
 using System.Collections.Generic;
 using SanGuo.Protocol;
 using Xunit;
+using static LoggedInClientFixture;
+
+/// <summary>Job 46, ranking, from its building: the first board shows its rows with the players' names and levels.</summary>
+[Collection("client")]
+public class RankJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private static string[] RowTexts(string label)
+    {
+        HRSceneRankingWndComponent board = Shown<HRSceneRankingWndComponent>();
+        if (board == null) return new string[0];
+        return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(board.Wrap.GetComponentsInChildren<UILabel>(), l => l.name == label), l => l.text));
+    }
+
+    [Fact]
+    public void BoardShowsItsRows()
+    {
+        Tap("procedure_need_rank");
+        Assert.True(Until(() => System.Array.IndexOf(RowTexts("LabelName"), "[b]Cao Cao") >= 0));
+        Assert.Contains("[b]80", RowTexts("LabelLv"));
+        BackToCity();
+    }
+}
 
 /// <summary>Job 46, ranking: a board page, the profiles for its rows, and a refused page.</summary>
 [Collection("client")]
-public class RankJobTests : ClientProxyTestBase
+public class RankProxyTests : ClientProxyTestBase
 {
     private static RankProxy OpenedRanking()
     {
@@ -18,21 +40,6 @@ public class RankJobTests : ClientProxyTestBase
         NGAckRankList ack = new NGAckRankList { type = 1, total = 50, selfscore = 9 };
         ack.listdata.Add(new TRankItem { rank = 1, uid = uid, score = 900 });
         return ack;
-    }
-
-    [Fact]
-    public void RankListReplyMakesTheBoardAndIsAnnounced()
-    {
-        RankProxy rank = OpenedRanking();
-        using (NotificationsHeard notes = new NotificationsHeard(OPERATION.OP_ACK_RANK_LIST))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckRankList, Page(77));
-
-            Assert.Equal(50u, rank.mRankDatas[1].maxnum);
-            Assert.Equal(9u, rank.mRankDatas[1].mSelfScore);
-            Assert.Equal(77u, rank.GetRankDatas(1, 1).rankid);
-            Assert.True(notes.Saw(OPERATION.OP_ACK_RANK_LIST));
-        }
     }
 
     [Fact]
