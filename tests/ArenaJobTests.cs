@@ -1,24 +1,45 @@
+using System.Linq;
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 22: the arena; the match list with no rivals, and a fight refused for lack of challenges.</summary>
+/// <summary>Job 22, the arena: from its building, the match, record and zone tabs show their lists, through a logged-in client.</summary>
+[Collection("client")]
+public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
+{
+    static string[] Names<T>(ArenaWndComponent wnd, System.Func<T, UILabel> name) where T : Component
+    {
+        return wnd.GetComponentsInChildren<T>().Select(row => name(row).text).ToArray();
+    }
+
+    [Fact]
+    public void TabsShowRivalsRecordsAndZoneRanks()
+    {
+        Tap("procedure_need_arena");
+        ArenaWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<ArenaWndComponent>()) != null && Names<ArenaSingleMatchInfo>(wnd, r => r.m_name).Length == 2), "the match tab gets its rivals");
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, Names<ArenaSingleMatchInfo>(wnd, r => r.m_name));
+        Assert.Equal("[b]" + Game.GetLanguageByKey("Arena0001"), wnd.m_arenaMatch.m_zoneName.text);
+        Assert.Equal("[b]5/5", wnd.m_arenaMatch.m_promotedValue.text);
+
+        Click(wnd.m_tabRecordBg);
+        Assert.True(Until(() => Names<ArenaSingleResultInfo>(wnd, r => r.m_name).Length == 1), "the record tab gets its record");
+        Assert.Equal("[b]Cao Cao", Names<ArenaSingleResultInfo>(wnd, r => r.m_name)[0]);
+
+        Click(wnd.m_tabZoneBg);
+        Player.Run(5);
+        Click(wnd.m_arenaZone.m_zones[0]);
+        Assert.True(Until(() => Names<ArenaSingleRankInfo>(wnd, r => r.m_name).Length == 2), "zone 1's ranks show");
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, Names<ArenaSingleRankInfo>(wnd, r => r.m_name));
+        BackToCity();
+    }
+}
+
+/// <summary>Job 22: a fight refused for lack of challenges.</summary>
 [Collection("client")]
 public class ArenaJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void MatchListWithoutRivalsShowsTheArenaAtOnce()
-    {
-        using (NotificationsHeard notes = new NotificationsHeard(NGPlayerProtocol.NTF_ARENA_BASE_INFO))
-        {
-            Deliver(NGPlayerProtocol.NTF_ARENA_BASE_INFO, new NGAckNewArenaMatchList { rank = 12, zone = 2, dwRemainderCount = 4 });
-
-            ArenaProxy proxy = Game.GetProxy<ArenaProxy>(ArenaProxy.NAME);
-            Assert.Equal(12u, (uint)proxy.PropArenaBaseInfo.rank);
-            Assert.Equal(4u, (uint)proxy.PropArenaBaseInfo.remainderCount);
-            Assert.True(notes.Saw(NGPlayerProtocol.NTF_ARENA_BASE_INFO));
-        }
-    }
-
     [Fact]
     public void FightWithoutChallengesLeftOffersToBuyMore()
     {

@@ -17,7 +17,7 @@ public class ArenaProxy : NetProxy
     }
     private uint m_sendReqMatchList_version;
     private uint m_sendReqArenaResultList_version;
-    private Dictionary<uint, uint> m_sendReqArenaZoneRanking_versions;
+    private Dictionary<uint, uint> m_sendReqArenaZoneRanking_versions = new Dictionary<uint, uint>();
     private List<NGTArenaRankUid> m_targets;
     private List<NGTRoleFormInfo> m_arenaApponents = new List<NGTRoleFormInfo>();
     private Dictionary<uint, List<NGTRoleFormInfo>> m_arenaZoneRanks = new Dictionary<uint, List<NGTRoleFormInfo>>();
@@ -25,7 +25,7 @@ public class ArenaProxy : NetProxy
     private ArenaBaseInfo m_arenaBaseInfo = new ArenaBaseInfo();
     private NGAckArenaBattle m_arenaBattleInfo = new NGAckArenaBattle();
     private NGAckSingleRecordReport m_arenaSingleRecordReport;
-    private int m_arenaReportNum;
+    private int m_arenaReportNum = -1;
     public static bool isHaveTopRankReward = false;
 
     public NtyTopRankReward TopRankRewardProp;

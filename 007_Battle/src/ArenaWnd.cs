@@ -4,7 +4,11 @@ public class ArenaWnd : BaseWnd
 {
 	public static string NAME = "ArenaWnd";
 	public ArenaWndComponent mArenaWndCmp;
-	private List<int> mListNotification;
+	private List<int> mListNotification = new List<int>()
+	{
+		NGPlayerProtocol.NTF_ARENA_BASE_INFO, NGPlayerProtocol.ACK_ARENA_RESULT, NGPlayerProtocol.ACK_ARENA_ZONE_RANKS, NGPlayerProtocol.ACK_ARENA_BATTLE,
+		NGPlayerProtocol.ACK_FIGHT_HIGHER_TARGET, NGPlayerProtocol.ACK_SINGLE_RECORD_REPORT, GameEvent.SEND_PROTOCOL_SAVE_FORM_RESULT
+	};
 	/// <summary>
 	/// The back-key callback pushed here is popped both by itself and by the close button, so each
 	/// close path removes exactly one pushed callback.
@@ -35,8 +39,6 @@ public class ArenaWnd : BaseWnd
 	
 	public override System.Collections.Generic.IList<int> ListNotificationInterests()
 	{
-		// Returns the field as it stands; OnOpen does not fill it, so which notifications arrive
-		// depends on what sets it elsewhere.
 		return mListNotification;
 	}
 	

@@ -356,6 +356,10 @@ public class HeroTrialProxy : NetProxy
 			ProtocolSerializer ser = new ProtocolSerializer();
 			NGAckRolesFormInfo requestMessage = new NGAckRolesFormInfo();
 			requestMessage = ser.Deserialize(responseStream, null, typeof(NGAckRolesFormInfo))as NGAckRolesFormInfo;
+			if(requestMessage.sessionId != 1)
+			{
+				return;
+			}
 			//将对手英雄从Protocol加入本地
 			HandleTrialEnemyDataHeroList(requestMessage);
 			// Raised only after the opponent's formation has arrived. CMD_SC_REQ_TRIALSITEM_DETAIL

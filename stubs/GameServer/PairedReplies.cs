@@ -46,6 +46,7 @@ namespace GameServer
             [(int)ID.AckArenaReports] = typeof(NGAckArenaResult),
             [(int)ID.AckArenaSingleRecordReport] = typeof(NGAckSingleRecordReport),
             [(int)ID.AckArenaFightHighTartget] = typeof(NGAckFightHigherTarget),
+            [(int)ID.AckZoneRanks] = typeof(NGAckNewZoneRanks),
             [(int)ID.AckHeroLeaveCamp] = typeof(NGAckLeveCamp),
             [(int)ID.AckPVESweep] = typeof(NGAckPVESweepDrop),
             [(int)ID.AckMountUpgradeGrade] = typeof(NGAckUpgradeGrade),
