@@ -350,8 +350,10 @@ public class NetSocket
         // Same rule as CloseLobby: a socket that is not Connected keeps its reference.
         if (IsConnectGameServer())
         {
-            mGameServerSocket.Close();
+            // The field is cleared before the close, so the receive callback that the close aborts finds no socket.
+            Socket socket = mGameServerSocket;
             mGameServerSocket = null;
+            socket.Close();
         }
 
         if (gameServerReciveThread != null)
