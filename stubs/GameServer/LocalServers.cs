@@ -100,14 +100,15 @@ namespace GameServer
             AppVersion = appVersion;
             data = new ServerData(DataFile);
             running = true;
+            // The HTTP port is taken first: the free lobby and game ports must not land on it.
+            StartHttp(httpPort);
+            HttpPort = httpPort;
             lobbyListener = new TcpListener(IPAddress.Loopback, lobbyPort);
             lobbyListener.Start();
             LobbyPort = ((IPEndPoint)lobbyListener.LocalEndpoint).Port;
             gameListener = new TcpListener(IPAddress.Loopback, gamePort);
             gameListener.Start();
             GamePort = ((IPEndPoint)gameListener.LocalEndpoint).Port;
-            StartHttp(httpPort);
-            HttpPort = httpPort;
             Task.Run(() => Accept(lobbyListener, true));
             Task.Run(() => Accept(gameListener, false));
             Print("servers up: http " + HttpPort + ", lobby " + LobbyPort + ", game " + GamePort + ", app version " + AppVersion);
