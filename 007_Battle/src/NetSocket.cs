@@ -325,8 +325,10 @@ public class NetSocket
         // mLobbySocket.
         if (IsConnectLobby())
         {
-            mLobbySocket.Close();
+            // The field is cleared before the close, so the receive callback that the close aborts finds no socket.
+            Socket socket = mLobbySocket;
             mLobbySocket = null;
+            socket.Close();
         }
 
         if (lobbyServerReciveThread != null)
