@@ -1,3 +1,4 @@
+using System.Linq;
 using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
@@ -25,19 +26,49 @@ public class RecruitJobTests : ClientProxyTestBase
 [Collection("client")]
 public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void WindowShowsThePricesAndADrawBringsTheHero()
+    /// <summary>The player's way from the main city to the recruit window, once it has its recruit info.</summary>
+    internal static HeroRecruitWndComponent OpenRecruit()
     {
         BackToCity();
         Tap("procedure_need_recruit");
         HeroRecruitWndComponent recruit = null;
         Assert.True(Until(() => (recruit = Shown<HeroRecruitWndComponent>()) != null && recruit.purpleTimeLable.text != ""));
+        return recruit;
+    }
+
+    [Fact]
+    public void WindowShowsThePricesAndADrawShowsTheHero()
+    {
+        HeroRecruitWndComponent recruit = OpenRecruit();
         Assert.Equal("[b][ffdb00]2520", recruit.diaUseTen.text);
         Assert.Equal("本次必得紫将", recruit.purpleTimeLable.text);
 
         Click(recruit.oneBtn);
-        HeroRecruitProxy proxy = Game.GetProxy<HeroRecruitProxy>(HeroRecruitProxy.NAME);
-        Assert.True(Until(() => proxy.heroRec != null && proxy.heroRec.Count == 1));
-        Assert.Equal(1003u, proxy.heroRec[0].tid);
+        ShowHeroInfoWnd card = null;
+        Assert.True(Until(() => (card = Shown<ShowHeroInfoWnd>()) != null && card.name.text != ""));
+        Assert.Equal("[b]石岩", card.name.text);
+    }
+}
+
+/// <summary>Job 19, ten draws: the ten heroes drawn show on their cards, the rare one first in its showcase.</summary>
+[Collection("client")]
+public class RecruitTenDrawJobTests : IClassFixture<RecruitTenDrawJobTests.TenHeroes>
+{
+    public class TenHeroes : LoggedInClientFixture
+    {
+        public TenHeroes() : base("NGAckHeroRecruit {\"len\":[" + string.Join(",", Enumerable.Repeat("{\"tid\":1001,\"status\":0,\"count\":1}", 9)) + "]}") { }
+    }
+
+    [Fact]
+    public void TenDrawsShowTheTenHeroes()
+    {
+        HeroRecruitWndComponent recruit = RecruitDrawJobTests.OpenRecruit();
+
+        Click(recruit.tenBtn);
+        ShowPurpleHeroInfo rare = null;
+        Assert.True(Until(() => (rare = Shown<ShowPurpleHeroInfo>()) != null && rare.name.text != ""));
+        Assert.Equal("[b]石岩", rare.name.text);
+        ShowTenHeroWndComponent ten = recruit.ten.GetComponent<ShowTenHeroWndComponent>();
+        Assert.Equal(new[] { "[b]石岩" }.Concat(Enumerable.Repeat("[b]青锋", 9)), ten.infoPosList.Take(10).Select(p => p.Find("InfoItem(Clone)/name").GetComponent<UILabel>().text));
     }
 }

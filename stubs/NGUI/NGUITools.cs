@@ -17,7 +17,6 @@ public static class NGUITools
 	public static GameObject AddChild(GameObject parent, GameObject prefab)
 	{
 		GameObject go = (GameObject)Object.Instantiate(prefab);
-		go.name = prefab.name;
 		Attach(parent, go);
 		return go;
 	}

@@ -10,8 +10,10 @@
 //           Label UILabel text="two words"
 // After the name, a word without "=" adds that component (a type name: UILabel, MyScript, UnityEngine.BoxCollider);
 // field=value sets a field (public or not) or property of the last component named before it; before any
-// component, active=false sets the object inactive. Values: numbers, true/false, enum names, strings ("..." for
-// spaces), and for an object or component field the path of an object of the view from the root (Grid/Item);
+// component, active=false sets the object inactive, and lacks=TweenPosition,TweenRotation names components its art
+// has not, which the placeholder then does not supply (the code adds them itself where they are missing).
+// Values: numbers, true/false, enum names, strings ("..." for spaces), and for an object or component field the
+// path of an object of the view from the root (Grid/Item);
 // arrays and lists take their items separated by commas, a plain record its fields in order separated by ':'
 // (UIAtlas spriteList=bg:1024:768,icon:78:78). Everything not written stays the placeholder behaviour;
 // the blank children given for a script's empty inspector references are named after the field ("doorplateUIs 17"
@@ -69,6 +71,7 @@ namespace UnityEngine
                         c = go.GetComponent(t);
                     }
                     else if (c == null && w.StartsWith("active=")) go.SetActive(bool.Parse(w.Substring(eq + 1)));
+                    else if (c == null && w.StartsWith("lacks=")) go.lacks = w.Substring(eq + 1).Split(',').Select(GameObject.FindType).ToArray();
                     else Set(c ?? throw new FormatException(file + ": " + w + " before any component"), w.Substring(0, eq), w.Substring(eq + 1).Trim('"'), root, file);
                 }
             }
