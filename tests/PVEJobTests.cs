@@ -62,20 +62,47 @@ public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => (sweep = Shown<PVESweepDropWndComponent>()) != null));
         Assert.Contains(sweep.GetComponentsInChildren<UILabel>(), l => l.name == "quantity" && l.text == "[b]2[-]");
     }
+
+    [Fact]
+    public void ChapterBoxShowsItsRewardsAndOpens()
+    {
+        BackToCity();
+        ChapterPointWndComponent points = PVEFightJobTests.OpenFirstChapter();
+
+        Click(points.boxObjList[0]);
+        ChapterPointBoxWndComponent box = null;
+        Assert.True(Until(() => (box = Shown<ChapterPointBoxWndComponent>()) != null));
+        Assert.Equal("5星宝箱", box.titleLabel.text);
+        Assert.Equal(2, box.gridItemSet.transform.childCount);
+
+        Click(box.getBtn);
+        Assert.True(Until(() => Shown<ChapterPointBoxWndComponent>() == null));
+        Click(points.boxObjList[0]);
+        Assert.True(Until(() => Shown<ChapterPointBoxWndComponent>() != null));
+        Assert.Equal("已领取", box.getLabel.text);
+        Assert.False(box.getBtn.activeSelf);
+    }
 }
 
 /// <summary>Job 5, the PVE fight, from a scene's fight button: the ground comes back and the battle reads it.</summary>
 [Collection("client")]
 public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
 {
-    /// <summary>The player's way from the main city to the first chapter's first scene window.</summary>
-    internal static void OpenFirstScene()
+    /// <summary>The player's way from the main city to the first chapter's stage points.</summary>
+    internal static ChapterPointWndComponent OpenFirstChapter()
     {
         Tap("procedure_need_fight");
         StateWndComponent map = null;
         Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.stateButtonList.Count > 0));
         Click(map.stateButtonList[0].gameObject);
-        Assert.True(Until(() => Shown<ChapterPointInfoComponent>() != null));
+        Assert.True(Until(() => Shown<ChapterPointWndComponent>() != null && Shown<ChapterPointInfoComponent>() != null));
+        return Shown<ChapterPointWndComponent>();
+    }
+
+    /// <summary>The player's way from the main city to the first chapter's first scene window.</summary>
+    internal static void OpenFirstScene()
+    {
+        OpenFirstChapter();
         Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
         Assert.True(Until(() => Shown<ChapterSceneWndComponent>() != null));
     }
