@@ -1,5 +1,6 @@
 using SanGuo.Protocol;
 using Xunit;
+using static LoggedInClientFixture;
 
 /// <summary>Job 20: the magical box and the talent card draw.</summary>
 [Collection("client")]
@@ -19,22 +20,23 @@ public class MagicalBoxJobTests : ClientProxyTestBase
             Assert.True(notes.Saw(CommandList.NG_ACK_MAGICAL_BOX_INFO));
         }
     }
+}
 
+/// <summary>Job 20, talent cards, from the artifact building's panel in a client logged in against the server stand-in.
+/// A throw's result plays on the card scene's board (an engine scene), so the test stops at the window's base info.</summary>
+[Collection("client")]
+public class TalentCardJobTests : IClassFixture<LoggedInClientFixture>
+{
     [Fact]
-    public void TalentCardInfoSetsTheCoinAndTheCards()
+    public void CardWindowShowsTheCoinsAndPrices()
     {
-        // The card draw opens after the login data (0x6221), which made the player's base info.
-        PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 1, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
-        GSTAckExtractGiftBaseInfo ack = new GSTAckExtractGiftBaseInfo { exgiftscore = 40 };
-        ack.extractlist.Add(new TExtractGiftItem { id = 3, ic = new IdCount() });
-        using (NotificationsHeard notes = new NotificationsHeard(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO))
-        {
-            Deliver(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO, ack);
-
-            Assert.Equal(40, Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.talentCoin);
-            Assert.True(Game.GetProxy<TalentChooseCardProxy>(TalentChooseCardProxy.NAME).mTalentChooseCardBaseList.ContainsKey(3));
-            Assert.True(notes.Saw(Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO));
-        }
+        BackToCity();
+        Tap("procedure_need_Artifact");
+        ClickBound("OnOpenTalentChooseCard");
+        TalentChooseCardWndComponent cards = null;
+        Assert.True(Until(() => (cards = Shown<TalentChooseCardWndComponent>()) != null && cards.talentCoin.text != ""));
+        Assert.Equal("[b]40", cards.talentCoin.text);
+        Assert.Equal("[b]20", cards.shooting_OnceCost.text);
+        BackToCity();
     }
 }

@@ -24,7 +24,7 @@ public class TalentChooseCardProxy : NetProxy
 	//翻牌天赋抽取列表
 	public Dictionary<uint, TExtractGiftItem> mTalentChooseCardBaseList = new Dictionary<uint, TExtractGiftItem>();
     //抽取道具列表
-    public List<TExtGiftRwd> mChooseCardAwardList;
+    public List<TExtGiftRwd> mChooseCardAwardList = new List<TExtGiftRwd>();
 	//主动请求协议
 	private List<int> mListMSGInterests = new List<int>()
 	{

@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: the answer to any other request the client pairs with a reply.
-// The pairs are the client's own (NetManager.InitReqAckMsgDic), then for every other request id of
+// The pairs are the client's own (NetManager.InitReqAckMsgDic) and those of ids only its Protocol names (below), then for every other request id of
 // NET_ID_DEFINE the id named alike with "Ack" for its "Req" (ReqXxx -> AckXxx, TopArenaReqXxx -> TopArenaAckXxx; case aside).
 // The reply's message class is the one the client's handler reads, found by name (reply id AckXxx ->
 // class NGAckXxx, GSTAckXxx or NGTAckXxx) or listed below; where none is found the reply has no body
@@ -68,6 +68,16 @@ namespace GameServer
             [(int)ID.LFAckLeagueFightRank] = typeof(NGAckLeagueFightRank),
             [(int)ID.LFAckUserDead] = typeof(NGAckUserDead),
             [(int)ID.LFAckCityChange] = typeof(NGAckCityChange),
+            [Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO] = typeof(GSTAckExtractGiftBaseInfo),
+            [Protocol.GS_ACK_CHOOSE_CARD] = typeof(GSTAckExtractGift),
+        };
+
+        // Requests whose ids only the client's Protocol names, so neither its pair table nor NET_ID_DEFINE pairs them.
+        static readonly Dictionary<int, int> protocolPairs = new Dictionary<int, int>
+        {
+            [Protocol.GS_REQ_TALENT_CHOOSE_CARD_BASE_INFO] = Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO,
+            [Protocol.GS_REQ_CHOOSE_CARD] = Protocol.GS_ACK_CHOOSE_CARD,
+            [Protocol.GS_REQ_RESET_PLATE] = Protocol.GS_ACK_RESET_PLATE,
         };
 
         // Requests whose class the id's name does not give (read off the client's senders), for copying their fields.
@@ -76,6 +86,7 @@ namespace GameServer
             [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
+            [Protocol.GS_REQ_CHOOSE_CARD] = typeof(GSTReqExtractGift),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
@@ -91,6 +102,8 @@ namespace GameServer
                 net.InitReqAckMsgDic();
                 pairedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>();
                 foreach (KeyValuePair<ushort, ushort> pair in net.reqAckMsgDic)
+                    pairedReplies[pair.Key] = new KeyValuePair<int, System.Type>(pair.Value, ReplyClass(pair.Value));
+                foreach (KeyValuePair<int, int> pair in protocolPairs)
                     pairedReplies[pair.Key] = new KeyValuePair<int, System.Type>(pair.Value, ReplyClass(pair.Value));
                 foreach (string name in Enum.GetNames(typeof(ID)))
                 {
