@@ -3,5 +3,5 @@
 /// </summary>
 public static class CrossArenaProxy
 {
-    public const int REQ_CROSS_BASE_INFO = 2097200;
+    public const int REQ_CROSS_BASE_INFO = 2097200; // heard by no code in the project
 }

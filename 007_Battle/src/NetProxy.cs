@@ -9,7 +9,7 @@ public class NetProxy : Proxy, INetProxy
     public new const string NAME = "NetProxy";
 
     /// 收到一条聊天消息 (body: the text); the free id between the tip notifications 0x110005 and 0x110007.
-    public const int RECIEVE_CHAT_MESSAGE = 1114118;
+    public const int RECIEVE_CHAT_MESSAGE = 1114118; // heard by no code in the project
 
     public NetProxy() : base("NetProxy")
     {

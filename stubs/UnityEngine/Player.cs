@@ -30,6 +30,9 @@ namespace UnityEngine
 
         internal static bool InFrame;
 
+        // As in the engine, an exception left unhandled on another thread (a socket callback) is logged and the player runs on.
+        static Player() { System.Runtime.ExceptionServices.ExceptionHandling.SetUnhandledExceptionHandler(e => { Debug.LogException(e); return true; }); }
+
         /// <summary>Scene names in build order; a scene not listed gets the next index when loaded.</summary>
         public static readonly List<string> Levels = new List<string>();
         /// <summary>Raised while a level loads, after the old scene is cleared: the host builds the level's objects here.</summary>

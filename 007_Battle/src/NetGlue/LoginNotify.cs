@@ -22,8 +22,8 @@ public enum ENotify
     LOGIN_LOGOUT_SUCCESS = (int)NOTIFY_ID_DEFINE.ID.SdkLogoutBack,
     LOGIN_NET_CONNECT_FAIL_LOBBY = (int)NOTIFY_ID_DEFINE.ID.AckConnectLobbyFail,
     LOGIN_NET_CONNECT_FAIL_GAME = (int)NOTIFY_ID_DEFINE.ID.AckConnectGSFail,
-    NOTIFYMGR_CONNECTEVENT_LOBBY_SUCCESS = 2097187,
-    NOTIFYMGR_CONNECTEVENT_GAME_SUCCESS = 2097188,
+    NOTIFYMGR_CONNECTEVENT_LOBBY_SUCCESS = 2097187, // heard by LoginWnd (an empty case), sent by no code in the project
+    NOTIFYMGR_CONNECTEVENT_GAME_SUCCESS = 2097188, // heard by LoginWnd (an empty case), sent by no code in the project
 }
 
 /// <summary>
