@@ -674,7 +674,7 @@ public class HeroProxy : NetProxy
     /// Receives one entry per fight-soul level-up reply: the hero id goes in id and the skill id in
     /// count.
     /// </summary>
-    public List<IDCount> upSoulSkill;
+    public List<IDCount> upSoulSkill = new List<IDCount>();
 	
 	public override IList<int> ListMSGInterests ()
 	{

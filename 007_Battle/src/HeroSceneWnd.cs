@@ -29,7 +29,8 @@ public class HeroSceneWnd : BaseWnd
         ArtNotificationType.StrengthenItemResult,
         ArtNotificationType.OneKeyFAEquipIpResult,
         ArtNotificationType.AddPlayerIsHeroCountResult,
-        ArtNotificationType.SubPlayerIsHeroCountResult
+        ArtNotificationType.SubPlayerIsHeroCountResult,
+        NotificationID.MSG_HERO_FIGHT_SOUL_UP
     };
     public static string NAME = "HeroSceneWnd";
 
@@ -138,6 +139,12 @@ public class HeroSceneWnd : BaseWnd
         if (notification.ID == ArtNotificationType.HeroChangeSkinResult)
         {
             mHeroSceneWndComp.RefreshHeroSkin();
+        }
+
+        // 魂技升级: the soul panel is part of this window
+        if (notification.ID == NotificationID.MSG_HERO_FIGHT_SOUL_UP)
+        {
+            mHeroSceneWndComp.heroSoulWnd.RefreshHeroSoul();
         }
 
 		if(notification.ID == ArtNotificationType.HeroEquipIpResult)
