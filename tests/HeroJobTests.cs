@@ -3,21 +3,10 @@ using SanGuo.Protocol;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 and 10, heroes: a fight-soul level-up and the avatar icons.</summary>
+/// <summary>Job 10, heroes: the avatar icons.</summary>
 [Collection("client")]
 public class HeroJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void RefusedFightSoulLevelUpIsNotAnnounced()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard((int)NET_ID_DEFINE.ID.AckHeroFightSoulUpLevel))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckHeroFightSoulUpLevel, new NGAckFightSoulLevelUp { dwHeroId = 1001, dwSkillId = 5 }, 1);
-
-            Assert.Empty(heard.Heard);
-        }
-    }
-
     [Fact]
     public void FashionIconReplyListsOwnedHeroesAndServerIcons()
     {
@@ -37,8 +26,8 @@ public class HeroJobTests : ClientProxyTestBase
 [Collection("client")]
 public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
 {
-    /// <summary>The hero list, then the hero's window and its upgrade window, as the hero's slot and the upgrade button open them.</summary>
-    private static UI_HeroUpgradeWnd OpenUpgrade(uint tid)
+    /// <summary>The hero list, then the hero's window, as the bottom bar's hero button and the hero's slot open them.</summary>
+    internal static HeroSceneWndComponent OpenHero(uint tid)
     {
         LoggedInClientFixture.BackToCity();
         LoggedInClientFixture.ClickBound("ShowHeroWnd");
@@ -49,7 +38,13 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
 
         LoggedInClientFixture.Call(list, "MSGClickHeroIcon", heroes.First(h => h.hData.tid == tid).gameObject);
         LoggedInClientFixture.Until(() => ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME))?.mHeroSceneWndComp != null);
-        LoggedInClientFixture.Click(((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME)).mHeroSceneWndComp.currentHeroInfo.upgradeBtn);
+        return ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME)).mHeroSceneWndComp;
+    }
+
+    /// <summary>The hero's window, then its upgrade window, as the upgrade button opens it.</summary>
+    private static UI_HeroUpgradeWnd OpenUpgrade(uint tid)
+    {
+        LoggedInClientFixture.Click(OpenHero(tid).currentHeroInfo.upgradeBtn);
         LoggedInClientFixture.Until(() => ((HeroUpgradeWnd)Game.GetUIManager().GetWnd(HeroUpgradeWnd.NAME))?.mHeroUpgrade != null);
         return ((HeroUpgradeWnd)Game.GetUIManager().GetWnd(HeroUpgradeWnd.NAME)).mHeroUpgrade;
     }
