@@ -1,18 +1,36 @@
-using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 9, talent and awakening: a refused level-up leaves the talent window unchanged.</summary>
+/// <summary>Job 9, talent and awakening, from the hero window's talent button in a logged-in client (hero 1003).</summary>
 [Collection("client")]
-public class TalentJobTests : ClientProxyTestBase
+public class TalentJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void RefusedTalentLevelUpIsNotAnnounced()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard(Notifications.NW_TALENT_UP_DATA))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckTalentLevelUp, new NGAckTalentLevelUp { heroID = 1001, talentLv = 2 }, 1);
+    private static string Text(HeroTalentWndComponent wnd, string path) { return wnd.transform.Find(path).GetComponent<UILabel>().text; }
 
-            Assert.Empty(heard.Heard);
+    [Fact]
+    public void AnAwakeningBeforeItsTalentLevelIsRefusedThenTheTalentLevelsUpWithItsItemAndTheHeroAwakens()
+    {
+        Click(HeroListJobTests.OpenHero(1003).skillView.transform.Find("GameObject/TalentWnd/TalentBtn").gameObject);
+        Assert.True(Until(() => Shown<HeroTalentWndComponent>() != null));
+        HeroTalentWndComponent wnd = Shown<HeroTalentWndComponent>();
+        Click(wnd.transform.Find("BG/AwakeBtn").gameObject);
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            Click(wnd.transform.Find("AwakeWnd/AwakeSkill/AwakeBtn").gameObject);
+            Assert.Equal(Game.GetLanguageByKey("TalentShow0009"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
         }
+
+        Click(wnd.transform.Find("BG/TalentBtn").gameObject);
+        Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/Consume/ConsumePar/10003/Btn").gameObject);
+        Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/TalentBtn").gameObject);
+        Assert.True(Until(() => Text(wnd, "BG/Name") == "[b]" + Game.GetLanguageByKey("TalentShow0001") + " +2"));
+        Assert.Equal("[b][887467]" + Game.GetLanguageByKey("TalentShow0018") + "2", Text(wnd, "TalentWnd/TalentSkill/TalentConsumeWnd/TalentExp/Curr"));
+
+        Click(wnd.transform.Find("BG/AwakeBtn").gameObject);
+        Click(wnd.transform.Find("AwakeWnd/AwakeSkill/AwakeBtn").gameObject);
+        Assert.True(Until(() => Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1003).talentBase.AwakeLevel == 1));
+        Click(wnd.transform.Find("BG/AwakeBtn").gameObject);
+        Assert.Equal("[b]" + Game.GetLanguageByKey("TalentShow0002") + " +1", Text(wnd, "BG/Name"));
     }
 }
