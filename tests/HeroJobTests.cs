@@ -74,3 +74,50 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
         }
     }
 }
+
+/// <summary>Job 7, a hero's star-up from the break-through tab of hero 1002 (12 of its fragments, 10 for star 2, 20 for star 3).</summary>
+[Collection("client")]
+public class HeroStarJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void AHeroStarsUpAndTheNextStarUpWithoutEnoughFragmentsIsRefusedWithItsMessage()
+    {
+        HeroSceneWndComponent scene = HeroListJobTests.OpenHero(1002);
+        LoggedInClientFixture.Click(scene.exceedBtn);
+        Assert.Equal("[b]12/10", scene.heroExceed.starUpSlider.text);
+
+        LoggedInClientFixture.Click(scene.heroExceed.starUpBtn);
+        Assert.True(LoggedInClientFixture.Until(() => scene.heroExceed.starUpSlider.text == "[b]12/20")); // the next star's cost: the tab redrew for star 2
+
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            LoggedInClientFixture.Click(scene.heroExceed.starUpBtn);
+
+            Assert.Equal(Game.GetLanguageByKey("HeroUI000085"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+            Assert.Equal(2, (int)Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1002).Star);
+        }
+    }
+}
+
+/// <summary>Job 7, fragments combined into a hero, from the hero list: ten fragments of hero 1004, whom the player lacks.</summary>
+[Collection("client")]
+public class HeroCombineJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void TenFragmentsCombineIntoTheirHeroWhoIsShown()
+    {
+        LoggedInClientFixture.BackToCity();
+        LoggedInClientFixture.ClickBound("ShowHeroWnd");
+        LoggedInClientFixture.Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
+        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        UI_FragmentHeroItem fragment = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Single(h => h.gameObject.activeInHierarchy && !h.heroIcon);
+        Assert.Equal(20005u, fragment.mData.serverInfo.tid);
+
+        LoggedInClientFixture.Call(list, "MSGClickHeroIcon", fragment.gameObject);
+        LoggedInClientFixture.Click(list.heroFragmentWnd.compoundBtn);
+
+        Assert.True(LoggedInClientFixture.Until(() => LoggedInClientFixture.Shown<ShowPurpleHeroInfo>() != null && Game.GetProxy<HeroProxy>(HeroProxy.NAME).InHeroList(1004)));
+        Assert.Equal("[b]" + Game.GetLanguageByKey("HeroName1004"), LoggedInClientFixture.Shown<ShowPurpleHeroInfo>().name.text); // the new hero's show
+    }
+}
+
