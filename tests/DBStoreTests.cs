@@ -28,8 +28,8 @@ public class DBStoreTests
         Assert.Equal(0.5f, hero.Delay[0]);
         Assert.Equal(2, hero.TalentSkill.Count);
         Assert.Equal(2, hero.TalentSkill[1].id);
-        Assert.Empty(hero.SoulSkill); // "null" leaves a list empty
-        Assert.Equal(3, store.HeroDic().Count);
+        Assert.Empty(store.getHero(1004).SoulSkill); // "null" leaves a list empty
+        Assert.Equal(4, store.HeroDic().Count);
     }
 
     [Fact]
