@@ -76,6 +76,7 @@ namespace GameServer
             [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
+            [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
