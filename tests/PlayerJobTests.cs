@@ -5,24 +5,10 @@ using CALNEREN.Patterns;
 using SanGuo.Protocol;
 using Xunit;
 
-/// <summary>Job 3, the main city and HUD: level-up notice and the stamina meal state.</summary>
+/// <summary>Job 3, the main city and HUD: a refused level-up notice.</summary>
 [Collection("client")]
 public class PlayerJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void LevelUpNoticeIsKeptForThePopup()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard(MsgID.msgid_gn_hero_nty_levelup))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.GSNtyUpdateRoleLevel, new NGNtyLevelUp { oLevel = 4, nLevel = 5, oAp = 10, nAp = 40 });
-
-            PlayerLvUpProxy lvUp = Game.GetProxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME);
-            Assert.Equal(5u, lvUp.playerLvUpData.nLevel);
-            Assert.Equal(40u, lvUp.playerLvUpData.nAp);
-            Assert.Single(heard.Heard);
-        }
-    }
-
     [Fact]
     public void RefusedLevelUpNoticeChangesNothing()
     {
@@ -32,20 +18,6 @@ public class PlayerJobTests : ClientProxyTestBase
 
             Assert.Null(Game.GetProxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME).playerLvUpData);
             Assert.Empty(heard.Heard);
-        }
-    }
-
-    [Fact]
-    public void BunStateReplyIsKeptForTheMealButton()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard(0xD00A))
-        {
-            Deliver(0xD00A, new NGAckGetBunState { bunStateAM = 1, bunStatePM = 0 });
-
-            NGAckGetBunState state = Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).bunState;
-            Assert.Equal(1, state.bunStateAM);
-            Assert.Equal(0, state.bunStatePM);
-            Assert.Single(heard.Heard);
         }
     }
 }
@@ -78,3 +50,79 @@ public class HudJobTests : IClassFixture<LoggedInClientFixture>
         }
     }
 }
+
+/// <summary>Job 3, the bun building, with the server's clock at a given time: what a tap on it shows.</summary>
+public abstract class BunJobTests<TClock> : IClassFixture<TClock> where TClock : LoggedInClientFixture
+{
+    protected readonly TClock client;
+    protected BunJobTests(TClock client) { this.client = client; }
+
+    /// <summary>Taps the bun building once the client's clock reads the hour, and gives the tip it shows.</summary>
+    protected object TapTheBun(int hour)
+    {
+        LoggedInClientFixture.BackToCity();
+        Assert.True(LoggedInClientFixture.Until(() => Game.GetTimeManager().serverDataTime().Hour == hour));
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            LoggedInClientFixture.Tap("procedure_need_bun");
+            LoggedInClientFixture.Until(() => tips.Heard.Count > 0 && client.ServerLog().Contains("0xD007"), 30);
+            return tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body;
+        }
+    }
+}
+
+/// <summary>Job 3, the bun building at noon (12:30 CST): the meal is asked for and its stamina shown.</summary>
+[Collection("client")]
+public class BunMealJobTests : BunJobTests<BunMealJobTests.AtNoon>
+{
+    public class AtNoon : LoggedInClientFixture { public AtNoon() : base("NGAckKeepAlive {\"nowTime\":1797222600}") { } }
+    public BunMealJobTests(AtNoon client) : base(client) { }
+
+    [Fact]
+    public void TheBunAtMealTimeGivesItsStamina()
+    {
+        Assert.Equal(string.Format(Game.GetLanguageByKey("AdditionalWord18"), 120), TapTheBun(12));
+        Assert.Contains("0xD007 -> 0xD008", client.ServerLog());
+    }
+}
+
+/// <summary>Job 3, the bun building before the noon meal (10:00 CST): only its tip, no request.</summary>
+[Collection("client")]
+public class BunEarlyJobTests : BunJobTests<BunEarlyJobTests.AtTen>
+{
+    public class AtTen : LoggedInClientFixture { public AtTen() : base("NGAckKeepAlive {\"nowTime\":1797213600}") { } }
+    public BunEarlyJobTests(AtTen client) : base(client) { }
+
+    [Fact]
+    public void TheBunBeforeMealTimeShowsItsTip()
+    {
+        Assert.Equal(Game.GetLanguageByKey("RecoverSpiritcode1"), TapTheBun(10));
+        Assert.DoesNotContain("0xD007", client.ServerLog());
+    }
+}
+
+/// <summary>Job 3, the level-up push (here after each sweep): the next sweep's drops open the level-up popup.</summary>
+[Collection("client")]
+public class LevelUpPopupJobTests : IClassFixture<LevelUpPopupJobTests.LevelUpOnSweep>
+{
+    public class LevelUpOnSweep : LoggedInClientFixture
+    {
+        public LevelUpOnSweep() : base("push NGAckPVESweepDrop 0x621F NGNtyLevelUp", "NGNtyLevelUp {\"oLevel\":60,\"nLevel\":61,\"oAp\":100,\"nAp\":120}") { }
+    }
+
+    [Fact]
+    public void TheLevelUpPushShowsThePopupWithTheLevels()
+    {
+        LoggedInClientFixture.BackToCity();
+        PVEFightJobTests.OpenFirstScene();
+        LoggedInClientFixture.ClickBound("OnClickSweepBtn");
+        Assert.True(LoggedInClientFixture.Until(() => PlayerLvUpProxy.IfRefresh)); // the push came after the drops were shown
+
+        LoggedInClientFixture.ClickBound("OnClickSweepBtn");
+        PlayerLvUpWndComponent popup = null;
+        Assert.True(LoggedInClientFixture.Until(() => (popup = LoggedInClientFixture.Shown<PlayerLvUpWndComponent>()) != null));
+        Assert.Equal("[b]60[-]", popup.lv.oldValue.text);
+        Assert.Equal("[b]61[-]", popup.lv.nextValue.text);
+    }
+}
+

@@ -9,7 +9,7 @@ public class TalentJobTests : IClassFixture<LoggedInClientFixture>
     private static string Text(HeroTalentWndComponent wnd, string path) { return wnd.transform.Find(path).GetComponent<UILabel>().text; }
 
     [Fact]
-    public void AnAwakeningBeforeItsTalentLevelIsRefusedThenTheTalentLevelsUpWithItsItemAndTheHeroAwakens()
+    public void RefusalsWithoutTheTalentLevelOrAnItemThenTheTalentLevelsUpWithItsItemAndTheHeroAwakens()
     {
         Click(HeroListJobTests.OpenHero(1003).skillView.transform.Find("GameObject/TalentWnd/TalentBtn").gameObject);
         Assert.True(Until(() => Shown<HeroTalentWndComponent>() != null));
@@ -22,6 +22,11 @@ public class TalentJobTests : IClassFixture<LoggedInClientFixture>
         }
 
         Click(wnd.transform.Find("BG/TalentBtn").gameObject);
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/TalentBtn").gameObject); // no item put in yet
+            Assert.Equal(Game.GetLanguageByKey("TalentShow049"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+        }
         Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/Consume/ConsumePar/10003/Btn").gameObject);
         Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/TalentBtn").gameObject);
         Assert.True(Until(() => Text(wnd, "BG/Name") == "[b]" + Game.GetLanguageByKey("TalentShow0001") + " +2"));
