@@ -152,6 +152,7 @@ namespace GameServer
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, null);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " (no class: no body)");
+                SendPushes(conn, ((ID)reply.Key).ToString());
                 return true;
             }
             object ack = Filled(reply.Value);
@@ -160,7 +161,7 @@ namespace GameServer
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
-                SendPushes(conn, ack);
+                SendPushes(conn, ack.GetType().Name);
             }
             catch (Exception e)
             {

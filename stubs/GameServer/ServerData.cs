@@ -20,6 +20,7 @@ namespace GameServer
 
         readonly Dictionary<string, List<JsonElement>> lines = new Dictionary<string, List<JsonElement>>();
         readonly Dictionary<string, List<KeyValuePair<int, string>>> pushes = new Dictionary<string, List<KeyValuePair<int, string>>>();
+        readonly Dictionary<KeyValuePair<string, int>, JsonElement> pushFields = new Dictionary<KeyValuePair<string, int>, JsonElement>();
         readonly Dictionary<string, List<KeyValuePair<string, JsonElement>>> battles = new Dictionary<string, List<KeyValuePair<string, JsonElement>>>();
 
         // The message class of each entry kind of a battle buffer (kind 5, wait for a skill, has no payload).
@@ -44,9 +45,11 @@ namespace GameServer
                 {
                     if (words[0] == "push")
                     {
-                        string[] p = rest.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                        string[] p = rest.Split((char[])null, 4, StringSplitOptions.RemoveEmptyEntries);
                         int id = p[1].StartsWith("0x") ? int.Parse(p[1].Substring(2), NumberStyles.HexNumber) : int.Parse(p[1]);
                         Add(pushes, p[0], new KeyValuePair<int, string>(id, p[2]));
+                        if (p.Length > 3)
+                            pushFields[new KeyValuePair<string, int>(p[0], id)] = JsonDocument.Parse(p[3]).RootElement.Clone();
                     }
                     else if (words[0] == "battle")
                     {
@@ -78,6 +81,15 @@ namespace GameServer
         {
             List<KeyValuePair<int, string>> list;
             return pushes.TryGetValue(replyClass, out list) ? list : new List<KeyValuePair<int, string>>();
+        }
+
+        /// <summary>Fills a push sent after a reply: from the lines of its class, then the fields its push line gives.</summary>
+        public void FillPush(object msg, string reply, int id)
+        {
+            Fill(msg);
+            JsonElement json;
+            if (pushFields.TryGetValue(new KeyValuePair<string, int>(reply, id), out json))
+                Fill(msg, json);
         }
 
         /// <summary>Fills a message from the lines of its class, in file order: each sets the fields it names, a list gets the items of every line; then its battle buffers.</summary>
