@@ -49,6 +49,80 @@ public class GuildLobbyTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>A client whose role is in guild 7 (its building opens the lobby).</summary>
+public class GuildMemberClient : LoggedInClientFixture
+{
+    public GuildMemberClient() : base("NGNtyLoginInitInfo {\"leagueID\":7}") { }
+    protected GuildMemberClient(params string[] more) : base(new[] { "NGNtyLoginInitInfo {\"leagueID\":7}" }.Concat(more).ToArray()) { }
+}
+
+/// <summary>Job 33, the guild beast, while it is fed: the lobby's beast button only tells it is locked; the chat's
+/// beast link opens it (its action, the chat's rows being art); a feed is answered and the rankings show.</summary>
+[Collection("client")]
+public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
+{
+    /// <summary>From the building's lobby, the beast button; then what the chat's beast link (type 998) does.</summary>
+    internal static GuildBeastComponent OpenBeast()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
+        ClickBound("MSGGuildBoss");
+        TextTipsComponent tip = null;
+        Assert.True(Until(() => (tip = Shown<TextTipsComponent>()) != null));
+        Assert.Equal("主公团神兽暂未开放", tip.contentLabel.text);
+        Game.GetUIManager().OpenWnd(GuildBeastWnd.NAME, true, true, null, EUILayer.MaxLayer);
+        Game.GetProxy<GuildProxy>(GuildProxy.NAME).SendReqHasAward();
+        Game.GetProxy<GuildProxy>(GuildProxy.NAME).SendReqMainGuildInfo();
+        Game.GetProxy<GuildBeastProxy>(GuildBeastProxy.NAME).SendReqLeagueBossMonster();
+        GuildBeastComponent beast = null;
+        Assert.True(Until(() => (beast = Shown<GuildBeastComponent>()) != null));
+        return beast;
+    }
+
+    [Fact]
+    public void FeedIsAnsweredAndTheRankingsShow()
+    {
+        GuildBeastComponent beast = OpenBeast();
+        Assert.True(Until(() => beast.m_feed.m_vitality.text == "[b]60/100"), "the fed beast shows its energy");
+
+        Call(beast.m_feed, "OnClickFeed");
+        Call(beast.m_feedMore, "ClickCoinFeed");
+        Assert.True(Until(() => beast.m_feedMore.m_rewardTipVitality.text == "活力 +10"), "the coin feed's gain shows after its reply");
+
+        Call(beast, "OnClickFeedRanking");
+        Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_feedRanking, "Name").Length == 2));
+        Assert.Equal(new[] { "[b]Zhang Fei[-]", "[b]Liu Bei[-]" }, GuildLobbyTests.Labels(beast.m_feedRanking, "Name"));
+        Call(beast, "OnClickChallengeRanking");
+        Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_challengeRanking, "Harm").Length == 2));
+        Assert.Equal("[b]5000[-]", GuildLobbyTests.Labels(beast.m_challengeRanking, "Harm")[0]);
+        BackToCity();
+    }
+}
+
+/// <summary>A client in guild 7 whose beast is out to be fought (state 2).</summary>
+public class BeastOutClient : GuildMemberClient
+{
+    public BeastOutClient() : base("NGAckLeagueBossMonster {\"nState\":2}") { }
+}
+
+/// <summary>Job 33, the beast out: a challenge is answered with its report, which the battle replays (up to the battle scene).</summary>
+[Collection("client")]
+public class GuildBeastFightTests : IClassFixture<BeastOutClient>
+{
+    [Fact]
+    public void ChallengeIsAnsweredWithTheReportTheBattleReplays()
+    {
+        GuildBeastComponent beast = GuildBeastFeedTests.OpenBeast();
+        Assert.True(Until(() => beast.m_challenge.m_challengeHp.text == "[b]800/1000"));
+
+        Call(beast.m_challenge, "OnClickFight");
+        Call(beast.m_challenge, "GotoFight");
+        System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        Assert.True(Until(() => source.GetValue(Game.GetScenesManager().GetBattleScene()) != null, 600), "the report reaches the battle");
+        Assert.Equal(SERVER_MODULE_ID.ID_MODULE_LEAGUE_BEAST, Game.GetProxy<PVEProxy>(PVEProxy.NAME).openFightModule);
+    }
+}
+
 /// <summary>Jobs 32-35: guild create, guild beast, guild dungeon and guild war, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class GuildJobTests : ClientProxyTestBase
@@ -72,16 +146,6 @@ public class GuildJobTests : ClientProxyTestBase
         List<int> heard = HeardBy<GuildPreWnd>(() => Deliver((int)NET_ID_DEFINE.ID.AckCreateLeague, null, 7));
 
         Assert.DoesNotContain((int)NET_ID_DEFINE.ID.AckCreateLeague, heard);
-    }
-
-    [Fact]
-    public void BeastReplyIsCached()
-    {
-        GuildBeastProxy beast = Game.GetProxy<GuildBeastProxy>(GuildBeastProxy.NAME);
-        Deliver((int)NET_ID_DEFINE.ID.AckLeagueBossMonster, new NGAckLeagueBossMonster { nEnergy = 40, ncurrHp = 900, nTotalHp = 1000 });
-
-        Assert.Equal(900u, beast.PropCommon.ncurrHp);
-        Assert.Equal(40u, beast.PropCommon.nEnergy);
     }
 
     [Fact]

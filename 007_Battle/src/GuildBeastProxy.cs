@@ -16,8 +16,8 @@ public class GuildBeastProxy : NetProxy
 	}
 	
 	private NGAckLeagueBossMonster m_common;
-	private List<NGTFeedBossMonsterRank> m_feedRanking;
-	private List<NGTChallengeBossMonsterRank> m_challengeRanking;
+	private List<NGTFeedBossMonsterRank> m_feedRanking = new List<NGTFeedBossMonsterRank>();
+	private List<NGTChallengeBossMonsterRank> m_challengeRanking = new List<NGTChallengeBossMonsterRank>();
 	private NGAckFeedLeagueBossMonster m_feedResult;
 	private NGAckFightLeagueBossMonster m_fightReport;
 	
