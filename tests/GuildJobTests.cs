@@ -123,6 +123,38 @@ public class GuildBeastFightTests : IClassFixture<BeastOutClient>
     }
 }
 
+/// <summary>Job 34, the guild dungeon, from the lobby's dungeon button: the map shows its spots with their stars; a
+/// spot's fight goes from its panel through the line-up to the fight's request and ground (up to the battle scene).</summary>
+[Collection("client")]
+public class GuildDungeonTests : IClassFixture<GuildMemberClient>
+{
+    private readonly GuildMemberClient client;
+    public GuildDungeonTests(GuildMemberClient client) { this.client = client; }
+
+    [Fact]
+    public void MapShowsItsSpotsAndASpotIsFought()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
+        ClickBound("MSGGuildTollgate");
+        UILegionCheckpointMain map = null;
+        Assert.True(Until(() => (map = Shown<UILegionCheckpointMain>()) != null && GuildLobbyTests.Labels(map, "Label2").Length == 3), "the map shows its spots");
+        Assert.Equal(new[] { "城门", "城墙", "内城" }, GuildLobbyTests.Labels(map, "Label2"));
+        Assert.Equal("[b]4/200", GuildLobbyTests.Labels(map, "Tips")[0]);
+
+        Click(map.transform.Find("MapScrollView/nineState/0/StateSprite1").gameObject);
+        UILegionCheckpointBattleReadyPanel spot = Shown<UILegionCheckpointBattleReadyPanel>();
+        Assert.Equal("[b]城门", GuildLobbyTests.Labels(spot, "Tips")[0]);
+        Click(spot.transform.Find("battleBtn").gameObject);
+        NEWEmbattleWndComponent lineUp = null;
+        Assert.True(Until(() => (lineUp = Shown<NEWEmbattleWndComponent>()) != null));
+        Click(lineUp.combatBtn);
+        System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        Assert.True(Until(() => source.GetValue(Game.GetScenesManager().GetBattleScene()) != null, 600), "the spot's ground reaches the battle");
+        Assert.Contains("0xF205 -> 0xF206", client.ServerLog());
+    }
+}
+
 /// <summary>Jobs 32-35: guild create, guild beast, guild dungeon and guild war, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class GuildJobTests : ClientProxyTestBase

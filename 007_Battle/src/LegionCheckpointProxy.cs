@@ -52,7 +52,7 @@ public class LegionCheckpointProxy : NetProxy
 	/// </summary>
 	public bool IsShowBossType;
 
-	public List<IdCount> mSaveGiftList;
+	public List<IdCount> mSaveGiftList = new List<IdCount>();
 	/// <summary>
 	/// 战斗记录
 	/// </summary>
