@@ -155,6 +155,38 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
     }
 }
 
+/// <summary>A client in guild 7 whose server clock reads 20:30 CST of an open day (GuildBase 53), inside the guild war's hours.</summary>
+public class GuildWarHoursClient : GuildMemberClient
+{
+    public GuildWarHoursClient() : base("NGAckKeepAlive {\"nowTime\":1797251400}") { }
+}
+
+/// <summary>Job 35, the guild war, in its hours: after a visit to the lobby, the HUD's guild-call button shows the war
+/// on; its click asks for the player's war state and the reply takes the client to the war's scene, whose windows the
+/// scene's own objects open (engine scene: not written, so the cities and a target's fight are not reached).</summary>
+[Collection("client")]
+public class GuildWarTests : IClassFixture<GuildWarHoursClient>
+{
+    private readonly GuildWarHoursClient client;
+    public GuildWarTests(GuildWarHoursClient client) { this.client = client; }
+
+    [Fact]
+    public void GuildCallButtonAsksForTheWarStateAndGoesToTheWarScene()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Game.GetProxy<GuildProxy>(GuildProxy.NAME).lobbyGuildInfo != null));
+        BackToCity();
+        MainSceneWndComponent hud = Shown<MainSceneWndComponent>();
+        Assert.True(Until(() => hud.guildCallBtn.activeInHierarchy), "the guild-call button shows in the war hours");
+        Assert.Equal("[b][c5f52f]主公团战进行中", hud.guildCallBtn.GetComponentInChildren<UILabel>().text);
+
+        ClickBound("OnClickGuildCall");
+        Assert.True(Until(() => Application.loadedLevelName == GuildWarMainScene.NAME), "the reply takes the client to the war scene");
+        Assert.Contains("0xDB01 -> 0xDB02", client.ServerLog());
+        Assert.NotNull(Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).selfInfo);
+    }
+}
+
 /// <summary>Jobs 32-35: guild create, guild beast, guild dungeon and guild war, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class GuildJobTests : ClientProxyTestBase

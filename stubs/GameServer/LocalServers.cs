@@ -350,8 +350,9 @@ namespace GameServer
             }
             else if (cmd == (int)ID.ReqMsgKeepAlive)
             {
-                long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-                NGAckKeepAlive ack = new NGAckKeepAlive();
+                // The clock the client reads: the data file's nowTime where it gives one, else this machine's.
+                NGAckKeepAlive ack = (NGAckKeepAlive)Filled(typeof(NGAckKeepAlive));
+                long now = ack.nowTime != 0 ? ack.nowTime : DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 ack.userID = conn.Account.UserID;
                 ack.nowTime = (uint)now;
                 ack.nowToday = (uint)(now - now % 86400);
