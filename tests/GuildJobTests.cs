@@ -109,6 +109,11 @@ public class BeastOutClient : GuildMemberClient
 [Collection("client")]
 public class GuildBeastFightTests : IClassFixture<BeastOutClient>
 {
+    internal static bool BattleHasItsSource()
+    {
+        return typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.GetScenesManager().GetBattleScene()) != null;
+    }
+
     [Fact]
     public void ChallengeIsAnsweredWithTheReportTheBattleReplays()
     {
@@ -117,8 +122,7 @@ public class GuildBeastFightTests : IClassFixture<BeastOutClient>
 
         Call(beast.m_challenge, "OnClickFight");
         Call(beast.m_challenge, "GotoFight");
-        System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-        Assert.True(Until(() => source.GetValue(Game.GetScenesManager().GetBattleScene()) != null, 600), "the report reaches the battle");
+        Assert.True(Until(BattleHasItsSource, 600), "the report reaches the battle");
         Assert.Equal(SERVER_MODULE_ID.ID_MODULE_LEAGUE_BEAST, Game.GetProxy<PVEProxy>(PVEProxy.NAME).openFightModule);
     }
 }
@@ -149,8 +153,7 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
         NEWEmbattleWndComponent lineUp = null;
         Assert.True(Until(() => (lineUp = Shown<NEWEmbattleWndComponent>()) != null));
         Click(lineUp.combatBtn);
-        System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-        Assert.True(Until(() => source.GetValue(Game.GetScenesManager().GetBattleScene()) != null, 600), "the spot's ground reaches the battle");
+        Assert.True(Until(GuildBeastFightTests.BattleHasItsSource, 600), "the spot's ground reaches the battle");
         Assert.Contains("0xF205 -> 0xF206", client.ServerLog());
     }
 }
