@@ -190,7 +190,7 @@ public class GuildWarTests : IClassFixture<GuildWarHoursClient>
     }
 }
 
-/// <summary>Jobs 32-35: guild create, guild beast, guild dungeon and guild war, each reply delivered as the socket would.</summary>
+/// <summary>Jobs 32, 34 and 35: a refused create, a dungeon level with no table row and the war cities' order, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class GuildJobTests : ClientProxyTestBase
 {
