@@ -86,6 +86,7 @@ namespace GameServer
             [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
+            [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
             [Protocol.GS_REQ_CHOOSE_CARD] = typeof(GSTReqExtractGift),
         };
 
@@ -165,6 +166,7 @@ namespace GameServer
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, null);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " (no class: no body)");
+                SendPushes(conn, ((ID)reply.Key).ToString());
                 return true;
             }
             object ack = Filled(reply.Value);
@@ -173,7 +175,7 @@ namespace GameServer
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
-                SendPushes(conn, ack);
+                SendPushes(conn, ack.GetType().Name);
             }
             catch (Exception e)
             {
