@@ -1,24 +1,47 @@
 using System.Collections.Generic;
 using CALNEREN.Custom;
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Jobs 27-31: camp join, camp mines, grain escort, camp "through" and the new camp battle, each reply delivered as the socket would.</summary>
+/// <summary>Job 27, the camp, from its building: the chooser suggests the emptiest camp, another one is chosen and
+/// confirmed, and the camp main window shows the camp's name and its activity cards, the closed one locked.</summary>
 [Collection("client")]
-public class CampJobTests : ClientProxyTestBase
+public class CampJobTests : IClassFixture<LoggedInClientFixture>
 {
+    private readonly LoggedInClientFixture client;
+    public CampJobTests(LoggedInClientFixture client) { this.client = client; }
+
     [Fact]
-    public void CampJoinReplySetsThePlayersCamp()
+    public void ChosenCampIsJoinedAndItsMainWindowShowsTheActivities()
     {
-        // The join comes after the login data (0x6221), which gives the player's base info.
-        PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 30, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
+        Tap("procedure_need_team");
+        HRSceneCampWndComponent chooser = null;
+        Assert.True(Until(() => (chooser = Shown<HRSceneCampWndComponent>()) != null && chooser.mChooseCampSign == 2), "the chooser gets the camps' role counts");
+        Click(chooser.transform.Find("3/Choose1").gameObject);
+        HRSceneTipConfirmationWndComponent confirm = null;
+        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null));
+        Click(confirm.transform.Find("Btn1").gameObject);
 
-        Deliver((int)NET_ID_DEFINE.ID.AckCampJoin, new NGAckCampJoin { campId = 2 });
-
-        Assert.Equal(2, (int)me.campID);
+        HRSceneCampMainWndComponent main = null;
+        Assert.True(Until(() => (main = Shown<HRSceneCampMainWndComponent>()) != null && main.CampShow.maxNum == 5), "the join moves on to the camp main window with the camp's activities");
+        Assert.Contains("0xC403 -> 0xC404 NGAckCampJoin", client.ServerLog());
+        Assert.Equal(3, (int)Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.campID);
+        Assert.Equal(Game.GetLanguageByKey("CampMineUI00000021") + "-" + Game.GetLanguageByKey("CountryName3"), main.transform.Find("Tips").GetComponent<UILabel>().text);
+        Transform cards = main.CampShow.transform;
+        Assert.Equal(Game.GetLanguageByKey("CampChooseUI00000009"), cards.Find("0/SpriteBG1/Label1").GetComponent<UILabel>().text);
+        Assert.Equal("[b]" + Game.GetLanguageByKey("CampUI00000003"), cards.Find("3/SpriteBG1/Label1").GetComponent<UILabel>().text);
+        Assert.False(cards.Find("3/An").gameObject.activeSelf);
+        Assert.True(cards.Find("4/An").gameObject.activeSelf, "the closed wheel is locked");
+        BackToCity();
     }
+}
 
+/// <summary>Jobs 28-31: camp mines, grain escort, camp "through" and the new camp battle, each reply delivered as the socket would.</summary>
+[Collection("client")]
+public class CampReplyTests : ClientProxyTestBase
+{
     [Fact]
     public void MineInfoReplyFillsTheMineMap()
     {

@@ -80,7 +80,7 @@ public class CampProxy : NetProxy
     public static bool mTurnBol = false;
 
     public int mActId = 1;
-    public List<NGCampInfo> mActIdList;
+    public List<NGCampInfo> mActIdList = new List<NGCampInfo>();
     public int mMyRank = 0;
 
     public List<NGRoleScore> mWeekListInfo1;

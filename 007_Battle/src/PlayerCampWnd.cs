@@ -23,6 +23,7 @@ public class PlayerCampWnd : BaseWnd
     {
         NotificationDefine.NQ_NewCampReq,
         NotificationDefine.NA_RetunNewCamp,
+        NotificationDefine.NA_Camp_Data_WNDMAIN,
     };
 
     public override IList<int> ListNotificationInterests()
@@ -40,8 +41,6 @@ public class PlayerCampWnd : BaseWnd
                 mMainSceneWndComp.GotoCampMain();
                 break;
 
-            // NA_Camp_Data_WNDMAIN is not in the interest list, so this case runs only if the ID
-            // is added.
             case NotificationDefine.NA_Camp_Data_WNDMAIN:
                 mMainSceneWndComp.InitData();
                 break;

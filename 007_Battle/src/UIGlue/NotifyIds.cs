@@ -313,7 +313,7 @@ public static class NotificationDef {
 public static class NotificationDefine {
     public const int NQ_NewCampReq = 32969; // heard by PlayerCampWnd.cs, sent by no code in the project
     public const int NA_RetunNewCamp = GameCommand.NGAckCampJoin; // CampProxy and PlayerCampNewBattleProxy forward the replies under their ids
-    public const int NA_Camp_Data_WNDMAIN = 32971; // heard by PlayerCampWnd.cs, sent by no code in the project
+    public const int NA_Camp_Data_WNDMAIN = GameCommand.NGAckCampRolesNum;
     public const int NQ_ActInfoGetAndReturn = 32972; // heard by PlayerCampBattleWnd.cs, PlayerCampMainWnd.cs, sent by no code in the project
     public const int NQ_ActRank = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK;
     public const int NC_Unitl_Count_Response = 32974; // heard by PlayerCampMainWnd.cs, sent by no code in the project
