@@ -13,19 +13,26 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
     private readonly LoggedInClientFixture client;
     public CampJobTests(LoggedInClientFixture client) { this.client = client; }
 
-    [Fact]
-    public void ChosenCampIsJoinedAndItsMainWindowShowsTheActivities()
+    /// <summary>From the camp building: the chooser (its suggestion once the role counts are in), the camp chosen and
+    /// confirmed; the camp main window once its activity cards are filled.</summary>
+    internal static HRSceneCampMainWndComponent JoinFromTheBuilding(int camp, int suggested = 2)
     {
         Tap("procedure_need_team");
         HRSceneCampWndComponent chooser = null;
-        Assert.True(Until(() => (chooser = Shown<HRSceneCampWndComponent>()) != null && chooser.mChooseCampSign == 2), "the chooser gets the camps' role counts");
-        Click(chooser.transform.Find("3/Choose1").gameObject);
+        Assert.True(Until(() => (chooser = Shown<HRSceneCampWndComponent>()) != null && chooser.mChooseCampSign == suggested), "the chooser gets the camps' role counts");
+        Click(chooser.transform.Find(camp + "/Choose1").gameObject);
         HRSceneTipConfirmationWndComponent confirm = null;
         Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null));
         Click(confirm.transform.Find("Btn1").gameObject);
-
         HRSceneCampMainWndComponent main = null;
         Assert.True(Until(() => (main = Shown<HRSceneCampMainWndComponent>()) != null && main.CampShow.maxNum == 5), "the join moves on to the camp main window with the camp's activities");
+        return main;
+    }
+
+    [Fact]
+    public void ChosenCampIsJoinedAndItsMainWindowShowsTheActivities()
+    {
+        HRSceneCampMainWndComponent main = JoinFromTheBuilding(3);
         Assert.Contains("0xC403 -> 0xC404 NGAckCampJoin", client.ServerLog());
         Assert.Equal(3, (int)Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.campID);
         Assert.Equal(Game.GetLanguageByKey("CampMineUI00000021") + "-" + Game.GetLanguageByKey("CountryName3"), main.transform.Find("Tips").GetComponent<UILabel>().text);
@@ -38,23 +45,38 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Jobs 28-31: camp mines, grain escort, camp "through" and the new camp battle, each reply delivered as the socket would.</summary>
+/// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
+/// locked, and a free mine is occupied.</summary>
+[Collection("client")]
+public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampMinesJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void FreeMineIsOccupied()
+    {
+        Click(CampJobTests.JoinFromTheBuilding(1).CampShow.transform.Find("2/Choose1").gameObject);
+        HRSceneCampResWndComponent mines = null;
+        Assert.True(Until(() => (mines = Shown<HRSceneCampResWndComponent>()) != null && client.ServerLog().Contains("0xDA01 -> 0xDA02")), "the mines card opens the mines with their info");
+        Transform mine = mines.transform.Find("CampResMain/Mine");
+        Player.Run(10);
+        Assert.Equal(string.Format(Game.GetLanguageByKey("CampMineTitle00027"), 1), mine.Find("3/BtnErrorVip/Text").GetComponent<UILabel>().text);
+        Assert.True(mine.Find("3/BtnErrorVip").gameObject.activeSelf);
+        Assert.True(mine.Find("1/BtnCollect").gameObject.activeSelf);
+
+        Click(mine.Find("1/BtnCollect").gameObject);
+        Assert.True(Until(() => mine.Find("1/BtnInfo").gameObject.activeSelf), "the occupied mine shows its info button");
+        Assert.False(mine.Find("1/BtnCollect").gameObject.activeSelf);
+        Assert.Contains("0xDA03 -> 0xDA04 GSTAckUnlockMine", client.ServerLog());
+        BackToCity();
+    }
+}
+
+/// <summary>Jobs 29-31: grain escort, camp "through" and the new camp battle, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class CampReplyTests : ClientProxyTestBase
 {
-    [Fact]
-    public void MineInfoReplyFillsTheMineMap()
-    {
-        GSTAckMineInfo ack = new GSTAckMineInfo { be_rob_time = 600 };
-        ack.mines.Add(new STMineDetail { id = 7 });
-
-        Deliver((int)NET_ID_DEFINE.ID.AckMineInfo, ack);
-
-        CampResProxy res = Game.GetProxy<CampResProxy>(CampResProxy.NAME);
-        Assert.True(res.mMineInfoDic.ContainsKey(7));
-        Assert.Equal(600, res.mProtectionTime);
-    }
-
     [Fact]
     public void GrainInfoReplyStoresTheEscortCounters()
     {
