@@ -58,10 +58,11 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
     {
         Click(CampJobTests.JoinFromTheBuilding(1).CampShow.transform.Find("2/Choose1").gameObject);
         HRSceneCampResWndComponent mines = null;
-        Assert.True(Until(() => (mines = Shown<HRSceneCampResWndComponent>()) != null && client.ServerLog().Contains("0xDA01 -> 0xDA02")), "the mines card opens the mines with their info");
+        UILabel vipGate = null;
+        Assert.True(Until(() => (mines = Shown<HRSceneCampResWndComponent>()) != null && (vipGate = mines.transform.Find("CampResMain/Mine/3/BtnErrorVip/Text").GetComponent<UILabel>()).text != ""), "the mines card opens the mines with their info");
         Transform mine = mines.transform.Find("CampResMain/Mine");
-        Player.Run(10);
-        Assert.Equal(string.Format(Game.GetLanguageByKey("CampMineTitle00027"), 1), mine.Find("3/BtnErrorVip/Text").GetComponent<UILabel>().text);
+        Assert.Equal(string.Format(Game.GetLanguageByKey("CampMineTitle00027"), 1), vipGate.text);
+        Assert.Contains("0xDA01 -> 0xDA02 GSTAckMineInfo", client.ServerLog());
         Assert.True(mine.Find("3/BtnErrorVip").gameObject.activeSelf);
         Assert.True(mine.Find("1/BtnCollect").gameObject.activeSelf);
 
@@ -73,20 +74,40 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Jobs 29-31: grain escort, camp "through" and the new camp battle, each reply delivered as the socket would.</summary>
+/// <summary>Job 29, the grain escort, from the camp main window's card: the escort's info comes, the transport button
+/// shows the carts' costs and a silver cart is started. The road with the carts is the engine scene's (scene1_camp:
+/// its camera and lines), which is not part of the project.</summary>
+[Collection("client")]
+public class CampGrainJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampGrainJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void SilverCartIsStarted()
+    {
+        Click(CampJobTests.JoinFromTheBuilding(4).CampShow.transform.Find("1/Choose1").gameObject);
+        CampGrainWndComponent grain = null;
+        Assert.True(Until(() => (grain = Shown<CampGrainWndComponent>()) != null && Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainInfo.status == 1), "the grain card opens the escort with its info");
+
+        Call(grain, "OnClickTransGrain");
+        Player.Run(5);
+        Assert.True(grain.m_trans.gameObject.activeInHierarchy);
+        Assert.Equal("[b][4E3922]1000", grain.m_trans.m_needMoney_1.text);
+        Assert.Equal("[b]100", grain.m_trans.m_needMoney_4.text);
+
+        Call(grain.m_trans, "ClickStartTrans");
+        Assert.True(Until(() => Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainStart.carId == 1), "the start is answered");
+        Assert.Contains("0xC605 -> 0xC606 NGAckCampGrainStart", client.ServerLog());
+        Assert.False(grain.m_trans.gameObject.activeInHierarchy);
+        BackToCity();
+    }
+}
+
+/// <summary>Jobs 30-31: camp "through" and the new camp battle, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class CampReplyTests : ClientProxyTestBase
 {
-    [Fact]
-    public void GrainInfoReplyStoresTheEscortCounters()
-    {
-        Deliver((int)NET_ID_DEFINE.ID.AckCampGrainInfo, new NGAckCampGrainInfo { robCount = 3, status = 1, refleshCount = 2 });
-
-        CampGrainInfo info = Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainInfo;
-        Assert.Equal(3u, info.robCount);
-        Assert.Equal(1u, info.status);
-    }
-
     [Fact]
     public void ThroughInfoReplyWithClearanceTwoStartsAFreshRun()
     {

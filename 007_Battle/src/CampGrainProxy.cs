@@ -77,7 +77,7 @@ public class CampGrainProxy : NetProxy
     //*******根据livelevel1排序得到的第一级玩家数据
     public Dictionary<uint,RoleShowInfo> campGrainDic = new Dictionary<uint ,RoleShowInfo>();
     //******请求运镖启程回包******************
-    private NGAckCampGrainStart m_campGrainStart = null;
+    private NGAckCampGrainStart m_campGrainStart = new NGAckCampGrainStart();
     public NGAckCampGrainStart PropCampGrainStart { get { return this.m_campGrainStart; } }
     //***********掠夺记录（事件列表）*****************
     List<NGTCampRobbedEvent> m_campRobbedEvents = new List<NGTCampRobbedEvent>();

@@ -11,7 +11,18 @@ public class CampGrainWnd : BaseWnd
     /// </summary>
     CampGrainWndComponent mCampGrainWndCmp = null;
 
-    List<int> mListNotification = new List<int>();
+    List<int> mListNotification = new List<int>()
+    {
+        (int)NotifyTypes.AckRolesShowInfo,
+        (int)NotifyTypes.AckCampGrainInfo,
+        (int)NotifyTypes.AckCampGrainStart,
+        (int)NotifyTypes.AckCampGrainSelfCar,
+        (int)NotifyTypes.AckCampGrainRob,
+        GameCommand.NGAckCampActCampRank,
+        GameCommand.NGAckCampActRoleRank,
+        GameCommand.NGAckCampActSelfRank,
+        GameCommand.NGAckCampCloseActs,
+    };
     public static string NAME = "CampGrainWnd";
 
     protected override void OnOpen(object transData)

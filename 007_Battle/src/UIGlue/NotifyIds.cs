@@ -571,7 +571,7 @@ public static class NotifyTypes {
     public const int AckCampGrainRob = (int)NET_ID_DEFINE.ID.AckCampGrainRob;
     public const int AckCampActCampRank = 33170; // sent by CampGrainProxy.cs, heard by no window in the project
     public const int AckCampActRoleRank = 33171; // sent by CampGrainProxy.cs, heard by no window in the project
-    public const int AckRolesShowInfo = 33172; // sent by CampGrainProxy.cs, heard by no window in the project
+    public const int AckRolesShowInfo = (int)NET_ID_DEFINE.ID.AckRolesShowInfo;
     public const int AckCampPopUpInstructionPanel = 33173; // sent by CampGrainProxy.cs, heard by no window in the project
 }
 
