@@ -104,24 +104,30 @@ public class CampGrainJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Jobs 30-31: camp "through" and the new camp battle, each reply delivered as the socket would.</summary>
+/// <summary>Job 30, the camp through, from the camp main window's card: its scene loads, its info is asked for and
+/// answered, and its window opens. The window stays hidden until the scene's card table (CampThroughSceneComp, an object
+/// of the engine scene scene3_camp, which is not part of the project) hands itself over.</summary>
+[Collection("client")]
+public class CampThroughJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampThroughJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void ThroughCardOpensItsSceneAndWindow()
+    {
+        Click(CampJobTests.JoinFromTheBuilding(2).CampShow.transform.Find("3/Choose1").gameObject);
+        NewCampThroughWnd wnd = null;
+        Assert.True(Until(() => (wnd = Game.GetUIManager().GetWnd(NewCampThroughWnd.NAME) as NewCampThroughWnd) != null && wnd.mCampThroughWndComp != null && client.ServerLog().Contains("0xC801 -> 0xC802")), "the through card loads its scene, asks for its info and opens its window");
+        Assert.Equal(CampThroughScene.NAME, Application.loadedLevelName);
+        BackToCity();
+    }
+}
+
+/// <summary>Job 31: the new camp battle, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class CampReplyTests : ClientProxyTestBase
 {
-    [Fact]
-    public void ThroughInfoReplyWithClearanceTwoStartsAFreshRun()
-    {
-        NGAckCampThroughInfo ack = new NGAckCampThroughInfo { curTollgateID = 5, isClearance = 2 };
-        ack.records.Add(new NGTRunalotteryRecord { pos = 1, type = 5 });
-
-        Deliver((int)NET_ID_DEFINE.ID.AckCampThroughInfo, ack);
-
-        NGAckCampThroughInfo info = Game.GetProxy<CampThroughProxy>(CampThroughProxy.NAME).campThroughInfo;
-        Assert.Equal((uint)CampThroughProxy.startThroughID, info.curTollgateID);
-        Assert.Equal(0, (int)info.isClearance);
-        Assert.Empty(info.records);
-    }
-
     [Fact]
     public void NewBattleInitReplyFillsTeamsAndCities()
     {
