@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using CALNEREN.Custom;
 using SanGuo.Protocol;
 using UnityEngine;
 using Xunit;
@@ -124,21 +122,38 @@ public class CampThroughJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 31: the new camp battle, each reply delivered as the socket would.</summary>
+/// <summary>Job 31, the camp war, from the HUD's camp-call button: the war map shows its cities, the kills and the
+/// player's squad; the squad slot above the role's VIP level is refused with its message; the squad's city shows its
+/// fighters and is hit, which asks for and gets the fight (its ground stops at the battle scene, an engine scene).</summary>
 [Collection("client")]
-public class CampReplyTests : ClientProxyTestBase
+public class CampWarJobTests : IClassFixture<LoggedInClientFixture>
 {
+    private readonly LoggedInClientFixture client;
+    public CampWarJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    private static string Text(Component wnd, string path) { return wnd.transform.Find(path).GetComponent<UILabel>().text; }
+
     [Fact]
-    public void NewBattleInitReplyFillsTeamsAndCities()
+    public void SquadsCityIsHit()
     {
-        NGAckCampNewBattleInitData ack = new NGAckCampNewBattleInitData();
-        ack.team.Add(new Teamstatus { formid = 1 });
-        ack.city.Add(new CityStatus { id = 12 });
+        CampJobTests.JoinFromTheBuilding(3);
+        BackToCity();
+        ClickBound("OnClickCampCall");
+        HRSceneCampNewBattleWndComponent war = null;
+        Assert.True(Until(() => (war = Shown<HRSceneCampNewBattleWndComponent>()) != null && Text(war, "PanelBg/TopRight/KillRank") == "[b]5"), "the war map gets its data");
+        Assert.Equal("[b]120 " + Game.GetLanguageByKey("LJY1"), Text(war, "PanelBg/TopRight/Kill"));
+        Assert.Equal("[b]" + Game.GetLanguageByKey("CampCity1"), Text(war, "PanelBg/Move/AStarPaths/1/Label"));
+        Assert.Equal(Game.GetLanguageByKey("CampBattle00006"), Text(war, "PanelBg/BottomRight/GameObject/BtnBuild1/HasGo1/labstatus"));
 
-        Deliver((int)NET_ID_DEFINE.ID.AckCampNewBattleInitData, ack);
+        Click(war.transform.Find("PanelBg/BottomRight/GameObject/BtnBuild3").gameObject);
+        Assert.Contains(string.Format(Game.GetLanguageByKey("CampTaskDes00009"), 3), Shown<ErrorCodeWndComponent>().popTexts);
+        Assert.Null(Shown<NEWEmbattleWndComponent>());
 
-        PlayerCampNewBattleProxy battle = Game.GetProxy<PlayerCampNewBattleProxy>(PlayerCampNewBattleProxy.NAME);
-        Assert.True(battle.mTeamstatusDic.ContainsKey(1));
-        Assert.True(battle.mMapPoinDic.ContainsKey(12));
+        Click(war.transform.Find("PanelBg/BottomRight/GameObject/BtnBuild1/HasGo1").gameObject);
+        Assert.True(Until(() => war.transform.Find("PanelPoint").gameObject.activeSelf), "the squad's city shows its fighters");
+        Assert.Equal("[b]Cao Cao", Text(war, "PanelPoint/PanelShow1/Items/Row0/Name"));
+        Click(war.transform.Find("PanelPoint/BtnPoint1").gameObject);
+        Assert.True(Until(() => Game.GetProxy<PVEProxy>(PVEProxy.NAME).openFightModule == SERVER_MODULE_ID.ID_MODULE_CAMP_BATTLE), "the hit is answered with its fight");
+        Assert.Contains("0xC91D -> 0xC91E NGAckCampNewBattleHit", client.ServerLog());
     }
 }

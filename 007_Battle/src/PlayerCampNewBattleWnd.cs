@@ -29,6 +29,7 @@ public class PlayerCampNewBattleWnd : BaseWnd
         NotificationDefine.NQ_ACK_CampNewBattleSelfTaskData,
         NotificationDefine.NQ_ACK_CampNewBattleSelfLuckGift,
         NotificationDefine.CampNewBattleHitRespone,
+        NotificationDefine.NQ_ACK_CampNewBattleHit,
 
         NotificationDefine.NA_ACK_CampNewBattleGhostInfo,
         NotificationDefine.CampNewBattleDeleteGhosttRespone,
@@ -68,9 +69,6 @@ public class PlayerCampNewBattleWnd : BaseWnd
                 // convertible numeric value.
                 mMainSceneWndComp.InitSelfGroupData(System.Convert.ToUInt32(notification.Body));
                 break;
-            // NQ_ACK_CampNewBattleHit is not in the interest list, so this typed overload runs
-            // only if it is added; the subscribed CampNewBattleHitRespone path passes raw bytes
-            // instead.
             case NotificationDefine.NQ_ACK_CampNewBattleHit:
                 mMainSceneWndComp.StartBattle((NGAckCampNewBattleHit)notification.Body);
                 break;
