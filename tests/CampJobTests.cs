@@ -4,7 +4,8 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 27, the camp, from its building: the chooser suggests the emptiest camp, another one is chosen and
-/// confirmed, and the camp main window shows the camp's name and its activity cards, the closed one locked.</summary>
+/// confirmed, and the camp main window shows the camp's name and its activity cards, the closed one locked, and
+/// the officials tab the player's own office.</summary>
 [Collection("client")]
 public class CampJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -39,6 +40,10 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal("[b]" + Game.GetLanguageByKey("CampUI00000003"), cards.Find("3/SpriteBG1/Label1").GetComponent<UILabel>().text);
         Assert.False(cards.Find("3/An").gameObject.activeSelf);
         Assert.True(cards.Find("4/An").gameObject.activeSelf, "the closed wheel is locked");
+
+        Click(main.transform.Find("Btn1").gameObject);
+        Assert.True(main.transform.Find("Rank").gameObject.activeSelf, "the officials tab opens");
+        Assert.Equal(string.Format("[b][8D7871]{1}：[-][513B2D]{0}", Game.GetLanguageByKey("CampOffice1"), Game.GetLanguageByKey("CampUI00000021")), main.transform.Find("Rank/LabelText1").GetComponent<UILabel>().text);
         BackToCity();
     }
 }

@@ -83,10 +83,10 @@ public class CampProxy : NetProxy
     public List<NGCampInfo> mActIdList = new List<NGCampInfo>();
     public int mMyRank = 0;
 
-    public List<NGRoleScore> mWeekListInfo1;
-    public List<NGRoleScore> mWeekListInfo2;
-    public Dictionary<uint, RoleShowInfo> mWeekDicInfo1;
-    public Dictionary<uint, RoleShowInfo> mWeekDicInfo2;
+    public List<NGRoleScore> mWeekListInfo1 = new List<NGRoleScore>();
+    public List<NGRoleScore> mWeekListInfo2 = new List<NGRoleScore>();
+    public Dictionary<uint, RoleShowInfo> mWeekDicInfo1 = new Dictionary<uint, RoleShowInfo>();
+    public Dictionary<uint, RoleShowInfo> mWeekDicInfo2 = new Dictionary<uint, RoleShowInfo>();
 
     public Dictionary<int, Dictionary<int,NGAckCampActCampRank>> mActRankDic = new Dictionary<int, Dictionary<int, NGAckCampActCampRank>>();//actId,国家
     public Dictionary<int, Dictionary<int, NGAckCampActRoleRank>> mRoleRankDic = new Dictionary<int, Dictionary<int, NGAckCampActRoleRank>>();//actId,国家
@@ -378,7 +378,6 @@ public class CampProxy : NetProxy
             if (CampScores_version001 != ack.version)
             {
                 CampScoresData = ack.scores;
-                // mWeekListInfo2 must already exist, because it is cleared rather than reassigned.
                 mWeekListInfo2.Clear();
                 List<uint> rinfo = new List<uint>();
 

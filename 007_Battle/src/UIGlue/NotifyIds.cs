@@ -194,10 +194,10 @@ public static class GameCommand {
     public const int NGReqUpgradeStar = (int)NET_ID_DEFINE.ID.ReqMountUpgradeStar;
     public const int NGReqUpgradeGrade = (int)NET_ID_DEFINE.ID.ReqMountUpgradeGrade;
     public const int NGAckCampJoin = 50180;
-    public const int GSTRolesShowInfo = 32910; // sent by CampProxy.cs, heard by no window in the project
+    public const int GSTRolesShowInfo = (int)NET_ID_DEFINE.ID.AckRolesShowInfo;
     public const int NGAckCampActCampRank = 50186;
     public const int NGAckCampActRoleRank = 50188;
-    public const int NGAckCampSelfTitle = 32911; // sent by CampProxy.cs, heard by no window in the project
+    public const int NGAckCampSelfTitle = (int)NET_ID_DEFINE.ID.AckSelfTitle;
     public const int NGAckCampActs = 50178;
     public const int NGAckCampCloseActs = 50303;
     public const int NGAckCampTurnItems = 50434;
