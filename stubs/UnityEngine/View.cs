@@ -15,7 +15,8 @@
 // arrays and lists take their items separated by commas, a plain record its fields in order separated by ':'
 // (UIAtlas spriteList=bg:1024:768,icon:78:78). Everything not written stays the placeholder behaviour;
 // the blank children given for a script's empty inspector references are named after the field ("doorplateUIs 17"
-// for an array's element: GameObject.SupplyReferences), so a view may name them to give them children.
+// for an array's element: GameObject.SupplyReferences), so a view may name them to give them children; a list of
+// references the view sets (empty with "field=") replaces the blank elements, which go.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -80,11 +81,22 @@ namespace UnityEngine
             for (Type t = c.GetType(); t != null; t = t.BaseType)
             {
                 FieldInfo f = t.GetField(name, all | BindingFlags.DeclaredOnly);
-                if (f != null) { f.SetValue(c, Value(f.FieldType, value, root, file)); return; }
+                if (f != null) { Unsupply(f.GetValue(c) as IList, c, name); f.SetValue(c, Value(f.FieldType, value, root, file)); return; }
                 PropertyInfo p = t.GetProperty(name, all | BindingFlags.DeclaredOnly);
                 if (p != null && p.CanWrite) { p.SetValue(c, Value(p.PropertyType, value, root, file)); return; }
             }
             throw new FormatException(file + ": " + c.GetType().Name + " has no field " + name);
+        }
+
+        // The view's list of references is the art's: the blank children supplied for the empty list go.
+        static void Unsupply(IList supplied, Component c, string name)
+        {
+            if (supplied == null) return;
+            foreach (object o in supplied)
+            {
+                GameObject go = o as GameObject ?? (o as Component)?.gameObject;
+                if (go != null && go.transform.parent == c.transform && go.name.StartsWith(name + " ")) Object.DestroyImmediate(go);
+            }
         }
 
         static object Value(Type type, string s, GameObject root, string file)
