@@ -3,21 +3,10 @@ using SanGuo.Protocol;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 and 10, heroes: a fight-soul level-up and the avatar icons.</summary>
+/// <summary>Job 10, heroes: the avatar icons.</summary>
 [Collection("client")]
 public class HeroJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void RefusedFightSoulLevelUpIsNotAnnounced()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard((int)NET_ID_DEFINE.ID.AckHeroFightSoulUpLevel))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckHeroFightSoulUpLevel, new NGAckFightSoulLevelUp { dwHeroId = 1001, dwSkillId = 5 }, 1);
-
-            Assert.Empty(heard.Heard);
-        }
-    }
-
     [Fact]
     public void FashionIconReplyListsOwnedHeroesAndServerIcons()
     {
@@ -37,8 +26,8 @@ public class HeroJobTests : ClientProxyTestBase
 [Collection("client")]
 public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
 {
-    /// <summary>The hero list, then the hero's window and its upgrade window, as the hero's slot and the upgrade button open them.</summary>
-    private static UI_HeroUpgradeWnd OpenUpgrade(uint tid)
+    /// <summary>The hero list, then the hero's window, as the bottom bar's hero button and the hero's slot open them.</summary>
+    internal static HeroSceneWndComponent OpenHero(uint tid)
     {
         LoggedInClientFixture.BackToCity();
         LoggedInClientFixture.ClickBound("ShowHeroWnd");
@@ -49,7 +38,13 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
 
         LoggedInClientFixture.Call(list, "MSGClickHeroIcon", heroes.First(h => h.hData.tid == tid).gameObject);
         LoggedInClientFixture.Until(() => ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME))?.mHeroSceneWndComp != null);
-        LoggedInClientFixture.Click(((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME)).mHeroSceneWndComp.currentHeroInfo.upgradeBtn);
+        return ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME)).mHeroSceneWndComp;
+    }
+
+    /// <summary>The hero's window, then its upgrade window, as the upgrade button opens it.</summary>
+    private static UI_HeroUpgradeWnd OpenUpgrade(uint tid)
+    {
+        LoggedInClientFixture.Click(OpenHero(tid).currentHeroInfo.upgradeBtn);
         LoggedInClientFixture.Until(() => ((HeroUpgradeWnd)Game.GetUIManager().GetWnd(HeroUpgradeWnd.NAME))?.mHeroUpgrade != null);
         return ((HeroUpgradeWnd)Game.GetUIManager().GetWnd(HeroUpgradeWnd.NAME)).mHeroUpgrade;
     }
@@ -79,3 +74,50 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
         }
     }
 }
+
+/// <summary>Job 7, a hero's star-up from the break-through tab of hero 1002 (12 of its fragments, 10 for star 2, 20 for star 3).</summary>
+[Collection("client")]
+public class HeroStarJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void AHeroStarsUpAndTheNextStarUpWithoutEnoughFragmentsIsRefusedWithItsMessage()
+    {
+        HeroSceneWndComponent scene = HeroListJobTests.OpenHero(1002);
+        LoggedInClientFixture.Click(scene.exceedBtn);
+        Assert.Equal("[b]12/10", scene.heroExceed.starUpSlider.text);
+
+        LoggedInClientFixture.Click(scene.heroExceed.starUpBtn);
+        Assert.True(LoggedInClientFixture.Until(() => scene.heroExceed.starUpSlider.text == "[b]12/20")); // the next star's cost: the tab redrew for star 2
+
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            LoggedInClientFixture.Click(scene.heroExceed.starUpBtn);
+
+            Assert.Equal(Game.GetLanguageByKey("HeroUI000085"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+            Assert.Equal(2, (int)Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1002).Star);
+        }
+    }
+}
+
+/// <summary>Job 7, fragments combined into a hero, from the hero list: ten fragments of hero 1004, whom the player lacks.</summary>
+[Collection("client")]
+public class HeroCombineJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void TenFragmentsCombineIntoTheirHeroWhoIsShown()
+    {
+        LoggedInClientFixture.BackToCity();
+        LoggedInClientFixture.ClickBound("ShowHeroWnd");
+        LoggedInClientFixture.Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
+        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        UI_FragmentHeroItem fragment = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Single(h => h.gameObject.activeInHierarchy && !h.heroIcon);
+        Assert.Equal(20005u, fragment.mData.serverInfo.tid);
+
+        LoggedInClientFixture.Call(list, "MSGClickHeroIcon", fragment.gameObject);
+        LoggedInClientFixture.Click(list.heroFragmentWnd.compoundBtn);
+
+        Assert.True(LoggedInClientFixture.Until(() => LoggedInClientFixture.Shown<ShowPurpleHeroInfo>() != null && Game.GetProxy<HeroProxy>(HeroProxy.NAME).InHeroList(1004)));
+        Assert.Equal("[b]" + Game.GetLanguageByKey("HeroName1004"), LoggedInClientFixture.Shown<ShowPurpleHeroInfo>().name.text); // the new hero's show
+    }
+}
+

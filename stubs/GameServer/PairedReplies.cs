@@ -76,6 +76,7 @@ namespace GameServer
             [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
+            [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
@@ -152,6 +153,7 @@ namespace GameServer
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, null);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " (no class: no body)");
+                SendPushes(conn, ((ID)reply.Key).ToString());
                 return true;
             }
             object ack = Filled(reply.Value);
@@ -160,7 +162,7 @@ namespace GameServer
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
-                SendPushes(conn, ack);
+                SendPushes(conn, ack.GetType().Name);
             }
             catch (Exception e)
             {
