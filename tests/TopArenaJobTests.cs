@@ -1,20 +1,58 @@
-using SanGuo.Protocol;
+using System.Linq;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 23: the top arena; the player's own info.</summary>
+/// <summary>Job 23, the top arena, from its building: the player's own info, the rivals, the rank board and the team
+/// setup show after their replies.</summary>
 [Collection("client")]
-public class TopArenaJobTests : ClientProxyTestBase
+public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
 {
     [Fact]
-    public void SelfInfoIsKeptWithItsFightType()
+    public void InfoRivalsRankAndTeamsShow()
     {
-        using (NotificationsHeard notes = new NotificationsHeard((int)MsgID.MSG_TA_INFO_ACK))
-        {
-            Deliver((int)MsgID.MSG_TA_INFO_ACK, new NGTopArenaAckSelfInfo { dwUserId = 77, byFightType = 3 });
+        Tap("procedure_need_PeakArena");
+        TopArenaMainWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<TopArenaMainWndComponent>()) != null && wnd.rankNum.text == "[b]5"), "the own info shows");
+        Assert.Equal(Game.GetLanguageByKey("PeakArena0001"), wnd.zoneName.text);
+        Assert.Equal("[b]20", wnd.severEarnings.text);
 
-            TopArenaProxy proxy = Game.GetProxy<TopArenaProxy>(TopArenaProxy.NAME);
-            Assert.Equal(77u, proxy.TopArenaSelfInfo.dwUserId);
-            Assert.True(notes.Saw((int)MsgID.MSG_TA_INFO_ACK));
-        }
+        Click(wnd.challengeBtn);
+        Assert.True(Until(() => Shown<TopPVPRivalWndComponent>() != null), "the rivals show");
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, Shown<TopPVPRivalWndComponent>().GetComponentsInChildren<TopPVPRivalItem>().Select(r => r.m_name.text).ToArray());
+        Game.GetUIManager().CloseWnd(TopPVPRivalWnd.NAME, false);
+
+        Click(wnd.rankBtn);
+        Assert.True(Until(() => Shown<TopPVPRankWndComponent>() != null), "the rank board shows");
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, Shown<TopPVPRankWndComponent>().m_puiWarp.GetComponentsInChildren<TopPVPRankItem>().Select(r => r.m_name.text).ToArray());
+
+        Click(wnd.adjustBtn);
+        TopArenaEmbattleWndComponent teams = null;
+        Assert.True(Until(() => (teams = Shown<TopArenaEmbattleWndComponent>()) != null && teams.wrap.maxNum == 1), "the team setup shows the saved teams and the heroes");
+        Assert.All(teams.TroopBtnS.Take(3), t => Assert.Equal("[b]1/3", t.transform.Find("Num").GetComponent<UILabel>().text));
+        BackToCity();
+    }
+}
+
+/// <summary>Job 23: below the top arena's level the building only tells the level it opens at.</summary>
+[Collection("client")]
+public class TopArenaLowLevelTests : IClassFixture<TopArenaLowLevelTests.Level29>
+{
+    public class Level29 : LoggedInClientFixture
+    {
+        public Level29() : base("NGNtyLoginInitInfo {\"level\":29}") { }
+    }
+
+    private readonly Level29 client;
+    public TopArenaLowLevelTests(Level29 client) { this.client = client; }
+
+    [Fact]
+    public void TopArenaBelowItsLevelShowsTheTip()
+    {
+        Tap("procedure_need_PeakArena");
+        Assert.Contains(Game.GetLanguageByKey("FunctionName46") + 30 + Game.GetLanguageByKey(Game.FUNCTION_OPEN_LEVEL_LABEL), Shown<ErrorCodeWndComponent>().popTexts);
+        Player.Run(10);
+        Assert.Null(Shown<TopArenaMainWndComponent>());
+        Assert.DoesNotContain("0xDC01", client.ServerLog());
     }
 }

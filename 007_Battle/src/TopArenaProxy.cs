@@ -75,7 +75,7 @@ public class TopArenaProxy : NetProxy
     }
     //上阵队伍
 
-    private Dictionary<FightType, TopArenaType> m_TopArenateamInfoDic = null;
+    private Dictionary<FightType, TopArenaType> m_TopArenateamInfoDic = new Dictionary<FightType, TopArenaType>();
     public Dictionary<FightType, TopArenaType> TopArenateamInfoDic
     {
         get { return m_TopArenateamInfoDic; }

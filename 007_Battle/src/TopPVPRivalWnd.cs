@@ -14,7 +14,7 @@ public class TopPVPRivalWnd : BaseWnd
     /// <summary>
     /// mListNotification is returned as the list of notifications this window listens for.
     /// </summary>
-    List<int>                    mListNotification;
+    List<int>                    mListNotification = new List<int>() { 56328, 56323 };
 
     protected override void OnOpen(object transData)
     {

@@ -56,8 +56,8 @@ public static class MsgID
     public const ushort MSG_TA_VIDEO_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckFightReport;
     public const ushort MSG_TA_GET_HERO_COIN_REQ = (ushort)NET_ID_DEFINE.ID.TopArenaReqHeroCoin;
     public const ushort MSG_TA_GET_HERO_COIN_ACK = (ushort)NET_ID_DEFINE.ID.TopArenaAckHeroCoin;
-    public const ushort MSG_ROLE_FROMS_INFO_REQ = (ushort)NET_ID_DEFINE.ID.ReqRolesFormInfo;
-    public const ushort MSG_ROLE_FROMS_INFO_ACK = (ushort)NET_ID_DEFINE.ID.AckRolesFormInfo;
+    public const ushort MSG_ROLE_FROMS_INFO_REQ = (ushort)NET_ID_DEFINE.ID.ReqRoleFormsInfo;
+    public const ushort MSG_ROLE_FROMS_INFO_ACK = (ushort)NET_ID_DEFINE.ID.AckRoleFormsInfo;
     public const ushort MSG_ROLE_SHOW_INFO_ACK = (ushort)NET_ID_DEFINE.ID.AckRolesShowInfo;
 
     public const ushort msgid_gn_hero_nty_levelup = (ushort)NET_ID_DEFINE.ID.GSNtyUpdateRoleLevel;
