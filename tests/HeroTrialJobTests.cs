@@ -1,27 +1,11 @@
 using SanGuo.Protocol;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 25: the hero trial; the trial report and a refused report.</summary>
+/// <summary>Job 25: a refused trial report.</summary>
 [Collection("client")]
 public class HeroTrialJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void TrialReportSetsTheTollgateAndTheEnemy()
-    {
-        NGAckTrials ack = new NGAckTrials { nHistoryCount = 10 };
-        ack.TrialsRecordList.Add(new TTrialsRecod { nState = 1, unUserID = 5 });
-        ack.TrialsRecordList.Add(new TTrialsRecod { nState = 0, unUserID = 6 });
-        using (NotificationsHeard notes = new NotificationsHeard(CMD2_T.CMD_SC_REQ_HERO_TRIALS))
-        {
-            Deliver(0xBF02, ack);
-
-            HeroTrialProxy.TrialTollgate trial = Game.GetProxy<HeroTrialProxy>(HeroTrialProxy.NAME).trialTollgate;
-            Assert.Equal(2, trial.tollgateCount);
-            Assert.Equal(6ul, trial.currentEmeny);
-            Assert.True(notes.Saw(CMD2_T.CMD_SC_REQ_HERO_TRIALS));
-        }
-    }
-
     [Fact]
     public void RefusedReportEndsTheLoading()
     {
@@ -32,5 +16,29 @@ public class HeroTrialJobTests : ClientProxyTestBase
             Assert.True(notes.Saw(1245187));
             Assert.Null(Game.GetProxy<HeroTrialProxy>(HeroTrialProxy.NAME).trialTollgate);
         }
+    }
+}
+
+/// <summary>Job 25, the hero trial, from its building: the trial scene's window opens with the round's rivals (the
+/// tiles they stand on are the trial scene's own objects), and a challenge saves its lineup.</summary>
+[Collection("client")]
+public class HeroTrialFromBuildingTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public HeroTrialFromBuildingTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void RivalsArriveAndAChallengeSavesItsLineup()
+    {
+        Tap("procedure_need_trial");
+        HeroTrialProxy proxy = Game.GetProxy<HeroTrialProxy>(HeroTrialProxy.NAME);
+        Assert.True(Until(() => Shown<UI_HeroTrailWndComponent>() != null && proxy.trialTollgate != null), "the trial window opens with the round's report");
+        Assert.Equal(new[] { "Cao Cao", "Sun Quan", "Liu Bei", "Yuan Shao", "Lu Bu" }, proxy.trialTollgate.trialsRecordList.ConvertAll(r => r.szName).ToArray());
+        Assert.Equal(20002ul, proxy.trialTollgate.currentEmeny);
+        Assert.Equal(HeroTrialProxy.DropPrizeBox.OpenSate.CLOSE, proxy.trialTollgate.box.openSate);
+
+        ClickBound("MSGChallenge");
+        Assert.True(Until(() => client.ServerLog().Contains("0xBF09 -> 0xBF0A")), "the challenge's lineup is saved");
+        BackToCity();
     }
 }
