@@ -1,23 +1,47 @@
-using SanGuo.Protocol;
+using System.Linq;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 26: activities; the activity list lays out the day's stages from the table.</summary>
+/// <summary>Job 26, activities, from their buildings: the day's cards show, a card's stages show, and a stage's fight
+/// is asked for with its lineup (the fight itself plays in the battle scene); the material building shows its own
+/// cards.</summary>
 [Collection("client")]
-public class ActivityJobTests : ClientProxyTestBase
+public class ActivityJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void ActivityListShowsTheDaysStagesClosed()
-    {
-        NGAckGetActivityList ack = new NGAckGetActivityList { nActType = 1 };
-        ack.ActArray.Add(new tActivity { unActID = 999, unWeedDay = 3 });
-        using (NotificationsHeard notes = new NotificationsHeard(54530))
-        {
-            Deliver(54530, ack);
+    private readonly LoggedInClientFixture client;
+    public ActivityJobTests(LoggedInClientFixture client) { this.client = client; }
 
-            ActivityProxy proxy = Game.GetProxy<ActivityProxy>(ActivityProxy.NAME);
-            Assert.Equal(new[] { 101, 102 }, proxy.ActivityResourceBaseDic.ConvertAll(s => s.tollgateID).ToArray());
-            Assert.False(proxy.ActivityResourceBaseDic[0].openBl);
-            Assert.True(notes.Saw(54530));
-        }
+    private static string[] Cards(UI_ActivityWndComponent wnd)
+    {
+        return wnd.activityWnd.activityItem.Where(c => c.mInfo != null).Select(c => c.name.text).ToArray();
+    }
+
+    [Fact]
+    public void CardsAndStagesShowAndAStageFightStartsWithItsLineup()
+    {
+        Tap("procedure_need_battle");
+        UI_ActivityWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<UI_ActivityWndComponent>()) != null && Cards(wnd).Length == 2), "the day's cards show");
+        Assert.Equal(new[] { Game.GetLanguageByKey("Activity101"), Game.GetLanguageByKey("Activity102") }, Cards(wnd));
+        Assert.Equal("[b]3/3", wnd.activityWnd.activityItem[0].fightNum.text);
+
+        ClickBound("MSGActivity");
+        Assert.True(Until(() => client.ServerLog().Contains("0xD509 -> 0xD50A")), "the card's stages are asked for");
+        Assert.Equal(new[] { "1001", "1002" }, wnd.activityWnd.fightS1.Take(2).Select(f => f.gameObject.name).OrderBy(n => n).ToArray());
+
+        Click(wnd.activityWnd.fightS1.First(f => f.gameObject.name == "1001").gameObject);
+        Player.Run(5);
+        ClickBound("MSGActivityEmbattle");
+        Assert.True(Until(() => wnd.activityEmbattleWnd.gameObject.activeInHierarchy), "the stage's lineup shows");
+        Assert.Equal("1/6", wnd.activityEmbattleWnd.sumLab.text);
+        ClickBound("MSGCombat");
+        Assert.True(Until(() => client.ServerLog().Contains("0xD505 -> 0xD506 NGAckAcitivityBattleGround")), "the stage's fight ground is asked for and answered");
+        Assert.True(Until(() => Application.loadedLevelName == "scene1_fight"), "the fight's ground loads");
+        BackToCity();
+
+        Tap("procedure_need_crusade");
+        Assert.True(Until(() => (wnd = Shown<UI_ActivityWndComponent>()) != null && Cards(wnd).SequenceEqual(new[] { Game.GetLanguageByKey("Activity201"), Game.GetLanguageByKey("Activity202") })), "the material cards show");
+        BackToCity();
     }
 }
