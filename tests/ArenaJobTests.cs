@@ -4,10 +4,14 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 22, the arena: from its building, the match, record and zone tabs show their lists, through a logged-in client.</summary>
+/// <summary>Job 22, the arena: from its building, the match, record and zone tabs show their lists, and a rival's fight
+/// and a record's replay load their ground (the fight plays in the battle scene), through a logged-in client.</summary>
 [Collection("client")]
 public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
 {
+    private readonly LoggedInClientFixture client;
+    public ArenaTabsTests(LoggedInClientFixture client) { this.client = client; }
+
     static string[] Names<T>(ArenaWndComponent wnd, System.Func<T, UILabel> name) where T : Component
     {
         return wnd.GetComponentsInChildren<T>().Select(row => name(row).text).ToArray();
@@ -32,6 +36,25 @@ public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
         Click(wnd.m_arenaZone.m_zones[0]);
         Assert.True(Until(() => Names<ArenaSingleRankInfo>(wnd, r => r.m_name).Length == 2), "zone 1's ranks show");
         Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, Names<ArenaSingleRankInfo>(wnd, r => r.m_name));
+        BackToCity();
+    }
+
+    [Fact]
+    public void RivalFightAndRecordReplayLoadTheirGround()
+    {
+        Tap("procedure_need_arena");
+        ArenaWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<ArenaWndComponent>()) != null && Names<ArenaSingleMatchInfo>(wnd, r => r.m_name).Length == 2), "the match tab gets its rivals");
+        Click(wnd.GetComponentInChildren<ArenaSingleMatchInfo>().m_fightButton);
+        Assert.True(Until(() => client.ServerLog().Contains("0xBE05 -> 0xBE06 NGAckArenaBattle") && Application.loadedLevelName == "scene1_fight"), "the fight's report is answered and its ground loads");
+        BackToCity();
+
+        Tap("procedure_need_arena");
+        Assert.True(Until(() => (wnd = Shown<ArenaWndComponent>()) != null), "the arena opens again");
+        Click(wnd.m_tabRecordBg);
+        Assert.True(Until(() => Names<ArenaSingleResultInfo>(wnd, r => r.m_name).Length == 1), "the record tab gets its record");
+        Call(wnd.GetComponentInChildren<ArenaSingleResultInfo>(), "ClickSeeResult"); // the row's replay button, bound in the art
+        Assert.True(Until(() => client.ServerLog().Contains("0xBE09 -> 0xBE0A NGAckSingleRecordReport") && Application.loadedLevelName == "scene1_fight"), "the record's report is answered and its ground loads");
         BackToCity();
     }
 }
