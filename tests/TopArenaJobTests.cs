@@ -3,24 +3,22 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 23, the top arena, from its building: the player's own info, the rivals, the rank board and the team
-/// setup show after their replies.</summary>
+/// <summary>Job 23, the top arena, from its building: the player's own info, the rank board, the team setup and the
+/// rivals show after their replies, and a rival's fight loads its ground (the fight plays in the battle scene).</summary>
 [Collection("client")]
 public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
 {
+    private readonly LoggedInClientFixture client;
+    public TopArenaJobTests(LoggedInClientFixture client) { this.client = client; }
+
     [Fact]
-    public void InfoRivalsRankAndTeamsShow()
+    public void InfoRankTeamsAndRivalsShowAndARivalIsFought()
     {
         Tap("procedure_need_PeakArena");
         TopArenaMainWndComponent wnd = null;
         Assert.True(Until(() => (wnd = Shown<TopArenaMainWndComponent>()) != null && wnd.rankNum.text == "[b]5"), "the own info shows");
         Assert.Equal(Game.GetLanguageByKey("PeakArena0001"), wnd.zoneName.text);
         Assert.Equal("[b]20", wnd.severEarnings.text);
-
-        Click(wnd.challengeBtn);
-        Assert.True(Until(() => Shown<TopPVPRivalWndComponent>() != null), "the rivals show");
-        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, Shown<TopPVPRivalWndComponent>().GetComponentsInChildren<TopPVPRivalItem>().Select(r => r.m_name.text).ToArray());
-        Game.GetUIManager().CloseWnd(TopPVPRivalWnd.NAME, false);
 
         Click(wnd.rankBtn);
         Assert.True(Until(() => Shown<TopPVPRankWndComponent>() != null), "the rank board shows");
@@ -30,6 +28,17 @@ public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
         TopArenaEmbattleWndComponent teams = null;
         Assert.True(Until(() => (teams = Shown<TopArenaEmbattleWndComponent>()) != null && teams.wrap.maxNum == 1), "the team setup shows the saved teams and the heroes");
         Assert.All(teams.TroopBtnS.Take(3), t => Assert.Equal("[b]1/3", t.transform.Find("Num").GetComponent<UILabel>().text));
+        Game.GetUIManager().CloseWnd(TopArenaEmbattleWnd.NAME, false);
+
+        Click(wnd.challengeBtn);
+        Assert.True(Until(() => Shown<TopPVPRivalWndComponent>() != null), "the rivals show");
+        TopPVPRivalItem[] rivals = Shown<TopPVPRivalWndComponent>().GetComponentsInChildren<TopPVPRivalItem>();
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, rivals.Select(r => r.m_name.text).ToArray());
+        Click(rivals[0].m_challenge);
+        TopArenaBattlePrepareWndComponent prepare = null;
+        Assert.True(Until(() => (prepare = Shown<TopArenaBattlePrepareWndComponent>()) != null && prepare.enemyName.text == "[b]Cao Cao"), "the rival's teams show before the fight");
+        Click(prepare.combatBtn);
+        Assert.True(Until(() => client.ServerLog().Contains("0xDC09 -> 0xDC0A") && Application.loadedLevelName == "scene1_fight"), "the fight's report is answered and its ground loads");
         BackToCity();
     }
 }

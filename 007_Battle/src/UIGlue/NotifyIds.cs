@@ -479,7 +479,7 @@ public static class NotifyID {
     public const int MAGICAL_BOX_INFO_BACK = CommandList.NG_ACK_MAGICAL_BOX_INFO; // HeroRecruitProxy forwards the replies under their ids
     public const int MAGICAL_BOX_OPEN_BACK = CommandList.NG_ACK_MAGICAL_BOX;
     public const int MAGICAL_BOX_USE_SHOW_BACK = 33097; // heard by MagicalBoxWnd, sent by no code in the project
-    public const int TOP_ARENA_TARGET_FORMATIONS = MsgID.MSG_TA_INFO3_ACK; // TopArenaProxy forwards the replies under these ids
+    public const int TOP_ARENA_TARGET_FORMATIONS = MsgID.MSG_TA_INFO2_ACK; // TopArenaProxy forwards the replies under these ids (a rival's formations: the 0xDC06 branch of HandleFormInfo)
     public const int TOP_ARENA_DATA = MsgID.MSG_TA_INFO_ACK;
     public const int TOP_ARENA_FORMATIONS = MsgID.MSG_TA_INFO1_ACK;
     public const int TOP_ARENA_HEROCOIN = MsgID.MSG_TA_GET_HERO_COIN_ACK;
