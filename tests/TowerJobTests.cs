@@ -48,12 +48,12 @@ public class TowerLowLevelTests : IClassFixture<TowerLowLevelTests.NewRole>
         Tap("procedure_need_Tower");
         TextTipsComponent tip = null;
         Assert.True(Until(() => (tip = Shown<TextTipsComponent>()) != null && tip.contentLabel.text != ""));
-        Assert.Equal("摘星楼20级开启", tip.contentLabel.text);
+        Assert.Equal("摘星楼20级开放", tip.contentLabel.text);
 
         Assert.True(Until(() => Shown<TextTipsComponent>() == null), "the tip goes");
         Tap("procedure_need_Artifact");
         Assert.True(Until(() => (tip = Shown<TextTipsComponent>()) != null));
-        Assert.Equal("神器30级开启", tip.contentLabel.text);
+        Assert.Equal("神器30级开放", tip.contentLabel.text);
         Assert.StartsWith("MainScene", UnityEngine.Application.loadedLevelName);
     }
 }
