@@ -1,28 +1,12 @@
-using System.Collections.Generic;
 using UnityEngine;
 using static LoggedInClientFixture;
 using SanGuo.Protocol;
 using Xunit;
 
-/// <summary>Jobs 36-38: the shops' refresh count, the activity shop and the VIP pay switch, each reply delivered as the socket would.</summary>
+/// <summary>Jobs 36-38: the shops' refresh count, the activity shop's error reply and the VIP pay switch, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class ShopJobTests : ClientProxyTestBase
 {
-    [Fact]
-    public void ActiveShopReplyKeepsKnownItemsLastFirst()
-    {
-        NGAckActiveShopInfo ack = new NGAckActiveShopInfo { timeOutSeconds = 60 };
-        ack.itemList.Add(new NGTActiveShop { itemID = 10001 });
-        ack.itemList.Add(new NGTActiveShop { itemID = 424242 }); // not in the item table: dropped
-        ack.itemList.Add(new NGTActiveShop { itemID = 20001 });
-
-        List<int> heard = GuildJobTests.HeardBy<ActiveShopWnd>(() => Deliver(55072, ack));
-
-        NGAckActiveShopInfo shop = Game.GetProxy<ActiveShopProxy>(ActiveShopProxy.NAME).mShopInfo;
-        Assert.Equal(new uint[] { 20001, 10001 }, shop.itemList.ConvertAll(i => i.itemID).ToArray());
-        Assert.Contains(55072, heard);
-    }
-
     [Fact]
     public void ActiveShopErrorReplyKeepsTheOldStock()
     {
@@ -59,7 +43,9 @@ public class ShopJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 36, shops: from the shop building, the goods show, one is bought and the list shows one fewer left.</summary>
+/// <summary>Job 36, shops: from the shop building, the goods show, one is bought and the list shows one fewer left; the
+/// mystic shop's list is refreshed; the special shop's goods show and one is bought. Job 37, the activity shop (HUD
+/// button while activity 40001 is open): its goods show and one is bought.</summary>
 [Collection("client")]
 public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
 {
@@ -81,6 +67,55 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => wnd.mPanelBuy.activeInHierarchy), "the buy panel shows");
         Click(wnd.mPanelBuy.transform.Find("Yes").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xBD01 -> 0xBD02") && item.Find("Gold/Text").GetComponent<UILabel>().text.EndsWith(string.Format(Game.GetLanguageByKey("ShopUI00000015"), 4))), "the bought goods show one fewer left");
+        BackToCity();
+    }
+
+    [Fact]
+    public void MysticShopShowsItsGoodsAndIsRefreshed()
+    {
+        Tap("procedure_need_shop");
+        HRSceneShopWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneShopWndComponent>()) != null && wnd.mGameObjectItems.transform.Find("Row/Item").gameObject.activeInHierarchy), "the diamond shop shows");
+        Click(wnd.transform.Find("PanelBuy/BtnSign2").gameObject);
+        Transform item = wnd.mGameObjectItems.transform.Find("Row/Item");
+        UILabel refresh = wnd.mRefresh.transform.Find("Label").GetComponent<UILabel>();
+        Assert.True(Until(() => item.Find("Gold/Gold").GetComponent<UILabel>().text == "[b]50" && refresh.text == string.Format(Game.GetLanguageByKey("ShopUI00000012"), 20)), "the mystic shop's goods and the first refresh's price show");
+
+        Click(wnd.mRefresh);
+        Assert.True(Until(() => client.ServerLog().Contains("0xBD05 -> 0xBD06") && refresh.text == string.Format(Game.GetLanguageByKey("ShopUI00000012"), 50)), "the list is refreshed and the next refresh's price shows");
+        Assert.Equal(1, Game.GetProxy<MallProxy>(MallProxy.NAME).mHaveReftimeNum);
+        BackToCity();
+    }
+
+    [Fact]
+    public void ActiveShopGoodsShowLastFirstAndOneIsBought()
+    {
+        ClickBound("OnClickActiveShopBtn");
+        ActiveShopWndComponent wnd = null;
+        ActiveShopItem first = null;
+        Assert.True(Until(() => (wnd = Shown<ActiveShopWndComponent>()) != null && (first = wnd.wrap.transform.Find("Row/Item").GetComponent<ActiveShopItem>()).m_costNow.text == "[b]90"), "the activity shop's goods show, the server's last first");
+        Assert.Equal(string.Format(Game.GetLanguageByKey("ActivityShop00009"), 3), first.m_tag.text);
+
+        Click(first.gameObject);
+        Assert.True(Until(() => wnd.m_activeShopBuyWnd.activeInHierarchy), "the buy panel shows");
+        Click(wnd.m_activeShopBuyWnd.GetComponent<ActiveShopBuyWnd>().m_sureBuy);
+        Assert.True(Until(() => client.ServerLog().Contains("0xD721 -> 0xD722") && first.m_tag.text == string.Format(Game.GetLanguageByKey("ActivityShop00009"), 2)), "the bought goods show one fewer for the player");
+        BackToCity();
+    }
+
+    [Fact]
+    public void SpecialShopGoodsShowAndOneIsBought()
+    {
+        // The tap then plays the shop keeper's pose: MajorCityClick.SpecialShopNPC is the main-city scene's, not written.
+        try { Tap("procedure_need_SpecialShop"); } catch (System.NullReferenceException) { }
+        HRSceneShopSpecialWndComponent wnd = null;
+        Transform item = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneShopSpecialWndComponent>()) != null && (item = wnd.mGameObjectItems.transform.Find("Row/Item")).Find("Gold/Gold").GetComponent<UILabel>().text == "[b]90"), "the special shop's goods show");
+
+        Click(item.Find("Buy").gameObject);
+        Assert.True(Until(() => wnd.mPanelBuy.activeInHierarchy), "the buy panel shows");
+        Click(wnd.mPanelBuy.transform.Find("Yes").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xBD0D -> 0xBD0E") && item.Find("Gold/Text").GetComponent<UILabel>().text == "[b]" + string.Format(Game.GetLanguageByKey("ShopUI00000015"), 2)), "the bought goods show one fewer left");
         BackToCity();
     }
 }

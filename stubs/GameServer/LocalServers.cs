@@ -365,6 +365,7 @@ namespace GameServer
             {
                 KeyValuePair<int, System.Type> reply = initReplies[cmd];
                 object ack = Filled(reply.Value);
+                CopySharedFields(cmd, body, ack);
                 // A keyed buffer reply names the key that was asked for.
                 if (ack is NGAckKeyBuff && body.Length > 0)
                     ((NGAckKeyBuff)ack).key = Read<NGReqAckKey>(body).key;

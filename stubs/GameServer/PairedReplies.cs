@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: the answer to any other request the client pairs with a reply.
-// The pairs are the client's own (NetManager.InitReqAckMsgDic), then for every other request id of
+// The pairs are the client's own (NetManager.InitReqAckMsgDic and the numbers its senders use), then for every other request id of
 // NET_ID_DEFINE the id named alike with "Ack" for its "Req" (ReqXxx -> AckXxx, TopArenaReqXxx -> TopArenaAckXxx; case aside).
 // The reply's message class is the one the client's handler reads, found by name (reply id AckXxx ->
 // class NGAckXxx, GSTAckXxx or NGTAckXxx) or listed below; where none is found the reply has no body
@@ -78,6 +78,13 @@ namespace GameServer
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
         };
 
+        // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy).
+        static readonly Dictionary<int, KeyValuePair<int, System.Type>> numberedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>
+        {
+            [55071] = new KeyValuePair<int, System.Type>(55072, typeof(NGAckActiveShopInfo)),
+            [55073] = new KeyValuePair<int, System.Type>(55074, null),
+        };
+
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
 
         /// <summary>Request id -> (reply id, reply class, or null where none is found), from the client's pair table and the ids' names.</summary>
@@ -89,7 +96,7 @@ namespace GameServer
                     return pairedReplies;
                 NetManager net = new NetManager(); // only its pair table is read: no GameObject, so nothing joins the client's world
                 net.InitReqAckMsgDic();
-                pairedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>();
+                pairedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>(numberedReplies);
                 foreach (KeyValuePair<ushort, ushort> pair in net.reqAckMsgDic)
                     pairedReplies[pair.Key] = new KeyValuePair<int, System.Type>(pair.Value, ReplyClass(pair.Value));
                 foreach (string name in Enum.GetNames(typeof(ID)))
