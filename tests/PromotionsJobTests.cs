@@ -16,12 +16,12 @@ public class PromotionsJobTests : IClassFixture<LoggedInClientFixture>
     {
         ClickBound("OnClickPromotionsBtn");
         PromotionsWndComponent wnd = null;
-        Assert.True(Until(() => (wnd = Shown<PromotionsWndComponent>()) != null && wnd.dailyWrapContent.transform.Find("Row1/Acquisition").gameObject.activeInHierarchy), "the sign-in's claimable day shows");
+        Assert.True(Until(() => (wnd = Shown<PromotionsWndComponent>()) != null && wnd.dailyWrapContent.transform.Find("1/Acquisition").gameObject.activeInHierarchy), "the sign-in's claimable day shows");
         Assert.Equal(Game.GetLanguageByKey("Promo101"), wnd.wrapContent.transform.Find("0/Name").GetComponent<UILabel>().text);
         Assert.Equal(Game.GetLanguageByKey("Promo10001"), wnd.wrapContent.transform.Find("1/Name").GetComponent<UILabel>().text);
-        Assert.Equal("[b]2/3", wnd.dailyWrapContent.transform.Find("Row2/Schedule/Sum").GetComponent<UILabel>().text);
+        Assert.Equal("[b]2/3", wnd.dailyWrapContent.transform.Find("2/Schedule/Sum").GetComponent<UILabel>().text);
 
-        Click(wnd.dailyWrapContent.transform.Find("Row1/Acquisition").gameObject);
+        Click(wnd.dailyWrapContent.transform.Find("1/Acquisition").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xD709 -> 0xD70A")), "the claim goes out and is answered");
         BackToCity();
     }

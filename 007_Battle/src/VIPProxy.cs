@@ -1293,6 +1293,7 @@ public class VIPProxy : NetProxy
         // must be set before the order request is made.
         if (ret == 0)
         {
+            SavePayBillToLocal(orderid, PayBillIdSuccessId);
             Game.GetSDKProxy().PayWithAmount(amount, orderid, PayBillIdSuccessName, playerBaseInfo.userID.ToString(), LoginWnd.selectedServer.ToString(), PayBillIdSuccessId, string.Empty);
         }
         else

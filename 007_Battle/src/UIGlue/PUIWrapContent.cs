@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Scroll list content: maxNum rows laid out one itemSize apart under this object, each filled by
-/// updateItemCallback(row, index) and wired to clickCallback. The scroll panel is this object's
+/// updateItemCallback(row, index) and wired to clickCallback (the row and its buttons); a row copied from the first is
+/// named by its index, which the handlers read back. The scroll panel is this object's
 /// parent; first is its offset along the list, GetNowSize reads the current one back.
 /// With EachPageNum set, a row holds that many items (PublicFunction.SetPUIWrapContent).
 /// </summary>
@@ -76,7 +77,7 @@ public class PUIWrapContent : MonoBehaviour
         while (mRows.Count < maxNum)
         {
             GameObject row = template != null ? (GameObject)Object.Instantiate(template) : new GameObject();
-            row.name = "Row" + mRows.Count;
+            row.name = mRows.Count.ToString();
             row.transform.parent = transform;
             row.transform.localScale = Vector3.one;
             mRows.Add(row);
@@ -92,6 +93,10 @@ public class PUIWrapContent : MonoBehaviour
                 ? new Vector3(0f, -i * itemSize.y, 0f)
                 : new Vector3(i * itemSize.x, 0f, 0f);
             UIEventListener.Get(row).onClick = clickCallback;
+            // The rows' buttons go to clickCallback too: its handlers tell them apart by name (a copied row has no clicks of its own).
+            if (clickCallback != null)
+                foreach (BoxCollider box in row.GetComponentsInChildren<BoxCollider>(true))
+                    UIEventListener.Get(box.gameObject).onClick = clickCallback;
             if (updateItemCallback != null)
                 updateItemCallback(row, i);
         }
