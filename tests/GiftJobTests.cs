@@ -7,12 +7,29 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 39, gifts and welfare, from the HUD: the welfare reward is claimed; the first charge's "go and pay" is refused while the pay switch is off.</summary>
+/// <summary>Job 39, gifts and welfare, from the HUD: a back-to-game login reward is claimed; the welfare reward is claimed; the first charge's "go and pay" is refused while the pay switch is off.</summary>
 [Collection("client")]
 public class GiftJobTests : IClassFixture<LoggedInClientFixture>
 {
     private readonly LoggedInClientFixture client;
     public GiftJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void BackToGameLoginRewardIsClaimed()
+    {
+        ClickBound("OnClickBackRewardBtn");
+        HRSceneBackGiftWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneBackGiftWndComponent>()) != null && wnd.proxy != null && wnd.proxy.mNGAckBackGift != null), "the back-to-game gifts come");
+        Click(wnd.transform.Find("PanelBg/Typ1").gameObject);
+        Transform first = null;
+        Assert.True(Until(() => (first = wnd.mWrap.transform.Find("Row0")).Find("btnGet").gameObject.activeSelf), "the first login's reward can be claimed");
+        Assert.Equal(string.Format(Game.GetLanguageByKey("BackRewardUI100006"), 1), first.Find("Text").GetComponent<UILabel>().text);
+        Assert.False(wnd.mWrap.transform.Find("1/btnGet").gameObject.activeSelf);
+
+        Click(first.Find("btnGet").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xD014 -> 0xD015") && first.Find("btnHasGet").gameObject.activeSelf), "the reward shows claimed");
+        BackToCity();
+    }
 
     [Fact]
     public void WelfareRewardIsClaimedAndTheDaysLeftGoDown()
