@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 42, the snowman quiz: from its building, a question shows, the right answer is given and its result shows.</summary>
+/// <summary>Job 42, the snowman quiz: from its building, a question shows, the right answer is given and its result shows;
+/// the experience (exchange) shop, from the role window, sells one of its goods.</summary>
 [Collection("client")]
 public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -22,6 +23,32 @@ public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => question.m_resultObj.activeSelf), "the answer's result shows");
         Assert.Equal(Game.GetLanguageByKey("Lottery1000007"), question.m_result.text);
         Assert.Equal("[b]10", question.m_score.text);
+        BackToCity();
+    }
+
+    [Fact]
+    public void ExperienceShopSellsOneAndRefusesWhatCostsMoreThanTheExperienceLeft()
+    {
+        ClickBound("OnClickRoleInfoBtn");
+        PlayerInfoWndComponent info = null;
+        Assert.True(Until(() => (info = Shown<PlayerInfoWndComponent>()) != null && Game.GetProxy<SnowManProxy>(SnowManProxy.NAME).ExpShopInfo != null), "the role window gets the experience shop");
+        Click(info.roleInfocomp.expShopBtn);
+        ExpChangeWndComponent wnd = null;
+        ExpChangeItem[] goods = null;
+        Assert.True(Until(() => (wnd = Shown<ExpChangeWndComponent>()) != null && (goods = wnd.wrap.GetComponentsInChildren<ExpChangeItem>()).Length == 2 && goods[1].m_cost.text == "[b]800"), "the experience shop's goods show");
+        ExpChangeBuyWnd buy = wnd.m_expChangeBuyWnd.GetComponent<ExpChangeBuyWnd>();
+
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            Click(goods[1].gameObject);
+            Player.Run(5);
+            Click(buy.m_sureBuy);
+            Assert.Equal(Game.GetLanguageByKey("Exchange003"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+        }
+        Click(goods[0].gameObject);
+        Player.Run(5);
+        Click(buy.m_sureBuy);
+        Assert.True(Until(() => wnd.m_expLabel.text == "[b]450" && goods[0].m_count.text.EndsWith("3")), "the bought goods and the experience left show");
         BackToCity();
     }
 }

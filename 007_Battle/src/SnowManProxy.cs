@@ -69,7 +69,7 @@ public class SnowManProxy : NetProxy
     /// <summary>
     /// 经验兑换信息
     /// </summary>
-    public List<Exchange> m_expShopList;
+    public List<Exchange> m_expShopList = new List<Exchange>();
 
     /// <summary>
     /// 主动请求协议
