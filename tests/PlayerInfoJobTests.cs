@@ -3,10 +3,29 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 47, player info, from the HUD's role-info button: rename (an empty or shielded name refused with its tip),
-/// the music switch, a redeem code whose items are shown.</summary>
+/// the music switch, a redeem code whose items are shown, the avatar list whose hero icon sends the new avatar.</summary>
 [Collection("client")]
 public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
 {
+    private readonly LoggedInClientFixture client;
+    public PlayerInfoJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void AvatarListShowsTheOfficeBadgesAndHeroesAndAHeroIsSent()
+    {
+        BackToCity();
+        ClickBound("OnClickRoleInfoBtn");
+        Until(() => Shown<RoleInfoWndComponent>() != null);
+        ClickBound("OnclickChangeIconBtn");
+        ChangeIconWndComponent icons = null;
+        Assert.True(Until(() => (icons = Shown<ChangeIconWndComponent>()) != null && icons.Long1 > 0));
+        Assert.Equal(6, icons.Long1); // CampOfficeRight rows 1-6
+        Assert.Equal(3, icons.Long2); // heroes 1002 and 1003 (1001 is the main role) and the server's icon 1002
+
+        Click(icons.wrap.transform.Find("2/Item/Icon/Icon/IconPrefab(Clone)").gameObject); // the first hero, below the badges' two rows
+        Assert.True(Until(() => client.ServerLog().Contains("0xB111 -> 0xB112")));
+        Assert.Null(Shown<ChangeIconWndComponent>());
+    }
     [Fact]
     public void RenameRefusesEmptyAndShieldedNamesThenTheProfileShowsTheNewOne()
     {
