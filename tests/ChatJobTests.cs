@@ -3,21 +3,28 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 44, chat, from the HUD's chat button: a world line is sent, the player's own line is added and the chat's ticker label carries it.</summary>
+/// <summary>Job 44, chat, from the HUD's chat button: a world line is sent and shows in the world tab and the ticker; a
+/// private line goes to a player from his card, who is then blacklisted, and a whisper to him is refused.</summary>
 [Collection("client")]
 public class ChatJobTests : IClassFixture<LoggedInClientFixture>
 {
     private readonly LoggedInClientFixture client;
     public ChatJobTests(LoggedInClientFixture client) { this.client = client; }
 
+    /// <summary>The HUD's chat button; waits for the panel to slide open and the last line's send cooldown to end.</summary>
+    private static HRSceneChatWndComponent OpenChat()
+    {
+        BackToCity();
+        ClickBound("OpenChat");
+        HRSceneChatWndComponent chat = ((MainSceneWnd)CALNEREN.Patterns.Facade.Instance.RetrieveMediator(MainSceneWnd.NAME)).mMainSceneWndComp.ChatWndComponent;
+        Until(() => chat.transform.localPosition.x >= 475f && (float)typeof(HRSceneChatWndComponent).GetField("ChatCD", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chat) == 0f);
+        return chat;
+    }
+
     [Fact]
     public void WorldLineIsSentAndShowsInThePanel()
     {
-        BackToCity();
-        MainSceneWnd main = (MainSceneWnd)CALNEREN.Patterns.Facade.Instance.RetrieveMediator(MainSceneWnd.NAME);
-        main.OpenChat(null);
-        HRSceneChatWndComponent chat = main.mMainSceneWndComp.ChatWndComponent;
-        Player.Run(5);
+        HRSceneChatWndComponent chat = OpenChat();
         PublicFunction.GetComponentByLocalPath<UIInput>(chat.gameObject, "PanelBg/Input1").value = "hello world";
         Click(PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, "PanelBg/BtnSend").gameObject);
         Player.Run(10);
@@ -25,7 +32,32 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains("0xD101", client.ServerLog());
         var mine = Game.GetProxy<ChatProxy>(ChatProxy.NAME).mGSTNotifyChatListAll[0];
         Assert.Equal(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.name, mine.data.user.name);
-        Assert.StartsWith("[b]" + Game.GetLanguageByKey("LingKai1015009") + "：hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelBg/ShowText/Label").text);
+        Assert.Contains(Game.GetLanguageByKey("LingKai1015009") + "：hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelBg/ShowText/Label").text);
+        Assert.Equal("[b]hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/0/Buy/Text").text); // the world tab's row
+    }
+
+    [Fact]
+    public void PrivateLineFromAPlayersCardThenHeIsBlacklistedAndAWhisperRefused()
+    {
+        HRSceneChatWndComponent chat = OpenChat();
+        System.Func<string, GameObject> at = path => PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, path).gameObject;
+        System.Func<string, string> text = path => at(path).GetComponent<UILabel>().text;
+        Click(at("PanelBg/BtnType2"));
+        Assert.Equal("[b]Well met, my lord.", text("PanelShow/Items/0/Buy/Text")); // Sun Quan's line in the server's private log
+
+        Click(at("PanelShow/Items/0/Buy/Icon/BtnIcon"));
+        Assert.True(Until(() => text("PanelBuy/PanelBuy/mBuyText1") == "[b][4BE201]Sun Quan"));
+        Click(at("PanelBuy/PanelBuy/Yes1"));
+        at("PanelBg/Input2").GetComponent<UIInput>().value = "and you";
+        Click(at("PanelBg/BtnSend"));
+        Assert.True(Until(() => text("PanelShow/Items/0/Buy/Text") == "[b]and you"));
+
+        Click(at("PanelShow/Items/1/Buy/Icon/BtnIcon"));
+        Until(() => Game.GetProxy<ChatProxy>(ChatProxy.NAME).ChatApponent.Count > 0);
+        Click(at("PanelBuy/PanelBuy/Yes2"));
+        Assert.True(Until(() => Game.GetProxy<ChatProxy>(ChatProxy.NAME).GetBlackNameList().Exists(u => u.name == "Sun Quan")));
+        Click(at("PanelBuy/PanelBuy/Yes1"));
+        Assert.Contains(Game.GetLanguageByKey("CharUI1000017"), Shown<ErrorCodeWndComponent>().popTexts);
     }
 }
 

@@ -23,7 +23,6 @@ public abstract class UITweener : MonoBehaviour
 	float mDirection = 1f;
 	bool mStarted;
 	float mStartTime;
-	float mLastTime;
 
 	/// <summary>How far the tween is, 0..1.</summary>
 	public float tweenFactor
@@ -41,11 +40,9 @@ public abstract class UITweener : MonoBehaviour
 		{
 			mStarted = true;
 			mStartTime = now + delay;
-			mLastTime = mStartTime;
 		}
 		if (now < mStartTime) return;
-		float delta = now - mLastTime;
-		mLastTime = now;
+		float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime; // a frame's time, the first one too
 		mFactor += (duration > 0f ? delta / duration : 1f) * mDirection;
 
 		if (style == Style.Loop && mFactor > 1f) mFactor -= Mathf.Floor(mFactor);

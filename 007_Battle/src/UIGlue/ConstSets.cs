@@ -282,12 +282,14 @@ public static class ChatSetupID {
     public const int ALL = 3;
 }
 
+// The chat window's channels (HRSceneChatWndComponent.ChatType, whose tab GunMain1-4 marks each): world 1, private 2,
+// guild 3, camp 7; 4 is the system notice the window shows as such.
 public static class ChetchankangID {
-    public const int KANTuwang = 1;
-    public const int WORLD1 = 2;
-    public const int Lego = 3;
-    public const int Xitong = 4;
-    public const int Zhenying = 5;
+    public const int KANTuwang = 3;
+    public const int WORLD1 = 1;
+    public const int Lego = 2;
+    public const int Xitong = 7;
+    public const int Zhenying = 4;
     public const int JuntuanZhanChap = 6;
     public const int Paiming = 7;
     public const int Paimingzb = 8;
