@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 45, tasks, from the bottom bar's task button: the rows show, a finished task's reward is claimed and the
-/// task-list push that follows marks it claimed.</summary>
+/// <summary>Job 45, tasks, from the bottom bar's task button, the HUD's daily tasks and seven-day tasks: the rows show, a
+/// finished task's reward is claimed and the task-list push that follows marks it claimed.</summary>
 [Collection("client")]
 public class TaskJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -31,4 +31,34 @@ public class TaskJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => Game.GetProxy<TaskProxy>(TaskProxy.NAME).taskList[101001].status == 2, 300));
         BackToCity();
     }
+
+    /// <summary>A claimable task of the window the button opens is claimed, and its row shows it claimed after the push.</summary>
+    internal static void ClaimFromWindow(string button, string task)
+    {
+        BackToCity();
+        ClickBound(button);
+        Assert.True(Until(() => Shown<TaskComponent>() != null && Rows().Any(t => t.m_taskName.text == Game.GetLanguageByKey(task))));
+        Assert.True(Rows().First(t => t.m_taskName.text == Game.GetLanguageByKey(task)).m_getRewardBtn.activeSelf);
+
+        Click(Rows().First(t => t.m_taskName.text == Game.GetLanguageByKey(task)).m_getRewardBtn);
+
+        Assert.True(Until(() => !Rows().First(t => t.m_taskName.text == Game.GetLanguageByKey(task)).m_getRewardBtn.activeSelf, 300));
+        BackToCity();
+    }
+}
+
+/// <summary>Job 45, the HUD's daily tasks (a client of its own: the stand-in's push after any reward marks every task claimed).</summary>
+[Collection("client")]
+public class DailyTaskJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void DailyTaskIsClaimedAndItsRowShowsItClaimed() { TaskJobTests.ClaimFromWindow("OpenDailyTask", "TaskName201001"); }
+}
+
+/// <summary>Job 45, the HUD's seven-day tasks (a client of its own, as the daily tasks').</summary>
+[Collection("client")]
+public class SevenDayTaskJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void SevenDayTaskIsClaimedAndItsRowShowsItClaimed() { TaskJobTests.ClaimFromWindow("OnClickFiveOpenBtn", "TaskName301001"); }
 }

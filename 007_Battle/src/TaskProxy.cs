@@ -113,7 +113,9 @@ public class TaskProxy : NetProxy
         else if (notification.ID == (int)NET_ID_DEFINE.ID.NtyTaskList)
         {
             NGNtyTaskList nty = Read<NGNtyTaskList>(data);
-            FillList(taskList, nty.taskList);
+            // The push carries the main tasks (subType 0), and a daily or seven-day task it names sets the one held.
+            FillList(taskList, nty.taskList.FindAll(t => t.subType == 0));
+            nty.taskList.FindAll(t => t.subType != 0 && FindTask(t.taskID) != null).ForEach(t => FindTask(t.taskID).status = t.status);
             isRecvTaskData = true;
             SendNotification(NOTIFICATION.TASK_DELETE_BACK);
             SendNotification((int)NOTIFY_ID_DEFINE.ID.CheckNavUpdate);
