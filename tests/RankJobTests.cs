@@ -3,7 +3,8 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 46, ranking, from its building: the first board shows its rows with the players' names and levels.</summary>
+/// <summary>Job 46, ranking, from its building: the first board shows its rows with the players' names and levels, and a
+/// row's player detail shows.</summary>
 [Collection("client")]
 public class RankJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -20,6 +21,20 @@ public class RankJobTests : IClassFixture<LoggedInClientFixture>
         Tap("procedure_need_rank");
         Assert.True(Until(() => System.Array.IndexOf(RowTexts("LabelName"), "[b]Cao Cao") >= 0));
         Assert.Contains("[b]80", RowTexts("LabelLv"));
+        BackToCity();
+    }
+
+    [Fact]
+    public void RowsPlayerDetailShows()
+    {
+        Tap("procedure_need_rank");
+        Assert.True(Until(() => System.Array.IndexOf(RowTexts("LabelName"), "[b]Cao Cao") >= 0));
+        Click(Shown<HRSceneRankingWndComponent>().Wrap.transform.Find("Row0/Item/SpriteIcon/Choose").gameObject);
+
+        HRSceneRPGWndComponent detail = null;
+        Assert.True(Until(() => (detail = Shown<HRSceneRPGWndComponent>()) != null && detail.transform.Find("mBuyText3").GetComponent<UILabel>().text != ""));
+        Assert.Equal("[b][4BE201]Sun Quan", detail.transform.Find("mBuyText1").GetComponent<UILabel>().text); // the stand-in's one chat-info reply
+        Assert.Equal("[b][CC5C00]40000", detail.transform.Find("mBuyText2").GetComponent<UILabel>().text);
         BackToCity();
     }
 }
