@@ -55,10 +55,26 @@ public class DailyTaskJobTests : IClassFixture<LoggedInClientFixture>
     public void DailyTaskIsClaimedAndItsRowShowsItClaimed() { TaskJobTests.ClaimFromWindow("OpenDailyTask", "TaskName201001"); }
 }
 
-/// <summary>Job 45, the HUD's seven-day tasks (a client of its own, as the daily tasks').</summary>
+/// <summary>Job 45, the HUD's seven-day tasks (a client of its own, as the daily tasks'), and the day's shop offer bought.</summary>
 [Collection("client")]
 public class SevenDayTaskJobTests : IClassFixture<LoggedInClientFixture>
 {
     [Fact]
     public void SevenDayTaskIsClaimedAndItsRowShowsItClaimed() { TaskJobTests.ClaimFromWindow("OnClickFiveOpenBtn", "TaskName301001"); }
+
+    [Fact]
+    public void DaysShopOfferIsBoughtAndShowsBought()
+    {
+        BackToCity();
+        ClickBound("OnClickFiveOpenBtn");
+        SevenTaskWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<SevenTaskWndComponent>()) != null && Shown<TaskComponent>() != null));
+        Click(PublicFunction.FindChildByNameInTager(wnd.m_titleList, "4"));
+        Assert.Equal("[b]50", wnd.shopComp.m_price.text);
+
+        Click(wnd.shopComp.m_get);
+
+        Assert.True(Until(() => wnd.shopComp.m_get.GetComponentInChildren<UILabel>().text == Game.GetLanguageByKey("Global00048"), 300));
+        BackToCity();
+    }
 }

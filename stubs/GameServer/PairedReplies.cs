@@ -40,6 +40,7 @@ namespace GameServer
             [(int)ID.AckPushList] = typeof(NGTPushList),
             [(int)ID.AckGetBun] = typeof(NGAckGetBunState),
             [(int)ID.AckSevenDayTasks] = typeof(NGAckGetSevenTaskList),
+            [(int)ID.AckBuySevenDayShop] = typeof(NGReqAckBuyShopDay),
             [(int)ID.AckSnowRank] = typeof(NGAckGetStarRank),
             [(int)ID.AckLevelGiftRecord] = typeof(NGAckActLevelGiftRecord),
             [(int)ID.AckArenaInfo] = typeof(NGAckNewArenaMatchList),
@@ -76,6 +77,7 @@ namespace GameServer
             [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
+            [(int)ID.ReqBuySevenDayShop] = typeof(NGReqAckBuyShopDay),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
