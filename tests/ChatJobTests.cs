@@ -4,7 +4,8 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 44, chat, from the HUD's chat button: a world line is sent and shows in the world tab and the ticker; a
-/// private line goes to a player from his card, who is then blacklisted, and a whisper to him is refused.</summary>
+/// private line goes to a player from his card, who is then blacklisted, and a whisper to him is refused; the role info's
+/// blacklist shows its player, who is taken off.</summary>
 [Collection("client")]
 public class ChatJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -58,6 +59,23 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => Game.GetProxy<ChatProxy>(ChatProxy.NAME).GetBlackNameList().Exists(u => u.name == "Sun Quan")));
         Click(at("PanelBuy/PanelBuy/Yes1"));
         Assert.Contains(Game.GetLanguageByKey("CharUI1000017"), Shown<ErrorCodeWndComponent>().popTexts);
+    }
+
+    [Fact]
+    public void BlacklistFromTheRoleInfoShowsItsPlayerWhoIsTakenOff()
+    {
+        BackToCity();
+        ClickBound("OnClickRoleInfoBtn");
+        Until(() => Shown<RoleInfoWndComponent>() != null);
+        ClickBound("OnClickBlackListBtn");
+        HRSceneBlackListWndComponent black = null;
+        Assert.True(Until(() => (black = Shown<HRSceneBlackListWndComponent>()) != null && black.wrap.transform.Find("Row0/Name").GetComponent<UILabel>().text == "[b]Liu Bei"));
+
+        Click(black.wrap.transform.Find("Row0/Buy").gameObject);
+
+        Assert.Contains(Game.GetLanguageByKey("CharUI1000019"), Shown<ErrorCodeWndComponent>().popTexts);
+        Assert.True(Until(() => !Game.GetProxy<ChatProxy>(ChatProxy.NAME).GetBlackNameList().Exists(u => u.name == "Liu Bei")));
+        BackToCity();
     }
 }
 
