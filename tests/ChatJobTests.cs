@@ -64,10 +64,7 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void BlacklistFromTheRoleInfoShowsItsPlayerWhoIsTakenOff()
     {
-        BackToCity();
-        ClickBound("OnClickRoleInfoBtn");
-        Until(() => Shown<RoleInfoWndComponent>() != null);
-        ClickBound("OnClickBlackListBtn");
+        PlayerInfoJobTests.FromRoleInfo("OnClickBlackListBtn");
         HRSceneBlackListWndComponent black = null;
         Assert.True(Until(() => (black = Shown<HRSceneBlackListWndComponent>()) != null && black.wrap.transform.Find("Row0/Name").GetComponent<UILabel>().text == "[b]Liu Bei"));
 

@@ -10,13 +10,19 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
     private readonly LoggedInClientFixture client;
     public PlayerInfoJobTests(LoggedInClientFixture client) { this.client = client; }
 
-    [Fact]
-    public void AvatarListShowsTheOfficeBadgesAndHeroesAndAHeroIsSent()
+    /// <summary>The HUD's role-info button, then this button of the role info.</summary>
+    internal static void FromRoleInfo(string button)
     {
         BackToCity();
         ClickBound("OnClickRoleInfoBtn");
         Until(() => Shown<RoleInfoWndComponent>() != null);
-        ClickBound("OnclickChangeIconBtn");
+        ClickBound(button);
+    }
+
+    [Fact]
+    public void AvatarListShowsTheOfficeBadgesAndHeroesAndAHeroIsSent()
+    {
+        FromRoleInfo("OnclickChangeIconBtn");
         ChangeIconWndComponent icons = null;
         Assert.True(Until(() => (icons = Shown<ChangeIconWndComponent>()) != null && icons.Long1 > 0));
         Assert.Equal(6, icons.Long1); // CampOfficeRight rows 1-6
@@ -29,10 +35,7 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void RenameRefusesEmptyAndShieldedNamesThenTheProfileShowsTheNewOne()
     {
-        BackToCity();
-        ClickBound("OnClickRoleInfoBtn");
-        Until(() => Shown<RoleInfoWndComponent>() != null);
-        ClickBound("OnclickChangeNameBtn");
+        FromRoleInfo("OnclickChangeNameBtn");
         Until(() => Shown<ChangeNameWndComponent>() != null);
         ChangeNameWndComponent rename = Shown<ChangeNameWndComponent>();
 
@@ -52,10 +55,7 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void SettingsToggleTheMusicAndARedeemCodeShowsItsItems()
     {
-        BackToCity();
-        ClickBound("OnClickRoleInfoBtn");
-        Until(() => Shown<RoleInfoWndComponent>() != null);
-        ClickBound("OnclickSystemSettingBtn");
+        FromRoleInfo("OnclickSystemSettingBtn");
         Assert.True(Until(() => Shown<AudioSetWndComponent>() != null));
         bool music = Game.GetAudioManager().isPlayMusic;
         Click(Shown<AudioSetWndComponent>().musicTog);
