@@ -3,13 +3,10 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 47, player info, from the HUD's role-info button: rename (an empty or shielded name refused with its tip),
-/// the music switch, a redeem code whose items are shown, the avatar list whose hero icon sends the new avatar.</summary>
+/// the music switch, a redeem code whose items are shown, the avatar list whose hero icon makes it the role's picture.</summary>
 [Collection("client")]
 public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
 {
-    private readonly LoggedInClientFixture client;
-    public PlayerInfoJobTests(LoggedInClientFixture client) { this.client = client; }
-
     /// <summary>The HUD's role-info button, then this button of the role info.</summary>
     internal static void FromRoleInfo(string button)
     {
@@ -20,7 +17,7 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
-    public void AvatarListShowsTheOfficeBadgesAndHeroesAndAHeroIsSent()
+    public void AvatarListShowsTheOfficeBadgesAndHeroesAndAHeroBecomesTheRolesPicture()
     {
         FromRoleInfo("OnclickChangeIconBtn");
         ChangeIconWndComponent icons = null;
@@ -28,8 +25,10 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal(6, icons.Long1); // CampOfficeRight rows 1-6
         Assert.Equal(3, icons.Long2); // heroes 1002 and 1003 (1001 is the main role) and the server's icon 1002
 
-        Click(icons.wrap.transform.Find("2/Item/Icon/Icon/IconPrefab(Clone)").gameObject); // the first hero, below the badges' two rows
-        Assert.True(Until(() => client.ServerLog().Contains("0xB111 -> 0xB112")));
+        ChangeIconItem hero = System.Array.Find(icons.wrap.GetComponentsInChildren<ChangeIconItem>(), i => (ulong)typeof(ChangeIconItem).GetField("tid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(i) == 1002);
+        Click(hero.transform.Find("Icon/IconPrefab(Clone)").gameObject);
+
+        Assert.True(Until(() => Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerPicID == 1002)); // the server's role update after the reply
         Assert.Null(Shown<ChangeIconWndComponent>());
     }
     [Fact]
