@@ -1,72 +1,164 @@
-using System.Collections.Generic;
-using CALNEREN.Custom;
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Jobs 27-31: camp join, camp mines, grain escort, camp "through" and the new camp battle, each reply delivered as the socket would.</summary>
+/// <summary>Job 27, the camp, from its building: the chooser suggests the emptiest camp, another one is chosen and
+/// confirmed, and the camp main window shows the camp's name and its activity cards, the closed one locked, and
+/// the officials tab the player's own office.</summary>
 [Collection("client")]
-public class CampJobTests : ClientProxyTestBase
+public class CampJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void CampJoinReplySetsThePlayersCamp()
+    private readonly LoggedInClientFixture client;
+    public CampJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    /// <summary>From the camp building: the chooser (its suggestion once the role counts are in), the camp chosen and
+    /// confirmed; the camp main window once its activity cards are filled.</summary>
+    internal static HRSceneCampMainWndComponent JoinFromTheBuilding(int camp, int suggested = 2)
     {
-        // The join comes after the login data (0x6221), which gives the player's base info.
-        PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 30, stRecoverTime = new TGameAPStaminaTime() });
-        typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
-
-        Deliver((int)NET_ID_DEFINE.ID.AckCampJoin, new NGAckCampJoin { campId = 2 });
-
-        Assert.Equal(2, (int)me.campID);
+        Tap("procedure_need_team");
+        HRSceneCampWndComponent chooser = null;
+        Assert.True(Until(() => (chooser = Shown<HRSceneCampWndComponent>()) != null && chooser.mChooseCampSign == suggested), "the chooser gets the camps' role counts");
+        Click(chooser.transform.Find(camp + "/Choose1").gameObject);
+        HRSceneTipConfirmationWndComponent confirm = null;
+        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null));
+        Click(confirm.transform.Find("Btn1").gameObject);
+        HRSceneCampMainWndComponent main = null;
+        Assert.True(Until(() => (main = Shown<HRSceneCampMainWndComponent>()) != null && main.CampShow.maxNum == 5), "the join moves on to the camp main window with the camp's activities");
+        return main;
     }
 
     [Fact]
-    public void MineInfoReplyFillsTheMineMap()
+    public void ChosenCampIsJoinedAndItsMainWindowShowsTheActivities()
     {
-        GSTAckMineInfo ack = new GSTAckMineInfo { be_rob_time = 600 };
-        ack.mines.Add(new STMineDetail { id = 7 });
+        HRSceneCampMainWndComponent main = JoinFromTheBuilding(3);
+        Assert.Contains("0xC403 -> 0xC404 NGAckCampJoin", client.ServerLog());
+        Assert.Equal(3, (int)Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.campID);
+        Assert.Equal(Game.GetLanguageByKey("CampMineUI00000021") + "-" + Game.GetLanguageByKey("CountryName3"), main.transform.Find("Tips").GetComponent<UILabel>().text);
+        Transform cards = main.CampShow.transform;
+        Assert.Equal(Game.GetLanguageByKey("CampChooseUI00000009"), cards.Find("0/SpriteBG1/Label1").GetComponent<UILabel>().text);
+        Assert.Equal("[b]" + Game.GetLanguageByKey("CampUI00000003"), cards.Find("3/SpriteBG1/Label1").GetComponent<UILabel>().text);
+        Assert.False(cards.Find("3/An").gameObject.activeSelf);
+        Assert.True(cards.Find("4/An").gameObject.activeSelf, "the closed wheel is locked");
 
-        Deliver((int)NET_ID_DEFINE.ID.AckMineInfo, ack);
-
-        CampResProxy res = Game.GetProxy<CampResProxy>(CampResProxy.NAME);
-        Assert.True(res.mMineInfoDic.ContainsKey(7));
-        Assert.Equal(600, res.mProtectionTime);
+        Click(main.transform.Find("Btn1").gameObject);
+        Assert.True(main.transform.Find("Rank").gameObject.activeSelf, "the officials tab opens");
+        Assert.Equal(string.Format("[b][8D7871]{1}：[-][513B2D]{0}", Game.GetLanguageByKey("CampOffice1"), Game.GetLanguageByKey("CampUI00000021")), main.transform.Find("Rank/LabelText1").GetComponent<UILabel>().text);
+        BackToCity();
     }
+}
+
+/// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
+/// locked, and a free mine is occupied.</summary>
+[Collection("client")]
+public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampMinesJobTests(LoggedInClientFixture client) { this.client = client; }
 
     [Fact]
-    public void GrainInfoReplyStoresTheEscortCounters()
+    public void FreeMineIsOccupied()
     {
-        Deliver((int)NET_ID_DEFINE.ID.AckCampGrainInfo, new NGAckCampGrainInfo { robCount = 3, status = 1, refleshCount = 2 });
+        Click(CampJobTests.JoinFromTheBuilding(1).CampShow.transform.Find("2/Choose1").gameObject);
+        HRSceneCampResWndComponent mines = null;
+        UILabel vipGate = null;
+        Assert.True(Until(() => (mines = Shown<HRSceneCampResWndComponent>()) != null && (vipGate = mines.transform.Find("CampResMain/Mine/3/BtnErrorVip/Text").GetComponent<UILabel>()).text != ""), "the mines card opens the mines with their info");
+        Transform mine = mines.transform.Find("CampResMain/Mine");
+        Assert.Equal(string.Format(Game.GetLanguageByKey("CampMineTitle00027"), 1), vipGate.text);
+        Assert.Contains("0xDA01 -> 0xDA02 GSTAckMineInfo", client.ServerLog());
+        Assert.True(mine.Find("3/BtnErrorVip").gameObject.activeSelf);
+        Assert.True(mine.Find("1/BtnCollect").gameObject.activeSelf);
 
-        CampGrainInfo info = Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainInfo;
-        Assert.Equal(3u, info.robCount);
-        Assert.Equal(1u, info.status);
+        Click(mine.Find("1/BtnCollect").gameObject);
+        Assert.True(Until(() => mine.Find("1/BtnInfo").gameObject.activeSelf), "the occupied mine shows its info button");
+        Assert.False(mine.Find("1/BtnCollect").gameObject.activeSelf);
+        Assert.Contains("0xDA03 -> 0xDA04 GSTAckUnlockMine", client.ServerLog());
+        BackToCity();
     }
+}
+
+/// <summary>Job 29, the grain escort, from the camp main window's card: the escort's info comes, the transport button
+/// shows the carts' costs and a silver cart is started. The road with the carts is the engine scene's (scene1_camp:
+/// its camera and lines), which is not part of the project.</summary>
+[Collection("client")]
+public class CampGrainJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampGrainJobTests(LoggedInClientFixture client) { this.client = client; }
 
     [Fact]
-    public void ThroughInfoReplyWithClearanceTwoStartsAFreshRun()
+    public void SilverCartIsStarted()
     {
-        NGAckCampThroughInfo ack = new NGAckCampThroughInfo { curTollgateID = 5, isClearance = 2 };
-        ack.records.Add(new NGTRunalotteryRecord { pos = 1, type = 5 });
+        Click(CampJobTests.JoinFromTheBuilding(4).CampShow.transform.Find("1/Choose1").gameObject);
+        CampGrainWndComponent grain = null;
+        Assert.True(Until(() => (grain = Shown<CampGrainWndComponent>()) != null && Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainInfo.status == 1), "the grain card opens the escort with its info");
 
-        Deliver((int)NET_ID_DEFINE.ID.AckCampThroughInfo, ack);
+        Call(grain, "OnClickTransGrain");
+        Player.Run(5);
+        Assert.True(grain.m_trans.gameObject.activeInHierarchy);
+        Assert.Equal("[b][4E3922]1000", grain.m_trans.m_needMoney_1.text);
+        Assert.Equal("[b]100", grain.m_trans.m_needMoney_4.text);
 
-        NGAckCampThroughInfo info = Game.GetProxy<CampThroughProxy>(CampThroughProxy.NAME).campThroughInfo;
-        Assert.Equal((uint)CampThroughProxy.startThroughID, info.curTollgateID);
-        Assert.Equal(0, (int)info.isClearance);
-        Assert.Empty(info.records);
+        Call(grain.m_trans, "ClickStartTrans");
+        Assert.True(Until(() => Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainStart.carId == 1), "the start is answered");
+        Assert.Contains("0xC605 -> 0xC606 NGAckCampGrainStart", client.ServerLog());
+        Assert.False(grain.m_trans.gameObject.activeInHierarchy);
+        BackToCity();
     }
+}
+
+/// <summary>Job 30, the camp through, from the camp main window's card: its scene loads, its info is asked for and
+/// answered, and its window opens. The window stays hidden until the scene's card table (CampThroughSceneComp, an object
+/// of the engine scene scene3_camp, which is not part of the project) hands itself over.</summary>
+[Collection("client")]
+public class CampThroughJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampThroughJobTests(LoggedInClientFixture client) { this.client = client; }
 
     [Fact]
-    public void NewBattleInitReplyFillsTeamsAndCities()
+    public void ThroughCardOpensItsSceneAndWindow()
     {
-        NGAckCampNewBattleInitData ack = new NGAckCampNewBattleInitData();
-        ack.team.Add(new Teamstatus { formid = 1 });
-        ack.city.Add(new CityStatus { id = 12 });
+        Click(CampJobTests.JoinFromTheBuilding(2).CampShow.transform.Find("3/Choose1").gameObject);
+        NewCampThroughWnd wnd = null;
+        Assert.True(Until(() => (wnd = Game.GetUIManager().GetWnd(NewCampThroughWnd.NAME) as NewCampThroughWnd) != null && wnd.mCampThroughWndComp != null && client.ServerLog().Contains("0xC801 -> 0xC802")), "the through card loads its scene, asks for its info and opens its window");
+        Assert.Equal(CampThroughScene.NAME, Application.loadedLevelName);
+        BackToCity();
+    }
+}
 
-        Deliver((int)NET_ID_DEFINE.ID.AckCampNewBattleInitData, ack);
+/// <summary>Job 31, the camp war, from the HUD's camp-call button: the war map shows its cities, the kills and the
+/// player's squad; the squad slot above the role's VIP level is refused with its message; the squad's city shows its
+/// fighters and is hit, which asks for and gets the fight (its ground stops at the battle scene, an engine scene).</summary>
+[Collection("client")]
+public class CampWarJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampWarJobTests(LoggedInClientFixture client) { this.client = client; }
 
-        PlayerCampNewBattleProxy battle = Game.GetProxy<PlayerCampNewBattleProxy>(PlayerCampNewBattleProxy.NAME);
-        Assert.True(battle.mTeamstatusDic.ContainsKey(1));
-        Assert.True(battle.mMapPoinDic.ContainsKey(12));
+    private static string Text(Component wnd, string path) { return wnd.transform.Find(path).GetComponent<UILabel>().text; }
+
+    [Fact]
+    public void SquadsCityIsHit()
+    {
+        CampJobTests.JoinFromTheBuilding(3);
+        BackToCity();
+        ClickBound("OnClickCampCall");
+        HRSceneCampNewBattleWndComponent war = null;
+        Assert.True(Until(() => (war = Shown<HRSceneCampNewBattleWndComponent>()) != null && Text(war, "PanelBg/TopRight/KillRank") == "[b]5"), "the war map gets its data");
+        Assert.Equal("[b]120 " + Game.GetLanguageByKey("LJY1"), Text(war, "PanelBg/TopRight/Kill"));
+        Assert.Equal("[b]" + Game.GetLanguageByKey("CampCity1"), Text(war, "PanelBg/Move/AStarPaths/1/Label"));
+        Assert.Equal(Game.GetLanguageByKey("CampBattle00006"), Text(war, "PanelBg/BottomRight/GameObject/BtnBuild1/HasGo1/labstatus"));
+
+        Click(war.transform.Find("PanelBg/BottomRight/GameObject/BtnBuild3").gameObject);
+        Assert.Contains(string.Format(Game.GetLanguageByKey("CampTaskDes00009"), 3), Shown<ErrorCodeWndComponent>().popTexts);
+        Assert.Null(Shown<NEWEmbattleWndComponent>());
+
+        Click(war.transform.Find("PanelBg/BottomRight/GameObject/BtnBuild1/HasGo1").gameObject);
+        Assert.True(Until(() => war.transform.Find("PanelPoint").gameObject.activeSelf), "the squad's city shows its fighters");
+        Assert.Equal("[b]Cao Cao", Text(war, "PanelPoint/PanelShow1/Items/Row0/Name"));
+        Click(war.transform.Find("PanelPoint/BtnPoint1").gameObject);
+        Assert.True(Until(() => Game.GetProxy<PVEProxy>(PVEProxy.NAME).openFightModule == SERVER_MODULE_ID.ID_MODULE_CAMP_BATTLE), "the hit is answered with its fight");
+        Assert.Contains("0xC91D -> 0xC91E NGAckCampNewBattleHit", client.ServerLog());
     }
 }
