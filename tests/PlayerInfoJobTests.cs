@@ -3,17 +3,38 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 47, player info, from the HUD's role-info button: rename (an empty or shielded name refused with its tip),
-/// the music switch, a redeem code whose items are shown.</summary>
+/// the music switch, a redeem code whose items are shown, the avatar list whose hero icon makes it the role's picture.</summary>
 [Collection("client")]
 public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void RenameRefusesEmptyAndShieldedNamesThenTheProfileShowsTheNewOne()
+    /// <summary>The HUD's role-info button, then this button of the role info.</summary>
+    internal static void FromRoleInfo(string button)
     {
         BackToCity();
         ClickBound("OnClickRoleInfoBtn");
         Until(() => Shown<RoleInfoWndComponent>() != null);
-        ClickBound("OnclickChangeNameBtn");
+        ClickBound(button);
+    }
+
+    [Fact]
+    public void AvatarListShowsTheOfficeBadgesAndHeroesAndAHeroBecomesTheRolesPicture()
+    {
+        FromRoleInfo("OnclickChangeIconBtn");
+        ChangeIconWndComponent icons = null;
+        Assert.True(Until(() => (icons = Shown<ChangeIconWndComponent>()) != null && icons.Long1 > 0));
+        Assert.Equal(6, icons.Long1); // CampOfficeRight rows 1-6
+        Assert.Equal(3, icons.Long2); // heroes 1002 and 1003 (1001 is the main role) and the server's icon 1002
+
+        ChangeIconItem hero = System.Array.Find(icons.wrap.GetComponentsInChildren<ChangeIconItem>(), i => (ulong)typeof(ChangeIconItem).GetField("tid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(i) == 1002);
+        Click(hero.transform.Find("Icon/IconPrefab(Clone)").gameObject);
+
+        Assert.True(Until(() => Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerPicID == 1002)); // the server's role update after the reply
+        Assert.Null(Shown<ChangeIconWndComponent>());
+    }
+    [Fact]
+    public void RenameRefusesEmptyAndShieldedNamesThenTheProfileShowsTheNewOne()
+    {
+        FromRoleInfo("OnclickChangeNameBtn");
         Until(() => Shown<ChangeNameWndComponent>() != null);
         ChangeNameWndComponent rename = Shown<ChangeNameWndComponent>();
 
@@ -33,10 +54,7 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void SettingsToggleTheMusicAndARedeemCodeShowsItsItems()
     {
-        BackToCity();
-        ClickBound("OnClickRoleInfoBtn");
-        Until(() => Shown<RoleInfoWndComponent>() != null);
-        ClickBound("OnclickSystemSettingBtn");
+        FromRoleInfo("OnclickSystemSettingBtn");
         Assert.True(Until(() => Shown<AudioSetWndComponent>() != null));
         bool music = Game.GetAudioManager().isPlayMusic;
         Click(Shown<AudioSetWndComponent>().musicTog);
