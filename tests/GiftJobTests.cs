@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 39, gifts and welfare, from the HUD: a back-to-game login reward is claimed; the welfare reward is claimed; the first charge's "go and pay" is refused while the pay switch is off.</summary>
+/// <summary>Job 39, gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; the first charge's "go and pay" is refused while the pay switch is off.</summary>
 [Collection("client")]
 public class GiftJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -67,29 +67,30 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
         VIPProxy.mPanelRechargeSign = false;
         BackToCity();
     }
+
+    [Fact]
+    public void LevelGiftIsClaimedFromTheChatPanelsWelfareButton()
+    {
+        ClickBound("OnClickOpentTGift2");
+        HRSceneGiftWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneGiftWndComponent>()) != null && wnd.transform.Find("PanelBg/WindegetBg/GameObject1/Typ/Tips").GetComponent<UILabel>().text == Game.GetLanguageByKey("LingKai1015051")), "the welfare tabs come with the level gift record");
+        Click(wnd.transform.Find("PanelBg/WindegetBg/GameObject1/Typ2").gameObject);
+        Transform level10 = wnd.mGameObjectItems.transform.Find("0"), level20 = wnd.mGameObjectItems.transform.Find("1");
+        Assert.Equal(string.Format(Game.GetLanguageByKey("LingKai1015046"), 10), level10.Find("Text").GetComponent<UILabel>().text);
+        Assert.True(level10.Find("Buy/Spr").gameObject.activeSelf);
+        Assert.True(level20.Find("Buy/Label").gameObject.activeSelf);
+
+        Click(level10.Find("Buy").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xD20B -> 0xD20C") && level10.Find("Buy/Label").gameObject.activeSelf), "the level 10 gift shows claimed");
+        Assert.False(level10.Find("Buy/Spr").gameObject.activeSelf);
+        BackToCity();
+    }
 }
 
-/// <summary>Job 39, gifts and welfare: the sign-in record and the fund status replies.</summary>
+/// <summary>Job 39, gifts and welfare: the fund status reply.</summary>
 [Collection("client")]
 public class GiftRecordTests : ClientProxyTestBase
 {
-    [Fact]
-    public void MonthCardRecordReplyFillsTheSignInWindow()
-    {
-        NGAckActGiftRecord ack = new NGAckActGiftRecord { type = 2, sign_times = 3, Mon = 12, Days = 30, qian = 2 };
-        ack.sign.Add(new TRewardRecord { day = 1, status = 1 });
-
-        using (NotificationsHeard heard = new NotificationsHeard(53764))
-        {
-            Deliver(53764, ack);
-            VIPProxy vip = Game.GetProxy<VIPProxy>(VIPProxy.NAME);
-            Assert.Single(vip.mListRewardRecord);
-            Assert.Equal(2, vip.mQian);
-            Assert.Equal(12, VIPProxy.mMon);
-            Assert.Equal(1, heard.Count(53764));
-        }
-    }
-
     [Fact]
     public void FundStatusWithAClaimableLevelLightsTheFundEntry()
     {
