@@ -41,10 +41,40 @@ public class RecyclingJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 15, recycling: the building's window lists the heroes that can be recycled (not the leader); recycling with none chosen is refused.</summary>
+/// <summary>Job 15, recycling: the building's window lists the heroes that can be recycled (not the leader); a chosen hero's return shows and, once recycled, it leaves the list; recycling with none chosen is refused.</summary>
 [Collection("client")]
 public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
 {
+    private readonly LoggedInClientFixture client;
+    public RecyclingWindowTests(LoggedInClientFixture client) { this.client = client; }
+
+    private static string[] Labels<T>() where T : Component { return Shown<T>().GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray(); }
+
+    [Fact]
+    public void RecyclingAHeroShowsItsReturnThenTakesItOffTheList()
+    {
+        BackToCity();
+        Tap("procedure_need_refiningAndChemicals");
+        string hero = Game.GetLanguageByKey("HeroName1002");
+        Assert.True(Until(() => Shown<HRSceneRecyclingWndComponent>() != null && Labels<HRSceneRecyclingWndComponent>().Any(l => l.Contains(hero))));
+        Click(Shown<HRSceneRecyclingWndComponent>().GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject); // the first cell: hero 1002
+
+        Click(GameObject.Find("BtnIconNoD"));
+        Assert.True(Until(() => Shown<HRSceneRecyclingTipWndComponent>() != null));
+        Assert.Contains("[b]10[-]", Labels<HRSceneRecyclingTipWndComponent>()); // its fragments (HeroStarRecycle star 1, quality 3)
+
+        using (NotificationsHeard tips = new NotificationsHeard(NotificationName.MSG_ERRORCODE_HINT))
+        {
+            Click(GameObject.Find("BtnRefinery"));
+            Assert.True(Until(() => GameObject.Find("Btn1") != null));
+            Click(GameObject.Find("Btn1")); // yes to the high-quality hero's question
+
+            Assert.True(Until(() => !Labels<HRSceneRecyclingWndComponent>().Any(l => l.Contains(hero))));
+            Assert.Equal(Game.GetLanguageByKey("ItemRecycle0000006"), tips.Last(NotificationName.MSG_ERRORCODE_HINT).Body);
+        }
+        Assert.Contains("0xC303 -> 0xC304", client.ServerLog());
+    }
+
     [Fact]
     public void RecyclingWithNoHeroChosenIsRefusedWithItsMessage()
     {

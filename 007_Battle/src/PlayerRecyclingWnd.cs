@@ -18,8 +18,7 @@ public class PlayerRecyclingWnd : BaseWnd
     HRSceneRecyclingWndComponent mMainSceneWndComp;
     List<int> mListNotification = new List<int>
 	{
-       
-		
+        49922, 49924, 56603, 48386, 51210
 	};
 
     public override IList<int> ListNotificationInterests()
