@@ -23,21 +23,10 @@ public class BagJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Jobs 13 and 14, compound and the bag: the replies the compound and bag windows wait for.</summary>
+/// <summary>Job 14, the bag: the replies the bag window waits for.</summary>
 [Collection("client")]
 public class BagReplyTests : ClientProxyTestBase
 {
-    [Fact]
-    public void CompoundReplyIsAnnounced()
-    {
-        using (NotificationsHeard heard = new NotificationsHeard((int)NetMsgEnum.Client_Reslut_ComposeItem))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckBagItemCombine, null);
-
-            Assert.Single(heard.Heard);
-        }
-    }
-
     [Fact]
     public void RefusedEquipSellIsNotAnnounced()
     {

@@ -373,7 +373,7 @@ public static class NotificationID {
     public const int Notif_AfterLoadAllAtlas = 1048610;
     public const int Notif_ResAfterLoadFinished = 1048609;
     public const int Notif_BattleResLoad = 33022;
-    public const int Notif_UpDataAssistantData = 33023; // heard by GemCompoundWnd, sent by no code in the project
+    public const int Notif_UpDataAssistantData = (int)NetMsgEnum.Client_Reslut_ComposeItem; // PlayerBagProxy forwards the compose reply under its id
     public const int NC_ResGuildSimpleInfo = (int)MSGID.NG_RESP_LEAGUE_LOBBY_INFO; // GuildProxy forwards the league replies under their ids
     public const int NC_ResGuildApplyRecord = (int)MSGID.NG_RESP_LEAGUE_APPLY_LIST;
     public const int NC_ResGuildMemList = (int)MSGID.NG_RESP_LEAGUE_MEMBER_LIST;

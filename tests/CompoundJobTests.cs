@@ -1,0 +1,32 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static LoggedInClientFixture;
+
+/// <summary>Job 13, compound: from the bag's gem tab, the gem compound window shows the gem and what three of it make; compounding sends the request and the reply plays the result's move.</summary>
+[Collection("client")]
+public class CompoundJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CompoundJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void CompoundingAGemSendsItAndTheReplyMovesTheResult()
+    {
+        BackToCity();
+        ClickBound("ShowBagWnd");
+        Assert.True(Until(() => Shown<PackageWndComponent>() != null));
+        Click(Shown<PackageWndComponent>().babyBtn.gameObject); // the gem tab
+        Assert.True(Until(() => Shown<PackLeftWndComponent>().itemName.text.Contains(Game.GetLanguageByKey("ItemName60001"))));
+
+        ClickBound("ShowGemCombineWnd");
+        Assert.True(Until(() => Shown<UI_GemCompoundWndComponent>() != null && Shown<UI_GemCompoundWndComponent>().gemFinishedName.text.Contains(Game.GetLanguageByKey("ItemName60002"))));
+        UI_GemCompoundWndComponent compound = Shown<UI_GemCompoundWndComponent>();
+        Assert.Equal("1", compound.number.text);
+
+        ClickBound("MSGCompound");
+
+        Assert.True(Until(() => compound.movePar.Cast<Transform>().Any(t => t.name.StartsWith("IconPrefab"))));
+        Assert.Contains("0xB405 -> 0xB406", client.ServerLog());
+    }
+}
