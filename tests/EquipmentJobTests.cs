@@ -1,8 +1,9 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 12, equipment: from the bottom bar's equipment button, intensify the leader's helmet; the sword's dearer level is refused for silver.</summary>
+/// <summary>Job 12, equipment: from the bottom bar's equipment button, intensify the leader's helmet, god-cast and quench his armour, inlay a gem in his jade; the sword's dearer level is refused for silver.</summary>
 [Collection("client")]
 public class EquipmentJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -44,5 +45,41 @@ public class EquipmentJobTests : IClassFixture<LoggedInClientFixture>
             Assert.Equal(2, tips.Last(1114116).Body); // the coin-buy tip for silver
         }
         Assert.Equal(requests, client.ServerLog().Split("0xB501").Length);
+    }
+
+    [Fact]
+    public void GodCastThenQuenchShowTheNewPieceAndItsRolledLines()
+    {
+        OpenEquipment();
+        EquipmentSceneWndComponent equipment = Shown<EquipmentSceneWndComponent>();
+        Click(equipment.equipmentItemS[1].gameObject); // the armour
+        Click(equipment.typeBtn_2.gameObject);
+        Player.Run(5);
+        ClickBound("MSGGodCast");
+        Assert.True(Until(() => Shown<UI_UpgradeWnd>() != null));
+        Assert.Contains(Game.GetLanguageByKey("EquipName30102"), Shown<UI_UpgradeWnd>().name2.text);
+        Game.GetUIManager().CloseWnd(UpgradeWnd.NAME);
+
+        Click(equipment.typeBtn_3.gameObject);
+        Player.Run(5);
+        ClickBound("MSGEquipQuench");
+
+        Assert.True(Until(() => equipment.equipQuench.quenchItems[0].propertValue.text.Contains("+50")));
+        Assert.Contains("+30", equipment.equipQuench.quenchItems[1].propertValue.text);
+    }
+
+    [Fact]
+    public void InlayingAGemShowsItInTheSocket()
+    {
+        OpenEquipment();
+        EquipmentSceneWndComponent equipment = Shown<EquipmentSceneWndComponent>();
+        Click(equipment.equipmentItemS[4].gameObject); // the jade, a treasure with three sockets
+        Click(equipment.typeBtn_3.gameObject);
+        Click(equipment.gemInlay.gem[0].gameObject);
+        Player.Run(5);
+        Click(equipment.gemInlay.inlayWnd.wrapContent.transform.GetChild(0).gameObject); // the bag's first gem, 60001
+
+        Assert.True(Until(() => equipment.equipmentItemS[4].lv.text.Contains("1/3")));
+        Assert.Contains(equipment.gemInlay.gemInfo[0].GetComponentsInChildren<UILabel>(), l => l.text.Contains(Game.GetLanguageByKey("ItemName60001")));
     }
 }
