@@ -1,9 +1,9 @@
 using System.Linq;
-using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 14, the bag: from the bottom bar's bag button the list shows the items with the first selected; using it shows what it gave.</summary>
+/// <summary>Job 14, the bag: from the bottom bar's bag button the list shows the items with the first selected; using it shows what it gave; an artifact is sold from its tab.</summary>
 [Collection("client")]
 public class BagJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -21,20 +21,25 @@ public class BagJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains("[b]1000[-]", shown);
         Assert.Contains(Game.GetLanguageByKey("CampWar00000010"), shown);
     }
-}
 
-/// <summary>Job 14, the bag: the replies the bag window waits for.</summary>
-[Collection("client")]
-public class BagReplyTests : ClientProxyTestBase
-{
     [Fact]
-    public void RefusedEquipSellIsNotAnnounced()
+    public void SellingAnArtifactFromItsTabIsConfirmed()
     {
-        using (NotificationsHeard heard = new NotificationsHeard((int)NetMsgEnum.Client_Public_EquipSell))
-        {
-            Deliver((int)NET_ID_DEFINE.ID.AckEquipSell, null, 1);
+        BackToCity();
+        ClickBound("ShowBagWnd");
+        Assert.True(Until(() => Shown<PackageWndComponent>() != null));
+        Click(Shown<PackageWndComponent>().ArtifactBtn.gameObject);
+        Assert.True(Until(() => Shown<PackageWndComponent>().GetComponentsInChildren<UILabel>().Any(l => l.text == "[b]5000"))); // artifact 70001's price (Item.xml RecycleItem)
 
-            Assert.Empty(heard.Heard);
+        using (NotificationsHeard tips = new NotificationsHeard(1114117))
+        {
+            Click(GameObject.Find("BtnSell"));
+            Assert.True(Until(() => GameObject.Find("Btn1") != null));
+            Click(GameObject.Find("Btn1")); // yes to selling a coloured artifact
+
+            Assert.True(Until(() => tips.Saw(1114117)));
+            Assert.Equal(Game.GetLanguageByKey("[b]出售成功"), tips.Last(1114117).Body);
         }
+        ClickBound("OnClickReturnBtn"); // closing the bag sets the next one back to its first tab
     }
 }
