@@ -1,26 +1,46 @@
-using SanGuo.Protocol;
+using System.Linq;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Job 16: artifacts; the equipment list, then a change that brings a new artifact into the bag.</summary>
+/// <summary>Job 16, artifacts: from the hero window's artifact tab, the bag's artifact is put on the leader's first slot,
+/// then strengthened, starred (the server's reply is a failed star-up) and washed (the wash's new line shows).</summary>
 [Collection("client")]
-public class ArtifactJobTests : ClientProxyTestBase
+public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
 {
-    [Fact]
-    public void ListThenChangePutsTheNewArtifactInTheBag()
-    {
-        NGAckEquipList list = new NGAckEquipList();
-        list.vecEquipList.Add(new StEquipInfo { qwEquipId = 7, dwItemId = 999999 }); // no table row: dropped
-        NGAckEquipListOneOrMore change = new NGAckEquipListOneOrMore();
-        change.vecEquipList.Add(new StEquipInfo { qwEquipId = 8, dwItemId = 999999 });
-        using (NotificationsHeard notes = new NotificationsHeard(EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY))
-        {
-            Deliver(EventTypes.ACK_S2C_EQUIP_LIST, list);
-            ArtifactProxy proxy = Game.GetProxy<ArtifactProxy>(ArtifactProxy.NAME);
-            Assert.Empty(proxy.BagArtufactDic);
+    private readonly LoggedInClientFixture client;
+    public ArtifactJobTests(LoggedInClientFixture client) { this.client = client; }
 
-            Deliver(EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY, change);
-            Assert.True(proxy.BagArtufactDic.ContainsKey(8));
-            Assert.True(notes.Saw(EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY));
+    [Fact]
+    public void EquipStrengthenStarAndWashAnArtifact()
+    {
+        BackToCity();
+        ClickBound("ShowHeroWnd");
+        Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
+        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        Call(list, "MSGClickHeroIcon", list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).First(h => h.gameObject.activeInHierarchy && h.heroIcon && h.hData.tid == 1001).gameObject);
+        Assert.True(Until(() => ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME))?.mHeroSceneWndComp != null));
+        ClickBound("Artifact");
+        UI_HeroArtifactWnd slots = ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME)).mHeroSceneWndComp.heroArtifactWnd;
+
+        Click(slots.itemS[0]);
+        Assert.True(Until(() => Shown<ArtifactSelectWnd>() != null && Shown<ArtifactSelectWnd>().GetComponentsInChildren<UILabel>().Any(l => l.text.Contains(Game.GetLanguageByKey("ItemName70001")))));
+        Click(Shown<ArtifactSelectWnd>().wrapContent.transform.Find("0/BG").gameObject);
+        Assert.True(Until(() => slots.itemS[0].transform.Find("IconPar/BtnIcon") != null)); // the slot shows the artifact
+        Assert.Equal(1001u, Game.GetProxy<ArtifactProxy>(ArtifactProxy.NAME).HeroArtifactDic[1].ServerEquipInfo.dwHeroId);
+
+        Click(slots.itemS[0]);
+        Assert.True(Until(() => Shown<ArtifactStarWnd>() != null));
+        ClickBound("MSGIntensify");
+        Assert.True(Until(() => client.ServerLog().Contains("0xDD05 -> 0xDD06")));
+        using (NotificationsHeard floats = new NotificationsHeard(NotifyTypes.MESSAGE_FLOATERROR))
+        {
+            ClickBound("MSGUpgradeStar");
+            Assert.True(Until(() => floats.Saw(NotifyTypes.MESSAGE_FLOATERROR)));
+            Assert.Equal(Game.GetLanguageByKey("EquipStarUpFail"), floats.Last(NotifyTypes.MESSAGE_FLOATERROR).Body);
         }
+        ClickBound("MSGWash");
+
+        Assert.True(Until(() => Game.GetUIManager().GetWnd(HeroArtifactSaveWashWnd.NAME)?.WndRootGameobject?.GetComponentsInChildren<UILabel>().Any(l => l.text.StartsWith("[b][b]9(+[b]4)")) == true)); // attack 5 washed to 9
     }
 }
