@@ -1,9 +1,196 @@
 using System.Collections.Generic;
+using System.Linq;
 using CALNEREN.Custom;
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
+using static LoggedInClientFixture;
 
-/// <summary>Jobs 32-35: guild create, guild beast, guild dungeon and guild war, each reply delivered as the socket would.</summary>
+/// <summary>Job 32, the guild, from its building: an empty name is refused with its tip; the created guild's lobby
+/// shows the guild, its members and its log, and a donation its result.</summary>
+[Collection("client")]
+public class GuildLobbyTests : IClassFixture<LoggedInClientFixture>
+{
+    internal static string[] Labels(Component under, string name)
+    {
+        return under.GetComponentsInChildren<UILabel>().Where(l => l.name == name).Select(l => l.text).ToArray();
+    }
+
+    [Fact]
+    public void CreatedGuildsLobbyShowsMembersLogAndDonation()
+    {
+        Tap("procedure_need_armyGroup");
+        GuildPreWndComponent pre = null;
+        Assert.True(Until(() => (pre = Shown<GuildPreWndComponent>()) != null));
+        ClickBound("OnClickCreateGuildMenuBtn");
+        pre.createGuildWnd.guildName.value = " ";
+        ClickBound("OnClickCreateGuild");
+        TextTipsComponent tip = null;
+        Assert.True(Until(() => (tip = Shown<TextTipsComponent>()) != null), "the empty name is refused with a tip");
+        Assert.Equal("主公团名字不能为空", tip.contentLabel.text);
+
+        pre.createGuildWnd.guildName.value = "Shu";
+        ClickBound("OnClickCreateGuild");
+        NewGuildPreLobbyComponent lobby = null;
+        Assert.True(Until(() => (lobby = Shown<NewGuildPreLobbyComponent>()) != null && Labels(lobby.wrapContent, "nameLable").Length == 2), "the lobby shows the members");
+        Assert.Equal(7, Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.leagueID);
+        Assert.Equal("[b]Shu[-]", lobby.guildName.text);
+        Assert.Equal("[b]2/20[-]", lobby.guildSum.text);
+        Assert.Equal(new[] { "Liu Bei", "Zhang Fei" }, Labels(lobby.wrapContent, "nameLable"));
+
+        ClickBound("MSGGuildLog");
+        Assert.True(Until(() => Labels(lobby.logWnd, "Content").Contains("创建了主公团")), "the log shows");
+
+        ClickBound("MSGGuildBuild");
+        ClickBound("MSGMoneyDonate");
+        Assert.True(Until(() => lobby.guildMoney.text == "[b]1100[-]"), "the donation raises the guild's funds");
+        Assert.Equal("[b]主公团资金 +100", lobby.donateWnd.corpsMoney.text);
+        BackToCity();
+    }
+}
+
+/// <summary>A client whose role is in guild 7 (its building opens the lobby).</summary>
+public class GuildMemberClient : LoggedInClientFixture
+{
+    public GuildMemberClient() : base("NGNtyLoginInitInfo {\"leagueID\":7}") { }
+    protected GuildMemberClient(params string[] more) : base(new[] { "NGNtyLoginInitInfo {\"leagueID\":7}" }.Concat(more).ToArray()) { }
+}
+
+/// <summary>Job 33, the guild beast, while it is fed: the lobby's beast button only tells it is locked; the chat's
+/// beast link opens it (its action, the chat's rows being art); a feed is answered and the rankings show.</summary>
+[Collection("client")]
+public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
+{
+    /// <summary>From the building's lobby, the beast button; then what the chat's beast link (type 998) does.</summary>
+    internal static GuildBeastComponent OpenBeast()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
+        ClickBound("MSGGuildBoss");
+        TextTipsComponent tip = null;
+        Assert.True(Until(() => (tip = Shown<TextTipsComponent>()) != null));
+        Assert.Equal("主公团神兽暂未开放", tip.contentLabel.text);
+        Game.GetUIManager().OpenWnd(GuildBeastWnd.NAME, true, true, null, EUILayer.MaxLayer);
+        Game.GetProxy<GuildProxy>(GuildProxy.NAME).SendReqHasAward();
+        Game.GetProxy<GuildProxy>(GuildProxy.NAME).SendReqMainGuildInfo();
+        Game.GetProxy<GuildBeastProxy>(GuildBeastProxy.NAME).SendReqLeagueBossMonster();
+        GuildBeastComponent beast = null;
+        Assert.True(Until(() => (beast = Shown<GuildBeastComponent>()) != null));
+        return beast;
+    }
+
+    [Fact]
+    public void FeedIsAnsweredAndTheRankingsShow()
+    {
+        GuildBeastComponent beast = OpenBeast();
+        Assert.True(Until(() => beast.m_feed.m_vitality.text == "[b]60/100"), "the fed beast shows its energy");
+
+        Call(beast.m_feed, "OnClickFeed");
+        Call(beast.m_feedMore, "ClickCoinFeed");
+        Assert.True(Until(() => beast.m_feedMore.m_rewardTipVitality.text == "活力 +10"), "the coin feed's gain shows after its reply");
+
+        Call(beast, "OnClickFeedRanking");
+        Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_feedRanking, "Name").Length == 2));
+        Assert.Equal(new[] { "[b]Zhang Fei[-]", "[b]Liu Bei[-]" }, GuildLobbyTests.Labels(beast.m_feedRanking, "Name"));
+        Call(beast, "OnClickChallengeRanking");
+        Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_challengeRanking, "Harm").Length == 2));
+        Assert.Equal("[b]5000[-]", GuildLobbyTests.Labels(beast.m_challengeRanking, "Harm")[0]);
+        BackToCity();
+    }
+}
+
+/// <summary>A client in guild 7 whose beast is out to be fought (state 2).</summary>
+public class BeastOutClient : GuildMemberClient
+{
+    public BeastOutClient() : base("NGAckLeagueBossMonster {\"nState\":2}") { }
+}
+
+/// <summary>Job 33, the beast out: a challenge is answered with its report, which the battle replays (up to the battle scene).</summary>
+[Collection("client")]
+public class GuildBeastFightTests : IClassFixture<BeastOutClient>
+{
+    internal static bool BattleHasItsSource()
+    {
+        return typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.GetScenesManager().GetBattleScene()) != null;
+    }
+
+    [Fact]
+    public void ChallengeIsAnsweredWithTheReportTheBattleReplays()
+    {
+        GuildBeastComponent beast = GuildBeastFeedTests.OpenBeast();
+        Assert.True(Until(() => beast.m_challenge.m_challengeHp.text == "[b]800/1000"));
+
+        Call(beast.m_challenge, "OnClickFight");
+        Call(beast.m_challenge, "GotoFight");
+        Assert.True(Until(BattleHasItsSource, 600), "the report reaches the battle");
+        Assert.Equal(SERVER_MODULE_ID.ID_MODULE_LEAGUE_BEAST, Game.GetProxy<PVEProxy>(PVEProxy.NAME).openFightModule);
+    }
+}
+
+/// <summary>Job 34, the guild dungeon, from the lobby's dungeon button: the map shows its spots with their stars; a
+/// spot's fight goes from its panel through the line-up to the fight's request and ground (up to the battle scene).</summary>
+[Collection("client")]
+public class GuildDungeonTests : IClassFixture<GuildMemberClient>
+{
+    private readonly GuildMemberClient client;
+    public GuildDungeonTests(GuildMemberClient client) { this.client = client; }
+
+    [Fact]
+    public void MapShowsItsSpotsAndASpotIsFought()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
+        ClickBound("MSGGuildTollgate");
+        UILegionCheckpointMain map = null;
+        Assert.True(Until(() => (map = Shown<UILegionCheckpointMain>()) != null && GuildLobbyTests.Labels(map, "Label2").Length == 3), "the map shows its spots");
+        Assert.Equal(new[] { "城门", "城墙", "内城" }, GuildLobbyTests.Labels(map, "Label2"));
+        Assert.Equal("[b]4/200", GuildLobbyTests.Labels(map, "Tips")[0]);
+
+        Click(map.transform.Find("MapScrollView/nineState/0/StateSprite1").gameObject);
+        UILegionCheckpointBattleReadyPanel spot = Shown<UILegionCheckpointBattleReadyPanel>();
+        Assert.Equal("[b]城门", GuildLobbyTests.Labels(spot, "Tips")[0]);
+        Click(spot.transform.Find("battleBtn").gameObject);
+        NEWEmbattleWndComponent lineUp = null;
+        Assert.True(Until(() => (lineUp = Shown<NEWEmbattleWndComponent>()) != null));
+        Click(lineUp.combatBtn);
+        Assert.True(Until(GuildBeastFightTests.BattleHasItsSource, 600), "the spot's ground reaches the battle");
+        Assert.Contains("0xF205 -> 0xF206", client.ServerLog());
+    }
+}
+
+/// <summary>A client in guild 7 whose server clock reads 20:30 CST of an open day (GuildBase 53), inside the guild war's hours.</summary>
+public class GuildWarHoursClient : GuildMemberClient
+{
+    public GuildWarHoursClient() : base("NGAckKeepAlive {\"nowTime\":1797251400}") { }
+}
+
+/// <summary>Job 35, the guild war, in its hours: after a visit to the lobby, the HUD's guild-call button shows the war
+/// on; its click asks for the player's war state and the reply takes the client to the war's scene, whose windows the
+/// scene's own objects open (engine scene: not written, so the cities and a target's fight are not reached).</summary>
+[Collection("client")]
+public class GuildWarTests : IClassFixture<GuildWarHoursClient>
+{
+    private readonly GuildWarHoursClient client;
+    public GuildWarTests(GuildWarHoursClient client) { this.client = client; }
+
+    [Fact]
+    public void GuildCallButtonAsksForTheWarStateAndGoesToTheWarScene()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Game.GetProxy<GuildProxy>(GuildProxy.NAME).lobbyGuildInfo != null));
+        BackToCity();
+        MainSceneWndComponent hud = Shown<MainSceneWndComponent>();
+        Assert.True(Until(() => hud.guildCallBtn.activeInHierarchy), "the guild-call button shows in the war hours");
+        Assert.Equal("[b][c5f52f]主公团战进行中", hud.guildCallBtn.GetComponentInChildren<UILabel>().text);
+
+        ClickBound("OnClickGuildCall");
+        Assert.True(Until(() => Application.loadedLevelName == GuildWarMainScene.NAME), "the reply takes the client to the war scene");
+        Assert.Contains("0xDB01 -> 0xDB02", client.ServerLog());
+        Assert.NotNull(Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).selfInfo);
+    }
+}
+
+/// <summary>Jobs 32, 34 and 35: a refused create, a dungeon level with no table row and the war cities' order, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class GuildJobTests : ClientProxyTestBase
 {
@@ -21,29 +208,11 @@ public class GuildJobTests : ClientProxyTestBase
     }
 
     [Fact]
-    public void CreateLeagueReplyReachesTheGuildWindow()
-    {
-        List<int> heard = HeardBy<GuildPreWnd>(() => Deliver((int)NET_ID_DEFINE.ID.AckCreateLeague, null));
-
-        Assert.Contains((int)NET_ID_DEFINE.ID.AckCreateLeague, heard);
-    }
-
-    [Fact]
     public void RefusedCreateLeagueTellsTheWindowNothing()
     {
         List<int> heard = HeardBy<GuildPreWnd>(() => Deliver((int)NET_ID_DEFINE.ID.AckCreateLeague, null, 7));
 
         Assert.DoesNotContain((int)NET_ID_DEFINE.ID.AckCreateLeague, heard);
-    }
-
-    [Fact]
-    public void BeastReplyIsCached()
-    {
-        GuildBeastProxy beast = Game.GetProxy<GuildBeastProxy>(GuildBeastProxy.NAME);
-        Deliver((int)NET_ID_DEFINE.ID.AckLeagueBossMonster, new NGAckLeagueBossMonster { nEnergy = 40, ncurrHp = 900, nTotalHp = 1000 });
-
-        Assert.Equal(900u, beast.PropCommon.ncurrHp);
-        Assert.Equal(40u, beast.PropCommon.nEnergy);
     }
 
     [Fact]

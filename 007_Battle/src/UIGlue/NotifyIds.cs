@@ -194,10 +194,10 @@ public static class GameCommand {
     public const int NGReqUpgradeStar = (int)NET_ID_DEFINE.ID.ReqMountUpgradeStar;
     public const int NGReqUpgradeGrade = (int)NET_ID_DEFINE.ID.ReqMountUpgradeGrade;
     public const int NGAckCampJoin = 50180;
-    public const int GSTRolesShowInfo = 32910; // sent by CampProxy.cs, heard by no window in the project
+    public const int GSTRolesShowInfo = (int)NET_ID_DEFINE.ID.AckRolesShowInfo;
     public const int NGAckCampActCampRank = 50186;
     public const int NGAckCampActRoleRank = 50188;
-    public const int NGAckCampSelfTitle = 32911; // sent by CampProxy.cs, heard by no window in the project
+    public const int NGAckCampSelfTitle = (int)NET_ID_DEFINE.ID.AckSelfTitle;
     public const int NGAckCampActs = 50178;
     public const int NGAckCampCloseActs = 50303;
     public const int NGAckCampTurnItems = 50434;
@@ -313,7 +313,7 @@ public static class NotificationDef {
 public static class NotificationDefine {
     public const int NQ_NewCampReq = 32969; // heard by PlayerCampWnd.cs, sent by no code in the project
     public const int NA_RetunNewCamp = GameCommand.NGAckCampJoin; // CampProxy and PlayerCampNewBattleProxy forward the replies under their ids
-    public const int NA_Camp_Data_WNDMAIN = 32971; // heard by PlayerCampWnd.cs, sent by no code in the project
+    public const int NA_Camp_Data_WNDMAIN = GameCommand.NGAckCampRolesNum;
     public const int NQ_ActInfoGetAndReturn = 32972; // heard by PlayerCampBattleWnd.cs, PlayerCampMainWnd.cs, sent by no code in the project
     public const int NQ_ActRank = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK;
     public const int NC_Unitl_Count_Response = 32974; // heard by PlayerCampMainWnd.cs, sent by no code in the project
@@ -479,7 +479,7 @@ public static class NotifyID {
     public const int MAGICAL_BOX_INFO_BACK = CommandList.NG_ACK_MAGICAL_BOX_INFO; // HeroRecruitProxy forwards the replies under their ids
     public const int MAGICAL_BOX_OPEN_BACK = CommandList.NG_ACK_MAGICAL_BOX;
     public const int MAGICAL_BOX_USE_SHOW_BACK = 33097; // heard by MagicalBoxWnd, sent by no code in the project
-    public const int TOP_ARENA_TARGET_FORMATIONS = MsgID.MSG_TA_INFO3_ACK; // TopArenaProxy forwards the replies under these ids
+    public const int TOP_ARENA_TARGET_FORMATIONS = MsgID.MSG_TA_INFO2_ACK; // TopArenaProxy forwards the replies under these ids (a rival's formations: the 0xDC06 branch of HandleFormInfo)
     public const int TOP_ARENA_DATA = MsgID.MSG_TA_INFO_ACK;
     public const int TOP_ARENA_FORMATIONS = MsgID.MSG_TA_INFO1_ACK;
     public const int TOP_ARENA_HEROCOIN = MsgID.MSG_TA_GET_HERO_COIN_ACK;
@@ -571,7 +571,7 @@ public static class NotifyTypes {
     public const int AckCampGrainRob = (int)NET_ID_DEFINE.ID.AckCampGrainRob;
     public const int AckCampActCampRank = 33170; // sent by CampGrainProxy.cs, heard by no window in the project
     public const int AckCampActRoleRank = 33171; // sent by CampGrainProxy.cs, heard by no window in the project
-    public const int AckRolesShowInfo = 33172; // sent by CampGrainProxy.cs, heard by no window in the project
+    public const int AckRolesShowInfo = (int)NET_ID_DEFINE.ID.AckRolesShowInfo;
     public const int AckCampPopUpInstructionPanel = 33173; // sent by CampGrainProxy.cs, heard by no window in the project
 }
 
