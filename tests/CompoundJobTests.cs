@@ -28,5 +28,6 @@ public class CompoundJobTests : IClassFixture<LoggedInClientFixture>
 
         Assert.True(Until(() => compound.movePar.Cast<Transform>().Any(t => t.name.StartsWith("IconPrefab"))));
         Assert.Contains("0xB405 -> 0xB406", client.ServerLog());
+        ClickBound("OnClickReturnBtn"); // closing the bag sets the next one back to its first tab
     }
 }
