@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: the answer to any other request the client pairs with a reply.
-// The pairs are the client's own (NetManager.InitReqAckMsgDic), then for every other request id of
+// The pairs are the client's own (NetManager.InitReqAckMsgDic and the numbers its senders use), then for every other request id of
 // NET_ID_DEFINE the id named alike with "Ack" for its "Req" (ReqXxx -> AckXxx, TopArenaReqXxx -> TopArenaAckXxx; case aside).
 // The reply's message class is the one the client's handler reads, found by name (reply id AckXxx ->
 // class NGAckXxx, GSTAckXxx or NGTAckXxx) or listed below; where none is found the reply has no body
@@ -40,6 +40,7 @@ namespace GameServer
             [(int)ID.AckPushList] = typeof(NGTPushList),
             [(int)ID.AckGetBun] = typeof(NGAckGetBunState),
             [(int)ID.AckSevenDayTasks] = typeof(NGAckGetSevenTaskList),
+            [(int)ID.AckBuySevenDayShop] = typeof(NGReqAckBuyShopDay),
             [(int)ID.AckSnowRank] = typeof(NGAckGetStarRank),
             [(int)ID.AckLevelGiftRecord] = typeof(NGAckActLevelGiftRecord),
             [(int)ID.AckArenaInfo] = typeof(NGAckNewArenaMatchList),
@@ -76,7 +77,15 @@ namespace GameServer
             [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
+            [(int)ID.ReqBuySevenDayShop] = typeof(NGReqAckBuyShopDay),
             [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
+        };
+
+        // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy).
+        static readonly Dictionary<int, KeyValuePair<int, System.Type>> numberedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>
+        {
+            [55071] = new KeyValuePair<int, System.Type>(55072, typeof(NGAckActiveShopInfo)),
+            [55073] = new KeyValuePair<int, System.Type>(55074, null),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
@@ -90,7 +99,7 @@ namespace GameServer
                     return pairedReplies;
                 NetManager net = new NetManager(); // only its pair table is read: no GameObject, so nothing joins the client's world
                 net.InitReqAckMsgDic();
-                pairedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>();
+                pairedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>(numberedReplies);
                 foreach (KeyValuePair<ushort, ushort> pair in net.reqAckMsgDic)
                     pairedReplies[pair.Key] = new KeyValuePair<int, System.Type>(pair.Value, ReplyClass(pair.Value));
                 foreach (string name in Enum.GetNames(typeof(ID)))
