@@ -21,7 +21,7 @@ public class CampProxy : NetProxy
     {
     }
 
-    private const int CAMP_ACT_RANK_FAILED = 2097172;
+    private const int CAMP_ACT_RANK_FAILED = 2097172; // heard by no code in the project
     private const uint CAMP_FIGHT_ROLE_SESSION = 51456;
     private const int LEAGUE_PVE_REFRESH = 51999;
 

@@ -69,7 +69,7 @@ public class HeroTrialScene : SceneBase
         HeroTrialProxy.SendReqTrialsStoreData(playerInfo.playerBaseInfo.userID);
         // The window opens before the requested data arrives, so it must handle data coming later.
         Game.GetUIManager().OpenWnd(HeroTrialWnd.NAME, false, true, null, EUILayer.MaxLayer);
-        SendNotification(1310739);
+        SendNotification(1310739); // heard by no code in the project
     }
     /// <summary>
     /// Empty names and the current scene are ignored.

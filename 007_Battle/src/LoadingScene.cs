@@ -10,7 +10,7 @@ using CALNEREN.Interfaces;
 public class LoadingScene : SceneBase
 {
     private const int NOTIFY_LOAD_SCENE_FINISHED = 1245187;
-    private const int NOTIFY_START_LOADING = 1048577;
+    private const int NOTIFY_START_LOADING = 1048577; // heard by no code in the project
 
     public static string NAME = "LoadingScene";
 
