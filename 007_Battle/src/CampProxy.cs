@@ -97,7 +97,7 @@ public class CampProxy : NetProxy
     public int mTurnRoll;                                               //玩家当前位置
     public bool mBianType=false;
 
-    public List<string> mFightRecordListInfo;
+    public List<string> mFightRecordListInfo = new List<string>();
 
     
     public string mShowTips;
