@@ -115,7 +115,14 @@ public class TaskProxy : NetProxy
             NGNtyTaskList nty = Read<NGNtyTaskList>(data);
             // The push carries the main tasks (subType 0), and a daily or seven-day task it names sets the one held.
             FillList(taskList, nty.taskList.FindAll(t => t.subType == 0));
-            nty.taskList.FindAll(t => t.subType != 0 && FindTask(t.taskID) != null).ForEach(t => FindTask(t.taskID).status = t.status);
+            foreach (NGTTaskItem pushed in nty.taskList)
+            {
+                NGTTaskItem item = pushed.subType != 0 ? FindTask(pushed.taskID) : null;
+                if (item != null)
+                {
+                    item.status = pushed.status;
+                }
+            }
             isRecvTaskData = true;
             SendNotification(NOTIFICATION.TASK_DELETE_BACK);
             SendNotification((int)NOTIFY_ID_DEFINE.ID.CheckNavUpdate);

@@ -402,7 +402,7 @@ namespace GameServer
         {
             foreach (KeyValuePair<int, string> push in data.PushesAfter(reply))
             {
-                object msg = ServerData.Empty(Array.Find(typeof(MSGHead).Assembly.GetTypes(), t => t.Name == push.Value));
+                object msg = Filled(Array.Find(typeof(MSGHead).Assembly.GetTypes(), t => t.Name == push.Value));
                 data.FillPush(msg, reply, push.Key);
                 Print("[game] push 0x" + push.Key.ToString("X4") + " " + push.Value);
                 Send(conn, push.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, msg);

@@ -83,10 +83,9 @@ namespace GameServer
             return pushes.TryGetValue(replyClass, out list) ? list : new List<KeyValuePair<int, string>>();
         }
 
-        /// <summary>Fills a push sent after a reply: from the lines of its class, then the fields its push line gives.</summary>
+        /// <summary>Sets, on a push sent after a reply (already filled from the lines of its class), the fields its push line gives.</summary>
         public void FillPush(object msg, string reply, int id)
         {
-            Fill(msg);
             JsonElement json;
             if (pushFields.TryGetValue(new KeyValuePair<string, int>(reply, id), out json))
                 Fill(msg, json);
