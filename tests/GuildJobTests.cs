@@ -142,7 +142,7 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
         Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
         ClickBound("MSGGuildTollgate");
         UILegionCheckpointMain map = null;
-        Assert.True(Until(() => (map = Shown<UILegionCheckpointMain>()) != null && GuildLobbyTests.Labels(map, "Label2").Length == 3), "the map shows its spots");
+        Assert.True(Until(() => (map = Shown<UILegionCheckpointMain>()) != null && GuildLobbyTests.Labels(map, "Label2").Length == 3 && GuildLobbyTests.Labels(map, "Label2")[0] != ""), "the map shows its spots");
         Assert.Equal(new[] { "城门", "城墙", "内城" }, GuildLobbyTests.Labels(map, "Label2"));
         Assert.Equal("[b]4/200", GuildLobbyTests.Labels(map, "Tips")[0]);
 
