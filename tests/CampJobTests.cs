@@ -5,7 +5,7 @@ using static LoggedInClientFixture;
 
 /// <summary>Job 27, the camp, from its building: the chooser suggests the emptiest camp, another one is chosen and
 /// confirmed, and the camp main window shows the camp's name and its activity cards, the closed one locked, and
-/// the officials tab the player's own office.</summary>
+/// the officials tab the player's own office, the camp's officials and the week scores.</summary>
 [Collection("client")]
 public class CampJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -41,9 +41,16 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
         Assert.False(cards.Find("3/An").gameObject.activeSelf);
         Assert.True(cards.Find("4/An").gameObject.activeSelf, "the closed wheel is locked");
 
+        CampProxy camp = Game.GetProxy<CampProxy>(CampProxy.NAME);
+        Assert.True(Until(() => camp.mWeekDicInfo1.ContainsKey(20001) && camp.mWeekDicInfo2.ContainsKey(20002)), "the officials and scores asked for at the window's opening come with their roles");
         Click(main.transform.Find("Btn1").gameObject);
         Assert.True(main.transform.Find("Rank").gameObject.activeSelf, "the officials tab opens");
         Assert.Equal(string.Format("[b][8D7871]{1}：[-][513B2D]{0}", Game.GetLanguageByKey("CampOffice1"), Game.GetLanguageByKey("CampUI00000021")), main.transform.Find("Rank/LabelText1").GetComponent<UILabel>().text);
+        Transform rows = main.transform.Find("Rank/PanelShow/Items");
+        Assert.Equal("[b][513B2D]Cao Cao", rows.Find("Row0/Label2").GetComponent<UILabel>().text);
+        Click(main.transform.Find("Rank/ChBtn2").gameObject);
+        Assert.Equal("[b][513B2D]Sun Quan", rows.Find("1/Label2").GetComponent<UILabel>().text);
+        Assert.Equal("[b]200", rows.Find("1/Label3").GetComponent<UILabel>().text);
         BackToCity();
     }
 }

@@ -4,7 +4,7 @@
 // The reply's message class is the one the client's handler reads, found by name (reply id AckXxx ->
 // class NGAckXxx, GSTAckXxx or NGTAckXxx) or listed below; where none is found the reply has no body
 // (the handler reads only its errno). The reply is filled from the data file, then carries the
-// request's same-named fields (ids, type, index, ...); errno 0.
+// request's same-named fields (ids, type, index, ...) that the file does not set for it; errno 0.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -194,8 +194,8 @@ namespace GameServer
             return true;
         }
 
-        /// <summary>Copies the request's fields into the reply's fields of the same name and type; lists stay empty.</summary>
-        static void CopySharedFields(int cmd, byte[] body, object ack)
+        /// <summary>Copies the request's fields into the reply's fields of the same name and type that the data file leaves unset; lists stay empty.</summary>
+        void CopySharedFields(int cmd, byte[] body, object ack)
         {
             System.Type reqType;
             if (!requestClasses.TryGetValue(cmd, out reqType))
@@ -213,7 +213,7 @@ namespace GameServer
             foreach (FieldInfo to in ack.GetType().GetFields(all))
             {
                 FieldInfo from = reqType.GetField(to.Name, all);
-                if (from == null || from.FieldType != to.FieldType)
+                if (from == null || from.FieldType != to.FieldType || data.Sets(ack.GetType().Name, to.Name.TrimStart('_')))
                     continue;
                 if (to.FieldType.IsGenericType && to.FieldType.GetGenericTypeDefinition() == typeof(List<>))
                     continue;

@@ -91,6 +91,13 @@ namespace GameServer
                 Fill(msg, json);
         }
 
+        /// <summary>Whether a line of the class sets the field (a reply's own value then stands over the request's).</summary>
+        public bool Sets(string className, string field)
+        {
+            List<JsonElement> list;
+            return lines.TryGetValue(className, out list) && list.Exists(json => json.TryGetProperty(field, out _));
+        }
+
         /// <summary>Fills a message from the lines of its class, in file order: each sets the fields it names, a list gets the items of every line; then its battle buffers.</summary>
         public void Fill(object msg)
         {
