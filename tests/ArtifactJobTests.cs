@@ -4,7 +4,7 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 16, artifacts: from the hero window's artifact tab, the bag's artifact is put on the leader's first slot,
-/// then strengthened, starred (the server's reply is a failed star-up) and washed (the wash's new line shows).</summary>
+/// then strengthened (the window shows level 2), starred (the star-up window shows the new star's attack) and washed (the wash's new line shows).</summary>
 [Collection("client")]
 public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -30,15 +30,19 @@ public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal(1001u, Game.GetProxy<ArtifactProxy>(ArtifactProxy.NAME).HeroArtifactDic[1].ServerEquipInfo.dwHeroId);
 
         Click(slots.itemS[0]);
-        Assert.True(Until(() => Shown<ArtifactStarWnd>() != null));
+        Assert.True(Until(() => Shown<ArtifactMainWnd>() != null));
+        ArtifactMainWnd main = Shown<ArtifactMainWnd>();
+        ClickBound("MSGIntensifyWnd");
         ClickBound("MSGIntensify");
-        Assert.True(Until(() => client.ServerLog().Contains("0xDD05 -> 0xDD06")));
-        using (NotificationsHeard floats = new NotificationsHeard(NotifyTypes.MESSAGE_FLOATERROR))
-        {
-            ClickBound("MSGUpgradeStar");
-            Assert.True(Until(() => floats.Saw(NotifyTypes.MESSAGE_FLOATERROR)));
-            Assert.Equal(Game.GetLanguageByKey("EquipStarUpFail"), floats.Last(NotifyTypes.MESSAGE_FLOATERROR).Body);
-        }
+        Assert.True(Until(() => main.level.text == Game.GetLanguageByKey("EquipUI000053", 2))); // the window's level: 1 -> 2
+
+        ClickBound("MSGStarWnd");
+        ClickBound("MSGUpgradeStar");
+        Assert.True(Until(() => Shown<UI_UpgradeWnd>() != null));
+        Assert.Equal(Game.GetLanguageByKey("Artifact00025"), Shown<UI_UpgradeWnd>().title.text);
+        Assert.Equal("[b]+110", Shown<UI_UpgradeWnd>().artifactProperty[0].transform.Find("AddValue").GetComponent<UILabel>().text); // attack 90 at star 0 -> 110 at star 1
+        Game.GetUIManager().CloseWnd(UpgradeWnd.NAME);
+        ClickBound("MSGWashWnd");
         ClickBound("MSGWash");
 
         Assert.True(Until(() => Game.GetUIManager().GetWnd(HeroArtifactSaveWashWnd.NAME)?.WndRootGameobject?.GetComponentsInChildren<UILabel>().Any(l => l.text.StartsWith("[b][b]9(+[b]4)")) == true)); // attack 5 washed to 9

@@ -5,12 +5,8 @@ public class HeroArtifactWnd : BaseWnd
 {
     public UI_ArtifactWnd mAtrifacrWnd;
 	public static string NAME = "HeroArtifactWnd";
-    private List<int> mListNotification;
+    private List<int> mListNotification = new List<int> { 56582, 56584, 56588, 56599 };
 
-    /// <summary>
-    /// Returns mListNotification, which nothing here assigns. Notification registration depends on
-    /// that field being set somewhere else.
-    /// </summary>
     public override IList<int> ListNotificationInterests()
     {
         return mListNotification;
