@@ -41,7 +41,7 @@ public class RecyclingJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 15, recycling: the building's window lists the heroes that can be recycled (not the leader); a chosen hero's return shows and, once recycled, it leaves the list; recycling with none chosen is refused.</summary>
+/// <summary>Job 15, recycling: the building's window lists the heroes that can be recycled (not the leader); a chosen hero's return shows and, once recycled, it leaves the list; recycling with none chosen is refused; the item tab recycles the bag's gems.</summary>
 [Collection("client")]
 public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
 {
@@ -89,5 +89,23 @@ public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
 
             Assert.Equal(Game.GetLanguageByKey("ItemRecycle0000021"), tips.Last(NotificationName.MSG_ERRORCODE_HINT).Body);
         }
+    }
+
+    [Fact]
+    public void RecyclingAnItemFromTheItemTabTakesItOffTheList()
+    {
+        BackToCity();
+        Tap("procedure_need_refiningAndChemicals");
+        Assert.True(Until(() => Shown<HRSceneRecyclingWndComponent>() != null));
+        Click(Shown<HRSceneRecyclingWndComponent>().transform.Find("PanelBg/WindegetBg/BtnType3").gameObject);
+        string gem = Game.GetLanguageByKey("ItemName60001");
+        Assert.True(Until(() => Labels<HRSceneRecyclingWndComponent>().Any(l => l.Contains(gem)))); // the bag's six gems, 100 tokens each
+        Click(Shown<HRSceneRecyclingWndComponent>().GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject);
+        Assert.Contains("[b][FFF9C5]600", Labels<HRSceneRecyclingWndComponent>());
+
+        Click(GameObject.Find("BtnRefinery"));
+
+        Assert.True(Until(() => !Labels<HRSceneRecyclingWndComponent>().Any(l => l.Contains(gem))));
+        Assert.Contains("0xC301 -> 0xC302", client.ServerLog());
     }
 }
