@@ -20,7 +20,8 @@ public class HeroTrialJobTests : ClientProxyTestBase
 }
 
 /// <summary>Job 25, the hero trial, from its building: the trial scene's window opens with the round's rivals (the
-/// tiles they stand on are the trial scene's own objects), and a challenge saves its lineup.</summary>
+/// tiles they stand on are the trial scene's own objects), the next rival's lineup shows once his spot is chosen, and a
+/// challenge saves its lineup.</summary>
 [Collection("client")]
 public class HeroTrialFromBuildingTests : IClassFixture<LoggedInClientFixture>
 {
@@ -36,6 +37,12 @@ public class HeroTrialFromBuildingTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal(new[] { "Cao Cao", "Sun Quan", "Liu Bei", "Yuan Shao", "Lu Bu" }, proxy.trialTollgate.trialsRecordList.ConvertAll(r => r.szName).ToArray());
         Assert.Equal(20002ul, proxy.trialTollgate.currentEmeny);
         Assert.Equal(HeroTrialProxy.DropPrizeBox.OpenSate.CLOSE, proxy.trialTollgate.box.openSate);
+
+        // The rival's spot is an object of the trial scene (KEY_spotGrp1); its click runs HeroModelMoveOver.
+        UI_TrialFightWnd fight = Shown<UI_HeroTrailWndComponent>().fightWnd;
+        Call(Shown<UI_HeroTrailWndComponent>(), "HeroModelMoveOver", proxy.trialTollgate.currentEmeny);
+        Assert.True(Until(() => fight.enemyName.text == "[b]Sun Quan[-]"), "the rival's lineup shows");
+        Assert.Equal("[b]40000[-]", fight.enemyFight.text);
 
         ClickBound("MSGChallenge");
         Assert.True(Until(() => client.ServerLog().Contains("0xBF09 -> 0xBF0A")), "the challenge's lineup is saved");

@@ -4,7 +4,8 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 23, the top arena, from its building: the player's own info, the rank board, the team setup and the
-/// rivals show after their replies, and a rival's fight loads its ground (the fight plays in the battle scene).</summary>
+/// rivals show after their replies, and a rival's fight loads its ground (the fight plays in the battle scene); the fight
+/// log shows its record, whose replay loads its ground too.</summary>
 [Collection("client")]
 public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -39,6 +40,21 @@ public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => (prepare = Shown<TopArenaBattlePrepareWndComponent>()) != null && prepare.enemyName.text == "[b]Cao Cao"), "the rival's teams show before the fight");
         Click(prepare.combatBtn);
         Assert.True(Until(() => client.ServerLog().Contains("0xDC09 -> 0xDC0A") && Application.loadedLevelName == "scene1_fight"), "the fight's report is answered and its ground loads");
+        BackToCity();
+    }
+
+    [Fact]
+    public void FightLogShowsItsRecordAndReplaysIt()
+    {
+        Tap("procedure_need_PeakArena");
+        TopArenaMainWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<TopArenaMainWndComponent>()) != null && wnd.rankNum.text == "[b]5"), "the own info shows");
+        Click(wnd.fightLogBtn);
+        TopPVPRecordItem record = null;
+        Assert.True(Until(() => (record = Shown<TopPVPRecordWndComponent>()?.GetComponentInChildren<TopPVPRecordItem>()) != null && record.m_name.text == "[b]Cao Cao"), "the fight log shows its record");
+        Assert.Equal("[b]3", record.m_UpDownLabel.text);
+        Click(record.m_seeresult);
+        Assert.True(Until(() => client.ServerLog().Contains("0xDC13 -> 0xDC14 NGTopArenaAckFightReport") && Application.loadedLevelName == "scene1_fight"), "the record's report is answered and its ground loads");
         BackToCity();
     }
 }

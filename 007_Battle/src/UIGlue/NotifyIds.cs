@@ -256,7 +256,7 @@ public static class GameCommandList {
     public const int SET_CHAT_RESET_MAGICBOX = 32927; // heard by LeagueCityWnd.cs, sent by no code in the project
     public const int SYN_ROLES_USESTONES = 32928; // heard by LeagueCityWnd.cs, sent by no code in the project
     public const int HERO_TRIAL_TOLLGATE = CMD2_T.CMD_SC_REQ_HERO_TRIALS; // HeroTrialProxy forwards the replies under their ids
-    public const int HERO_TRIAL_GETBOX = 32930; // heard by HeroTrialWnd, sent by no code in the project
+    public const int HERO_TRIAL_GETBOX = CMD2_T.CMD_SC_REQ_TRIALSITEM_DETAIL; // HeroTrialProxy sends it once the rival's lineup is in
     public const int HERO_TRIAL_RESURRECTION = 32931; // heard by HeroTrialWnd, sent by no code in the project
     public const int HERO_TRIAL_GET_BATTLE_RESULT = CMD2_T.CMD_SC_OPEN_BOX;
     public const int SCENE_LOADING_START = NotifyID.SHOW_SCENE_LOADING;
