@@ -169,3 +169,32 @@ public class CampWarJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains("0xC91D -> 0xC91E NGAckCampNewBattleHit", client.ServerLog());
     }
 }
+
+/// <summary>A client whose camp has its wheel open (activity 2) with two prizes on it.</summary>
+public class CampWheelClient : LoggedInClientFixture
+{
+    public CampWheelClient() : base("NGNtyCampActs {\"acts\":[2]}", "NGAckCampTurnItems {\"version\":1,\"turnCount\":1,\"closeTimeout\":3600,\"showItems\":[{\"position\":1,\"itemId\":10001,\"itemCount\":2},{\"position\":2,\"itemId\":20001,\"itemCount\":3}]}") { }
+}
+
+/// <summary>Job 27, the camp wheel: its card asks for the prizes and their reply opens the wheel with them; its rules
+/// button shows the rules.</summary>
+[Collection("client")]
+public class CampWheelJobTests : IClassFixture<CampWheelClient>
+{
+    private readonly CampWheelClient client;
+    public CampWheelJobTests(CampWheelClient client) { this.client = client; }
+
+    [Fact]
+    public void WheelCardOpensTheWheelWithItsPrizesAndItsRules()
+    {
+        Click(CampJobTests.JoinFromTheBuilding(3).CampShow.transform.Find("3/Choose1").gameObject); // activity 2 sorts fourth
+        HRSceneCampTurntableWndComponent wheel = null;
+        Assert.True(Until(() => (wheel = Shown<HRSceneCampTurntableWndComponent>()) != null), "the prizes reply opens the wheel");
+        Assert.Contains("0xC501 -> 0xC502 NGAckCampTurnItems", client.ServerLog());
+        Assert.Equal("[b]3", wheel.transform.Find("BtnShow/Goods2/Tips").GetComponent<UILabel>().text);
+
+        Click(wheel.transform.Find("BtnAsk").gameObject);
+        Assert.True(Until(() => Shown<HRSceneExplanationWndComponent>() != null), "the rules show");
+        Assert.Equal(Game.GetLanguageByKey("CampTurntableUI00000010"), Shown<HRSceneExplanationWndComponent>().transform.Find("PanelShow/LabelText").GetComponent<UILabel>().text);
+    }
+}

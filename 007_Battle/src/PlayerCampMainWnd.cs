@@ -22,6 +22,7 @@ public class PlayerCampMainWnd : BaseWnd
     {
         NotificationDefine.NQ_ActInfoGetAndReturn,
         NotificationDefine.NQ_ActRank,
+        NotificationDefine.NA_RetunActivitysingInfo,
     };
 
     public override IList<int> ListNotificationInterests()
@@ -38,8 +39,8 @@ public class PlayerCampMainWnd : BaseWnd
         base.HandleNotification(notification);
         switch (notification.ID)
         {
-            // Only NQ_ActInfoGetAndReturn and NQ_ActRank are subscribed, and neither has a case,
-            // so these branches run only if the interest list gains their IDs.
+            // Of these cases only the wheel info reply's is subscribed; the others run only if the
+            // interest list gains their IDs.
             case NotificationDefine.NC_Unitl_Count_Response:
                 if (mMainSceneWndComp != null)
                 {
