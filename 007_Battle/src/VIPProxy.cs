@@ -95,7 +95,7 @@ public class VIPProxy : NetProxy
     int gif1 = 0;
 
     public bool isBuyFund = false;
-    public List<STFundReward> mListFundStatus;
+    public List<STFundReward> mListFundStatus = new List<STFundReward>();
 
     public static string mGuideFilePath = Application.persistentDataPath + "/PayListData";
 
