@@ -693,8 +693,8 @@ public static class E_ProxyId {
 }
 
 public static class MessageID {
-    public const int BAG_EXPENSE_ITEM_BACK = (int)NET_ID_DEFINE.ID.AckGetLevelGift; // PlayerGiftWnd hears VIPProxy's level gift replies under the ids it forwards them
-    public const int BAG_GET_ITEM_BACK = (int)NET_ID_DEFINE.ID.AckLevelGiftRecord;
+    public const int BAG_EXPENSE_ITEM_BACK = (int)NET_ID_DEFINE.ID.AckGetLevelGift; // PlayerGiftWnd hears VIPProxy's level gift claim and gift record replies under the ids it forwards them
+    public const int BAG_GET_ITEM_BACK = (int)NET_ID_DEFINE.ID.AckActGiftRecord;
     public const int PLAYER_GUILD_INFO_NOTI = (int)MSGID.NG_RESP_LEAGUE_LOBBY_INFO; // PlayerInfoWnd hears these replies under the ids their proxies forward them
     public const int PLAYER_INFO_BACK = (int)NET_ID_DEFINE.ID.AckModNick;
     public const int PLAYER_UPDATE_RESOURCE = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
