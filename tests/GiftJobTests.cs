@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 39, gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; the first charge's "go and pay" is refused while the pay switch is off.</summary>
+/// <summary>Job 39, gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; a daily sign-in day is claimed; the first charge's "go and pay" is refused while the pay switch is off.</summary>
 [Collection("client")]
 public class GiftJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -83,6 +83,26 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
         Click(level10.Find("Buy").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xD20B -> 0xD20C") && level10.Find("Buy/Label").gameObject.activeSelf), "the level 10 gift shows claimed");
         Assert.False(level10.Find("Buy/Spr").gameObject.activeSelf);
+        BackToCity();
+    }
+
+    [Fact]
+    public void DailySignInDayIsClaimedFromTheChatPanelsDailyGiftButton()
+    {
+        // the chat panel asks for both gift records when the city shows (type 0, then 1): wait for it, as a person would
+        HRSceneChatWndComponent chat = Shown<MainSceneWndComponent>().ChatWndComponent;
+        Until(() => (bool)typeof(HRSceneChatWndComponent).GetField("GiftSign", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chat));
+        ClickBound("OnClickOpentTGift1");
+        HRSceneGiftWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneGiftWndComponent>()) != null && wnd.transform.Find("PanelBg/WindegetBg/GameObject2/Tips2").GetComponent<UILabel>().text == string.Format(Game.GetLanguageByKey("SignUI0001"), 1)), "the month's days come with the gift record");
+        Assert.Equal(3, wnd.mGameObjectItems1.maxNum);
+        Transform day1 = wnd.mGameObjectItems1.transform.Find("0"), day3 = wnd.mGameObjectItems1.transform.Find("2");
+        Assert.True(day1.Find("An1").gameObject.activeSelf);
+        Assert.False(day3.Find("Buy").GetComponent<BoxCollider>().enabled);
+
+        Click(day1.Find("Buy").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xD205 -> 0xD206") && day1.Find("An").gameObject.activeSelf), "day 1 shows claimed");
+        Assert.False(day1.Find("Buy").GetComponent<BoxCollider>().enabled);
         BackToCity();
     }
 }
