@@ -30,8 +30,13 @@ namespace UnityEngine
 
         internal static bool InFrame;
 
-        // As in the engine, an exception left unhandled on another thread (a socket callback) is logged and the player runs on.
-        static Player() { System.Runtime.ExceptionServices.ExceptionHandling.SetUnhandledExceptionHandler(e => { Debug.LogException(e); return true; }); }
+        // As in the engine, an exception left unhandled on another thread (a socket callback) is logged and the player runs on,
+        // and BinaryFormatter works (PublicFunction.Clone) whichever program hosts the player.
+        static Player()
+        {
+            System.Runtime.ExceptionServices.ExceptionHandling.SetUnhandledExceptionHandler(e => { Debug.LogException(e); return true; });
+            AppContext.SetSwitch("System.Runtime.Serialization.EnableUnsafeBinaryFormatterSerialization", true);
+        }
 
         /// <summary>Scene names in build order; a scene not listed gets the next index when loaded.</summary>
         public static readonly List<string> Levels = new List<string>();
