@@ -57,7 +57,7 @@ public class GuildMemberClient : LoggedInClientFixture
 }
 
 /// <summary>Job 33, the guild beast, while it is fed: the lobby's beast button only tells it is locked; the chat's
-/// beast link opens it (its action, the chat's rows being art); a feed is answered and the rankings show.</summary>
+/// beast link opens it (its action, the chat's rows being art); a feed is answered with its gain, the feeds left show, and the rankings show their rows.</summary>
 [Collection("client")]
 public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
 {
@@ -88,6 +88,7 @@ public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
         Call(beast.m_feed, "OnClickFeed");
         Call(beast.m_feedMore, "ClickCoinFeed");
         Assert.True(Until(() => beast.m_feedMore.m_rewardTipVitality.text == "活力 +10"), "the coin feed's gain shows after its reply");
+        Assert.Equal("[b]5/5", beast.m_feedMore.m_coinFeedCount.text);
 
         Call(beast, "OnClickFeedRanking");
         Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_feedRanking, "Name").Length == 2));

@@ -135,13 +135,11 @@ public class ShopLowLevelTests : IClassFixture<ShopLowLevelTests.NewRole>
     [Fact]
     public void ShopBelowItsLevelShowsTheTip()
     {
-        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
-        {
-            Tap("procedure_need_shop");
-            Player.Run(10);
-            Assert.Equal(Game.GetLanguageByKey("FunctionName40") + 8 + Game.GetLanguageByKey(Game.FUNCTION_OPEN_LEVEL_LABEL), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
-            Assert.Null(Shown<HRSceneShopWndComponent>());
-            Assert.DoesNotContain("0xBD03", client.ServerLog());
-        }
+        Tap("procedure_need_shop");
+        TextTipsComponent tip = null;
+        Assert.True(Until(() => (tip = Shown<TextTipsComponent>()) != null), "the tip shows");
+        Assert.Equal("商店8级开放", tip.contentLabel.text);
+        Assert.Null(Shown<HRSceneShopWndComponent>());
+        Assert.DoesNotContain("0xBD03", client.ServerLog());
     }
 }
