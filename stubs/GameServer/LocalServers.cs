@@ -372,7 +372,7 @@ namespace GameServer
                     ((NGAckKeyBuff)ack).key = Read<NGReqAckKey>(body).key;
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
-                SendPushes(conn, ack.GetType().Name);
+                SendPushes(conn, ack.GetType().Name, cmd, body);
             }
             else if (!ReplyPaired(conn, cmd, body))
             {
@@ -397,12 +397,13 @@ namespace GameServer
             return msg;
         }
 
-        /// <summary>Sends the pushes the data file names after a reply of this class (or reply id name, for a reply with no body), each filled from its own lines and its push line.</summary>
-        void SendPushes(Conn conn, string reply)
+        /// <summary>Sends the pushes the data file names after a reply of this class (or reply id name, for a reply with no body), each filled from its own lines, the request's same-named fields (as a reply) and its push line.</summary>
+        void SendPushes(Conn conn, string reply, int cmd, byte[] body)
         {
             foreach (KeyValuePair<int, string> push in data.PushesAfter(reply))
             {
                 object msg = Filled(Array.Find(typeof(MSGHead).Assembly.GetTypes(), t => t.Name == push.Value));
+                CopySharedFields(cmd, body, msg);
                 data.FillPush(msg, reply, push.Key);
                 Print("[game] push 0x" + push.Key.ToString("X4") + " " + push.Value);
                 Send(conn, push.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, msg);

@@ -175,7 +175,7 @@ namespace GameServer
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, null);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " (no class: no body)");
-                SendPushes(conn, ((ID)reply.Key).ToString());
+                SendPushes(conn, ((ID)reply.Key).ToString(), cmd, body);
                 return true;
             }
             object ack = Filled(reply.Value);
@@ -184,7 +184,7 @@ namespace GameServer
             {
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
-                SendPushes(conn, ack.GetType().Name);
+                SendPushes(conn, ack.GetType().Name, cmd, body);
             }
             catch (Exception e)
             {
