@@ -4,7 +4,8 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 16, artifacts: from the hero window's artifact tab, the bag's artifact is put on the leader's first slot,
-/// then strengthened (the window shows level 2), starred (the star-up window shows the new star's attack) and washed (the wash's new line shows).</summary>
+/// then strengthened (the window shows level 2), starred (the star-up window shows the new star's attack) and washed (the wash's new line shows);
+/// from the bag's artifact tab, three books are fused (one alone is refused) and the failed fusion's returns show.</summary>
 [Collection("client")]
 public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -46,5 +47,33 @@ public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
         ClickBound("MSGWash");
 
         Assert.True(Until(() => Game.GetUIManager().GetWnd(HeroArtifactSaveWashWnd.NAME)?.WndRootGameobject?.GetComponentsInChildren<UILabel>().Any(l => l.text.StartsWith("[b][b]9(+[b]4)")) == true)); // attack 5 washed to 9
+    }
+
+    [Fact]
+    public void FuseArtifactsFromTheBag()
+    {
+        BackToCity();
+        ClickBound("ShowBagWnd");
+        Assert.True(Until(() => Shown<PackageWndComponent>() != null));
+        ClickBound("OnClickArtifactBtn");
+        Assert.True(Until(() => GameObject.Find("BtnMerge") != null));
+        Click(GameObject.Find("BtnMerge"));
+        Assert.True(Until(() => Shown<HRSceneFuseWndComponent>()?.GetComponentsInChildren<BoxCollider>().Any(c => c.name == "Buy") == true));
+        HRSceneFuseWndComponent fuse = Shown<HRSceneFuseWndComponent>();
+        Click(fuse.GetComponentsInChildren<BoxCollider>().First(c => c.name == "Buy").gameObject); // one book 70002 chosen
+        Assert.Equal("10000", fuse.transform.Find("PanelBg/Cost").GetComponent<UILabel>().text); // ArtifactUpgrade colour 1
+        Assert.Equal(string.Format(Game.GetLanguageByKey("Artifact00057"), 50), fuse.transform.Find("PanelBg/probability").GetComponent<UILabel>().text);
+
+        using (NotificationsHeard tips = new NotificationsHeard(1114117))
+        {
+            Click(fuse.transform.Find("PanelBg/BtnRefinery").gameObject);
+            Assert.True(Until(() => tips.Saw(1114117)));
+            Assert.Equal(string.Format(Game.GetLanguageByKey("Artifact00134"), 3), tips.Last(1114117).Body); // one of three is refused
+        }
+        Click(fuse.transform.Find("PanelBg/BtnRefineryAdd").gameObject);
+        Click(fuse.transform.Find("PanelBg/BtnRefinery").gameObject);
+
+        Assert.True(Until(() => Shown<HRSceneShowGetGiftAllWndComponent>()?.transform.Find("SaveGift/Tip2")?.GetComponent<UILabel>().text == Game.GetLanguageByKey("Artifact00069"))); // the fusion failed
+        Assert.Equal(4, Shown<HRSceneShowGetGiftAllWndComponent>().GetComponentsInChildren<UIIconManager>().Length); // the stone and the three books back
     }
 }
