@@ -62,7 +62,7 @@ public static class MsgID
 
     public const ushort msgid_gn_hero_nty_levelup = (ushort)NET_ID_DEFINE.ID.GSNtyUpdateRoleLevel;
     public const ushort GainPropGift = (ushort)NET_ID_DEFINE.ID.AckActGetGift;
-    public const ushort GiftBackRed = (ushort)NET_ID_DEFINE.ID.AckActGiftRecord;
+    public const ushort GiftBackRed = (ushort)NET_ID_DEFINE.ID.AckLevelGiftRecord; // PlayerGiftWnd hears the gift record (AckActGiftRecord) as MessageID.BAG_GET_ITEM_BACK
     /// <summary>A text tip (body: the text), the same id as NOTIFY_ID_DEFINE.ID.PopTextTipsNotify.</summary>
     public const int MsgID_Message = (int)NOTIFY_ID_DEFINE.ID.PopTextTipsNotify;
 }
