@@ -62,6 +62,19 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
+    public void GuildTabRefusesALineWithoutAGuildAndTheWorldTabComesBack()
+    {
+        HRSceneChatWndComponent chat = OpenChat();
+        System.Func<string, GameObject> at = path => PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, path).gameObject;
+        Click(at("PanelBg/BtnType3"));
+        at("PanelBg/Input3").GetComponent<UIInput>().value = "guild hello";
+        Click(at("PanelBg/BtnSend"));
+        Assert.Contains(Game.GetLanguageByKey("CharUI1000007"), Shown<ErrorCodeWndComponent>().popTexts);
+        Click(at("PanelBg/BtnType1"));
+        Assert.True(at("PanelBg/Input1").activeSelf && !at("PanelBg/Input3").activeSelf, "the world tab's input is back");
+    }
+
+    [Fact]
     public void BlacklistFromTheRoleInfoShowsItsPlayerWhoIsTakenOff()
     {
         PlayerInfoJobTests.FromRoleInfo("OnClickBlackListBtn");

@@ -85,3 +85,20 @@ public class RankProxyTests : ClientProxyTestBase
         }
     }
 }
+
+/// <summary>Job 46, ranking: the second board's tab switches the window to that board.</summary>
+[Collection("client")]
+public class RankBoardTabTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void SecondBoardsTabShowsThatBoard()
+    {
+        Tap("procedure_need_rank");
+        HRSceneRankingWndComponent board = null;
+        Assert.True(Until(() => (board = Shown<HRSceneRankingWndComponent>()) != null && board.mNowChoose == 1));
+        Click(board.transform.Find("PanelLeft/Button/2").gameObject);
+        Assert.True(Until(() => Game.GetProxy<RankProxy>(RankProxy.NAME).mRankDatas.ContainsKey(2)), "board 2's page comes");
+        Assert.Equal(2, board.mNowChoose);
+        BackToCity();
+    }
+}

@@ -36,6 +36,18 @@ public class VipJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains("0xC201 -> 0xC202", client.ServerLog());
         BackToCity();
     }
+
+    [Fact]
+    public void DailyGiftIsClaimedFromItsButton()
+    {
+        ClickBound("OnClickOpentTVIP");
+        HRSceneVIPWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneVIPWndComponent>()) != null && wnd.VIPShow.maxNum == 3));
+        Click(wnd.VIPShow.transform.Find("Row0/Side1/GetDayGift").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xC203 -> 0xC204")), "the daily gift is asked for");
+        Assert.True(Until(() => Shown<ErrorCodeWndComponent>().popTexts.Contains(string.Format(Game.GetLanguageByKey("VipError10000003"), 0))), "its claim is shown");
+        BackToCity();
+    }
 }
 
 /// <summary>Job 38 with the pay switch on (this class's own data) for a VIP 1 role: level 1's gift is claimed as level 1
