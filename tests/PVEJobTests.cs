@@ -1,3 +1,4 @@
+using System.Linq;
 using Battle;
 using SanGuo.Protocol;
 using UnityEngine;
@@ -107,20 +108,49 @@ public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => Shown<ChapterSceneWndComponent>() != null));
     }
 
+    /// <summary>The player's way from the main city to the first scene's fight, until the battle has its ground.</summary>
+    internal static BattleSourceImpl StartFight(BattleScene battle)
+    {
+        OpenFirstScene();
+        ClickBound("OnClickBattleBtn");
+        System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        Assert.True(Until(() => source.GetValue(battle) != null, 600));
+        return (BattleSourceImpl)source.GetValue(battle);
+    }
+
     [Fact]
     public void FightButtonBringsTheGroundToTheBattle()
     {
         BackToCity();
-        OpenFirstScene();
-
-        ClickBound("OnClickBattleBtn");
-        System.Reflection.FieldInfo source = typeof(BattleScene).GetField("mBattleSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-        BattleScene battle = Game.GetScenesManager().GetBattleScene();
-        Assert.True(Until(() => source.GetValue(battle) != null, 600));
-        BattleSourceImpl ground = (BattleSourceImpl)source.GetValue(battle);
+        BattleSourceImpl ground = StartFight(Game.GetScenesManager().GetBattleScene());
         Assert.True(ground.CheckVersion());
         Assert.Equal(2u, ground.GetGroundInfo().enemyForms[0].units[0]);
         Assert.NotNull(Shown<SceneLoadWndComponent>());
+    }
+
+    /// <summary>Jobs 5 and 50 past the fight's scene (not written), from the calls its fight end makes: the submit's
+    /// result push shows its rewards and stars, and the next button the loot cards, the picked one the pushed drop.</summary>
+    [Fact]
+    public void FightEndShowsTheResultAndTheLootCards()
+    {
+        BackToCity();
+        BattleScene battle = Game.GetScenesManager().GetBattleScene();
+        StartFight(battle);
+        BattleDataTable.Instance.clearDelegate = null; // the scene's battle control stopped before its init: nothing to restore
+        battle.SendCarbonBattleSubmit(true);
+        battle.BattleFightEnd(true, null, true);
+
+        PVEUIResultWndComponent result = null;
+        Assert.True(Until(() => (result = Shown<PVEUIResultWndComponent>()) != null && result.rewardAttachObj.transform.childCount == 2));
+        Assert.NotNull(result.rewardAttachObj.transform.Find("10001"));
+        Assert.Equal(3, Shown<BattleResultWinComponent>().winObj.transform.childCount);
+
+        ClickBound("OnClickNextCoustomBtn");
+        BattleLotteryWndComponent loot = null;
+        Assert.True(Until(() => (loot = Shown<BattleLotteryWndComponent>()) != null && loot.tipsLabel.activeSelf));
+        ClickBound("onClickLeftItem");
+        Assert.True(Until(() => loot.GetComponentsInChildren<UILabel>().Count(l => l.name == "quantity") == 3));
+        Assert.Contains(loot.GetComponentsInChildren<UILabel>(), l => l.name == "quantity" && l.text == "[b]2[-]");
     }
 }
 

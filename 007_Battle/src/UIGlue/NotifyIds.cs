@@ -48,7 +48,7 @@ public static class Cmd {
 public static class CommandList {
     public const int RESPONSE_CARBON_LIST = (int)NET_ID_DEFINE.ID.AckChapterList;
     public const int RESPONSE_CHAPTER_BOX = (int)NET_ID_DEFINE.ID.AckChapterBox;
-    public const int NOTIFY_BATTLE_RESULT = 32800;
+    public const int NOTIFY_BATTLE_RESULT = (int)NET_ID_DEFINE.ID.NotifyBattleDrop; // PVEProxy hears the server's NGBattleNotify and tells the windows under it
     public const int RESPONSE_CARBON_SWEEP = (int)NET_ID_DEFINE.ID.AckPVESweep;
     public const int NOTICE_CHAPTER_BOX = (int)NET_ID_DEFINE.ID.NtyChapterBox;
     public const int NOTIFY_PK_CUR_CAMP_INFO = (int)NET_ID_DEFINE.ID.TrialsNtyCurCampInfo;
