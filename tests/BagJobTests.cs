@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 14, the bag: from the bottom bar's bag button the list shows the items with the first selected; using it shows what it gave; an artifact is sold from its tab.</summary>
+/// <summary>Job 14, the bag: from the bottom bar's bag button the list shows the items with the first selected; using it shows what it gave
+/// and one fewer; an artifact is sold from its tab and leaves it.</summary>
 [Collection("client")]
 public class BagJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -20,6 +21,7 @@ public class BagJobTests : IClassFixture<LoggedInClientFixture>
         string[] shown = Shown<HRSceneRecyclingTipWndComponent>().GetComponentsInChildren<UILabel>().Select(l => l.text).ToArray();
         Assert.Contains("[b]1000[-]", shown);
         Assert.Contains(Game.GetLanguageByKey("CampWar00000010"), shown);
+        Assert.EndsWith(" [4f392b]4", Shown<PackLeftWndComponent>().itemCount.text); // 5 sweep tickets less the one used
     }
 
     [Fact]
@@ -40,6 +42,7 @@ public class BagJobTests : IClassFixture<LoggedInClientFixture>
             Assert.True(Until(() => tips.Saw(1114117)));
             Assert.Equal(Game.GetLanguageByKey("[b]出售成功"), tips.Last(1114117).Body);
         }
+        Assert.DoesNotContain(Shown<PackageWndComponent>().GetComponentsInChildren<UILabel>(), l => l.text == "[b]5000"); // 70001 is gone
         ClickBound("OnClickReturnBtn"); // closing the bag sets the next one back to its first tab
     }
 }

@@ -56,7 +56,7 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
-/// locked, and a free mine is occupied.</summary>
+/// locked, a free mine is occupied, and the defence records list who raided the mines.</summary>
 [Collection("client")]
 public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -80,6 +80,12 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => mine.Find("1/BtnInfo").gameObject.activeSelf), "the occupied mine shows its info button");
         Assert.False(mine.Find("1/BtnCollect").gameObject.activeSelf);
         Assert.Contains("0xDA03 -> 0xDA04 GSTAckUnlockMine", client.ServerLog());
+
+        Click(mines.transform.Find("CampResMain/RefleshButton").gameObject); // the defence records, newest first
+        Assert.True(Until(() => mines.mCampResRecord.gameObject.activeInHierarchy)); // shown once the list is filled
+        Transform rows = mines.mCampResRecord.mWrap.transform;
+        Assert.Equal(Game.GetLanguageByKey("CampMineTitle00016", "Sun Quan", "<Wu>"), rows.Find("0/Name").GetComponent<UILabel>().text);
+        Assert.Equal(Game.GetLanguageByKey("CampMineTitle00016", "Cao Cao", ""), rows.Find("1/Name").GetComponent<UILabel>().text);
         BackToCity();
     }
 }

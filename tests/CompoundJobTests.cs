@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 13, compound: from the bag's gem tab, the gem compound window shows the gem and what three of it make; compounding sends the request and the reply plays the result's move.</summary>
+/// <summary>Job 13, compound: from the bag's gem tab, the gem compound window shows the gem and what three of it make; compounding all six
+/// sends the request, the reply plays the result's move and the window shows the two made, the top gem.</summary>
 [Collection("client")]
 public class CompoundJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -24,10 +25,13 @@ public class CompoundJobTests : IClassFixture<LoggedInClientFixture>
         UI_GemCompoundWndComponent compound = Shown<UI_GemCompoundWndComponent>();
         Assert.Equal("1", compound.number.text);
 
+        ClickBound("MSGMax");
+        Assert.Equal("2", compound.number.text);
         ClickBound("MSGCompound");
 
         Assert.True(Until(() => compound.movePar.Cast<Transform>().Any(t => t.name.StartsWith("IconPrefab"))));
         Assert.Contains("0xB405 -> 0xB406", client.ServerLog());
+        Assert.Contains(Game.GetLanguageByKey("ItemName60002"), compound.maxItemName.text); // the bag's change came before the reply's redraw
         ClickBound("OnClickReturnBtn"); // closing the bag sets the next one back to its first tab
     }
 }

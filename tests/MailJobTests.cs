@@ -2,7 +2,8 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 43, mail, from the postman: the list shows the mails, one is read and its items claimed, and it leaves the list.</summary>
+/// <summary>Job 43, mail, from the postman: the list shows the mails, one is read and its items claimed, and it leaves the list;
+/// the other, a letter, is read and marked received.</summary>
 [Collection("client")]
 public class MailJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -24,6 +25,10 @@ public class MailJobTests : IClassFixture<LoggedInClientFixture>
 
         Assert.True(Until(() => list.wrap.GetComponentsInChildren<PlayerMailItemComponent>().Length == 1));
         Assert.Equal("[b]Liu Bei", list.wrap.GetComponentsInChildren<PlayerMailItemComponent>()[0].senderName.text);
+
+        list.OnClickUserMailItem(list.wrap.GetComponentsInChildren<PlayerMailItemComponent>()[0].gameObject);
+        Click(Shown<PrizeMailItemComponent>().receivePrizeBtn.gameObject);
+        Assert.True(Until(() => Game.GetProxy<MailProxy>(MailProxy.NAME).mails[2].status == 2)); // the reply names mail 2
         BackToCity();
     }
 }

@@ -25,10 +25,10 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal(6, icons.Long1); // CampOfficeRight rows 1-6
         Assert.Equal(3, icons.Long2); // heroes 1002 and 1003 (1001 is the main role) and the server's icon 1002
 
-        ChangeIconItem hero = System.Array.Find(icons.wrap.GetComponentsInChildren<ChangeIconItem>(), i => (ulong)typeof(ChangeIconItem).GetField("tid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(i) == 1002);
+        ChangeIconItem hero = System.Array.Find(icons.wrap.GetComponentsInChildren<ChangeIconItem>(), i => (ulong)typeof(ChangeIconItem).GetField("tid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(i) == 1003);
         Click(hero.transform.Find("Icon/IconPrefab(Clone)").gameObject);
 
-        Assert.True(Until(() => Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerPicID == 1002)); // the server's role update after the reply
+        Assert.True(Until(() => Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerPicID == 1003)); // the server's role update after the reply
         Assert.Null(Shown<ChangeIconWndComponent>());
     }
     [Fact]

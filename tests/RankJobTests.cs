@@ -25,16 +25,19 @@ public class RankJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
-    public void RowsPlayerDetailShows()
+    public void EachRowsPlayerDetailShowsItsPlayer()
     {
         Tap("procedure_need_rank");
         Assert.True(Until(() => System.Array.IndexOf(RowTexts("LabelName"), "[b]Cao Cao") >= 0));
-        Click(Shown<HRSceneRankingWndComponent>().Wrap.transform.Find("Row0/Item/SpriteIcon/Choose").gameObject);
-
-        HRSceneRPGWndComponent detail = null;
-        Assert.True(Until(() => (detail = Shown<HRSceneRPGWndComponent>()) != null && detail.transform.Find("mBuyText3").GetComponent<UILabel>().text != ""));
-        Assert.Equal("[b][4BE201]Sun Quan", detail.transform.Find("mBuyText1").GetComponent<UILabel>().text); // the stand-in's one chat-info reply
-        Assert.Equal("[b][CC5C00]40000", detail.transform.Find("mBuyText2").GetComponent<UILabel>().text);
+        foreach (string[] row in new[] { new[] { "Row0", "Cao Cao", "50000" }, new[] { "1", "Sun Quan", "40000" } })
+        {
+            Click(Shown<HRSceneRankingWndComponent>().Wrap.transform.Find(row[0] + "/Item/SpriteIcon/Choose").gameObject);
+            HRSceneRPGWndComponent detail = null;
+            Assert.True(Until(() => (detail = Shown<HRSceneRPGWndComponent>()) != null && detail.transform.Find("mBuyText3").GetComponent<UILabel>().text != ""));
+            Assert.Equal("[b][4BE201]" + row[1], detail.transform.Find("mBuyText1").GetComponent<UILabel>().text);
+            Assert.Equal("[b][CC5C00]" + row[2], detail.transform.Find("mBuyText2").GetComponent<UILabel>().text);
+            Call(detail, "DealClickUIButtonAndr"); // the back key closes it
+        }
         BackToCity();
     }
 }

@@ -365,14 +365,16 @@ namespace GameServer
             else if (initReplies.ContainsKey(cmd))
             {
                 KeyValuePair<int, System.Type> reply = initReplies[cmd];
-                object ack = Filled(reply.Value);
-                CopySharedFields(cmd, body, ack);
+                object req = Request(cmd, body);
+                object ack = Filled(reply.Value, req);
+                CopySharedFields(req, ack);
                 // A keyed buffer reply names the key that was asked for.
                 if (ack is NGAckKeyBuff && body.Length > 0)
                     ((NGAckKeyBuff)ack).key = Read<NGReqAckKey>(body).key;
+                SendPushes(conn, reply.Value.Name, req, true);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
-                SendPushes(conn, ack.GetType().Name, cmd, body);
+                SendPushes(conn, reply.Value.Name, req, false);
             }
             else if (!ReplyPaired(conn, cmd, body))
             {
@@ -389,21 +391,21 @@ namespace GameServer
             Send(conn, (int)ID.GSNtyLoginInitInfo, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, info);
         }
 
-        /// <summary>A message of the class filled from the data file's lines for it; a class with no line stays empty.</summary>
-        object Filled(System.Type type)
+        /// <summary>A message of the class filled from the data file's lines for it and the request (null: none); a class with no line stays empty.</summary>
+        object Filled(System.Type type, object req = null)
         {
             object msg = ServerData.Empty(type);
-            data.Fill(msg);
+            data.Fill(msg, req);
             return msg;
         }
 
-        /// <summary>Sends the pushes the data file names after a reply of this class (or reply id name, for a reply with no body), each filled from its own lines, the request's same-named fields (as a reply) and its push line.</summary>
-        void SendPushes(Conn conn, string reply, int cmd, byte[] body)
+        /// <summary>Sends the pushes the data file names before or after a reply of this class (or reply id name, for a reply with no body), each filled from its own lines, the request's same-named fields (as a reply) and its push line.</summary>
+        void SendPushes(Conn conn, string reply, object req, bool before)
         {
-            foreach (KeyValuePair<int, string> push in data.PushesAfter(reply))
+            foreach (KeyValuePair<int, string> push in data.Pushes(reply, before))
             {
-                object msg = Filled(Array.Find(typeof(MSGHead).Assembly.GetTypes(), t => t.Name == push.Value));
-                CopySharedFields(cmd, body, msg);
+                object msg = Filled(Array.Find(typeof(MSGHead).Assembly.GetTypes(), t => t.Name == push.Value), req);
+                CopySharedFields(req, msg);
                 data.FillPush(msg, reply, push.Key);
                 Print("[game] push 0x" + push.Key.ToString("X4") + " " + push.Value);
                 Send(conn, push.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, msg);

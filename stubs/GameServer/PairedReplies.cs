@@ -4,8 +4,9 @@
 // The reply's message class is the one the client's handler reads, found by name (reply id AckXxx ->
 // class NGAckXxx, GSTAckXxx or NGTAckXxx) or listed below; where none is found the reply has no body
 // (the handler reads only its errno). The reply is filled from the data file, then carries the
-// request's same-named fields (ids, type, index, ...) that the file does not set for it; errno 0.
+// request's same-named fields (ids, type, index, lists, ...) that the file does not set for it; errno 0.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using SanGuo.Protocol;
@@ -71,6 +72,7 @@ namespace GameServer
             [(int)ID.LFAckCityChange] = typeof(NGAckCityChange),
             [Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO] = typeof(GSTAckExtractGiftBaseInfo),
             [Protocol.GS_ACK_CHOOSE_CARD] = typeof(GSTAckExtractGift),
+            [(int)ID.AckMineDefRecord] = typeof(GSTAckMineDefRecordCampRes),
         };
 
         // Requests whose ids only the client's Protocol names, so neither its pair table nor NET_ID_DEFINE pairs them.
@@ -90,6 +92,15 @@ namespace GameServer
             [(int)ID.ReqBuySevenDayShop] = typeof(NGReqAckBuyShopDay),
             [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
             [Protocol.GS_REQ_CHOOSE_CARD] = typeof(GSTReqExtractGift),
+            [(int)ID.ReqHeroSaveCamp] = typeof(NGReqSaveFromFormat),
+        };
+
+        // Reply or push fields that carry a request's field of another name (reply class.field -> the request's field).
+        static readonly Dictionary<string, string> askedAs = new Dictionary<string, string>
+        {
+            ["NGAckSaveForm.heros"] = "form", // the line-up saved (NGReqSaveFromFormat)
+            ["NGNtyUpdateRoleInfo.value"] = "tid", // the picture chosen (NGReqModPic), as the role's new value
+            ["NGAckDelEquipOneOrMore.vecDelEquipList"] = "vecEquipId", // the artifacts sold (NGReqEquipSell)
         };
 
         // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy).
@@ -171,55 +182,67 @@ namespace GameServer
             KeyValuePair<int, System.Type> reply;
             if (!PairedReplies().TryGetValue(cmd, out reply))
                 return false;
+            object req = Request(cmd, body);
             if (reply.Value == null)
             {
+                SendPushes(conn, ((ID)reply.Key).ToString(), req, true);
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, null);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " (no class: no body)");
-                SendPushes(conn, ((ID)reply.Key).ToString(), cmd, body);
+                SendPushes(conn, ((ID)reply.Key).ToString(), req, false);
                 return true;
             }
-            object ack = Filled(reply.Value);
-            CopySharedFields(cmd, body, ack);
+            object ack = Filled(reply.Value, req);
+            CopySharedFields(req, ack);
             try
             {
+                SendPushes(conn, reply.Value.Name, req, true);
                 Send(conn, reply.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, ack);
                 Print("[game] 0x" + cmd.ToString("X4") + " -> 0x" + reply.Key.ToString("X4") + " " + reply.Value.Name);
-                SendPushes(conn, ack.GetType().Name, cmd, body);
+                SendPushes(conn, reply.Value.Name, req, false);
             }
             catch (Exception e)
             {
-                // Send serializes the whole body before it writes, so nothing went out.
+                // Send serializes the whole body before it writes, so the reply did not go out.
                 Print("[game] no reply for 0x" + cmd.ToString("X4") + " (" + reply.Value.Name + ": " + e.Message + ")");
             }
             return true;
         }
 
-        /// <summary>Copies the request's fields into the reply's fields of the same name and type that the data file leaves unset; lists stay empty.</summary>
-        void CopySharedFields(int cmd, byte[] body, object ack)
+        /// <summary>The request read from its body, or null where no class reads the whole body exactly.</summary>
+        static object Request(int cmd, byte[] body)
         {
             System.Type reqType;
             if (!requestClasses.TryGetValue(cmd, out reqType))
                 reqType = MessageClass(cmd);
             if (reqType == null || body.Length == 0)
-                return;
-            // Only a class that reads the whole body exactly is taken as the request's.
+                return null;
             System.IO.MemoryStream stream = new System.IO.MemoryStream(body);
             object req;
             try { req = new ProtocolSerializer().Deserialize(stream, null, reqType); }
-            catch (Exception) { return; }
-            if (req == null || stream.Position != body.Length)
+            catch (Exception) { return null; }
+            return stream.Position == body.Length ? req : null;
+        }
+
+        /// <summary>Copies the request's fields into the reply's fields of the same name (or the one askedAs gives) and type that the data file leaves unset; a list gets the request's items.</summary>
+        void CopySharedFields(object req, object ack)
+        {
+            if (req == null)
                 return;
             const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             foreach (FieldInfo to in ack.GetType().GetFields(all))
             {
-                FieldInfo from = reqType.GetField(to.Name, all);
-                if (from == null || from.FieldType != to.FieldType || data.Sets(ack.GetType().Name, to.Name.TrimStart('_')))
-                    continue;
-                if (to.FieldType.IsGenericType && to.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                string name = to.Name.TrimStart('_'), asked;
+                FieldInfo from = askedAs.TryGetValue(ack.GetType().Name + "." + name, out asked) ? req.GetType().GetField("_" + asked, all) : req.GetType().GetField(to.Name, all);
+                if (from == null || data.Sets(ack.GetType().Name, name, req))
                     continue;
                 object value = from.GetValue(req);
-                if (value != null)
-                    to.SetValue(ack, value);
+                if (value == null || from.FieldType != to.FieldType && asked == null)
+                    continue;
+                if (to.FieldType.IsGenericType && to.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                    foreach (object item in (IList)value)
+                        ((IList)to.GetValue(ack)).Add(item);
+                else
+                    to.SetValue(ack, from.FieldType == to.FieldType ? value : Convert.ChangeType(value, to.FieldType));
             }
         }
     }

@@ -1,7 +1,8 @@
 // Stand-in for the game's servers: the server's side of a made-up account, read from a data file
 // (ServerData.txt beside the program by default; its top says the line kinds). The stand-in fills each
-// message of a class from that class's lines, writes the battle buffers the file gives (in the native
-// battle stand-in's framing, stubs/SanGuoBattle) and sends the pushes the file names after a reply.
+// message of a class from that class's lines (a line with a request field's value only for a request carrying it),
+// writes the battle buffers the file gives (in the native battle stand-in's framing, stubs/SanGuoBattle) and sends
+// the pushes the file names before or after a reply.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,8 +19,10 @@ namespace GameServer
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        readonly Dictionary<string, List<JsonElement>> lines = new Dictionary<string, List<JsonElement>>();
+        // Per class its lines: the request field's "name=value" the line is for ("" for every request), and its JSON.
+        readonly Dictionary<string, List<KeyValuePair<string, JsonElement>>> lines = new Dictionary<string, List<KeyValuePair<string, JsonElement>>>();
         readonly Dictionary<string, List<KeyValuePair<int, string>>> pushes = new Dictionary<string, List<KeyValuePair<int, string>>>();
+        readonly Dictionary<string, List<KeyValuePair<int, string>>> pushesBefore = new Dictionary<string, List<KeyValuePair<int, string>>>();
         readonly Dictionary<KeyValuePair<string, int>, JsonElement> pushFields = new Dictionary<KeyValuePair<string, int>, JsonElement>();
         readonly Dictionary<string, List<KeyValuePair<string, JsonElement>>> battles = new Dictionary<string, List<KeyValuePair<string, JsonElement>>>();
 
@@ -43,11 +46,11 @@ namespace GameServer
                 string rest = words.Length > 1 ? words[1].Trim() : "";
                 try
                 {
-                    if (words[0] == "push")
+                    if (words[0] == "push" || words[0] == "before")
                     {
                         string[] p = rest.Split((char[])null, 4, StringSplitOptions.RemoveEmptyEntries);
                         int id = p[1].StartsWith("0x") ? int.Parse(p[1].Substring(2), NumberStyles.HexNumber) : int.Parse(p[1]);
-                        Add(pushes, p[0], new KeyValuePair<int, string>(id, p[2]));
+                        Add(words[0] == "push" ? pushes : pushesBefore, p[0], new KeyValuePair<int, string>(id, p[2]));
                         if (p.Length > 3)
                             pushFields[new KeyValuePair<string, int>(p[0], id)] = JsonDocument.Parse(p[3]).RootElement.Clone();
                     }
@@ -59,7 +62,10 @@ namespace GameServer
                             Add(battles, target.Split('.')[0], new KeyValuePair<string, JsonElement>(target.Split('.')[1], fight));
                     }
                     else
-                        Add(lines, words[0], JsonDocument.Parse(rest).RootElement.Clone());
+                    {
+                        string when = rest.StartsWith("{") ? "" : rest.Split((char[])null, 2)[0];
+                        Add(lines, words[0], new KeyValuePair<string, JsonElement>(when, JsonDocument.Parse(rest.Substring(when.Length)).RootElement.Clone()));
+                    }
                 }
                 catch (Exception e)
                 {
@@ -76,35 +82,46 @@ namespace GameServer
             list.Add(value);
         }
 
-        /// <summary>The pushes (message id, class name) the file sends after a reply of this class, in file order.</summary>
-        public List<KeyValuePair<int, string>> PushesAfter(string replyClass)
+        /// <summary>The pushes (message id, class name) the file sends before or after a reply of this class, in file order.</summary>
+        public List<KeyValuePair<int, string>> Pushes(string replyClass, bool before)
         {
             List<KeyValuePair<int, string>> list;
-            return pushes.TryGetValue(replyClass, out list) ? list : new List<KeyValuePair<int, string>>();
+            return (before ? pushesBefore : pushes).TryGetValue(replyClass, out list) ? list : new List<KeyValuePair<int, string>>();
         }
 
-        /// <summary>Sets, on a push sent after a reply (already filled from the lines of its class), the fields its push line gives.</summary>
+        /// <summary>Sets, on a push sent with a reply (already filled from the lines of its class), the fields its push line gives; a list it names holds only its items.</summary>
         public void FillPush(object msg, string reply, int id)
         {
             JsonElement json;
             if (pushFields.TryGetValue(new KeyValuePair<string, int>(reply, id), out json))
-                Fill(msg, json);
+                Fill(msg, json, true);
         }
 
-        /// <summary>Whether a line of the class sets the field (a reply's own value then stands over the request's).</summary>
-        public bool Sets(string className, string field)
+        /// <summary>Whether a line of the class for this request (null: none) sets the field (a reply's own value then stands over the request's).</summary>
+        public bool Sets(string className, string field, object req)
         {
-            List<JsonElement> list;
-            return lines.TryGetValue(className, out list) && list.Exists(json => json.TryGetProperty(field, out _));
+            List<KeyValuePair<string, JsonElement>> list;
+            return lines.TryGetValue(className, out list) && list.Exists(l => For(l.Key, req) && l.Value.TryGetProperty(field, out _));
         }
 
-        /// <summary>Fills a message from the lines of its class, in file order: each sets the fields it names, a list gets the items of every line; then its battle buffers.</summary>
-        public void Fill(object msg)
+        /// <summary>Whether a line's "name=value" is for the request: every line without one is, one with it when the request's field has that value.</summary>
+        static bool For(string when, object req)
         {
-            List<JsonElement> list;
+            if (when.Length == 0)
+                return true;
+            string[] p = when.Split('=');
+            PropertyInfo prop = req == null ? null : req.GetType().GetProperty(p[0], All);
+            return prop != null && Convert.ToString(prop.GetValue(req), CultureInfo.InvariantCulture) == p[1];
+        }
+
+        /// <summary>Fills a message from the lines of its class for the request (null: none), in file order: each sets the fields it names, a list gets the items of every line; then its battle buffers.</summary>
+        public void Fill(object msg, object req = null)
+        {
+            List<KeyValuePair<string, JsonElement>> list;
             if (lines.TryGetValue(msg.GetType().Name, out list))
-                foreach (JsonElement json in list)
-                    Fill(msg, json);
+                foreach (KeyValuePair<string, JsonElement> l in list)
+                    if (For(l.Key, req))
+                        Fill(msg, l.Value);
             List<KeyValuePair<string, JsonElement>> buffers;
             if (battles.TryGetValue(msg.GetType().Name, out buffers))
                 foreach (KeyValuePair<string, JsonElement> b in buffers)
@@ -137,7 +154,7 @@ namespace GameServer
             return ms.ToArray();
         }
 
-        static void Fill(object target, JsonElement json)
+        static void Fill(object target, JsonElement json, bool ownLists = false)
         {
             System.Type type = target.GetType();
             foreach (JsonProperty p in json.EnumerateObject())
@@ -150,6 +167,8 @@ namespace GameServer
                 object now = prop != null ? prop.GetValue(target) : field.GetValue(target);
                 if (now is IList && !(now is Array))
                 {
+                    if (ownLists)
+                        ((IList)now).Clear();
                     foreach (JsonElement item in p.Value.EnumerateArray())
                         ((IList)now).Add(Value(item, ft.GetGenericArguments()[0]));
                 }
