@@ -136,14 +136,21 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
     private readonly GuildMemberClient client;
     public GuildDungeonTests(GuildMemberClient client) { this.client = client; }
 
-    [Fact]
-    public void MapShowsItsSpotsAndASpotIsFought()
+    /// <summary>From the building's lobby, the dungeon button, until the map shows its spots.</summary>
+    internal static UILegionCheckpointMain OpenMap()
     {
         Tap("procedure_need_armyGroup");
         Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
         ClickBound("MSGGuildTollgate");
         UILegionCheckpointMain map = null;
         Assert.True(Until(() => (map = Shown<UILegionCheckpointMain>()) != null && GuildLobbyTests.Labels(map, "Label2").Length == 3 && GuildLobbyTests.Labels(map, "Label2")[0] != ""), "the map shows its spots");
+        return map;
+    }
+
+    [Fact]
+    public void MapShowsItsSpotsAndASpotIsFought()
+    {
+        UILegionCheckpointMain map = OpenMap();
         Assert.Equal(new[] { "城门", "城墙", "内城" }, GuildLobbyTests.Labels(map, "Label2"));
         Assert.Equal("[b]4/200", GuildLobbyTests.Labels(map, "Tips")[0]);
 

@@ -85,3 +85,47 @@ public class RankProxyTests : ClientProxyTestBase
         }
     }
 }
+
+/// <summary>The rankings window from three jobs' rank buttons, each showing the server's rows: the tower's (job 24; its
+/// window stops on the tower scene, so its rank button's handler is called), the snowman's (job 42) and the guild
+/// dungeon's damage rank (job 34).</summary>
+[Collection("client")]
+public class RankingsWindowJobTests : IClassFixture<GuildMemberClient>
+{
+    private static GuildWarRankItem FirstRow(System.Func<GuildWarRankItem, string> score, string shown)
+    {
+        GuildWarRankItem row = null;
+        Assert.True(Until(() => Shown<GuildWarRankWndComponent>() != null && score(row = Shown<GuildWarRankWndComponent>().m_puiWarp.GetComponentInChildren<GuildWarRankItem>()).Contains(shown)), "the rank's rows show");
+        Assert.Equal("[b]1", row.m_rank.text);
+        Assert.Equal("[b]Cao Cao", row.m_name.text);
+        return row;
+    }
+
+    [Fact]
+    public void TowerRankShowsItsRows()
+    {
+        Tap("procedure_need_Tower");
+        Assert.True(Until(() => Shown<HRSceneGetStarWndComponent>() != null));
+        Call(Shown<HRSceneGetStarWndComponent>(), "DealClickUIButton", new UnityEngine.GameObject("BtnLeft2"));
+        FirstRow(r => r.m_layer.text, "[b]30");
+        BackToCity();
+    }
+
+    [Fact]
+    public void SnowmanRankShowsItsRows()
+    {
+        Tap("procedure_need_Snowman");
+        Assert.True(Until(() => Shown<SnowManWndComponent>() != null));
+        ClickBound("onClickRank");
+        FirstRow(r => r.m_jifen.text, "30");
+        BackToCity();
+    }
+
+    [Fact]
+    public void GuildDungeonDamageRankShowsItsRows()
+    {
+        Click(GuildDungeonTests.OpenMap().transform.Find("RankingButton1").gameObject);
+        FirstRow(r => r.m_damage.text, "[b]5000");
+        BackToCity();
+    }
+}

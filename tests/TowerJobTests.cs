@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using SanGuo.Protocol;
+using UnityEngine;
 using static LoggedInClientFixture;
 using Xunit;
 
@@ -55,5 +57,60 @@ public class TowerLowLevelTests : IClassFixture<TowerLowLevelTests.NewRole>
         Assert.True(Until(() => (tip = Shown<TextTipsComponent>()) != null));
         Assert.Equal("神器30级开放", tip.contentLabel.text);
         Assert.StartsWith("MainScene", UnityEngine.Application.loadedLevelName);
+    }
+}
+
+/// <summary>Job 24, the tower, from its building: its window opens and stops on the tower scene's objects (an engine
+/// scene) before its base-info request (HRSceneGetStarWndComponent.Start), so the test sends that request as Start would.</summary>
+internal static class Tower
+{
+    internal static HRSceneGetStarWndComponent Open()
+    {
+        Tap("procedure_need_Tower");
+        HRSceneGetStarWndComponent tower = null;
+        Assert.True(Until(() => (tower = Shown<HRSceneGetStarWndComponent>()) != null));
+        Game.GetProxy<GetStarProxy>(GetStarProxy.NAME).SendAckGetStarBaseInfo();
+        Assert.True(Until(() => Game.GetProxy<GetStarProxy>(GetStarProxy.NAME).mGetStarNowFloor == 2), "the role stands on floor 2");
+        return tower;
+    }
+}
+
+/// <summary>Job 24, the tower's sweep: the reply plays the sweep on the tower scene (which clears the fought heroes from
+/// its spots), and the scene's wheel then opens the rewards of the floors cleared.</summary>
+[Collection("client")]
+public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void SweepShowsTheClearedFloorsRewards()
+    {
+        HRSceneGetStarWndComponent tower = Tower.Open();
+        GameObject scene = new GameObject("Scene"), spot = new GameObject("1"), hero = new GameObject("Hero"); // the scene's spot 1 and its hero
+        spot.transform.parent = scene.transform;
+        hero.transform.parent = spot.transform;
+
+        Call(tower, "SendAckGetStarSweet"); // the sweep button's confirmation
+        Assert.True(Until(() => hero == null), "the sweep's reply plays the sweep");
+        Object.Destroy(scene);
+        Record.Exception(() => Call(tower, "OverMove1")); // the wheel's end: opens the rewards, then stops on the wheel
+        GetStarSweepWndComponent rewards = null;
+        Assert.True(Until(() => (rewards = Shown<GetStarSweepWndComponent>()) != null));
+        Assert.Equal("[b]5[-]", rewards.wrap.GetComponentInChildren<UIIconManager>().quantity.text); // floor 1's reward
+        BackToCity();
+    }
+}
+
+/// <summary>Job 24, the tower's fight: the fight's reply takes its ground to the battle (up to the battle scene).</summary>
+[Collection("client")]
+public class TowerFightJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void FightReplyGoesToTheBattle()
+    {
+        Tower.Open();
+        GetStarProxy star = Game.GetProxy<GetStarProxy>(GetStarProxy.NAME);
+        star.SendAckGetStarFight(2, 1, 0, new List<uint> { 1001, 0, 0, 0, 0, 0 }, 1); // the line-up's fight button: monster 1 with hero 1001
+
+        Assert.True(Until(GuildBeastFightTests.BattleHasItsSource, 600), "the ground reaches the battle");
+        Assert.True(star.inFight);
     }
 }

@@ -27,9 +27,9 @@ public class GetStarProxy : NetProxy
     public int mGetStarNowFloorShow = 0;
 
     public NGAckGetStarRank mTGetStarRank;
-    public List<GetStarRankInfo> mTGetStarRankinfoList;
+    public List<GetStarRankInfo> mTGetStarRankinfoList = new List<GetStarRankInfo>();
 
-    private Dictionary<uint, GetStarRankInfo> mTGetStarRankinfoDic;
+    private Dictionary<uint, GetStarRankInfo> mTGetStarRankinfoDic = new Dictionary<uint, GetStarRankInfo>();
     private Dictionary<uint, GetStarFightLog> mGetStarFightLogList;
     public class GetStarFightLog
     {

@@ -90,10 +90,13 @@ public class GuildWarRankWnd : BaseWnd
 		}
 	}
 	
-	private List<int> mListNotification;
-	/// <summary>
-	/// Returns a field that is never assigned in this class.
-	/// </summary>
+	private List<int> mListNotification = new List<int>()
+	{
+		Notifications.NOTIFICATION_RECEIVE_CHARACTER_RANKING_INFO,
+		Notifications.NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS,
+		Notifications.NOTIFICATION_GUILD_BATTLE_SNOW_RANK,
+		Notifications.NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK
+	};
 	public override IList<int> ListNotificationInterests()
 	{
 		return mListNotification;

@@ -33,7 +33,7 @@ public class LeagueFightProxy : NetProxy
     private NGAckFightHistory m_FightHistory;
     private NGAckLeagueStore m_LeagueStore;
     private NGAckLeagueFightRank m_leagueFightRank;
-    private List<RankMemberInfo> m_allRankInfo;
+    private List<RankMemberInfo> m_allRankInfo = new List<RankMemberInfo>();
     private UserInfoList m_userInfo;
     private uint m_leagueRank;
     private uint m_userRank;

@@ -65,11 +65,11 @@ public class LegionCheckpointProxy : NetProxy
 	/// <summary>
 	/// 军团伤害排名 这是上面的 信息集合
 	/// </summary>
-	public List<GetStarRankInfo> m_DamageinfoList;
+	public List<GetStarRankInfo> m_DamageinfoList = new List<GetStarRankInfo>();
 	/// <summary>
 	/// 军团伤害排名 这是上面的 信息集合 伤害排名
 	/// </summary>
-	private Dictionary<uint, GetStarRankInfo> mDamageRankinfoDic;
+	private Dictionary<uint, GetStarRankInfo> mDamageRankinfoDic = new Dictionary<uint, GetStarRankInfo>();
 	public class GetStarRankInfo
 	{
 		public TGetStarRank roleRank = new TGetStarRank();

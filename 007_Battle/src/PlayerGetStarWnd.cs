@@ -11,7 +11,7 @@ public class PlayerGetStarWnd : BaseWnd
     {
         Protocol.Get_Star_List_Sback,
         Protocol.Get_Star_Gift_List_Sback,
-        Protocol.Get_Activity_Gift_Sback
+        GSHeadCode.NAC_ACK_GET_STAR_SWEET
     };
     public override IList<int> ListNotificationInterests()
     {
@@ -36,9 +36,8 @@ public class PlayerGetStarWnd : BaseWnd
                 if (mMainSceneWndComp != null)
                     mMainSceneWndComp.InitGetStarGift();
                 break;
-            // A claimed gift triggers the component's acknowledgement path rather than a data
-            // reload.
-            case Protocol.Get_Activity_Gift_Sback:
+            // The sweep's reply plays the sweep, which then opens its rewards.
+            case GSHeadCode.NAC_ACK_GET_STAR_SWEET:
                 if (mMainSceneWndComp != null)
                     mMainSceneWndComp.SendAckGetStarSweetBack();
                 break;

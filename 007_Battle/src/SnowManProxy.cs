@@ -58,8 +58,8 @@ public class SnowManProxy : NetProxy
     /// <summary>
     /// 雪人排行信息
     /// </summary>
-    public List<GetStarRankInfo> m_SnowRankinfoList;
-    private Dictionary<uint, GetStarRankInfo> mSnowRankinfoDic;
+    public List<GetStarRankInfo> m_SnowRankinfoList = new List<GetStarRankInfo>();
+    private Dictionary<uint, GetStarRankInfo> mSnowRankinfoDic = new Dictionary<uint, GetStarRankInfo>();
 
     /// <summary>
     /// 兑换商店信息回包

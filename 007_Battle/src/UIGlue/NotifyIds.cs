@@ -429,10 +429,10 @@ public static class NotificationNames {
 }
 
 public static class Notifications {
-    public const int NOTIFICATION_RECEIVE_CHARACTER_RANKING_INFO = 33064; // heard by GuildWarRankWnd.cs, sent by no code in the project
-    public const int NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS = 33065; // heard by GuildWarRankWnd.cs, sent by no code in the project
-    public const int NOTIFICATION_GUILD_BATTLE_SNOW_RANK = 33066; // heard by GuildWarRankWnd.cs, sent by no code in the project
-    public const int NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK = 33067; // heard by GuildWarRankWnd.cs, sent by no code in the project
+    public const int NOTIFICATION_RECEIVE_CHARACTER_RANKING_INFO = (int)NET_ID_DEFINE.ID.LFAckLeagueFightRank; // LeagueFightProxy announces the guild war's rank under its reply's id
+    public const int NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS = GSHeadCode.NAC_ACK_GET_STAR_RANK; // GetStarProxy forwards the tower's rank under its id
+    public const int NOTIFICATION_GUILD_BATTLE_SNOW_RANK = Protocol.GS_ACK_GET_STARRANK_INFO; // SnowManProxy forwards the snowman rank under its id
+    public const int NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK = ProtocolDef.GCACK_DAMANGE_RANK; // LegionCheckpointProxy forwards the damage rank under its id
     public const int NOTIFACATION_WARNING_STRING = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int NW_TALENT_UP_DATA = (int)NET_ID_DEFINE.ID.AckTalentLevelUp;
     public const int NW_HERO_AWAKE_UPDATA = (int)NET_ID_DEFINE.ID.AckHeroAwake;
