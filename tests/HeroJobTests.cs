@@ -50,6 +50,16 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
+    public void AHerosDetailShowsItsValues()
+    {
+        LoggedInClientFixture.Click(OpenHero(1002).heroDetailedBtn);
+        UI_HeroDetailed detail = null;
+        LoggedInClientFixture.Until(() => (detail = ((HeroDetailedWnd)Game.GetUIManager().GetWnd(HeroDetailedWnd.NAME))?.mHeroFragmentData) != null);
+
+        Assert.Contains("[b][0edf01]11000[-]", detail.itemPar.GetComponentsInChildren<UILabel>().Where(l => l.name == "Value").Select(l => l.text));
+    }
+
+    [Fact]
     public void AHeroLevelsUpAndItsWindowShowsTheNewLevel()
     {
         UI_HeroUpgradeWnd upgrade = OpenUpgrade(1002);
