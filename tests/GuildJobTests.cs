@@ -49,6 +49,26 @@ public class GuildLobbyTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>Job 32, the guild's leader renames it from the lobby's settings: the price shows, the reply's name is the lobby's.</summary>
+[Collection("client")]
+public class GuildRenameTests : IClassFixture<GuildMemberClient>
+{
+    [Fact]
+    public void LeaderRenamesTheGuild()
+    {
+        Tap("procedure_need_armyGroup");
+        NewGuildPreLobbyComponent lobby = null;
+        Assert.True(Until(() => (lobby = Shown<NewGuildPreLobbyComponent>()) != null && lobby.guildSettingsBtn.activeInHierarchy));
+        ClickBound("MSGGuildSetting");
+        ClickBound("ShowChangeName");
+        Assert.Equal("改名需要100钻石。", lobby.guildSetting.changeName.pay.text);
+        lobby.guildSetting.changeName.name.value = "Han";
+        ClickBound("MSGSure");
+        Assert.True(Until(() => lobby.guildName.text == "Han"), "the lobby shows the new name");
+        BackToCity();
+    }
+}
+
 /// <summary>A client whose role is in guild 7 (its building opens the lobby).</summary>
 public class GuildMemberClient : LoggedInClientFixture
 {
