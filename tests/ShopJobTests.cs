@@ -120,6 +120,28 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>Job 36, the guild shop from the guild lobby: its goods show at their guild-coin price, and one is bought.</summary>
+[Collection("client")]
+public class GuildShopTests : IClassFixture<GuildMemberClient>
+{
+    [Fact]
+    public void GuildShopGoodsShowAndOneIsBought()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
+        ClickBound("MSGGuildShop");
+        HRSceneShopWndComponent wnd = null;
+        Transform item = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneShopWndComponent>()) != null && (item = wnd.mGameObjectItems.transform.Find("Row/Item")).gameObject.activeInHierarchy), "the guild shop's goods show");
+        Assert.Equal("[b]50", item.Find("Gold/Gold").GetComponent<UILabel>().text);
+
+        Click(item.Find("Buy").gameObject);
+        Click(wnd.mPanelBuy.transform.Find("Yes").gameObject);
+        Assert.True(Until(() => item.Find("Gold/Text").GetComponent<UILabel>().text.EndsWith(string.Format(Game.GetLanguageByKey("ShopUI00000015"), 4))), "the bought goods show one fewer left");
+        BackToCity();
+    }
+}
+
 /// <summary>Job 36, shops: below the shop's level the building only tells the level it opens at.</summary>
 [Collection("client")]
 public class ShopLowLevelTests : IClassFixture<ShopLowLevelTests.NewRole>
