@@ -114,6 +114,10 @@ public class BattleReplayTests : IDisposable
         Assert.Equal(1u, ReadReport(900).GetGroundInfo().scene_id);
         Assert.True(Game.GetProxy<PVEProxy>(PVEProxy.NAME).isPlayPrologue);
         Assert.True(Until(() => Application.loadedLevelName == "scene1_fight"), "the prologue's ground loads");
+        // Both main roles' models load (CampOfficeRight 1's male:female Model), so the loading goes on to the battle
+        // field's set-up (BattleSceneSys.Init), which stops at the engine scene's "Scene" object.
+        FieldInfo field = typeof(BattleSceneSys).GetField("mCachedTrans", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.True(Until(() => field.GetValue(UnityEngine.Object.FindObjectOfType(typeof(BattleSceneSys))) != null, 600), "the prologue reaches its scene");
         lock (log) Assert.Contains("[game] login prologue01 -> ERROR_LOGINGAME_RESID_SUCCESS_FIRST", log.ToString());
     }
 
