@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 48, the guide: a new role's main window shows the first forced step, and a click on it moves the guide on.</summary>
+/// <summary>Job 48, the guide: a new role's main window shows the first forced step, and a click on it moves the guide on, to the skill tree and its third slot.</summary>
 [Collection("client")]
 public class GuideJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -24,6 +24,14 @@ public class GuideJobTests : IClassFixture<LoggedInClientFixture>
 
         Assert.Equal(12, guide.topForceGuideStep.curSubGuideID);
         Assert.Equal(Game.GetLanguageByKey("GuideTips12"), Shown<UI_GuideHandTips>().tipsLabel.text);
+
+        // Step 12's hand opens the skill tree; step 13's picks the tree's third slot and shows its skill.
+        Click(Shown<UI_GuideHandTips>().clickBoxCollider.gameObject);
+        Assert.True(Until(() => guide.topForceGuideStep.curSubGuideID == 13 && Shown<SkillTreeWndComponent>() != null));
+        Click(Shown<UI_GuideHandTips>().clickBoxCollider.gameObject);
+        Player.Run(10);
+        Assert.Equal(14, guide.topForceGuideStep.curSubGuideID);
+        Assert.True(Shown<SkillInfoWndComponent>() != null, "the third slot's skill shows");
     }
 }
 
