@@ -58,7 +58,7 @@ public class GuildRenameTests : IClassFixture<GuildMemberClient>
     {
         Tap("procedure_need_armyGroup");
         NewGuildPreLobbyComponent lobby = null;
-        Assert.True(Until(() => (lobby = Shown<NewGuildPreLobbyComponent>()) != null && lobby.guildSettingsBtn.activeInHierarchy));
+        Assert.True(Until(() => (lobby = Shown<NewGuildPreLobbyComponent>()) != null && lobby.guildName.text == "[b]Shu[-]"), "the lobby gets its guild");
         ClickBound("MSGGuildSetting");
         ClickBound("ShowChangeName");
         Assert.Equal("改名需要100钻石。", lobby.guildSetting.changeName.pay.text);
