@@ -543,7 +543,7 @@ public static class NotifyTypes {
     public const int _9_17 = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const int LoadCompleteFadeInHead = NotifyID.SHOW_SCENE_LOADING;
     public const int MESSAGE_FLOATERROR = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int ITEM_COIN_COLLECT_PLAY_END = 33144; // heard by FBShareWnd, sent by no code in the project
+    public const int ITEM_COIN_COLLECT_PLAY_END = 55080; // heard by FBShareWnd: FBShareProxy sends the share reward claim's reply on under its id
     public const int UpdatePanel = 33145; // heard by PlayerLvUpWnd.cs, sent by no code in the project
     public const int ACK_FIGHT_REPORT = (int)NET_ID_DEFINE.ID.AckBattlePVE; // PVEProxy and the other battle proxies forward these replies under their ids
     public const int ACK_BATTLE_PVE = (int)NET_ID_DEFINE.ID.AckCarbonBattleGround;
