@@ -44,7 +44,7 @@ public class ShopJobTests : ClientProxyTestBase
 }
 
 /// <summary>Job 36, shops: from the shop building, the goods show, one is bought and the list shows one fewer left; the
-/// mystic shop's list is refreshed; the special shop's goods show and one is bought. Job 37, the activity shop (HUD
+/// mystic shop's list is refreshed; the special shop's goods show, both are bought and it is refreshed at its prices. Job 37, the activity shop (HUD
 /// button while activity 40001 is open): its goods show and one is bought.</summary>
 [Collection("client")]
 public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
@@ -104,19 +104,37 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
-    public void SpecialShopGoodsShowAndOneIsBought()
+    public void SpecialShopSellsBothGoodsAndIsRefreshed()
     {
         // The tap then plays the shop keeper's pose: MajorCityClick.SpecialShopNPC is the main-city scene's, not written.
         try { Tap("procedure_need_SpecialShop"); } catch (System.NullReferenceException) { }
         HRSceneShopSpecialWndComponent wnd = null;
-        Transform item = null;
-        Assert.True(Until(() => (wnd = Shown<HRSceneShopSpecialWndComponent>()) != null && (item = wnd.mGameObjectItems.transform.Find("Row/Item")).Find("Gold/Gold").GetComponent<UILabel>().text == "[b]90"), "the special shop's goods show");
+        Transform row = null;
+        // The window copies its cell "Item" into "Item0" once the list is in (a Find of a missing cell would make a blank one).
+        Assert.True(Until(() => (wnd = Shown<HRSceneShopSpecialWndComponent>()) != null && (row = wnd.mGameObjectItems.transform.Find("Row")).childCount > 1 && row.GetChild(1).Find("Gold/Gold").GetComponent<UILabel>().text == "[b]60"), "the special shop's goods show");
+        for (int i = 0; i < 2; i++) // the fragment 20001, then the plain item 10001
+        {
+            Transform item = row.GetChild(i);
+            Click(item.Find("Buy").gameObject);
+            Assert.True(Until(() => wnd.mPanelBuy.activeInHierarchy), item.name + " opens the buy panel");
+            Click(wnd.mPanelBuy.transform.Find("Yes").gameObject);
+            Assert.True(Until(() => item.Find("Gold/Text").GetComponent<UILabel>().text == "[b]" + string.Format(Game.GetLanguageByKey("ShopUI00000015"), 2)), item.name + " shows one fewer left");
+        }
 
-        Click(item.Find("Buy").gameObject);
-        Assert.True(Until(() => wnd.mPanelBuy.activeInHierarchy), "the buy panel shows");
-        Click(wnd.mPanelBuy.transform.Find("Yes").gameObject);
-        Assert.True(Until(() => client.ServerLog().Contains("0xBD0D -> 0xBD0E") && item.Find("Gold/Text").GetComponent<UILabel>().text == "[b]" + string.Format(Game.GetLanguageByKey("ShopUI00000015"), 2)), "the bought goods show one fewer left");
+        // SpeRefCost: the first refresh costs 30, the second 60.
+        Click(wnd.mRefresh);
+        Assert.True(Until(() => AskText().EndsWith(string.Format(Game.GetLanguageByKey("LingKai1015061"), 30, 2, 2))), "the first refresh's price shows");
+        Click(Shown<HRSceneTipConfirmationWndComponent>().transform.Find("Btn1").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xBD0F -> 0xBD10")), "the refresh is taken");
+        Click(wnd.mRefresh);
+        Assert.True(Until(() => AskText().EndsWith(string.Format(Game.GetLanguageByKey("LingKai1015061"), 60, 1, 2))), "the next refresh's price shows");
         BackToCity();
+    }
+
+    private static string AskText()
+    {
+        HRSceneTipConfirmationWndComponent ask = Shown<HRSceneTipConfirmationWndComponent>();
+        return ask == null ? "" : ask.transform.Find("Text").GetComponent<UILabel>().text;
     }
 }
 

@@ -127,9 +127,10 @@ public static class IconBgType {
 }
 
 public static class ItemType {
-    public const int ORE = 1;
-    public const int GEM = 2;
-    public const int Mounts_Equip = 3;
+    // The special shop's names for the Item table's types 4/5/6 (hero fragment, gem, mount).
+    public const int ORE = 4;
+    public const int GEM = 5;
+    public const int Mounts_Equip = 6;
     public const int HERO_FRAGMENT = 4;
     public const int GEM_TYPE = 5;
     public const int MOUNTS_TYPE = 6;
