@@ -38,6 +38,38 @@ public class PVEJobTests : ClientProxyTestBase
 [Collection("client")]
 public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
 {
+    private readonly LoggedInClientFixture client;
+    public PVEChapterJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void HardSceneWithItsFightsUsedIsResetAtItsPrice()
+    {
+        BackToCity();
+        Tap("procedure_need_fight");
+        StateWndComponent map = null;
+        Assert.True(Until(() => (map = Shown<StateWndComponent>()) != null && map.hardBtn.gameObject.activeInHierarchy), "the difficulty buttons show");
+        Click(map.hardBtn.gameObject);
+        Assert.True(Until(() => map.stateObjList[0].transform.Find("Star1/StarLabel").GetComponent<UILabel>().text == "5/5"), "the hard chapter shows");
+        Click(map.stateButtonList[0].gameObject);
+        Assert.True(Until(() => Shown<ChapterPointInfoComponent>() != null));
+        Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
+        ChapterSceneWndComponent scene = null;
+        Assert.True(Until(() => (scene = Shown<ChapterSceneWndComponent>()) != null && scene.resetBtn.gameObject.activeInHierarchy), "the reset button shows");
+        Assert.Equal("[b]0/3", scene.resetCountLabel.text);
+        Assert.Equal("[b]" + Game.GetLanguageByKey("CustomsPointUI00000020") + "20", scene.resetBtnLabel.text);
+
+        Click(scene.resetBtn.gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xBA08 -> 0xBA09")), "the reset is sent and answered");
+        // No window hears the reset's reply: the scene shows its new count when opened again.
+        Click(scene.closeBtn.gameObject);
+        Assert.True(Until(() => Shown<ChapterSceneWndComponent>() == null));
+        Click(Shown<ChapterPointInfoComponent>().bigPointBtn.gameObject);
+        Assert.True(Until(() => (scene = Shown<ChapterSceneWndComponent>()) != null && scene.resetCountLabel.text == "[b]3/3" && !scene.resetBtn.gameObject.activeSelf), "the scene's fights are back");
+        Click(scene.closeBtn.gameObject);
+        Click(map.normalBtn.gameObject);
+        Assert.True(Until(() => map.stateObjList[0].transform.Find("Star1/StarLabel").GetComponent<UILabel>().text == "5/10"));
+    }
+
     [Fact]
     public void MapShowsTheOpenChapterItsPointsAndAScene()
     {

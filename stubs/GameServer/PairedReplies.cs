@@ -29,6 +29,7 @@ namespace GameServer
             [(int)ID.AckRecruit] = typeof(NGAckHeroRecruit),
             [(int)ID.AckUpdateRoleSkills] = typeof(NGReqAckSkillShare),
             [(int)ID.AckResetRoleSkills] = typeof(NGReqAckSkillShare),
+            [(int)ID.AckResetPVEFightCount] = typeof(NGReqAckResetFight),
             [(int)ID.AckUserLeagueApplyList] = typeof(NGAckApplyList),
             [(int)ID.LFAckHasAward] = typeof(NGAckHasAward),
             [(int)ID.AckRelicsInfo] = typeof(NGAckRelicsBaseInfo),
@@ -88,6 +89,7 @@ namespace GameServer
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
             [(int)ID.ReqBuySevenDayShop] = typeof(NGReqAckBuyShopDay),
+            [(int)ID.ReqResetPVEFightCount] = typeof(NGReqAckResetFight),
             [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
             [Protocol.GS_REQ_CHOOSE_CARD] = typeof(GSTReqExtractGift),
         };

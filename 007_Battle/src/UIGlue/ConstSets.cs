@@ -67,8 +67,9 @@ public static class CreateGuildType {
 }
 
 public static class Difficulty {
-    public const int DIFFICULTY_2 = 1;
-    public const int DIFFICULTY_1 = 2;
+    // PVEProxy's difficulties: a chapter's SceneLine / 100 + 1, normal 1 and hard 2.
+    public const int DIFFICULTY_2 = 2;
+    public const int DIFFICULTY_1 = 1;
 }
 
 public static class EERRORCODE {
