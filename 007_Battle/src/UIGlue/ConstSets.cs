@@ -67,8 +67,9 @@ public static class CreateGuildType {
 }
 
 public static class Difficulty {
-    public const int DIFFICULTY_2 = 1;
-    public const int DIFFICULTY_1 = 2;
+    // PVEProxy's difficulties: a chapter's SceneLine / 100 + 1, normal 1 and hard 2.
+    public const int DIFFICULTY_2 = 2;
+    public const int DIFFICULTY_1 = 1;
 }
 
 public static class EERRORCODE {
@@ -127,9 +128,10 @@ public static class IconBgType {
 }
 
 public static class ItemType {
-    public const int ORE = 1;
-    public const int GEM = 2;
-    public const int Mounts_Equip = 3;
+    // The special shop's names for the Item table's types 4/5/6 (hero fragment, gem, mount).
+    public const int ORE = 4;
+    public const int GEM = 5;
+    public const int Mounts_Equip = 6;
     public const int HERO_FRAGMENT = 4;
     public const int GEM_TYPE = 5;
     public const int MOUNTS_TYPE = 6;
