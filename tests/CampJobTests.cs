@@ -56,7 +56,8 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
-/// locked, a free mine is occupied, and the defence records list who raided the mines.</summary>
+/// locked, a free mine is occupied, the defence records list who raided the mines, and the rob search shows the rival's
+/// mine with what it holds to take.</summary>
 [Collection("client")]
 public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -86,6 +87,15 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Transform rows = mines.mCampResRecord.mWrap.transform;
         Assert.Equal(Game.GetLanguageByKey("CampMineTitle00016", "Sun Quan", "<Wu>"), rows.Find("0/Name").GetComponent<UILabel>().text);
         Assert.Equal(Game.GetLanguageByKey("CampMineTitle00016", "Cao Cao", ""), rows.Find("1/Name").GetComponent<UILabel>().text);
+
+        Click(mines.transform.Find("CampResMain/BottomRight/BtnGoBattle").gameObject); // the rob search
+        Transform rival = mines.transform.Find("CampResMain/Other");
+        Assert.True(Until(() => rival.gameObject.activeSelf), "the search's rival shows in place of the own mines");
+        Assert.Contains("0xDA0D -> 0xDA0E GSTAckMatchMineCampRes", client.ServerLog());
+        Assert.False(mine.gameObject.activeSelf);
+        Assert.Equal(Game.GetLanguageByKey("CampMineTitle00024", "Sun Quan"), mines.transform.Find("CampResMain/Top/Title/Label").GetComponent<UILabel>().text);
+        Assert.Equal("[b]×300", rival.Find("1/Info/Text").GetComponent<UILabel>().text);
+        Assert.True(rival.Find("1/BtnOtherCollect").gameObject.activeSelf);
         BackToCity();
     }
 }

@@ -73,6 +73,7 @@ namespace GameServer
             [Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO] = typeof(GSTAckExtractGiftBaseInfo),
             [Protocol.GS_ACK_CHOOSE_CARD] = typeof(GSTAckExtractGift),
             [(int)ID.AckMineDefRecord] = typeof(GSTAckMineDefRecordCampRes),
+            [(int)ID.AckMatchMine] = typeof(GSTAckMatchMineCampRes),
         };
 
         // Requests whose ids only the client's Protocol names, so neither its pair table nor NET_ID_DEFINE pairs them.
