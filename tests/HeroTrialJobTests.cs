@@ -21,7 +21,7 @@ public class HeroTrialJobTests : ClientProxyTestBase
 
 /// <summary>Job 25, the hero trial, from its building: the trial scene's window opens with the round's rivals (the
 /// tiles they stand on are the trial scene's own objects), the next rival's lineup shows once his spot is chosen, and a
-/// challenge saves its lineup.</summary>
+/// challenge saves its lineup; past the fight's scene the result window shows the fight's rewards and the leader's health.</summary>
 [Collection("client")]
 public class HeroTrialFromBuildingTests : IClassFixture<LoggedInClientFixture>
 {
@@ -46,6 +46,18 @@ public class HeroTrialFromBuildingTests : IClassFixture<LoggedInClientFixture>
 
         ClickBound("MSGChallenge");
         Assert.True(Until(() => client.ServerLog().Contains("0xBF09 -> 0xBF0A")), "the challenge's lineup is saved");
+
+        // The trial scene's call once the hero reached the rival, then the fight scene's fight end (the scenes are not written).
+        BattleScene battle = Game.GetScenesManager().GetBattleScene();
+        battle.EnterTrialsBattle(proxy.trialTollgate.currentEmeny);
+        Assert.True(Until(() => client.ServerLog().Contains("0xBF15 -> 0xBF16"), 600), "the fight gets its ground");
+        Battle.BattleDataTable.Instance.clearDelegate = null; // the scene's battle control stopped before its init: nothing to restore
+        battle.SendTrialBattleSubmit(true);
+        battle.BattleFightEnd(true, null, true);
+        PVEUIResultWndComponent result = null;
+        Assert.True(Until(() => (result = Shown<PVEUIResultWndComponent>()) != null && result.rewardAttachObj.transform.childCount == 2), "the result shows the rewards");
+        Assert.NotNull(result.rewardAttachObj.transform.Find("10001"));
+        Assert.True(Until(() => result.leaderAttachObj.GetComponentInChildren<BattleHeroExpProgress>().progressBar.value == 1), "the leader's health bar once the lineup's state comes");
         BackToCity();
     }
 }
