@@ -56,8 +56,8 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
-/// locked, a free mine is occupied, the defence records list who raided the mines, and the rob search shows the rival's
-/// mine with what it holds to take.</summary>
+/// locked, a free mine is occupied, the defence records list who raided the mines, the rob search shows the rival's
+/// mine with what it holds to take, and its raid the defender's lineup and then its fight (which stops in the engine scene).</summary>
 [Collection("client")]
 public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -95,7 +95,12 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Assert.False(mine.gameObject.activeSelf);
         Assert.Equal(Game.GetLanguageByKey("CampMineTitle00024", "Sun Quan"), mines.transform.Find("CampResMain/Top/Title/Label").GetComponent<UILabel>().text);
         Assert.Equal("[b]×300", rival.Find("1/Info/Text").GetComponent<UILabel>().text);
-        Assert.True(rival.Find("1/BtnOtherCollect").gameObject.activeSelf);
+        Click(rival.Find("1/BtnOtherCollect").gameObject); // the raid's lineup: the mine's defender
+        Assert.True(Until(() => mines.mEnemyInfoWnd.enemyName.text == "[b]Sun Quan"), "the raid shows the defender");
+        Assert.Equal("[b]40000", mines.mEnemyInfoWnd.enemyfight.text);
+        Click(mines.mEnemyInfoWnd.combatBtn);
+        Assert.True(Until(() => Application.loadedLevelName == "scene1_fight", 600), "the raid's fight gets its ground and loads its scene");
+        Assert.Contains("0xDA0F -> 0xDA10 GSTAckBattleCampRes", client.ServerLog());
         BackToCity();
     }
 }

@@ -1230,7 +1230,7 @@ public class CampResProxy : NetProxy
                 msg = (GSTAckBattleCampRes)serializer.Deserialize(ms, null, typeof(GSTAckBattleCampRes));
 
                 CampProxy.rep = msg.battle;
-                SendNotification(SendMSG.GMSG_CAMPRES_BATTLE); 
+                SendNotification(SendMSG.GMSG_CAMPRES_BATTLE, data);
             }
             else
             {

@@ -550,7 +550,7 @@ public static class NotifyTypes {
     public const int ACK_TRIALS_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckTrialsBattleGround;
     public const int ACK_ACITIVITY_BATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckAcitivityBattleGround;
     public const int ACK_ON_LEAGUE_PVEBATTLE_GROUND = (int)NET_ID_DEFINE.ID.AckOnLeaguePveBattleGround;
-    public const int ACK_CAMP_RES_BATTLE = 33151; // CampResProxy sends its reply under its id without the body BattleScene reads
+    public const int ACK_CAMP_RES_BATTLE = (int)NET_ID_DEFINE.ID.AckBattleCampRes;
     public const int ACK_BATTLE_COMMIT = (int)NET_ID_DEFINE.ID.AckCarbonBattleSubmit;
     public const int ACK_LEAGUE_PVE_BATTLE_COMMIT = (int)NET_ID_DEFINE.ID.AckOnLeaguePveBattleSubmit;
     public const int ACK_CAMP_RES_COMMIT = 33154; // CampResProxy announces only the accepted commit, BattleScene hears the refused one: no sender in the project
