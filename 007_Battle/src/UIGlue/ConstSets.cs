@@ -128,10 +128,10 @@ public static class IconBgType {
 }
 
 public static class ItemType {
-    // The special shop's names for the Item table's types 4/5/6 (hero fragment, gem, mount).
-    public const int ORE = 4;
-    public const int GEM = 5;
-    public const int Mounts_Equip = 6;
+    // The special shop's names for the Item table's types (hero fragment, gem, mount).
+    public const int ORE = HERO_FRAGMENT;
+    public const int GEM = GEM_TYPE;
+    public const int Mounts_Equip = MOUNTS_TYPE;
     public const int HERO_FRAGMENT = 4;
     public const int GEM_TYPE = 5;
     public const int MOUNTS_TYPE = 6;
