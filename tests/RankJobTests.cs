@@ -3,8 +3,8 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 46, ranking, from its building: the first board shows its rows with the players' names and levels, and a
-/// row's player detail shows.</summary>
+/// <summary>Job 46, ranking, from its building: the first board shows its rows with the players' names and levels, a
+/// row's player detail shows, and the second board's tab switches the window to that board.</summary>
 [Collection("client")]
 public class RankJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -38,6 +38,18 @@ public class RankJobTests : IClassFixture<LoggedInClientFixture>
             Assert.Equal("[b][CC5C00]" + row[2], detail.transform.Find("mBuyText2").GetComponent<UILabel>().text);
             Call(detail, "DealClickUIButtonAndr"); // the back key closes it
         }
+        BackToCity();
+    }
+
+    [Fact]
+    public void SecondBoardsTabShowsThatBoard()
+    {
+        Tap("procedure_need_rank");
+        HRSceneRankingWndComponent board = null;
+        Assert.True(Until(() => (board = Shown<HRSceneRankingWndComponent>()) != null && board.mNowChoose == 1));
+        Click(board.transform.Find("PanelLeft/Button/2").gameObject);
+        Assert.True(Until(() => Game.GetProxy<RankProxy>(RankProxy.NAME).mRankDatas.ContainsKey(2)), "board 2's page comes");
+        Assert.Equal(2, board.mNowChoose);
         BackToCity();
     }
 }
@@ -86,23 +98,6 @@ public class RankProxyTests : ClientProxyTestBase
             Assert.Empty(rank.mRankDatas);
             Assert.False(notes.Saw(OPERATION.OP_ACK_RANK_LIST));
         }
-    }
-}
-
-/// <summary>Job 46, ranking: the second board's tab switches the window to that board.</summary>
-[Collection("client")]
-public class RankBoardTabTests : IClassFixture<LoggedInClientFixture>
-{
-    [Fact]
-    public void SecondBoardsTabShowsThatBoard()
-    {
-        Tap("procedure_need_rank");
-        HRSceneRankingWndComponent board = null;
-        Assert.True(Until(() => (board = Shown<HRSceneRankingWndComponent>()) != null && board.mNowChoose == 1));
-        Click(board.transform.Find("PanelLeft/Button/2").gameObject);
-        Assert.True(Until(() => Game.GetProxy<RankProxy>(RankProxy.NAME).mRankDatas.ContainsKey(2)), "board 2's page comes");
-        Assert.Equal(2, board.mNowChoose);
-        BackToCity();
     }
 }
 
