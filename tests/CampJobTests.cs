@@ -57,7 +57,8 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
 
 /// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
 /// locked, a free mine is occupied, the defence records list who raided the mines, the rob search shows the rival's
-/// mine with what it holds to take, and its raid the defender's lineup and then its fight (which stops in the engine scene).</summary>
+/// mine with what it holds to take, and its raid the defender's lineup and then its fight (which stops in the engine
+/// scene); past the fight's scene the raid's result shows its rewards and the leader's health.</summary>
 [Collection("client")]
 public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -101,6 +102,15 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Click(mines.mEnemyInfoWnd.combatBtn);
         Assert.True(Until(() => Application.loadedLevelName == "scene1_fight", 600), "the raid's fight gets its ground and loads its scene");
         Assert.Contains("0xDA0F -> 0xDA10 GSTAckBattleCampRes", client.ServerLog());
+
+        // The fight scene's fight end (the scene is not written): the raid's commit, then the result window.
+        BattleScene battle = Game.GetScenesManager().GetBattleScene();
+        Battle.BattleDataTable.Instance.clearDelegate = null; // the scene's battle control stopped before its init: nothing to restore
+        battle.SendCampMineBattleSubmit(true);
+        battle.BattleFightEnd(true, null, true);
+        PVEUIResultWndComponent result = null;
+        Assert.True(Until(() => (result = Shown<PVEUIResultWndComponent>()) != null && result.rewardAttachObj.transform.childCount == 2), "the raid's result shows its rewards");
+        Assert.True(Until(() => result.leaderAttachObj.GetComponentInChildren<BattleHeroExpProgress>().progressBar.value == 1), "the leader's health bar once the lineup's state comes");
         BackToCity();
     }
 }

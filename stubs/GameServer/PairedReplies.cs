@@ -64,7 +64,6 @@ namespace GameServer
             [(int)ID.LFAckUserList] = typeof(NGAckUserList),
             [(int)ID.LFAckCityInfo] = typeof(NGAckCityInfo),
             [(int)ID.LFAckInnerCityInfo] = typeof(NGAckInnerCityInfo),
-            [(int)ID.LFAckUserStatueInfo] = typeof(NGAckFightTarget),
             [(int)ID.LFAckFightTarget] = typeof(NGAckFightTarget),
             [(int)ID.LFAckFightHistory] = typeof(NGAckFightHistory),
             [(int)ID.LFAckLeagueStore] = typeof(NGAckLeagueStore),
