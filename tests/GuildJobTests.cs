@@ -194,7 +194,8 @@ public class GuildWarHoursClient : GuildMemberClient
 
 /// <summary>Job 35, the guild war, in its hours: after a visit to the lobby, the HUD's guild-call button shows the war
 /// on; its click asks for the player's war state and the reply takes the client to the war's scene, whose windows the
-/// scene's own objects open (engine scene: not written, so the cities and a target's fight are not reached).</summary>
+/// scene's own objects open (engine scene: not written, so the cities and a target's fight are not reached); those
+/// windows' rank button shows the players' rank with its rows.</summary>
 [Collection("client")]
 public class GuildWarTests : IClassFixture<GuildWarHoursClient>
 {
@@ -215,6 +216,14 @@ public class GuildWarTests : IClassFixture<GuildWarHoursClient>
         Assert.True(Until(() => Application.loadedLevelName == GuildWarMainScene.NAME), "the reply takes the client to the war scene");
         Assert.Contains("0xDB01 -> 0xDB02", client.ServerLog());
         Assert.NotNull(Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).selfInfo);
+
+        // What the war windows' rank button does (UILegionWarCommonPart "RankingButton"; the windows are the scene's).
+        LeagueFightProxy.SendReqLeagueFightRank(2, 0, LeagueFightProxy.SendListType.One);
+        Game.GetUIManager().OpenWnd(GuildWarRankWnd.NAME, true, true, LeagueFightProxy.LeagueFightType.personageAll, EUILayer.MaxLayer);
+        GuildWarRankWndComponent rank = null;
+        Assert.True(Until(() => (rank = Shown<GuildWarRankWndComponent>()) != null && GuildLobbyTests.Labels(rank.m_puiWarp, "m_name").Length == 2), "the players' rank shows its rows");
+        Assert.Equal(new[] { "[b]Zhang Fei", "[b]Liu Bei" }, GuildLobbyTests.Labels(rank.m_puiWarp, "m_name"));
+        Assert.Equal(new[] { "[b]300", "[b]200" }, GuildLobbyTests.Labels(rank.m_puiWarp, "m_score"));
     }
 }
 

@@ -95,6 +95,7 @@ namespace GameServer
             [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
             [Protocol.GS_REQ_CHOOSE_CARD] = typeof(GSTReqExtractGift),
             [(int)ID.ReqHeroSaveCamp] = typeof(NGReqSaveFromFormat),
+            [(int)ID.LFReqLeagueFightRank] = typeof(NGReqLeagueFightRank),
         };
 
         // Reply or push fields that carry a request's field of another name (reply class.field -> the request's field).
@@ -103,6 +104,7 @@ namespace GameServer
             ["NGAckSaveForm.heros"] = "form", // the line-up saved (NGReqSaveFromFormat)
             ["NGNtyUpdateRoleInfo.value"] = "tid", // the picture chosen (NGReqModPic), as the role's new value
             ["NGAckDelEquipOneOrMore.vecDelEquipList"] = "vecEquipId", // the artifacts sold (NGReqEquipSell)
+            ["NGAckChangeLeagueName.name"] = "broad", // the guild's new name (NGReqChangeLeagueName)
         };
 
         // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy).
