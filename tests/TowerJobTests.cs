@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SanGuo.Protocol;
 using UnityEngine;
 using static LoggedInClientFixture;
@@ -99,18 +98,24 @@ public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 24, the tower's fight: the fight's reply takes its ground to the battle (up to the battle scene).</summary>
+/// <summary>Job 24, the tower's fight: monster 1's line-up takes two heroes from its list, and its fight button's reply
+/// takes the fight's ground to the battle (up to the battle scene).</summary>
 [Collection("client")]
 public class TowerFightJobTests : IClassFixture<LoggedInClientFixture>
 {
     [Fact]
     public void FightReplyGoesToTheBattle()
     {
-        Tower.Open();
-        GetStarProxy star = Game.GetProxy<GetStarProxy>(GetStarProxy.NAME);
-        star.SendAckGetStarFight(2, 1, 0, new List<uint> { 1001, 0, 0, 0, 0, 0 }, 1); // the line-up's fight button: monster 1 with hero 1001
+        HRSceneGetStarWndComponent tower = Tower.Open();
+        Call(tower, "DealClickUIButton", tower.transform.Find("MainPanel/1/BtnNPC").gameObject); // monster 1
+        TowerEmbattleWndComponent lineUp = null;
+        Assert.True(Until(() => (lineUp = Shown<TowerEmbattleWndComponent>()) != null));
+        Click(lineUp.wrap.transform.Find("Row/Item").gameObject); // 1003
+        Click(lineUp.wrap.transform.Find("Row/Item0").gameObject); // 1002
+        Assert.Equal(new ulong[] { 1002, 0, 0, 1003, 0, 0 }, System.Array.ConvertAll(lineUp.efp, slot => slot.muid));
+        Click(lineUp.combatBtn);
 
         Assert.True(Until(GuildBeastFightTests.BattleHasItsSource, 600), "the ground reaches the battle");
-        Assert.True(star.inFight);
+        Assert.True(Game.GetProxy<GetStarProxy>(GetStarProxy.NAME).inFight);
     }
 }
