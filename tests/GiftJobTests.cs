@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 39, gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; a daily sign-in day is claimed; the first charge's "go and pay" is refused while the pay switch is off.</summary>
+/// <summary>Job 39, gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; a daily sign-in day is claimed; the daily top-up row's and the first charge's "go and pay" are refused while the pay switch is off.</summary>
 [Collection("client")]
 public class GiftJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -51,8 +51,28 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
-    public void FirstChargeGoToPayIsRefusedWhilePayIsClosed()
+    public void DailyTopUpAndFirstChargeGoToPayAreRefusedWhilePayIsClosed()
     {
+        // the daily top-up tab of the welfare window (once the chat panel's gift records are in), its first row not yet paid
+        HRSceneChatWndComponent chat = Shown<MainSceneWndComponent>().ChatWndComponent;
+        Until(() => (bool)typeof(HRSceneChatWndComponent).GetField("GiftSign", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chat));
+        ClickBound("OnClickOpentTGift2");
+        HRSceneGiftWndComponent gift = null;
+        Transform topUpTab = null;
+        // the window wires its tabs when it starts, and shows the top-up tab once the records are in
+        Assert.True(Until(() => (gift = Shown<HRSceneGiftWndComponent>()) != null && UIEventListener.Get((topUpTab = gift.transform.Find("PanelBg/WindegetBg/GameObject1/Typ3")).gameObject).onClick != null && topUpTab.gameObject.activeSelf), "the welfare tabs come with the gift records");
+        Click(topUpTab.gameObject);
+        Transform buyAn = null;
+        Assert.True(Until(() => (buyAn = gift.mGameObjectItems.transform.Find("0/BuyAn")).gameObject.activeInHierarchy), "the first tier shows its \"go and pay\"");
+        using (NotificationsHeard notice = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            Click(buyAn.gameObject);
+            Assert.Equal(Game.GetLanguageByKey("ErrorTestcode000001"), notice.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+        }
+        Assert.Null(Shown<HRSceneVIPWndComponent>());
+        VIPProxy.mPanelRechargeSign = false;
+        BackToCity();
+
         ClickBound("OnClickFirstCharge");
         HRSceneFirstWndComponent wnd = null;
         Assert.True(Until(() => (wnd = Shown<HRSceneFirstWndComponent>()) != null), "the first-charge window opens");
