@@ -56,8 +56,9 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
-/// locked, a free mine is occupied, the defence records list who raided the mines, the rob search shows the rival's
-/// mine with what it holds to take, and its raid the defender's lineup and then its fight (which stops in the engine scene).</summary>
+/// locked (its gate tells the level that opens it), a free mine is occupied, the defence records list who raided the
+/// mines, the rob search shows the rival's mine with what it holds to take, and its raid the defender's lineup and then
+/// its fight (which stops in the engine scene).</summary>
 [Collection("client")]
 public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -75,6 +76,11 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal(string.Format(Game.GetLanguageByKey("CampMineTitle00027"), 1), vipGate.text);
         Assert.Contains("0xDA01 -> 0xDA02 GSTAckMineInfo", client.ServerLog());
         Assert.True(mine.Find("3/BtnErrorVip").gameObject.activeSelf);
+        using (NotificationsHeard notice = new NotificationsHeard(NotificationEnum.kShowMotdWnd))
+        {
+            Click(mine.Find("3/BtnErrorVip").gameObject);
+            Assert.Equal(Game.GetLanguageByKey("OpenLevel10001", "VIP 1"), notice.Last(NotificationEnum.kShowMotdWnd).Body);
+        }
         Assert.True(mine.Find("1/BtnCollect").gameObject.activeSelf);
 
         Click(mine.Find("1/BtnCollect").gameObject);
