@@ -96,6 +96,7 @@ namespace GameServer
             [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
             [Protocol.GS_REQ_CHOOSE_CARD] = typeof(GSTReqExtractGift),
             [(int)ID.ReqHeroSaveCamp] = typeof(NGReqSaveFromFormat),
+            [(int)ID.ReqZoneRanks] = typeof(NGReqNewArenaZoneRanks),
         };
 
         // Reply or push fields that carry a request's field of another name (reply class.field -> the request's field).
