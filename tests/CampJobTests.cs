@@ -106,13 +106,14 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 29, the grain escort, from the camp main window's card: the escort's info comes, the transport button
-/// shows the carts' costs and a silver cart is started. The road with the carts is the engine scene's (scene1_camp:
-/// its camera and lines), which is not part of the project.</summary>
+/// shows the carts' costs and a silver cart is started (a start is refused from hour 20 of the server's time on: the
+/// server's clock at noon). The road with the carts is the engine scene's (scene1_camp: its camera and lines), which is
+/// not part of the project.</summary>
 [Collection("client")]
-public class CampGrainJobTests : IClassFixture<LoggedInClientFixture>
+public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
 {
     private readonly LoggedInClientFixture client;
-    public CampGrainJobTests(LoggedInClientFixture client) { this.client = client; }
+    public CampGrainJobTests(BunMealJobTests.AtNoon client) { this.client = client; }
 
     [Fact]
     public void SilverCartIsStarted()
