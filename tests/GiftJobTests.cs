@@ -71,9 +71,11 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void LevelGiftIsClaimedFromTheChatPanelsWelfareButton()
     {
+        ChatPanelsGiftRecordsCome();
         ClickBound("OnClickOpentTGift2");
         HRSceneGiftWndComponent wnd = null;
-        Assert.True(Until(() => (wnd = Shown<HRSceneGiftWndComponent>()) != null && wnd.transform.Find("PanelBg/WindegetBg/GameObject1/Typ/Tips").GetComponent<UILabel>().text == Game.GetLanguageByKey("LingKai1015051")), "the welfare tabs come with the level gift record");
+        // the fund's reply shows the tabs; the record's, after it, shows the first tab again: wait for every reply
+        Assert.True(Until(() => (wnd = Shown<HRSceneGiftWndComponent>()) != null && wnd.transform.Find("PanelBg/WindegetBg/GameObject1/Typ/Tips").GetComponent<UILabel>().text == Game.GetLanguageByKey("LingKai1015051") && Answered()), "the welfare tabs come with the level gift record");
         Click(wnd.transform.Find("PanelBg/WindegetBg/GameObject1/Typ2").gameObject);
         Transform level10 = wnd.mGameObjectItems.transform.Find("0"), level20 = wnd.mGameObjectItems.transform.Find("1");
         Assert.Equal(string.Format(Game.GetLanguageByKey("LingKai1015046"), 10), level10.Find("Text").GetComponent<UILabel>().text);
@@ -89,9 +91,7 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void DailySignInDayIsClaimedFromTheChatPanelsDailyGiftButton()
     {
-        // the chat panel asks for both gift records when the city shows (type 0, then 1): wait for it, as a person would
-        HRSceneChatWndComponent chat = Shown<MainSceneWndComponent>().ChatWndComponent;
-        Until(() => (bool)typeof(HRSceneChatWndComponent).GetField("GiftSign", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chat));
+        ChatPanelsGiftRecordsCome();
         ClickBound("OnClickOpentTGift1");
         HRSceneGiftWndComponent wnd = null;
         Assert.True(Until(() => (wnd = Shown<HRSceneGiftWndComponent>()) != null && wnd.transform.Find("PanelBg/WindegetBg/GameObject2/Tips2").GetComponent<UILabel>().text == string.Format(Game.GetLanguageByKey("SignUI0001"), 1)), "the month's days come with the gift record");
@@ -104,6 +104,21 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => client.ServerLog().Contains("0xD205 -> 0xD206") && day1.Find("An").gameObject.activeSelf), "day 1 shows claimed");
         Assert.False(day1.Find("Buy").GetComponent<BoxCollider>().enabled);
         BackToCity();
+    }
+
+    /// <summary>The chat panel asks for both gift records when the main window opens (type 0, then 1 with the level gifts
+    /// and the fund), so after each BackToCity: a reply still on its way sets the record type the gift window opens with,
+    /// or shows the welfare window's first tab again. Waits for the panel's gift sign and for every reply.</summary>
+    private static void ChatPanelsGiftRecordsCome()
+    {
+        HRSceneChatWndComponent chat = Shown<MainSceneWndComponent>().ChatWndComponent;
+        Assert.True(Until(() => (bool)typeof(HRSceneChatWndComponent).GetField("GiftSign", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chat) && Answered()), "the chat panel's gift records come");
+    }
+
+    /// <summary>Every request the client keeps until its reply comes (NetManager's pending ones) has its reply.</summary>
+    private static bool Answered()
+    {
+        return ((System.Collections.IDictionary)typeof(NetManager).GetField("reqMsgDic", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.GetNetManager())).Count == 0;
     }
 }
 
