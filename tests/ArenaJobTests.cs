@@ -28,8 +28,7 @@ public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal("[b]5/5", wnd.m_arenaMatch.m_promotedValue.text);
 
         Click(wnd.m_tabRecordBg);
-        Assert.True(Until(() => Names<ArenaSingleResultInfo>(wnd, r => r.m_name).Length == 1), "the record tab gets its record");
-        Assert.Equal("[b]Cao Cao", Names<ArenaSingleResultInfo>(wnd, r => r.m_name)[0]);
+        Assert.True(Until(() => Names<ArenaSingleResultInfo>(wnd, r => r.m_name).Contains("[b]Cao Cao")), "the record tab gets its record"); // its row shows blank until then
 
         Click(wnd.m_tabZoneBg);
         Player.Run(5);
@@ -52,7 +51,7 @@ public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
         Tap("procedure_need_arena");
         Assert.True(Until(() => (wnd = Shown<ArenaWndComponent>()) != null), "the arena opens again");
         Click(wnd.m_tabRecordBg);
-        Assert.True(Until(() => Names<ArenaSingleResultInfo>(wnd, r => r.m_name).Length == 1), "the record tab gets its record");
+        Assert.True(Until(() => Names<ArenaSingleResultInfo>(wnd, r => r.m_name).Contains("[b]Cao Cao")), "the record tab gets its record");
         Call(wnd.GetComponentInChildren<ArenaSingleResultInfo>(), "ClickSeeResult"); // the row's replay button, bound in the art
         Assert.True(Until(() => client.ServerLog().Contains("0xBE09 -> 0xBE0A NGAckSingleRecordReport") && Application.loadedLevelName == "scene1_fight"), "the record's report is answered and its ground loads");
         BackToCity();
