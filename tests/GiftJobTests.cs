@@ -54,13 +54,12 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
     public void DailyTopUpAndFirstChargeGoToPayAreRefusedWhilePayIsClosed()
     {
         // the daily top-up tab of the welfare window (once the chat panel's gift records are in), its first row not yet paid
-        HRSceneChatWndComponent chat = Shown<MainSceneWndComponent>().ChatWndComponent;
-        Until(() => (bool)typeof(HRSceneChatWndComponent).GetField("GiftSign", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chat));
+        ChatPanelsGiftRecordsCome();
         ClickBound("OnClickOpentTGift2");
         HRSceneGiftWndComponent gift = null;
         Transform topUpTab = null;
         // the window wires its tabs when it starts, and shows the top-up tab once the records are in
-        Assert.True(Until(() => (gift = Shown<HRSceneGiftWndComponent>()) != null && UIEventListener.Get((topUpTab = gift.transform.Find("PanelBg/WindegetBg/GameObject1/Typ3")).gameObject).onClick != null && topUpTab.gameObject.activeSelf), "the welfare tabs come with the gift records");
+        Assert.True(Until(() => (gift = Shown<HRSceneGiftWndComponent>()) != null && UIEventListener.Get((topUpTab = gift.transform.Find("PanelBg/WindegetBg/GameObject1/Typ3")).gameObject).onClick != null && topUpTab.gameObject.activeSelf && Answered()), "the welfare tabs come with the gift records");
         Click(topUpTab.gameObject);
         Transform buyAn = null;
         Assert.True(Until(() => (buyAn = gift.mGameObjectItems.transform.Find("0/BuyAn")).gameObject.activeInHierarchy), "the first tier shows its \"go and pay\"");
