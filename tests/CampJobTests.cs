@@ -110,12 +110,7 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains("0xDA0F -> 0xDA10 GSTAckBattleCampRes", client.ServerLog());
 
         // The fight scene's fight end (the scene is not written): the raid's commit, then the result window.
-        BattleScene battle = Game.GetScenesManager().GetBattleScene();
-        Battle.BattleDataTable.Instance.clearDelegate = null; // the scene's battle control stopped before its init: nothing to restore
-        battle.SendCampMineBattleSubmit(true);
-        battle.BattleFightEnd(true, null, true);
-        PVEUIResultWndComponent result = null;
-        Assert.True(Until(() => (result = Shown<PVEUIResultWndComponent>()) != null && result.rewardAttachObj.transform.childCount == 2), "the raid's result shows its rewards");
+        PVEUIResultWndComponent result = FightEnds(battle => battle.SendCampMineBattleSubmit(true));
         Assert.True(Until(() => result.leaderAttachObj.GetComponentInChildren<BattleHeroExpProgress>().progressBar.value == 1), "the leader's health bar once the lineup's state comes");
         BackToCity();
     }

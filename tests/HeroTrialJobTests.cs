@@ -51,11 +51,7 @@ public class HeroTrialFromBuildingTests : IClassFixture<LoggedInClientFixture>
         BattleScene battle = Game.GetScenesManager().GetBattleScene();
         battle.EnterTrialsBattle(proxy.trialTollgate.currentEmeny);
         Assert.True(Until(() => client.ServerLog().Contains("0xBF15 -> 0xBF16"), 600), "the fight gets its ground");
-        Battle.BattleDataTable.Instance.clearDelegate = null; // the scene's battle control stopped before its init: nothing to restore
-        battle.SendTrialBattleSubmit(true);
-        battle.BattleFightEnd(true, null, true);
-        PVEUIResultWndComponent result = null;
-        Assert.True(Until(() => (result = Shown<PVEUIResultWndComponent>()) != null && result.rewardAttachObj.transform.childCount == 2), "the result shows the rewards");
+        PVEUIResultWndComponent result = FightEnds(b => b.SendTrialBattleSubmit(true));
         Assert.NotNull(result.rewardAttachObj.transform.Find("10001"));
         Assert.True(Until(() => result.leaderAttachObj.GetComponentInChildren<BattleHeroExpProgress>().progressBar.value == 1), "the leader's health bar once the lineup's state comes");
         BackToCity();

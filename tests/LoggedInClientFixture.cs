@@ -149,6 +149,19 @@ public class LoggedInClientFixture : IDisposable
         return mi.Invoke(mi.IsStatic ? null : target, args);
     }
 
+    /// <summary>The fight scene's fight end (the scene is not written): the fight's submit, then BattleFightEnd; gives the
+    /// result window once it shows its rewards.</summary>
+    public static PVEUIResultWndComponent FightEnds(Action<BattleScene> submit)
+    {
+        BattleScene battle = Game.GetScenesManager().GetBattleScene();
+        Battle.BattleDataTable.Instance.clearDelegate = null; // the scene's battle control stopped before its init: nothing to restore
+        submit(battle);
+        battle.BattleFightEnd(true, null, true);
+        PVEUIResultWndComponent result = null;
+        Assert.True(Until(() => (result = Shown<PVEUIResultWndComponent>()) != null && result.rewardAttachObj.transform.childCount == 2), "the result shows its rewards");
+        return result;
+    }
+
     /// <summary>Closes the windows a test opened and shows the main window again, as the next test expects.</summary>
     public static void BackToCity()
     {

@@ -168,12 +168,7 @@ public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
         BackToCity();
         BattleScene battle = Game.GetScenesManager().GetBattleScene();
         StartFight(battle);
-        BattleDataTable.Instance.clearDelegate = null; // the scene's battle control stopped before its init: nothing to restore
-        battle.SendCarbonBattleSubmit(true);
-        battle.BattleFightEnd(true, null, true);
-
-        PVEUIResultWndComponent result = null;
-        Assert.True(Until(() => (result = Shown<PVEUIResultWndComponent>()) != null && result.rewardAttachObj.transform.childCount == 2));
+        PVEUIResultWndComponent result = FightEnds(b => b.SendCarbonBattleSubmit(true));
         Assert.NotNull(result.rewardAttachObj.transform.Find("10001"));
         Assert.Equal(3, Shown<BattleResultWinComponent>().winObj.transform.childCount);
 
