@@ -74,8 +74,8 @@ internal static class Tower
     }
 }
 
-/// <summary>Job 24, the tower's sweep: the reply plays the sweep on the tower scene (which clears the fought heroes from
-/// its spots), and the scene's wheel then opens the rewards of the floors cleared.</summary>
+/// <summary>Job 24, the tower's sweep: its button's confirmation sends it, the reply plays the sweep on the tower scene
+/// (which clears the fought heroes from its spots), and the scene's wheel then opens the rewards of the floors cleared.</summary>
 [Collection("client")]
 public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -87,7 +87,10 @@ public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
         spot.transform.parent = scene.transform;
         hero.transform.parent = spot.transform;
 
-        Call(tower, "SendAckGetStarSweet"); // the sweep button's confirmation
+        Call(tower, "DealClickUIButton", tower.transform.Find("Bottom/BtnDown1").gameObject); // the sweep button
+        HRSceneTipConfirmationWndComponent ask = null;
+        Assert.True(Until(() => (ask = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the sweep is to be confirmed");
+        Click(ask.transform.Find("Btn1").gameObject);
         Assert.True(Until(() => hero == null), "the sweep's reply plays the sweep");
         Object.Destroy(scene);
         Record.Exception(() => Call(tower, "OverMove1")); // the wheel's end: opens the rewards, then stops on the wheel
