@@ -101,6 +101,25 @@ public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>Job 24, the tower's record (BtnLeft3): floor 2's fight log gives each monster fought a row with its winners
+/// of the lowest power and of the fewest rounds, and the monster not fought a row without them.</summary>
+[Collection("client")]
+public class TowerRecordJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void RecordShowsTheFloorsFights()
+    {
+        HRSceneGetStarWndComponent tower = Tower.Open();
+        Call(tower, "DealClickUIButton", tower.transform.Find("MainPanel/TopLeft/BtnLeft3").gameObject);
+        TopPVPRecordItemGetStar[] rows = null;
+        Assert.True(Until(() => (rows = Shown<TopPVPRecordWndComponent>()?.GetComponentsInChildren<TopPVPRecordItemGetStar>())?.Length == 3), "a row for each monster");
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]12000", "[b]Liu Bei", "[b]3" }, new[] { rows[0].m_myname1.text, rows[0].m_power.text, rows[0].m_myname2.text, rows[0].m_winNum.text });
+        Assert.Equal("[b]15000", rows[1].m_power.text);
+        Assert.False(rows[2].m_labelParent.activeSelf);
+        BackToCity();
+    }
+}
+
 /// <summary>Job 24, the tower's fight: monster 1's line-up takes two heroes from its list, and its fight button's reply
 /// takes the fight's ground to the battle (up to the battle scene).</summary>
 [Collection("client")]

@@ -30,7 +30,7 @@ public class GetStarProxy : NetProxy
     public List<GetStarRankInfo> mTGetStarRankinfoList = new List<GetStarRankInfo>();
 
     private Dictionary<uint, GetStarRankInfo> mTGetStarRankinfoDic = new Dictionary<uint, GetStarRankInfo>();
-    private Dictionary<uint, GetStarFightLog> mGetStarFightLogList;
+    private Dictionary<uint, GetStarFightLog> mGetStarFightLogList = new Dictionary<uint, GetStarFightLog>();
     public class GetStarFightLog
     {
         public TFightLog lowpower = new TFightLog();
