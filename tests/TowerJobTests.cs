@@ -74,8 +74,8 @@ internal static class Tower
     }
 }
 
-/// <summary>Job 24, the tower's sweep: the reply plays the sweep on the tower scene (which clears the fought heroes from
-/// its spots), and the scene's wheel then opens the rewards of the floors cleared.</summary>
+/// <summary>Job 24, the tower's sweep: its button's confirmation sends it, the reply plays the sweep on the tower scene
+/// (which clears the fought heroes from its spots), and the scene's wheel then opens the rewards of the floors cleared.</summary>
 [Collection("client")]
 public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -87,13 +87,35 @@ public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
         spot.transform.parent = scene.transform;
         hero.transform.parent = spot.transform;
 
-        Call(tower, "SendAckGetStarSweet"); // the sweep button's confirmation
+        Call(tower, "DealClickUIButton", tower.transform.Find("Bottom/BtnDown1").gameObject); // the sweep button
+        HRSceneTipConfirmationWndComponent ask = null;
+        Assert.True(Until(() => (ask = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the sweep is to be confirmed");
+        Click(ask.transform.Find("Btn1").gameObject);
         Assert.True(Until(() => hero == null), "the sweep's reply plays the sweep");
         Object.Destroy(scene);
         Record.Exception(() => Call(tower, "OverMove1")); // the wheel's end: opens the rewards, then stops on the wheel
         GetStarSweepWndComponent rewards = null;
         Assert.True(Until(() => (rewards = Shown<GetStarSweepWndComponent>()) != null));
         Assert.Equal("[b]5[-]", rewards.wrap.GetComponentInChildren<UIIconManager>().quantity.text); // floor 1's reward
+        BackToCity();
+    }
+}
+
+/// <summary>Job 24, the tower's record (BtnLeft3): floor 2's fight log gives each monster fought a row with its winners
+/// of the lowest power and of the fewest rounds, and the monster not fought a row without them.</summary>
+[Collection("client")]
+public class TowerRecordJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void RecordShowsTheFloorsFights()
+    {
+        HRSceneGetStarWndComponent tower = Tower.Open();
+        Call(tower, "DealClickUIButton", tower.transform.Find("MainPanel/TopLeft/BtnLeft3").gameObject);
+        TopPVPRecordItemGetStar[] rows = null;
+        Assert.True(Until(() => (rows = Shown<TopPVPRecordWndComponent>()?.GetComponentsInChildren<TopPVPRecordItemGetStar>())?.Length == 3), "a row for each monster");
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]12000", "[b]Liu Bei", "[b]3" }, new[] { rows[0].m_myname1.text, rows[0].m_power.text, rows[0].m_myname2.text, rows[0].m_winNum.text });
+        Assert.Equal("[b]15000", rows[1].m_power.text);
+        Assert.False(rows[2].m_labelParent.activeSelf);
         BackToCity();
     }
 }
