@@ -33,7 +33,7 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains("0xD101", client.ServerLog());
         var mine = Game.GetProxy<ChatProxy>(ChatProxy.NAME).mGSTNotifyChatListAll[0];
         Assert.Equal(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.name, mine.data.user.name);
-        Assert.Contains(Game.GetLanguageByKey("LingKai1015009") + "：hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelBg/ShowText/Label").text);
+        Assert.Contains(string.Format(Game.GetLanguageByKey("LingKai1015009"), mine.data.user.name) + "：hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelBg/ShowText/Label").text);
         Assert.Equal("[b]hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/0/Buy/Text").text); // the world tab's row
     }
 
