@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using CALNEREN.Custom;
+using SanGuo.Live;
 using SanGuo.Protocol;
 using UnityEngine;
 using Xunit;
@@ -216,6 +217,14 @@ public class GuildWarTests : IClassFixture<GuildWarHoursClient>
         Assert.True(Until(() => Application.loadedLevelName == GuildWarMainScene.NAME), "the reply takes the client to the war scene");
         Assert.Contains("0xDB01 -> 0xDB02", client.ServerLog());
         Assert.NotNull(Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).selfInfo);
+
+        // A city's inner state (what the war window's city tap asks), then what the city scene's camera does when it
+        // reaches the city (LegionCameraMove.cs:87): the city battle window, by its name.
+        LeagueFightProxy.SendReqInnerCityInfo(1);
+        Assert.True(Until(() => Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).innerCityInfo != null));
+        Game.GetUIManager().OpenWnd(PlayerLegionCityBattleWnd.NAME, false, false, null, EUILayer.MaxLayer);
+        Assert.True(Until(() => Shown<HRSceneLegionCityBattleWndComponent>() != null), "the city battle window opens");
+        Game.GetUIManager().CloseWnd(PlayerLegionCityBattleWnd.NAME, false);
 
         // What the war windows' rank button does (UILegionWarCommonPart "RankingButton"; the windows are the scene's).
         LeagueFightProxy.SendReqLeagueFightRank(2, 0, LeagueFightProxy.SendListType.One);

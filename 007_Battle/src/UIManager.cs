@@ -1150,11 +1150,14 @@ public class UIManager : MonoBehaviour, IMediator
     {
         if (!DBWndInit)
         {
+            Type[] types = Assembly.GetExecutingAssembly().GetTypes();
             foreach (string name in this.mWndClassNames)
             {
-                // Each name must be a class in this assembly with a public parameterless
-                // constructor. Names that fail to create or cast are skipped silently.
-                BaseWnd wnd = Assembly.GetExecutingAssembly().CreateInstance(name) as BaseWnd;
+                // Each name must be a window class in this assembly, in any namespace (SanGuo.Live holds
+                // PlayerLegionCityBattleWnd), with a public parameterless constructor. Names that match no
+                // window class are skipped silently.
+                Type wndType = Array.Find(types, t => t.Name == name && t.IsSubclassOf(typeof(BaseWnd)));
+                BaseWnd wnd = wndType == null ? null : Activator.CreateInstance(wndType) as BaseWnd;
                 if (wnd != null)
                 {
                     wnd.Init(name);
