@@ -195,8 +195,9 @@ public class GuildWarHoursClient : GuildMemberClient
 
 /// <summary>Job 35, the guild war, in its hours: after a visit to the lobby, the HUD's guild-call button shows the war
 /// on; its click asks for the player's war state and the reply takes the client to the war's scene, whose windows the
-/// scene's own objects open (engine scene: not written, so the cities and a target's fight are not reached); those
-/// windows' rank button shows the players' rank with its rows.</summary>
+/// scene's own objects open (engine scene: not written, so the cities and a target's fight are not reached); a city's
+/// battle window opens by its name, as the city scene's camera opens it; the war windows' rank button shows the players'
+/// rank with its rows.</summary>
 [Collection("client")]
 public class GuildWarTests : IClassFixture<GuildWarHoursClient>
 {
