@@ -44,7 +44,7 @@ public enum CampSys
     CampBattle,
     CampGrain,
     CampMine,
-    CampRes,
+    CampRes = CampMine,
     Arena,
     Guild,
     GuildPVE,
