@@ -14,7 +14,7 @@ using SanGuo.DB;
 public class MallProxy : NetProxy
 {
     /// <summary>The shop id of the activity recruit shop (after the ids PlayerShopWnd and EShopType name).</summary>
-    public const int MALL_TYPE_ACTIVITYRECRUIT = 16;
+    public const int MALL_TYPE_ACTIVITYRECRUIT = 17;
 
     public static string NAME = "MallProxy";
 

@@ -32,7 +32,7 @@ public class PlayerShopWnd : BaseWnd
     public const int ALL_UNION_SHOP = 11;
     public const int GLORY_SHOP = 12;
     public const int EQUIPMENT_MYSTERIOUS_SHOP = 13;
-    public const int TALENT_SHOP = 14;
+    public const int TALENT_SHOP = 16;
     /// <summary>The shop each shop module jump opens (ModuleJumpManager).</summary>
     public enum E_S_SignType
     {
