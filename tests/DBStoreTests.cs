@@ -29,7 +29,7 @@ public class DBStoreTests
         Assert.Equal(2, hero.TalentSkill.Count);
         Assert.Equal(2, hero.TalentSkill[1].id);
         Assert.Empty(store.getHero(1004).SoulSkill); // "null" leaves a list empty
-        Assert.Equal(5, store.HeroDic().Count);
+        Assert.Equal(6, store.HeroDic().Count);
     }
 
     [Fact]

@@ -24,7 +24,7 @@ public class EmbattleJobTests : IClassFixture<LoggedInClientFixture>
         NEWEmbattleWndComponent lineUp = Opened();
         Assert.Equal("2/6", lineUp.sumLab.text); // the leader and 1003 stand in the server's line-up
 
-        Click(lineUp.wrap.transform.Find("Row/Item0").gameObject); // 1002, the one hero not in it
+        Click(lineUp.wrap.transform.Find("Row/Item1").gameObject); // 1002; of the two heroes not in it, 1005 (quality 2) comes first
         Player.Run(5);
         Assert.Equal("3/6", lineUp.sumLab.text);
         Click(System.Array.Find(lineUp.efp, slot => slot.muid == 1003).gameObject); // 1003's slot takes it out

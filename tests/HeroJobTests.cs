@@ -34,7 +34,7 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
         LoggedInClientFixture.Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
         UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
         UI_FragmentHeroItem[] heroes = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Where(h => h.gameObject.activeInHierarchy && h.heroIcon).ToArray();
-        Assert.Equal(new uint[] { 1001, 1002, 1003 }, heroes.Select(h => (uint)h.hData.tid).OrderBy(t => t));
+        Assert.Equal(new uint[] { 1001, 1002, 1003, 1005 }, heroes.Select(h => (uint)h.hData.tid).OrderBy(t => t));
 
         LoggedInClientFixture.Call(list, "MSGClickHeroIcon", heroes.First(h => h.hData.tid == tid).gameObject);
         LoggedInClientFixture.Until(() => ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME))?.mHeroSceneWndComp != null);

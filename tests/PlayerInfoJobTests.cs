@@ -23,7 +23,7 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
         ChangeIconWndComponent icons = null;
         Assert.True(Until(() => (icons = Shown<ChangeIconWndComponent>()) != null && icons.Long1 > 0));
         Assert.Equal(6, icons.Long1); // CampOfficeRight rows 1-6
-        Assert.Equal(3, icons.Long2); // heroes 1002 and 1003 (1001 is the main role) and the server's icon 1002
+        Assert.Equal(4, icons.Long2); // heroes 1002, 1003 and 1005 (1001 is the main role) and the server's icon 1002
 
         ChangeIconItem hero = System.Array.Find(icons.wrap.GetComponentsInChildren<ChangeIconItem>(), i => (ulong)typeof(ChangeIconItem).GetField("tid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(i) == 1003);
         Click(hero.transform.Find("Icon/IconPrefab(Clone)").gameObject);

@@ -133,7 +133,7 @@ public class TowerFightJobTests : IClassFixture<LoggedInClientFixture>
         TowerEmbattleWndComponent lineUp = null;
         Assert.True(Until(() => (lineUp = Shown<TowerEmbattleWndComponent>()) != null));
         Click(lineUp.wrap.transform.Find("Row/Item").gameObject); // 1003
-        Click(lineUp.wrap.transform.Find("Row/Item0").gameObject); // 1002
+        Click(lineUp.wrap.transform.Find("Row/Item1").gameObject); // 1002, after 1005 (quality 2)
         Assert.Equal(new ulong[] { 1002, 0, 0, 1003, 0, 0 }, System.Array.ConvertAll(lineUp.efp, slot => slot.muid));
         Click(lineUp.combatBtn);
 

@@ -17,7 +17,7 @@ public class VipJobTests : IClassFixture<LoggedInClientFixture>
     {
         ClickBound("OnClickOpentTVIP");
         HRSceneVIPWndComponent wnd = null;
-        Assert.True(Until(() => (wnd = Shown<HRSceneVIPWndComponent>()) != null && wnd.VIPShow.maxNum == 3), "the VIP window gets its gift list");
+        Assert.True(Until(() => (wnd = Shown<HRSceneVIPWndComponent>()) != null && wnd.VIPShow.maxNum == 16), "the VIP window gets its gift list");
         Assert.Equal("[b]0/100", wnd.mLabelTip3.text);
         Assert.Equal(string.Format(Game.GetLanguageByKey("VipUI00000006"), 1).Replace("VIP", string.Empty), Text(wnd, "1/Side3/TextTip"));
         Assert.Equal("10002", Text(wnd, "Row0/Side4/Icon2"));
@@ -42,7 +42,7 @@ public class VipJobTests : IClassFixture<LoggedInClientFixture>
     {
         ClickBound("OnClickOpentTVIP");
         HRSceneVIPWndComponent wnd = null;
-        Assert.True(Until(() => (wnd = Shown<HRSceneVIPWndComponent>()) != null && wnd.VIPShow.maxNum == 3));
+        Assert.True(Until(() => (wnd = Shown<HRSceneVIPWndComponent>()) != null && wnd.VIPShow.maxNum == 16));
         Click(wnd.VIPShow.transform.Find("Row0/Side1/GetDayGift").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xC203 -> 0xC204")), "the daily gift is asked for");
         Assert.True(Until(() => Shown<ErrorCodeWndComponent>().popTexts.Contains(string.Format(Game.GetLanguageByKey("VipError10000003"), 0))), "its claim is shown");
@@ -70,7 +70,7 @@ public class VipPayOpenTests : IClassFixture<VipPayOpenTests.PayOpen>
     {
         ClickBound("OnClickOpentTVIP");
         HRSceneVIPWndComponent wnd = null;
-        Assert.True(Until(() => (wnd = Shown<HRSceneVIPWndComponent>()) != null && wnd.VIPShow.maxNum == 3 && Text(wnd, "1/Side4/Buy1/Label") == Game.GetLanguageByKey("VipUI00000013")), "level 1's gift can be claimed");
+        Assert.True(Until(() => (wnd = Shown<HRSceneVIPWndComponent>()) != null && wnd.VIPShow.maxNum == 16 && Text(wnd, "1/Side4/Buy1/Label") == Game.GetLanguageByKey("VipUI00000013")), "level 1's gift can be claimed");
         Click(wnd.VIPShow.transform.Find("1/Side4/Buy1").gameObject);
         Assert.True(Until(() => Text(wnd, "1/Side4/Buy1An1/Label") == "[148500]" + Game.GetLanguageByKey("VipUI00000014")), "level 1's gift shows claimed");
         Assert.Equal(Game.GetLanguageByKey("VipUI00000013"), Text(wnd, "Row0/Side4/Buy1/Label"));
