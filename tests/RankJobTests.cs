@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.Linq;
 using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 46, ranking, from its building: the first board shows its rows with the players' names and levels, a
-/// row's player detail shows, and the second board's tab switches the window to that board.</summary>
+/// row's player detail shows, the second board's tab switches the window to that board, and the arena group's tab shows
+/// its zone's rows with their power.</summary>
 [Collection("client")]
 public class RankJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -50,6 +52,21 @@ public class RankJobTests : IClassFixture<LoggedInClientFixture>
         Click(board.transform.Find("PanelLeft/Button/2").gameObject);
         Assert.True(Until(() => Game.GetProxy<RankProxy>(RankProxy.NAME).mRankDatas.ContainsKey(2)), "board 2's page comes");
         Assert.Equal(2, board.mNowChoose);
+        BackToCity();
+    }
+
+    [Fact]
+    public void ArenaGroupsTabShowsItsZonesRows()
+    {
+        Tap("procedure_need_rank");
+        HRSceneRankingWndComponent board = null;
+        Assert.True(Until(() => (board = Shown<HRSceneRankingWndComponent>()) != null && board.mNowChoose == 1));
+        Click(board.transform.Find("PanelLeft/Button/d").gameObject); // the arena group opens its first tab, board 5
+        Assert.True(Until(() => System.Array.IndexOf(RowTexts("LabelFraction1"), "[b]50000") >= 0), "the arena zone's rows show");
+        Assert.Equal(5, board.mNowChoose);
+        Assert.Equal(2u, Game.GetProxy<RankProxy>(RankProxy.NAME).mRankDatas[5].maxnum); // the zone's two roles
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, RowTexts("LabelName").Take(2));
+        Assert.Equal("[b]40000", RowTexts("LabelFraction1")[1]);
         BackToCity();
     }
 }

@@ -97,6 +97,7 @@ namespace GameServer
             [(int)ID.ReqHeroSaveCamp] = typeof(NGReqSaveFromFormat),
             [(int)ID.LFReqLeagueFightRank] = typeof(NGReqLeagueFightRank),
             [(int)ID.ReqZoneRanks] = typeof(NGReqNewArenaZoneRanks),
+            [OPERATION.OP_REQ_NEW_ZONE_RANKS] = typeof(NGReqNewArenaZoneRanks),
         };
 
         // Reply or push fields that carry a request's field of another name (reply class.field -> the request's field).
@@ -108,11 +109,13 @@ namespace GameServer
             ["NGAckChangeLeagueName.name"] = "broad", // the guild's new name (NGReqChangeLeagueName)
         };
 
-        // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy).
+        // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy;
+        // RankProxy's arena-zone ranks, answered as the arena's zone ranks are).
         static readonly Dictionary<int, KeyValuePair<int, System.Type>> numberedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>
         {
             [55071] = new KeyValuePair<int, System.Type>(55072, typeof(NGAckActiveShopInfo)),
             [55073] = new KeyValuePair<int, System.Type>(55074, null),
+            [OPERATION.OP_REQ_NEW_ZONE_RANKS] = new KeyValuePair<int, System.Type>(OPERATION.OP_ACK_NEW_ZONE_RANKS, typeof(NGAckNewZoneRanks)),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;
