@@ -22,7 +22,8 @@ public class RecruitJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 19, recruit, from the main city's building in a client logged in against the server stand-in.</summary>
+/// <summary>Job 19, recruit, from the main city's building in a client logged in against the server stand-in; below its VIP
+/// level the limited recruit shows the level that opens it.</summary>
 [Collection("client")]
 public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -44,6 +45,40 @@ public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal("本次必得紫将", recruit.purpleTimeLable.text);
 
         Click(recruit.oneBtn);
+        ShowHeroInfoWnd card = null;
+        Assert.True(Until(() => (card = Shown<ShowHeroInfoWnd>()) != null && card.name.text != ""));
+        Assert.Equal("[b]石岩", card.name.text);
+    }
+
+    [Fact]
+    public void LimitedDrawBelowItsVipLevelShowsTheTip()
+    {
+        HeroRecruitWndComponent recruit = OpenRecruit();
+        using (NotificationsHeard tips = new NotificationsHeard(GameCommand.SHOW_ERRORCODESTRINGTIPS))
+        {
+            Click(recruit.oneBtn_limit); // VIP 0: VipFunction's OpenRecruit is 0
+            Assert.True(Until(() => tips.Saw(GameCommand.SHOW_ERRORCODESTRINGTIPS)), "the text tip shows");
+            Assert.Equal(Game.GetLanguageByKeyValue("Lottery1000008", 5), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
+        }
+        BackToCity();
+    }
+}
+
+/// <summary>Job 19, the limited recruit at VIP 1 (VipFunction's OpenRecruit 1): a limited draw shows its hero's card.</summary>
+[Collection("client")]
+public class RecruitLimitedDrawJobTests : IClassFixture<RecruitLimitedDrawJobTests.Vip1>
+{
+    public class Vip1 : LoggedInClientFixture
+    {
+        public Vip1() : base("NGNtyLoginInitInfo {\"vipLevel\":1}") { }
+    }
+
+    [Fact]
+    public void LimitedDrawShowsTheHero()
+    {
+        HeroRecruitWndComponent recruit = RecruitDrawJobTests.OpenRecruit();
+
+        Click(recruit.oneBtn_limit);
         ShowHeroInfoWnd card = null;
         Assert.True(Until(() => (card = Shown<ShowHeroInfoWnd>()) != null && card.name.text != ""));
         Assert.Equal("[b]石岩", card.name.text);

@@ -28,6 +28,7 @@ namespace GameServer
             [(int)ID.AckMountUpgradeStar] = typeof(NGAckUpgradeStar),
             [(int)ID.AckBagUseItem] = typeof(NGAckUseItem),
             [(int)ID.AckRecruit] = typeof(NGAckHeroRecruit),
+            [(int)ID.AckEventRecruit] = typeof(NGAckHeroRecruit),
             [(int)ID.AckUpdateRoleSkills] = typeof(NGReqAckSkillShare),
             [(int)ID.AckResetRoleSkills] = typeof(NGReqAckSkillShare),
             [(int)ID.AckResetPVEFightCount] = typeof(NGReqAckResetFight),

@@ -85,7 +85,7 @@ public static class EShopType {
 }
 
 public static class E_GameSet {
-    public const int WndTips = 1;
+    public const int WndTips = GameCommand.SHOW_ERRORCODESTRINGTIPS - E_ProxyId.ty_GameSet; // 5: PopTextTipsNotify, 1114117
 }
 
 public static class E_GuideType {

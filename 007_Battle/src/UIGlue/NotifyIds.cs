@@ -689,7 +689,7 @@ public static class EView {
 
 public static class E_ProxyId {
     public const int ty_Guide = 33554432;
-    public const int ty_GameSet = 34603008;
+    public const int ty_GameSet = 0x110000; // NOTIFY_ID_DEFINE's tips block; its window tip (E_GameSet.WndTips) is the text tip
 }
 
 public static class MessageID {
