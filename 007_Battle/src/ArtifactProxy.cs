@@ -484,7 +484,7 @@ public class ArtifactProxy:NetProxy
 
     public NGAckEquipCompound EquipCompound { get { return equipCompound; } }
 
-    public String autoWashSet = null;
+    public String autoWashSet = string.Empty;
 
     List<int> mListMSGInitersts = new List<int>()
     {

@@ -20,7 +20,7 @@ public static class SkillEvent {
 }
 
 public static class AutoType {
-    public const int Money = 1;
+    public const int Money = (int)ErrorCodeWnd.CoinType.GOLD; // 2: silver, the coin the auto-wash costs (the HUD and equip windows send 2 for it)
 }
 
 public static class BossConfig {
