@@ -64,13 +64,13 @@ public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 19, the limited recruit at VIP 1 (VipFunction's OpenRecruit 1): a limited draw shows its hero's card.</summary>
+/// <summary>Job 19, the limited recruit at VIP 5 (VipFunction's OpenRecruit 1 from there, RecruitBase 19): a limited draw shows its hero's card.</summary>
 [Collection("client")]
-public class RecruitLimitedDrawJobTests : IClassFixture<RecruitLimitedDrawJobTests.Vip1>
+public class RecruitLimitedDrawJobTests : IClassFixture<RecruitLimitedDrawJobTests.Vip5>
 {
-    public class Vip1 : LoggedInClientFixture
+    public class Vip5 : LoggedInClientFixture
     {
-        public Vip1() : base("NGNtyLoginInitInfo {\"vipLevel\":1}") { }
+        public Vip5() : base("NGNtyLoginInitInfo {\"vipLevel\":5}") { }
     }
 
     [Fact]
