@@ -16,6 +16,7 @@ public class TurntableSpinTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal("[b]50", wnd.transform.Find("BtnTurn1/LabelGold").GetComponent<UILabel>().text);
         Assert.StartsWith(string.Format(Game.GetLanguageByKey("LuckyTurntable006"), "lucky01", Game.GetLanguageByKey("ItemName20001")), wnd.transform.Find("PanelShow/LabelList").GetComponent<UILabel>().text);
 
+        Player.Run(150); // later on the clock, where a tween destroyed at its own 5 s goes a frame before it finishes
         using (NotificationsHeard prize = new NotificationsHeard(GameCommand.NGReqInstanceDrop))
         {
             Click(wnd.transform.Find("BtnTurn1").gameObject);

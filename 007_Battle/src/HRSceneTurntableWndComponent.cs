@@ -777,9 +777,9 @@ public class HRSceneTurntableWndComponent : MonoBehaviour
             time.target = this;
             time.methodName = "OverMoveEvent";
             ((UITweener) tr).onFinished.Add(time);
-            // The tween is destroyed once its 5 seconds are up, so later spins do not pile up
-            // TweenRotation components on the list.
-            UnityEngine.Object.Destroy(tr, 5f);
+            // The tween is destroyed a second after its 5 seconds are up, once its finish has run, so
+            // later spins do not pile up TweenRotation components on the list.
+            UnityEngine.Object.Destroy(tr, 6f);
         }
     }
 
@@ -862,7 +862,7 @@ public class HRSceneTurntableWndComponent : MonoBehaviour
             time.target = this;
             time.methodName = "OverMove10Event";
             ((UITweener) tr).onFinished.Add(time);
-            UnityEngine.Object.Destroy(tr, 5f);
+            UnityEngine.Object.Destroy(tr, 6f);
         }
     }
 
