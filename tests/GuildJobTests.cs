@@ -224,7 +224,9 @@ public class GuildWarTests : IClassFixture<GuildWarHoursClient>
         LeagueFightProxy.SendReqInnerCityInfo(1);
         Assert.True(Until(() => Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).innerCityInfo != null));
         Game.GetUIManager().OpenWnd(PlayerLegionCityBattleWnd.NAME, false, false, null, EUILayer.MaxLayer);
-        Assert.True(Until(() => Shown<HRSceneLegionCityBattleWndComponent>() != null), "the city battle window opens");
+        HRSceneLegionCityBattleWndComponent battle = null;
+        Assert.True(Until(() => (battle = Shown<HRSceneLegionCityBattleWndComponent>()) != null), "the city battle window opens");
+        Assert.True(Until(() => battle.mGuildWarCityRank.m_title.text == "[b]" + Game.GetLanguageByKey("GuildCity1") + Game.GetLanguageByKey("GuildBattleTitle00040")), "its own ask's inner city reply fills the city's rank");
         Game.GetUIManager().CloseWnd(PlayerLegionCityBattleWnd.NAME, false);
 
         // What the war windows' rank button does (UILegionWarCommonPart "RankingButton"; the windows are the scene's).

@@ -97,6 +97,8 @@ namespace GameServer
             [Protocol.GS_REQ_CHOOSE_CARD] = typeof(GSTReqExtractGift),
             [(int)ID.ReqHeroSaveCamp] = typeof(NGReqSaveFromFormat),
             [(int)ID.LFReqLeagueFightRank] = typeof(NGReqLeagueFightRank),
+            [(int)ID.LFReqCityInfo] = typeof(NGReqCityInfo),
+            [(int)ID.LFReqInnerCityInfo] = typeof(NGReqInnerCityInfo),
             [(int)ID.ReqZoneRanks] = typeof(NGReqNewArenaZoneRanks),
             [OPERATION.OP_REQ_NEW_ZONE_RANKS] = typeof(NGReqNewArenaZoneRanks),
         };

@@ -502,7 +502,7 @@ public static class NotifyID {
     public const int LIVE_FORWARD_BETTING_REFRESH = 33115; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
     public const int LIVE_CLOSE_REWARD = 33116; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
     public const int LIVE_REALIVEDESC = 33117; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
-    public const int UPDATE_GQJ_INFO = 33118; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int UPDATE_GQJ_INFO = 56072; // the inner city reply's notice, sent by LeagueFightProxy.HandleInnerCityInfo; heard by PlayerLegionCityBattleWnd.cs
     public const int TEAM_GAME_NEWS_BRADCAST = 33119; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
     public const int USER_GOLD_UPDATE = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int USER_HP_UPDATE = 33121; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
