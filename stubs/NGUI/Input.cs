@@ -1,4 +1,4 @@
-// Stand-in for NGUI: the controls and input (UIEventListener, UIButton, UIInput, UIToggle, UIPopupList, UIProgressBar/UISlider/UIScrollBar, UICamera). A click is a call: UICamera.Notify or the listener's OnClick; nothing renders.
+// Stand-in for NGUI: the controls and input (UIEventListener, UIButton and its On Click list, UIInput, UIToggle, UIPopupList, UIProgressBar/UISlider/UIScrollBar, UICamera). A click is a call: UICamera.Notify or the listener's OnClick; nothing renders.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -71,6 +71,11 @@ public class UIButtonColor : UIWidgetContainer
 public class UIButton : UIButtonColor
 {
 	string mNormalSprite;
+
+	/// <summary>The handlers the art binds to the button (its On Click list), run on a click while it is enabled.</summary>
+	public List<EventDelegate> onClick = new List<EventDelegate>();
+
+	void OnClick() { if (isEnabled) EventDelegate.Execute(onClick); }
 
 	/// <summary>Enabled and its collider (if any) on.</summary>
 	public bool isEnabled
