@@ -17,8 +17,8 @@
 // arrays and lists take their items separated by commas, a plain record its fields in order separated by ':'
 // (UIAtlas spriteList=bg:1024:768,icon:78:78). Everything not written stays the placeholder behaviour;
 // the blank children given for a script's empty inspector references are named after the field ("doorplateUIs 17"
-// for an array's element: GameObject.SupplyReferences), so a view may name them to give them children; a list of
-// references the view sets (empty with "field=") replaces the blank elements, which go.
+// for an array's element: GameObject.SupplyReferences), so a view may name them to give them children; a reference
+// or list of references the view sets (a list empty with "field=") replaces the blank or blank elements, which go.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -84,21 +84,25 @@ namespace UnityEngine
             for (Type t = c.GetType(); t != null; t = t.BaseType)
             {
                 FieldInfo f = t.GetField(name, all | BindingFlags.DeclaredOnly);
-                if (f != null) { Unsupply(f.GetValue(c) as IList, c, name); f.SetValue(c, Value(f.FieldType, value, root, file)); return; }
+                if (f != null) { object now = Value(f.FieldType, value, root, file); Unsupply(f.GetValue(c), now, c, name); f.SetValue(c, now); return; }
                 PropertyInfo p = t.GetProperty(name, all | BindingFlags.DeclaredOnly);
                 if (p != null && p.CanWrite) { p.SetValue(c, Value(p.PropertyType, value, root, file)); return; }
             }
             throw new FormatException(file + ": " + c.GetType().Name + " has no field " + name);
         }
 
-        // The view's list of references is the art's: the blank children supplied for the empty list go.
-        static void Unsupply(IList supplied, Component c, string name)
+        // The view's reference or list of references is the art's: the blank children supplied for the empty field go
+        // (but the one the view points at, or that holds it).
+        static void Unsupply(object supplied, object now, Component c, string name)
         {
-            if (supplied == null) return;
-            foreach (object o in supplied)
+            Transform target = (now as GameObject)?.transform ?? (now as Component)?.transform;
+            foreach (object o in supplied as IList ?? new[] { supplied })
             {
                 GameObject go = o as GameObject ?? (o as Component)?.gameObject;
-                if (go != null && go.transform.parent == c.transform && go.name.StartsWith(name + " ")) Object.DestroyImmediate(go);
+                if (go == null || go.transform.parent != c.transform || (go.name != name && !go.name.StartsWith(name + " "))) continue;
+                Transform t = target;
+                while (t != null && t != go.transform) t = t.parent;
+                if (t == null) Object.DestroyImmediate(go);
             }
         }
 
