@@ -31,10 +31,11 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         Player.Run(10);
 
         Assert.Contains("0xD101", client.ServerLog());
-        var mine = Game.GetProxy<ChatProxy>(ChatProxy.NAME).mGSTNotifyChatListAll[0];
+        var mine = Game.GetProxy<ChatProxy>(ChatProxy.NAME).mGSTNotifyChatListAll.Find(l => l.Type == ChetchankangID.WORLD1);
         Assert.Equal(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.name, mine.data.user.name);
         Assert.Contains(string.Format(Game.GetLanguageByKey("LingKai1015009"), mine.data.user.name) + "：hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelBg/ShowText/Label").text);
-        Assert.Equal("[b]hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/0/Buy/Text").text); // the world tab's row
+        Assert.True(Until(() => PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/0/Buy/Text").text == "[b][FFC600]" + string.Format(Game.GetLanguageByKey("ChatNotice0002"), "Wei", "Luoyang"))); // the server's notice after the line
+        Assert.Equal("[b]hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/1/Buy/Text").text); // the world tab's row
     }
 
     [Fact]

@@ -840,8 +840,8 @@ public static class ProtoIdDefine {
 public static class ProtoIndexes {
     public const int S_CHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckChatLog;
     public const int CHAT_DATA_RETURN_ZT = (int)NET_ID_DEFINE.ID.ID_GSTNotifyChat;
-    public const int CHAT_DATA_RETURN_ZT1 = 33310; // sent by ChatProxy.cs, heard by no window in the project
-    public const int CHAT_DATA_RETURN_ZT_SYS = 33311;
+    public const int CHAT_DATA_RETURN_ZT1 = (int)NET_ID_DEFINE.ID.ID_GSTNotifySystem;
+    public const int CHAT_DATA_RETURN_ZT_SYS = (int)NET_ID_DEFINE.ID.ID_GSTNotifyMsg;
     public const uint S_CHATINFO_RETURN = (uint)NET_ID_DEFINE.ID.AckChatInfo;
     public const int S_CHAT_RETURN = (int)NET_ID_DEFINE.ID.AckChat;
     public const int S_ADDBLACK_RETURN = (int)NET_ID_DEFINE.ID.AckAddBlack;
