@@ -100,7 +100,6 @@ namespace GameServer
             [(int)ID.LFReqCityInfo] = typeof(NGReqCityInfo),
             [(int)ID.LFReqInnerCityInfo] = typeof(NGReqInnerCityInfo),
             [(int)ID.ReqZoneRanks] = typeof(NGReqNewArenaZoneRanks),
-            [OPERATION.OP_REQ_NEW_ZONE_RANKS] = typeof(NGReqNewArenaZoneRanks),
         };
 
         // Reply or push fields that carry a request's field of another name (reply class.field -> the request's field).
@@ -112,13 +111,11 @@ namespace GameServer
             ["NGAckChangeLeagueName.name"] = "broad", // the guild's new name (NGReqChangeLeagueName)
         };
 
-        // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy;
-        // RankProxy's arena-zone ranks, answered as the arena's zone ranks are).
+        // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy).
         static readonly Dictionary<int, KeyValuePair<int, System.Type>> numberedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>
         {
             [55071] = new KeyValuePair<int, System.Type>(55072, typeof(NGAckActiveShopInfo)),
             [55073] = new KeyValuePair<int, System.Type>(55074, null),
-            [OPERATION.OP_REQ_NEW_ZONE_RANKS] = new KeyValuePair<int, System.Type>(OPERATION.OP_ACK_NEW_ZONE_RANKS, typeof(NGAckNewZoneRanks)),
         };
 
         static Dictionary<int, KeyValuePair<int, System.Type>> pairedReplies;

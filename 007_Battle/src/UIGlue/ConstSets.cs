@@ -339,10 +339,10 @@ public static class MessageHead {
 public static class OPERATION {
     public const int OP_ACK_RANK_LIST = (int)NET_ID_DEFINE.ID.AckRankList;
     public const int OP_ACK_COMM_PLAYER_DETAIL_ACK = (int)NET_ID_DEFINE.ID.AckRolesShowInfo;
-    public const int OP_ACK_NEW_ZONE_RANKS = 3;
+    public const int OP_ACK_NEW_ZONE_RANKS = (int)NET_ID_DEFINE.ID.AckZoneRanks;
     public const int NG_ACK_LEAGUE_LIST = (int)NET_ID_DEFINE.ID.AckLeagueList;
     public const int NG_REQ_LEAGUE_LIST = (int)NET_ID_DEFINE.ID.ReqLeagueList;
-    public const int OP_REQ_NEW_ZONE_RANKS = 6;
+    public const int OP_REQ_NEW_ZONE_RANKS = (int)NET_ID_DEFINE.ID.ReqZoneRanks;
     public const int OP_REQ_COMM_PLAYER_DETAIL_REQ = (int)NET_ID_DEFINE.ID.ReqRolesShowInfo;
     public const int OP_REQ_RANK_LIST = (int)NET_ID_DEFINE.ID.ReqRankList;
     public const int OP_ACK_SELL_ITEM = 0xC302;
