@@ -13,8 +13,8 @@ using SanGuo.DB;
 /// </summary>
 public class MallProxy : NetProxy
 {
-    /// <summary>The shop id of the activity recruit shop (after the ids PlayerShopWnd and EShopType name).</summary>
-    public const int MALL_TYPE_ACTIVITYRECRUIT = 17;
+    /// <summary>The shop id the magic box opens the activity shop on: its first tab, the glory shop.</summary>
+    public const int MALL_TYPE_ACTIVITYRECRUIT = PlayerShopWnd.GLORY_SHOP;
 
     public static string NAME = "MallProxy";
 
