@@ -25,6 +25,10 @@ public class PlayerCampBattleWnd : BaseWnd
         NotificationDefine.NA_RetunActInfoGetAndReturn,
         NotificationDefine.NA_RetunActRank,
         NotificationDefine.NC_ActRankList,
+        NotificationDefine.NA_CampBatleInfo,
+        NotificationDefine.NA_CampBatleRoleInfo,
+        NotificationDefine.NA_CampBatleRoleInfo_Response,
+        NotificationDefine.NA_CampBatleFightRecord,
     };
 
     public override IList<int> ListNotificationInterests()
@@ -33,8 +37,9 @@ public class PlayerCampBattleWnd : BaseWnd
     }
 
     /// <summary>
-    /// Only the IDs in mListNotification are routed here, so of these cases only the two activity
-    /// replies run; NQ_ActInfoGetAndReturn and NC_ActRankList fall through to nothing.
+    /// Only the IDs in mListNotification are routed here, so the record push (CampProxy re-sends it
+    /// as NA_CampBatleFightRecord) and NA_ACK_CampMainInfo cases never run; NQ_ActInfoGetAndReturn
+    /// and NC_ActRankList fall through to nothing.
     /// </summary>
     public override void HandleNotification(INotification notification)
     {
