@@ -4,7 +4,7 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 27, the camp, from its building: the chooser suggests the emptiest camp, another one is chosen and
-/// confirmed, and the camp main window shows the camp's name and its activity cards, the closed one locked, and
+/// confirmed, and the camp main window shows the camp's name and its activity cards, none locked, and
 /// the officials tab the player's own office, the camp's officials and the week scores.</summary>
 [Collection("client")]
 public class CampJobTests : IClassFixture<LoggedInClientFixture>
@@ -37,9 +37,9 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal(Game.GetLanguageByKey("CampMineUI00000021") + "-" + Game.GetLanguageByKey("CountryName3"), main.transform.Find("Tips").GetComponent<UILabel>().text);
         Transform cards = main.CampShow.transform;
         Assert.Equal(Game.GetLanguageByKey("CampChooseUI00000009"), cards.Find("0/SpriteBG1/Label1").GetComponent<UILabel>().text);
-        Assert.Equal("[b]" + Game.GetLanguageByKey("CampUI00000003"), cards.Find("3/SpriteBG1/Label1").GetComponent<UILabel>().text);
+        Assert.Equal("[b]" + Game.GetLanguageByKey("CampTurntableUI00000001"), cards.Find("3/SpriteBG1/Label1").GetComponent<UILabel>().text);
         Assert.False(cards.Find("3/An").gameObject.activeSelf);
-        Assert.True(cards.Find("4/An").gameObject.activeSelf, "the closed wheel is locked");
+        Assert.False(cards.Find("4/An").gameObject.activeSelf, "the through card is open too");
 
         CampProxy camp = Game.GetProxy<CampProxy>(CampProxy.NAME);
         Assert.True(Until(() => camp.mWeekDicInfo1.ContainsKey(20001) && camp.mWeekDicInfo2.ContainsKey(20002)), "the officials and scores asked for at the window's opening come with their roles");
@@ -159,7 +159,7 @@ public class CampThroughJobTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void ThroughCardOpensItsSceneAndWindow()
     {
-        Click(CampJobTests.JoinFromTheBuilding(2).CampShow.transform.Find("3/Choose1").gameObject);
+        Click(CampJobTests.JoinFromTheBuilding(2).CampShow.transform.Find("4/Choose1").gameObject);
         NewCampThroughWnd wnd = null;
         Assert.True(Until(() => (wnd = Game.GetUIManager().GetWnd(NewCampThroughWnd.NAME) as NewCampThroughWnd) != null && wnd.mCampThroughWndComp != null && client.ServerLog().Contains("0xC801 -> 0xC802")), "the through card loads its scene, asks for its info and opens its window");
         Assert.Equal(CampThroughScene.NAME, Application.loadedLevelName);
@@ -203,19 +203,13 @@ public class CampWarJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>A client whose camp has its wheel open (activity 2) with two prizes on it.</summary>
-public class CampWheelClient : LoggedInClientFixture
-{
-    public CampWheelClient() : base("NGNtyCampActs {\"acts\":[2]}", "NGAckCampTurnItems {\"version\":1,\"turnCount\":1,\"closeTimeout\":3600,\"showItems\":[{\"position\":1,\"itemId\":10001,\"itemCount\":2},{\"position\":2,\"itemId\":20001,\"itemCount\":3}]}") { }
-}
-
 /// <summary>Job 27, the camp wheel: its card asks for the prizes and their reply opens the wheel with them; its rules
 /// button shows the rules.</summary>
 [Collection("client")]
-public class CampWheelJobTests : IClassFixture<CampWheelClient>
+public class CampWheelJobTests : IClassFixture<LoggedInClientFixture>
 {
-    private readonly CampWheelClient client;
-    public CampWheelJobTests(CampWheelClient client) { this.client = client; }
+    private readonly LoggedInClientFixture client;
+    public CampWheelJobTests(LoggedInClientFixture client) { this.client = client; }
 
     [Fact]
     public void WheelCardOpensTheWheelWithItsPrizesAndItsRules()
@@ -229,5 +223,33 @@ public class CampWheelJobTests : IClassFixture<CampWheelClient>
         Click(wheel.transform.Find("BtnAsk").gameObject);
         Assert.True(Until(() => Shown<HRSceneExplanationWndComponent>() != null), "the rules show");
         Assert.Equal(Game.GetLanguageByKey("CampTurntableUI00000010"), Shown<HRSceneExplanationWndComponent>().transform.Find("PanelShow/LabelText").GetComponent<UILabel>().text);
+    }
+}
+
+/// <summary>Job 27, the camp wheel: a spin stops on the slot the roll reply names, its prize flies to the bag, the
+/// slot's count drops and the winner log is asked for again.</summary>
+[Collection("client")]
+public class CampWheelSpinJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampWheelSpinJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void SpinStopsOnTheRepliedSlot()
+    {
+        Click(CampJobTests.JoinFromTheBuilding(3).CampShow.transform.Find("3/Choose1").gameObject);
+        HRSceneCampTurntableWndComponent wheel = null;
+        Assert.True(Until(() => (wheel = Shown<HRSceneCampTurntableWndComponent>()) != null && wheel.transform.Find("SpriteBG/LabelText1").GetComponent<UILabel>().text != ""), "the wheel opens with its winner log");
+        using (NotificationsHeard prize = new NotificationsHeard(GameCommand.NGReqInstanceDrop))
+        {
+            Click(wheel.transform.Find("BtnShowTip").gameObject);
+            Assert.True(Until(() => prize.Heard.Count > 0, 600), "the roll reply's slot stops the wheel and its prize flies");
+            Assert.Equal(10004u, Assert.Single(((ErrorCodeWnd.ItemCoinCollect)prize.Heard[0].Body).collects).tid);
+        }
+        Assert.InRange(wheel.transform.Find("BtnShow").localEulerAngles.z, 89f, 91f); // slot 3
+        Assert.True(Until(() => wheel.transform.Find("BtnShow/Goods3/Tips").GetComponent<UILabel>().text == "[b]1"), "the slot's count drops once the prize has arrived");
+        Assert.Contains("0xC505 -> 0xC506 NGAckCampTurnRoll", client.ServerLog());
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(client.ServerLog(), "0xC503 -> 0xC504").Count);
+        BackToCity();
     }
 }

@@ -23,6 +23,7 @@ public class PlayerCampTurntableWnd : BaseWnd
 
         NotificationDefine.NA_RetunActivitysingInfo,
         NotificationDefine.NA_RetunActivitysingStart,
+        NotificationDefine.NA_RetunActivitysingAward,
         NotificationDefine.NA_RetunActRank,
 
         NotificationDefine.NA_RoleGoldsAdd,
@@ -34,9 +35,7 @@ public class PlayerCampTurntableWnd : BaseWnd
     }
 
     /// <summary>
-    /// NQ_ActivitysingInfo and NQ_ActivitysingStart are subscribed with no case, and
-    /// NA_RetunActivitysingAward has a case but is not subscribed, so its branch never runs through
-    /// the interest list.
+    /// NQ_ActivitysingInfo and NQ_ActivitysingStart are subscribed with no case.
     /// </summary>
     public override void HandleNotification(INotification notification)
     {

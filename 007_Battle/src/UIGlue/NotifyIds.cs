@@ -357,8 +357,8 @@ public static class NotificationDefine {
     public const int MSG_SHOPBUYBACK_48386 = (int)NET_ID_DEFINE.ID.AckShopDataGet;
     public const int NQ_ActivitysingInfo = 33013; // heard by PlayerCampTurntableWnd.cs, sent by no code in the project
     public const int NQ_ActivitysingStart = 33014; // heard by PlayerCampTurntableWnd.cs, sent by no code in the project
-    public const int NA_RetunActivitysingStart = GameCommand.NGAckCampTurnRoll;
-    public const int NA_RetunActivitysingAward = 33016; // heard by PlayerCampTurntableWnd.cs, sent by no code in the project
+    public const int NA_RetunActivitysingStart = GameCommand.NGAckCampTurnEvent; // CampProxy forwards the winner log's reply under its id
+    public const int NA_RetunActivitysingAward = GameCommand.NGAckCampTurnRoll; // and the spin's reply
 }
 
 public static class NotificationEnum {
