@@ -96,6 +96,8 @@ namespace GameServer
             [(int)ID.ReqHeroFashionInfo] = typeof(NGReqFashionBuyInfo),
             [Protocol.GS_REQ_CHOOSE_CARD] = typeof(GSTReqExtractGift),
             [(int)ID.ReqHeroSaveCamp] = typeof(NGReqSaveFromFormat),
+            [(int)ID.ReqMatrixForm] = typeof(NGReqMatrixFrom),
+            [(int)ID.ReqHeroFightSoulUpLevel] = typeof(NGReqFightSoulLevelUp),
             [(int)ID.LFReqLeagueFightRank] = typeof(NGReqLeagueFightRank),
             [(int)ID.LFReqCityInfo] = typeof(NGReqCityInfo),
             [(int)ID.LFReqInnerCityInfo] = typeof(NGReqInnerCityInfo),
