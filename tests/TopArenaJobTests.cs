@@ -44,6 +44,23 @@ public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
+    public void TeamSetupOpensAgainAfterItCloses()
+    {
+        Tap("procedure_need_PeakArena");
+        TopArenaMainWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<TopArenaMainWndComponent>()) != null && wnd.rankNum.text == "[b]5"), "the own info shows");
+        TopArenaEmbattleWndComponent teams = null;
+        for (int opening = 1; opening <= 2; opening++)
+        {
+            Click(wnd.adjustBtn);
+            Assert.True(Until(() => (teams = Shown<TopArenaEmbattleWndComponent>()) != null && teams.wrap.maxNum == 1), "the team setup shows the heroes, opening " + opening);
+            Click(teams.close);
+            Assert.True(Until(() => Shown<TopArenaEmbattleWndComponent>() == null), "close closes, opening " + opening);
+        }
+        BackToCity();
+    }
+
+    [Fact]
     public void FightLogShowsItsRecordAndReplaysIt()
     {
         Tap("procedure_need_PeakArena");

@@ -227,10 +227,11 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
         embattleThree = new Dictionary<uint, TopArenaOneTeam>();
         embattleSix = new Dictionary<uint, TopArenaOneTeam>();
         PlayerProxy playerProxy = (PlayerProxy)Facade.Instance.RetrieveProxy(PlayerProxy.NAME);
-        // The form-id dictionaries are rebuilt on every call. oneEmbattlePosDic,
-        // threeEmbattlePosDic and sixEmbattlePosDic are not rebuilt, so calling this twice on the
-        // same instance makes the Guard branch's Add calls throw on duplicate form ids.
+        // The form-id dictionaries are rebuilt on every call.
         currentEmbattlePos = new Dictionary<uint, ulong[]>();
+        oneEmbattlePosDic = new Dictionary<uint, ulong[]>();
+        threeEmbattlePosDic = new Dictionary<uint, ulong[]>();
+        sixEmbattlePosDic = new Dictionary<uint, ulong[]>();
 
 
         if (pattern == TopArenaEmbattleWndComponent.EmbattleType.Attack)
