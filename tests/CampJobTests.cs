@@ -227,7 +227,7 @@ public class CampWheelJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 27, the camp wheel: a spin stops on the slot the roll reply names, its prize flies to the bag, the
-/// slot's count drops and the winner log is asked for again.</summary>
+/// slot's count drops and the winner log is asked for again; the ranking tab lists activity 2's roles.</summary>
 [Collection("client")]
 public class CampWheelSpinJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -250,6 +250,13 @@ public class CampWheelSpinJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => wheel.transform.Find("BtnShow/Goods3/Tips").GetComponent<UILabel>().text == "[b]1"), "the slot's count drops once the prize has arrived");
         Assert.Contains("0xC505 -> 0xC506 NGAckCampTurnRoll", client.ServerLog());
         Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(client.ServerLog(), "0xC503 -> 0xC504").Count);
+
+        Click(wheel.transform.Find("SpriteBG/Btn2").gameObject); // the ranking tab, open since the push after the items reply
+        Assert.True(Until(() => wheel.CampShow.maxNum == 2), "the ranking tab asks activity 2's ranking and lists its roles");
+        Assert.Contains("0xC40B -> 0xC40C NGAckCampActRoleRank", client.ServerLog());
+        Assert.Equal("[b]Cao Cao", wheel.CampShow.transform.Find("Row0/Label2").GetComponent<UILabel>().text);
+        Assert.Equal("[b]500", wheel.CampShow.transform.Find("Row0/Label3").GetComponent<UILabel>().text);
+        Assert.Equal(Game.GetLanguageByKey("CampTurntableUI00000003") + Game.GetLanguageByKey("CampTurntableUI00000004"), wheel.transform.Find("SpriteBG/LabelText2/LabelText").GetComponent<UILabel>().text);
         BackToCity();
     }
 }

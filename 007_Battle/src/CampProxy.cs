@@ -513,6 +513,7 @@ public class CampProxy : NetProxy
 
     public void SendActRoleRank(int actId)
     {
+        SendActRoleRank(actId, (uint)(Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy).playerBaseInfo.campID);
     }
 
     /// <summary>
@@ -638,6 +639,7 @@ public class CampProxy : NetProxy
     //客户端发送 阵营活动排行榜
     public void SendActCampRank(int actId)
     {
+        SendActCampRank(actId, (uint)(Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy).playerBaseInfo.campID);
     }
 
     /// <summary>
@@ -1772,7 +1774,7 @@ public class CampProxy : NetProxy
 
     public List<NGCampScore> mActRankDataList(int ActId)
     {
-        return  null;
+        return mActRankDataList(ActId, (Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy).playerBaseInfo.campID);
     }
     /// <summary>
     /// Returns the cached list itself, not a copy, or a new empty list when nothing is cached for
@@ -1791,7 +1793,7 @@ public class CampProxy : NetProxy
 
     public List<NGRoleScore> mRoleRankDataList(int ActId)
     {
-        return null;
+        return mRoleRankDataList(ActId, (Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy).playerBaseInfo.campID);
     }
     /// <summary>
     /// Same rules as mActRankDataList, for role rankings.

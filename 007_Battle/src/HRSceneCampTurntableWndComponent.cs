@@ -562,6 +562,7 @@ public class HRSceneCampTurntableWndComponent : MonoBehaviour
             PublicFunction.GetComponentByLocalPath<UILabel>(clickBtn.gameObject, "Label").color = new Color(79f / 255f, 57f / 255f, 44f / 255f);
             Game.GetAudioManager().PlayUIAudio(1001, 0f);
             BtnSign = 2;
+            proxy.SendActRoleRank(2);
             InitData(BtnSign);
             mBtnCase.transform.localPosition = mBtn2.transform.localPosition;
         }

@@ -211,7 +211,7 @@ public static class GameCommand {
     public const int NGAckLeaguePveList = 51997;
     public const int NGReqReadGangSignAllInfo = 32912;
     public const int NGAckFightLeaguePve = 52003;
-    public const int NGAckCampTrunOpen = 32913;
+    public const int NGAckCampTrunOpen = (int)NET_ID_DEFINE.ID.NtyCampTurnRankOpen;
     public const int NGAckCampActSelfRank = 50190;
     public const int NtyCampStreakRecord = 51583;
     public const int NtySelfScore = 50302;
