@@ -94,14 +94,16 @@ namespace UnityEngine
             return o;
         }
 
-        // Copies the component's fields (delegates and [NonSerialized] ones aside); references into the
-        // copied hierarchy are pointed at the copies, lists and arrays are copied.
+        // Copies the component's fields (delegates, [NonSerialized] ones and those of a plain class of the game not
+        // marked [Serializable], which keep the clone's own initializer, aside); references into the copied hierarchy
+        // are pointed at the copies, lists and arrays are copied.
         static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
             for (Type t = src.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+                    if (f.FieldType.IsClass && !f.FieldType.IsSerializable && !typeof(Object).IsAssignableFrom(f.FieldType) && f.FieldType.Namespace != "UnityEngine") continue;
                     f.SetValue(dst, Remap(f.GetValue(src), map));
                 }
             if (src is Behaviour sb) ((Behaviour)dst).enabledFlag = sb.enabledFlag;
