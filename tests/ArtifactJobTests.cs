@@ -6,7 +6,7 @@ using static LoggedInClientFixture;
 /// <summary>Job 16, artifacts: from the hero window's artifact tab, the bag's artifact is put on the leader's first slot,
 /// then strengthened (the window shows level 2), starred (the star-up window shows the new star's attack), washed (the wash's new line shows)
 /// and auto-washed (the window's first open shows its count and cost with its start off until a line is locked; a start shows its rounds);
-/// from the bag's artifact tab, three books are fused (one alone is refused) and the failed fusion's returns show.</summary>
+/// from the bag's artifact tab, a book's icon opens its tip, three books are fused (one alone is refused) and the failed fusion's returns show.</summary>
 [Collection("client")]
 public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -89,6 +89,9 @@ public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
         Click(GameObject.Find("BtnMerge"));
         Assert.True(Until(() => Shown<HRSceneFuseWndComponent>()?.GetComponentsInChildren<BoxCollider>().Any(c => c.name == "Buy") == true));
         HRSceneFuseWndComponent fuse = Shown<HRSceneFuseWndComponent>();
+        Click(fuse.wrap.GetComponentsInChildren<BoxCollider>().First(c => c.name == "BtnIcon").gameObject); // a book's icon opens its tip
+        Assert.True(Until(() => Shown<HRSceneTipWndComponent>()?.GetComponentsInChildren<UILabel>().Any(l => l.text.Contains(Game.GetLanguageByKey("ItemName70002"))) == true));
+        Game.GetUIManager().CloseWnd(PlayerTIPWnd.NAME);
         Click(fuse.GetComponentsInChildren<BoxCollider>().First(c => c.name == "Buy").gameObject); // one book 70002 chosen
         Assert.Equal("10000", fuse.transform.Find("PanelBg/Cost").GetComponent<UILabel>().text); // ArtifactUpgrade colour 1
         Assert.Equal(string.Format(Game.GetLanguageByKey("Artifact00057"), 50), fuse.transform.Find("PanelBg/probability").GetComponent<UILabel>().text);

@@ -99,6 +99,11 @@ public class PUIWrapContent : MonoBehaviour
                     UIEventListener.Get(box.gameObject).onClick = clickCallback;
             if (updateItemCallback != null)
                 updateItemCallback(row, i);
+            // Buttons the update callback made (an item's icon) are bound after it; a handler it set stays.
+            if (clickCallback != null)
+                foreach (BoxCollider box in row.GetComponentsInChildren<BoxCollider>(true))
+                    if (UIEventListener.Get(box.gameObject).onClick == null)
+                        UIEventListener.Get(box.gameObject).onClick = clickCallback;
         }
         from = 0;
         to = maxNum - 1;
