@@ -48,7 +48,7 @@ public class RankJobTests : IClassFixture<LoggedInClientFixture>
     {
         Tap("procedure_need_rank");
         HRSceneRankingWndComponent board = null;
-        Assert.True(Until(() => (board = Shown<HRSceneRankingWndComponent>()) != null && board.mNowChoose == 1));
+        Assert.True(Until(() => (board = Shown<HRSceneRankingWndComponent>()) != null && board.mNowChoose == 1 && System.Array.IndexOf(RowTexts("LabelName"), "[b]Cao Cao") >= 0)); // board 1's page has come
         Click(board.transform.Find("PanelLeft/Button/2").gameObject);
         Assert.True(Until(() => Game.GetProxy<RankProxy>(RankProxy.NAME).mRankDatas.ContainsKey(2)), "board 2's page comes");
         Assert.Equal(2, board.mNowChoose);
@@ -60,7 +60,7 @@ public class RankJobTests : IClassFixture<LoggedInClientFixture>
     {
         Tap("procedure_need_rank");
         HRSceneRankingWndComponent board = null;
-        Assert.True(Until(() => (board = Shown<HRSceneRankingWndComponent>()) != null && board.mNowChoose == 1));
+        Assert.True(Until(() => (board = Shown<HRSceneRankingWndComponent>()) != null && board.mNowChoose == 1 && System.Array.IndexOf(RowTexts("LabelName"), "[b]Cao Cao") >= 0)); // board 1's page has come
         Click(board.transform.Find("PanelLeft/Button/d").gameObject); // the arena group opens its first tab, board 5
         Assert.True(Until(() => System.Array.IndexOf(RowTexts("LabelFraction1"), "[b]50000") >= 0), "the arena zone's rows show");
         Assert.Equal(5, board.mNowChoose);
