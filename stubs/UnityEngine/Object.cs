@@ -100,13 +100,18 @@ namespace UnityEngine
         static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
             for (Type t = src.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
-                    if (f.FieldType.IsClass && !f.FieldType.IsSerializable && !typeof(Object).IsAssignableFrom(f.FieldType) && f.FieldType.Namespace != "UnityEngine") continue;
-                    f.SetValue(dst, Remap(f.GetValue(src), map));
-                }
+                CopyDeclaredFields(t, src, dst, map);
             if (src is Behaviour sb) ((Behaviour)dst).enabledFlag = sb.enabledFlag;
+        }
+
+        static void CopyDeclaredFields(Type t, object src, object dst, Dictionary<Object, Object> map)
+        {
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                if (f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+                if (f.FieldType.IsClass && !f.FieldType.IsSerializable && !typeof(Object).IsAssignableFrom(f.FieldType) && f.FieldType.Namespace != "UnityEngine") continue;
+                f.SetValue(dst, Remap(f.GetValue(src), map));
+            }
         }
 
         static object Remap(object v, Dictionary<Object, Object> map)
@@ -122,6 +127,14 @@ namespace UnityEngine
             {
                 IList copy = (IList)Activator.CreateInstance(v.GetType());
                 foreach (object e in list) copy.Add(Remap(e, map));
+                return copy;
+            }
+            // A [Serializable] plain object of the game, its data or a plug-in (not the BCL's) is copied anew, as the
+            // engine does, with its own fields copied the same way.
+            if (v != null && v.GetType().IsClass && v.GetType().IsSerializable && !(v.GetType().Namespace ?? "").StartsWith("System"))
+            {
+                object copy = Activator.CreateInstance(v.GetType(), true);
+                for (Type t = v.GetType(); t != typeof(object); t = t.BaseType) CopyDeclaredFields(t, v, copy, map);
                 return copy;
             }
             return v;
