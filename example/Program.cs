@@ -57,7 +57,7 @@ public static class Program
             if (!created && role != null)
             {
                 Console.WriteLine(">>> clicks \"create role\"");
-                role.OnClickCreateRole();
+                UICamera.Notify(role.transform.Find("BtnCreate").gameObject, "OnClick", null);
                 created = true;
             }
             if (PlayerProxy.isAllDataInit && Application.loadedLevelName.StartsWith("MainScene") && Active<MainSceneWndComponent>() != null)

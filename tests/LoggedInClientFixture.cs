@@ -91,7 +91,7 @@ public class LoggedInClientFixture : IDisposable
             && Game.GetProxy<ServerListProxy>(ServerListProxy.NAME).mServerDic.Count > 0)) return false;
         Click(login.goBtnEnterGame);
         if (!Until(() => Shown<SelectRoleWndComponent>() != null || PlayerProxy.isAllDataInit)) return false;
-        if (Shown<SelectRoleWndComponent>() != null) Shown<SelectRoleWndComponent>().OnClickCreateRole();
+        if (Shown<SelectRoleWndComponent>() != null) Click(Shown<SelectRoleWndComponent>().transform.Find("BtnCreate").gameObject);
         return Until(() => PlayerProxy.isAllDataInit && Application.loadedLevelName.StartsWith("MainScene") && Shown<MainSceneWndComponent>() != null);
     }
 

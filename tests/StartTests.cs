@@ -89,7 +89,7 @@ public class StartTests : IDisposable
         Click(login.goBtnEnterGame);
 
         Assert.True(Until(() => Shown<SelectRoleWndComponent>() != null), "a new account is sent to role creation");
-        Shown<SelectRoleWndComponent>().OnClickCreateRole();
+        Click(Shown<SelectRoleWndComponent>().transform.Find("BtnCreate").gameObject);
 
         Assert.True(Until(() => PlayerProxy.isAllDataInit && Shown<MainSceneWndComponent>() != null), "the initial data arrives and the main window opens (init " + PlayerProxy.isAllDataInit + ", level " + Application.loadedLevelName + ")");
         Assert.StartsWith("MainScene", Application.loadedLevelName);
