@@ -6,7 +6,7 @@ using static LoggedInClientFixture;
 /// <summary>Job 16, artifacts: from the hero window's artifact tab, the bag's artifact is put on the leader's first slot,
 /// then strengthened (the window shows level 2), starred (the star-up window shows the new star's attack), washed (the wash's new line shows)
 /// and auto-washed (the window's first open shows its count and cost with its start off until a line is locked; a start shows its rounds);
-/// from the bag's artifact tab, a book's icon opens its tip, three books are fused (one alone is refused) and the failed fusion's returns show.</summary>
+/// from the bag's artifact tab, a book's icon opens its tip, three books are fused (one alone is refused) and the failed fusion's returns show until their Close.</summary>
 [Collection("client")]
 public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -107,6 +107,8 @@ public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
 
         Assert.True(Until(() => Shown<HRSceneShowGetGiftAllWndComponent>()?.transform.Find("SaveGift/Tip2")?.GetComponent<UILabel>().text == Game.GetLanguageByKey("Artifact00069"))); // the fusion failed
         Assert.Equal(4, Shown<HRSceneShowGetGiftAllWndComponent>().GetComponentsInChildren<UIIconManager>().Length); // the stone and the three books back
+        Click(Shown<HRSceneShowGetGiftAllWndComponent>().transform.Find("SaveGift/Close").gameObject);
+        Assert.True(Until(() => Shown<HRSceneShowGetGiftAllWndComponent>() == null), "its Close closes the gifts");
     }
 }
 

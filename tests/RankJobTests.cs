@@ -118,9 +118,8 @@ public class RankProxyTests : ClientProxyTestBase
     }
 }
 
-/// <summary>The rankings window from three jobs' rank buttons, each showing the server's rows: the tower's (job 24; its
-/// window stops on the tower scene, so its rank button's handler is called), the snowman's (job 42) and the guild
-/// dungeon's damage rank (job 34).</summary>
+/// <summary>The rankings window from three jobs' rank buttons, each showing the server's rows: the tower's (job 24), the
+/// snowman's (job 42) and the guild dungeon's damage rank (job 34).</summary>
 [Collection("client")]
 public class RankingsWindowJobTests : IClassFixture<GuildMemberClient>
 {
@@ -138,7 +137,7 @@ public class RankingsWindowJobTests : IClassFixture<GuildMemberClient>
     {
         Tap("procedure_need_Tower");
         Assert.True(Until(() => Shown<HRSceneGetStarWndComponent>() != null));
-        Call(Shown<HRSceneGetStarWndComponent>(), "DealClickUIButton", new UnityEngine.GameObject("BtnLeft2"));
+        Click(Shown<HRSceneGetStarWndComponent>().transform.Find("MainPanel/TopLeft/BtnLeft2").gameObject);
         FirstRow(r => r.m_layer.text, "[b]30");
         BackToCity();
     }

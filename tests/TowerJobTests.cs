@@ -87,7 +87,7 @@ public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
         spot.transform.parent = scene.transform;
         hero.transform.parent = spot.transform;
 
-        Call(tower, "DealClickUIButton", tower.transform.Find("Bottom/BtnDown1").gameObject); // the sweep button
+        Click(tower.transform.Find("Bottom/BtnDown1").gameObject); // the sweep button
         HRSceneTipConfirmationWndComponent ask = null;
         Assert.True(Until(() => (ask = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the sweep is to be confirmed");
         Click(ask.transform.Find("Btn1").gameObject);
@@ -110,7 +110,7 @@ public class TowerRecordJobTests : IClassFixture<LoggedInClientFixture>
     public void RecordShowsTheFloorsFights()
     {
         HRSceneGetStarWndComponent tower = Tower.Open();
-        Call(tower, "DealClickUIButton", tower.transform.Find("MainPanel/TopLeft/BtnLeft3").gameObject);
+        Click(tower.transform.Find("MainPanel/TopLeft/BtnLeft3").gameObject);
         TopPVPRecordItemGetStar[] rows = null;
         Assert.True(Until(() => (rows = Shown<TopPVPRecordWndComponent>()?.GetComponentsInChildren<TopPVPRecordItemGetStar>())?.Length == 3), "a row for each monster");
         Assert.Equal(new[] { "[b]Cao Cao", "[b]12000", "[b]Liu Bei", "[b]3" }, new[] { rows[0].m_myname1.text, rows[0].m_power.text, rows[0].m_myname2.text, rows[0].m_winNum.text });
@@ -129,7 +129,7 @@ public class TowerFightJobTests : IClassFixture<LoggedInClientFixture>
     public void FightReplyGoesToTheBattle()
     {
         HRSceneGetStarWndComponent tower = Tower.Open();
-        Call(tower, "DealClickUIButton", tower.transform.Find("MainPanel/1/BtnNPC").gameObject); // monster 1
+        Click(tower.transform.Find("MainPanel/1/BtnNPC").gameObject); // monster 1
         TowerEmbattleWndComponent lineUp = null;
         Assert.True(Until(() => (lineUp = Shown<TowerEmbattleWndComponent>()) != null));
         Click(lineUp.wrap.transform.Find("Row/Item").gameObject); // 1003
