@@ -116,6 +116,39 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>Job 28, the camp mines, with mine 1 held since before its last reward period: its collect asks for the
+/// reward and shows the prize list; the rankings button opens the camp rankings with their rows and the player's own
+/// row, and camp 2's tab asks for camp 2's.</summary>
+[Collection("client")]
+public class CampMineCollectJobTests : IClassFixture<CampMineCollectJobTests.HoldsAMine>
+{
+    public class HoldsAMine : LoggedInClientFixture { public HoldsAMine() : base("GSTAckMineInfo {\"mines\":[{\"mid\":1,\"id\":1,\"type\":1}]}") { } }
+    private readonly LoggedInClientFixture client;
+    public CampMineCollectJobTests(HoldsAMine client) { this.client = client; }
+
+    [Fact]
+    public void HeldMineIsCollectedAndTheRankingsShow()
+    {
+        Click(CampJobTests.JoinFromTheBuilding(1).CampShow.transform.Find("2/Choose1").gameObject);
+        HRSceneCampResWndComponent mines = null;
+        Assert.True(Until(() => (mines = Shown<HRSceneCampResWndComponent>()) != null && mines.transform.Find("CampResMain/Mine/1/Get").gameObject.activeSelf), "the held mine shows its collect");
+        Click(mines.transform.Find("CampResMain/Mine/1/Get").gameObject);
+        Assert.True(Until(() => Shown<HRSceneBagTipWndComponent>() != null), "the collect's prizes show");
+        Assert.Contains("0xDA05 -> 0xDA06 GSTAckMineReward", client.ServerLog());
+        Assert.Equal(50001, Game.GetProxy<RecyclingProxy>(RecyclingProxy.NAME).mRecyclingGoodsList[0].tid);
+        Click(Shown<HRSceneBagTipWndComponent>().transform.Find("PanelShow/CloseBtn").gameObject);
+
+        Click(mines.transform.Find("RankingButton").gameObject);
+        CampRankWndComp rank = null;
+        Assert.True(Until(() => (rank = Shown<CampRankWndComp>()) != null && rank.m_puiwrap.GetComponentInChildren<CampRankItem>().m_name.text == "[b]Cao Cao"), "the rankings show their rows");
+        Assert.Equal("[b]" + Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.name, rank.m_mine.GetComponent<CampRankItem>().m_name.text);
+        Click(rank.m_shubtn);
+        Assert.True(Until(() => !rank.m_mine.activeSelf), "camp 2's tab shows camp 2's rankings, without the player's own row");
+        Assert.Equal(2, Game.GetProxy<CampProxy>(CampProxy.NAME).mRoleRankDataList(3, 2).Count);
+        BackToCity();
+    }
+}
+
 /// <summary>Job 29, the grain escort, from the camp main window's card: the escort's info comes, the transport button
 /// shows the carts' costs and a silver cart is started (a start is refused from hour 20 of the server's time on: the
 /// server's clock at noon). The road with the carts is the engine scene's (scene1_camp: its camera and lines), which is
