@@ -133,13 +133,12 @@ public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
         CampGrainWndComponent grain = null;
         Assert.True(Until(() => (grain = Shown<CampGrainWndComponent>()) != null && Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainInfo.status == 1), "the grain card opens the escort with its info");
 
-        Call(grain, "OnClickTransGrain");
-        Player.Run(5);
+        Click(grain.transform.Find("TransBtn").gameObject);
         Assert.True(grain.m_trans.gameObject.activeInHierarchy);
         Assert.Equal("[b][4E3922]1000", grain.m_trans.m_needMoney_1.text);
         Assert.Equal("[b]100", grain.m_trans.m_needMoney_4.text);
 
-        Call(grain.m_trans, "ClickStartTrans");
+        Click(grain.transform.Find("Trans/Start").gameObject);
         Assert.True(Until(() => Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainStart.carId == 1), "the start is answered");
         Assert.Contains("0xC605 -> 0xC606 NGAckCampGrainStart", client.ServerLog());
         Assert.False(grain.m_trans.gameObject.activeInHierarchy);
