@@ -5,12 +5,14 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 22, the arena: from its building, the match, record and zone tabs show their lists, and a rival's fight
-/// and a record's replay load their ground (the fight plays in the battle scene), through a logged-in client.</summary>
+/// and a record's replay load their ground (the fight plays in the battle scene), through a logged-in client an hour
+/// after the newer record (a record can be replayed for a day).</summary>
 [Collection("client")]
-public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
+public class ArenaTabsTests : IClassFixture<ArenaTabsTests.RecordsReplayable>
 {
+    public class RecordsReplayable : LoggedInClientFixture { public RecordsReplayable() : base("NGAckKeepAlive {\"nowTime\":1765677600}") { } }
     private readonly LoggedInClientFixture client;
-    public ArenaTabsTests(LoggedInClientFixture client) { this.client = client; }
+    public ArenaTabsTests(RecordsReplayable client) { this.client = client; }
 
     static string[] Names<T>(ArenaWndComponent wnd, System.Func<T, UILabel> name) where T : Component
     {
@@ -35,6 +37,8 @@ public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
         Click(wnd.m_arenaZone.m_zones[0]);
         Assert.True(Until(() => Names<ArenaSingleRankInfo>(wnd, r => r.m_name).Length == 2), "zone 1's ranks show");
         Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, Names<ArenaSingleRankInfo>(wnd, r => r.m_name));
+        Click(wnd.m_arenaZone.m_arenaZoneMore.transform.Find("BtnClose").gameObject);
+        Assert.False(wnd.m_arenaZone.m_arenaZoneMore.gameObject.activeSelf);
         BackToCity();
     }
 
@@ -52,8 +56,9 @@ public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => (wnd = Shown<ArenaWndComponent>()) != null), "the arena opens again");
         Click(wnd.m_tabRecordBg);
         Assert.True(Until(() => Names<ArenaSingleResultInfo>(wnd, r => r.m_name).Contains("[b]Cao Cao")), "the record tab gets its record");
-        Call(wnd.GetComponentInChildren<ArenaSingleResultInfo>(), "ClickSeeResult"); // the row's replay button, bound in the art
-        Assert.True(Until(() => client.ServerLog().Contains("0xBE09 -> 0xBE0A NGAckSingleRecordReport") && Application.loadedLevelName == "scene1_fight"), "the record's report is answered and its ground loads");
+        Click(wnd.GetComponentsInChildren<ArenaSingleResultInfo>()[1].transform.Find("SeeRecord").gameObject); // the second row (a copy of the list's row): the older record
+        Assert.True(Until(() => Application.loadedLevelName == "scene1_fight"), "the record's report is answered and its ground loads");
+        Assert.Equal(777UL, (CALNEREN.Patterns.Facade.Instance.RetrieveProxy(ArenaProxy.NAME) as ArenaProxy).ArenaSingleRecordReport.reportID);
         BackToCity();
     }
 }

@@ -102,6 +102,7 @@ namespace GameServer
             [(int)ID.LFReqCityInfo] = typeof(NGReqCityInfo),
             [(int)ID.LFReqInnerCityInfo] = typeof(NGReqInnerCityInfo),
             [(int)ID.ReqZoneRanks] = typeof(NGReqNewArenaZoneRanks),
+            [(int)ID.ReqArenaSingleRecordReport] = typeof(NGReqSingleRecordReport),
         };
 
         // Reply or push fields that carry a request's field of another name (reply class.field -> the request's field).
