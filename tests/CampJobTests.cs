@@ -203,6 +203,39 @@ public class CampWarJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>Job 31, the camp war's personal task: its give-up asks the price and, confirmed, is sent and the task asked
+/// for again; the close hides the task panel.</summary>
+[Collection("client")]
+public class CampWarTaskJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampWarTaskJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void PersonalTaskIsGivenUp()
+    {
+        CampJobTests.JoinFromTheBuilding(3);
+        BackToCity();
+        ClickBound("OnClickCampCall");
+        HRSceneCampNewBattleWndComponent war = null;
+        Assert.True(Until(() => (war = Shown<HRSceneCampNewBattleWndComponent>()) != null));
+        Transform task = war.transform.Find("PanelTask");
+        Click(war.transform.Find("PanelBg/TopLeft/BtnSelfTask").gameObject);
+        Assert.True(Until(() => task.Find("BtnGiveUpTask").gameObject.activeSelf), "the unfinished personal task offers its give-up");
+        Click(task.Find("BtnGiveUpTask").gameObject);
+        HRSceneTipConfirmationWndComponent confirm = null;
+        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the give-up asks first");
+        Assert.Equal("[F9F3C9][b]" + string.Format(Game.GetLanguageByKey("CampTaskDes00073"), 20), confirm.transform.Find("Text").GetComponent<UILabel>().text);
+        Click(confirm.transform.Find("Btn1").gameObject);
+        Assert.True(Until(() => System.Text.RegularExpressions.Regex.Matches(client.ServerLog(), "0xC92D -> 0xC92E").Count == 3), "the given-up task is asked for again");
+        Assert.Contains("0xC92B -> 0xC92C NGAckCampNewBattleSelfTaskGet", client.ServerLog());
+        Assert.True(task.gameObject.activeSelf);
+        Click(task.Find("BtnCloseTask").gameObject);
+        Assert.False(task.gameObject.activeSelf);
+        BackToCity();
+    }
+}
+
 /// <summary>Job 27, the camp wheel: its card asks for the prizes and their reply opens the wheel with them; its rules
 /// button shows the rules.</summary>
 [Collection("client")]
