@@ -78,7 +78,7 @@ public class GuildMemberClient : LoggedInClientFixture
 }
 
 /// <summary>Job 33, the guild beast, while it is fed: the lobby's beast button only tells it is locked; the chat's
-/// beast link opens it (its action, the chat's rows being art); a feed is answered with its gain, the feeds left show, and the rankings show their rows.</summary>
+/// beast link opens it (its action, the chat's rows being art); a coin and a gold feed are answered with their gains, the feeds left show, and the feed ranking shows its rows.</summary>
 [Collection("client")]
 public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
 {
@@ -106,17 +106,16 @@ public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
         GuildBeastComponent beast = OpenBeast();
         Assert.True(Until(() => beast.m_feed.m_vitality.text == "[b]60/100"), "the fed beast shows its energy");
 
-        Call(beast.m_feed, "OnClickFeed");
-        Call(beast.m_feedMore, "ClickCoinFeed");
+        Click(beast.transform.Find("m_feed/BtnFeed").gameObject);
+        Click(beast.transform.Find("m_feedMore/BtnCoin").gameObject);
         Assert.True(Until(() => beast.m_feedMore.m_rewardTipVitality.text == "活力 +10"), "the coin feed's gain shows after its reply");
         Assert.Equal("[b]5/5", beast.m_feedMore.m_coinFeedCount.text);
+        Click(beast.transform.Find("m_feedMore/BtnGold").gameObject);
+        Assert.True(Until(() => beast.m_feedMore.m_rewardTipVitality.text == "活力 +20"), "the gold feed's gain shows after its reply");
 
-        Call(beast, "OnClickFeedRanking");
+        Click(beast.transform.Find("m_feed/BtnRanking").gameObject);
         Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_feedRanking, "Name").Length == 2));
         Assert.Equal(new[] { "[b]Zhang Fei[-]", "[b]Liu Bei[-]" }, GuildLobbyTests.Labels(beast.m_feedRanking, "Name"));
-        Call(beast, "OnClickChallengeRanking");
-        Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_challengeRanking, "Harm").Length == 2));
-        Assert.Equal("[b]5000[-]", GuildLobbyTests.Labels(beast.m_challengeRanking, "Harm")[0]);
         BackToCity();
     }
 }
@@ -127,7 +126,7 @@ public class BeastOutClient : GuildMemberClient
     public BeastOutClient() : base("NGAckLeagueBossMonster {\"nState\":2}") { }
 }
 
-/// <summary>Job 33, the beast out: a challenge is answered with its report, which the battle replays (up to the battle scene).</summary>
+/// <summary>Job 33, the beast out: the challenge ranking shows its rows; a challenge is answered with its report, which the battle replays (up to the battle scene).</summary>
 [Collection("client")]
 public class GuildBeastFightTests : IClassFixture<BeastOutClient>
 {
@@ -142,8 +141,12 @@ public class GuildBeastFightTests : IClassFixture<BeastOutClient>
         GuildBeastComponent beast = GuildBeastFeedTests.OpenBeast();
         Assert.True(Until(() => beast.m_challenge.m_challengeHp.text == "[b]800/1000"));
 
-        Call(beast.m_challenge, "OnClickFight");
-        Call(beast.m_challenge, "GotoFight");
+        Click(beast.transform.Find("m_challenge/BtnRanking").gameObject);
+        Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_challengeRanking, "Harm").Length == 2));
+        Assert.Equal("[b]5000[-]", GuildLobbyTests.Labels(beast.m_challengeRanking, "Harm")[0]);
+
+        Click(beast.transform.Find("m_challenge/BtnFight").gameObject);
+        Click(beast.transform.Find("m_challenge/m_guildBeastPreFight/BtnFight").gameObject);
         Assert.True(Until(BattleHasItsSource, 600), "the report reaches the battle");
         Assert.Equal(SERVER_MODULE_ID.ID_MODULE_LEAGUE_BEAST, Game.GetProxy<PVEProxy>(PVEProxy.NAME).openFightModule);
     }

@@ -23,7 +23,7 @@ public class RecruitJobTests : ClientProxyTestBase
 }
 
 /// <summary>Job 19, recruit, from the main city's building in a client logged in against the server stand-in; below its VIP
-/// level the limited recruit shows the level that opens it.</summary>
+/// level the limited recruit shows the level that opens it. The draws' result layer shows only with a draw's result.</summary>
 [Collection("client")]
 public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -43,11 +43,13 @@ public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
         HeroRecruitWndComponent recruit = OpenRecruit();
         Assert.Equal("[b][ffdb00]2520", recruit.diaUseTen.text);
         Assert.Equal("本次必得紫将", recruit.purpleTimeLable.text);
+        Assert.False(recruit.oneTenShare.activeSelf, "the hall opens without the draws' result layer");
 
         Click(recruit.oneBtn);
         ShowHeroInfoWnd card = null;
         Assert.True(Until(() => (card = Shown<ShowHeroInfoWnd>()) != null && card.name.text != ""));
         Assert.Equal("[b]石岩", card.name.text);
+        Assert.True(recruit.oneTenShare.activeSelf);
     }
 
     [Fact]

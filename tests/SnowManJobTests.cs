@@ -3,13 +3,14 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 42, the snowman quiz: from its building, a question shows, the right answer is given and its result shows;
+/// <summary>Job 42, the snowman quiz: from its building, a question shows, a wrong answer is judged wrong and scores
+/// nothing, the next question's right answer scores;
 /// the experience (exchange) shop, from the role window, sells one of its goods.</summary>
 [Collection("client")]
 public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
 {
     [Fact]
-    public void QuestionIsAnsweredAndItsResultShows()
+    public void WrongAnswerIsJudgedWrongAndTheRightOneScores()
     {
         Tap("procedure_need_Snowman");
         SnowManWndComponent wnd = null;
@@ -18,9 +19,15 @@ public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
         Click(wnd.m_answerQ);
         SnowManQuestionWndComponent question = wnd.snowQueComp;
         Assert.True(Until(() => question.m_question.text == "[b]一年有几个季节？"), "the first question of the server's list shows");
-        Click(question.m_answerList.First(a => a.GetComponentInChildren<UILabel>().text == "[b]四个"));
+        Click(question.m_answerList.First(a => a.GetComponentInChildren<UILabel>().text == "[b]两个"));
+        Assert.True(Until(() => question.m_resultObj.activeSelf), "the wrong answer's result shows");
+        Assert.Equal("", question.m_result.text);
+        Assert.Equal("[b]0", question.m_score.text);
 
-        Assert.True(Until(() => question.m_resultObj.activeSelf), "the answer's result shows");
+        Click(question.m_nextBtn);
+        Assert.True(Until(() => question.m_question.text == "[b]雪是什么颜色？"), "the second question shows");
+        Click(question.m_answerList.First(a => a.GetComponentInChildren<UILabel>().text == "[b]白色"));
+        Assert.True(Until(() => question.m_result.text != ""), "the right answer's result shows");
         Assert.Equal(Game.GetLanguageByKey("Lottery1000007"), question.m_result.text);
         Assert.Equal("[b]10", question.m_score.text);
         BackToCity();
