@@ -129,9 +129,9 @@ namespace UnityEngine
                 foreach (object e in list) copy.Add(Remap(e, map));
                 return copy;
             }
-            // A [Serializable] plain object of the game, its data or a plug-in (not the BCL's) is copied anew, as the
-            // engine does, with its own fields copied the same way.
-            if (v != null && v.GetType().IsClass && v.GetType().IsSerializable && !(v.GetType().Namespace ?? "").StartsWith("System"))
+            // A [Serializable] plain object of the game, its data or a plug-in (not the BCL's, and not a delegate, which
+            // the compiler marks serializable) is copied anew, as the engine does, with its own fields copied the same way.
+            if (v != null && !(v is Delegate) && v.GetType().IsClass && v.GetType().IsSerializable && !(v.GetType().Namespace ?? "").StartsWith("System"))
             {
                 object copy = Activator.CreateInstance(v.GetType(), true);
                 for (Type t = v.GetType(); t != typeof(object); t = t.BaseType) CopyDeclaredFields(t, v, copy, map);
