@@ -181,20 +181,76 @@ public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
 
 /// <summary>Job 30, the camp through, from the camp main window's card: its scene loads, its info is asked for and
 /// answered, and its window opens. The window stays hidden until the scene's card table (CampThroughSceneComp, an object
-/// of the engine scene scene3_camp, which is not part of the project) hands itself over.</summary>
-[Collection("client")]
-public class CampThroughJobTests : IClassFixture<LoggedInClientFixture>
+/// of the engine scene scene3_camp, which is not part of the project) hands itself over; then its reset button answers
+/// by the flips left and the diamonds.</summary>
+public abstract class CampThroughJobTests<TData> : IClassFixture<TData> where TData : LoggedInClientFixture
 {
-    private readonly LoggedInClientFixture client;
-    public CampThroughJobTests(LoggedInClientFixture client) { this.client = client; }
+    protected readonly TData client;
+    protected CampThroughJobTests(TData client) { this.client = client; }
 
-    [Fact]
-    public void ThroughCardOpensItsSceneAndWindow()
+    /// <summary>Opens the window from its card, hands it a card table as the scene does, clicks the reset button and
+    /// gives the tip it shows (null if none).</summary>
+    protected string ClickReset()
     {
         Click(CampJobTests.JoinFromTheBuilding(2).CampShow.transform.Find("4/Choose1").gameObject);
         NewCampThroughWnd wnd = null;
-        Assert.True(Until(() => (wnd = Game.GetUIManager().GetWnd(NewCampThroughWnd.NAME) as NewCampThroughWnd) != null && wnd.mCampThroughWndComp != null && client.ServerLog().Contains("0xC801 -> 0xC802")), "the through card loads its scene, asks for its info and opens its window");
+        Assert.True(Until(() => (wnd = Game.GetUIManager().GetWnd(NewCampThroughWnd.NAME) as NewCampThroughWnd) != null && wnd.mCampThroughWndComp != null && Game.GetProxy<CampThroughProxy>(CampThroughProxy.NAME).campThroughInfo != null), "the through card loads its scene, asks for its info and opens its window");
         Assert.Equal(CampThroughScene.NAME, Application.loadedLevelName);
+        wnd.ShowCampThrough(new GameObject("CampThroughSceneComp").AddComponent<CampThroughSceneComp>()); // the scene's hand-over (CampThroughSceneComp.ShowCampThrough)
+        Assert.True(Until(() => wnd.mCampThroughWndComp.gameObject.activeInHierarchy));
+        using (NotificationsHeard tips = new NotificationsHeard(NotifyCommand.ShowFlyWord))
+        {
+            Click(wnd.mCampThroughWndComp.resetBtn.gameObject);
+            Until(() => tips.Heard.Count > 0 || Shown<HRSceneTipConfirmationWndComponent>() != null, 300);
+            return tips.Heard.Count > 0 ? (string)tips.Last(NotifyCommand.ShowFlyWord).Body : null;
+        }
+    }
+}
+
+/// <summary>Job 30 with the shipped day's flip left: the reset is refused with its tip.</summary>
+[Collection("client")]
+public class CampThroughJobTests : CampThroughJobTests<LoggedInClientFixture>
+{
+    public CampThroughJobTests(LoggedInClientFixture client) : base(client) { }
+
+    [Fact]
+    public void ResetWithFlipsLeftIsRefused()
+    {
+        Assert.Equal(Game.GetLanguageByKey("CampThroughUI00000025"), ClickReset());
+        Assert.DoesNotContain("0xC807", client.ServerLog());
+        BackToCity();
+    }
+}
+
+/// <summary>Job 30 with no flips left: the reset is asked for and answered.</summary>
+[Collection("client")]
+public class CampThroughResetJobTests : CampThroughJobTests<CampThroughResetJobTests.NoFlipLeft>
+{
+    public class NoFlipLeft : LoggedInClientFixture { public NoFlipLeft() : base("NGAckCampThroughInfo {\"remainTimeofNums\":0}") { } }
+    public CampThroughResetJobTests(NoFlipLeft client) : base(client) { }
+
+    [Fact]
+    public void ResetWithNoFlipsLeftIsDone()
+    {
+        Assert.Equal("重置成功！", ClickReset());
+        Assert.Contains("0xC807 -> 0xC808", client.ServerLog());
+        BackToCity();
+    }
+}
+
+/// <summary>Job 30 with no flips left and no diamonds: the reset asks to top up and sends nothing.</summary>
+[Collection("client")]
+public class CampThroughPoorJobTests : CampThroughJobTests<CampThroughPoorJobTests.NoDiamonds>
+{
+    public class NoDiamonds : LoggedInClientFixture { public NoDiamonds() : base("NGAckCampThroughInfo {\"remainTimeofNums\":0}", "NGNtyLoginInitInfo {\"diamond\":0}") { } }
+    public CampThroughPoorJobTests(NoDiamonds client) : base(client) { }
+
+    [Fact]
+    public void ResetWithNoDiamondsAsksToTopUp()
+    {
+        Assert.Null(ClickReset());
+        Assert.Equal("[F9F3C9][b]" + Game.GetLanguageByKey("RecruitCode00000011"), Shown<HRSceneTipConfirmationWndComponent>().transform.Find("Text").GetComponent<UILabel>().text);
+        Assert.DoesNotContain("0xC807", client.ServerLog());
         BackToCity();
     }
 }

@@ -89,6 +89,7 @@ public class NewCampThroughWndComponent : MonoBehaviour
         UIEventListener.Get(infoBtn.gameObject).onClick = ShowInfoWnd;
         UIEventListener.Get(oneClickBtn.gameObject).onClick = OnClickOneClick;
         UIEventListener.Get(bgSprite.gameObject).onClick = OnClickBGSprite;
+        UIEventListener.Get(resetBtn.gameObject).onClick = OnClickReset;
     }
 
     /// <summary>
