@@ -5,14 +5,13 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 22, the arena: from its building, the match, record and zone tabs show their lists, and a rival's fight
-/// and a record's replay load their ground (the fight plays in the battle scene), through a logged-in client an hour
-/// after the newer record (a record can be replayed for a day).</summary>
+/// and a record's replay load their ground (the fight plays in the battle scene), through a logged-in client on the
+/// shipped data, whose records are 125 and 65 minutes old by the server's clock (a record can be replayed for a day).</summary>
 [Collection("client")]
-public class ArenaTabsTests : IClassFixture<ArenaTabsTests.RecordsReplayable>
+public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
 {
-    public class RecordsReplayable : LoggedInClientFixture { public RecordsReplayable() : base("NGAckKeepAlive {\"nowTime\":1765677600}") { } }
     private readonly LoggedInClientFixture client;
-    public ArenaTabsTests(RecordsReplayable client) { this.client = client; }
+    public ArenaTabsTests(LoggedInClientFixture client) { this.client = client; }
 
     static string[] Names<T>(ArenaWndComponent wnd, System.Func<T, UILabel> name) where T : Component
     {
@@ -31,6 +30,8 @@ public class ArenaTabsTests : IClassFixture<ArenaTabsTests.RecordsReplayable>
 
         Click(wnd.m_tabRecordBg);
         Assert.True(Until(() => Names<ArenaSingleResultInfo>(wnd, r => r.m_name).Contains("[b]Cao Cao")), "the record tab gets its record"); // its row shows blank until then
+        string hours = Game.GetLanguageByKey("Arena00000027");
+        Assert.Equal(new[] { "[b]1" + hours, "[b]2" + hours }, Names<ArenaSingleResultInfo>(wnd, r => r.m_timeTip).Distinct());
 
         Click(wnd.m_tabZoneBg);
         Player.Run(5);

@@ -352,7 +352,7 @@ namespace GameServer
             {
                 // The clock the client reads: the data file's nowTime where it gives one, else this machine's.
                 NGAckKeepAlive ack = (NGAckKeepAlive)Filled(typeof(NGAckKeepAlive));
-                long now = ack.nowTime != 0 ? ack.nowTime : DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                long now = data.Now();
                 ack.userID = conn.Account.UserID;
                 ack.nowTime = (uint)now;
                 ack.nowToday = (uint)(now - now % 86400);

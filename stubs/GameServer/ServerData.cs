@@ -134,8 +134,16 @@ namespace GameServer
                 }
         }
 
+        /// <summary>The stand-in's clock, the one the keep-alive gives the client (Unix seconds): an NGAckKeepAlive line's nowTime, else this machine's.</summary>
+        public long Now()
+        {
+            SanGuo.Protocol.NGAckKeepAlive keepAlive = new SanGuo.Protocol.NGAckKeepAlive();
+            Fill(keepAlive);
+            return keepAlive.nowTime != 0 ? keepAlive.nowTime : DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+
         /// <summary>"SGBT", u32 version, then per entry u8 kind, u32 length and the message written with BattleSerializer.</summary>
-        static byte[] BattleBuffer(JsonElement json)
+        byte[] BattleBuffer(JsonElement json)
         {
             MemoryStream ms = new MemoryStream();
             BinaryWriter w = new BinaryWriter(ms);
@@ -154,7 +162,7 @@ namespace GameServer
             return ms.ToArray();
         }
 
-        static void Fill(object target, JsonElement json, bool ownLists = false)
+        void Fill(object target, JsonElement json, bool ownLists = false)
         {
             System.Type type = target.GetType();
             foreach (JsonProperty p in json.EnumerateObject())
@@ -179,11 +187,13 @@ namespace GameServer
             }
         }
 
-        /// <summary>A JSON value as the given type: an object fills a new, empty message of that type; a string gives a byte array its UTF-8 bytes.</summary>
-        static object Value(JsonElement json, System.Type type)
+        /// <summary>A JSON value as the given type: an object fills a new, empty message of that type; a string gives a byte array its UTF-8 bytes, "now-<seconds>" a number that long before the clock.</summary>
+        object Value(JsonElement json, System.Type type)
         {
             if (type == typeof(byte[]) && json.ValueKind == JsonValueKind.String)
                 return Encoding.UTF8.GetBytes(json.GetString());
+            if (type != typeof(string) && json.ValueKind == JsonValueKind.String && json.GetString().StartsWith("now-"))
+                return Convert.ChangeType(Now() - long.Parse(json.GetString().Substring(4)), type);
             if (json.ValueKind == JsonValueKind.Object)
             {
                 // A battle message's absent parts stay absent (BattleSerializer writes only what is set).
