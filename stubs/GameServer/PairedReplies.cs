@@ -103,6 +103,7 @@ namespace GameServer
             [(int)ID.LFReqInnerCityInfo] = typeof(NGReqInnerCityInfo),
             [(int)ID.ReqZoneRanks] = typeof(NGReqNewArenaZoneRanks),
             [(int)ID.ReqArenaSingleRecordReport] = typeof(NGReqSingleRecordReport),
+            [(int)ID.ReqArenaReports] = typeof(NGReqArenaResult),
         };
 
         // Reply or push fields that carry a request's field of another name (reply class.field -> the request's field).
