@@ -78,7 +78,7 @@ public class GuildMemberClient : LoggedInClientFixture
 }
 
 /// <summary>Job 33, the guild beast, while it is fed: the lobby's beast button only tells it is locked; the chat's
-/// beast link opens it (its action, the chat's rows being art); a coin and a gold feed are answered with their gains, the feeds left show, and the feed ranking shows its rows.</summary>
+/// beast link opens it (its action, the chat's rows being art) without its rankings; a coin and a gold feed are answered with their gains, the feeds left show, and the feed ranking shows its rows until a tap on its background.</summary>
 [Collection("client")]
 public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
 {
@@ -105,6 +105,7 @@ public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
     {
         GuildBeastComponent beast = OpenBeast();
         Assert.True(Until(() => beast.m_feed.m_vitality.text == "[b]60/100"), "the fed beast shows its energy");
+        Assert.False(beast.m_feedRanking.gameObject.activeSelf || beast.m_challengeRanking.gameObject.activeSelf, "the window opens without rankings");
 
         Click(beast.transform.Find("m_feed/BtnFeed").gameObject);
         Click(beast.transform.Find("m_feedMore/BtnCoin").gameObject);
@@ -116,6 +117,8 @@ public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
         Click(beast.transform.Find("m_feed/BtnRanking").gameObject);
         Assert.True(Until(() => GuildLobbyTests.Labels(beast.m_feedRanking, "Name").Length == 2));
         Assert.Equal(new[] { "[b]Zhang Fei[-]", "[b]Liu Bei[-]" }, GuildLobbyTests.Labels(beast.m_feedRanking, "Name"));
+        Click(beast.m_feedRanking.GetComponentsInChildren<BoxCollider>().Single(c => c.name == "BackgroundShader").gameObject);
+        Assert.False(beast.m_feedRanking.gameObject.activeSelf, "a tap on its background closes it");
         BackToCity();
     }
 }
