@@ -3,8 +3,9 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 42, the snowman quiz: from its building, a question shows, a wrong answer is judged wrong and scores
-/// nothing, the next question's right answer scores;
+/// <summary>Job 42, the snowman quiz: from its building, its main panel opens and a start shows a question in its
+/// place, a wrong answer is judged wrong and scores nothing, the next question's right answer scores, a close brings
+/// back the main panel alone and the next start shows the third question;
 /// the experience (exchange) shop, from the role window, sells one of its goods.</summary>
 [Collection("client")]
 public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
@@ -15,10 +16,12 @@ public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
         Tap("procedure_need_Snowman");
         SnowManWndComponent wnd = null;
         Assert.True(Until(() => (wnd = Shown<SnowManWndComponent>()) != null && wnd.m_tips.text == Game.GetLanguageByKey("Snowman10000001")), "the quiz opens at its first question");
+        Assert.False(wnd.m_questionWnd.activeSelf);
 
         Click(wnd.m_answerQ);
         SnowManQuestionWndComponent question = wnd.snowQueComp;
         Assert.True(Until(() => question.m_question.text == "[b]一年有几个季节？"), "the first question of the server's list shows");
+        Assert.True(question.gameObject.activeInHierarchy && !wnd.m_mainWnd.activeSelf && question.m_answerList.Count(a => a.activeInHierarchy && a.GetComponentInChildren<UILabel>().text != "") == 4);
         Click(question.m_answerList.First(a => a.GetComponentInChildren<UILabel>().text == "[b]两个"));
         Assert.True(Until(() => question.m_resultObj.activeSelf), "the wrong answer's result shows");
         Assert.Equal("", question.m_result.text);
@@ -30,6 +33,11 @@ public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => question.m_result.text != ""), "the right answer's result shows");
         Assert.Equal(Game.GetLanguageByKey("Lottery1000007"), question.m_result.text);
         Assert.Equal("[b]10", question.m_score.text);
+
+        Click(question.m_closeBtn);
+        Assert.True(wnd.m_mainWnd.activeSelf && !wnd.m_questionWnd.activeSelf && wnd.m_tips.text == string.Format(Game.GetLanguageByKey("Snowman10000002"), 3));
+        Click(wnd.m_answerQ);
+        Assert.True(Until(() => question.m_question.text == "[b]一天有几个小时？" && question.gameObject.activeSelf), "the next start shows the third question");
         BackToCity();
     }
 
