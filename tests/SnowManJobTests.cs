@@ -37,7 +37,7 @@ public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
         Click(question.m_closeBtn);
         Assert.True(wnd.m_mainWnd.activeSelf && !wnd.m_questionWnd.activeSelf && wnd.m_tips.text == string.Format(Game.GetLanguageByKey("Snowman10000002"), 3));
         Click(wnd.m_answerQ);
-        Assert.True(Until(() => question.m_question.text == "[b]一天有几个小时？" && question.gameObject.activeSelf), "the next start shows the third question");
+        Assert.True(Until(() => question.m_question.text == "[b]一天有几个小时？" && question.gameObject.activeSelf && !question.m_result.gameObject.activeInHierarchy), "the next start shows the third question, without the last answer's result");
         BackToCity();
     }
 
