@@ -196,11 +196,12 @@ public class GuildWarHoursClient : GuildMemberClient
     public GuildWarHoursClient() : base("NGAckKeepAlive {\"nowTime\":1797251400}") { }
 }
 
-/// <summary>Job 35, the guild war, in its hours: after a visit to the lobby, the HUD's guild-call button shows the war
-/// on; its click asks for the player's war state and the reply takes the client to the war's scene, whose windows the
-/// scene's own objects open (engine scene: not written, so the cities and a target's fight are not reached); a city's
-/// battle window opens by its name, as the city scene's camera opens it; the war windows' rank button shows the players'
-/// rank with its rows.</summary>
+/// <summary>Jobs 35 and 36, the guild war, in its hours: after a visit to the lobby, the HUD's guild-call button shows
+/// the war on; its click asks for the player's war state and the reply takes the client to the war's scene, whose
+/// windows the scene's own objects open (engine scene: not written), so the war map and a city's battle window open by
+/// their names, as the scenes' cameras open them; the map's history, rank and shop buttons show the history's rows, the
+/// players' rank and the war shop's goods; a tap on a stronghold of the city shows its defenders, and a row's challenge
+/// is answered with its report, which the battle replays (up to the battle scene).</summary>
 [Collection("client")]
 public class GuildWarTests : IClassFixture<GuildWarHoursClient>
 {
@@ -222,23 +223,45 @@ public class GuildWarTests : IClassFixture<GuildWarHoursClient>
         Assert.Contains("0xDB01 -> 0xDB02", client.ServerLog());
         Assert.NotNull(Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).selfInfo);
 
-        // A city's inner state (what the war window's city tap asks), then what the city scene's camera does when it
-        // reaches the city (LegionCameraMove.cs:87): the city battle window, by its name.
-        LeagueFightProxy.SendReqInnerCityInfo(1);
-        Assert.True(Until(() => Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).innerCityInfo != null));
-        Game.GetUIManager().OpenWnd(PlayerLegionCityBattleWnd.NAME, false, false, null, EUILayer.MaxLayer);
-        HRSceneLegionCityBattleWndComponent battle = null;
-        Assert.True(Until(() => (battle = Shown<HRSceneLegionCityBattleWndComponent>()) != null), "the city battle window opens");
-        Assert.True(Until(() => battle.mGuildWarCityRank.m_title.text == "[b]" + Game.GetLanguageByKey("GuildCity1") + Game.GetLanguageByKey("GuildBattleTitle00040")), "its own ask's inner city reply fills the city's rank");
-        Game.GetUIManager().CloseWnd(PlayerLegionCityBattleWnd.NAME, false);
-
-        // What the war windows' rank button does (UILegionWarCommonPart "RankingButton"; the windows are the scene's).
-        LeagueFightProxy.SendReqLeagueFightRank(2, 0, LeagueFightProxy.SendListType.One);
-        Game.GetUIManager().OpenWnd(GuildWarRankWnd.NAME, true, true, LeagueFightProxy.LeagueFightType.personageAll, EUILayer.MaxLayer);
+        // What the war scene's camera does when it has flown in (LegionCameraMap.cs:110): the war map, by its name.
+        Game.GetUIManager().OpenWnd(GuildWarMainWnd.NAME, false, false, null, EUILayer.MaxLayer);
+        GuildWarMainWndComponent map = null;
+        Assert.True(Until(() => (map = Shown<GuildWarMainWndComponent>()) != null), "the war map opens");
+        Click(map.mUILegionWarCommonPart.transform.Find("RefleshButton").gameObject);
+        GuildWarRecordWndComponent history = null;
+        Assert.True(Until(() => (history = Shown<GuildWarRecordWndComponent>()) != null && GuildLobbyTests.Labels(history, "m_time").Length == 2), "the history shows its rows");
+        Assert.Equal(new[] { "[b]20分钟前", "[b]1天前" }, GuildLobbyTests.Labels(history, "m_time"));
+        Click(map.mUILegionWarCommonPart.transform.Find("RankingButton").gameObject);
         GuildWarRankWndComponent rank = null;
         Assert.True(Until(() => (rank = Shown<GuildWarRankWndComponent>()) != null && GuildLobbyTests.Labels(rank.m_puiWarp, "m_name").Length == 2), "the players' rank shows its rows");
         Assert.Equal(new[] { "[b]Zhang Fei", "[b]Liu Bei" }, GuildLobbyTests.Labels(rank.m_puiWarp, "m_name"));
         Assert.Equal(new[] { "[b]300", "[b]200" }, GuildLobbyTests.Labels(rank.m_puiWarp, "m_score"));
+        Click(map.shopBtn);
+        HRSceneShopLegionWndComponent shop = null;
+        Assert.True(Until(() => (shop = Shown<HRSceneShopLegionWndComponent>()) != null && GuildLobbyTests.Labels(shop, "Gold").Length == 2), "the war shop shows its goods");
+        Assert.Equal(new[] { "[b]50", "[b]80" }, GuildLobbyTests.Labels(shop, "Gold"));
+
+        // A city's inner state (what the war window's city tap asks), then what the city scene's camera does when it
+        // reaches the city (LegionCameraMove.cs:87): the city battle window, by its name; the scene's strongholds are
+        // colliders under its Build object, which the window binds at its Start.
+        LeagueFightProxy.SendReqInnerCityInfo(1);
+        Assert.True(Until(() => Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME).innerCityInfo != null));
+        GameObject granary = new GameObject("SG_Env_liangcang");
+        granary.transform.parent = new GameObject("Build").transform;
+        granary.AddComponent<BoxCollider>();
+        Game.GetUIManager().OpenWnd(PlayerLegionCityBattleWnd.NAME, false, false, null, EUILayer.MaxLayer);
+        HRSceneLegionCityBattleWndComponent battle = null;
+        Assert.True(Until(() => (battle = Shown<HRSceneLegionCityBattleWndComponent>()) != null), "the city battle window opens");
+        Assert.True(Until(() => battle.mGuildWarCityRank.m_title.text == "[b]" + Game.GetLanguageByKey("GuildCity1") + Game.GetLanguageByKey("GuildBattleTitle00040")), "its own ask's inner city reply fills the city's rank");
+        Click(granary);
+        Transform panel = battle.transform.Find("MainPanel/popPanel");
+        Assert.True(Until(() => panel.gameObject.activeSelf && GuildLobbyTests.Labels(panel, "Name").Length == 2), "the stronghold's panel shows its defenders");
+        Assert.Equal("2", panel.Find("BG/Label1").GetComponent<UILabel>().text);
+        Assert.Equal(new[] { "[b][FF4238]Cao Cao", "[b][FF4238]Sun Quan" }, GuildLobbyTests.Labels(panel, "Name"));
+        Click(panel.Find("BG/List/wrap/1/NPC/Buy").gameObject);
+        Assert.True(Until(GuildBeastFightTests.BattleHasItsSource, 600), "the challenge's report reaches the battle");
+        Assert.Contains("0xDB1C -> 0xDB1D", client.ServerLog());
+        Assert.Equal(SERVER_MODULE_ID.ID_MODULE_LEAGUE_FIGHT, Game.GetProxy<PVEProxy>(PVEProxy.NAME).openFightModule);
     }
 }
 

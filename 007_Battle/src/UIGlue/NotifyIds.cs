@@ -498,7 +498,7 @@ public static class NotifyID {
     public const int TEAM_GAME_SELF_UPDATE = 33111; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
     public const int TEAM_GAME_CLEAR_CHATMSG = 33112; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
     public const int SEND_COMMAND = 33113; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
-    public const int LIVE_ALIVE_ACTIVITY = 33114; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
+    public const int LIVE_ALIVE_ACTIVITY = 56070; // a stronghold's user list, once its players' show info is in (session 56065), sent by LeagueFightProxy.HandleRolesShowInfo; heard by PlayerLegionCityBattleWnd.cs
     public const int LIVE_FORWARD_BETTING_REFRESH = 33115; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
     public const int LIVE_CLOSE_REWARD = 33116; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
     public const int LIVE_REALIVEDESC = 33117; // heard by PlayerLegionCityBattleWnd.cs, sent by no code in the project
