@@ -243,6 +243,8 @@ public class GuildWarTests : IClassFixture<GuildWarHoursClient>
         HRSceneShopLegionWndComponent shop = null;
         Assert.True(Until(() => (shop = Shown<HRSceneShopLegionWndComponent>()) != null && GuildLobbyTests.Labels(shop, "Gold").Length == 2), "the war shop shows its goods");
         Assert.Equal(new[] { "[b]50", "[b]80" }, GuildLobbyTests.Labels(shop, "Gold"));
+        Click(shop.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneShopLegionWndComponent>() == null && Shown<GuildWarMainWndComponent>() != null), "the war shop's close closes it over the war map");
 
         // A city's inner state (what the war window's city tap asks), then what the city scene's camera does when it
         // reaches the city (LegionCameraMove.cs:87): the city battle window, by its name; the scene's strongholds are

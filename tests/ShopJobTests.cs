@@ -67,6 +67,8 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => wnd.mPanelBuy.activeInHierarchy), "the buy panel shows");
         Click(wnd.mPanelBuy.transform.Find("Yes").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xBD01 -> 0xBD02") && item.Find("Gold/Text").GetComponent<UILabel>().text.EndsWith(string.Format(Game.GetLanguageByKey("ShopUI00000015"), 4))), "the bought goods show one fewer left");
+        Click(wnd.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneShopWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "the shop's close closes it over the main window");
         BackToCity();
     }
 
@@ -84,6 +86,8 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
         Click(wnd.mRefresh);
         Assert.True(Until(() => client.ServerLog().Contains("0xBD05 -> 0xBD06") && refresh.text == string.Format(Game.GetLanguageByKey("ShopUI00000012"), 50)), "the list is refreshed and the next refresh's price shows");
         Assert.Equal(1, Game.GetProxy<MallProxy>(MallProxy.NAME).mHaveReftimeNum);
+        Click(wnd.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneShopWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "the shop's close closes it over the main window");
         BackToCity();
     }
 
@@ -128,6 +132,8 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => client.ServerLog().Contains("0xBD0F -> 0xBD10")), "the refresh is taken");
         Click(wnd.mRefresh);
         Assert.True(Until(() => AskText().EndsWith(string.Format(Game.GetLanguageByKey("LingKai1015061"), 60, 1, 2))), "the next refresh's price shows");
+        Click(wnd.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneShopSpecialWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "the shop's close closes it over the main window");
         BackToCity();
     }
 
@@ -156,6 +162,8 @@ public class GuildShopTests : IClassFixture<GuildMemberClient>
         Click(item.Find("Buy").gameObject);
         Click(wnd.mPanelBuy.transform.Find("Yes").gameObject);
         Assert.True(Until(() => item.Find("Gold/Text").GetComponent<UILabel>().text.EndsWith(string.Format(Game.GetLanguageByKey("ShopUI00000015"), 4))), "the bought goods show one fewer left");
+        Click(wnd.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneShopWndComponent>() == null && Shown<NewGuildPreLobbyComponent>() != null), "the shop's close closes it over the guild lobby");
         BackToCity();
     }
 }
