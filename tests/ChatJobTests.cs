@@ -86,6 +86,8 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
 
         Assert.Contains(Game.GetLanguageByKey("CharUI1000019"), Shown<ErrorCodeWndComponent>().popTexts);
         Assert.True(Until(() => !Game.GetProxy<ChatProxy>(ChatProxy.NAME).GetBlackNameList().Exists(u => u.name == "Liu Bei")));
+        Click(black.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneBlackListWndComponent>() == null && Shown<RoleInfoWndComponent>() != null), "its close shows the role info again");
         BackToCity();
     }
 }

@@ -28,6 +28,8 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
 
         Click(first.Find("btnGet").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xD014 -> 0xD015") && first.Find("btnHasGet").gameObject.activeSelf), "the reward shows claimed");
+        Click(wnd.transform.Find("PanelBg/CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneBackGiftWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "its close shuts the window");
         BackToCity();
     }
 
@@ -104,6 +106,8 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
         Click(level10.Find("Buy").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xD20B -> 0xD20C") && level10.Find("Buy/Label").gameObject.activeSelf), "the level 10 gift shows claimed");
         Assert.False(level10.Find("Buy/Spr").gameObject.activeSelf);
+        Click(wnd.transform.Find("PanelBg/CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneGiftWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "its close shuts the window");
         BackToCity();
     }
 
@@ -122,6 +126,8 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
         Click(day1.Find("Buy").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xD205 -> 0xD206") && day1.Find("An").gameObject.activeSelf), "day 1 shows claimed");
         Assert.False(day1.Find("Buy").GetComponent<BoxCollider>().enabled);
+        Click(wnd.transform.Find("PanelBg/CloseBtn").gameObject); // the same close in the sign-in layout
+        Assert.True(Until(() => Shown<HRSceneGiftWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "its close shuts the window");
         BackToCity();
     }
 

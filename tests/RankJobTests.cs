@@ -38,8 +38,11 @@ public class RankJobTests : IClassFixture<LoggedInClientFixture>
             Assert.True(Until(() => (detail = Shown<HRSceneRPGWndComponent>()) != null && detail.transform.Find("mBuyText3").GetComponent<UILabel>().text != ""));
             Assert.Equal("[b][4BE201]" + row[1], detail.transform.Find("mBuyText1").GetComponent<UILabel>().text);
             Assert.Equal("[b][CC5C00]" + row[2], detail.transform.Find("mBuyText2").GetComponent<UILabel>().text);
-            Call(detail, "DealClickUIButtonAndr"); // the back key closes it
+            Click(detail.transform.Find("No").gameObject);
+            Assert.True(Until(() => Shown<HRSceneRPGWndComponent>() == null && Shown<HRSceneRankingWndComponent>() != null), "No shuts the detail over the board");
         }
+        Click(Shown<HRSceneRankingWndComponent>().transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneRankingWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "its close shuts the board");
         BackToCity();
     }
 

@@ -34,6 +34,8 @@ public class VipJobTests : IClassFixture<LoggedInClientFixture>
         Click(wnd.VIPShow.transform.Find("Row0/Side4/Buy1").gameObject);
         Assert.True(Until(() => Text(wnd, "Row0/Side4/Buy1An1/Label") == "[148500]" + Game.GetLanguageByKey("VipUI00000014")), "the claim is answered and shown");
         Assert.Contains("0xC201 -> 0xC202", client.ServerLog());
+        Click(wnd.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneVIPWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "its close shuts the window");
         BackToCity();
     }
 
@@ -92,6 +94,8 @@ public class VipPayOpenTests : IClassFixture<VipPayOpenTests.PayOpen>
             Assert.True(Until(() => PlatformSDK.PlatformSdk.Events.Contains("pay:1-1:6")), "the pay server's order goes to the SDK");
             Assert.True(VIPProxy.GetLocalPayBill().ContainsKey("1-1"));
             Assert.Equal(10000, Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.diamond);
+            Click(wnd.transform.Find("CloseBtn").gameObject); // the close is over the recharge page too
+            Assert.True(Until(() => Shown<HRSceneVIPWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "its close shuts the window");
             BackToCity();
 
             ClickBound("OnClickOpentTVIP");
