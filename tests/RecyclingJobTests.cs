@@ -73,6 +73,10 @@ public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
             Assert.Equal(Game.GetLanguageByKey("ItemRecycle0000006"), tips.Last(NotificationName.MSG_ERRORCODE_HINT).Body);
         }
         Assert.Contains("0xC303 -> 0xC304", client.ServerLog());
+
+        Click(Shown<HRSceneRecyclingTipWndComponent>().GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneRecyclingTipWndComponent>() == null), "the preview closes");
+        Assert.NotNull(Shown<HRSceneRecyclingWndComponent>()); // the recycling window shows again
     }
 
     [Fact]

@@ -26,6 +26,8 @@ public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => question.m_resultObj.activeSelf), "the wrong answer's result shows");
         Assert.Equal("", question.m_result.text);
         Assert.Equal("[b]0", question.m_score.text);
+        int right = question.m_answerList.FindIndex(a => a.GetComponentInChildren<UILabel>().text == "[b]四个");
+        Assert.Equal("SG_UI_BSnowman_dui", question.m_resultObj.transform.Find("Sprite" + (right + 1)).GetComponent<UISprite>().spriteName); // the right answer's slot is marked
 
         Click(question.m_nextBtn);
         Assert.True(Until(() => question.m_question.text == "[b]雪是什么颜色？"), "the second question shows");
