@@ -51,6 +51,10 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
         Click(main.transform.Find("Rank/ChBtn2").gameObject);
         Assert.Equal("[b][513B2D]Sun Quan", rows.Find("1/Label2").GetComponent<UILabel>().text);
         Assert.Equal("[b]200", rows.Find("1/Label3").GetComponent<UILabel>().text);
+        Click(main.transform.Find("Rank/No").gameObject);
+        Assert.False(main.transform.Find("Rank").gameObject.activeSelf, "the officials tab's close hides it");
+        Click(main.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneCampMainWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "the close leaves the camp for the main city");
         BackToCity();
     }
 }
@@ -94,6 +98,8 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Transform rows = mines.mCampResRecord.mWrap.transform;
         Assert.Equal(Game.GetLanguageByKey("CampMineTitle00016", "Sun Quan", "<Wu>"), rows.Find("0/Name").GetComponent<UILabel>().text);
         Assert.Equal(Game.GetLanguageByKey("CampMineTitle00016", "Cao Cao", ""), rows.Find("1/Name").GetComponent<UILabel>().text);
+        Click(mines.mCampResRecord.transform.Find("CloseRecord").gameObject);
+        Assert.False(mines.mCampResRecord.gameObject.activeSelf, "the records' close hides them");
 
         Click(mines.transform.Find("CampResMain/BottomRight/BtnGoBattle").gameObject); // the rob search
         Transform rival = mines.transform.Find("CampResMain/Other");
@@ -145,6 +151,9 @@ public class CampMineCollectJobTests : IClassFixture<CampMineCollectJobTests.Hol
         Click(rank.m_shubtn);
         Assert.True(Until(() => !rank.m_mine.activeSelf), "camp 2's tab shows camp 2's rankings, without the player's own row");
         Assert.Equal(2, Game.GetProxy<CampProxy>(CampProxy.NAME).mRoleRankDataList(3, 2).Count);
+        Click(rank.m_close);
+        Click(mines.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneCampResWndComponent>() == null && Shown<HRSceneCampMainWndComponent>() != null), "the close leaves the mines for the camp main window");
         BackToCity();
     }
 }
@@ -320,6 +329,8 @@ public class CampWarTaskJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(task.gameObject.activeSelf);
         Click(task.Find("BtnCloseTask").gameObject);
         Assert.False(task.gameObject.activeSelf);
+        Click(war.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneCampNewBattleWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "the close leaves the war map for the main city");
         BackToCity();
     }
 }
