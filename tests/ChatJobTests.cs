@@ -4,8 +4,8 @@ using Xunit;
 using static LoggedInClientFixture;
 
 /// <summary>Job 44, chat, from the HUD's chat button: a world line is sent and shows in the world tab and the ticker; a
-/// private line goes to a player from his card, who is then blacklisted, and a whisper to him is refused; the role info's
-/// blacklist shows its player, who is taken off.</summary>
+/// private line goes to a player from his card, who is then blacklisted, and a whisper to him is refused; the panel's
+/// close slides it back; the role info's blacklist shows its player, who is taken off.</summary>
 [Collection("client")]
 public class ChatJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -22,6 +22,13 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         return chat;
     }
 
+    /// <summary>The panel's close; waits for the panel to slide back.</summary>
+    private static void CloseChat(HRSceneChatWndComponent chat)
+    {
+        Click(PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, "PanelBg/CloseBtn").gameObject);
+        Assert.True(Until(() => chat.transform.localPosition.x <= -215f && Shown<MainSceneWndComponent>() != null), "the close slides the panel back over the city");
+    }
+
     [Fact]
     public void WorldLineIsSentAndShowsInThePanel()
     {
@@ -36,6 +43,7 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains(string.Format(Game.GetLanguageByKey("LingKai1015009"), mine.data.user.name) + "：hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelBg/ShowText/Label").text);
         Assert.True(Until(() => PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/0/Buy/Text").text == "[b][FFC600]" + string.Format(Game.GetLanguageByKey("ChatNotice0002"), "Wei", "Luoyang"))); // the server's notice after the line
         Assert.Equal("[b]hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/1/Buy/Text").text); // the world tab's row
+        CloseChat(chat);
     }
 
     [Fact]
@@ -60,6 +68,7 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => Game.GetProxy<ChatProxy>(ChatProxy.NAME).GetBlackNameList().Exists(u => u.name == "Sun Quan")));
         Click(at("PanelBuy/PanelBuy/Yes1"));
         Assert.Contains(Game.GetLanguageByKey("CharUI1000017"), Shown<ErrorCodeWndComponent>().popTexts);
+        CloseChat(chat);
     }
 
     [Fact]
@@ -73,6 +82,7 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains(Game.GetLanguageByKey("CharUI1000007"), Shown<ErrorCodeWndComponent>().popTexts);
         Click(at("PanelBg/BtnType1"));
         Assert.True(at("PanelBg/Input1").activeSelf && !at("PanelBg/Input3").activeSelf, "the world tab's input is back");
+        CloseChat(chat);
     }
 
     [Fact]

@@ -155,8 +155,9 @@ public class GuildBeastFightTests : IClassFixture<BeastOutClient>
     }
 }
 
-/// <summary>Job 34, the guild dungeon, from the lobby's dungeon button: the map shows its spots with their stars; a
-/// spot's fight goes from its panel through the line-up to the fight's request and ground (up to the battle scene).</summary>
+/// <summary>Job 34, the guild dungeon, from the lobby's dungeon button: the map shows its spots with their stars and its
+/// close shows the lobby again; a spot's fight goes from its panel through the line-up to the fight's request and ground
+/// (up to the battle scene).</summary>
 [Collection("client")]
 public class GuildDungeonTests : IClassFixture<GuildMemberClient>
 {
@@ -180,6 +181,10 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
         UILegionCheckpointMain map = OpenMap();
         Assert.Equal(new[] { "城门", "城墙", "内城" }, GuildLobbyTests.Labels(map, "Label2"));
         Assert.Equal("[b]4/200", GuildLobbyTests.Labels(map, "Tips")[0]);
+        Click(map.transform.Find("CloseMain").gameObject);
+        Assert.True(Until(() => Shown<UILegionCheckpointMain>() == null && Shown<NewGuildPreLobbyComponent>() != null), "the map's close shows the lobby again");
+
+        map = OpenMap();
 
         Click(map.transform.Find("MapScrollView/nineState/0/StateSprite1").gameObject);
         UILegionCheckpointBattleReadyPanel spot = Shown<UILegionCheckpointBattleReadyPanel>();
