@@ -23,7 +23,7 @@ public class BagJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains(Game.GetLanguageByKey("CampWar00000010"), shown);
         Assert.EndsWith(" [4f392b]4", Shown<PackLeftWndComponent>().itemCount.text); // 5 sweep tickets less the one used
 
-        Click(Shown<HRSceneRecyclingTipWndComponent>().GetComponentsInChildren<BoxCollider>().First(c => c.name == "CloseBtn").gameObject);
+        Click(Shown<HRSceneRecyclingTipWndComponent>().transform.Find("CloseBtn").gameObject);
         Assert.True(Until(() => Shown<HRSceneRecyclingTipWndComponent>() == null), "the gain window closes");
         Assert.NotNull(Shown<PackageWndComponent>()); // the bag shows again
     }

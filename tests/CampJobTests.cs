@@ -356,7 +356,7 @@ public class CampWheelJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => Shown<HRSceneExplanationWndComponent>() != null), "the rules show");
         Assert.Equal(Game.GetLanguageByKey("CampTurntableUI00000010"), Shown<HRSceneExplanationWndComponent>().transform.Find("PanelShow/LabelText").GetComponent<UILabel>().text);
 
-        Click(System.Array.Find(Shown<HRSceneExplanationWndComponent>().GetComponentsInChildren<BoxCollider>(), c => c.name == "Close").gameObject);
+        Click(Shown<HRSceneExplanationWndComponent>().transform.Find("Close").gameObject);
         Assert.True(Until(() => Shown<HRSceneExplanationWndComponent>() == null), "the rules close");
         Assert.NotNull(Shown<HRSceneCampTurntableWndComponent>()); // the wheel shows again
     }

@@ -74,7 +74,7 @@ public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
         }
         Assert.Contains("0xC303 -> 0xC304", client.ServerLog());
 
-        Click(Shown<HRSceneRecyclingTipWndComponent>().GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "CloseBtn").gameObject);
+        Click(Shown<HRSceneRecyclingTipWndComponent>().transform.Find("CloseBtn").gameObject);
         Assert.True(Until(() => Shown<HRSceneRecyclingTipWndComponent>() == null), "the preview closes");
         Assert.NotNull(Shown<HRSceneRecyclingWndComponent>()); // the recycling window shows again
     }
