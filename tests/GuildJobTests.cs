@@ -208,7 +208,7 @@ public class GuildWarHoursClient : GuildMemberClient
 /// the war on; its click asks for the player's war state and the reply takes the client to the war's scene, whose
 /// windows the scene's own objects open (engine scene: not written), so the war map and a city's battle window open by
 /// their names, as the scenes' cameras open them; the map's history, rank and shop buttons show the history's rows, the
-/// players' rank and the war shop's goods; a tap on a stronghold of the city shows its defenders, and a row's challenge
+/// players' rank (its tabs the guilds' and the guild's players' boards) and the war shop's goods; a tap on a stronghold of the city shows its defenders, and a row's challenge
 /// is answered with its report, which the battle replays (up to the battle scene).</summary>
 [Collection("client")]
 public class GuildWarTests : IClassFixture<GuildWarHoursClient>
@@ -244,6 +244,11 @@ public class GuildWarTests : IClassFixture<GuildWarHoursClient>
         Assert.True(Until(() => (rank = Shown<GuildWarRankWndComponent>()) != null && GuildLobbyTests.Labels(rank.m_puiWarp, "m_name").Length == 2), "the players' rank shows its rows");
         Assert.Equal(new[] { "[b]Zhang Fei", "[b]Liu Bei" }, GuildLobbyTests.Labels(rank.m_puiWarp, "m_name"));
         Assert.Equal(new[] { "[b]300", "[b]200" }, GuildLobbyTests.Labels(rank.m_puiWarp, "m_score"));
+        Press(rank.transform.Find("1").gameObject); // the guilds' board
+        Assert.True(Until(() => GuildLobbyTests.Labels(rank.m_puiWarp, "m_name").SequenceEqual(new[] { "[b]Shu" })), "the guilds' board shows guild 7");
+        Assert.Equal(new[] { "[887467]团长: [-][513c4e]Liu Bei", "[b]500" }, new[] { GuildLobbyTests.Labels(rank.m_puiWarp, "m_guild")[0], GuildLobbyTests.Labels(rank.m_puiWarp, "m_score")[0] });
+        Press(rank.transform.Find("0").gameObject); // the guild's players' board
+        Assert.True(Until(() => GuildLobbyTests.Labels(rank.m_puiWarp, "m_name").SequenceEqual(new[] { "[b]Zhang Fei", "[b]Liu Bei" })), "the players' board shows again");
         Click(map.shopBtn);
         HRSceneShopLegionWndComponent shop = null;
         Assert.True(Until(() => (shop = Shown<HRSceneShopLegionWndComponent>()) != null && GuildLobbyTests.Labels(shop, "Gold").Length == 2), "the war shop shows its goods");

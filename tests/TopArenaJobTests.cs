@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 23, the top arena, from its building: the player's own info, the rank board, the team setup and the
+/// <summary>Job 23, the top arena, from its building: the player's own info, the rank board (and its division tabs), the team setup and the
 /// rivals show after their replies, and a rival's fight loads its ground (the fight plays in the battle scene); the fight
 /// log shows its record, whose replay loads its ground too.</summary>
 [Collection("client")]
@@ -23,7 +23,14 @@ public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
 
         Click(wnd.rankBtn);
         Assert.True(Until(() => Shown<TopPVPRankWndComponent>() != null), "the rank board shows");
-        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, Shown<TopPVPRankWndComponent>().m_puiWarp.GetComponentsInChildren<TopPVPRankItem>().Select(r => r.m_name.text).ToArray());
+        TopPVPRankWndComponent rank = Shown<TopPVPRankWndComponent>();
+        Assert.Equal(new[] { "[b]Cao Cao", "[b]Sun Quan" }, rank.m_puiWarp.GetComponentsInChildren<TopPVPRankItem>().Select(r => r.m_name.text).ToArray());
+        Assert.Equal("普通组排名", rank.m_rankTitle.text);
+        Press(rank.transform.Find("1").gameObject); // a division without a zone of this fight type: an empty board
+        Assert.True(Until(() => rank.m_rankTitle.text == "巅峰组排名"), "division 1's board shows");
+        Assert.Empty(rank.m_puiWarp.GetComponentsInChildren<TopPVPRankItem>());
+        Press(rank.transform.Find("3").gameObject);
+        Assert.True(Until(() => rank.m_rankTitle.text == "普通组排名" && rank.m_puiWarp.GetComponentsInChildren<TopPVPRankItem>().Length == 2), "zone 1's board shows again");
 
         Click(wnd.adjustBtn);
         TopArenaEmbattleWndComponent teams = null;

@@ -102,7 +102,7 @@ public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 24, the tower's record (BtnLeft3): floor 2's fight log gives each monster fought a row with its winners
-/// of the lowest power and of the fewest rounds, and the monster not fought a row without them.</summary>
+/// of the lowest power and of the fewest rounds, and the monster not fought a row without them; a winner's replay loads its fight.</summary>
 [Collection("client")]
 public class TowerRecordJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -116,6 +116,8 @@ public class TowerRecordJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal(new[] { "[b]Cao Cao", "[b]12000", "[b]Liu Bei", "[b]3" }, new[] { rows[0].m_myname1.text, rows[0].m_power.text, rows[0].m_myname2.text, rows[0].m_winNum.text });
         Assert.Equal("[b]15000", rows[1].m_power.text);
         Assert.False(rows[2].m_labelParent.activeSelf);
+        Press(rows[0].m_record2); // the fewest rounds' replay
+        Assert.True(Until(() => Application.loadedLevelName == "scene1_fight", 600), "its report is answered and its fight level loads");
         BackToCity();
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 41, the lucky wheel: the spin and its prize, through a logged-in client.</summary>
+/// <summary>Job 41, the lucky wheel: the spin and its prize, then with skip on a spin's prize at once, through a logged-in client.</summary>
 [Collection("client")]
 public class TurntableSpinTests : IClassFixture<LoggedInClientFixture>
 {
@@ -25,6 +25,14 @@ public class TurntableSpinTests : IClassFixture<LoggedInClientFixture>
             Assert.Equal(20003u, got.tid);
             Assert.Equal(3, got.count);
         }
+        Press(wnd.transform.Find("SkeepBtn").gameObject); // skip on
+        using (NotificationsHeard prize = new NotificationsHeard(GameCommand.NGReqInstanceDrop))
+        {
+            Press(wnd.transform.Find("BtnTurn1").gameObject);
+            Assert.True(Until(() => prize.Heard.Count > 0, 30), "with skip on the prize flies at once, without the wheel's 5 s");
+        }
+        Press(wnd.transform.Find("SkeepBtn").gameObject);
+        Assert.False(wnd.skeep.activeSelf, "the second press turns skip off");
         BackToCity();
     }
 }
