@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 39, gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; a daily sign-in day is claimed; the daily top-up row's and the first charge's "go and pay" are refused while the pay switch is off.</summary>
+/// <summary>Job 39, gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; a daily sign-in day is claimed, a missed one caught up, a claimed VIP-double day leads to the VIP window, the month's hero shows its detail; the daily top-up row's and the first charge's "go and pay" are refused while the pay switch is off.</summary>
 [Collection("client")]
 public class GiftJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -112,23 +112,65 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
-    public void DailySignInDayIsClaimedFromTheChatPanelsDailyGiftButton()
+    public void DailySignInDayIsClaimedAndAMissedDayCaughtUpFromTheChatPanelsDailyGiftButton()
     {
-        ChatPanelsGiftRecordsCome();
-        ClickBound("OnClickOpentTGift1");
-        HRSceneGiftWndComponent wnd = null;
-        Assert.True(Until(() => (wnd = Shown<HRSceneGiftWndComponent>()) != null && wnd.transform.Find("PanelBg/WindegetBg/GameObject2/Tips2").GetComponent<UILabel>().text == string.Format(Game.GetLanguageByKey("SignUI0001"), 1)), "the month's days come with the gift record");
+        HRSceneGiftWndComponent wnd = OpenSignIn();
         Assert.Equal(3, wnd.mGameObjectItems1.maxNum);
         Transform day1 = wnd.mGameObjectItems1.transform.Find("0"), day3 = wnd.mGameObjectItems1.transform.Find("2");
         Assert.True(day1.Find("An1").gameObject.activeSelf);
         Assert.False(day3.Find("Buy").GetComponent<BoxCollider>().enabled);
 
-        Click(day1.Find("Buy").gameObject);
+        Press(day1.Find("Buy").gameObject);
         Assert.True(Until(() => client.ServerLog().Contains("0xD205 -> 0xD206") && day1.Find("An").gameObject.activeSelf), "day 1 shows claimed");
         Assert.False(day1.Find("Buy").GetComponent<BoxCollider>().enabled);
-        Click(wnd.transform.Find("PanelBg/CloseBtn").gameObject); // the same close in the sign-in layout
+
+        // day 3, after the 2 signed days, is caught up with VIP 0's one catch-up (20 diamonds), then claimed
+        Press(day3.Find("An2").gameObject);
+        Transform panel = wnd.transform.Find("FBI1");
+        Assert.Equal(string.Format(Game.GetLanguageByKey("LingKai1015028"), 1, 1), panel.Find("Text").GetComponent<UILabel>().text);
+        Assert.Equal(string.Format(Game.GetLanguageByKey("LingKai1015029"), 20), panel.Find("Text1").GetComponent<UILabel>().text);
+        Press(panel.Find("Btn1").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xD207 -> 0xD208")), "the catch-up is asked for");
+        Press(day3.Find("Buy").gameObject);
+        Assert.True(Until(() => day3.Find("An").gameObject.activeSelf), "day 3 shows claimed");
+        Press(wnd.transform.Find("PanelBg/CloseBtn").gameObject); // the same close in the sign-in layout
         Assert.True(Until(() => Shown<HRSceneGiftWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "its close shuts the window");
         BackToCity();
+    }
+
+    [Fact]
+    public void ClaimedVipDoubleDayAsksForATopUpAndOpensTheVipWindow()
+    {
+        Transform day2 = OpenSignIn().mGameObjectItems1.transform.Find("1");
+        Assert.Equal(string.Format(Game.GetLanguageByKey("SignUI0008"), 1), day2.Find("Tips1").GetComponent<UILabel>().text);
+        Press(day2.Find("Buy").gameObject);
+        Assert.True(Until(() => day2.Find("IcoAn123").gameObject.activeInHierarchy), "the claimed day offers its VIP double");
+        Press(day2.Find("IcoAn123").gameObject);
+        HRSceneTipConfirmationWndComponent confirm = null;
+        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null && confirm.transform.Find("Text").GetComponent<UILabel>().text.EndsWith(Game.GetLanguageByKey("LingKai1015049"))), "it asks to top up");
+        Press(confirm.transform.Find("Btn1").gameObject);
+        Assert.True(Until(() => Shown<HRSceneVIPWndComponent>() != null && Shown<HRSceneGiftWndComponent>() == null), "the VIP window opens in its place");
+        BackToCity();
+    }
+
+    [Fact]
+    public void MonthsHeroShowsItsDetail()
+    {
+        Press(OpenSignIn().transform.Find("PanelBg/WindegetBg/GameObject2/BtnDetail").gameObject);
+        UI_HeroDetailed detail = null;
+        Assert.True(Until(() => (detail = ((HeroDetailedWnd)Game.GetUIManager().GetWnd(HeroDetailedWnd.NAME))?.mHeroFragmentData) != null), "the detail opens");
+        Assert.Contains(Game.GetLanguageByKey(SanGuo.DB.DBStore.instance.getHero(1001).DesID), detail.tips.text);
+        BackToCity();
+    }
+
+    /// <summary>The daily sign-in from the chat panel's daily gift, once its month's days have come.</summary>
+    private static HRSceneGiftWndComponent OpenSignIn()
+    {
+        ChatPanelsGiftRecordsCome();
+        ClickBound("OnClickOpentTGift1");
+        HRSceneGiftWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneGiftWndComponent>()) != null && wnd.transform.Find("PanelBg/WindegetBg/GameObject2/Tips2").GetComponent<UILabel>().text == string.Format(Game.GetLanguageByKey("SignUI0001"), 1)), "the month's days come with the gift record");
+        return wnd;
     }
 
     /// <summary>The chat panel asks for both gift records when the main window opens (type 0, then 1 with the level gifts
