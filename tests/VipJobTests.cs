@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
@@ -53,8 +54,8 @@ public class VipJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 38 with the pay switch on (this class's own data) for a VIP 1 role: level 1's gift is claimed as level 1
-/// (the list's rows are named by their index), and buying a recharge item asks the pay server for an order and hands
-/// it to the SDK, which answers unpaid: no diamonds come and the pending-order check keeps the order.</summary>
+/// (the list's rows are named by their index), the recharge page opens and goes back to the levels, and buying a
+/// recharge item asks the pay server for an order and hands it to the SDK, which answers unpaid: no diamonds come and the pending-order check keeps the order.</summary>
 [Collection("client")]
 public class VipPayOpenTests : IClassFixture<VipPayOpenTests.PayOpen>
 {
@@ -76,6 +77,12 @@ public class VipPayOpenTests : IClassFixture<VipPayOpenTests.PayOpen>
         Click(wnd.VIPShow.transform.Find("1/Side4/Buy1").gameObject);
         Assert.True(Until(() => Text(wnd, "1/Side4/Buy1An1/Label") == "[148500]" + Game.GetLanguageByKey("VipUI00000014")), "level 1's gift shows claimed");
         Assert.Equal(Game.GetLanguageByKey("VipUI00000013"), Text(wnd, "Row0/Side4/Buy1/Label"));
+
+        // the recharge page's four items, and back to the levels
+        Press(wnd.transform.Find("BtnGoToCharge").gameObject);
+        Assert.True(Until(() => wnd.VIPRecharge.GetComponentsInChildren<Transform>().Count(t => t.name == "BuyRecharge") == 4), "the recharge page shows its items");
+        Press(wnd.transform.Find("PanelRecharge/BtnGoToVIP").gameObject);
+        Assert.False(wnd.PanelRecharge.activeSelf);
         BackToCity();
     }
 
