@@ -60,8 +60,8 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 /// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
-/// locked (its gate tells the level that opens it), a free mine is occupied, the defence records list who raided the
-/// mines, the rob search shows the rival's mine with what it holds to take, and its raid the defender's lineup and then
+/// locked (its gate tells the level that opens it), a free mine is occupied and its info shows its output, the defence
+/// records list who raided the mines and a record's rematch shows its attacker's mines, the rob search shows the rival's mine with what it holds to take, and its raid the defender's lineup and then
 /// its fight (which stops in the engine scene); past the fight's scene the raid's result shows its rewards and the
 /// leader's health.</summary>
 [Collection("client")]
@@ -92,6 +92,10 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => mine.Find("1/BtnInfo").gameObject.activeSelf), "the occupied mine shows its info button");
         Assert.False(mine.Find("1/BtnCollect").gameObject.activeSelf);
         Assert.Contains("0xDA03 -> 0xDA04 GSTAckUnlockMine", client.ServerLog());
+        Press(mine.Find("1/BtnInfo").gameObject); // its info: the output, and its close
+        Assert.Equal(string.Format(Game.GetLanguageByKey("LingKai1015082"), 200), mine.Find("1/Name").GetComponent<UILabel>().text);
+        Press(mine.Find("1/Name/CloseInfo").gameObject);
+        Assert.False(mine.Find("1/Name").gameObject.activeSelf, "the info's close hides it");
 
         Click(mines.transform.Find("CampResMain/BottomLeft/RefleshButton").gameObject); // the defence records, newest first
         Assert.True(Until(() => mines.mCampResRecord.gameObject.activeInHierarchy)); // shown once the list is filled
@@ -100,6 +104,13 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal(Game.GetLanguageByKey("CampMineTitle00016", "Cao Cao", ""), rows.Find("1/Name").GetComponent<UILabel>().text);
         Click(mines.mCampResRecord.transform.Find("CloseRecord").gameObject);
         Assert.False(mines.mCampResRecord.gameObject.activeSelf, "the records' close hides them");
+        Press(mines.transform.Find("CampResMain/BottomLeft/RefleshButton").gameObject); // a record's rematch: its attacker's mines
+        Assert.True(Until(() => mines.mCampResRecord.gameObject.activeInHierarchy));
+        Press(rows.Find("1/Btn").gameObject);
+        Assert.True(Until(() => mines.transform.Find("CampResMain/Top/Title/Label").GetComponent<UILabel>().text == Game.GetLanguageByKey("CampMineTitle00024", "Cao Cao")), "the rematch shows Cao Cao's mines");
+        Assert.Equal("[b]×500", mines.transform.Find("CampResMain/Other/1/Info/Text").GetComponent<UILabel>().text);
+        Press(mines.transform.Find("CampResMain/Other/BtnReturnMine").gameObject);
+        Assert.True(Until(() => mine.gameObject.activeSelf), "the return shows the own mines again");
 
         Click(mines.transform.Find("CampResMain/BottomRight/BtnGoBattle").gameObject); // the rob search
         Transform rival = mines.transform.Find("CampResMain/Other");
@@ -300,16 +311,19 @@ public class CampWarJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 31, the camp war's personal task: its give-up asks the price and, confirmed, is sent and the task asked
-/// for again; the close hides the task panel.</summary>
+/// <summary>Job 31, the camp war's tasks, ranking and phantoms, with the national task's reward claimable: the personal
+/// task's give-up asks the price and, confirmed, is sent and the task asked for again; the national task's reward is
+/// claimed; the close hides the task panel. The kill ranking shows its rows and the player's own; the phantom list shows
+/// the squad's phantom and its recall, confirmed, takes it off the list.</summary>
 [Collection("client")]
-public class CampWarTaskJobTests : IClassFixture<LoggedInClientFixture>
+public class CampWarTaskJobTests : IClassFixture<CampWarTaskJobTests.RewardClaimable>
 {
+    public class RewardClaimable : LoggedInClientFixture { public RewardClaimable() : base("NGAckCampNewBattleNationalTask {\"rewardStatus\":2}") { } }
     private readonly LoggedInClientFixture client;
-    public CampWarTaskJobTests(LoggedInClientFixture client) { this.client = client; }
+    public CampWarTaskJobTests(RewardClaimable client) { this.client = client; }
 
     [Fact]
-    public void PersonalTaskIsGivenUp()
+    public void TasksRankingAndPhantoms()
     {
         CampJobTests.JoinFromTheBuilding(3);
         BackToCity();
@@ -327,8 +341,37 @@ public class CampWarTaskJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => System.Text.RegularExpressions.Regex.Matches(client.ServerLog(), "0xC92D -> 0xC92E").Count == 3), "the given-up task is asked for again");
         Assert.Contains("0xC92B -> 0xC92C NGAckCampNewBattleSelfTaskGet", client.ServerLog());
         Assert.True(task.gameObject.activeSelf);
+        Press(war.transform.Find("PanelBg/TopLeft/BtnTask").gameObject); // the national task's reward
+        Assert.True(Until(() => task.Find("PanelReward/Reward/BtnGetReward").gameObject.activeSelf), "the claimable reward offers its claim");
+        int asked = System.Text.RegularExpressions.Regex.Matches(client.ServerLog(), "0xC921 -> 0xC922").Count;
+        Press(task.Find("PanelReward/Reward/BtnGetReward").gameObject);
+        Assert.Equal(Game.GetLanguageByKey("CustomsPointUI00000016"), task.Find("PanelReward/Reward/BtnGetRewardAn/Text").GetComponent<UILabel>().text);
+        Assert.True(Until(() => System.Text.RegularExpressions.Regex.Matches(client.ServerLog(), "0xC921 -> 0xC922").Count > asked), "the claim is answered and the task asked for again");
+        Assert.Contains("0xC923 -> 0xC924", client.ServerLog());
         Click(task.Find("BtnCloseTask").gameObject);
         Assert.False(task.gameObject.activeSelf);
+
+        Transform rank = war.transform.Find("PanelCampRank");
+        Press(war.transform.Find("PanelBg/TopLeft/OpenCampRank").gameObject);
+        Assert.True(Until(() => rank.Find("Self/countLabel").GetComponent<UILabel>().text == "[b]120"), "the ranking shows once its rows' forms come, with the player's own row");
+        Assert.Contains("0x819C -> 0xB20A NGAckRoleFormsInfo", client.ServerLog());
+        Assert.Equal("[b]Cao Cao", rank.Find("ScrollView/Items/Row0/nameLabel").GetComponent<UILabel>().text);
+        Press(rank.Find("CloseCampRank").gameObject);
+        Assert.False(rank.gameObject.activeSelf);
+
+        Transform ghosts = war.transform.Find("PanelGhost/GameObject/PanelShow/Items");
+        Press(war.transform.Find("PanelBg/TopLeft/OpenGhost").gameObject);
+        Assert.True(Until(() => ghosts.Find("0/Text").GetComponent<UILabel>().text == "[b]" + Game.GetLanguageByKey("CampCity1")), "the phantom list shows the phantom's city");
+        string hero = Game.GetLanguageByKey("HeroName1001");
+        Assert.Equal("[b]" + string.Format(Game.GetLanguageByKey("CampBattle00023"), hero), ghosts.Find("0/Name").GetComponent<UILabel>().text);
+        Press(ghosts.Find("0/BtnDeleteGhost").gameObject);
+        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the recall asks first");
+        Assert.Equal("[F9F3C9][b]" + Game.GetLanguageByKey("CampTaskDes00063") + hero, confirm.transform.Find("Text").GetComponent<UILabel>().text);
+        Press(confirm.transform.Find("Btn1").gameObject);
+        Assert.True(Until(() => !ghosts.Find("0").gameObject.activeSelf), "the recalled phantom leaves the list");
+        Assert.Contains("0x819E -> 0x8199 NGAckCampNewBattleDeleteGhost", client.ServerLog());
+        Press(war.transform.Find("PanelGhost/CloseGhost").gameObject);
+        Assert.False(war.transform.Find("PanelGhost").gameObject.activeSelf);
         Click(war.transform.Find("CloseBtn").gameObject);
         Assert.True(Until(() => Shown<HRSceneCampNewBattleWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "the close leaves the war map for the main city");
         BackToCity();

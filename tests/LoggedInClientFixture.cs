@@ -103,6 +103,13 @@ public class LoggedInClientFixture : IDisposable
 
     public static void Click(GameObject go) { UICamera.Notify(go, "OnClick", null); }
 
+    /// <summary>Clicks as a person can: only an active object with an enabled BoxCollider (the engine's ray hits nothing else).</summary>
+    public static void Press(GameObject go)
+    {
+        Assert.True(go.activeInHierarchy && go.GetComponents<BoxCollider>().Any(c => c.enabled), go.name + " can be pressed");
+        Click(go);
+    }
+
     /// <summary>Steps frames at the engine's pace (so the network keeps up, as in a real player) until the condition holds, then a few more for the window to settle.</summary>
     public static bool Until(Func<bool> condition, int maxFrames = 900)
     {

@@ -88,6 +88,8 @@ namespace GameServer
         // Requests whose class the id's name does not give (read off the client's senders), for copying their fields.
         static readonly Dictionary<int, System.Type> requestClasses = new Dictionary<int, System.Type>
         {
+            [ProtocolID.NID_REQ_STARRANK_FORMSINFO] = typeof(NGReqRoleFormsInfo),
+            [ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_GHOST_DELETE] = typeof(NGReqCampNewBattleDeleteGhost),
             [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
@@ -104,6 +106,7 @@ namespace GameServer
             [(int)ID.ReqZoneRanks] = typeof(NGReqNewArenaZoneRanks),
             [(int)ID.ReqArenaSingleRecordReport] = typeof(NGReqSingleRecordReport),
             [(int)ID.ReqArenaReports] = typeof(NGReqArenaResult),
+            [(int)ID.ReqMatchMine] = typeof(GSTReqMatchMineCampRes),
         };
 
         // Reply or push fields that carry a request's field of another name (reply class.field -> the request's field).
@@ -115,9 +118,12 @@ namespace GameServer
             ["NGAckChangeLeagueName.name"] = "broad", // the guild's new name (NGReqChangeLeagueName)
         };
 
-        // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (ActiveShopProxy).
+        // Requests the client sends by number only (no name in NET_ID_DEFINE) -> the reply its handler reads (the camp war's
+        // PlayerCampNewBattleProxy, ActiveShopProxy).
         static readonly Dictionary<int, KeyValuePair<int, System.Type>> numberedReplies = new Dictionary<int, KeyValuePair<int, System.Type>>
         {
+            [ProtocolID.NID_REQ_STARRANK_FORMSINFO] = new KeyValuePair<int, System.Type>(ProtocolID.NID_ACK_ROLE_FORMSINFO, typeof(NGAckRoleFormsInfo)),
+            [ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_GHOST_DELETE] = new KeyValuePair<int, System.Type>(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE, typeof(NGAckCampNewBattleDeleteGhost)),
             [55071] = new KeyValuePair<int, System.Type>(55072, typeof(NGAckActiveShopInfo)),
             [55073] = new KeyValuePair<int, System.Type>(55074, null),
         };
