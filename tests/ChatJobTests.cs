@@ -1,3 +1,4 @@
+using System.Linq;
 using SanGuo.Protocol;
 using UnityEngine;
 using Xunit;
@@ -5,7 +6,8 @@ using static LoggedInClientFixture;
 
 /// <summary>Job 44, chat, from the HUD's chat button: a world line is sent and shows in the world tab and the ticker; a
 /// private line goes to a player from his card, who is then blacklisted, and a whisper to him is refused; the panel's
-/// close slides it back; the role info's blacklist shows its player, who is taken off.</summary>
+/// close slides it back; the role info's blacklist shows its player, who is taken off; the guild tab's item link opens
+/// its tip; a player found by id shows his card and becomes the whisper target.</summary>
 [Collection("client")]
 public class ChatJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -43,6 +45,43 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains(string.Format(Game.GetLanguageByKey("LingKai1015009"), mine.data.user.name) + "：hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelBg/ShowText/Label").text);
         Assert.True(Until(() => PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/0/Buy/Text").text == "[b][FFC600]" + string.Format(Game.GetLanguageByKey("ChatNotice0002"), "Wei", "Luoyang"))); // the server's notice after the line
         Assert.Equal("[b]hello world", PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/1/Buy/Text").text); // the world tab's row
+
+        // The guild tab lists the recruit notice; a click on its item link opens the item's tip.
+        Click(PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, "PanelBg/BtnType3").gameObject);
+        UILabel notice = PublicFunction.GetComponentByLocalPath<UILabel>(chat.gameObject, "PanelShow/Items/0/Buy/Text");
+        Vector4 d = notice.drawingDimensions;
+        UICamera.lastHit = new RaycastHit { point = (from y in Enumerable.Range(0, 10) from x in Enumerable.Range(0, notice.width) // the point the engine's ray hit
+            select notice.transform.TransformPoint(new Vector3(d.x + x, d.w - 1 - y * notice.fontSize, 0))).First(p => notice.GetUrlAtPosition(p) == "20001") };
+        Click(notice.gameObject);
+        Assert.True(Until(() => Shown<HRSceneTipWndComponent>()?.GetComponentsInChildren<UILabel>().Any(l => l.text.Contains(Game.GetLanguageByKey("ItemName20001"))) == true));
+        Game.GetUIManager().CloseWnd(PlayerTIPWnd.NAME);
+        CloseChat(chat);
+    }
+
+    [Fact]
+    public void FindAPlayerByIdShowsHisCardAndMakesHimTheWhisperTarget()
+    {
+        HRSceneChatWndComponent chat = OpenChat();
+        System.Func<string, GameObject> at = path => PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, path).gameObject;
+        Click(at("PanelBg/BtnType2"));
+        Click(at("PanelBg/BtnFindName"));
+        UIInput input = at("PanelBuy/PanelFind/FindInput").GetComponent<UIInput>();
+        input.value = "20002";
+        Click(at("PanelBuy/PanelFind/BtnFind"));
+        Assert.True(Until(() => at("PanelBuy/PanelFind/BigBG/Name").GetComponent<UILabel>().text == "[b]Sun Quan"));
+        using (NotificationsHeard tips = new NotificationsHeard(WndCmdType.FLOATING_TEXT))
+        {
+            input.value = "77777";
+            Click(at("PanelBuy/PanelFind/BtnFind"));
+            Assert.True(Until(() => tips.Saw(WndCmdType.FLOATING_TEXT)));
+            Assert.Equal(Game.GetLanguageByKey("Des0x03"), tips.Last(WndCmdType.FLOATING_TEXT).Body); // no such player
+        }
+        input.value = "20002";
+        Click(at("PanelBuy/PanelFind/BtnFindYes"));
+        Assert.True(Until(() => !at("PanelBuy/PanelFind").activeSelf && at("PanelBg/Input2/Name").GetComponent<UILabel>().text == "[b]Sun Quan"));
+        Click(at("PanelBg/BtnFindName"));
+        Click(at("PanelBuy/PanelFind/BtnCloseFind"));
+        Assert.False(at("PanelBuy/PanelFind").activeSelf);
         CloseChat(chat);
     }
 

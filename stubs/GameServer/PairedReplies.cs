@@ -205,6 +205,8 @@ namespace GameServer
             }
             object ack = Filled(reply.Value, req);
             CopySharedFields(req, ack);
+            if (req is NGReqRolesShowInfo asked) // show info only for the roles asked
+                ((NGAckRolesShowInfo)ack).roles.RemoveAll(r => !asked.roleIds.Contains(r.roleId));
             try
             {
                 SendPushes(conn, reply.Value.Name, req, true);

@@ -363,7 +363,7 @@ public static class PlayerErrorCode {
 }
 
 public static class PlayerInfoHideType {
-    public const int PlayerInfoHideType_Friend = 1;
+    public const int PlayerInfoHideType_Friend = (int)ModuleJumpManager.MODULE.ID_MODULE_MAIN_CHAT; // the chat's look-up session RankProxy reads
 }
 
 public static class PopUpInstructionType {
