@@ -157,7 +157,8 @@ public class GuildBeastFightTests : IClassFixture<BeastOutClient>
 
 /// <summary>Job 34, the guild dungeon, from the lobby's dungeon button: the map shows its spots with their stars and its
 /// close shows the lobby again; a spot's fight goes from its panel through the line-up to the fight's request and ground
-/// (up to the battle scene).</summary>
+/// (up to the battle scene), and after its end the map offers to save its stars, which are saved. The rule shows the
+/// rewards of the three difficulties; the leader's reset, confirmed, sends the guild back to the lobby.</summary>
 [Collection("client")]
 public class GuildDungeonTests : IClassFixture<GuildMemberClient>
 {
@@ -167,9 +168,7 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
     /// <summary>From the building's lobby, the dungeon button, until the map shows its spots.</summary>
     internal static UILegionCheckpointMain OpenMap()
     {
-        Tap("procedure_need_armyGroup");
-        Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
-        ClickBound("MSGGuildTollgate");
+        OpenDungeon();
         UILegionCheckpointMain map = null;
         Assert.True(Until(() => (map = Shown<UILegionCheckpointMain>()) != null && GuildLobbyTests.Labels(map, "Label2").Length == 3 && GuildLobbyTests.Labels(map, "Label2")[0] != ""), "the map shows its spots");
         return map;
@@ -195,6 +194,89 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
         Click(lineUp.combatBtn);
         Assert.True(Until(GuildBeastFightTests.BattleHasItsSource, 600), "the spot's ground reaches the battle");
         Assert.Contains("0xF205 -> 0xF206", client.ServerLog());
+
+        // The fight scene's fight end; "next" leaves for the main city (the level-60 role's guide waits there).
+        FightEnds(b => b.SendLegionCommBattleSubmit(true));
+        ClickBound("OnClickNextCoustomBtn");
+        Assert.True(Until(() => Application.loadedLevelName.StartsWith("MainScene") && Shown<MainSceneWndComponent>() != null, 600));
+        UILegionCheckpointSavePanel save = OpenMap().transform.parent.Find("SavePanel").GetComponent<UILegionCheckpointSavePanel>();
+        Assert.True(Until(() => save.gameObject.activeSelf), "the map offers to save the fight's stars");
+        Assert.Equal("是否保存本次在城门获得的星数？", GuildLobbyTests.Labels(save, "Tip1")[0]);
+        Press(save, "BtnSaveYes");
+        Assert.True(Until(() => !save.gameObject.activeSelf && client.ServerLog().Contains("0xF209 -> 0xF20A NGAckSaveSpotStars")), "the save is answered");
+        BackToCity();
+    }
+
+    internal static void OpenDungeon()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
+        ClickBound("MSGGuildTollgate");
+    }
+
+    /// <summary>The confirmation shows its question; its yes.</summary>
+    internal static void Confirm(string question)
+    {
+        HRSceneTipConfirmationWndComponent confirm = null;
+        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null));
+        Assert.Equal("[F9F3C9][b]" + question, confirm.transform.Find("Text").GetComponent<UILabel>().text);
+        Click(confirm.transform.Find("Btn1").gameObject);
+    }
+
+    /// <summary>A person's press: only an active object with an enabled BoxCollider takes it.</summary>
+    internal static void Press(Component under, string path)
+    {
+        GameObject go = under.transform.Find(path).gameObject;
+        Assert.True(go.activeInHierarchy && go.GetComponents<BoxCollider>().Any(c => c.enabled), path + " can be pressed");
+        Click(go);
+    }
+
+    [Fact]
+    public void RuleShowsTheRewardsAndTheLeadersResetSendsBackToTheLobby()
+    {
+        UILegionCheckpointMain map = OpenMap();
+        Press(map, "RuleButton");
+        CampInstructionWndComp rule = null;
+        Assert.True(Until(() => (rule = Shown<CampInstructionWndComp>()) != null && GuildLobbyTests.Labels(rule, "m_center").Contains("[b]困难难度")), "the rule lists the third difficulty's rewards");
+        Assert.Equal("军团副本说明", rule.m_title.text);
+        ClickBound("close");
+        Assert.True(Until(() => Shown<CampInstructionWndComp>() == null));
+
+        Assert.Equal("剩余1次", GuildLobbyTests.Labels(map, "Less")[0]);
+        Press(map, "TopRight/BtnReset");
+        Confirm("重置后副本进度将清空，确定重置吗？");
+        Assert.True(Until(() => Shown<UILegionCheckpointMain>() == null && Shown<NewGuildPreLobbyComponent>() != null && Shown<TextTipsComponent>()?.contentLabel.text == "团长重置了军团副本"), "the guild's reset notice sends the leader back to the lobby");
+        Assert.Contains("0xF213 -> 0xF214", client.ServerLog());
+        BackToCity();
+    }
+}
+
+/// <summary>A client in guild 7 (its leader) whose dungeon is not yet opened (level 0).</summary>
+public class DungeonNotOpenedClient : GuildMemberClient
+{
+    public DungeonNotOpenedClient() : base("NGAckPvebossBaseInfo {\"pvebosslv\":0}") { }
+}
+
+/// <summary>Job 34, the dungeon not yet opened: the leader picks the easy difficulty, confirmed, which asks to open it;
+/// the panel's close goes back to the lobby.</summary>
+[Collection("client")]
+public class GuildDungeonDifficultyTests : IClassFixture<DungeonNotOpenedClient>
+{
+    private readonly DungeonNotOpenedClient client;
+    public GuildDungeonDifficultyTests(DungeonNotOpenedClient client) { this.client = client; }
+
+    [Fact]
+    public void EasyDifficultyIsAskedToOpen()
+    {
+        GuildDungeonTests.OpenDungeon();
+        UILegionCheckpointDifficultChoose choose = null;
+        Assert.True(Until(() => (choose = Shown<UILegionCheckpointDifficultChoose>()) != null));
+        GuildDungeonTests.Press(choose, "Difficult1/Difficult");
+        GuildDungeonTests.Confirm("确定以简单难度开启军团副本吗？");
+        Assert.True(Until(() => client.ServerLog().Contains("0xF203 -> 0xF204 NGAckOpenPveboss")));
+        GuildDungeonTests.Press(choose, "CloseEnter");
+        Assert.True(Until(() => Shown<UILegionCheckpointDifficultChoose>() == null && Shown<NewGuildPreLobbyComponent>() != null), "the close goes back to the lobby");
+        BackToCity();
     }
 }
 

@@ -399,14 +399,18 @@ namespace GameServer
             return msg;
         }
 
-        /// <summary>Sends the pushes the data file names before or after a reply of this class (or reply id name, for a reply with no body), each filled from its own lines, the request's same-named fields (as a reply) and its push line.</summary>
+        /// <summary>Sends the pushes the data file names before or after a reply of this class (or reply id name, for a reply with no body), each (but one named by its id name, which has no body) filled from its own lines, the request's same-named fields (as a reply) and its push line.</summary>
         void SendPushes(Conn conn, string reply, object req, bool before)
         {
             foreach (KeyValuePair<int, string> push in data.Pushes(reply, before))
             {
-                object msg = Filled(Array.Find(typeof(MSGHead).Assembly.GetTypes(), t => t.Name == push.Value), req);
-                CopySharedFields(req, msg);
-                data.FillPush(msg, reply, push.Key);
+                System.Type type = Array.Find(typeof(MSGHead).Assembly.GetTypes(), t => t.Name == push.Value);
+                object msg = type == null ? null : Filled(type, req); // a push named by its NET_ID_DEFINE.ID name has no body
+                if (msg != null)
+                {
+                    CopySharedFields(req, msg);
+                    data.FillPush(msg, reply, push.Key);
+                }
                 Print("[game] push 0x" + push.Key.ToString("X4") + " " + push.Value);
                 Send(conn, push.Key, (uint)NetMessageDefine.ID.MID.MID_NO_ERROR, msg);
             }
