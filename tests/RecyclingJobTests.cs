@@ -41,7 +41,7 @@ public class RecyclingJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 15, recycling: the building's window lists the heroes that can be recycled (not the leader); a chosen hero's return shows and, once recycled, it leaves the list; recycling with none chosen is refused; the item tab recycles the bag's gems.</summary>
+/// <summary>Job 15, recycling: the building's window lists the heroes that can be recycled (not the leader); a chosen hero's return shows and, once recycled, it leaves the list; recycling with none chosen is refused; the item tab recycles part of the bag's gems, its count set in a pick's popup; the artifact tab recycles a chosen artifact.</summary>
 [Collection("client")]
 public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
 {
@@ -95,21 +95,67 @@ public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
         }
     }
 
+    /// <summary>A press as a person's: only on an active object with an enabled collider (by a path: in the recycling window).</summary>
+    private static void Press(GameObject go) { Assert.True(go.activeInHierarchy && go.GetComponents<BoxCollider>().Any(c => c.enabled), go.name); Click(go); }
+    private static void Press(string path) { Press(Shown<HRSceneRecyclingWndComponent>().transform.Find(path).gameObject); }
+    private static string Text(string path) { return Shown<HRSceneRecyclingWndComponent>().transform.Find(path).GetComponent<UILabel>().text; }
+
     [Fact]
-    public void RecyclingAnItemFromTheItemTabTakesItOffTheList()
+    public void RecyclingPartOfAnItemStackFromTheItemTabLeavesTheRest()
     {
         BackToCity();
         Tap("procedure_need_refiningAndChemicals");
         Assert.True(Until(() => Shown<HRSceneRecyclingWndComponent>() != null));
-        Click(Shown<HRSceneRecyclingWndComponent>().transform.Find("PanelBg/WindegetBg/BtnType3").gameObject);
+        Press("PanelBg/WindegetBg/BtnType3");
         string gem = Game.GetLanguageByKey("ItemName60001");
         Assert.True(Until(() => Labels<HRSceneRecyclingWndComponent>().Any(l => l.Contains(gem)))); // the bag's six gems, 100 tokens each
-        Click(Shown<HRSceneRecyclingWndComponent>().GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject);
+        Press(Shown<HRSceneRecyclingWndComponent>().GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject);
         Assert.Contains("[b][FFF9C5]600", Labels<HRSceneRecyclingWndComponent>());
+        Assert.Equal("[b]6", Text("PanelBg/WindegetBg1/BtnGift0/LabelNum0")); // the whole stack picked, in slot 0
 
-        Click(GameObject.Find("BtnRefinery"));
+        Press("PanelBg/WindegetBg1/BtnGift0"); // its quantity popup
+        Assert.Equal("[b]" + string.Format(Game.GetLanguageByKey("ItemRecycle0000004"), 6, 6), Text("PanelShow/RecyclingFly/mBuyText2"));
+        foreach (var (button, count) in new[] { ("App", 5), ("Add", 6), ("App5", 0), ("Add5", 6), ("App", 5) })
+        {
+            Press("PanelShow/RecyclingFly/" + button);
+            Assert.Equal("[b]" + count, Text("PanelShow/RecyclingFly/mBuyText"));
+        }
+        Press("PanelShow/RecyclingFly/Yes");
+        Assert.Equal("[b]5", Text("PanelBg/WindegetBg1/BtnGift0/LabelNum0"));
 
-        Assert.True(Until(() => !Labels<HRSceneRecyclingWndComponent>().Any(l => l.Contains(gem))));
+        using (NotificationsHeard tips = new NotificationsHeard(NotificationName.MSG_ERRORCODE_HINT))
+        {
+            Press("PanelBg/BtnRefinery");
+
+            string left = "[b]" + string.Format(Game.GetLanguageByKey("ItemRecycle0000001"), 1);
+            Assert.True(Until(() => Labels<HRSceneRecyclingWndComponent>().Contains(left)), "one gem is left");
+            Assert.Equal(Game.GetLanguageByKey("ItemRecycle0000006"), tips.Last(NotificationName.MSG_ERRORCODE_HINT).Body);
+        }
         Assert.Contains("0xC301 -> 0xC302", client.ServerLog());
+    }
+
+    [Fact]
+    public void RecyclingAnArtifactFromTheArtifactTabTakesItOffTheList()
+    {
+        BackToCity();
+        Tap("procedure_need_refiningAndChemicals");
+        Assert.True(Until(() => Shown<HRSceneRecyclingWndComponent>() != null));
+        Press("PanelBg/WindegetBg/BtnType4");
+        HRSceneFuseWndComponent1 tab = Shown<HRSceneFuseWndComponent1>();
+        string book = Game.GetLanguageByKey("ItemName70002");
+        Assert.Equal(3, Labels<HRSceneFuseWndComponent1>().Count(l => l.Contains(book))); // the bag's three books, 100 each (Item.xml Recycle)
+        Press(tab.GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject);
+        Assert.Equal("[b]100", tab.transform.Find("PanelBg/WindegetBg1/Text").GetComponent<UILabel>().text);
+
+        Press("PlayerFuseWnd/PanelBg/BtnRefinery");
+        Assert.True(Until(() => GameObject.Find("Btn1") != null), "the question shows");
+        using (NotificationsHeard tips = new NotificationsHeard(NotificationName.MSG_ERRORCODE_HINT))
+        {
+            Press(GameObject.Find("Btn1"));
+
+            Assert.True(Until(() => Labels<HRSceneFuseWndComponent1>().Count(l => l.Contains(book)) == 2), "the book leaves the list");
+            Assert.Equal(Game.GetLanguageByKey("ItemRecycle0000006"), tips.Last(NotificationName.MSG_ERRORCODE_HINT).Body);
+        }
+        Assert.Contains("0xDD1A -> 0xDD1B", client.ServerLog());
     }
 }

@@ -111,7 +111,7 @@ namespace GameServer
         {
             ["NGAckSaveForm.heros"] = "form", // the line-up saved (NGReqSaveFromFormat)
             ["NGNtyUpdateRoleInfo.value"] = "tid", // the picture chosen (NGReqModPic), as the role's new value
-            ["NGAckDelEquipOneOrMore.vecDelEquipList"] = "vecEquipId", // the artifacts sold (NGReqEquipSell)
+            ["NGAckDelEquipOneOrMore.vecDelEquipList"] = "vecEquipId", // the artifacts sold or recycled (NGReqEquipSell, NGReqEquipRecycle)
             ["NGAckChangeLeagueName.name"] = "broad", // the guild's new name (NGReqChangeLeagueName)
         };
 
