@@ -95,9 +95,8 @@ public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
         }
     }
 
-    /// <summary>A press as a person's: only on an active object with an enabled collider (by a path: in the recycling window).</summary>
-    private static void Press(GameObject go) { Assert.True(go.activeInHierarchy && go.GetComponents<BoxCollider>().Any(c => c.enabled), go.name); Click(go); }
-    private static void Press(string path) { Press(Shown<HRSceneRecyclingWndComponent>().transform.Find(path).gameObject); }
+    /// <summary>A person's press (LoggedInClientFixture.Press) on an object of the recycling window, by its path.</summary>
+    private static void Press(string path) { LoggedInClientFixture.Press(Shown<HRSceneRecyclingWndComponent>().transform.Find(path).gameObject); }
     private static string Text(string path) { return Shown<HRSceneRecyclingWndComponent>().transform.Find(path).GetComponent<UILabel>().text; }
 
     [Fact]
@@ -109,7 +108,7 @@ public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
         Press("PanelBg/WindegetBg/BtnType3");
         string gem = Game.GetLanguageByKey("ItemName60001");
         Assert.True(Until(() => Labels<HRSceneRecyclingWndComponent>().Any(l => l.Contains(gem)))); // the bag's six gems, 100 tokens each
-        Press(Shown<HRSceneRecyclingWndComponent>().GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject);
+        LoggedInClientFixture.Press(Shown<HRSceneRecyclingWndComponent>().GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject);
         Assert.Contains("[b][FFF9C5]600", Labels<HRSceneRecyclingWndComponent>());
         Assert.Equal("[b]6", Text("PanelBg/WindegetBg1/BtnGift0/LabelNum0")); // the whole stack picked, in slot 0
 
@@ -144,14 +143,14 @@ public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
         HRSceneFuseWndComponent1 tab = Shown<HRSceneFuseWndComponent1>();
         string book = Game.GetLanguageByKey("ItemName70002");
         Assert.Equal(3, Labels<HRSceneFuseWndComponent1>().Count(l => l.Contains(book))); // the bag's three books, 100 each (Item.xml Recycle)
-        Press(tab.GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject);
+        LoggedInClientFixture.Press(tab.GetComponentsInChildren<UnityEngine.BoxCollider>().First(c => c.name == "Buy").gameObject);
         Assert.Equal("[b]100", tab.transform.Find("PanelBg/WindegetBg1/Text").GetComponent<UILabel>().text);
 
         Press("PlayerFuseWnd/PanelBg/BtnRefinery");
         Assert.True(Until(() => GameObject.Find("Btn1") != null), "the question shows");
         using (NotificationsHeard tips = new NotificationsHeard(NotificationName.MSG_ERRORCODE_HINT))
         {
-            Press(GameObject.Find("Btn1"));
+            LoggedInClientFixture.Press(GameObject.Find("Btn1"));
 
             Assert.True(Until(() => Labels<HRSceneFuseWndComponent1>().Count(l => l.Contains(book)) == 2), "the book leaves the list");
             Assert.Equal(Game.GetLanguageByKey("ItemRecycle0000006"), tips.Last(NotificationName.MSG_ERRORCODE_HINT).Body);
