@@ -380,7 +380,7 @@ public class CampWheelSpinJobTests : IClassFixture<LoggedInClientFixture>
         {
             Click(wheel.transform.Find("BtnShowTip").gameObject);
             Assert.True(Until(() => prize.Heard.Count > 0, 600), "the roll reply's slot stops the wheel and its prize flies");
-            Assert.Equal(10004u, Assert.Single(((ErrorCodeWnd.ItemCoinCollect)prize.Heard[0].Body).collects).tid);
+            Assert.Equal(10204u, Assert.Single(((ErrorCodeWnd.ItemCoinCollect)prize.Heard[0].Body).collects).tid);
         }
         Assert.InRange(wheel.transform.Find("BtnShow").localEulerAngles.z, 89f, 91f); // slot 3
         Assert.True(Until(() => wheel.transform.Find("BtnShow/Goods3/Tips").GetComponent<UILabel>().text == "[b]1"), "the slot's count drops once the prize has arrived");

@@ -52,7 +52,7 @@ public class HeroTrialFromBuildingTests : IClassFixture<LoggedInClientFixture>
         battle.EnterTrialsBattle(proxy.trialTollgate.currentEmeny);
         Assert.True(Until(() => client.ServerLog().Contains("0xBF15 -> 0xBF16"), 600), "the fight gets its ground");
         PVEUIResultWndComponent result = FightEnds(b => b.SendTrialBattleSubmit(true));
-        Assert.NotNull(result.rewardAttachObj.transform.Find("10001"));
+        Assert.NotNull(result.rewardAttachObj.transform.Find("10201"));
         Assert.True(Until(() => result.leaderAttachObj.GetComponentInChildren<BattleHeroExpProgress>().progressBar.value == 1), "the leader's health bar once the lineup's state comes");
         BackToCity();
     }

@@ -169,7 +169,7 @@ public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
         BattleScene battle = Game.GetScenesManager().GetBattleScene();
         StartFight(battle);
         PVEUIResultWndComponent result = FightEnds(b => b.SendCarbonBattleSubmit(true));
-        Assert.NotNull(result.rewardAttachObj.transform.Find("10001"));
+        Assert.NotNull(result.rewardAttachObj.transform.Find("10201"));
         Assert.Equal(3, Shown<BattleResultWinComponent>().winObj.transform.childCount);
 
         ClickBound("OnClickNextCoustomBtn");
@@ -193,7 +193,7 @@ public class PVESweepWithoutTicketsTests : System.IDisposable
         StartTests.TearDownClient();
         int httpPort = SetUpFiles(dir);
         servers.DataFile = System.IO.Path.Combine(dir, "ServerData.txt");
-        System.IO.File.WriteAllLines(servers.DataFile, System.Linq.Enumerable.Where(System.IO.File.ReadAllLines(System.IO.Path.Combine(System.AppContext.BaseDirectory, "ServerData.txt")), l => !l.Contains("\"tid\":10002")));
+        System.IO.File.WriteAllLines(servers.DataFile, System.Linq.Enumerable.Where(System.IO.File.ReadAllLines(System.IO.Path.Combine(System.AppContext.BaseDirectory, "ServerData.txt")), l => !l.Contains("\"tid\":10202")));
         servers.Log = System.IO.TextWriter.Null;
         servers.Start(httpPort, 0, 0, "1.0.0");
     }

@@ -67,7 +67,7 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
         Click(redeem.sureBtn.gameObject);
 
         Assert.True(Until(() => Shown<HRSceneBagTipWndComponent>() != null));
-        Assert.Equal(10001, Game.GetProxy<RecyclingProxy>(RecyclingProxy.NAME).mRecyclingGoodsList[0].tid);
+        Assert.Equal(10201, Game.GetProxy<RecyclingProxy>(RecyclingProxy.NAME).mRecyclingGoodsList[0].tid);
     }
 }
 

@@ -17,7 +17,7 @@ public class RecyclingJobTests : ClientProxyTestBase
     {
         int done = MessageTypeDefine.EVENT_PROTOCOL + OPERATION.NG_ACK_EQUIP_RECYCLE;
         NGAckEquipRecycle ack = new NGAckEquipRecycle();
-        ack.vecItemRecycle.Add(new StEquipIdCount { dwId = 10001, dwCount = 5 });
+        ack.vecItemRecycle.Add(new StEquipIdCount { dwId = 10201, dwCount = 5 });
         using (NotificationsHeard notes = new NotificationsHeard(done))
         {
             Deliver(0xDD1B, ack);

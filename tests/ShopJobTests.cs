@@ -33,7 +33,7 @@ public class ShopJobTests : ClientProxyTestBase
         PlayerBaseInfo me = new PlayerBaseInfo(new NGNtyLoginInitInfo { userID = 1, level = 30, stRecoverTime = new TGameAPStaminaTime() });
         typeof(PlayerProxy).GetField("mPlayerBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Game.GetProxy<PlayerProxy>(PlayerProxy.NAME), me);
         NGAckShopData ack = new NGAckShopData { nShopType = 1, nTimeOut = 200, nMysteryFreeRefreshUsedCount = 3 };
-        ack.unItemList.Add(new NGAckShopItems { unItemID = 10001, nBuyCount = 1 });
+        ack.unItemList.Add(new NGAckShopItems { unItemID = 10201, nBuyCount = 1 });
 
         Deliver(48388, ack);
 
@@ -59,7 +59,7 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
         HRSceneShopWndComponent wnd = null;
         Transform item = null;
         Assert.True(Until(() => (wnd = Shown<HRSceneShopWndComponent>()) != null && (item = wnd.mGameObjectItems.transform.Find("Row/Item")).gameObject.activeInHierarchy), "the diamond shop's goods show");
-        Assert.Equal("[009eff][b]" + Game.GetLanguageByKey("ItemName10001") + "[-]", item.Find("Icon/Label").GetComponent<UILabel>().text);
+        Assert.Equal("[009eff][b]" + Game.GetLanguageByKey("ItemName10201") + "[-]", item.Find("Icon/Label").GetComponent<UILabel>().text);
         Assert.Equal("[b]100", item.Find("Gold/Gold").GetComponent<UILabel>().text);
         Assert.Equal("[b]" + string.Format(Game.GetLanguageByKey("ShopUI00000015"), 5), item.Find("Gold/Text").GetComponent<UILabel>().text);
 
@@ -116,7 +116,7 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
         Transform row = null;
         // The window copies its cell "Item" into "Item0" once the list is in (a Find of a missing cell would make a blank one).
         Assert.True(Until(() => (wnd = Shown<HRSceneShopSpecialWndComponent>()) != null && (row = wnd.mGameObjectItems.transform.Find("Row")).childCount > 1 && row.GetChild(1).Find("Gold/Gold").GetComponent<UILabel>().text == "[b]60"), "the special shop's goods show");
-        for (int i = 0; i < 2; i++) // the fragment 20001, then the plain item 10001
+        for (int i = 0; i < 2; i++) // the fragment 20001, then the plain item 10201
         {
             Transform item = row.GetChild(i);
             Click(item.Find("Buy").gameObject);

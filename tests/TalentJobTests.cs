@@ -27,7 +27,7 @@ public class TalentJobTests : IClassFixture<LoggedInClientFixture>
             Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/TalentBtn").gameObject); // no item put in yet
             Assert.Equal(Game.GetLanguageByKey("TalentShow049"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
         }
-        Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/Consume/ConsumePar/10003/Btn").gameObject);
+        Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/Consume/ConsumePar/10203/Btn").gameObject);
         Click(wnd.transform.Find("TalentWnd/TalentSkill/TalentConsumeWnd/TalentBtn").gameObject);
         Assert.True(Until(() => Text(wnd, "BG/Name") == "[b]" + Game.GetLanguageByKey("TalentShow0001") + " +2"));
         Assert.Equal("[b][887467]" + Game.GetLanguageByKey("TalentShow0018") + "2", Text(wnd, "TalentWnd/TalentSkill/TalentConsumeWnd/TalentExp/Curr"));

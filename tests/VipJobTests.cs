@@ -20,7 +20,7 @@ public class VipJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => (wnd = Shown<HRSceneVIPWndComponent>()) != null && wnd.VIPShow.maxNum == 16), "the VIP window gets its gift list");
         Assert.Equal("[b]0/100", wnd.mLabelTip3.text);
         Assert.Equal(string.Format(Game.GetLanguageByKey("VipUI00000006"), 1).Replace("VIP", string.Empty), Text(wnd, "1/Side3/TextTip"));
-        Assert.Equal("10002", Text(wnd, "Row0/Side4/Icon2"));
+        Assert.Equal("10202", Text(wnd, "Row0/Side4/Icon2"));
 
         GameObject above = wnd.VIPShow.transform.Find("1/Side4/Buy1An").gameObject;
         Assert.False(wnd.VIPShow.transform.Find("1/Side4/Buy1").gameObject.activeInHierarchy);
