@@ -300,6 +300,127 @@ public class CampWarJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>Job 31, the camp war city panel's paid actions and a city marker's pop-up: the dart picks an enemy neighbour
+/// and moves the squad there, the phantom is placed in the squad's city, and a tap on the player's other city offers a
+/// look at it.</summary>
+[Collection("client")]
+public class CampWarCityJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampWarCityJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    /// <summary>The war map from the HUD (the camp joined first), and, with squad, the squad's city panel.</summary>
+    internal static HRSceneCampNewBattleWndComponent OpenWar(bool squadsCity = true)
+    {
+        if (Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.campID == 0)
+        {
+            CampJobTests.JoinFromTheBuilding(3);
+            BackToCity();
+        }
+        ClickBound("OnClickCampCall");
+        HRSceneCampNewBattleWndComponent war = null;
+        Assert.True(Until(() => (war = Shown<HRSceneCampNewBattleWndComponent>()) != null && war.mNowChooseId == 60 && war.transform.Find("PanelBg/Move/AStarPaths/3/Can").gameObject.activeSelf), "the war map gets its data");
+        if (squadsCity)
+        {
+            Click(war.transform.Find("PanelBg/BottomRight/GameObject/BtnBuild1/HasGo1").gameObject);
+            Assert.True(Until(() => war.transform.Find("PanelPoint").gameObject.activeSelf), "the squad's city panel");
+        }
+        return war;
+    }
+
+    /// <summary>The map's own ray on a city's marker or its parts: it hits only an active object with a collider.</summary>
+    internal static void TapCity(HRSceneCampNewBattleWndComponent war, string path)
+    {
+        GameObject go = war.transform.Find("PanelBg/Move/AStarPaths/" + path).gameObject;
+        Assert.True(go.activeInHierarchy && go.GetComponent<BoxCollider>().enabled, path + " can be tapped");
+        Call(war.mUICampNewBattleMove, "OnClickModelByName", go);
+    }
+
+    private static void Confirm(string text)
+    {
+        HRSceneTipConfirmationWndComponent confirm = null;
+        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the action asks first");
+        Assert.Equal("[F9F3C9][b]" + text, confirm.transform.Find("Text").GetComponent<UILabel>().text);
+        Click(confirm.transform.Find("Btn1").gameObject);
+    }
+
+    [Fact]
+    public void SquadDartsToTheEnemyNeighbour()
+    {
+        HRSceneCampNewBattleWndComponent war = OpenWar();
+        Click(war.transform.Find("PanelPoint/BtnPoint3").gameObject);
+        Assert.True(war.transform.Find("PanelBg/Move/AStarPaths/2/Choose").gameObject.activeSelf, "the enemy neighbour is marked");
+        Assert.False(war.transform.Find("PanelBg/Move/AStarPaths/3/Choose").gameObject.activeSelf);
+        Assert.False(war.transform.Find("PanelPoint").gameObject.activeSelf);
+        Click(war.transform.Find("PanelDartOrRetreat/BtnCloseDartOrRetreat").gameObject);
+        Assert.True(war.transform.Find("PanelPoint").gameObject.activeSelf, "the pick's close restores the panel");
+        Assert.False(war.transform.Find("PanelBg/Move/AStarPaths/2/Choose").gameObject.activeSelf);
+
+        Click(war.transform.Find("PanelPoint/BtnPoint3").gameObject);
+        TapCity(war, "2/Choose");
+        Confirm("确定突进到长安吗？");
+        Assert.True(Until(() => client.ServerLog().Contains("0xC917 -> 0xC918")), "the squad's data, then its path is sent");
+        Assert.Contains("0xC919 -> 0xC91A NGAckCampNewBattleOneGroupData", client.ServerLog());
+        Assert.False(war.transform.Find("PanelDartOrRetreat").gameObject.activeSelf);
+        BackToCity();
+    }
+
+    [Fact]
+    public void PhantomIsPlacedInTheSquadsCity()
+    {
+        HRSceneCampNewBattleWndComponent war = OpenWar();
+        Assert.Equal("[b]20", war.transform.Find("PanelPoint/BtnPoint4/god").GetComponent<UILabel>().text);
+        Click(war.transform.Find("PanelPoint/BtnPoint4").gameObject);
+        Confirm("确定花费20钻石放置幻象吗？");
+        Assert.True(Until(() => client.ServerLog().Contains("0xC925 -> 0xC926 NGReqCampNewBattlePutPhantom")), "the phantom is placed");
+        Assert.True(war.transform.Find("PanelPoint").gameObject.activeSelf);
+        BackToCity();
+    }
+
+    [Fact]
+    public void MarkerOffersALookAtItsCity()
+    {
+        HRSceneCampNewBattleWndComponent war = OpenWar(false);
+        TapCity(war, "3");
+        Assert.True(war.transform.Find("PanelBg/Move/AStarPaths/3/BtnChooseLook").gameObject.activeSelf, "the pop-up shows");
+        TapCity(war, "3/BtnChoose");
+        Assert.False(war.transform.Find("PanelBg/Move/AStarPaths/3/BtnChooseLook").gameObject.activeSelf, "the cancel hides it");
+        TapCity(war, "3");
+        TapCity(war, "3/BtnChooseLook");
+        Assert.True(Until(() => war.transform.Find("PanelPoint").gameObject.activeSelf), "the look opens the city's panel");
+        Assert.Equal("许昌", war.transform.Find("PanelPoint/Tips").GetComponent<UILabel>().text);
+        Assert.False(war.transform.Find("PanelPoint/BtnPoint3").gameObject.activeSelf, "a look offers no actions");
+        BackToCity();
+    }
+}
+
+/// <summary>Job 31, the camp war city panel's raid: it shows the queue's last attacker against the player's squad and,
+/// confirmed, gets its fight (which stops at the battle scene, an engine scene).</summary>
+[Collection("client")]
+public class CampWarRaidJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public CampWarRaidJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void RaidFightsTheLastAttacker()
+    {
+        HRSceneCampNewBattleWndComponent war = CampWarCityJobTests.OpenWar();
+        Transform raid = war.transform.Find("PanelProvocation");
+        Click(war.transform.Find("PanelPoint/BtnPoint5").gameObject);
+        Assert.True(raid.gameObject.activeSelf, "the raid panel shows");
+        Assert.Equal("[b]Dong Zhuo", raid.Find("Item1/Name").GetComponent<UILabel>().text);
+        Assert.Equal("[b]" + Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.name, raid.Find("Item2/Name").GetComponent<UILabel>().text);
+        Click(raid.Find("BtnCloseProvocation").gameObject);
+        Assert.False(raid.gameObject.activeSelf);
+        Click(war.transform.Find("PanelPoint/BtnPoint5").gameObject);
+        Click(raid.Find("BtnYesProvocation").gameObject);
+        Assert.True(Until(() => Application.loadedLevelName == "scene1_fight", 600), "the raid gets its fight and loads its scene");
+        Assert.Contains("0x819B -> 0x8197 NGAckCampNewBattleProvocation", client.ServerLog());
+        Assert.Equal(SERVER_MODULE_ID.ID_MODULE_CAMP_BATTLE, Game.GetProxy<PVEProxy>(PVEProxy.NAME).openFightModule);
+    }
+}
+
 /// <summary>Job 31, the camp war's personal task: its give-up asks the price and, confirmed, is sent and the task asked
 /// for again; the close hides the task panel.</summary>
 [Collection("client")]

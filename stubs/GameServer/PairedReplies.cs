@@ -19,6 +19,8 @@ namespace GameServer
         // Replies whose handler reads a class the id's name does not give (read off the client's handlers).
         static readonly Dictionary<int, System.Type> replyClasses = new Dictionary<int, System.Type>
         {
+            [(int)ID.AckCampNewBattlePutPhantom] = typeof(NGReqCampNewBattlePutPhantom), // the phantom's reply is read as its request
+            [ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION] = typeof(NGAckCampNewBattleProvocation),
             [(int)ID.AckHeroSaveCamp] = typeof(NGAckSaveForm),
             [(int)ID.AckShopDataGet] = typeof(NGAckShoping),
             [(int)ID.AckGetShopList] = typeof(NGAckShopData),
@@ -80,6 +82,7 @@ namespace GameServer
         // Requests whose ids only the client's Protocol names, so neither its pair table nor NET_ID_DEFINE pairs them.
         static readonly Dictionary<int, int> protocolPairs = new Dictionary<int, int>
         {
+            [ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_PROVOATION] = ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION, // the camp war's raid
             [Protocol.GS_REQ_TALENT_CHOOSE_CARD_BASE_INFO] = Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO,
             [Protocol.GS_REQ_CHOOSE_CARD] = Protocol.GS_ACK_CHOOSE_CARD,
             [Protocol.GS_REQ_RESET_PLATE] = Protocol.GS_ACK_RESET_PLATE,
@@ -88,6 +91,7 @@ namespace GameServer
         // Requests whose class the id's name does not give (read off the client's senders), for copying their fields.
         static readonly Dictionary<int, System.Type> requestClasses = new Dictionary<int, System.Type>
         {
+            [ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_PROVOATION] = typeof(NGReqCampNewBattleProvocation),
             [(int)ID.ReqShopDataGet] = typeof(NGReqShoping),
             [(int)ID.ReqGetShopList] = typeof(NGReqShopData),
             [(int)ID.ReqRefreshShopList] = typeof(NGReqShopData),
