@@ -347,14 +347,6 @@ public class CampWarCityJobTests : IClassFixture<LoggedInClientFixture>
         Call(war.mUICampNewBattleMove, "OnClickModelByName", go);
     }
 
-    private static void Confirm(string text)
-    {
-        HRSceneTipConfirmationWndComponent confirm = null;
-        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the action asks first");
-        Assert.Equal("[F9F3C9][b]" + text, confirm.transform.Find("Text").GetComponent<UILabel>().text);
-        Click(confirm.transform.Find("Btn1").gameObject);
-    }
-
     [Fact]
     public void SquadDartsToTheEnemyNeighbour()
     {

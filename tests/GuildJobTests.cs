@@ -214,22 +214,8 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
         ClickBound("MSGGuildTollgate");
     }
 
-    /// <summary>The confirmation shows its question; its yes.</summary>
-    internal static void Confirm(string question)
-    {
-        HRSceneTipConfirmationWndComponent confirm = null;
-        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null));
-        Assert.Equal("[F9F3C9][b]" + question, confirm.transform.Find("Text").GetComponent<UILabel>().text);
-        Click(confirm.transform.Find("Btn1").gameObject);
-    }
-
-    /// <summary>A person's press: only an active object with an enabled BoxCollider takes it.</summary>
-    internal static void Press(Component under, string path)
-    {
-        GameObject go = under.transform.Find(path).gameObject;
-        Assert.True(go.activeInHierarchy && go.GetComponents<BoxCollider>().Any(c => c.enabled), path + " can be pressed");
-        Click(go);
-    }
+    /// <summary>A person's press (LoggedInClientFixture.Press) on an object under this one, by its path.</summary>
+    internal static void Press(Component under, string path) { LoggedInClientFixture.Press(under.transform.Find(path).gameObject); }
 
     [Fact]
     public void RuleShowsTheRewardsAndTheLeadersResetSendsBackToTheLobby()
@@ -272,7 +258,7 @@ public class GuildDungeonDifficultyTests : IClassFixture<DungeonNotOpenedClient>
         UILegionCheckpointDifficultChoose choose = null;
         Assert.True(Until(() => (choose = Shown<UILegionCheckpointDifficultChoose>()) != null));
         GuildDungeonTests.Press(choose, "Difficult1/Difficult");
-        GuildDungeonTests.Confirm("确定以简单难度开启军团副本吗？");
+        Confirm("确定以简单难度开启军团副本吗？");
         Assert.True(Until(() => client.ServerLog().Contains("0xF203 -> 0xF204 NGAckOpenPveboss")));
         GuildDungeonTests.Press(choose, "CloseEnter");
         Assert.True(Until(() => Shown<UILegionCheckpointDifficultChoose>() == null && Shown<NewGuildPreLobbyComponent>() != null), "the close goes back to the lobby");

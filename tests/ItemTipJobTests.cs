@@ -13,9 +13,7 @@ public class ItemTipJobTests : IClassFixture<LoggedInClientFixture>
         Click(CampJobTests.JoinFromTheBuilding(3).CampShow.transform.Find("3/Choose1").gameObject);
         HRSceneCampTurntableWndComponent wheel = null;
         Assert.True(Until(() => (wheel = Shown<HRSceneCampTurntableWndComponent>()) != null && wheel.transform.Find("BtnShow/Goods3/Tips").GetComponent<UILabel>().text != ""));
-        GameObject icon = wheel.transform.Find("BtnShow/Goods3/Icon/BtnIcon").gameObject;
-        Assert.True(icon.activeInHierarchy && icon.GetComponent<BoxCollider>().enabled);
-        Click(icon);
+        Press(wheel.transform.Find("BtnShow/Goods3/Icon/BtnIcon").gameObject);
         HRSceneTipWndComponent tip = null;
         Assert.True(Until(() => (tip = Shown<HRSceneTipWndComponent>()) != null));
         Assert.Equal("[009eff][b]" + Game.GetLanguageByKey("ItemName10204") + "[-]", tip.transform.Find("Name").GetComponent<UILabel>().text);
