@@ -14,8 +14,9 @@
 // has not, which the placeholder then does not supply (the code adds them itself where they are missing).
 // Values: numbers, true/false, enum names, strings ("..." for spaces), and for an object or component field the
 // path of an object of the view from the root (Grid/Item);
-// arrays and lists take their items separated by commas, a plain record its fields in order separated by ':'
-// (UIAtlas spriteList=bg:1024:768,icon:78:78). Everything not written stays the placeholder behaviour;
+// arrays and lists take their items separated by commas, a plain record or struct its fields in order separated by ':'
+// (UIAtlas spriteList=bg:1024:768,icon:78:78; Transform localPosition=0:5000:0). Everything not written stays the
+// placeholder behaviour;
 // the blank children given for a script's empty inspector references are named after the field ("doorplateUIs 17"
 // for an array's element: GameObject.SupplyReferences), so a view may name them to give them children; a reference
 // or list of references the view sets (a list empty with "field=") replaces the blank or blank elements, which go.
@@ -122,9 +123,9 @@ namespace UnityEngine
                 return type == typeof(GameObject) ? (object)t.gameObject : t.gameObject.GetComponent(type);
             }
             if (type.IsEnum) return Enum.Parse(type, s);
-            if (type.IsClass && type != typeof(string))
+            if (type.IsClass && type != typeof(string) || type.IsValueType && !type.IsPrimitive)
             {
-                // A plain record (an atlas's UISpriteData): its public fields in order, separated by ':'.
+                // A plain record (an atlas's UISpriteData) or struct (a Vector3): its public fields in order, separated by ':'.
                 object o = Activator.CreateInstance(type);
                 FieldInfo[] fields = type.GetFields();
                 string[] parts = s.Split(':');
