@@ -447,10 +447,7 @@ public class CampWarTaskJobTests : IClassFixture<CampWarTaskJobTests.RewardClaim
         Click(war.transform.Find("PanelBg/TopLeft/BtnSelfTask").gameObject);
         Assert.True(Until(() => task.Find("BtnGiveUpTask").gameObject.activeSelf), "the unfinished personal task offers its give-up");
         Click(task.Find("BtnGiveUpTask").gameObject);
-        HRSceneTipConfirmationWndComponent confirm = null;
-        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the give-up asks first");
-        Assert.Equal("[F9F3C9][b]" + string.Format(Game.GetLanguageByKey("CampTaskDes00073"), 20), confirm.transform.Find("Text").GetComponent<UILabel>().text);
-        Click(confirm.transform.Find("Btn1").gameObject);
+        Confirm(string.Format(Game.GetLanguageByKey("CampTaskDes00073"), 20));
         Assert.True(Until(() => System.Text.RegularExpressions.Regex.Matches(client.ServerLog(), "0xC92D -> 0xC92E").Count == 3), "the given-up task is asked for again");
         Assert.Contains("0xC92B -> 0xC92C NGAckCampNewBattleSelfTaskGet", client.ServerLog());
         Assert.True(task.gameObject.activeSelf);
@@ -478,9 +475,7 @@ public class CampWarTaskJobTests : IClassFixture<CampWarTaskJobTests.RewardClaim
         string hero = Game.GetLanguageByKey("HeroName1001");
         Assert.Equal("[b]" + string.Format(Game.GetLanguageByKey("CampBattle00023"), hero), ghosts.Find("0/Name").GetComponent<UILabel>().text);
         Press(ghosts.Find("0/BtnDeleteGhost").gameObject);
-        Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the recall asks first");
-        Assert.Equal("[F9F3C9][b]" + Game.GetLanguageByKey("CampTaskDes00063") + hero, confirm.transform.Find("Text").GetComponent<UILabel>().text);
-        Press(confirm.transform.Find("Btn1").gameObject);
+        Confirm(Game.GetLanguageByKey("CampTaskDes00063") + hero); // the recall asks first
         Assert.True(Until(() => !ghosts.Find("0").gameObject.activeSelf), "the recalled phantom leaves the list");
         Assert.Contains("0x819E -> 0x8199 NGAckCampNewBattleDeleteGhost", client.ServerLog());
         Press(war.transform.Find("PanelGhost/CloseGhost").gameObject);

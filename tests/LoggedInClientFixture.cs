@@ -110,13 +110,13 @@ public class LoggedInClientFixture : IDisposable
         Click(go);
     }
 
-    /// <summary>The confirmation shows its question; its yes.</summary>
+    /// <summary>The confirmation shows its question; its yes, pressed.</summary>
     public static void Confirm(string question)
     {
         HRSceneTipConfirmationWndComponent confirm = null;
         Assert.True(Until(() => (confirm = Shown<HRSceneTipConfirmationWndComponent>()) != null), "the action asks first");
         Assert.Equal("[F9F3C9][b]" + question, confirm.transform.Find("Text").GetComponent<UILabel>().text);
-        Click(confirm.transform.Find("Btn1").gameObject);
+        Press(confirm.transform.Find("Btn1").gameObject);
     }
 
     /// <summary>Steps frames at the engine's pace (so the network keeps up, as in a real player) until the condition holds, then a few more for the window to settle.</summary>

@@ -147,10 +147,9 @@ public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
         Assert.Equal("[b]100", tab.transform.Find("PanelBg/WindegetBg1/Text").GetComponent<UILabel>().text);
 
         Press("PlayerFuseWnd/PanelBg/BtnRefinery");
-        Assert.True(Until(() => GameObject.Find("Btn1") != null), "the question shows");
         using (NotificationsHeard tips = new NotificationsHeard(NotificationName.MSG_ERRORCODE_HINT))
         {
-            LoggedInClientFixture.Press(GameObject.Find("Btn1"));
+            Confirm(Game.GetLanguageByKey("Artifact00133"));
 
             Assert.True(Until(() => Labels<HRSceneFuseWndComponent1>().Count(l => l.Contains(book)) == 2), "the book leaves the list");
             Assert.Equal(Game.GetLanguageByKey("ItemRecycle0000006"), tips.Last(NotificationName.MSG_ERRORCODE_HINT).Body);
