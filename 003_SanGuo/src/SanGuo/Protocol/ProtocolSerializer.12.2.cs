@@ -4,13 +4,13 @@ namespace SanGuo.Protocol
 {
     public sealed partial class ProtocolSerializer : OneBuf.Meta.TypeModel {
         /// <summary>
-        /// A null records value is skipped, but the reader always calls ReadFightRecord first, so
-        /// score and streakNum would be misread.
+        /// A null records value is written as an empty record, because the reader always calls
+        /// ReadFightRecord first.
         /// </summary>
         private static void WriteNtyCampFightRecord(NtyCampFightRecord instance, OneBuf.ProtoWriter dest) {
             if(instance.GetType() != typeof(NtyCampFightRecord)) OneBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(NtyCampFightRecord),instance.GetType());
             FightRecord records_ = instance.records;
-            if(records_ != null) WriteFightRecord(records_,dest);
+            WriteFightRecord(records_ ?? new FightRecord(),dest);
             OneBuf.ProtoWriter.WriteUInt32(instance.score,dest);
             OneBuf.ProtoWriter.WriteUInt32(instance.streakNum,dest);
         }
