@@ -55,7 +55,7 @@ namespace SanGuo.Protocol
 			string s0 = a.name;
 			if (s0 != null) {
 ProtoWriter.WriteString(s0, b); }
-			else {}
+			else { ProtoWriter.WriteString(string.Empty, b); }
 
 			ProtoWriter.WriteUInt32(a.mainRoleID, b);
 			// level is written as a single byte, so the value range on the wire is 0 to 255.
