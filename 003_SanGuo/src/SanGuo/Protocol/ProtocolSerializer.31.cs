@@ -19,12 +19,14 @@ namespace SanGuo.Protocol {
 ;
             ProtoWriter.WriteUInt32(value.roleId, writer);
             if ((value.roleName == null)) {
+                ProtoWriter.WriteString(string.Empty, writer);
             }
             else {
                 ProtoWriter.WriteString(value.roleName, writer);
             }
             ProtoWriter.WriteUInt32(value.score, writer);
             if ((value.extraInfo == null)) {
+                ProtoWriter.WriteString(string.Empty, writer);
             }
             else {
                 ProtoWriter.WriteString(value.extraInfo, writer);
@@ -262,6 +264,7 @@ namespace SanGuo.Protocol {
 ;
             ProtoWriter.WriteUInt32(value.uid, writer);
             if ((value.name == null)) {
+                ProtoWriter.WriteString(string.Empty, writer);
             }
             else {
                 ProtoWriter.WriteString(value.name, writer);
@@ -408,11 +411,13 @@ namespace SanGuo.Protocol {
             // records.
             ProtoWriter.WriteUInt32(value.zoneId, writer);
             if ((value.attacker == null)) {
+                WriteRoleFormInfo(new RoleFormInfo(), writer);
             }
             else {
                 WriteRoleFormInfo(value.attacker, writer);
             }
             if ((value.defender == null)) {
+                WriteRoleFormInfo(new RoleFormInfo(), writer);
             }
             else {
                 WriteRoleFormInfo(value.defender, writer);
@@ -543,6 +548,7 @@ namespace SanGuo.Protocol {
             ProtoWriter.WriteUInt32(value.timeOut, writer);
             ProtoWriter.WriteUInt32(value.roleId, writer);
             if ((value.roleName == null)) {
+                ProtoWriter.WriteString(string.Empty, writer);
             }
             else {
                 ProtoWriter.WriteString(value.roleName, writer);
