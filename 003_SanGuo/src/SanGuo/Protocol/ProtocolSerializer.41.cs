@@ -293,10 +293,14 @@ public sealed partial class ProtocolSerializer : TypeModel
         // ReadUserBattleInfo follows the same sequence.
         ProtoWriter.WriteUInt32(__sgen_inst.roleId, writer);
         string roleName = __sgen_inst.roleName;
-        // The name is written only when it is not null.
+        // A null name is written as an empty string.
         if (roleName != null)
         {
             ProtoWriter.WriteString(roleName, writer);
+        }
+        else
+        {
+            ProtoWriter.WriteString(string.Empty, writer);
         }
         ProtoWriter.WriteUInt16(__sgen_inst.campId, writer);
         ProtoWriter.WriteUInt32(__sgen_inst.battlePower, writer);
