@@ -4,17 +4,17 @@ namespace SanGuo.Protocol
 {
     public sealed partial class ProtocolSerializer : OneBuf.Meta.TypeModel {
         /// <summary>
-        /// Each byte array is written only when non-null. A null field is skipped entirely, so the
-        /// fields after it shift and the reader assigns them to the wrong members.
+        /// Each byte array is written in order. A null field is written as an empty array, so the
+        /// fields after it keep their positions for the reader.
         /// </summary>
         private static void WriteNLReqMsgAccountBindEmail(NLReqMsgAccountBindEmail instance, OneBuf.ProtoWriter dest) {
             if(instance.GetType() != typeof(NLReqMsgAccountBindEmail)) OneBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(NLReqMsgAccountBindEmail),instance.GetType());
             byte[] strAccount_ = instance.strAccount;
-            if(strAccount_ != null) OneBuf.ProtoWriter.WriteBytes(strAccount_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strAccount_ ?? new byte[0],dest);
             byte[] strPassword_ = instance.strPassword;
-            if(strPassword_ != null) OneBuf.ProtoWriter.WriteBytes(strPassword_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strPassword_ ?? new byte[0],dest);
             byte[] strEmail_ = instance.strEmail;
-            if(strEmail_ != null) OneBuf.ProtoWriter.WriteBytes(strEmail_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strEmail_ ?? new byte[0],dest);
         }
         /// <summary>
         /// Reads account, password and email in the same order as the writer.
