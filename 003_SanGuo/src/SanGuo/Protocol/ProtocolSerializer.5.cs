@@ -617,12 +617,16 @@ namespace SanGuo.Protocol
 			}
 			// win is a single byte written before the report bytes.
 			ProtoWriter.WriteByte(@instance.@win, @dest);
-			// When report is null, its bytes are skipped and the writer goes straight on to score
-			// and winNum, so the fields that follow shift forward.
+			// When report is null, an empty byte array is written in its place, so score and
+			// winNum stay where the reader expects them.
 			byte[] @__x0 = @instance.@report;
 			if (@__x0 != null)
 			{
 				ProtoWriter.WriteBytes(@__x0, @dest);
+			}
+			else
+			{
+				ProtoWriter.WriteBytes(new byte[0], @dest);
 			}
 			ProtoWriter.WriteUInt32(@instance.@score, @dest);
 			ProtoWriter.WriteUInt32(@instance.@winNum, @dest);
