@@ -4,17 +4,17 @@ namespace SanGuo.Protocol
 {
     public sealed partial class ProtocolSerializer : OneBuf.Meta.TypeModel {
         /// <summary>
-        /// Field order is account, old password, new password. A null field writes nothing, which
-        /// shifts every later field on the wire for the reader.
+        /// Field order is account, old password, new password. A null field is written as an empty
+        /// array, so every later field keeps its position on the wire for the reader.
         /// </summary>
         private static void WriteNLReqMsgAccountChangePwd(NLReqMsgAccountChangePwd instance, OneBuf.ProtoWriter dest) {
             if(instance.GetType() != typeof(NLReqMsgAccountChangePwd)) OneBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(NLReqMsgAccountChangePwd),instance.GetType());
             byte[] strAccount_ = instance.strAccount;
-            if(strAccount_ != null) OneBuf.ProtoWriter.WriteBytes(strAccount_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strAccount_ ?? new byte[0],dest);
             byte[] strOldPassword_ = instance.strOldPassword;
-            if(strOldPassword_ != null) OneBuf.ProtoWriter.WriteBytes(strOldPassword_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strOldPassword_ ?? new byte[0],dest);
             byte[] strNewPassword_ = instance.strNewPassword;
-            if(strNewPassword_ != null) OneBuf.ProtoWriter.WriteBytes(strNewPassword_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strNewPassword_ ?? new byte[0],dest);
         }
         /// <summary>
         /// Reads the three byte arrays in the writer's order; the positions alone decide which
