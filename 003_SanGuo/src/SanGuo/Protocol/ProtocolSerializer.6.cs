@@ -181,10 +181,11 @@ namespace SanGuo.Protocol
 			var tmp1 = value.win;
 			ProtoWriter.WriteByte(tmp1, source);
 			var tmp2 = value.report;
-			// When report is null, nothing is written for it, and duTime follows win directly.
+			// When report is null, an empty report is written, so the reader still finds its framing.
 			if (tmp2 == null) 
 			{
 				{
+					ProtoWriter.WriteBytes(new byte[0], source);
 				}
 			}
 			else
