@@ -378,9 +378,11 @@ namespace SanGuo.Protocol {
 				global::OneBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.Protocol.CampTurnEvent), ((object)obj).GetType());
 			}
 			global::OneBuf.ProtoWriter.WriteUInt32(obj.roleId, dest);
-			// The name is emitted only when it is non-null.
+			// A null name is emitted as an empty string.
 			if ((obj.roleName != null)) {
 				global::OneBuf.ProtoWriter.WriteString(obj.roleName, dest);
+			} else {
+				global::OneBuf.ProtoWriter.WriteString(string.Empty, dest);
 			}
 			global::OneBuf.ProtoWriter.WriteUInt32(obj.itemId, dest);
 		}
@@ -481,6 +483,8 @@ namespace SanGuo.Protocol {
 			global::OneBuf.ProtoWriter.WriteUInt32(obj.uid, dest);
 			if ((obj.name != null)) {
 				global::OneBuf.ProtoWriter.WriteString(obj.name, dest);
+			} else {
+				global::OneBuf.ProtoWriter.WriteString(string.Empty, dest);
 			}
 			global::OneBuf.ProtoWriter.WriteUInt32(obj.avatarid, dest);
 			// campid and Phantom are single bytes, so values above 255 cannot be carried.
@@ -799,9 +803,12 @@ namespace SanGuo.Protocol {
 				global::OneBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SanGuo.Protocol.EquipKV), ((object)obj).GetType());
 			}
 			global::OneBuf.ProtoWriter.WriteUInt32(obj.pos, dest);
-			// The nested record is emitted only when equipment is non-null.
+			// A null equipment is emitted as an empty record.
 			if ((obj.equipment != null)) {
 				global::SanGuo.Protocol.ProtocolSerializer.WriteEquipment(obj.equipment, dest);
+			} else {
+				global::SanGuo.Protocol.Equipment empty = new global::SanGuo.Protocol.Equipment();
+				global::SanGuo.Protocol.ProtocolSerializer.WriteEquipment(empty, dest);
 			}
 		}
 		
