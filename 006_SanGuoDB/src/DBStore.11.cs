@@ -21,6 +21,7 @@ namespace SanGuo.DB
 			// Writing starts at the very beginning of the file, so the new table data lands over
 			// the old content from byte zero.
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			// A new DBSerializer is made for every call, so no serializer state is shared between
 			// tables.
