@@ -365,7 +365,10 @@ namespace SanGuo.DB
                            {
                                float val = 0;
                                // A float that does not parse is stored as 0.
-                               float.TryParse(value, out val);
+                               if (!float.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out val))
+                               {
+                                   UnityEngine.Debug.Log("wrong config xml format file=" + file + "key=" + p.Name + "  row=" + row);
+                               }
                                MethodInfo setMethod = p.GetSetMethod();
                                setMethod.Invoke(item, new object[] { val });
                            }
