@@ -284,13 +284,6 @@ public class ArenaProxy : NetProxy
                 m_arenaResults.Add(result);
             }
 
-            // Trims from the front down to SaveArenaReportNum before sorting. Example: with a
-            // capacity of 10, 8 cached and 5 new, the 3 oldest-appended entries are dropped.
-            while (m_arenaResults.Count > this.SaveArenaReportNum)
-            {
-                m_arenaResults.RemoveAt(0);
-            }
-
             if (m_arenaResults.Count > 1)
             {
                 // Newest first. The difference is cast to int, so the order holds only while
@@ -299,6 +292,13 @@ public class ArenaProxy : NetProxy
                 {
                     return (int)(v2.timeStamp - v1.timeStamp);
                 });
+            }
+
+            // Trims from the end down to SaveArenaReportNum after sorting. Example: with a
+            // capacity of 10, 8 cached and 5 new, the 3 oldest entries are dropped.
+            while (m_arenaResults.Count > this.SaveArenaReportNum)
+            {
+                m_arenaResults.RemoveAt(m_arenaResults.Count - 1);
             }
         }
         this.SendNotification(NGPlayerProtocol.ACK_ARENA_RESULT);
