@@ -100,6 +100,9 @@ public class ArmyFlagWndComponent : MonoBehaviour {
 	{
 		if(info.nOpType == 1)
 		{
+			// Deducted locally once the server confirms, so a later click checks against the
+			// reduced amount.
+			m_actCount -= (uint)DBStore.instance.getGuildFlag((int)m_flagLevel).UpCost;
 			m_flagLevel = info.nlevel;
 			flagLev.text = "[b]" + info.nlevel.ToString();
 			
@@ -231,9 +234,6 @@ public class ArmyFlagWndComponent : MonoBehaviour {
 		{
 			if (m_actCount >= gf.UpCost)
 			{
-				// Deducted locally before the server confirms, so a repeated click checks against
-				// the reduced amount.
-				m_actCount -= (uint)gf.UpCost;
 				tips.gameObject.SetActive(true);
 				// The cost shown is the current level's UpCost; the max level shown is the guild
 				// level * 2.
