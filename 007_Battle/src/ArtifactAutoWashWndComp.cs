@@ -109,6 +109,10 @@ public class ArtifactAutoWashWndComp : MonoBehaviour
 	/// <param name="propList"></param>
 	private void ShowProperty(List<IDCount> propList)
 	{
+		if(choosDic != null)
+		{
+			choosDic.Clear();
+		}
 		for (int i = 0; i < propertyS.Length; i++)
 		{
 			// Toggles past the number of stats are hidden. Each shown toggle's GameObject name is
@@ -125,8 +129,8 @@ public class ArtifactAutoWashWndComp : MonoBehaviour
 				StEquipIdCount id = new StEquipIdCount();
 				id.dwId = (uint)propList[i].id;
 				id.dwCount = 0;
-				// Every shown stat starts unlocked. Entries from an earlier artifact are not
-				// removed, so choosDic can hold more ids than there are toggles.
+				// Every shown stat starts unlocked. Entries from an earlier artifact are
+				// removed above, so choosDic holds only the ids shown on the toggles.
 				choosDic[propList[i].id] = id;
 			}else{
 				propertyS[i].gameObject.SetActive(false);
