@@ -19,6 +19,7 @@ public class ArtifactInheritItemWnd : MonoBehaviour
 	private ArtifactProxy.EquipBase equip;
 	private GameObject go;
 	private List<GameObject> labelList = new List<GameObject>();
+	private float? startH;
 	/// <summary>
 	/// Y position for the next row. Each added row moves it down by the row height plus padding.
 	/// </summary>
@@ -93,14 +94,18 @@ public class ArtifactInheritItemWnd : MonoBehaviour
 	
 	private void ShowArtifactDis(ArtifactProxy.EquipBase info, bool isInital = false)
 	{
-		// Old rows are destroyed, but labelList is not cleared and h is not reset, so later calls
-		// keep appending below the earlier rows.
+		// Old rows are destroyed, labelList is cleared and h goes back to its starting value, so
+		// later calls lay out the rows from the top again.
 		if(labelList.Count > 0)
 		{
 			for (int i = 0; i < labelList.Count; i++) {
 				Destroy(labelList[i]);
 			}
+			labelList.Clear();
 		}
+		if(startH == null)
+			startH = h;
+		h = startH.Value;
 		
 		GameObject Staticproperty = LeftName("Artifact00009");
 		labelList.Add(Staticproperty);
