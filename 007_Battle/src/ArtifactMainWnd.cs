@@ -146,18 +146,23 @@ public class ArtifactMainWnd : MonoBehaviour
                 // entry leaves refining open.
                 if (equipBase.ServerEquipInfo.vecSteelInfo.Count > 0)
                 {
+                    bool hasSteel = false;
                     for (int j = 0; j < equipBase.ServerEquipInfo.vecSteelInfo.Count; j++)
                     {
-                        // A refined stat that has no WashMax entry, or a WashMax entry with no
-                        // matching refined stat, never clears the flag; only a matching stat below
-                        // its cap keeps refining open. Example: cap 50, current 48 keeps the
+                        // A refined stat that has no WashMax entry never clears the flag; a WashMax
+                        // entry with no matching refined stat, or a matching stat below its cap,
+                        // keeps refining open. Example: cap 50, current 48 keeps the
                         // button live; current 50 greys it.
+                        if ((long)equipBase.ServerEquipInfo.vecSteelInfo[j].dwId == equipBase.Artifact.WashMax[i].id)
+                            hasSteel = true;
                         if ((long)equipBase.ServerEquipInfo.vecSteelInfo[j].dwId == equipBase.Artifact.WashMax[i].id
                             && (long)equipBase.ServerEquipInfo.vecSteelInfo[j].dwCount < equipBase.Artifact.WashMax[i].count)
                         {
                             meetWashCons = false;
                         }
                     }
+                    if (!hasSteel)
+                        meetWashCons = false;
                 }
                 else
                 {
@@ -630,6 +635,8 @@ public class ArtifactMainWnd : MonoBehaviour
 
     private void MSGDischarge(GameObject go)
     {
+        if (equipBase == null || !heroArtifactDic.ContainsKey(mPos))
+            return;
         NGReqWearEquip req = new NGReqWearEquip();
         req.qwEquipId = equipBase.ServerEquipInfo.qwEquipId;
         req.dwHeroId = (uint)heroInfo.heroUid;
