@@ -347,7 +347,9 @@ public class ArtifactStarWnd : MonoBehaviour
         PlayerBagProxy dataProxy = Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
         ArtifactStar artifactStar = DBStore.instance.getArtifactStarbyTypeAndStar(mEquipBase.Artifact.StarId, (int)mEquipBase.ServerEquipInfo.dwStar + 1);
 
-        // Assumes a next star row exists; at the maximum star artifactStar is null here.
+        // At the maximum star there is no next star row, so nothing is sent.
+        if (artifactStar == null)
+            return;
         if (mEquipBase.ServerEquipInfo.dwStrength >= artifactStar.RequiredStrengthenLevel)
         {
             if (type == 1)
@@ -423,6 +425,9 @@ public class ArtifactStarWnd : MonoBehaviour
     {
         PlayerBagProxy dataProxy = Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
         ArtifactStar artifactStar = DBStore.instance.getArtifactStarbyTypeAndStar(mEquipBase.Artifact.StarId, (int)mEquipBase.ServerEquipInfo.dwStar + 1);
+
+        if (artifactStar == null)
+            return;
 
         // Auto upgrade does nothing when the row has no currency cost.
         if (mEquipBase.ServerEquipInfo.dwStrength >= artifactStar.RequiredStrengthenLevel)
