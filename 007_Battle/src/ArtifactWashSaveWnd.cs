@@ -126,6 +126,11 @@ public class ArtifactWashSaveWnd : MonoBehaviour {
     /// </summary>
     void MoveValueTo(int nValue, int cValue, int index)
     {
+        if (index >= propertyName.Length)
+        {
+            OverValueMove(null);
+            return;
+        }
         UILabel label = PublicFunction.GetComponentByLocalPath<UILabel>(propertyName[index].gameObject, "PropertyValue");
         if (nValue > cValue)
         {
