@@ -238,9 +238,9 @@ public class AudioManager : UnityEngine.MonoBehaviour
                 // at zero, so the switch ends in silence.
                 if (soundInfo != null)
                 {
-                    // A configured volume of 1.7 becomes 1.0 and -0.2 becomes 0, keeping the fade
-                    // target inside AudioSource's range.
-                    mCurMusicVolume = UnityEngine.Mathf.Clamp(soundInfo.Volume, 0.0f, 1.0f);
+                    // The configured volume is scaled by the saved music volume and clamped to 0..1,
+                    // keeping the fade target inside AudioSource's range.
+                    mCurMusicVolume = UnityEngine.Mathf.Clamp(soundInfo.Volume * mMusicVolume, 0.0f, 1.0f);
 
                     Game.GetResourceManager().LoadResByKey(soundInfo.Key, (ResName, obj, userData) =>
                     {
