@@ -342,9 +342,9 @@ public class BaseWnd : Mediator
 
     public bool IsTopWnd()
     {
-        // This window counts as top if it sits on the highest layer or the one just below it,
-        // since the counter points one past the last one assigned.
-        return (int)curLayer >= (int)sWndHighLayer - 1;
+        // This window counts as top if it sits on the highest layer,
+        // since the counter holds the last one assigned.
+        return (int)curLayer >= (int)sWndHighLayer;
     }
 
     public List<INotification> notDealNotifications = new List<INotification>();
