@@ -1155,7 +1155,7 @@ namespace Battle
 						}
 					
 						// Extra damage to other units is shown on this target's fly word chain; a
-						// unit it drops to 0 HP or below dies after the final hit reaction.
+						// unit it drops to 0 HP or below dies after this hit's reaction.
 						if(damageList[i].damageother != null)
 						{
 							foreach(Damage dm in damageList[i].damageother)
@@ -1198,7 +1198,7 @@ namespace Battle
 										
 										if(uex.hp <= 0)
 										{
-											Event containerEvt = atkInfo.battleAction.CreateActorDieActionTree(attackerHitReactionAnim.GetEndEvent(),param.actorId,null,0.0f);
+											Event containerEvt = atkInfo.battleAction.CreateActorDieActionTree(hitAc.GetEndEvent(),param.actorId,null,0.0f);
 											containerEvt.AddTriggeredAction(empAcProcOnceHitOrDodgeOrImmu);
 										}
 									}
@@ -2215,7 +2215,10 @@ namespace Battle
 			foreach(Guard guardInfo in atk.guards)
 			{
 				damageResult.Remove(guardInfo.unit);
-				damageResult.Add(guardInfo.guarder,new List<Damage>());
+				if(!damageResult.ContainsKey(guardInfo.guarder))
+				{
+					damageResult.Add(guardInfo.guarder,new List<Damage>());
+				}
 		    }
 			
 			List<Damage> damages = atk.damages;
