@@ -27,6 +27,7 @@ namespace Battle
         Animation mCachedCameraAnim;
         AnimationState mCamAnimState;
         CameraActionFinishDelegate mChangePosFinishDel;
+        int mMoveAnimSerial;
         bool mIsInFocusMode;
         BattleCameraChangeFocusMode mFocusChangeMode;
         bool mIsInFocusSwitchingPhase;
@@ -212,6 +213,8 @@ namespace Battle
         public void Restore()
         {
             mAngle = 0;
+            mTargetAngle = 0;
+            mRotateBattleVelocity = 0;
             mIsRotateActive = true;
             mCameraNeedUpdateInRotateMode = true;
 
@@ -321,6 +324,7 @@ namespace Battle
         public void SetParentAngleToZero()
         {
             mAngle = 0;
+            mTargetAngle = 0;
             // The camera is detached while the parent is reset, so the parent's rotation change
             // does not carry the camera with it; reattaching keeps the camera's current world pose
             // under the rest-rotation parent.
@@ -602,6 +606,7 @@ namespace Battle
                             mCameraParentTrans.localRotation = mBaseQuat * rotation;
 
                             mAngle = mDestAngle;
+                            mTargetAngle = mDestAngle;
                             mIsRotating = false;
 
                             if (mRotateNormCamFinishDel != null)
@@ -714,6 +719,7 @@ namespace Battle
                             }
                         }
 
+                        mTargetAngle = mAngle;
                         Quaternion rotation = Quaternion.AngleAxis(mAngle, Util.upVec3);
                         mCameraParentTrans.localRotation = mBaseQuat * rotation;
 
@@ -838,6 +844,7 @@ namespace Battle
                 mCameraParentTrans.localRotation = mBaseQuat * rotation;
 
                 mAngle = mDestAngle;
+                mTargetAngle = mDestAngle;
                 mIsRotating = false;
 
                 if (callDelegate && mRotateNormCamFinishDel != null)
@@ -943,7 +950,9 @@ namespace Battle
             // timer.
             if (mChangePosFinishDel != null)
             {
-                mChangePosFinishDel();
+                CameraActionFinishDelegate changePosFinishDel = mChangePosFinishDel;
+                mChangePosFinishDel = null;
+                changePosFinishDel();
             }
         }
 
@@ -968,6 +977,7 @@ namespace Battle
                 mCachedCameraAnim.Stop("MoveAnimClip");
             }
             mCamAnimState = null;
+            mChangePosFinishDel = null;
 
             cameraActionFinDel = userData as CameraActionFinishDelegate;
             if (cameraActionFinDel != null)
@@ -1185,7 +1195,18 @@ namespace Battle
 
             mChangePosFinishDel = del;
 
-            Timer.Instance.StartDelay(clipLength, false, onMoveAnimFinish, del);
+            int moveAnimSerial = ++mMoveAnimSerial;
+            Timer.Instance.StartDelay(clipLength, false, ud =>
+            {
+                if (moveAnimSerial == mMoveAnimSerial)
+                {
+                    onMoveAnimFinish(ud);
+                }
+                else if (del != null)
+                {
+                    del();
+                }
+            }, del);
         }
 
         public void DoShake(float maxAmplitude, float cycleTime, int cycleCount, CameraShakeFinishDelegate del)
