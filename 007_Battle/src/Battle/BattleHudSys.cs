@@ -967,7 +967,7 @@ public class BattleHudSys : EntBase
             if (isForever)
             {
                 mRunningForeverFlyFigureDict.Add(idWhenForever, ff);
-                ff.ShowAt3DPos(flyFigureParam, mCam, followTrans, offset, flyWordStyle, depth, false, null);
+                ff.ShowAt3DPos(flyFigureParam, mCam, followTrans, offset, flyWordStyle, depth, true, null);
             }
             else
             {
@@ -1244,7 +1244,9 @@ public void Fade(bool fadeToDark, float fadeTime, bool effectByTimeScale, UTween
     if (mFadeTween.IsChanging())
     {
         finishImmediatly = true;
+        float currentAlpha = fadeTex.alpha;
         mFadeTween.FinishChanging(true, true);
+        fadeTex.alpha = currentAlpha;
     }
     else
     {
