@@ -379,7 +379,7 @@ namespace Battle
                 
                 if (mFadeAbsorbHPTween.current > 0f)
                 {
-                    mAbsorbHPPercent -= mFadeAbsorbHPTween.current;
+                    mAbsorbHPPercent = mPercent - mFadeAbsorbHPTween.current;
                     msTmpVec4.Set(mPercent - mAbsorbHPPercent, 0,
                         mPercent, 1f);
                     mHPAbsorbSprite.drawRegion = msTmpVec4;
