@@ -58,11 +58,10 @@ public class FlyText : FlyWord
         {
         	mFlyTextWorld.fontSize = frontCustomSize;
         }
-        // Any style other than BoldAndItalic is forced to Normal, so Bold or Italic alone is never
-        // applied here.
-        if(fontStyle != FontStyle.BoldAndItalic)
+        // The requested style is always applied, replacing whatever style the label carried before.
+        if(fontStyle != mFlyTextWorld.fontStyle)
         {
-        	mFlyTextWorld.fontStyle = FontStyle.Normal;
+        	mFlyTextWorld.fontStyle = fontStyle;
         }
         if(applyCustomGradient == true)
         {
