@@ -142,6 +142,7 @@ namespace Battle
         {            
 			mRunnedActionDic.Clear();
             mStartEvt = new Event(null);
+			mReplayEvt = mStartEvt;
             mCurWaitingAction = new WaitingAction(onStartWating, null);
             mStartEvt.AddTriggeredAction(mCurWaitingAction);
             mLastEvt = mCurWaitingAction.GetEndEvent();
@@ -299,7 +300,7 @@ namespace Battle
             {
                 Action tmpRunningAct = evt.ownerAction;
                 // An action counts as running until its end event fires.
-                if(tmpRunningAct.GetEndEvent() == evt)
+                if(tmpRunningAct != null && tmpRunningAct.GetEndEvent() == evt)
                 {
                     BattleGlobal.runningActionsDic.Remove(tmpRunningAct.Id);
                 }
