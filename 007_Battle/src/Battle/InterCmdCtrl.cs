@@ -1438,6 +1438,17 @@ namespace Battle
                 if ((null != pveDataProxy) && pveDataProxy.openFightModule == SERVER_MODULE_ID.ID_MODULE_TOPARENA)
                 {
                     FightEnd fightEndInfo = historyData as FightEnd;
+                    if (!mBattleDataCollection.selfIsAttacker)
+                    {
+                        if (Result.Left == fightEndInfo.result)
+                        {
+                            fightEndInfo.result = Result.Right;
+                        }
+                        else if (Result.Right == fightEndInfo.result)
+                        {
+                            fightEndInfo.result = Result.Left;
+                        }
+                    }
                     mFightResultList.Add(Result.Left == fightEndInfo.result ? true : false);
                     EnterAllFightEnd(fightEndInfo, false);
                     BattleGlobal.curReportIdx++;
