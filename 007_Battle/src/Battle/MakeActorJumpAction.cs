@@ -24,10 +24,11 @@ namespace Battle {
 
 		protected override void onDoAction(BattleSceneSys battleSceneSys , BattleHudSys battleHudSys)	{
 			AtkTimeEvent[] atkTimeEvent = battleSceneSys.GetActorAtkAnimTimeEventArr(atkActorId , atkAnim);
-			// Logs a bad hit index, but the next line still reads it and throws when it is out of
-			// range.
+			// Logs a bad hit index and ends the action at once when it is out of range.
 			if (atkTimeEvent.Length <= multiAtkHitIndex) {
 				Debug.LogError("Model = " + battleSceneSys.GetActorName(atkActorId) + " , multiAtkHitIndex = " + multiAtkHitIndex);
+				onActorJumpFinish();
+				return;
 			}
 			float jumpPower = atkTimeEvent[multiAtkHitIndex].atkImpulse;
 			// Impulses near zero skip the jump and end at once.
