@@ -116,14 +116,15 @@ namespace Battle
                 {
                     throw new UnityException("wrong!");
                 }
-                this.mActiveSayTipDic.Add(id, sayTip);
             }
+            this.mActiveSayTipDic.Remove(id);
 
             object[] param = new object[2];
             param[0] = id;
             param[1] = del;
 
             sayTip.Show(text, timeSpan, cam, followTrans, offset, this.onShowFinish, param);
+            this.mActiveSayTipDic[id] = sayTip;
         }
 
         /// <summary>
@@ -134,26 +135,27 @@ namespace Battle
             SayTip sayTip;
             if (this.mActiveSayTipDic.TryGetValue(id, out sayTip))
             {
-                sayTip.Hide(callDelegate);
-                this.mUnusedSayTipStack.Push(sayTip);
                 this.mActiveSayTipDic.Remove(id);
+                this.mUnusedSayTipStack.Push(sayTip);
+                sayTip.Hide(callDelegate);
             }
         }
 
         /// <summary>
-        /// The dictionary is cleared after the loop, not inside it, because removing entries while
-        /// enumerating would throw.
+        /// The loop runs over a copy and the dictionary is cleared before it, because removing
+        /// entries while enumerating would throw.
         /// </summary>
         public void HideAll(bool callDelegate)
         {
             SayTip sayTip;
-            foreach (KeyValuePair<int, SayTip> kvp in this.mActiveSayTipDic)
+            List<KeyValuePair<int, SayTip>> activeList = new List<KeyValuePair<int, SayTip>>(this.mActiveSayTipDic);
+            this.mActiveSayTipDic.Clear();
+            foreach (KeyValuePair<int, SayTip> kvp in activeList)
             {
                 sayTip = kvp.Value;
                 sayTip.Hide(callDelegate);
                 this.mUnusedSayTipStack.Push(sayTip);
             }
-            this.mActiveSayTipDic.Clear();
         }
     }
 }
