@@ -102,8 +102,8 @@ namespace Battle
 				mBattleSceneSys.ChangeSceneSkyBox(destSkyBoxName);
 				LightmapData[] lightmaps = LightmapSettings.lightmaps;
 				// Earlier swaps move lightmaps, so the initial index is turned into the current
-				// slot first. Index 0 is already in place. Unlike ChangeLightMapAction, this swap
-				// is not recorded in BattleGlobal.
+				// slot first. Index 0 is already in place. As in ChangeLightMapAction, this swap
+				// is recorded in BattleGlobal.
 				int realIdx = BattleGlobal.GetCurLightMapIdxAccordingInitIdx(destLightMapIdx);
 				if(realIdx < lightmaps.Length)
 				{
@@ -113,6 +113,7 @@ namespace Battle
 						lightmaps[0] = lightmaps[realIdx];
 						lightmaps[realIdx] = tmp;
 						LightmapSettings.lightmaps = lightmaps;
+						BattleGlobal.SwapLightMapIdx(0, realIdx);
 					}
 				}
 			}
