@@ -190,6 +190,10 @@ namespace Battle
 					skillIconList[mBigIconIdx].StartScale(1.0F,changeTime,ScaleFinish,null);
 				}
 			}
+			else if(!skipFinishedFun)
+			{
+				mScaleFinishCount = 1;
+			}
 		
 			// Wraps around the active icons. With 3 active, index 2 goes back to 0, and -1 becomes
 			// 0.
