@@ -152,6 +152,9 @@ namespace Battle
 			//1.保存本场战斗中敌我双方的信息
 			//敌我双方战斗单位的敌方信息
 			mFightActorIdDic.Clear();
+			mStoryLineActionTreeList.Clear();
+			mRunningAfterStoryLineList.Clear();
+			mStoryLineExitActionList.Clear();
 			// The grid is fixed at 3 reports, 2 camps and 6 grids, so more than 3 enemy waves or a
 			// pos outside 0..5 throws IndexOutOfRangeException.
 			mReportBattlePosHashArr = new ReportBattlePosHashArr();
@@ -234,10 +237,10 @@ namespace Battle
 						{
 							Debug.LogError("在PlotRole表中没有查到 , plotRoleId = " + oldExternId);
 						}
-						// A missing PlotRole is only logged; the null is added anyway and the next
-						// line dereferences it.
+						// A missing PlotRole is only logged; the null is added anyway and no
+						// ExternUnitEx is built for it.
 						dbPlotRoleList.Add(dbPlotRole);	//条目保持和dbPlotRole.PlotRoleID一致
-						if (!mStoryLineOldExternIdAndExternUnitExDic.ContainsKey(oldExternId))
+						if (dbPlotRole != null && !mStoryLineOldExternIdAndExternUnitExDic.ContainsKey(oldExternId))
 						{
 							ExternUnitEx externUnitEx = new ExternUnitEx();
 							// The first plot to use an oldExternId builds its ExternUnitEx; later
