@@ -83,7 +83,7 @@ public class BattleGrid : MonoBehaviour {
             childTrans.parent = transform;
             childTrans.position = grid.center;
             childTrans.localEulerAngles = m_tempV3;
-            childTrans.localScale = new Vector3(grid.size,grid.size,1);
+            childTrans.localScale = new Vector3(grid.size,1,grid.size);
             m_tempSingleGrid = plane.AddComponent<BattleSingleGrid>();
             m_tempSingleGrid.Id = grid.id;
             m_gridObjects.Add(plane);
