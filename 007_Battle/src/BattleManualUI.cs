@@ -116,7 +116,7 @@ public class BattleManualUI : MonoBehaviour
     {
         // While a delayed lowering is pending for this skill, only the wanted final state is
         // saved.
-        if (lastShowEffectSkillIdx == skillIdx)
+        if (skillIdx != -1 && lastShowEffectSkillIdx == skillIdx)
         {
             lastSelectState = select;
             return;
