@@ -137,8 +137,7 @@ public class BattleScene : SceneBase
         }
         // Every commit acknowledgement that reaches this mediator goes the same way: the battle
         // report is sent to the server as an error report, and the scene fades out through the
-        // error return path. mBattleSource must still be set here because GetReport is called on
-        // it.
+        // error return path. The report is sent only while mBattleSource is still set.
         if (notification.ID == NotifyTypes.ACK_ACTIVITY_BATTLE_COMMIT ||
             notification.ID == NotifyTypes.ACK_BATTLE_COMMIT ||
             notification.ID == NotifyTypes.ACK_ON_LEAGUE_PVE_BATTLEGROUND_COMMIT ||
@@ -151,7 +150,7 @@ public class BattleScene : SceneBase
         {
             //通知服务器出错了
             PVEProxy proxy = Facade.RetrieveProxy(PVEProxy.NAME) as PVEProxy;
-            if(proxy != null)
+            if(proxy != null && mBattleSource != null)
             {
                 proxy.SendReqBattleErrReport(mBattleSource.GetReport());
             }
