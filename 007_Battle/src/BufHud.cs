@@ -135,7 +135,7 @@ public class BufHud : MonoBehaviour
             string iconId = mWaitingIconIdQueue.Dequeue();
             IconInfo iconInfo;
             // Ids removed while waiting are dropped here without taking a sprite.
-            if (mUsedIconInfoDic.TryGetValue(iconId, out iconInfo))
+            if (mUsedIconInfoDic.TryGetValue(iconId, out iconInfo) && !iconInfo.isShowing)
             {
                 iconInfo.icon = mIconStack.Pop();
                 iconInfo.icon.spriteName = iconId;
@@ -223,6 +223,7 @@ public class BufHud : MonoBehaviour
             mIconStack.Clear();
             foreach (UISprite icon in iconArr)
             {
+                NGUITools.SetActiveSelf(icon.cachedGameObject, false);
                 mIconStack.Push(icon);
             }
             mDirty = false;
