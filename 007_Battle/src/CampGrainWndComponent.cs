@@ -248,22 +248,23 @@ public class CampGrainWndComponent : MonoBehaviour
             }
         }
         int idx = 0;
+        int carIdx = 0;
         // There are at most three rounds over the found routes. With three routes this fills slots
-        // 0–8, and idx counts rivals in timeOut order, so the rival with the most time left gets
-        // slot 0.
+        // 0–8. idx counts slots and carIdx counts rivals in timeOut order, so the remaining rival
+        // with the most time left gets the first free slot.
         for (int i = 0; i < 3; i++)
         {
             for (int j = 0; j < m_lines.Count; j++)
             {
-                if (idx < m_NGTCampGrainCars.Count)
+                if (carIdx < m_NGTCampGrainCars.Count)
                 {
-                    // Only rivals whose index matches a free slot are created. Rivals already
-                    // shown were taken out of m_NGTCampGrainCars, so the indexes move after each
-                    // removal.
+                    // Rivals are created only in free slots. Rivals already shown were taken out
+                    // of m_NGTCampGrainCars, so each remaining rival takes the next free slot.
                     if (posList.Contains(idx))
                     {
-                        NGTCampGrainCar csc = m_NGTCampGrainCars[idx];
+                        NGTCampGrainCar csc = m_NGTCampGrainCars[carIdx];
                         createOneCar(csc, false, j, idx);
+                        carIdx++;
                     }
                     idx++;
                 }
