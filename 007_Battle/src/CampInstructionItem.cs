@@ -51,7 +51,7 @@ public class CampInstructionItem : MonoBehaviour
         }
 
 
-        // Rows past the reward count are not hidden, so a reused item keeps showing the rows it
+        // Rows past the reward count are hidden, so a reused item does not keep showing the rows it
         // showed before.
         for (int i = 0; i < m_table.transform.childCount; i++)
         {
@@ -70,6 +70,10 @@ public class CampInstructionItem : MonoBehaviour
                 {
                     ShowIcon(m_icon, itemRew[i].id, IconType.ItemIcon, itemRew[i].count);
                 }
+            }
+            else
+            {
+                m_table.transform.GetChild(i).gameObject.SetActive(false);
             }
         }
 
