@@ -54,6 +54,10 @@ public class CampMoveCamera : MonoBehaviour
 		{
 			isSpring=true;
 		}
+		if (isSpring && m_mainCameraT != null && m_focusT != null)
+		{
+			spring();
+		}
 	}
 
 	/// <summary>
