@@ -94,6 +94,14 @@ public class CampThroughRewardComponent : MonoBehaviour
         PlayerProxy playProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         int playerLevel = playProxy.level;
 
+        foreach (Transform child in rewardAttachObj.transform)
+        {
+            if (child != rewardItemObj.transform)
+            {
+                Destroy(child.gameObject);
+            }
+        }
+
         // There is one row per stage id in the proxy's inclusive range. The lookup is keyed by the
         // player's level, so rewards change with level.
         for (int startID = CampThroughProxy.startThroughID; startID <= CampThroughProxy.endThroughID; startID++)
