@@ -26,12 +26,15 @@ public class ChapterPointBoxWndComponent : MonoBehaviour
 
     /// <summary>
     /// The back key and a click on the background both close the window. Each close pops one key
-    /// callback, so the push here runs once per Start.
+    /// callback, so the push here runs each time the window is enabled.
     /// </summary>
     void Start()
     {
         UIEventListener.Get(bgSprite.gameObject).onClick = OnClickCloseBtn;
+    }
 
+    void OnEnable()
+    {
         Game.Instance().PushKeyPressedCallBack(() =>
         {
             OnClickCloseBtn(null);
@@ -129,6 +132,7 @@ public class ChapterPointBoxWndComponent : MonoBehaviour
         {
             mBoxInfo.openSate = PVEProxy.ChapterPrizeBox.OpenSate.PASS;
         }
+        Game.Instance().PopKeyPressedCallBack();
         gameObject.SetActive(false);
     }
 
