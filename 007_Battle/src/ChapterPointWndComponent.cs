@@ -23,8 +23,12 @@ public class ChapterPointWndComponent : MonoBehaviour
 	void Start () 
 	{
 		UIEventListener.Get(returnBtn.gameObject).onClick = OnClickReturnBtn;
-		// The back-key callback is pushed once here and popped in OnClickReturnBtn, so every close
-		// must go through that method to keep the callback stack balanced.
+	}
+
+	void OnEnable ()
+	{
+		// The back-key callback is pushed each time the window is enabled and popped in OnClickReturnBtn,
+		// so every close must go through that method to keep the callback stack balanced.
 		Game.Instance().PushKeyPressedCallBack(delegate(){
 			OnClickReturnBtn(null);
 		});
