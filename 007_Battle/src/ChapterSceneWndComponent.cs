@@ -67,7 +67,10 @@ public class ChapterSceneWndComponent : MonoBehaviour {
 	    UIEventListener.Get(closeBtn.gameObject).onClick = OnClickCloseBtn;
 		UIEventListener.Get(battleBtn.gameObject).onClick = OnClickBattleBtn;
 		UIEventListener.Get(embattleBtn.gameObject).onClick = OnClickEmBattleBtn;
-		// Pushed once per Start; OnClickCloseBtn pops it, so pushes and pops must stay paired or
+	}
+
+	void OnEnable () {
+		// Pushed once per enable; OnClickCloseBtn pops it, so pushes and pops must stay paired or
 		// the back key reaches the wrong handler.
 		Game.Instance().PushKeyPressedCallBack(delegate() {
 			OnClickCloseBtn(null);
@@ -329,6 +332,8 @@ public class ChapterSceneWndComponent : MonoBehaviour {
 			}
 			if(drop.Items.Count == 0 && willGetRewardLabel != null){
 				willGetRewardLabel.gameObject.SetActive(false);
+			}else if(willGetRewardLabel != null){
+				willGetRewardLabel.gameObject.SetActive(true);
 			}
 		}else if(willGetRewardLabel != null){
 			willGetRewardLabel.gameObject.SetActive(false);
