@@ -118,9 +118,9 @@ public class CharLightShader : MonoBehaviour
         if (opPos)
         {
             UpdateShaderLightPos();
-            mPreLightPos1 = mLightTrans1.position;
-            mPreLightPos2 = mLightTrans2.position;
-            mPreLightPos3 = mLightTrans3.position;
+            if (light1 != null) mPreLightPos1 = mLightTrans1.position;
+            if (light2 != null) mPreLightPos2 = mLightTrans2.position;
+            if (light3 != null) mPreLightPos3 = mLightTrans3.position;
         }
     }
 
