@@ -285,6 +285,7 @@ public class ChatProxy : NetProxy {
         mGSTNotifyChatList = ser.Deserialize(ms, null, typeof(GSTNotifyChat)) as GSTNotifyChat;
         int ddvoice = 0;
         bool isVioce = false;
+        List<int> skipIndexes = new List<int>();
         
         for (int i = 0; i < mGSTNotifyChatList.msg.Count; i++)
         {
@@ -293,7 +294,8 @@ public class ChatProxy : NetProxy {
             if (mGSTNotifyChatList.msg[i].user.id == mPlayerBaseInfo.userID)
             {
                 Debug.LogWarning("这句话是自己发送的，屏蔽掉");
-                return;
+                skipIndexes.Add(i);
+                continue;
             }
             int index = mGSTNotifyChatList.msg[i].text.IndexOf("[lyky");
             if (index > -1)
@@ -302,6 +304,8 @@ public class ChatProxy : NetProxy {
                 if (strTags.Length == 4 && IsPlainFileName(strTags[3]))
                 {
                     ddvoice = i;
+                    int msgIndex = i;
+                    skipIndexes.Add(i);
                     isVioce = true;
                     YunVaImSDK.instance.DownLoadFileRequest(
                         "http://f.aiwaya.cn:80/XLME" + strTags[2], //文件ID
@@ -318,7 +322,7 @@ public class ChatProxy : NetProxy {
                                     if (data3.result == 0)
                                     {
                                         Debug.Log("识别成功，识别内容:" + data3.text + "文件名：" + strTags[3]);
-                                        mGSTNotifyChatList.msg[ddvoice].text = string.Format("{0}%{1}", mGSTNotifyChatList.msg[ddvoice].text, data3.text);
+                                        mGSTNotifyChatList.msg[msgIndex].text = string.Format("{0}%{1}", mGSTNotifyChatList.msg[msgIndex].text, data3.text);
 
                                     }
                                     //文件路径不存在
@@ -330,15 +334,21 @@ public class ChatProxy : NetProxy {
                                     {
                                         Debug.Log("识别失败，原因:" + data3.msg);
                                     }
-                                    for (int k = 0; k < mGSTNotifyChatList.msg.Count; k++)
+                                    for (int k = msgIndex; k <= msgIndex; k++)
                                     {   
                                         TChatMsgLK mTChatMsgLK = new TChatMsgLK();
+                                        bool isBlack = false;
                                         for (int j = 0; j < mBlackNameList.Count; j++)
                                         {
                                             if (mBlackNameList[j].id == mGSTNotifyChatList.msg[k].user.id)
                                             {
-                                                return;
+                                                isBlack = true;
+                                                break;
                                             }
+                                        }
+                                        if (isBlack)
+                                        {
+                                            continue;
                                         }
                                         mTChatMsgLK.data = mGSTNotifyChatList.msg[k];
                                         mTChatMsgLK.Type = mGSTNotifyChatList.channel;
@@ -408,17 +418,27 @@ public class ChatProxy : NetProxy {
             }
            
         }
-        if (!isVioce)
+        if (!isVioce || mGSTNotifyChatList.msg.Count > skipIndexes.Count)
         {
             for (int i = 0; i < mGSTNotifyChatList.msg.Count; i++)
             {
+                if (skipIndexes.Contains(i))
+                {
+                    continue;
+                }
                 TChatMsgLK mTChatMsgLK = new TChatMsgLK();
+                bool isBlack = false;
                 for (int j = 0; j < mBlackNameList.Count; j++)
                 {
                     if (mBlackNameList[j].id == mGSTNotifyChatList.msg[i].user.id)
                     {
-                        return;
+                        isBlack = true;
+                        break;
                     }
+                }
+                if (isBlack)
+                {
+                    continue;
                 }
                 mTChatMsgLK.data = mGSTNotifyChatList.msg[i];
                 mTChatMsgLK.Type = mGSTNotifyChatList.channel;
