@@ -84,14 +84,15 @@ public static class CollectError
     /// <returns></returns>
     public static IEnumerator SendLocalErrorToServer(string userId,string account,int gameServerType)
     {
-        // Run as a coroutine. The local log is cleared only when the request completes without an
-        // error; otherwise the text stays for a later upload.
+        // Run as a coroutine. The uploaded text is removed from the local log only when the request
+        // completes without an error; otherwise the text stays for a later upload.
         WWWForm form = new WWWForm();
+        string sentErr = GetLocalError();
 
         form.AddField("deviceId", SystemInfo.deviceUniqueIdentifier);
         form.AddField("platform", (int)Application.platform);
         form.AddField("operatingSystem", SystemInfo.operatingSystem);
-        form.AddField("cacheErr", StringFromBase64String(GetLocalError()));
+        form.AddField("cacheErr", StringFromBase64String(sentErr));
 
         form.AddField("playerid", userId);
         form.AddField("account", account);
@@ -107,7 +108,21 @@ public static class CollectError
         }
         else
         {
-            ClearLocalError();
+            string currentErr = GetLocalError();
+            string sentText = StringFromBase64String(sentErr);
+            string sentPrefix = sentText + "\n\n";
+            if (currentErr == sentErr)
+            {
+                ClearLocalError();
+            }
+            else if (sentText.Length > 0)
+            {
+                string currentText = StringFromBase64String(currentErr);
+                if (currentText.StartsWith(sentPrefix, StringComparison.Ordinal))
+                {
+                    PlayerPrefs.SetString("CollectError_cacheErr", StringToBase64String(currentText.Substring(sentPrefix.Length)));
+                }
+            }
         }
     }
 
