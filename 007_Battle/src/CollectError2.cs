@@ -111,7 +111,7 @@ public static class CollectError2
     /// <returns></returns>
     public static IEnumerator SendLocalErrorToServer(string userId, string account, int gameServerType,string errorInfos)
     {
-        // The file is deleted only after the request finishes without an error. Because the path
+        // The sent entries are removed from the file only after the request finishes without an error. Because the path
         // is per day, files from other days stay on disk.
         WWWForm form = new WWWForm();
 
@@ -133,8 +133,31 @@ public static class CollectError2
         }
         else
         {
-            DeleteFile();
+            RemoveSentErrors(errorInfos);
         }
+    }
+
+    private static void RemoveSentErrors(string errorInfos)
+    {
+        string path = ErrorFileNamePath;
+        if (!File.Exists(path)) return;
+        string[] lines = File.ReadAllLines(path);
+        string sent = string.Empty;
+        int count = 0;
+        while (count < lines.Length && sent.Length < errorInfos.Length)
+        {
+            sent = string.Format("{0}{1}", sent, lines[count]);
+            count++;
+        }
+        if (sent != errorInfos) return;
+        if (count == lines.Length)
+        {
+            DeleteFile();
+            return;
+        }
+        string[] rest = new string[lines.Length - count];
+        Array.Copy(lines, count, rest, 0, rest.Length);
+        File.WriteAllLines(path, rest);
     }
 
     /// <summary>
