@@ -35,6 +35,7 @@ public class CombinWeaponTexture
             }
         }
 
+        System.Array.Resize(ref textures, idx);
         mCombinTexture = new Texture2D(1024, 1024);
         // PackTextures may shrink textures to fit, and it returns rects in 0 to 1 UV space.
         Rect[] uv2 = mCombinTexture.PackTextures(textures, 2);
