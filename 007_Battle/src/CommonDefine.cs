@@ -538,7 +538,7 @@ public class CommonDefine
                         {
                             result = -1;
                         }
-                        else
+                        else if (a.maxfighting < b.maxfighting)
                         {
                             result = 1;
                         }
@@ -573,7 +573,7 @@ public class CommonDefine
                             {
                                 result = -1;
                             }
-                            else
+                            else if (a.maxfighting < b.maxfighting)
                             {
                                 result = 1;
                             }
@@ -1079,7 +1079,7 @@ public class CommonDefine
                     // counted for one branch is not counted again for another.
                     if (!JudgeMountEquip(item.CombineRequire[i].id, temp * item.CombineRequire[i].count, itemDic, moneyDic))
                     {
-                        return JudgeMountEquip(item.CombineRequire[i].id, temp * item.CombineRequire[i].count, itemDic, moneyDic);
+                        return false;
                     }
                 }
                 return true;
