@@ -31,6 +31,7 @@ public class ExpChangeWndComponent : MonoBehaviour
     protected int EachTypeSpacing;
     List<GameObject> itemList = new List<GameObject>();
     protected List<Exchange> mListData = new List<Exchange>();
+    private Dictionary<GameObject, IEnumerator> mRowRoutines = new Dictionary<GameObject, IEnumerator>();
 
     // Use this for initialization
     void Start()
@@ -50,7 +51,14 @@ public class ExpChangeWndComponent : MonoBehaviour
 
     private void InitItemDataMain(GameObject item, Int32 index)
     {
-        StartCoroutine(InitItemDataMaintest(item, index));
+        IEnumerator running;
+        if (mRowRoutines.TryGetValue(item, out running) && running != null)
+        {
+            StopCoroutine(running);
+        }
+        IEnumerator routine = InitItemDataMaintest(item, index);
+        mRowRoutines[item] = routine;
+        StartCoroutine(routine);
     }
 
     /// <summary>
