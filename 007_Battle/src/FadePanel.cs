@@ -50,12 +50,14 @@ public class FadePanel : MonoBehaviour
             }
         }
         FadePanel comp = target.GetComponent<FadePanel>();
+        bool existed = comp != null;
         if (comp == null) comp = target.AddComponent<FadePanel>();
         comp.duration = duration;
         comp.fadePanelOption = option;
         comp.fadePanel = fade;
 	    comp.Callback = call;
         comp.enabled = true;
+        if (existed) comp.Start();
         return comp;
     }
     void Start()
