@@ -29,7 +29,7 @@ public class FollowPos : MonoBehaviour
     /// </summary>
     public void SetTraceActive(bool active)
     {
-        if(mTraceActive != active)
+        if(mTraceActive != active || (active && mWillExecuteShutdown))
         {
             if (active)
             {
