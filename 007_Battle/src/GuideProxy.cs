@@ -688,6 +688,18 @@ public class GuideProxy : NetProxy
                 }
             }
         }
+        ArrayList skillGuideArr = (guideDataTable[fightSkillsGuideStrKey] as ArrayList);
+        if (skillGuideArr != null)
+        {
+            foreach (string strId in skillGuideArr)
+            {
+                uint tmpId = Convert.ToUInt32(strId);
+                if (!data.fightSkills.Contains(tmpId))
+                {
+                    data.fightSkills.Add(tmpId);
+                }
+            }
+        }
 
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
