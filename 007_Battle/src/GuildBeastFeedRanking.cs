@@ -32,9 +32,9 @@ public class GuildBeastFeedRanking : MonoBehaviour {
     public void InitRanking()
     {
         // Guild base entry 40 holds the reward multiplier as a string. It is parsed with the
-        // current culture.
+        // invariant culture.
         GuildBase gb = DBStore.instance.getGuildBase(40);
-        m_extra = float.Parse(gb.Value);
+        m_extra = float.Parse(gb.Value, System.Globalization.CultureInfo.InvariantCulture);
 
         createFeedRanking();
     }
