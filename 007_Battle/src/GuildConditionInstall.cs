@@ -60,20 +60,20 @@ public class GuildConditionInstall : MonoBehaviour
 	
 	void MSGCombatUp(GameObject go)
 	{
-		if(levelSum < 30)
+		if(combatSum < 30)
 		{
 			combatSum += 1;
-			combat.text = DBStore.instance.getGuildQualifiction(levelSum).PlayerLv.ToString();
+			combat.text = DBStore.instance.getGuildQualifiction(combatSum).PlayerLv.ToString();
 		}
 			
 	}
 	
 	void MSGCombatUn(GameObject go)
 	{
-		if(levelSum > 1)
+		if(combatSum > 1)
 		{
-			levelSum -= 1;
-			combat.text = DBStore.instance.getGuildQualifiction(levelSum).PlayerLv.ToString();
+			combatSum -= 1;
+			combat.text = DBStore.instance.getGuildQualifiction(combatSum).PlayerLv.ToString();
 		}
 			
 	}
