@@ -266,13 +266,13 @@ public class GuildFlagCreateComponent : MonoBehaviour
     {
         InitData();
         // For example, with 8 colours, 9 falls back to 0 and -1 falls back to 0.
-        if (color > mFlagColors.Count || color < 0)
+        if (color >= mFlagColors.Count || color < 0)
             color = 0;
-        if (shape > mFlagShapes.Count || shape < 0)
+        if (shape >= mFlagShapes.Count || shape < 0)
             shape = 0;
-        if (badge > mFlagBadge.Count || badge < 0)
+        if (badge >= mFlagBadge.Count || badge < 0)
             badge = 0;
-        if (badgeColor > mFlagBadgeColors.Count || badgeColor < 0)
+        if (badgeColor >= mFlagBadgeColors.Count || badgeColor < 0)
             badgeColor = 0;
         colorSelect = color;
         shapeSelect = shape;
