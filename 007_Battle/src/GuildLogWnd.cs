@@ -56,8 +56,10 @@ public class GuildLogWnd : MonoBehaviour
 	void Start () {
         // Tapping the background closes the window, the same path as the back key.
         UIEventListener.Get(BG).onClick=MSGClose;
+	}
 
-        // Pushes a back-key handler once per Start; MSGClose pops it, so every close must go
+	void OnEnable () {
+        // Pushes a back-key handler once per enable; MSGClose pops it, so every close must go
         // through MSGClose to keep the handler stack balanced.
         Game.Instance().PushKeyPressedCallBack(delegate() { MSGClose(null); });
 	}
