@@ -124,11 +124,23 @@ public class GuildPreDonateWnd : MonoBehaviour
     /// </summary>
     private int mGuildLv = 0;
 
+    private bool mKeyCallBackPushed = false;
+
 	// Use this for initialization
 	void Start () {
         UIEventListener.Get(close).onClick = MSGClose;
-        Game.Instance().PushKeyPressedCallBack(delegate() { MSGClose(null); });
+        PushKeyCallBack();
 	}
+
+    private void PushKeyCallBack()
+    {
+        if (mKeyCallBackPushed)
+        {
+            return;
+        }
+        Game.Instance().PushKeyPressedCallBack(delegate() { MSGClose(null); });
+        mKeyCallBackPushed = true;
+    }
 	
 	// Update is called once per frame
 	void Update () {
@@ -165,6 +177,7 @@ public class GuildPreDonateWnd : MonoBehaviour
         SetDonateMoney(Guild, guildMember.GuildDonateCoinNum, player.silver);
         SetDonateGold(Guild, guildMember.GuildDonateGoldNum + vipcount.Privilege[14].count, player.diamond);
         gameObject.SetActive(true);
+        PushKeyCallBack();
     }
 
     public void ShowReward()
@@ -302,6 +315,10 @@ public class GuildPreDonateWnd : MonoBehaviour
     {
         Game.GetAudioManager().PlayUIAudio(700007);
         gameObject.SetActive(false);
-        Game.Instance().PopKeyPressedCallBack();
+        if (mKeyCallBackPushed)
+        {
+            Game.Instance().PopKeyPressedCallBack();
+            mKeyCallBackPushed = false;
+        }
     }
 }
