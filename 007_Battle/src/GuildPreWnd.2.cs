@@ -108,19 +108,18 @@ public class GuildPreRankItemComponent : MonoBehaviour {
 
         GuildProxy guildProxy = Facade.Instance.RetrieveProxy(GuildProxy.NAME) as GuildProxy;
 
-        // A guild already applied to returns early with only the applied label shown. That skips
-        // the rank sprite and flag update for this row, so a reused row can keep the rank image
-        // and flag of the guild it showed before.
+        // A guild already applied to shows only the applied label instead of the join button. The
+        // rank sprite and flag are still updated for every row.
         if (guildProxy.applyGuildList != null && guildProxy.applyGuildList.Contains(info.id))
         {
             NGUITools.SetActive(addBtn.gameObject, false);
             applyLabel.gameObject.SetActive(true);
-            return;
         }
         else
         {
             applyLabel.gameObject.SetActive(false);
             NGUITools.SetActive(addBtn.gameObject, true);
+        }
             if (showRank)
             {
 
@@ -145,7 +144,6 @@ public class GuildPreRankItemComponent : MonoBehaviour {
                     }
                 }
             }
-        }
 
         int colorID = (int)info.leagueFlag.color;
         int shpaeID = (int)info.leagueFlag.shape;
@@ -279,6 +277,7 @@ public class GuildPreWndComponent : MonoBehaviour {
         if (curPage < guildProxy.totalPage - 1)
         {
             guildProxy.SendReqGuildList(curPage + 1);
+            curPage++;
         }
     }
 
@@ -377,22 +376,19 @@ public class GuildPreWndComponent : MonoBehaviour {
         }
         else
         {            
-            // Rows are requested a page at a time: only the first row of a page sends the request,
-            // so for 20 rows per page, row 40 asks for page 2 and rows 41 to 59 wait for that
-            // reply.
-            if (index % dataPerPage == 0)
-            {
-                proxy.SendReqGuildList((uint)(index / dataPerPage));
-
-            }
-            // Marks the rows before this one that share its page as requested, with null, so later
-            // calls do not send the request again. For row 45 with 20 per page this adds keys 26
-            // to 46. Keys are 1-based ranks, which is why each is index + 1.
+            // Rows are requested a page at a time: the first row of a page to be bound sends the
+            // request, so for 20 rows per page, any of rows 40 to 59 asks for page 2 and the others
+            // wait for that reply.
+            int pageStart = index - index % dataPerPage;
+            proxy.SendReqGuildList((uint)(index / dataPerPage));
+            // Marks every row of this page as requested, with null, so later calls do not send
+            // the request again. For row 45 with 20 per page this adds keys 41 to 60. Keys are
+            // 1-based ranks, which is why each is the row index + 1.
             for (int i = 0; i < dataPerPage; i++)
             {
-                if (!proxy.guildPages.ContainsKey((uint)(index - i + 1)))
+                if (!proxy.guildPages.ContainsKey((uint)(pageStart + i + 1)))
                 {
-                    proxy.guildPages.Add((uint)(index - i + 1), null);
+                    proxy.guildPages.Add((uint)(pageStart + i + 1), null);
                 }
             }            
             // Covers the case where the loop adds nothing because dataPerPage is zero or the parse
