@@ -270,10 +270,13 @@ public class GuildProxy : NetProxy
                 {
                     // Leaving clears the guild chat notifications in the same way as the leave
                     // branch in HandleGuildMemberOP.
-                    ChatProxy chatProxy = Facade.RetrieveProxy(ChatProxy.NAME) as ChatProxy;
-                    chatProxy.RemovemGSTNotifyChatListAll();
+                    if(eventData.head.uMsgErrno == 0)
+                    {
+                        ChatProxy chatProxy = Facade.RetrieveProxy(ChatProxy.NAME) as ChatProxy;
+                        chatProxy.RemovemGSTNotifyChatListAll();
 
-                    SendNotification((int)MSGID.NG_RESP_OUT_LEAGUE);
+                        SendNotification((int)MSGID.NG_RESP_OUT_LEAGUE);
+                    }
                 }
                 break;
 
@@ -833,6 +836,8 @@ public class GuildProxy : NetProxy
             stream.Seek(0, SeekOrigin.Begin);
             ProtocolSerializer reader = new ProtocolSerializer();
             s2c = reader.Deserialize(stream, null, typeof(NGAckLeagueList)) as NGAckLeagueList;
+            guildPages[s2c.page] = s2c;
+            totalPage = s2c.totalPage;
 
             SendNotification((int)MSGID.NG_RESP_LEAGUE_LIST, s2c.page);
         }
