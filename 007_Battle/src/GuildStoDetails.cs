@@ -30,8 +30,8 @@ public class GuildStoDetails : MonoBehaviour
         UIEventListener.Get(m_subtract).onClick = onClickSubstract;
         UIEventListener.Get(m_add).onClick = onClickAdd;
         UIEventListener.Get(m_max).onClick = onClickMax;
-        // Listeners and the allocation state are applied in Start. If Init runs again after Start,
-        // canallcation changes but the button keeps its first state.
+        // Listeners and the allocation state are applied in Start. Init applies the allocation state
+        // again each time it runs.
         updateCountButton();
 
         if (canallcation)
@@ -50,6 +50,9 @@ public class GuildStoDetails : MonoBehaviour
     public void Init(uint id,uint count,bool canAllocation)
     {
         canallcation = canAllocation;
+        UIEventListener.Get(m_allocation).onClick = onClickAllocation;
+        m_allocation.GetComponent<BoxCollider>().enabled = canallcation;
+        m_allocation.GetComponentInChildren<UISprite>().alpha = canallcation ? 1f : 0.5f;
         allCount = (int)count;
         itemID = id;
         SanGuo.DB.Item itemData = DBStore.instance.getItem((int)id);
