@@ -98,6 +98,7 @@ public class GuildStoMemberList : MonoBehaviour
 		if (m_itemID != 0 && m_memberID != 0 && m_allocationCount != 0)
 		{
 			LeagueFightProxy.SendReqLeagueStoreDistribute(m_memberID, m_itemID, m_allocationCount);
+			Game.Instance().PopKeyPressedCallBack();
 			this.gameObject.SetActive(false);
 		}
 	}
