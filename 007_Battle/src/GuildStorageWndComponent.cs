@@ -40,6 +40,11 @@ public class GuildStorageWndComponent : MonoBehaviour
 						tm = 99;
 					}
 				}
+				else
+				{
+					BlackBand.gameObject.SetActive(false);
+					tm = 99;
+				}
 			}
 			else if (tm < 10)
 			{
@@ -63,6 +68,7 @@ public class GuildStorageWndComponent : MonoBehaviour
 		AddPanelBoxPosEffectBol = false;
 		BlackBand.gameObject.SetActive(true);
 		tm = 0;
+		mMainFlyObj = null;
 		LKlastSelectedItemID = 0;
 		if (itemData != null && itemData.Count > 0)
 		{
@@ -71,16 +77,16 @@ public class GuildStorageWndComponent : MonoBehaviour
 			int lv = 0;
 			foreach (var d in itemData)
 			{
-				// lv counts only items with a positive count, so LKcuritem is a position among
-				// those items and matches itemData only when no zero-count items come before it.
+				// lv counts every item, so LKcuritem is a position in itemData; only items with a
+				// positive count can be reselected.
 				if (d.dwCount > 0)
 				{
 					if (d.dwId == lastSelectedItemID)
 					{
 						LKcuritem = lv;
 					}
-					lv++;
 				}
+				lv++;
 			}
 			BuildItemByWrap();
 			
