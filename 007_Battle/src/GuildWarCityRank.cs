@@ -95,6 +95,7 @@ public class GuildWarCityRank : MonoBehaviour {
 	void handleData()
 	{
 		data.Clear();
+		selfdata = null;
 		PlayerProxy proxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
 		uint guildid = 0;
 		guildid = (uint)proxy.playerBaseInfo.leagueID;
@@ -120,6 +121,7 @@ public class GuildWarCityRank : MonoBehaviour {
 	void handleData1()
 	{
 		data.Clear();
+		selfdata = null;
 		PlayerProxy proxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
 		uint guildid = 0;
 		guildid = (uint)proxy.playerBaseInfo.leagueID;
@@ -174,6 +176,10 @@ public class GuildWarCityRank : MonoBehaviour {
 		else
 		{
 			max = 5;
+		}
+		foreach (GameObject item in m_rankitemMore)
+		{
+			item.SetActive(false);
 		}
 		for (int i = 0; i < data.Count; i++)
 		{
