@@ -166,8 +166,19 @@ public class GuildWarMainWnd : BaseWnd
 	/// <returns></returns>
 	public override IList<int> ListNotificationInterests()
 	{
-		// The list is never filled in this class, so the caller receives null unless it is set
-		// elsewhere.
+		// The list is built on first request from the notifications handled above.
+		if (mNotifacation == null)
+		{
+			mNotifacation = new List<int>();
+			mNotifacation.Add(NotificationNames.CS_REQ_BAG);
+			mNotifacation.Add(NotificationNames.G_SYSTEMUPDATE);
+			mNotifacation.Add(NotificationNames.GUI_ACTIVE_CLEAR_DATA);
+			mNotifacation.Add(NotificationNames.GUI_ACTIVE_FINISH_CLEAR_DATA);
+			mNotifacation.Add(NotificationNames.NG_ACK_LEAGUEFIGHTROLE);
+			mNotifacation.Add(NotificationNames.GUI_ACTIVE_OUT_CLEAR);
+			mNotifacation.Add(NotificationNames.NG_ACK_SHOWROLEINFO);
+			mNotifacation.Add(NotificationNames.NG_ACK_LEAGUEFIGHTSTATEINFO);
+		}
 		return mNotifacation;
 	}
 	#endregion
