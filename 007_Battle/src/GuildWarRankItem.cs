@@ -423,7 +423,7 @@ public class GuildWarRankItem : MonoBehaviour {
 			{
 				m_backspr.spriteName = "SG_UI_BARMY_bar3";
 			}
-			m_name.text = "[b]" + data.roleform.showInfo.roleName;
+			m_name.text = "[b]" + (data.roleform.showInfo != null ? data.roleform.showInfo.roleName : string.Empty);
 			if (data.roleform.showInfo != null)
 			{
 				ShowIcon(m_icon, (int)data.roleform.showInfo.avatarId, IconType.HeroIcon, 0);
@@ -537,7 +537,7 @@ public class GuildWarRankItem : MonoBehaviour {
 			{
 				m_backspr.spriteName = "SG_UI_BARMY_bar3";
 			}
-			m_name.text = "[b]" + data.roleform.showInfo.roleName;
+			m_name.text = "[b]" + (data.roleform.showInfo != null ? data.roleform.showInfo.roleName : string.Empty);
 			if (data.roleform.showInfo != null)
 			{
 				ShowIcon(m_icon, (int)data.roleform.showInfo.avatarId, IconType.HeroIcon, 0);
@@ -651,7 +651,7 @@ public class GuildWarRankItem : MonoBehaviour {
 			{
 				m_backspr.spriteName = "SG_UI_BARMY_bar3";
 			}
-			m_name.text = "[b]" + data.roleform.showInfo.roleName;
+			m_name.text = "[b]" + (data.roleform.showInfo != null ? data.roleform.showInfo.roleName : string.Empty);
 			if (data.roleform.showInfo != null)
 			{
 				ShowIcon(m_icon, (int)data.roleform.showInfo.avatarId, IconType.HeroIcon, 0);
