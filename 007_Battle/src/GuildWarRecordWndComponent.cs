@@ -30,8 +30,8 @@ public class GuildWarRecordWndComponent : MonoBehaviour
 		LeagueFightProxy leagueFightProxy = Facade.Instance.RetrieveProxy(LeagueFightProxy.NAME) as LeagueFightProxy;
 		// This is the proxy's own list, not a copy, so the sort below also reorders it inside the
 		// proxy.
-		itemdata = leagueFightProxy.fightLogList;
-		// A null log list still fails at the Sort call after this check.
+		itemdata = leagueFightProxy.fightLogList ?? new List<LeagueFightProxy.FightHistoryInfo>();
+		// A null log list is treated as an empty one.
 		if (itemdata == null || itemdata.Count == 0)
 		{
 			m_item.SetActive(false);
