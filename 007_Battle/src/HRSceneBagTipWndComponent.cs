@@ -82,7 +82,7 @@ public class HRSceneBagTipWndComponent : MonoBehaviour {
 				boxspr3.gameObject.SetActive(true);
 				boxspr4.gameObject.SetActive(true);
 			}
-			else if(this.fot < 2.5) {
+			else {
 				boxspr1.gameObject.SetActive(false);
 				boxspr3.gameObject.SetActive(true);
 				boxspr4.gameObject.SetActive(true);
