@@ -250,6 +250,7 @@ public class HRSceneCampBattleWndComponent : MonoBehaviour{
 		
 	}
 	public void Closedd(){
+		Game.Instance().PopKeyPressedCallBack();
 		Facade.Instance.SendNotification (1114117, Game.GetLanguageByKey ("LingKai1015038"));
 		Game.GetUIManager().CloseWnd(PlayerCampBattleWnd.NAME);
 		Game.GetUIManager().OpenWnd(PlayerCampMainWnd.NAME,true,true);
@@ -312,7 +313,7 @@ public class HRSceneCampBattleWndComponent : MonoBehaviour{
 				{
 					mypoint = 1;
 				}
-				Label4.text = string.Format("[b]{0}",System.Math.Ceiling(proxy.mCampBattleWinNum/(float)mypoint*(float)all*factor));
+				Label4.text = string.Format("[b]{0}",System.Math.Ceiling(roleInfo.score/(float)mypoint*(float)all*factor));
 				// Here the percentage uses the listed player's score against the viewer's faction
 				// score, not the viewer's own wins.
 				Label3.text = string.Format ("[b]{0}({1}%)", roleInfo.score, roleInfo.score*100/mypoint);
