@@ -575,7 +575,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             }
             // list1 must be the list matching mCampBtnType, which OpenBtn1 sets from the same tab
             // id.
-            Text_Name.text = string.Format("[b][513B2D]{0}", proxy.mWeekDicInfo1[list1[index].roleId].roleName);
+            Text_Name.text = proxy.mWeekDicInfo1.ContainsKey(list1[index].roleId) ? string.Format("[b][513B2D]{0}", proxy.mWeekDicInfo1[list1[index].roleId].roleName) : string.Empty;
             Sprite_Flag.MakePixelPerfect();
             Text_Score.text = null;
 
@@ -591,7 +591,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             {
                 Debug.LogWarning(list1[index].roleId);
             }
-            if ((string)proxy.mWeekDicInfo1[list1[index].roleId].leagueName != string.Empty)
+            if (proxy.mWeekDicInfo1.ContainsKey(list1[index].roleId) && (string)proxy.mWeekDicInfo1[list1[index].roleId].leagueName != string.Empty)
             {
                 Text_Actname.text = string.Format("[b][8D7871]{1}[513B2D]{0}", proxy.mWeekDicInfo1[list1[index].roleId].leagueName, Game.GetLanguageByKey("IngameUI0018"));
             }
@@ -603,7 +603,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
         else if (mCampBtnType == 2)
         {
             Text_Score2.enabled = true;
-            if ((string)proxy.mWeekDicInfo2[list1[index].roleId].leagueName != string.Empty)
+            if (proxy.mWeekDicInfo2.ContainsKey(list1[index].roleId) && (string)proxy.mWeekDicInfo2[list1[index].roleId].leagueName != string.Empty)
             {
                 Text_Actname.text = string.Format("[b][8D7871]{1}[513B2D]{0}", proxy.mWeekDicInfo2[list1[index].roleId].leagueName, Game.GetLanguageByKey("IngameUI0018"));
             }
@@ -611,7 +611,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             {
                 Text_Actname.text = string.Format("[b][8D7871]{1}[513B2D]{0}", Game.GetLanguageByKey("CampUI00000016"), Game.GetLanguageByKey("IngameUI0018"));
             }
-            Text_Name.text = string.Format("[b][513B2D]{0}", proxy.mWeekDicInfo2[list1[index].roleId].roleName);
+            Text_Name.text = proxy.mWeekDicInfo2.ContainsKey(list1[index].roleId) ? string.Format("[b][513B2D]{0}", proxy.mWeekDicInfo2[list1[index].roleId].roleName) : string.Empty;
             // The top three places get a medal sprite; lower places show their number as text.
             if (index == 0 || index == 1 || index == 2)
             {
@@ -816,6 +816,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
         }
         else if (clickBtn.name.Equals("Btn2"))
         {
+            Game.Instance().PopKeyPressedCallBack();
             Game.GetAudioManager().PlayUIAudio(SoundOpen);
             Game.GetUIManager().CloseWnd(PlayerCampMainWnd.NAME);
             // mBianType is set before SendGetCampDatas so the reply is handled for PlayerCampWnd.
