@@ -362,6 +362,7 @@ public class HRSceneCampWndComponent: MonoBehaviour
 	/// this one in switch layout.
 	/// </summary>
 	public void GotoCampMain(){
+		Game.Instance().PopKeyPressedCallBack();
 		proxy.mBianType = false;
 		proxy.SendGetCampDatas ();
         Game.GetUIManager().CloseWnd(PlayerCampWnd.NAME, false);
