@@ -120,6 +120,7 @@ public class HRSceneChatWndComponent : MonoBehaviour
         if (getData.error != null)
         {
             Debug.Log("多语言error：" + getData.error);
+            SendLanguageChangeWait = false;
         }
         else
         {
@@ -484,6 +485,10 @@ public class HRSceneChatWndComponent : MonoBehaviour
         if (proxy.mRPGData.name.Length > 0)
         {
             mBuyText3.text = string.Format("{0}{1}", Game.GetLanguageByKey("LingKai1015007"), NGUIText.EscapeSymbols(proxy.mRPGData.name));
+        }
+        else
+        {
+            mBuyText3.text = Game.GetLanguageByKey("LingKai1015007");
         }
         if(mBuyText3.text == Game.GetLanguageByKey("LingKai1015007")) {
             mBuyText3.text = string.Format("{0}{1}", Game.GetLanguageByKey("LingKai1015007"),"无");
@@ -1003,18 +1008,19 @@ public class HRSceneChatWndComponent : MonoBehaviour
                     VoiceBg.spriteName = "SG_UI_BChat_talk0";
                 }
             }
+            long voiceId;
             if (s.Length == 4)
             {
                 mBuyText.text = string.Format("[b]          {0}s       ", s[1]);
                 mVoice.gameObject.SetActive(true);
-                if (!proxy.mHaveRequestList.ContainsKey(long.Parse(s[3])) && !one.bol)
+                if (long.TryParse(s[3], out voiceId) && !proxy.mHaveRequestList.ContainsKey(voiceId) && !one.bol)
                 {
                     mRed.gameObject.SetActive(true);
                 }
             }
             else if (s.Length == 5)
             {
-                if (!proxy.mHaveRequestList.ContainsKey(long.Parse(s[3])) && !one.bol)
+                if (long.TryParse(s[3], out voiceId) && !proxy.mHaveRequestList.ContainsKey(voiceId) && !one.bol)
                 {
                     mRed.gameObject.SetActive(true);
                 }
@@ -2159,13 +2165,13 @@ public class HRSceneChatWndComponent : MonoBehaviour
             if (PublicFunction.GetComponentByLocalPath<UILabel>(clickBtn.gameObject, "sprbtn/Label").text == Game.GetLanguageByKey("Translate00001"))
             {
                 clickBtn.transform.gameObject.SetActive(false);
-                proxy.mGSTNotifyChatListAllChangeDic[ChangeLanguageKey] = proxy.mGSTNotifyChatListAll[i].data.text;
+                proxy.mGSTNotifyChatListAllChangeDic[ChangeLanguageKey] = mChatList[i].data.text;
                 CloseChangeTime = 0;
                 StartCoroutine(PostLanguageChange(mChatList[i].data.text));
             }
             else if (PublicFunction.GetComponentByLocalPath<UILabel>(clickBtn.gameObject, "sprbtn/Label").text == Game.GetLanguageByKey("Translate00002")) {
                 clickBtn.transform.gameObject.SetActive(false);
-                proxy.mGSTNotifyChatListAll[i].data.text = proxy.mGSTNotifyChatListAllChangeDic[ChangeLanguageKey];
+                mChatList[i].data.text = proxy.mGSTNotifyChatListAllChangeDic[ChangeLanguageKey];
                 proxy.mGSTNotifyChatListAllChangeDic.Remove(ChangeLanguageKey);
                 ChangeLanguageKey = null;
                 mclipOffset = wrap.transform.parent.GetComponent<UIPanel>().clipOffset;
