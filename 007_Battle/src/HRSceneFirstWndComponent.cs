@@ -84,6 +84,7 @@ public class HRSceneFirstWndComponent : MonoBehaviour
             }
             else
             {
+                Game.Instance().PopKeyPressedCallBack();
                 Game.GetUIManager().CloseWnd(PlayerFirstWnd.NAME, false);
             }
 
@@ -103,6 +104,7 @@ public class HRSceneFirstWndComponent : MonoBehaviour
             }
             else
             {
+                Game.Instance().PopKeyPressedCallBack();
                 Game.GetUIManager().CloseWnd(PlayerFirstWnd.NAME, false);
             }
         }
@@ -255,6 +257,7 @@ public class HRSceneFirstWndComponent : MonoBehaviour
 
             // Closes this window before opening the VIP window; mPanelRechargeSign is set first so
             // that window opens on its top-up screen.
+            Game.Instance().PopKeyPressedCallBack();
             Game.GetUIManager().CloseWnd(PlayerFirstWnd.NAME, false);
             VIPProxy.mPanelRechargeSign = true;
             Game.GetUIManager().OpenWnd(PlayerVIPWnd.NAME, true, false, null, EUILayer.MaxLayer);
@@ -304,6 +307,7 @@ public class HRSceneFirstWndComponent : MonoBehaviour
                 proxy.mIsFirst2 = -1;
             }
 
+            Game.Instance().PopKeyPressedCallBack();
             Game.GetUIManager().CloseWnd(PlayerFirstWnd.NAME, false);
 
         }
