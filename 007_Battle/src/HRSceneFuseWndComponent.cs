@@ -596,6 +596,11 @@ public class HRSceneFuseWndComponent : MonoBehaviour
                     Debug.LogWarning("ChooseArtifactList is full");
                     return;
                 }
+                ArtifactProxy.EquipBase picked = NowChooseColor == 1 ? ArtifactList1[i] : NowChooseColor == 2 ? ArtifactList2[i] : NowChooseColor == 3 ? ArtifactList3[i] : AllArtifactList[i];
+                if (ChooseArtifactList.Exists(x => x.ServerEquipInfo.qwEquipId == picked.ServerEquipInfo.qwEquipId))
+                {
+                    return;
+                }
                 flo = wrap.GetNowSize();
                 if (NowChooseColor == 1)
                 {
