@@ -193,9 +193,9 @@ public class HRSceneFuseWndComponent1 : MonoBehaviour
 		AllArtifactList.Clear ();
 		foreach (var item in mArtifactProxy.BagArtufactDic.Values  )
 		{
-			// Only artifacts whose item row has a non-empty Recycle list can be broken down; that
+			// Only artifacts whose item row has at least two Recycle entries can be broken down; that
 			// row is indexed at [1] later, so it needs at least two entries.
-			if (item.Artifact != null && DBStore.instance.ItemDic()[item.ItemID].Recycle.Count >0 )
+			if (item.Artifact != null && DBStore.instance.ItemDic()[item.ItemID].Recycle.Count >1 )
 			{
 				AllArtifactList.Add (item);
 			}
@@ -462,8 +462,12 @@ public class HRSceneFuseWndComponent1 : MonoBehaviour
 
 		da = wrap.GetNowSize();
 		
-		// Nothing here stops the same artifact from being picked twice; the "BuyAn" marker only
-		// shows that it is already chosen.
+		// An artifact that is already chosen, matched by equip id, is not picked again; the
+		// "BuyAn" marker shows that it is already chosen.
+		if (ChooseArtifactList.Exists(x => x.ServerEquipInfo.qwEquipId == AllArtifactList[n].ServerEquipInfo.qwEquipId))
+		{
+			return ;
+		}
 		AddChooseArtifactDic(AllArtifactList[n]);
 		
 		InitPropsList(false, da);
