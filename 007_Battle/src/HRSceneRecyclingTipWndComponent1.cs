@@ -124,6 +124,9 @@ public class HRSceneRecyclingTipWndComponent1 : MonoBehaviour {
         }
 
 
+        // Each row shows one entry, so the wrap needs one row per entry.
+        wrap.maxNum = numm;
+
         wrap.first = 0;
         wrap.updateItemCallback = InitItemDataMain;
         wrap.clickCallback = DealClickUIButton;
