@@ -87,7 +87,8 @@ public class HRSceneTipConfirmationWndComponent : MonoBehaviour {
         }
         else if (clickBtn.name.Equals("Btn1"))
         {
-                    // This path does not pop the back key callback, unlike the no paths.
+                    // This path pops the back key callback, like the no paths.
+                    Game.Instance().PopKeyPressedCallBack();
                     Game.GetAudioManager().PlayUIAudio(1001, 0);
                     Game.GetUIManager().CloseWnd(PlayerTIPConfirmationWnd.NAME, false);
                     proxy.WhenClickYes();
