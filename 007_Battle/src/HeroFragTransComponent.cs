@@ -60,8 +60,8 @@ public class HeroFragTransComponent : MonoBehaviour
         int needFragCont = 0;
         bool bIsMaxStar = false;
         bool bIsHeroItem = false;
-        // heroStar is dereferenced here before the null check below.
-        List<IDCount> itemClientList = heroStar.GiftItemClient;
+        // The material list is read only when a star row exists.
+        List<IDCount> itemClientList = heroStar != null ? heroStar.GiftItemClient : null;
         if (heroStar!= null  )
         {
             if (itemClientList.Count > 0)
@@ -147,14 +147,19 @@ public class HeroFragTransComponent : MonoBehaviour
             GameObject.Destroy(destIcon);
             destIcon = null;
         }
+        if (itemClientList == null || itemClientList.Count == 0)
+        {
+            this.gameObject.SetActive(false);
+            return false;
+        }
         if (bIsHeroItem)
         {
-            destIcon = Game.GetResourceManager().GetIconByKey(destIcon, heroStar.GiftItemClient[0].id,
+            destIcon = Game.GetResourceManager().GetIconByKey(destIcon, starNeedTid,
             IconType.HeroDebrisIcon, 10, IconSize.Thick);
         }
         else
         {
-            destIcon = Game.GetResourceManager().GetIconByKey(destIcon, heroStar.GiftItemClient[0].id,
+            destIcon = Game.GetResourceManager().GetIconByKey(destIcon, starNeedTid,
             IconType.ItemIcon, 10, IconSize.Thick);
         }
         // Reparent, then reset position and scale so the icon sits centered at unit size under its
