@@ -41,6 +41,10 @@ public class HeroModelInfo : MonoBehaviour
         if (null != heroObj)
         {
             // Destroys the model from an earlier call so that only one stays under heroObj.
+            if (heroObj == heroModel)
+            {
+                heroObj = heroModel.transform.parent.gameObject;
+            }
             NGUITools.DestroyImmediate(heroModel);
             GameObject goHero = Instantiate(obj as GameObject) as GameObject;
             float size = 1 * goHero.transform.localScale.x; 
