@@ -1076,7 +1076,7 @@ public class HeroProxy : NetProxy
 
     /// <summary>
     /// Merges bag items of the hero-fragment type into the fragment table. A known fragment has its
-    /// count updated and is marked recruited. An unknown fragment gets a new entry, marked
+    /// count updated and is marked recruited only if its hero is owned. An unknown fragment gets a new entry, marked
     /// recruited only if its item id is also a hero key.
     /// </summary>
     void HandleAckBagList(NetEventData data)
@@ -1105,7 +1105,7 @@ public class HeroProxy : NetProxy
 					if (mHeroFragmentItem.ContainsKey(item.tid))
 					{
 						mHeroFragmentItem[item.tid].serverInfo.count = item.count;
-						mHeroFragmentItem[item.tid].isRecruit = true;
+						mHeroFragmentItem[item.tid].isRecruit = mHeroBaseInfo.ContainsKey((ulong)itemInfo.CombineResult);
 					}
 					else
 					{
