@@ -377,11 +377,11 @@ public class HeroRecruitWndComponent : MonoBehaviour
         previewHeroID.Clear();
         // Builds a five-entry preview window centred on the current event hero, wrapping around
         // both ends of event_hero. Example: with 6 heroes and myindex 0 it takes indices 4, 5, 0,
-        // 1, 2. The single wrap per side only holds while the list has at least 3 entries; an
-        // empty event_hero list makes the modulo step index out of range.
-        for (int i = -2; i < 3; i++ )
+        // 1, 2. Shorter lists wrap as many times as needed; an empty event_hero list leaves the
+        // preview empty.
+        for (int i = -2; i < 3 && previewMemberMax > 0; i++ )
         {
-            int temp = i + myindex;
+            int temp = ((i + myindex) % previewMemberMax + previewMemberMax) % previewMemberMax;
             if (temp < 0)
             {
                 temp += previewMemberMax;
