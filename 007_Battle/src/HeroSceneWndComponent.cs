@@ -194,7 +194,7 @@ public class HeroSceneWndComponent : MonoBehaviour
         // redirect.
         this.type = (HeroType)type;
         SelectHero(currentIndex, false);
-        SelectHeroSkinList(currentID, (int)proxy.getHeroBaseInfo((ulong)currentID).skinID);
+        SelectHeroSkinList((int)this.currentID, (int)proxy.getHeroBaseInfo(this.currentID).skinID);
     }
 
     /// <summary>
