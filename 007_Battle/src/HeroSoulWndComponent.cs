@@ -316,7 +316,7 @@ public class HeroSoulWndComponent : MonoBehaviour {
         // Each shortfall turns its number red and disables the button. Enough stock gets the
         // regular brown text colour.
         if (nSoulCost != null) {
-            btnColor(btn, true);
+            btnColor(btn, bOpen && nSkill != null);
             cost.text = string.Format("[b]{0}", nSoulCost.Resource);
             // Only the first Currency entry is shown and checked. With no entries, the coin cost
             // is hidden.
