@@ -1076,6 +1076,7 @@ public class HeroTalentWndComponent : MonoBehaviour
                 else
                 {
                     isPress = false;
+                    InitConsumeNum();
                     return;
                 }
             }
@@ -1372,7 +1373,7 @@ public class HeroTalentWndComponent : MonoBehaviour
             {
                 TalentAddExpSpr((float)currExp / (float)tempNextTalent.TalentExp );
             }
-            TalentExpSlider(0, tempNextTalent.TalentExp);
+            TalentExpSlider(0, tempNextTalent != null ? tempNextTalent.TalentExp : addTalent.TalentExp);
         }
         else                                                        //经验在当前等级下增加（属性等级不发生变化）
         {
