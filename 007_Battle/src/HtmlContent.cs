@@ -235,7 +235,7 @@ public class HtmlContent
             {
                 _AddNode(ref returnNodes,ref count, ref rowCount, ref widthTotal, node);
             }
-            else if (widthTotal < _maxWidth && widthTotal + node.Width > _maxWidth)
+            else if (widthTotal + node.Width > _maxWidth)
             {
                 // If at least one scaled character still fits, the node is split at the row edge.
                 // Otherwise the whole node moves down to a new row.
