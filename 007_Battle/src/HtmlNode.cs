@@ -64,7 +64,7 @@ public class HtmlCommonFunc
         int widthTotal = 0;
         for (int i = 0; i < text.Length; i++)
         {
-            if (IsChineseLetter(text, i))
+            if (!char.IsSurrogate(text[i]) && IsChineseLetter(text, i))
             {
                 widthTotal += (int)(1 * nowScaleX);
             }
@@ -174,8 +174,8 @@ public class HtmlCommonFunc
 
     public static bool ReplaceColorCode(ref string content)
     {
-        // The greedy .* lets one match run from an opening code to the last [-] on the same line.
-        System.Text.RegularExpressions.MatchCollection matches = CalculateColorCodeCount(content, "[[][0-9a-fA-F]{6}[]].*[[]-[]]");
+        // The lazy .*? lets one match run from an opening code to the nearest following [-] on the same line.
+        System.Text.RegularExpressions.MatchCollection matches = CalculateColorCodeCount(content, "[[][0-9a-fA-F]{6}[]].*?[[]-[]]");
         for (int i = 0; i < matches.Count; i++)
         {
             System.Text.RegularExpressions.Match match = matches[i];
