@@ -771,7 +771,10 @@ public class LeagueFightProxy : NetProxy
         // The old timer is stopped before a new one is created. TimerCountdown replaces the field,
         // so a running timer that was not stopped first would keep ticking against the same
         // counter.
-        this.reviveTimer.Stop();
+        if (this.reviveTimer != null)
+        {
+            this.reviveTimer.Stop();
+        }
         this.TimerCountdown();
         // While a battle is playing, the death is recorded but no notification is sent, so views
         // do not react mid-fight.
@@ -1502,8 +1505,11 @@ public class LeagueFightProxy : NetProxy
     /// </summary>
     private void TimerCountdown()
     {
+        if (this.reviveTimer != null)
+        {
+            this.reviveTimer.Dispose();
+        }
         this.reviveTimer = new System.Timers.Timer();
-        this.reviveTimer.Dispose();
         this.reviveTimer.Interval = 1000.0;
         this.reviveTimer.Elapsed += new ElapsedEventHandler(this.TimerTick);
         this.reviveTimer.Start();
