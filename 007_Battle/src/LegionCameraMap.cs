@@ -13,6 +13,7 @@ public class LegionCameraMap : MonoBehaviour
 {
 	public GameObject m_majorSelectObject;
 	public float m_time;
+	private bool m_moveOver = false;
 	
 	public void Start () 
 	{
@@ -62,6 +63,7 @@ public class LegionCameraMap : MonoBehaviour
 	private void adjustComplete()
 	{
 		Debug.Log("Move Over!");
+		m_moveOver = true;
 		ToLegionSceneFadeInSceneLoadingEnd();
 	}
 	
@@ -71,9 +73,8 @@ public class LegionCameraMap : MonoBehaviour
 	/// </summary>
 	private void myOnMouseDown1()
 	{
-		// localEulerAngles returns angles in the 0 to 360 range, so z never reads as -5 and this
-		// branch runs on every click.
-		if (m_majorSelectObject.transform.localEulerAngles.z != -5f)
+		// Runs only while the flight has not finished yet.
+		if (!m_moveOver)
 		{
 			m_majorSelectObject.GetComponent<TweenRotation>().enabled = false;
 			if (m_majorSelectObject.GetComponent<iTween>() != null)
