@@ -216,8 +216,9 @@ public class LegionMoveCamera3D : MonoBehaviour {
 		// Example: starting FOV 60 and current FOV 55 give (60+50)/(55+50), about 1.048, so the UI
 		// grows when zoomed in.
 		UIMoveValue = (MainfieldOfView+MainfieldOfViewLess)/(camMain.fieldOfView+MainfieldOfViewLess);
-		// GetWnd is not null-checked here, so zooming before the battle window exists throws.
-		if(Game.GetUIManager().GetWnd(PlayerLegionCityBattleWnd.NAME).WndRootGameobject != null 
+		// The UI is resized only when the battle window exists.
+		if(Game.GetUIManager().GetWnd(PlayerLegionCityBattleWnd.NAME) != null
+			&& Game.GetUIManager().GetWnd(PlayerLegionCityBattleWnd.NAME).WndRootGameobject != null 
 			&& Game.GetUIManager().GetWnd(PlayerLegionCityBattleWnd.NAME).WndRootGameobject.GetComponent<HRSceneLegionCityBattleWndComponent>() != null) {
 			Game.GetUIManager().GetWnd(PlayerLegionCityBattleWnd.NAME).WndRootGameobject.GetComponent<HRSceneLegionCityBattleWndComponent>().SetUISize(UIMoveValue);
 		}
