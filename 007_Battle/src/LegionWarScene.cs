@@ -149,8 +149,8 @@ public class LegionWarScene : SceneBase
         }
       
             // With mBol 2, the change is requested even when the scene is already current or the
-            // name is empty, and after the first branch it may be requested twice.
-            if (mBol == 2)
+            // name is empty.
+            else if (mBol == 2)
             {
                 string nextScene = sceneName;
                 Game.GetScenesManager().Re_Register(this, nextScene);
