@@ -338,6 +338,13 @@ public class LimitRecruitWndComponent : MonoBehaviour
             go.GetComponent<UITexture>().SetRect(-uiRoot.x * 0.5f, -6755f - uiRoot.y * 0.5f, uiRoot.x, uiRoot.y);
 
             int layer = LayerMask.GetMask("Player");
+            RenderTexture oldTx = shareCamera.targetTexture;
+            if (oldTx != null && oldTx.name == "Herorecruit")
+            {
+                shareCamera.targetTexture = null;
+                oldTx.Release();
+                Destroy(oldTx);
+            }
             RenderTexture rendTx = new RenderTexture((int)uiRoot.x, (int)uiRoot.y, layer);
             rendTx.name = "Herorecruit";
             go.GetComponent<UITexture>().mainTexture = rendTx;
