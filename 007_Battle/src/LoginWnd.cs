@@ -334,6 +334,7 @@ public class LoginWnd : BaseWnd
         if (LoginLobbyError((LobbyError)data.head.uMsgErrno))
         {
 			SaveServerId();
+			loginTimeDown = false;
             // The payload is copied into its own stream so that only data.len bytes are
             // deserialized.
             MemoryStream ms = new MemoryStream();
