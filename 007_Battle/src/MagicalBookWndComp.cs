@@ -57,12 +57,13 @@ public class MagicalBookWndComp : MonoBehaviour
         }
 	}
     /// <summary>
-    /// Appends to itemData without clearing it first, so each call adds the whole catalogue again.
+    /// Clears itemData and fills it with the whole catalogue again on each call.
     /// </summary>
     public void InitData()
     {
 		ArtifactProxy artifactProxy =  Facade.Instance.RetrieveProxy (ArtifactProxy.NAME) as ArtifactProxy;
         
+        itemData.Clear();
         itemData.AddRange(artifactProxy.AllArtifactDic.Values);
         // Sorts before the grid is built, so grid index N is sorted position N; OnClickPackItem
         // relies on that.
