@@ -644,9 +644,9 @@ public class MagicalBoxWndComponent : MonoBehaviour
         System.GC.Collect();
         if (isDiamFirst)
         {
-            // This branch leaves sendNews false, so the button stays clickable while the free
-            // ten-draw request is pending.
+            // The free first ten-draw also sets sendNews, so further clicks wait for the reply.
             HeroRecruitProxy.SendReqMagicalBox((int)NGMagicalBoxType.NGMAGICAL_RARE_FIRST_TEN, 0);
+            sendNews = true;
         }
         else if (GetBagNum() > 0)
         {
