@@ -957,15 +957,12 @@ public class MainSceneWndComponent : MonoBehaviour {
 	public void OnOpenMagicBox(GameObject obj){
 		Game.GetAudioManager ().PlayUIAudio (OpenWindowAudio,0);
 		PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
-		Dictionary<int,FunctionOpen> functionOpenDic = DBStore.instance.FunctionOpenDic (); //开启等级
-		foreach (FunctionOpen fOpen in functionOpenDic.Values){
-			string str = Game.GetLanguageByKey(fOpen.Name).Replace("[b]",string.Empty);
-			// Only entries whose localised name is empty after stripping "[b]" act as a gate. The
-			// first such entry above the player's level blocks opening and shows its level.
-			if(str.Equals(string.Empty) && playerProxy.level < fOpen.OpenLevel){
-				Facade.Instance.SendNotification (SystemMessageTipsCmd, (string.Format("{0} {1} {2}",Game.GetLanguageByKey(fOpen.Name),fOpen.OpenLevel,Game.GetLanguageByKey("IngameUI0034"))));
-				return;
-			}
+		RoleBase magicBoxRoleBase = DBStore.instance.getRoleBase (161); //开启等级
+		int magicBoxOpenLevel = int.Parse(magicBoxRoleBase.Value);
+		// Opening is blocked below the magic box unlock level, and the tip shows that level.
+		if(playerProxy.level < magicBoxOpenLevel){
+			Facade.Instance.SendNotification (SystemMessageTipsCmd, (string.Format("{0} {1} {2}",Game.GetLanguageByKey("HarberdShow001"),magicBoxOpenLevel,Game.GetLanguageByKey("IngameUI0034"))));
+			return;
 		}
 		Facade.Instance.SendNotification (SceneLoadingOutStartCmd, new TopLoadingWnd.SceneLoadingFadeInEnd (delegate() {
 			MagicalBoxScene magicalBoxScene = Game.GetScenesManager ().GetMagicalBoxScene();
