@@ -154,13 +154,13 @@ public class ModuleJumpManager : MonoBehaviour
     }
     /// <summary>
     /// Brings the player back to the main scene with only the main window and overlay windows left
-    /// open. If the scene has to change, the extra windows are closed only after the loading
-    /// fade-in finishes, through FadeInSceneLoadingEnd. Otherwise they are closed right away.
+    /// open. The extra windows are closed right away, so a window opened after this call stays
+    /// open. If the scene has to change, the loading fade-in is shown as well.
     /// </summary>
     public void ResetToMainScene()
     {
-        // Set only when the main scene was not loaded. It decides whether the window cleanup must
-        // wait for the fade-in or can run now.
+        // Set only when the main scene was not loaded. It decides whether the loading fade-in is
+        // shown.
         bool isChangeScene = false;
         if ( !Game.GetScenesManager().IsSceneLoaded( MainScene.NAME ) )
         {
@@ -178,7 +178,8 @@ public class ModuleJumpManager : MonoBehaviour
 
         if ( isChangeScene )
         {
-            Facade.Instance.SendNotification( NotifyDefine.FadeInSceneLoading,new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
+            Game.GetUIManager().CloseAllWndExcept(new string[] { ErrorCodeWnd.NAME, GuideWnd.NAME, TopLoadingWnd.NAME, MainSceneWnd.NAME });
+            Facade.Instance.SendNotification( NotifyDefine.FadeInSceneLoading,new TopLoadingWnd.SceneLoadingFadeInEnd(() => { }));
         }
         else
         {
