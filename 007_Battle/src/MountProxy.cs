@@ -105,13 +105,13 @@ public class MountProxy : NetProxy
                 {
                     return;
                 }
+            }
 
-                if (mMountBaseInfo.DWStar < DBStore.instance.MountsStarDic().Count)
-                {
-                    operationSum++;
+            if (mMountBaseInfo.DWStar < DBStore.instance.MountsStarDic().Count)
+            {
+                operationSum++;
 
-                    mMountBaseInfo.UpgradeStar = true;
-                }
+                mMountBaseInfo.UpgradeStar = true;
             }
         }
     }
@@ -519,15 +519,15 @@ public class MountProxy : NetProxy
             mMountBaseInfo.feedBl = false;
         }
 
-        // The slot dictionary is rebuilt; each new entry keeps only its equip, so openBl,
-        // compoundBl and lvBl fall back to their defaults.
+        // The slot dictionary is rebuilt; equipped slots are kept as they are, other entries keep
+        // only a null equip, so their openBl, compoundBl and lvBl fall back to their defaults.
         Dictionary<int, MountBaseInfo.MountEquipData> mountEquip_ = new Dictionary<int, MountBaseInfo.MountEquipData>();
 
         foreach (KeyValuePair<int, MountBaseInfo.MountEquipData> ele in mMountBaseInfo.mountEquip)
         {
             if (ele.Value.equip!= null)
             {
-                MountBaseInfo.MountEquipData equipData = new MountBaseInfo.MountEquipData();
+                MountBaseInfo.MountEquipData equipData = ele.Value;
                 equipData.equip = ele.Value.equip;
                 mountEquip_.Add(ele.Key, equipData);
             }
