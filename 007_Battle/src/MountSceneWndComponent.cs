@@ -134,8 +134,6 @@ public class MountSceneWndComponent : MonoBehaviour {
 			}
 
 			Game.GetAudioManager().PlayUIAudio(1002,0);
-			// A second, generic tip is sent after the slot-specific one.
-			Facade.Instance.SendNotification((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKeyValue ("MountsUI00000020", "xx", "x"));
 			return;
 		} else {
 			//镶嵌装备
