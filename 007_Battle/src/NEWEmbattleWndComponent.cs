@@ -1228,6 +1228,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         Game.GetAudioManager().PlayUIAudio(700007);
 
         Game.GetUIManager().CloseWnd(EmbattleSceneWnd.NAME);
+        Game.Instance().PopKeyPressedCallBack();
 
         ulong[] uids = new ulong[6];
         for (int i = 0; i < heroPosDic.Count; i++)
@@ -1619,6 +1620,8 @@ public class NEWEmbattleWndComponent : MonoBehaviour
                 heroPosDic[(uint)go.GetComponent<UI_EmbattleHeroItem>().pos] = null;
                 efp[go.GetComponent<UI_EmbattleHeroItem>().pos].muid = 0;
                 efp[go.GetComponent<UI_EmbattleHeroItem>().pos].mtid = 0;
+                efp[go.GetComponent<UI_EmbattleHeroItem>().pos].GetComponent<EmbattleItemMove>().uid = 0;
+                efp[go.GetComponent<UI_EmbattleHeroItem>().pos].GetComponent<EmbattleItemMove>().tid = 0;
 
                 efp[go.GetComponent<UI_EmbattleHeroItem>().pos].EffOne(oneTime);
                 sum -= 1;
