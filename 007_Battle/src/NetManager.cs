@@ -697,7 +697,7 @@ public class NetManager : MonoBehaviour
     {
         if (reqMsgDic.Count > 0)
         {
-            foreach (MessageItem item in reqMsgDic.Values)
+            foreach (MessageItem item in new List<MessageItem>(reqMsgDic.Values))
             {
                 SendProtocolToGS(item.protoMS, item.msgID, item.msgType);
             }
@@ -705,7 +705,7 @@ public class NetManager : MonoBehaviour
 
         if (failMsgQueue.Count > 0)
         {
-            while (failMsgQueue.Count > 0)
+            for (int n = failMsgQueue.Count; n > 0; n--)
             {
                 MessageItem msgItem = failMsgQueue.Dequeue();
                 SendProtocolToGS(msgItem.protoMS, msgItem.msgID, msgItem.msgType);
