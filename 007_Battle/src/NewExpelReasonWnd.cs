@@ -49,6 +49,10 @@ public class NewExpelReasonWnd : MonoBehaviour
         // Resets the reason so a choice from the last time the dialog was open does not carry
         // over.
         type = 4;
+        Reason1(false);
+        Reason2(false);
+        Reason3(false);
+        Reason4(true);
         gameObject.SetActive(true);
         uid = info.serverInfo.uid;
         name.text = Game.GetLanguageByKey("GuildHallUI0068", info.serverInfo.name);
