@@ -27,6 +27,16 @@ public class PVESweepDropWndComponent : UnityEngine.MonoBehaviour
 
     List<GameObject> objs = new List<GameObject>();
     private float durTime = 0.3f;
+    private bool mKeyCallbackPushed = false;
+
+    void OnEnable()
+    {
+        if (bgSprite != null && !mKeyCallbackPushed)
+        {
+            Game.Instance().PushKeyPressedCallBack(() => { OnClickSureBtn(null); });
+            mKeyCallbackPushed = true;
+        }
+    }
 
     void Start()
     {
@@ -36,15 +46,17 @@ public class PVESweepDropWndComponent : UnityEngine.MonoBehaviour
         if (bgSprite != null)
         {
             UIEventListener.Get(bgSprite.gameObject).onClick = OnClickSureBtn;
-            Game.Instance().PushKeyPressedCallBack(() => { OnClickSureBtn(null); });
         }
     }
 
     public void OnClickSureBtn(GameObject obj)
     {
-        // Pops the back-key callback pushed in Start, so the window expects Start to have run
-        // before the first close.
-        Game.Instance().PopKeyPressedCallBack();
+        // Pops the back-key callback pushed in OnEnable, only when this window pushed one.
+        if (mKeyCallbackPushed)
+        {
+            Game.Instance().PopKeyPressedCallBack();
+            mKeyCallbackPushed = false;
+        }
         PlayerProxy ProxyRef = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         if (ProxyRef != null)
         {
