@@ -1691,6 +1691,7 @@ public class PackageWndComponent : MonoBehaviour
 	private void BuildItemByWrap()
 	{
 		this.num = this.packItemDatas.size;
+		this.EachTypeNum = this.wrap.EachPageNum;
 		if (PackageWndComponent.buttonState == PackageWndComponent.ButtonState.EQUIP_ITEMS)
 		{
 			int num = 0;
