@@ -426,10 +426,11 @@ public class PlayerCampNewBattleProxy : NetProxy
 
                 // The whole cached team is replaced by the server's copy.
                 mTeamstatusDic[mNGReqCampNewBattleOneGroupData.team.formid] = mNGReqCampNewBattleOneGroupData.team;
-                // While a path request is held, the reply finishes it instead of notifying. If the
+                // While a path request is held, the reply for that team finishes it instead of
+                // notifying. If the
                 // server's last path point differs from the held route's end, it is appended
                 // before the route is sent. Both paths must be non-empty here.
-                if (hassend)
+                if (hassend && hassenddat.formid == mNGReqCampNewBattleOneGroupData.team.formid)
                 {
                     if (hassenddat.path[hassenddat.path.Count - 1] != mNGReqCampNewBattleOneGroupData.team.path[mNGReqCampNewBattleOneGroupData.team.path.Count - 1])
                     {
