@@ -142,6 +142,8 @@ public class PlayerLvUpWndComponent : MonoBehaviour
 		// mount.
 		if(objyDic1.Count > 1)
 			SetMountModel(userData.ToString(), objyDic1[1]);
+		if(!IsInvoking("CutAnimation"))
+			CutAnimation();
 	}
 
 	void SetHeroModel(string id, UnityEngine.Object obj, System.Object userData = null)
