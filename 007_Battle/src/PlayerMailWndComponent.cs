@@ -69,6 +69,7 @@ public class PlayerMailWndComponent : MonoBehaviour
 			// view is flagged so it can handle the last mail.
 			if(Game.GetUIManager().IsWndOpen(ItemCoinGetWnd.NAME))
 			{
+				Game.Instance().PopKeyPressedCallBack();
 				Game.GetUIManager().CloseWnd(PlayerMailWnd.NAME);
 			}
 			else
