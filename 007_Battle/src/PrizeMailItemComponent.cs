@@ -49,7 +49,7 @@ public class PrizeMailItemComponent : MonoBehaviour
     public void ShowMailItem(NGTMailEntity item)
     {
         UIEventListener.Get(spaceClose).onClick = OnClickSpaceClose;
-        // Pushed here and popped in OnClickSpaceClose, so the back key closes this popup; each
+        // Pushed here and popped in OnClickSpaceClose or on claim, so the back key closes this popup; each
         // show pushes one callback.
         Game.Instance().PushKeyPressedCallBack(() => { OnClickSpaceClose(null); });
         prizeMailItem = item;
@@ -160,6 +160,7 @@ public class PrizeMailItemComponent : MonoBehaviour
 
         // The panel is hidden before the animation starts; the icon world positions read in
         // ShowGetRewardAnim still come from their transforms.
+        Game.Instance().PopKeyPressedCallBack();
         NGUITools.SetActive(gameObject, false);
         ShowGetRewardAnim();
     }
