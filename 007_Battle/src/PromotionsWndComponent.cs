@@ -539,6 +539,8 @@ public class PromotionsWndComponent : MonoBehaviour {
                         break;
 
                 }
+            // Whole months between the current and the target month; 0 when there are none.
+            day += MonthCalculateDay(SeverTimeString().Month, int.Parse(new string(new char[] { starTime[4], starTime[5] })) - SeverTimeString().Month - 1, SeverTimeString().Year);
 
 
 
@@ -2081,6 +2083,7 @@ public class PromotionsWndComponent : MonoBehaviour {
     /// </summary>
     void ShowDailyLogin(PromotionsProxy.AckGetDailyLogin info, TopActive data)
     {
+        dailyBl = ActiveOpen(data);
         commObj.gameObject.SetActive(false);
         dailyObj.gameObject.SetActive(true);
         prepaidObj.gameObject.SetActive(false);
@@ -2103,9 +2106,6 @@ public class PromotionsWndComponent : MonoBehaviour {
         char[] endTimes = data.endTime.ToString().ToCharArray();
         string startTime = Game.GetLanguageByKey("PromotionsTimebar", new string(new char[] { startTimes[4], startTimes[5] }), new string(new char[] { startTimes[6], startTimes[7] }), data.openhour / 3600, (data.openhour % 3600) / 60);
         string endTime = Game.GetLanguageByKey("PromotionsTimebar", new string(new char[] { endTimes[4], endTimes[5] }), new string(new char[] { endTimes[6], endTimes[7] }), data.closehour / 3600, (data.closehour % 3600) / 60);
-        // Here the gate is passday > 0, not ActiveOpen. A passday 1 event still counting down
-        // (timetag 1, timesec > 0) therefore shows claim controls in this panel only.
-        dailyBl = data.passday > 0;
         dailyTime.text = string.Format("[b]{0}-{1}", startTime, endTime);
         if (dailyWrapContent.maxNum <= 4)
         {
@@ -2389,10 +2389,9 @@ public class PromotionsWndComponent : MonoBehaviour {
         }
 
         limitChargeWrapContent.maxNum = info.vecList.Count;
-        // Reset runs here before updateItemCallback is assigned. Whatever callback was bound
-        // before is the one Reset uses.
-        limitChargeWrapContent.Reset();
+        // updateItemCallback is assigned before Reset, so Reset draws with this panel's renderer.
         limitChargeWrapContent.updateItemCallback = InitLimitChargeItem;
+        limitChargeWrapContent.Reset();
         char[] startTimes = data.startTime.ToString().ToCharArray();
         char[] endTimes = data.endTime.ToString().ToCharArray();
         string startTime = Game.GetLanguageByKey("PromotionsTimebar", new string(new char[] { startTimes[4], startTimes[5] }), new string(new char[] { startTimes[6], startTimes[7] }), data.openhour / 3600, (data.openhour % 3600) / 60);
@@ -2410,7 +2409,7 @@ public class PromotionsWndComponent : MonoBehaviour {
     }
 
     /// <summary>
-    /// Exchange panel. Reset also runs before the callback assignment.
+    /// Exchange panel. The callback is assigned before Reset.
     /// </summary>
     void ShowExchange(NGAckGetExChangeRecord info, TopActive data)
     {
@@ -2432,8 +2431,8 @@ public class PromotionsWndComponent : MonoBehaviour {
         }
 
         exchangeWrapContent.maxNum = info.items.Count;
-        exchangeWrapContent.Reset();
         exchangeWrapContent.updateItemCallback = InitExchangeItem;
+        exchangeWrapContent.Reset();
         char[] startTimes = data.startTime.ToString().ToCharArray();
         char[] endTimes = data.endTime.ToString().ToCharArray();
         string startTime = Game.GetLanguageByKey("PromotionsTimebar", new string(new char[] { startTimes[4], startTimes[5] }), new string(new char[] { startTimes[6], startTimes[7] }), data.openhour / 3600, (data.openhour % 3600) / 60);
@@ -2593,9 +2592,9 @@ public class PromotionsWndComponent : MonoBehaviour {
         }
 
         equipBuyRankContent.maxNum = info.rankInfos.Count;
-        equipBuyRankContent.Reset();
-        // The callback is also assigned after Reset here.
+        // The callback is assigned before Reset here.
         equipBuyRankContent.updateItemCallback = InitEquipBuyRankItem;
+        equipBuyRankContent.Reset();
 
         char[] startTimes = data.startTime.ToString().ToCharArray();
         char[] endTimes = data.endTime.ToString().ToCharArray();
@@ -2702,6 +2701,8 @@ public class PromotionsWndComponent : MonoBehaviour {
         equipBuyRankObj.SetActive(false);
         equipBuyRankBGObj.SetActive(false);
         dailyWrapContent.maxNum = info.awards.Count;
+        // Assigned before Reset or RefreshList, so those calls draw with the item-buy renderer.
+        dailyWrapContent.updateItemCallback = InitEquipBuyItem;
         if (bl)
         {
             dailyWrapContent.RefreshList();
@@ -2711,9 +2712,6 @@ public class PromotionsWndComponent : MonoBehaviour {
             dailyWrapContent.first = 0f;
             dailyWrapContent.Reset();
         }
-        // Assigned after Reset or RefreshList, so those calls draw with whatever callback dailyObj
-        // had bound before.
-        dailyWrapContent.updateItemCallback = InitEquipBuyItem;
         char[] startTimes = data.startTime.ToString().ToCharArray();
         char[] endTimes = data.endTime.ToString().ToCharArray();
         string startTime = Game.GetLanguageByKey("PromotionsTimebar", new string(new char[] { startTimes[4], startTimes[5] }), new string(new char[] { startTimes[6], startTimes[7] }), data.openhour / 3600, (data.openhour % 3600) / 60);
