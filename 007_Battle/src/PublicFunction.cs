@@ -225,7 +225,7 @@ public static class PublicFunction
                 list.Add(tComponent);
             }
             // GetComponentsInChildren also returns components on go itself, so go's own component
-            // appears twice in the list.
+            // is skipped there to keep it in the list once.
             T[] tComponents = go.GetComponentsInChildren<T>();
             if (tComponents != null)
             {
@@ -233,7 +233,7 @@ public static class PublicFunction
                 for (int i = 0; i < count; i++)
                 {
                     T t = tComponents[i];
-                    list.Add(t);
+                    if (t != tComponent) list.Add(t);
                 }
             }
         }
@@ -258,7 +258,7 @@ public static class PublicFunction
                 for (int i = 0; i < count; i++)
                 {
                     T t = tComponents[i];
-                    list.Add(t);
+                    if (t != tComponent) list.Add(t);
                 }
             }
         }
@@ -1394,9 +1394,8 @@ public static class PublicFunction
             // If several children are named BtnIcon, only the last one's result is kept.
             if (gameOBj.name == "BtnIcon")                  //下面包含一个名为 BtnIcon 的子节点
             {
-                // The type argument is always IconType.ItemIcon, so the type parameter of this
-                // method is never used.
-                picture = Game.GetResourceManager().GetIconByKey(gameOBj, id, IconType.ItemIcon, ph, IconSize.Fine);            //调用ResourceManager中的函数 GetIconByKey 根据ID找到对应的贴图
+                // The icon kind comes from the type parameter of this method.
+                picture = Game.GetResourceManager().GetIconByKey(gameOBj, id, type, ph, IconSize.Fine);            //调用ResourceManager中的函数 GetIconByKey 根据ID找到对应的贴图
                 isFinded = true;
             }
         }
@@ -1404,7 +1403,7 @@ public static class PublicFunction
         {       //设置未找到的贴图
             // picture is still null here, so the resource manager receives null in place of an
             // existing object.
-            picture = Game.GetResourceManager().GetIconByKey(picture, id, IconType.ItemIcon, ph, IconSize.Fine);
+            picture = Game.GetResourceManager().GetIconByKey(picture, id, type, ph, IconSize.Fine);
         }
         // The icon is re-parented under objs and reset to the origin at unit scale, whatever
         // position the resource manager gave it.
