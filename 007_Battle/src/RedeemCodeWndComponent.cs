@@ -43,8 +43,9 @@ public class RedeemCodeWndComponent : MonoBehaviour {
             {
                 Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Confirm);
                 // The window closes once the request is sent, whatever the server replies; the
-                // back key callback is not popped here.
+                // back key callback is popped here.
                 proxy.ReqActCode(code.value);
+                Game.Instance().PopKeyPressedCallBack();
                 this.gameObject.SetActive(false);
             }
         }
