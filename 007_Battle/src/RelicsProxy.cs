@@ -197,6 +197,7 @@ public class RelicsProxy : NetProxy
 								if(strengthProList[a].level == sub[i].level){
 									//等级不变,exp直接减
 									strengthProList[a].addNeed = (sub[i].curexp) -  strengthProList[a].need;
+									strengthProList[a].addLevel = 0;
 								}
 								else{
 									//等级改变,exp计算后变化
