@@ -1425,6 +1425,9 @@ public class RelicsWndCpmponent : MonoBehaviour
 		if (strengthProList.Count > 0) {
 
 			for (int i = 0; i < strengthProList.Count; i++) {
+				if (strengthProList [i].level >= currentRelics.RelicsDB.LevelMax) {
+					continue;
+				}
 				RelicsStrength relicsStrength = ((DBStore)DBStore.instance).
 					getRelicsStrengthbyTypeAndLevel ((int)strengthProList [i].type, ((int)strengthProList [i].level));
 
