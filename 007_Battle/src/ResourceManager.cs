@@ -356,8 +356,12 @@ public class ResourceManager : MonoBehaviour
                         string loadPath = "file:///" + Application.persistentDataPath + "/" + info.path + djResPostfix;
                         WWW www = new WWW(loadPath);
                         yield return www;
-                        objs.Add(key, www.assetBundle.mainAsset);
-                        www.assetBundle.Unload(false);
+                        AssetBundle ab = www.error == null ? www.assetBundle : null;
+                        objs.Add(key, ab != null ? ab.mainAsset : null);
+                        if (ab != null)
+                        {
+                            ab.Unload(false);
+                        }
                     }
                 }
             }
@@ -389,13 +393,17 @@ public class ResourceManager : MonoBehaviour
 
             WWW www = new WWW(loadPath);
             yield return www;
-            if (www.error == null && www.assetBundle.mainAsset != null)
+            AssetBundle ab = www.error == null ? www.assetBundle : null;
+            if (ab != null && ab.mainAsset != null)
             {
                 Debug.Log("end _loadResByPath" + loadPath);
             }
-            oneResLoadInfo.resObj = www.assetBundle.mainAsset;
+            oneResLoadInfo.resObj = ab != null ? ab.mainAsset : null;
             oneResLoadInfo.isLoadEnd = true;
-            www.assetBundle.Unload(false);
+            if (ab != null)
+            {
+                ab.Unload(false);
+            }
             www = null;
         }
     }
