@@ -41,9 +41,9 @@ public class SGUILocalize : MonoBehaviour
             int endIndex = lbl.text.IndexOf(']');
 
             string realName = null;
-            if (startIndex > -1)
+            if (startIndex > -1 && endIndex > startIndex)
             {
-                realName = lbl.text.Substring(startIndex, endIndex + 1);
+                realName = lbl.text.Substring(startIndex, endIndex - startIndex + 1);
             }
 
             if (string.IsNullOrEmpty(realName))
@@ -72,9 +72,9 @@ public class SGUILocalize : MonoBehaviour
             int endIndex = lbl.text.IndexOf(']');
 
             string realName = null;
-            if (startIndex > -1)
+            if (startIndex > -1 && endIndex > startIndex)
             {
-                realName = lbl.text.Substring(startIndex, endIndex + 1);
+                realName = lbl.text.Substring(startIndex, endIndex - startIndex + 1);
             }
 
             if (string.IsNullOrEmpty(realName))
@@ -116,9 +116,9 @@ public class SGUILocalize : MonoBehaviour
                 int endIndex = lbl.text.IndexOf(']');
 
                 string realName = null;
-                if (startIndex > -1)
+                if (startIndex > -1 && endIndex > startIndex)
                 {
-                    realName = lbl.text.Substring(startIndex, endIndex + 1);
+                    realName = lbl.text.Substring(startIndex, endIndex - startIndex + 1);
                 }
 
                 if (string.IsNullOrEmpty(realName))
