@@ -103,7 +103,7 @@ namespace SanGuo.DataCenter.Proxy
         {
             byte[] bytes = new byte[fixedLen];
             byte[] bytesStr = System.Text.Encoding.UTF8.GetBytes(str);
-            Buffer.BlockCopy(bytesStr, 0, bytes, 0, bytesStr.Length);
+            Buffer.BlockCopy(bytesStr, 0, bytes, 0, Math.Min(bytesStr.Length, fixedLen));
             return bytes;
         }
 
