@@ -146,13 +146,18 @@ namespace SanGuo.Live
             }
             else if (notification.ID == NotifyID.USER_GOLD_UPDATE)
             {
-                // These two branches do not check the component for null, unlike the ones above,
-                // so they rely on the window having been opened first.
-                mMainSceneWndComp.mUILegionWarCommonPart.RefreshGolds();
+                // These two branches check the component for null, like the ones above.
+                if (mMainSceneWndComp != null)
+                {
+                    mMainSceneWndComp.mUILegionWarCommonPart.RefreshGolds();
+                }
             }
             else if (notification.ID == NotifyID.USER_HP_UPDATE)
             {
-                mMainSceneWndComp.mUILegionWarCommonPart.RefreshSelfInfo();
+                if (mMainSceneWndComp != null)
+                {
+                    mMainSceneWndComp.mUILegionWarCommonPart.RefreshSelfInfo();
+                }
             }
         }
 
