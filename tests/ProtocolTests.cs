@@ -78,4 +78,14 @@ public class ProtocolTests
         typeof(NGReqSellItem).GetField("_len", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(none, null);
         Assert.Empty(Write(none));
     }
+
+    [Fact]
+    public void CampFightRecordPushWithoutRecordReadsBackScore()
+    {
+        byte[] bytes = Write(new NtyCampFightRecord { score = 120, streakNum = 3 });
+
+        var read = (NtyCampFightRecord)new ProtocolSerializer().Deserialize(new MemoryStream(bytes), null, typeof(NtyCampFightRecord));
+        Assert.Equal(120u, read.score);
+        Assert.Equal(3u, read.streakNum);
+    }
 }
