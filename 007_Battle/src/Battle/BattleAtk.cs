@@ -409,10 +409,13 @@ namespace Battle
 			//Adds guarders to result, and removes guardees from result because they are behind...
 			foreach(Guard guard in atk.guards)
 			{
-				// A guarder takes the guardee's place as a target. Add throws if the guarder is
-				// already a key.
+				// A guarder takes the guardee's place as a target. A guarder that is already a key
+				// keeps its entry.
 				damageResult.Remove(guard.unit);
-				damageResult.Add(guard.guarder, new List<Damage>());
+				if(!damageResult.ContainsKey(guard.guarder))
+				{
+					damageResult.Add(guard.guarder, new List<Damage>());
+				}
 			}
 			#endregion
 			
