@@ -64,7 +64,7 @@ public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 22: a fight refused for lack of challenges.</summary>
+/// <summary>Job 22: a fight refused for lack of challenges, and the record list kept to its capacity.</summary>
 [Collection("client")]
 public class ArenaJobTests : ClientProxyTestBase
 {
@@ -87,5 +87,20 @@ public class ArenaJobTests : ClientProxyTestBase
             }
         }
         finally { audio.SetValue(Game.Instance(), oldAudio); }
+    }
+
+    [Fact]
+    public void NewerRecordsPastTheCapacityDropTheOldest()
+    {
+        // The record list keeps ArenaBase row 5's count (10): 8 records, then 5 newer ones, keep the 10 newest.
+        System.Func<RoleFormInfo> role = () => new RoleFormInfo { showInfo = new RoleShowInfo { roleName = "Cao Cao", leagueName = "" } };
+        NGAckArenaResult first = new NGAckArenaResult(), second = new NGAckArenaResult();
+        for (ulong t = 200; t < 208; t++) first.arenaResults.Add(new NGTArenaResult { attacker = role(), defender = role(), timeStamp = t });
+        for (ulong t = 300; t < 305; t++) second.arenaResults.Add(new NGTArenaResult { attacker = role(), defender = role(), timeStamp = t });
+        Deliver(NGPlayerProtocol.ACK_ARENA_RESULT, first);
+        Deliver(NGPlayerProtocol.ACK_ARENA_RESULT, second);
+
+        ArenaProxy proxy = Game.GetProxy<ArenaProxy>(ArenaProxy.NAME);
+        Assert.Equal(new ulong[] { 304, 303, 302, 301, 300, 207, 206, 205, 204, 203 }, proxy.arenaResultInfos.Select(r => r.timeStamp).ToArray());
     }
 }
