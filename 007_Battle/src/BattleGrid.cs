@@ -97,7 +97,7 @@ public class BattleGrid : MonoBehaviour {
         groundTrans.parent = transform;
         groundTrans.position = Vector3.zero;
         groundTrans.localEulerAngles = m_tempV3;
-        groundTrans.localScale = new Vector3(1000, 1000, 1);
+        groundTrans.localScale = new Vector3(1000, 1, 1000);
         MeshRenderer renderer = m_groundPlane.GetComponent<MeshRenderer>();
         if (renderer != null) {
             renderer.enabled = false;
