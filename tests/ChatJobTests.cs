@@ -172,6 +172,18 @@ public class ChatPushTests : ClientProxyTestBase
     }
 
     [Fact]
+    public void OwnEchoedLineDoesNotDropTheOthersInItsPush()
+    {
+        GSTNotifyChat push = WorldLine(1, "mine");
+        push.msg.Add(new TChatMsg { user = new TChatUser { id = 78, name = "p78" }, text = "theirs" });
+
+        Deliver((int)NET_ID_DEFINE.ID.ID_GSTNotifyChat, push);
+
+        ChatProxy chat = Game.GetProxy<ChatProxy>(ChatProxy.NAME);
+        Assert.Equal("theirs", chat.mGSTNotifyChatListAll[0].data.text);
+    }
+
+    [Fact]
     public void LinesFromABlacklistedPlayerAreDropped()
     {
         GSTAckBlackList black = new GSTAckBlackList();
