@@ -1961,9 +1961,10 @@ public class HRSceneChatWndComponent : MonoBehaviour
             if (_sign > -1)
             {
                 string[] s = one.data.text.Split('%');
-                if (s.Length == 4 || s.Length == 5)
+                long voiceId;
+                if ((s.Length == 4 || s.Length == 5) && long.TryParse(s[3], out voiceId))
                 {
-                    proxy.mHaveRequestList[long.Parse(s[3])] = s;
+                    proxy.mHaveRequestList[voiceId] = s;
                     PublicFunction.GetComponentByLocalPath<UISprite>(clickBtn.transform.parent.gameObject, "Red").gameObject.SetActive(false);
                     UISprite mHorn = PublicFunction.GetComponentByLocalPath<UISprite>(gameObject, "PanelShow/Horn");
                     mHorn.transform.position = new Vector3(
