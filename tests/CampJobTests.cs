@@ -59,6 +59,26 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>Job 27, the camp, once the forced guide is done (windows push back-key handlers only then): the chooser that
+/// the join closes takes its back-key handler with it.</summary>
+[Collection("client")]
+public class CampJoinBackKeyTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void JoinAndCloseLeaveNoBackKeyHandlerBehind()
+    {
+        BackToCity();
+        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
+        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        int before = handlers.Count;
+        HRSceneCampMainWndComponent main = CampJobTests.JoinFromTheBuilding(1);
+        Click(main.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneCampMainWndComponent>() == null && Shown<MainSceneWndComponent>() != null), "the close leaves the camp for the main city");
+        Assert.Equal(before, handlers.Count);
+        BackToCity();
+    }
+}
+
 /// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
 /// locked (its gate tells the level that opens it), a free mine is occupied and its info shows its output, the defence
 /// records list who raided the mines and a record's rematch shows its attacker's mines, the rob search shows the rival's mine with what it holds to take, and its raid the defender's lineup and then
