@@ -20,6 +20,19 @@ public class HeroJobTests : ClientProxyTestBase
             Assert.Single(heard.Heard);
         }
     }
+
+    [Fact]
+    public void ARepeatedBagListKeepsTheCombineHintOfAHeroNotYetRecruited()
+    {
+        NGAckBagList bag = new NGAckBagList();
+        bag.items.Add(new TPackItem { tid = 20005, count = 10 }); // hero 1004's ten fragments (CombineCount 10); hero 1004 is not owned
+        Deliver((int)NET_ID_DEFINE.ID.AckBagItems, bag);
+        Deliver((int)NET_ID_DEFINE.ID.AckBagItems, bag); // the bag list again, as after any change of the bag
+
+        HeroProxy proxy = Game.GetProxy<HeroProxy>(HeroProxy.NAME);
+        Assert.False(proxy.heroFragmentItemDic[20005].isRecruit);
+        Assert.Equal(1, proxy.HeroOperation()); // its combine hint
+    }
 }
 
 /// <summary>Job 7, heroes, from the bottom bar's hero button in a logged-in client: the list, and a hero's level-up.</summary>
