@@ -180,6 +180,7 @@ public class PrizeMailItemComponent : MonoBehaviour
     {
         if (lastOver)
         {
+            Game.Instance().PopKeyPressedCallBack();
             Game.GetUIManager().CloseWnd(PlayerMailWnd.NAME);
         }
     }
