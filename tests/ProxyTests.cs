@@ -48,4 +48,14 @@ public class ProxyTests : ClientProxyTestBase
         Assert.Equal(3, bag.GetItemCountByID(50001));
         Assert.Single(bag.packItems);
     }
+
+    [Fact]
+    public void ResendAfterReloginEndsWhileTheLinkIsStillDown()
+    {
+        net.SendProtocolToGS(new MemoryStream(), (ushort)0xB401, 4); // no link: queued for the resend
+
+        System.Threading.Thread resend = new System.Threading.Thread(net.ReSendFailMsgQueue) { IsBackground = true };
+        resend.Start();
+        Assert.True(resend.Join(5000), "the resend ends");
+    }
 }
