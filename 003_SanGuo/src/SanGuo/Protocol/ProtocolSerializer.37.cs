@@ -269,8 +269,8 @@ namespace SanGuo.Protocol
         }
 
         /// <summary>
-        /// Layout: an optional nested RoleShowInfo, then the hero list, then the form list of
-        /// UInt32 ids. A null showInfo writes nothing for that part.
+        /// Layout: a nested RoleShowInfo, then the hero list, then the form list of
+        /// UInt32 ids. A null showInfo is written as an empty one, since the reader always reads it.
         /// </summary>
         private static void WriteRoleFormInfo(RoleFormInfo obj, ProtoWriter dest)
         {
@@ -282,6 +282,10 @@ namespace SanGuo.Protocol
             if (showInfo != null)
             {
                 WriteRoleShowInfo(showInfo, dest);
+            }
+            else
+            {
+                WriteRoleShowInfo(new RoleShowInfo(), dest);
             }
             List<CampHeroShowInfo> heros = obj.heros;
             if (heros != null)
