@@ -41,6 +41,7 @@ namespace SanGuo.DB
 			// rule as the other tables.
 			FileStream wfile = File.Open(dbCachePath + "/CampBattleTaskType.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			// The list written here must stay paired with the CampBattleTaskType file name opened
@@ -55,6 +56,7 @@ namespace SanGuo.DB
 			// Cache file for the CampGrain table.
 			FileStream wfile = File.Open(dbCachePath + "/CampGrain.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampGrain);
@@ -68,6 +70,7 @@ namespace SanGuo.DB
 			// CampMineScore, CampMineUnlock and CampMineUpgrade, which each have their own file.
 			FileStream wfile = File.Open(dbCachePath + "/CampMine.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampMine);
@@ -80,6 +83,7 @@ namespace SanGuo.DB
 			// Cache file for the CampMineProduction table.
 			FileStream wfile = File.Open(dbCachePath + "/CampMineProduction.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampMineProduction);
@@ -92,6 +96,7 @@ namespace SanGuo.DB
 			// Cache file for the CampMineScore table.
 			FileStream wfile = File.Open(dbCachePath + "/CampMineScore.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampMineScore);
@@ -104,6 +109,7 @@ namespace SanGuo.DB
 			// Cache file for the CampMineUnlock table.
 			FileStream wfile = File.Open(dbCachePath + "/CampMineUnlock.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampMineUnlock);
@@ -116,6 +122,7 @@ namespace SanGuo.DB
 			// Cache file for the CampMineUpgrade table.
 			FileStream wfile = File.Open(dbCachePath + "/CampMineUpgrade.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampMineUpgrade);
@@ -128,6 +135,7 @@ namespace SanGuo.DB
 			// Cache file for the CampOfficeRank table.
 			FileStream wfile = File.Open(dbCachePath + "/CampOfficeRank.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampOfficeRank);
@@ -140,6 +148,7 @@ namespace SanGuo.DB
 			// Cache file for the CampOfficeRight table.
 			FileStream wfile = File.Open(dbCachePath + "/CampOfficeRight.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampOfficeRight);
@@ -152,6 +161,7 @@ namespace SanGuo.DB
 			// Cache file for the CampPost table.
 			FileStream wfile = File.Open(dbCachePath + "/CampPost.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampPost);
@@ -165,6 +175,7 @@ namespace SanGuo.DB
 			// written by the next method.
 			FileStream wfile = File.Open(dbCachePath + "/CampReward.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampReward);
@@ -177,6 +188,7 @@ namespace SanGuo.DB
 			// Cache file for the CampRoleReward table.
 			FileStream wfile = File.Open(dbCachePath + "/CampRoleReward.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampRoleReward);
@@ -190,6 +202,7 @@ namespace SanGuo.DB
 			// instead.
 			FileStream wfile = File.Open(dbCachePath + "/CampThrough.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampThrough);
@@ -202,6 +215,7 @@ namespace SanGuo.DB
 			// Cache file for the CampThroughItem table.
 			FileStream wfile = File.Open(dbCachePath + "/CampThroughItem.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampThroughItem);
@@ -214,6 +228,7 @@ namespace SanGuo.DB
 			// Cache file for the CampTurntable table.
 			FileStream wfile = File.Open(dbCachePath + "/CampTurntable.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCampTurntable);
@@ -226,6 +241,7 @@ namespace SanGuo.DB
 			// Cache file for the ChannelBase table.
 			FileStream wfile = File.Open(dbCachePath + "/ChannelBase.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listChannelBase);
@@ -238,6 +254,7 @@ namespace SanGuo.DB
 			// Cache file for the Chapter table. It is separate from GuildChapter further down.
 			FileStream wfile = File.Open(dbCachePath + "/Chapter.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listChapter);
@@ -250,6 +267,7 @@ namespace SanGuo.DB
 			// Cache file for the ChatBase table.
 			FileStream wfile = File.Open(dbCachePath + "/ChatBase.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listChatBase);
@@ -262,6 +280,7 @@ namespace SanGuo.DB
 			// Cache file for the ChatNotice table.
 			FileStream wfile = File.Open(dbCachePath + "/ChatNotice.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listChatNotice);
@@ -274,6 +293,7 @@ namespace SanGuo.DB
 			// Cache file for the Coin table. CoinPurchase has its own file.
 			FileStream wfile = File.Open(dbCachePath + "/Coin.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCoin);
@@ -286,6 +306,7 @@ namespace SanGuo.DB
 			// Cache file for the CoinPurchase table.
 			FileStream wfile = File.Open(dbCachePath + "/CoinPurchase.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCoinPurchase);
@@ -298,6 +319,7 @@ namespace SanGuo.DB
 			// Cache file for the CostBase table.
 			FileStream wfile = File.Open(dbCachePath + "/CostBase.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listCostBase);
@@ -310,6 +332,7 @@ namespace SanGuo.DB
 			// Cache file for the DailySumPayReward table.
 			FileStream wfile = File.Open(dbCachePath + "/DailySumPayReward.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listDailySumPayReward);
@@ -322,6 +345,7 @@ namespace SanGuo.DB
 			// Cache file for the DepreFactor table.
 			FileStream wfile = File.Open(dbCachePath + "/DepreFactor.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listDepreFactor);
@@ -334,6 +358,7 @@ namespace SanGuo.DB
 			// Cache file for the Dropbox table.
 			FileStream wfile = File.Open(dbCachePath + "/Dropbox.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listDropbox);
@@ -347,6 +372,7 @@ namespace SanGuo.DB
 			// file.
 			FileStream wfile = File.Open(dbCachePath + "/Email.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listEmail);
@@ -359,6 +385,7 @@ namespace SanGuo.DB
 			// Cache file for the EmailGM table.
 			FileStream wfile = File.Open(dbCachePath + "/EmailGM.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listEmailGM);
@@ -371,6 +398,7 @@ namespace SanGuo.DB
 			// Cache file for the Equip table. Each Equip* table below is cached on its own.
 			FileStream wfile = File.Open(dbCachePath + "/Equip.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listEquip);
@@ -383,6 +411,7 @@ namespace SanGuo.DB
 			// Cache file for the EquipBase table.
 			FileStream wfile = File.Open(dbCachePath + "/EquipBase.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listEquipBase);
@@ -395,6 +424,7 @@ namespace SanGuo.DB
 			// Cache file for the EquipCoinCost table.
 			FileStream wfile = File.Open(dbCachePath + "/EquipCoinCost.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listEquipCoinCost);
@@ -407,6 +437,7 @@ namespace SanGuo.DB
 			// Cache file for the EquipMaterialGroup table.
 			FileStream wfile = File.Open(dbCachePath + "/EquipMaterialGroup.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listEquipMaterialGroup);
@@ -419,6 +450,7 @@ namespace SanGuo.DB
 			// Cache file for the EquipRecycle table.
 			FileStream wfile = File.Open(dbCachePath + "/EquipRecycle.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listEquipRecycle);
@@ -432,6 +464,7 @@ namespace SanGuo.DB
 			// it has to match the loader exactly on case-sensitive file systems.
 			FileStream wfile = File.Open(dbCachePath + "/Errorcode.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listErrorcode);
@@ -444,6 +477,7 @@ namespace SanGuo.DB
 			// Cache file for the EventRecruit table.
 			FileStream wfile = File.Open(dbCachePath + "/EventRecruit.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listEventRecruit);
@@ -456,6 +490,7 @@ namespace SanGuo.DB
 			// Cache file for the Exchange table. ExchangeBase is kept in a separate file.
 			FileStream wfile = File.Open(dbCachePath + "/Exchange.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listExchange);
@@ -468,6 +503,7 @@ namespace SanGuo.DB
 			// Cache file for the ExchangeBase table.
 			FileStream wfile = File.Open(dbCachePath + "/ExchangeBase.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listExchangeBase);
@@ -480,6 +516,7 @@ namespace SanGuo.DB
 			// Cache file for the FemaleFirstName table.
 			FileStream wfile = File.Open(dbCachePath + "/FemaleFirstName.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFemaleFirstName);
@@ -492,6 +529,7 @@ namespace SanGuo.DB
 			// Cache file for the FightBorn table.
 			FileStream wfile = File.Open(dbCachePath + "/FightBorn.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFightBorn);
@@ -504,6 +542,7 @@ namespace SanGuo.DB
 			// Cache file for the FightSet table.
 			FileStream wfile = File.Open(dbCachePath + "/FightSet.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFightSet);
@@ -516,6 +555,7 @@ namespace SanGuo.DB
 			// Cache file for the Form table. FormRestrict has its own file.
 			FileStream wfile = File.Open(dbCachePath + "/Form.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listForm);
@@ -528,6 +568,7 @@ namespace SanGuo.DB
 			// Cache file for the FormRestrict table.
 			FileStream wfile = File.Open(dbCachePath + "/FormRestrict.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFormRestrict);
@@ -540,6 +581,7 @@ namespace SanGuo.DB
 			// Cache file for the FragConvert table.
 			FileStream wfile = File.Open(dbCachePath + "/FragConvert.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFragConvert);
@@ -552,6 +594,7 @@ namespace SanGuo.DB
 			// Cache file for the Function table. FunctionOpen is written separately.
 			FileStream wfile = File.Open(dbCachePath + "/Function.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFunction);
@@ -564,6 +607,7 @@ namespace SanGuo.DB
 			// Cache file for the FunctionOpen table.
 			FileStream wfile = File.Open(dbCachePath + "/FunctionOpen.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFunctionOpen);
@@ -576,6 +620,7 @@ namespace SanGuo.DB
 			// Cache file for the Fund table. FundBase is written separately.
 			FileStream wfile = File.Open(dbCachePath + "/Fund.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFund);
@@ -588,6 +633,7 @@ namespace SanGuo.DB
 			// Cache file for the FundBase table.
 			FileStream wfile = File.Open(dbCachePath + "/FundBase.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listFundBase);
@@ -600,6 +646,7 @@ namespace SanGuo.DB
 			// Cache file for the Gem table.
 			FileStream wfile = File.Open(dbCachePath + "/Gem.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGem);
@@ -612,6 +659,7 @@ namespace SanGuo.DB
 			// Cache file for the Growing table.
 			FileStream wfile = File.Open(dbCachePath + "/Growing.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGrowing);
@@ -624,6 +672,7 @@ namespace SanGuo.DB
 			// Cache file for the GuideStep table. Sub-steps go to GuideSubStep.pro.
 			FileStream wfile = File.Open(dbCachePath + "/GuideStep.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuideStep);
@@ -636,6 +685,7 @@ namespace SanGuo.DB
 			// Cache file for the GuideSubStep table.
 			FileStream wfile = File.Open(dbCachePath + "/GuideSubStep.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuideSubStep);
@@ -648,6 +698,7 @@ namespace SanGuo.DB
 			// Cache file for the GuildBase table.
 			FileStream wfile = File.Open(dbCachePath + "/GuildBase.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildBase);
@@ -660,6 +711,7 @@ namespace SanGuo.DB
 			// Cache file for the GuildBattleChat table.
 			FileStream wfile = File.Open(dbCachePath + "/GuildBattleChat.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildBattleChat);
@@ -672,6 +724,7 @@ namespace SanGuo.DB
 			// Cache file for the GuildBattleCity table.
 			FileStream wfile = File.Open(dbCachePath + "/GuildBattleCity.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildBattleCity);
@@ -684,6 +737,7 @@ namespace SanGuo.DB
 			// Cache file for the GuildBattleFight table.
 			FileStream wfile = File.Open(dbCachePath + "/GuildBattleFight.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildBattleFight);
@@ -697,6 +751,7 @@ namespace SanGuo.DB
 			// GuildBattleSeverPersonRank.pro.
 			FileStream wfile = File.Open(dbCachePath + "/GuildBattlePersonRank.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildBattlePersonRank);
@@ -709,6 +764,7 @@ namespace SanGuo.DB
 			// Cache file for the GuildBattleRank table.
 			FileStream wfile = File.Open(dbCachePath + "/GuildBattleRank.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildBattleRank);
@@ -722,6 +778,7 @@ namespace SanGuo.DB
 			// table is, so both sides of the cache must use this exact spelling.
 			FileStream wfile = File.Open(dbCachePath + "/GuildBattleSeverPersonRank.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildBattleSeverPersonRank);
@@ -734,6 +791,7 @@ namespace SanGuo.DB
 			// Cache file for the GuildChapter table.
 			FileStream wfile = File.Open(dbCachePath + "/GuildChapter.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildChapter);
@@ -746,6 +804,7 @@ namespace SanGuo.DB
 			// Cache file for the GuildChapterFight table.
 			FileStream wfile = File.Open(dbCachePath + "/GuildChapterFight.pro", FileMode.OpenOrCreate);
 			wfile.Position = 0;
+			wfile.SetLength(0);
 
 			DBSerializer dbSerializer = new DBSerializer();
 			dbSerializer.Serialize(wfile, instance.dbStoreList.listGuildChapterFight);
