@@ -80,12 +80,17 @@ public class ProtocolTests
     }
 
     [Fact]
-    public void CampFightRecordPushWithoutRecordReadsBackScore()
+    public void NullNestedRecordsReadBackTheFieldsAfterThem()
     {
         byte[] bytes = Write(new NtyCampFightRecord { score = 120, streakNum = 3 });
-
         var read = (NtyCampFightRecord)new ProtocolSerializer().Deserialize(new MemoryStream(bytes), null, typeof(NtyCampFightRecord));
         Assert.Equal(120u, read.score);
         Assert.Equal(3u, read.streakNum);
+
+        var reply = new NGAckCampMineRob { mineId = 7, win = 1, duTime = 3600 };
+        var rob = (NGAckCampMineRob)new ProtocolSerializer().Deserialize(new MemoryStream(Write(reply)), null, typeof(NGAckCampMineRob));
+        Assert.Equal(7u, rob.mineId);
+        Assert.Empty(rob.report);
+        Assert.Equal(3600ul, rob.duTime);
     }
 }
