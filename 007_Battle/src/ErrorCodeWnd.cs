@@ -459,6 +459,18 @@ public class ErrorCodeWnd : BaseWnd {
                     return false;
                 }
                 break;
+            case PlayerProxy.RoleAttrType.RA_HEROMOENY:
+            case PlayerProxy.RoleAttrType.RA_VIP_EXP:
+                int coinID = roleAttrType == PlayerProxy.RoleAttrType.RA_HEROMOENY ? (int)PlayerProxy.CoinType.HEROMOENY : (int)PlayerProxy.CoinType.VIP_EXP;
+                if (PlayerInfoCoinCount(coinID) < need)
+                {
+                    if (!bl)
+                    {
+                        Facade.Instance.SendNotification(GameCommand.SHOW_COINGETTIPS, coinID);
+                    }
+                    return false;
+                }
+                break;
             case PlayerProxy.RoleAttrType.RA_TALENTCOIN:
                 if (mPlayerProxy.playerBaseInfo.talentCoin < need)
                 {

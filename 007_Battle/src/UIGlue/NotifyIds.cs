@@ -174,7 +174,7 @@ public static class GameCommand {
     public const int SHOW_ERRORCODETIPS = (int)NOTIFY_ID_DEFINE.ID.TextTipsNetErrorNotify; // the tip window's (ErrorCodeWnd) notifications
     public const int SHOW_ERRORCODESTRINGTIPS = (int)NOTIFY_ID_DEFINE.ID.PopTextTipsNotify;
     public const int SHOW_ITEMGETTIPS = (int)NOTIFY_ID_DEFINE.ID.ItemToOtherModlueTips;
-    public const int SHOW_COINGETTIPS = (int)NOTIFY_ID_DEFINE.ID.CoinToOtherModlueTips; // heard by ErrorCodeWnd, sent by no code in the project
+    public const int SHOW_COINGETTIPS = (int)NOTIFY_ID_DEFINE.ID.CoinToOtherModlueTips; // heard and sent by ErrorCodeWnd
     public const int SHOW_COINBUYTIPS = (int)NOTIFY_ID_DEFINE.ID.CoinToBuyAndUseTips;
     public const int PLAY_ITEM_COIN_COLLECT = (int)NOTIFY_ID_DEFINE.ID.ItemCoinCollectAnim;
     public const int NGAckGetMountInfo = (int)NET_ID_DEFINE.ID.AckGetMount;
