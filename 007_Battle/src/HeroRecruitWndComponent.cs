@@ -225,13 +225,7 @@ public class HeroRecruitWndComponent : MonoBehaviour
             mModleObj.GetComponent<UITexture>().SetRect(-UIRootSize.x / 2, -6755 - UIRootSize.y / 2, UIRootSize.x, UIRootSize.y);
             // A new RenderTexture is created on every reveal and assigned to the camera. The
             // previous one is released first.
-            RenderTexture oldRt = camera.targetTexture;
-            if (oldRt != null && oldRt.name == "Herorecruit")
-            {
-                camera.targetTexture = null;
-                oldRt.Release();
-                Destroy(oldRt);
-            }
+            PublicFunction.ReleaseTargetTexture(camera, "Herorecruit");
             RenderTexture rt = new RenderTexture((int)UIRootSize.x, (int)UIRootSize.y, LayerMask.GetMask("Player"));
             rt.name = "Herorecruit";
             mModleObj.GetComponent<UITexture>().mainTexture = rt;

@@ -338,13 +338,7 @@ public class LimitRecruitWndComponent : MonoBehaviour
             go.GetComponent<UITexture>().SetRect(-uiRoot.x * 0.5f, -6755f - uiRoot.y * 0.5f, uiRoot.x, uiRoot.y);
 
             int layer = LayerMask.GetMask("Player");
-            RenderTexture oldTx = shareCamera.targetTexture;
-            if (oldTx != null && oldTx.name == "Herorecruit")
-            {
-                shareCamera.targetTexture = null;
-                oldTx.Release();
-                Destroy(oldTx);
-            }
+            PublicFunction.ReleaseTargetTexture(shareCamera, "Herorecruit");
             RenderTexture rendTx = new RenderTexture((int)uiRoot.x, (int)uiRoot.y, layer);
             rendTx.name = "Herorecruit";
             go.GetComponent<UITexture>().mainTexture = rendTx;

@@ -145,6 +145,21 @@ public static class PublicFunction
     }
     #endregion
 
+    /// <summary>
+    /// Releases and destroys the camera's target texture when it is the one named name, so a
+    /// window that makes a new render texture on every show does not leave the old one behind.
+    /// </summary>
+    public static void ReleaseTargetTexture(Camera camera, string name)
+    {
+        RenderTexture old = camera.targetTexture;
+        if (old != null && old.name == name)
+        {
+            camera.targetTexture = null;
+            old.Release();
+            UnityEngine.Object.Destroy(old);
+        }
+    }
+
     #region 设置贴图大小  SetTextureSize(UITexture uiTex,Vector2 size ,Texture tex)
 
     // 设置贴图大小
