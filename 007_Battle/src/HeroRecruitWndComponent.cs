@@ -383,14 +383,6 @@ public class HeroRecruitWndComponent : MonoBehaviour
         for (int i = -2; i < 3 && previewMemberMax > 0; i++ )
         {
             int temp = ((i + myindex) % previewMemberMax + previewMemberMax) % previewMemberMax;
-            if (temp < 0)
-            {
-                temp += previewMemberMax;
-            }
-            if (temp > previewMemberMax - 1)
-            {
-                temp -= previewMemberMax;
-            }
             previewHeroID.Add(msg.event_hero[temp]);
         }
         #endregion
