@@ -176,26 +176,13 @@ public class ModuleJumpManager : MonoBehaviour
             Game.GetUIManager().OpenWnd( MainSceneWnd.NAME, false, false );
         }
 
+        // Keeps the error, guide, loading and main windows and closes every other window, on
+        // both paths.
+        Game.GetUIManager().CloseAllWndExcept(new string[] { ErrorCodeWnd.NAME, GuideWnd.NAME, TopLoadingWnd.NAME, MainSceneWnd.NAME });
         if ( isChangeScene )
         {
-            Game.GetUIManager().CloseAllWndExcept(new string[] { ErrorCodeWnd.NAME, GuideWnd.NAME, TopLoadingWnd.NAME, MainSceneWnd.NAME });
             Facade.Instance.SendNotification( NotifyDefine.FadeInSceneLoading,new TopLoadingWnd.SceneLoadingFadeInEnd(() => { }));
         }
-        else
-        {
-            // The scene did not change, so there is no fade-in to wait for. The keep-list must
-            // stay the same as in FadeInSceneLoadingEnd, or the two paths leave different windows
-            // open.
-            Game.GetUIManager().CloseAllWndExcept(new string[] { ErrorCodeWnd.NAME, GuideWnd.NAME, TopLoadingWnd.NAME, MainSceneWnd.NAME });
-        }
-    }
-    /// <summary>
-    /// Fade-in callback for ResetToMainScene. It keeps the error, guide, loading and main windows
-    /// and closes every other window.
-    /// </summary>
-    public void FadeInSceneLoadingEnd()
-    {
-        Game.GetUIManager().CloseAllWndExcept(new string[] { ErrorCodeWnd.NAME, GuideWnd.NAME, TopLoadingWnd.NAME, MainSceneWnd.NAME });
     }
 
     /// <summary>
