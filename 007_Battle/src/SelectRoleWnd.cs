@@ -15,7 +15,7 @@ using CALNEREN.Misc;
 public class SelectRoleWnd : BaseWnd
 {
     private SelectRoleWndComponent mSelectRoleWndComp = null;
-    private List<uint> mSelectRoleList = null;
+    private List<uint> mSelectRoleList = new List<uint>();
 
     public static string NAME = "SelectRoleWnd";
 
@@ -103,6 +103,10 @@ public class SelectRoleWnd : BaseWnd
     {
         base.OnOpen(transData);
         mSelectRoleWndComp = WndRootGameobject.GetComponent<SelectRoleWndComponent>();
+        if (mSelectRoleList == null)
+        {
+            mSelectRoleList = new List<uint>();
+        }
     }
 
     protected override void OnClose()
