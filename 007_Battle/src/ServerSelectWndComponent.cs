@@ -50,6 +50,7 @@ public class ServerSelectWndComponent : MonoBehaviour
 		// Range buttons are sized from the dictionary count, while servers are matched by SortID,
 		// so this assumes SortIDs run from 1 to the count.
 		ServerCount = proxy.mServerDic.Count;
+		isShowServerlist = proxy.mUserServerDic.Count == 0;
 		HandleIntervalList();
 
 		// -1 or an ID missing from the list falls through to the recommended/latest server.
