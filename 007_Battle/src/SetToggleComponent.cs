@@ -88,7 +88,7 @@ public class SetToggleComponent : MonoBehaviour {
 			toggleSp.spriteName = "SG_UI_AIngame_Info_Quality";
             if(togstate)
 			{
-				toggleSp.transform.localRotation = new Quaternion(0,0,0,0);
+				toggleSp.transform.localRotation = Quaternion.identity;
 				if(perfect != null && smooth != null)
 				{
 					perfect.color = new Color(1,1,1);
@@ -158,7 +158,7 @@ public class SetToggleComponent : MonoBehaviour {
 			if(toggleSp.transform.localRotation == close)
 			{
 				nowState = true;
-				toggleSp.transform.localRotation = new Quaternion(0,0,0,0);
+				toggleSp.transform.localRotation = Quaternion.identity;
 				if(perfect != null && smooth != null)
 				{
 					perfect.color = new Color(1,1,1);
