@@ -185,7 +185,7 @@ public class SevenTaskWndComponent : MonoBehaviour
 		Debug.Log("curClickDayID = " + curClickDayID);
 		
 		// Day 4 hides the fourth title, so its shop moves to tab 3. A selected title above 3 then
-		// matches no tab.
+		// moves to the shop tab.
 		PublicFunction.GetComponentByLocalPath<Transform>(
 			        gameObject, 
 			        "Background/titleList/4").gameObject.SetActive(curClickDayID != 4);
@@ -193,6 +193,10 @@ public class SevenTaskWndComponent : MonoBehaviour
 			if(curClickDayID == 4)
 			{
 				TITLECOUNT = 3;
+				if (curClickTitleID > TITLECOUNT)
+				{
+					curClickTitleID = TITLECOUNT;
+				}
 			}
 			else {
 				TITLECOUNT = 4;
