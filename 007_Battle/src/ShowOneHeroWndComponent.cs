@@ -18,6 +18,7 @@ public class ShowOneHeroWndComponent : MonoBehaviour
 	private bool isevent;
 	private bool isactive;
 	private string heroname = string.Empty;
+	private bool keyCallbackPushed;
 	/// <summary>
 	/// Only the again button is wired here. The sure button is wired in ShowOne because it also
 	/// pushes a back-key callback.
@@ -35,11 +36,14 @@ public class ShowOneHeroWndComponent : MonoBehaviour
 	{
 
 		UIEventListener.Get (sureBtn.gameObject).onClick = OnClickSureBtn;
-		// Back key acts like the sure button. OnClickSureBtn pops this callback, so each ShowOne
-		// needs exactly one close.
-		Game.Instance ().PushKeyPressedCallBack (delegate{
-			OnClickSureBtn (null);
-		});
+		// Back key acts like the sure button. OnClickSureBtn pops this callback, so it is pushed
+		// only once until the next close.
+		if (!keyCallbackPushed) {
+			Game.Instance ().PushKeyPressedCallBack (delegate{
+				OnClickSureBtn (null);
+			});
+			keyCallbackPushed = true;
+		}
 		heroname = heroName;
 		isactive = isActive;
 		isevent = isEvent;
@@ -92,6 +96,7 @@ public class ShowOneHeroWndComponent : MonoBehaviour
 	public void OnClickSureBtn (GameObject obj)
 	{
 		Game.Instance ().PopKeyPressedCallBack ();
+		keyCallbackPushed = false;
 
 		//加载音效资源执行播放
 		Game.GetAudioManager().PlayUIAudio(700007, 0);
