@@ -451,8 +451,8 @@ public class ShowTenHeroWndComponent : MonoBehaviour
     /// <param name="info">Info.</param>
     private void SortHero(List<NGTRecruitHero> info)
     {
-        int index1 = 0;
-        int index10 = 0;
+        int index1 = -1;
+        int index10 = -1;
         for (int i = 0; i < info.Count; i++)
         {
             if (info[i].count == 1 && info[i].status == 0)
@@ -464,7 +464,7 @@ public class ShowTenHeroWndComponent : MonoBehaviour
                 index10 = i;
             }
         }
-        if (index1 != 0 && index10 != 0)
+        if (index1 != -1 && index10 != -1)
         {
             if ((index1) > (index10))
             {
