@@ -207,7 +207,7 @@ public class SkillItemComponent : MonoBehaviour
 							}
 							// SkillLvLimit may be empty or shorter than the tree; the limit is
 							// read only when an entry for the next level exists.
-							if(cursd.level != leveLimit.Count && leveLimit.Count != 0)
+							if(cursd.level < leveLimit.Count && leveLimit.Count != 0)
 							{
 								cursd.preLevelLimit = leveLimit[cursd.level].count;
 								cursd.leveLimitSkillPOS = leveLimit[cursd.level].id;
