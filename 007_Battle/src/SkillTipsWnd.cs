@@ -38,7 +38,8 @@ public class SkillTipsWnd : MonoBehaviour
 			{
 				Game.GetAudioManager().PlayUIAudio(1001,0);
 				SkillTreeProxy 	STproxy = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(SkillTreeProxy.NAME) as SkillTreeProxy;
-				// OK hides the popup without popping the back-key handler that ShowTips pushed.
+				// OK pops the back-key handler that ShowTips pushed, then hides the popup.
+				Game.Instance().PopKeyPressedCallBack();
 				STproxy.SendReqRoleSkills(giftID);
 				this.gameObject.SetActive(false);
 			}
