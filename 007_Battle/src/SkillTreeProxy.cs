@@ -179,7 +179,7 @@ public class SkillTreeProxy : NetProxy
             case ProtoID.GS_ACK_ROLE_SKILL_LIST:
             {
                 netEvent = notification.Body as NetEventData;
-                if (netEvent != null)
+                if (netEvent != null && netEvent.head.uMsgErrno == 0)
                 {
                     // The packet is copied into a fresh stream and rewound, because Deserialize
                     // reads from the current position.
@@ -209,7 +209,7 @@ public class SkillTreeProxy : NetProxy
                         ProtocolSerializer serialize = new ProtocolSerializer();
                         NGReqAckSkillShare msg = new NGReqAckSkillShare();
                         msg = serialize.Deserialize(readStream, null, typeof(NGReqAckSkillShare)) as NGReqAckSkillShare;
-                        // Unlike the list reply, these cases check uMsgErrno, so a server error
+                        // Like the list reply, these cases check uMsgErrno, so a server error
                         // sends no notification.
                         if (msg.giftType == giftType)
                         {
