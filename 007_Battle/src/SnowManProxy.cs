@@ -210,10 +210,15 @@ public class SnowManProxy : NetProxy
                     {
                         // Random.Range with int bounds excludes the maximum, so with 50 questions
                         // the offset is 1..49 and ids run 11000001..11000049. A duplicate draw is
-                        // skipped, not redrawn, so the list can hold fewer than myAnswerNum ids.
+                        // redrawn while unused ids remain.
                         uint quesId = (uint)UnityEngine.Random.Range(1, databaseManager.mSnowmanQuestionDic.Count) + 11000000;
 
-                        while (!msnowQuesList.Contains(quesId))
+                        while (msnowQuesList.Contains(quesId) && msnowQuesList.Count < databaseManager.mSnowmanQuestionDic.Count - 1)
+                        {
+                            quesId = (uint)UnityEngine.Random.Range(1, databaseManager.mSnowmanQuestionDic.Count) + 11000000;
+                        }
+
+                        if (!msnowQuesList.Contains(quesId))
                         {
                             msnowQuesList.Add(quesId);
                         }
