@@ -138,11 +138,10 @@ public class SnowManQuestionWndComponent : MonoBehaviour {
 		question = DBStore.instance.getSnowmanQuestion((int)questionTID);
 		
 		// Takes a random remaining id for each slot. Random.Range(int,int) excludes the upper
-		// bound, so with 4 left count is 1-3 and the last entry is picked only once it is the sole
-		// one left. With 1 left, Range(1,1) returns 1.
+		// bound, so the upper bound is Count + 1 and every remaining entry can be picked.
 		for(int i = 1; i < 5; i++)
 		{
-			int count = UnityEngine.Random.Range(1,answerIDList.Count);
+			int count = UnityEngine.Random.Range(1,answerIDList.Count + 1);
 			
 			questionDic[i] = answerIDList[count-1];
 			
