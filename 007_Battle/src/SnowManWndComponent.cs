@@ -105,12 +105,14 @@ public class SnowManWndComponent : MonoBehaviour {
     {
         Game.GetAudioManager().PlayUIAudio(1001, 0f);
         m_mainWnd.SetActive(false);
+        bool wasQuesOpen = m_questionWnd.activeSelf;
         m_questionWnd.gameObject.SetActive(true);
         snowQueComp.InitQuestion(proxy.SnowBaseInfo, curAnsQuesIndex+1);
         UIEventListener.Get(snowQueComp.m_closeBtn).onClick = onCloseQues;
         // Lets the back key close the panel; onCloseQues pops this callback again, so pushes and
         // pops have to stay paired.
-        Game.Instance().PushKeyPressedCallBack(delegate { onCloseQues(null); });
+        if (!wasQuesOpen)
+            Game.Instance().PushKeyPressedCallBack(delegate { onCloseQues(null); });
         isAckStarQus = true;
         UIEventListener.Get(snowQueComp.m_nextBtn).onClick = onClickNext;
     }
