@@ -431,7 +431,10 @@ public class TalentChooseCardWndComponent : MonoBehaviour
 		PlayShowResultsPanel ();
 
 		//清除投壶，投壶飞镖开始播放
-		mTalentChooseCardSceneComp.ClearAllArchery();
+		if (mTalentChooseCardSceneComp != null)
+		{
+			mTalentChooseCardSceneComp.ClearAllArchery();
+		}
 		
 		StartPlay ();
 
