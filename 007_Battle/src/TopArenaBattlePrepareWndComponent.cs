@@ -215,6 +215,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
     void SetEnemyHero()
     {
         attackEmbattle = new Dictionary<uint, ulong[]>();
+        skill.Clear();
         PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         string key = string.Empty;
         string value = string.Empty;
@@ -1243,6 +1244,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
     {
         Game.GetUIManager().OpenWnd(TopArenaEmbattleWnd.NAME, true, true, enemyID, EUILayer.MaxLayer);
         Game.GetUIManager().CloseWnd(TopArenaBattleEmbattleWnd.NAME, false);
+        Game.Instance().PopKeyPressedCallBack();
     }
 
     /// <summary>
