@@ -939,6 +939,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
     //设置战斗形式
     private void SetFightType(TopArenaProxy.FightType type)
     {
+        embattleTroop = (TopArenaEmbattleWndComponent.EmbattleTroops)0;
         embattleFightType = type;
         switch (type)
         {
