@@ -280,6 +280,7 @@ public class TopPVPRankItem : MonoBehaviour
                 {
                     TopArenaProxy.SendReqTopArenaSaveSelfNotify(m_mottoinputin.value);
                     m_mottoinputout.text = m_mottoinputin.value;
+                    Game.Instance().PopKeyPressedCallBack();
                     m_mottoWnd.SetActive(false);
                 }             
             }      
