@@ -91,6 +91,7 @@ public class UICharacter : MonoBehaviour {
 		tp.Pause ();
 	     mAnimation.CrossFade("Idle");
 		 HOTween.Kill(transform);
+		 sign = 0;
 	}
 
 	public void StartMove()
