@@ -239,6 +239,7 @@ public class UIChatFind : MonoBehaviour
                 BigBG.SetActive(false);
                 return;
             }
+            isSend = false;
             Game.GetAudioManager().PlayUIAudio(1001);
             List<uint> list = new List<uint>();
             list.Add(id);
