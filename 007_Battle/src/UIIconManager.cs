@@ -380,8 +380,8 @@ public class UIIconManager : MonoBehaviour
 				heroQuantity.color = new Color32(255,109,133,255);
 				IconBg.color = new Color(1, 1, 1);
 				icon.color = new Color(1, 1, 1);
-				// IconFrame is not in the null check above, so a missing frame throws here.
-				IconFrame.color = IconManager.IconTypeBack(star).hue;
+				// IconFrame is not in the null check above, so a missing frame is skipped here.
+				if (IconFrame != null) IconFrame.color = IconManager.IconTypeBack(star).hue;
 				bg.color =  new Color(1, 1, 1);
 				ifBattle.color = new Color(1, 1, 1);
 				job.color = new Color(1, 1, 1);		
