@@ -57,9 +57,9 @@ public class UIVoiceIcon1 : MonoBehaviour
         }
         else
         {
-            // When stopped, this resets the width to Min, not the height, and fla is left
-            // unchanged.
-            spr.SetDimensions(Min, spr.height);
+            // When stopped, this resets the height to Min and restarts fla from Min.
+            fla = Min;
+            spr.SetDimensions(spr.width, Min);
         }
 	}
 
