@@ -139,6 +139,10 @@ public class UI_ActivityEmbattleWnd : MonoBehaviour
 			if(efp[i].item!=null){
 				GameObject.DestroyImmediate(efp[i].item);
 			}
+			efp[i].muid = 0;
+			efp[i].mtid = 0;
+			efp[i].GetComponent<ActivityEmbattleItemMove>().uid = 0;
+			efp[i].GetComponent<ActivityEmbattleItemMove>().tid = 0;
 		}
 		this.activityID = activityID;
 		this.actFightID = actFightID;
@@ -1319,9 +1323,15 @@ public class UI_ActivityEmbattleWnd : MonoBehaviour
 		bool b = true;
 		SanGuo.DB.Hero her = DBStore.instance.getHero(uid);
 		SanGuo.DB.FormRestrict fr = DBStore.instance.getFormRestrict(1);//战役Id为1，魔魂战为2，fr记录武将数量限制
+		int skipUid = 0;
+		foreach(KeyValuePair<uint,HeroBaseInfo> kv in heroPosDic){
+			if(kv.Value!=null && kv.Value.heroData.HeroID == her.HeroID){
+				skipUid = (int)kv.Value.heroUid;
+			}
+		}
 		for(int i = 0; i < fr.Restrict.Count; i++){
 			if(fr.Restrict[i].id == her.Job){
-				if(fr.Restrict[i].count > calculateEmbattleHeroCount(her.Job,her.HeroID)){
+				if(fr.Restrict[i].count > calculateEmbattleHeroCount(her.Job,skipUid)){
 					b = true;
 				}else{
 					b = false;
@@ -1331,9 +1341,9 @@ public class UI_ActivityEmbattleWnd : MonoBehaviour
 		return b;
 	}
 	/// <summary>
-	/// Counts placed heroes of the given job while skipping the one whose uid equals tid. Callers
-	/// pass a HeroID here, so in practice the hero is not skipped. That means a hero already in the
-	/// slots counts itself, and the check on save passes only when the count is under the limit.
+	/// Counts placed heroes of the given job while skipping the one whose uid equals tid. The
+	/// count check passes the uid of the placed hero being checked, or 0 when it is not placed, so
+	/// a hero already in the slots does not count itself.
 	/// </summary>
 	public int calculateEmbattleHeroCount(int type,int tid){//计算阵中武将中，某种类型武将的数量
 		int c = 0;//用于统计
