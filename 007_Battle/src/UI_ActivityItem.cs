@@ -50,8 +50,7 @@ public class UI_ActivityItem : MonoBehaviour
         Activity lastActivity = DBStore.instance.getActivity(info.tollgateID);
         SetName(Game.GetLanguageByKey(lastActivity.Name));
         SetIcon(lastActivity.Icon);
-        // Runs after the caller's index may still be stale; SetActivityData assigns index only
-        // after this call, so colouring uses the previous index on first fill.
+        // SetActivityData assigns index before this call, so colouring uses this item's index.
         SetOpenBl(info.openBl, index);
     }
 
@@ -118,9 +117,9 @@ public class UI_ActivityItem : MonoBehaviour
             spiritExpend.gameObject.SetActive(true);
             fightBg.gameObject.SetActive(true);
             fightName.gameObject.SetActive(true);
-            // gainT is hidden when closed but is never re-enabled here, so an item that was closed
-            // stays without its reward label.
+            // gainT is hidden when closed and is re-enabled here with the other labels.
             fpiritName.gameObject.SetActive(true);
+            gainT.gameObject.SetActive(true);
         }
     }
 }
