@@ -60,8 +60,8 @@ public class UI_ActivityWnd : MonoBehaviour
         //循环展示活动列表
         for (int i = 0; i < baseDic.Count; i++)
         {
-            activityItem[i].SetActivityItemData(baseDic[i]);
             activityItem[i].index = i;
+            activityItem[i].SetActivityItemData(baseDic[i]);
             UIEventListener.Get(activityItem[i].gameObject).onClick = MSGActivity;
         }
     }
@@ -163,12 +163,12 @@ public class UI_ActivityWnd : MonoBehaviour
         }
 
         // When some sub-stages are still locked, one extra locked slot is shown as a preview, or
-        // two when none are unlocked; e.g. 3 unlocked of 5 shows 4.
+        // up to two when none are unlocked; e.g. 3 unlocked of 5 shows 4.
         if (fightSum != info.littleTollgate.Count)
         {
             if(fightSum == 0)
             {
-                fightSum += 2;
+                fightSum = Math.Min(2, info.littleTollgate.Count);
             }
             else
             {
