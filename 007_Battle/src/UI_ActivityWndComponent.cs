@@ -37,9 +37,9 @@ public class UI_ActivityWndComponent : MonoBehaviour {
         actFightWnd.gameObject.SetActive(false);
         ActivityProxy proxy = Facade.Instance.RetrieveProxy(ActivityProxy.NAME) as ActivityProxy;
         activityWnd.SetActivityData(proxy.ActivityCurrentBaseDic);
-        // The countdown takes the first stage's closeTime; an empty list throws here, and zero
+        // The countdown takes the first stage's closeTime; an empty list counts as zero, and zero
         // closes the window.
-        mtime = proxy.ActivityCurrentBaseDic[0].closeTime;
+        mtime = proxy.ActivityCurrentBaseDic.Count > 0 ? proxy.ActivityCurrentBaseDic[0].closeTime : 0;
         if(mtime == 0)
         {
             Game.GetUIManager().CloseWnd(ActivityWnd.NAME);
