@@ -385,9 +385,9 @@ public class UI_AllHeroWnd : MonoBehaviour {
 
             ShowFragmentHero(heroProxy.heroFragmentItemDic);
 
-            // Reset(false) redraws rows with the new data while keeping maxNum from the last
+            // SelectType updates the counts for the current tab and rebuilds the rows through
             // TestsWrapVod. The scroll rule below matches TestsWrapVod.
-            TestsWrap.Reset(false);
+            SelectType(typeId);
             if (Long1 == 0 && TestsWrap.maxNum == 4)
             {
                 TestsWrap.transform.parent.GetComponent<UIScrollView>().enabled = false;
