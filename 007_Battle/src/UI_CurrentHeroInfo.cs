@@ -346,6 +346,7 @@ public class UI_CurrentHeroInfo : MonoBehaviour {
             quality.gameObject.SetActive(true);
             profession.gameObject.SetActive(true);
             professionBg.gameObject.SetActive(true);
+            professionLb.gameObject.SetActive(true);
             if (shadeModel != null)
             {
                 shadeModel.transform.localScale = new Vector3(300, 300, 300);
