@@ -163,7 +163,8 @@ public class UI_EquipCompose : MonoBehaviour {
 		equipTid = tid;
 		mdata = data;
 		originalID = tid;
-		ShowEquip(index, tid,true, need);
+		tidS.Clear();
+		ShowEquip(0, tid,true, need);
 	}
 
 	public void SetComposeItem(int tid, MountBaseInfo.MountEquipData data, int need = 0)
@@ -551,7 +552,7 @@ IDCount count = new IDCount();
 	}
 	/// <summary>
 	/// Crafts one unit of the current tid. It stops with a prompt if MountEquipContent reports
-	/// missing materials, and sends a request for each cost entry the gold check passes.
+	/// missing materials, and sends one request once every cost entry passes the gold check.
 	/// </summary>
 	void MSGCompose(GameObject go)
 	{
@@ -566,11 +567,12 @@ IDCount count = new IDCount();
 
 		foreach(KeyValuePair<int,int> money in define.MountEquipMoney)
 		{
-			if(ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_GOLD,money.Value,false))
+			if(!ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_GOLD,money.Value,false))
 			{
-				PlayerBagProxy.SendCombineItem((uint)tid,(uint)1,0);
+				return;
 			}
 		}
+		PlayerBagProxy.SendCombineItem((uint)tid,(uint)1,0);
 	}
 
 	/// <summary>
@@ -581,7 +583,7 @@ IDCount count = new IDCount();
 	public void RefreshEquip(){
 		if(index != 0)
 		{
-			int lastTid  = tidS[tidS.Count-1].id;
+			int lastTid  = tidS[tidS.Count-2].id;
 			Item item = DBStore.instance.getItem(lastTid);
 			if(item.CombineRequire.Count != 0)
 			{
@@ -589,14 +591,14 @@ IDCount count = new IDCount();
 				{
 					if(item.CombineRequire[i].id ==tid)
 					{
-						ShowEquip(index-1,tid,true,item.CombineRequire[i].count);
+						ShowEquip(index-1,lastTid,true,tidS[tidS.Count-2].count);
 					}
 				}
 				
 			}
 			else
 			{
-				ShowEquip(index-1,tid,true,need);
+				ShowEquip(index-1,lastTid,true,tidS[tidS.Count-2].count);
 			}
 		}
 		else
