@@ -73,6 +73,7 @@ public class UI_EquipIntensify : MonoBehaviour {
         // the same pair again, so these two lines must agree with it.
         if (data.lv >= equip.LevelLimit) {
             OpenEquipIntensify(data); //如果已到达强化上限，就直接打开强化界面
+            CloseEquipImtensify(data);
             open.gameObject.SetActive(false);
             close.gameObject.SetActive(true);
         }
