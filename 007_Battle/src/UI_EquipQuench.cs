@@ -81,6 +81,7 @@ public class UI_EquipQuench : MonoBehaviour {
         heroid = data.uid;
         part = data.info.pos;
         lockPos.Clear();
+        tenQuenchBtn.GetComponent<BoxCollider>().enabled = true;
         Dictionary<int, EquipBase> equipBase = (DBStore.instance).EquipBaseDic();
         cost = 0;
         int result = 0;
@@ -305,12 +306,13 @@ public class UI_EquipQuench : MonoBehaviour {
     }
     public void RecoverQuenchBtn() {
         quenchBtn.GetComponent<BoxCollider>().enabled = true;
+        tenQuenchBtn.GetComponent<BoxCollider>().enabled = true;
         quenchBtnLabel.alpha = 1;
         quenchBtnSp.alpha = 1;
     }
     public void MSGTenEquipQuench(GameObject go) {
         isQuench = true;
-        tenQuenchBtn.GetComponent<BoxCollider>().enabled = true;
+        tenQuenchBtn.GetComponent<BoxCollider>().enabled = false;
         Dictionary<int, EquipBase> itemBase = (DBStore.instance).EquipBaseDic();
         if (!lockBl) {
             Game.GetAudioManager().PlayUIAudio(1002, 0f);
@@ -332,15 +334,17 @@ public class UI_EquipQuench : MonoBehaviour {
             quenchBl = true;
             originalFight = fight;
             int resultCost = 0;
+            int resultCount = 5;
             // Buys as many rolls as the potions pay for, at most five; with 120 potions and a cost
             // of 50 this is 2 rolls for 100.
             if (serverQuench / cost >= 5) {
                 resultCost = cost * 5;
             }
             else {
-                resultCost = cost * (serverQuench / cost);
+                resultCount = serverQuench / cost;
+                resultCost = cost * resultCount;
             }
-            EquipmentProxy.SendEquipQuench(heroid, part, lockPos, resultCost, 5);
+            EquipmentProxy.SendEquipQuench(heroid, part, lockPos, resultCost, resultCount);
         }
     }
     /// <summary>
