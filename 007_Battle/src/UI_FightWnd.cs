@@ -111,7 +111,7 @@ public class UI_FightWnd : MonoBehaviour
             activityFightList.Add(DBStore.instance.getActivityFight(fight[i]));
         }
         // As in the main list, locked stages beyond the unlocked ones add one preview slot, at
-        // least three in total when any is locked.
+        // least three in total when any is locked, but never more than there are stages.
         if (fightSum != fight.Count)
         {
             if (fightSum == 0)
@@ -123,7 +123,7 @@ public class UI_FightWnd : MonoBehaviour
                 fightSum += 1;
             }
    
-            wrapContent.maxNum = fightSum + 1;
+            wrapContent.maxNum = Mathf.Min(fightSum + 1, fight.Count);
         }
         else
         {
