@@ -795,6 +795,14 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
             addBtn.GetComponent<UI_MountButton>().SetButtonSp(false);
             maxBtn.GetComponent<UI_MountButton>().SetButtonSp(false);
         }
+        else
+        {
+            addBtn.GetComponent<BoxCollider>().enabled = false;
+            maxBtn.GetComponent<BoxCollider>().enabled = false;
+
+            addBtn.GetComponent<UI_MountButton>().SetButtonSp(true);
+            maxBtn.GetComponent<UI_MountButton>().SetButtonSp(true);
+        }
     }
 
     private void ShowMountEquipCurrentItem(MountEquipData mount)
@@ -852,6 +860,14 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
 
             maxBtn.GetComponent<UI_MountButton>().SetButtonSp(false);
             addBtn.GetComponent<UI_MountButton>().SetButtonSp(false);
+        }
+        else
+        {
+            addBtn.GetComponent<BoxCollider>().enabled = false;
+            maxBtn.GetComponent<BoxCollider>().enabled = false;
+
+            maxBtn.GetComponent<UI_MountButton>().SetButtonSp(true);
+            addBtn.GetComponent<UI_MountButton>().SetButtonSp(true);
         }
     }
 
