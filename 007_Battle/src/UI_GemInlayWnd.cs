@@ -186,8 +186,8 @@ public class UI_GemInlayWnd: MonoBehaviour {
         //检查是否有相同宝石
         for (int i = 0; i < gem.Count; i++)
         {
-            // Empty slots (0) are skipped; any set gem with the same PropID blocks the insert.
-            if (gem[i] != 0)
+            // Empty slots (0) and this slot are skipped; any other set gem with the same PropID blocks the insert.
+            if (i != pos && gem[i] != 0)
             {
                 Gem g = (DBStore.instance as DBStore).getGem((int)gem[i]);
                 if (g.PropID == selected.PropID)
