@@ -263,6 +263,7 @@ public class UI_GuideHandTips : MonoBehaviour
     {
 		mBuildName = null;
         mUseClick = useClick;
+        mCallBack = null;
 
         if (subStep.Force != 1)
         {
@@ -309,8 +310,8 @@ public class UI_GuideHandTips : MonoBehaviour
 		if (handPosAndSize.Count == 4)
 		{
 			Vector2 colliderSize = new Vector2(handPosAndSize[2], handPosAndSize[3]);
-			// The callback is stored only here, so when useClick is false the callback from an
-			// earlier call stays in place.
+			// The callback is stored only here; it is cleared above, so when useClick is false no
+			// callback from an earlier call remains.
 			if (mUseClick)
 			{
 				clickBoxCollider.size = colliderSize;
