@@ -439,8 +439,19 @@ public class UI_HeroExceed : MonoBehaviour
             starBl = true;
         }
 
+        var fragItems = (CALNEREN.Patterns.Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy).heroFragmentItems;
+        for (int i = 0; i < item.Count; i++)
+        {
+            if (!bagitem.ContainsKey((uint) item[i].id) && (!fragItems.ContainsKey((uint) item[i].id) || item[i].count > fragItems[(uint) item[i].id].serverInfo.count))
+            {
+                itembl = false;
+                break;
+            }
+        }
+
         // Outer loop walks the bag and inner loop walks the required items. A required id missing
-        // from packItems sets itembl false and stops both loops.
+        // from both packItems and heroFragmentItems sets itembl false and stops both loops.
+        if (itembl)
         foreach (var item1 in bagitem)
         {
             for (int i = 0; i < item.Count; i++)
@@ -460,7 +471,7 @@ public class UI_HeroExceed : MonoBehaviour
                         }
                     }
                 }
-                else
+                else if (!fragItems.ContainsKey((uint) item[i].id))
                 {
                     itembl = false;
                     break;
@@ -626,7 +637,7 @@ public class UI_HeroExceed : MonoBehaviour
                             }
                             else
                             {
-                                SetHeroSoul((int)info.heroUid);
+                                SetHeroSoul((int)info.tid);
                                 heroStarWnd.SetActive(false);
                                 heroSoulWnd.SetActive(true);
                             }
@@ -691,7 +702,7 @@ public class UI_HeroExceed : MonoBehaviour
                             }
                             else
                             {
-                                SetHeroSoul((int)info.heroUid);
+                                SetHeroSoul((int)info.tid);
                                 heroStarWnd.SetActive(false);
                                 heroSoulWnd.SetActive(true);
                             }
