@@ -38,7 +38,7 @@ public class UI_MountRightWnd : MonoBehaviour {
     public GameObject item2;
     MountBaseInfo minfo;
 
-    TweenScale[] tweenS;
+    TweenScale[] tweenS = new TweenScale[0];
 
     public GameObject upgradeGradeBtn;
     public GameObject upgradeStarBtn;
