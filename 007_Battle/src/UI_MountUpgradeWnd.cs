@@ -57,7 +57,7 @@ public class UI_MountUpgradeWnd : MonoBehaviour {
         bg_purple.SetRect(-(vec.x + 8) / 2, -Game.DY - (vec.y + 8) / 2, vec.x + 8, vec.y + 8);
         renderTex.SetRect(-(vec.x + 8) / 2, -Game.DY - (vec.y + 8) / 2, vec.x + 8, vec.y + 8);
 
-        RenderTexture rendertex = new RenderTexture((int)vec.x + 8, (int)vec.y + 8, 6);
+        RenderTexture rendertex = new RenderTexture((int)vec.x + 8, (int)vec.y + 8, 24);
         renderTex.mainTexture = rendertex;
         camera.targetTexture = rendertex;
 
@@ -117,6 +117,8 @@ public class UI_MountUpgradeWnd : MonoBehaviour {
                 Game.GetAudioManager().PlayUIAudio(skin.ModelSoundID, skin.Delay);
             }
             Invoke("CutAnimation", length);
+        } else {
+            CutAnimation();
         }
         ShowStar(DBStore.instance.getMounts(mountId).Star);
         name.text = Game.GetLanguageByKey(DBStore.instance.getSkin(skinId).Language);
@@ -128,7 +130,8 @@ public class UI_MountUpgradeWnd : MonoBehaviour {
         if (mountObj != null) {
             mountObj.transform.FindChild("Mesh").GetComponent<Animation>().CrossFade("Idle");
         }
-        // Closing is enabled only after the Choose clip ends, so the reveal cannot be skipped.
+        // Closing is enabled only after the Choose clip ends (at once when it cannot play), so the
+        // reveal cannot be skipped.
         UIEventListener.Get(bg).onClick = this.OnCloseUpgradeWnd;
     }
 
