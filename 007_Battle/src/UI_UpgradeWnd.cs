@@ -408,7 +408,7 @@ public class UI_UpgradeWnd : MonoBehaviour {
 	
 	/// <summary>
 	/// Does nothing when the hero has 0 stars or when no star row exists for the previous star. The
-	/// star row is looked up by hid, but the hero row is looked up by skinID.
+	/// star row and the hero row are both looked up by skinID.
 	/// </summary>
 	public void ShowHeroStarUpgrade(int hid)
 	{
@@ -419,7 +419,7 @@ public class UI_UpgradeWnd : MonoBehaviour {
 		if(_info.Star > 0)
 		{
 			// The previous star is this hero's star minus one.
-			HeroStar star = DBStore.instance.getHeroStarbyHeroIDAndStar(hid, _info.Star - 1);	
+			HeroStar star = DBStore.instance.getHeroStarbyHeroIDAndStar((int)_info.skinID, _info.Star - 1);	
 			if(star != null)
 			{
 				GameObject hpValue = PublicFunction.GetComponentByLocalPath<Transform>(heroStarLabelS[0].gameObject,"Value").gameObject;
@@ -547,16 +547,17 @@ public class UI_UpgradeWnd : MonoBehaviour {
 					// Shows the new rate, then the gain in the property. Each product is truncated
 					// before the subtraction. For example, with a rate of 1.5, a new growth of
 					// 120000 and an old growth of 100000, the gain is 180000 - 150000 = 30000.
-					value2.GetComponent<UILabel>().text = string.Format("[b]{0} ({1}+{2})",dic1[(CommonDefine.HeroProperty)(int)values.GetValue(i)]/100000.0f,
-					                                                     Game.GetLanguageByKey(CommonDefine.PropertyType((int)values.GetValue(i)).name),
-					                                                      (int)(dic1[(CommonDefine.HeroProperty)(int)values.GetValue(i)] * train_rate) - 
-					                                                     (int)(dic2[(CommonDefine.HeroProperty)(int)values.GetValue(i)] * train_rate));
 					if(dic1.ContainsKey((CommonDefine.HeroProperty)(int)values.GetValue(i)))
 					{
+						value2.GetComponent<UILabel>().text = string.Format("[b]{0} ({1}+{2})",dic1[(CommonDefine.HeroProperty)(int)values.GetValue(i)]/100000.0f,
+						                                                     Game.GetLanguageByKey(CommonDefine.PropertyType((int)values.GetValue(i)).name),
+						                                                      (int)(dic1[(CommonDefine.HeroProperty)(int)values.GetValue(i)] * train_rate) - 
+						                                                     (int)(dic2[(CommonDefine.HeroProperty)(int)values.GetValue(i)] * train_rate));
 						value1.GetComponent<UILabel>().text = string.Format("[b]{0}",dic2[(CommonDefine.HeroProperty)(int)values.GetValue(i)]/100000.0f);
 					}
 					else
 					{
+						value2.GetComponent<UILabel>().text = string.Format("[b]{0}",0);
 						value1.GetComponent<UILabel>().text = string.Format("[b]{0}",0);
 					}
 					count++;
@@ -641,9 +642,8 @@ public class UI_UpgradeWnd : MonoBehaviour {
 			}
 			if(dic2.ContainsKey((CommonDefine.HeroProperty)preTrain.Power[i].id))
 			{
-				// Repeated properties in the previous grade replace earlier entries instead of
-				// being summed.
-				dic2[(CommonDefine.HeroProperty)preTrain.Power[i].id] = (int)(preTrain.Power[i].count * p);
+				// Repeated properties in the previous grade are summed.
+				dic2[(CommonDefine.HeroProperty)preTrain.Power[i].id] += (int)(preTrain.Power[i].count * p);
 				
 			}
 			else
