@@ -98,14 +98,17 @@ public abstract class UTween
                 OnChangeCurrentToToValueIfFinish();
             }
 
-            if (triggerFinishDelegate && null != mChangeFinishDel)
-            {
-                mChangeFinishDel(mUserData);
-            }
+            ChangeFinishDelegate del = mChangeFinishDel;
+            System.Object userData = mUserData;
 
             mChangeFinishDel = null;
 
             mUserData = null;
+
+            if (triggerFinishDelegate && null != del)
+            {
+                del(userData);
+            }
         }
     }
 
