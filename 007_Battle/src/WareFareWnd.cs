@@ -109,13 +109,17 @@ public class WareFareWndComponent : MonoBehaviour
             UIEventListener.Get(bgSprite.gameObject).onClick = (GameObject go) =>
             {
                 Game.GetAudioManager().PlayUIAudio(1001, 0);
+                if (closeBtn != null)
+                {
+                    Game.Instance().PopKeyPressedCallBack();
+                }
                 Game.GetUIManager().CloseWnd(WareFareWnd.NAME);
             };
         }
          
         if(closeBtn != null)
         {
-            // Pushes a key-press callback that closes the window, and OnClickCloseBtn pops it.
+            // Pushes a key-press callback that closes the window; OnClickCloseBtn and the background tap pop it.
             Game.Instance().PushKeyPressedCallBack(() =>
             {
                 OnClickCloseBtn(null);
