@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using CALNEREN.Interfaces;
@@ -74,18 +75,25 @@ public class StartTests : IDisposable
 
     private string ServerLog() { lock (serverLog) return serverLog.ToString(); }
 
-    [Fact]
-    public void NewAccountCreatesItsRoleAndReachesTheMainCity()
+    /// <summary>Types the account into the account window and waits for the login window with the server list.</summary>
+    private static LoginWndComponent LoginWindowFor(string typed)
     {
         StartGameEntry();
         Assert.True(Until(() => Shown<AccountWndComponent>() != null), "the account window opens");
         AccountWndComponent account = Shown<AccountWndComponent>();
-        account.accountInput.value = "tester01";
+        account.accountInput.value = typed;
         Click(account.okBtn.gameObject);
 
         LoginWndComponent login = null;
         Assert.True(Until(() => (login = Shown<LoginWndComponent>()) != null && login.goBtnEnterGame.activeInHierarchy
             && Game.GetProxy<ServerListProxy>(ServerListProxy.NAME).mServerDic.Count > 0), "the server list arrives");
+        return login;
+    }
+
+    [Fact]
+    public void NewAccountCreatesItsRoleAndReachesTheMainCity()
+    {
+        LoginWndComponent login = LoginWindowFor("tester01");
         Click(login.goBtnEnterGame);
 
         Assert.True(Until(() => Shown<SelectRoleWndComponent>() != null), "a new account is sent to role creation");
@@ -100,6 +108,16 @@ public class StartTests : IDisposable
         Assert.True(player.playerBaseInfo.isOrgimalName);
         Assert.Equal(Game.GetLanguageByKey("LoginUI0019"), player.playerBaseInfo.name);
         Assert.Equal(player.playerBaseInfo.name, Shown<MainSceneWndComponent>().name.text);
+    }
+
+    [Fact]
+    public void ANewAccountsFirstServerListShowsItsTopRangeOfServers()
+    {
+        Click(LoginWindowFor("tester02").goBtnServerList);
+
+        ServerSelectWndComponent select = Shown<ServerSelectWndComponent>();
+        Assert.Equal(Game.GetLanguageByKey("LoginUserUI1000004") + "[b]001-001", select.selectInterval.text);
+        Assert.Contains("[b]Local", select.gridServerSet.GetComponentsInChildren<UILabel>(true).Select(l => l.text));
     }
 
     [Theory]
