@@ -62,4 +62,14 @@ public class SkillTreeJobTests : IClassFixture<LoggedInClientFixture>
             Assert.Equal(Game.GetLanguageByKey("Des0xB10003"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
         }
     }
+
+    [Fact]
+    public void ASkillLearntToItsTopLevelShowsIt()
+    {
+        SkillTreeWndComponent tree = OpenTree();
+        LevelUp(tree, 1);
+        LevelUp(tree, 1); // position 2's top level: its level limits list only level 1's entry
+
+        Assert.Equal("[b]2/2", Level(tree, 1));
+    }
 }
