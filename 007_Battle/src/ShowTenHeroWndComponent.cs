@@ -42,6 +42,7 @@ public class ShowTenHeroWndComponent : MonoBehaviour
 
     private bool isevent;
     private bool isactive;
+    private bool keyCallbackPushed;
     /// <summary>
     /// Shows the ten.
     /// </summary>
@@ -52,10 +53,14 @@ public class ShowTenHeroWndComponent : MonoBehaviour
     {
         UIEventListener.Get(retureBtn).onClick = OnClickReturn;
         // Makes the device back key act as the return button; OnClickReturn pops this callback
-        // again.
-        Game.Instance().PushKeyPressedCallBack(delegate{
-            OnClickReturn(null);
-        });
+        // again, so it is pushed only once until the next return.
+        if (!keyCallbackPushed)
+        {
+            Game.Instance().PushKeyPressedCallBack(delegate{
+                OnClickReturn(null);
+            });
+            keyCallbackPushed = true;
+        }
         isevent = isEvent;
         isactive = isActive;
         float start_x = 0, start_y = 0;
@@ -342,6 +347,7 @@ public class ShowTenHeroWndComponent : MonoBehaviour
     public void OnClickReturn(GameObject obj)
     {
         Game.Instance().PopKeyPressedCallBack();
+        keyCallbackPushed = false;
 
         Game.GetAudioManager().PlayUIAudio(700007, 0);
         DestroyOldItem();
