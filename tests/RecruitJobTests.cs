@@ -109,3 +109,29 @@ public class RecruitTenDrawJobTests : IClassFixture<RecruitTenDrawJobTests.TenHe
         Assert.Equal(new[] { "[b]石岩" }.Concat(Enumerable.Repeat("[b]青锋", 9)), ten.infoPosList.Take(10).Select(p => p.Find("InfoItem(Clone)/name").GetComponent<UILabel>().text));
     }
 }
+
+/// <summary>Job 19, recruit, once the forced guide is done (windows push back-key handlers only then): a draw again from
+/// the one-draw result keeps one back-key handler for the result, which its sure takes away.</summary>
+[Collection("client")]
+public class RecruitBackKeyTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void DrawAgainAndSureLeaveNoBackKeyHandlerBehind()
+    {
+        BackToCity();
+        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
+        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        HeroRecruitWndComponent recruit = RecruitDrawJobTests.OpenRecruit();
+        int before = handlers.Count;
+        ShowOneHeroWndComponent one = recruit.one.GetComponent<ShowOneHeroWndComponent>();
+        Click(recruit.oneBtn);
+        Assert.True(Until(() => Shown<ShowHeroInfoWnd>() != null && Shown<ShowHeroInfoWnd>().name.text != ""), "the draw shows its hero");
+        Click(one.againBtn);
+        Assert.Null(Shown<ShowHeroInfoWnd>());
+        Assert.True(Until(() => Shown<ShowHeroInfoWnd>() != null && Shown<ShowHeroInfoWnd>().name.text != ""), "the draw again shows its hero");
+        Click(one.sureBtn);
+        Assert.True(Until(() => recruit.main.activeSelf), "the sure goes back to the hall");
+        Assert.Equal(before, handlers.Count);
+        BackToCity();
+    }
+}
