@@ -69,3 +69,32 @@ public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
         BackToCity();
     }
 }
+
+/// <summary>Job 42, the snowman quiz, once the forced guide is done (windows push back-key handlers only then): the next
+/// question keeps one back-key handler for the question panel, which its close takes away.</summary>
+[Collection("client")]
+public class SnowManBackKeyTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void NextQuestionAndCloseLeaveNoBackKeyHandlerBehind()
+    {
+        BackToCity();
+        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
+        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        Tap("procedure_need_Snowman");
+        SnowManWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<SnowManWndComponent>()) != null && wnd.m_tips.text != ""), "the quiz opens");
+        int before = handlers.Count;
+        Click(wnd.m_answerQ);
+        SnowManQuestionWndComponent question = wnd.snowQueComp;
+        Assert.True(Until(() => question.m_question.text == "[b]一年有几个季节？"), "the first question shows");
+        Click(question.m_answerList.First(a => a.GetComponentInChildren<UILabel>().text == "[b]四个"));
+        Assert.True(Until(() => question.m_resultObj.activeSelf), "the answer's result shows");
+        Click(question.m_nextBtn);
+        Assert.True(Until(() => question.m_question.text == "[b]雪是什么颜色？"), "the second question shows");
+        Click(question.m_closeBtn);
+        Assert.True(wnd.m_mainWnd.activeSelf && !wnd.m_questionWnd.activeSelf);
+        Assert.Equal(before, handlers.Count);
+        BackToCity();
+    }
+}
