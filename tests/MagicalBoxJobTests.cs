@@ -40,3 +40,22 @@ public class TalentCardJobTests : IClassFixture<LoggedInClientFixture>
         BackToCity();
     }
 }
+
+/// <summary>Job 20, talent cards: a reset, whose board comes back before the card scene (an engine scene) is found.</summary>
+[Collection("client")]
+public class TalentCardResetJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void ResetBeforeTheCardSceneIsFoundFinishesItsRefresh()
+    {
+        BackToCity();
+        Tap("procedure_need_Artifact");
+        ClickBound("OnOpenTalentChooseCard");
+        TalentChooseCardWndComponent cards = null;
+        Assert.True(Until(() => (cards = Shown<TalentChooseCardWndComponent>()) != null && cards.talentCoin.text != ""));
+        Click(cards.resetBtn); // a paid reset: 50 diamonds of the role's 10000
+        Assert.True(cards.isOnClickRestBtn_manual, "the reset is sent");
+        Assert.True(Until(() => !cards.isOnClickRestBtn_manual), "the board after the reset is taken as its refresh, to its end");
+        BackToCity();
+    }
+}
