@@ -68,6 +68,24 @@ public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
+    public void SixTeamsKeepTheirTacticsWhenSixIsChosenOnAnotherModesSecondTroop()
+    {
+        Tap("procedure_need_PeakArena");
+        TopArenaMainWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<TopArenaMainWndComponent>()) != null && wnd.rankNum.text == "[b]5"), "the own info shows");
+        Click(wnd.adjustBtn);
+        TopArenaEmbattleWndComponent teams = null;
+        Assert.True(Until(() => (teams = Shown<TopArenaEmbattleWndComponent>()) != null && teams.wrap.maxNum == 1), "the team setup shows the heroes");
+        Click(teams.nextBtn); // the three teams' second troop
+        Press(teams.TypeBtnS[2].gameObject); // six teams
+        Click(teams.close); // saves what changed
+        Assert.True(Until(() => Shown<TopArenaEmbattleWndComponent>() == null), "close closes");
+        TopArenaProxy proxy = Game.GetProxy<TopArenaProxy>(TopArenaProxy.NAME);
+        Assert.False(Until(() => proxy.TopArenateamInfoDic[TopArenaProxy.FightType.six].vecTeams.Any(t => t.byGiftId != 1), 120), "the six teams keep their saved tactic");
+        BackToCity();
+    }
+
+    [Fact]
     public void FightLogShowsItsRecordAndReplaysIt()
     {
         Tap("procedure_need_PeakArena");
