@@ -101,6 +101,38 @@ public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>Job 23 once the forced guide is done (windows push back-key handlers only then): the rival's teams that their line-up
+/// button replaces take their back-key handler along.</summary>
+[Collection("client")]
+public class TopArenaBackKeyTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void LineUpFromTheRivalsTeamsAndBackLeavesNoBackKeyHandlerBehind()
+    {
+        BackToCity();
+        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
+        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        Tap("procedure_need_PeakArena");
+        TopArenaMainWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<TopArenaMainWndComponent>()) != null && wnd.rankNum.text == "[b]5"), "the own info shows");
+        Click(wnd.challengeBtn);
+        Assert.True(Until(() => Shown<TopPVPRivalWndComponent>() != null), "the rivals show");
+        int before = handlers.Count;
+        Click(Shown<TopPVPRivalWndComponent>().GetComponentInChildren<TopPVPRivalItem>().m_challenge);
+        TopArenaBattlePrepareWndComponent prepare = null;
+        Assert.True(Until(() => (prepare = Shown<TopArenaBattlePrepareWndComponent>()) != null && prepare.enemyName.text == "[b]Cao Cao"), "the rival's teams show");
+        Click(prepare.embattleBtn);
+        TopArenaEmbattleWndComponent teams = null;
+        Assert.True(Until(() => (teams = Shown<TopArenaEmbattleWndComponent>()) != null && Shown<TopArenaBattlePrepareWndComponent>() == null), "the line-up opens in their place");
+        Click(teams.close);
+        Assert.True(Until(() => (prepare = Shown<TopArenaBattlePrepareWndComponent>()) != null && Shown<TopArenaEmbattleWndComponent>() == null), "its close brings the rival's teams back");
+        Click(prepare.close);
+        Assert.True(Until(() => Shown<TopArenaBattlePrepareWndComponent>() == null), "their close closes them");
+        Assert.Equal(before, handlers.Count);
+        BackToCity();
+    }
+}
+
 /// <summary>Job 23: below the top arena's level the building only tells the level it opens at.</summary>
 [Collection("client")]
 public class TopArenaLowLevelTests : IClassFixture<TopArenaLowLevelTests.Level29>
