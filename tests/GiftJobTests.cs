@@ -208,3 +208,25 @@ public class GiftRecordTests : ClientProxyTestBase
         Assert.Equal(2, vip.mListFundStatus.Count);
     }
 }
+
+/// <summary>Job 39 once the forced guide is done (windows push back-key handlers only then): the welfare window closed by a tap
+/// on its background takes its back-key handler along.</summary>
+[Collection("client")]
+public class WareFareBackKeyTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void BackgroundTapLeavesNoBackKeyHandlerBehind()
+    {
+        BackToCity();
+        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
+        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        int before = handlers.Count;
+        ClickBound("OnClickWareFare");
+        WareFareWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<WareFareWndComponent>()) != null && handlers.Count == before + 1), "the welfare window opens with its back-key handler");
+        Click(wnd.bgSprite.gameObject);
+        Assert.True(Until(() => Shown<WareFareWndComponent>() == null), "the background tap closes it");
+        Assert.Equal(before, handlers.Count);
+        BackToCity();
+    }
+}
