@@ -2712,6 +2712,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
     private void MSGSave(GameObject go)
     {
         SaveEmbattle();
+        Game.Instance().PopKeyPressedCallBack();
     }
 
     /// <summary>
