@@ -44,4 +44,35 @@ public class ActivityJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => (wnd = Shown<UI_ActivityWndComponent>()) != null && Cards(wnd).SequenceEqual(new[] { Game.GetLanguageByKey("Activity201"), Game.GetLanguageByKey("Activity202") })), "the material cards show");
         BackToCity();
     }
+
+    [Fact]
+    public void ALineupReopenedWithFewerSavedHeroesLeavesItsEmptySlotEmpty()
+    {
+        Tap("procedure_need_battle");
+        UI_ActivityWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<UI_ActivityWndComponent>()) != null && Cards(wnd).Length == 2), "the day's cards show");
+        UI_ActivityEmbattleWnd lineup = wnd.activityEmbattleWnd;
+        System.Action<int, string> openLineup = (card, stage) =>
+        {
+            Click(wnd.activityWnd.activityItem[card].gameObject);
+            Assert.True(Until(() => wnd.activityWnd.fightS1.Any(f => f.gameObject.activeInHierarchy && f.gameObject.name == stage)));
+            Click(wnd.activityWnd.fightS1.First(f => f.gameObject.name == stage).gameObject);
+            Player.Run(5);
+            ClickBound("MSGActivityEmbattle");
+            Assert.True(Until(() => lineup.gameObject.activeInHierarchy), "the stage's lineup shows");
+        };
+
+        openLineup(1, "1003");
+        Click(lineup.wrap.GetComponentsInChildren<UI_EmbattleHeroItem>().First(h => h.tid == 1002).gameObject);
+        Assert.Equal("2/6", lineup.sumLab.text); // the main role and hero 1002 in slot 2
+        ClickBound("MSGCloseWnd");
+        Click(wnd.actFightWnd.closeBtn);
+
+        openLineup(0, "1001");
+        Assert.Equal("1/6", lineup.sumLab.text);
+        Click(lineup.efp[1].gameObject); // slot 2, empty in this lineup
+        Player.Run(5);
+        Assert.Equal("1/6", lineup.sumLab.text);
+        BackToCity();
+    }
 }
