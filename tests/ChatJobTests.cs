@@ -86,6 +86,29 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
+    public void AFindAfterAWhisperToAnUnknownIdShowsTheFoundPlayersCard()
+    {
+        HRSceneChatWndComponent chat = OpenChat();
+        System.Func<string, GameObject> at = path => PublicFunction.GetComponentByLocalPath<Transform>(chat.gameObject, path).gameObject;
+        Click(at("PanelBg/BtnType2"));
+        Click(at("PanelBg/BtnFindName"));
+        UIInput input = at("PanelBuy/PanelFind/FindInput").GetComponent<UIInput>();
+        using (NotificationsHeard tips = new NotificationsHeard(WndCmdType.FLOATING_TEXT))
+        {
+            input.value = "77777";
+            Click(at("PanelBuy/PanelFind/BtnFindYes"));
+            Assert.True(Until(() => tips.Saw(WndCmdType.FLOATING_TEXT)));
+            Assert.Equal(Game.GetLanguageByKey("TelmeLio1015080"), tips.Last(WndCmdType.FLOATING_TEXT).Body); // no such player to whisper to
+        }
+        input.value = "20002";
+        Click(at("PanelBuy/PanelFind/BtnFind"));
+        Assert.True(Until(() => at("PanelBuy/PanelFind/BigBG/Name").GetComponent<UILabel>().text == "[b]Sun Quan"), "the find shows his card");
+        Assert.True(at("PanelBuy/PanelFind").activeSelf, "the find panel stays open");
+        Click(at("PanelBuy/PanelFind/BtnCloseFind"));
+        CloseChat(chat);
+    }
+
+    [Fact]
     public void PrivateLineFromAPlayersCardThenHeIsBlacklistedAndAWhisperRefused()
     {
         HRSceneChatWndComponent chat = OpenChat();
