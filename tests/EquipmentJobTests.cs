@@ -83,3 +83,36 @@ public class EquipmentJobTests : IClassFixture<LoggedInClientFixture>
         Assert.Contains(equipment.gemInlay.gemInfo[0].GetComponentsInChildren<UILabel>(), l => l.text.Contains(Game.GetLanguageByKey("ItemName60001")));
     }
 }
+
+/// <summary>Job 12, a batch quench of the leader's god-cast armour: its button is off from the tap until the reply.</summary>
+[Collection("client")]
+public class EquipmentBatchQuenchJobTests : IClassFixture<LoggedInClientFixture>
+{
+    private readonly LoggedInClientFixture client;
+    public EquipmentBatchQuenchJobTests(LoggedInClientFixture client) { this.client = client; }
+
+    [Fact]
+    public void ABatchQuenchTurnsItsButtonOffUntilTheReply()
+    {
+        BackToCity();
+        ClickBound("ShowEquipWnd");
+        Assert.True(Until(() => Shown<EquipmentSceneWndComponent>() != null));
+        EquipmentSceneWndComponent equipment = Shown<EquipmentSceneWndComponent>();
+        Click(equipment.equipmentItemS[1].gameObject); // the armour, god-cast to three quench lines
+        Click(equipment.typeBtn_2.gameObject);
+        Player.Run(5);
+        ClickBound("MSGGodCast");
+        Assert.True(Until(() => Shown<UI_UpgradeWnd>() != null));
+        Game.GetUIManager().CloseWnd(UpgradeWnd.NAME);
+        Click(equipment.typeBtn_3.gameObject);
+        Player.Run(5);
+        BoxCollider batch = equipment.equipQuench.tenQuenchBtn.GetComponent<BoxCollider>();
+        int requests = client.ServerLog().Split("0xB505").Length;
+
+        Press(batch.gameObject);
+
+        Assert.False(batch.enabled); // a second tap before the reply finds the button off
+        Assert.True(Until(() => batch.enabled)); // the reply's redraw turns it on again
+        Assert.Equal(requests + 1, client.ServerLog().Split("0xB505").Length);
+    }
+}
