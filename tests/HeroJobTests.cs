@@ -144,3 +144,27 @@ public class HeroCombineJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+
+/// <summary>Job 7, the hero list after hero 1004's ten fragments combine: closing the new hero's show redraws the list.</summary>
+[Collection("client")]
+public class HeroListAfterCombineJobTests : IClassFixture<LoggedInClientFixture>
+{
+    [Fact]
+    public void ClosingTheNewHerosShowListsFiveHeroesAndNoFragment()
+    {
+        LoggedInClientFixture.BackToCity();
+        LoggedInClientFixture.ClickBound("ShowHeroWnd");
+        LoggedInClientFixture.Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
+        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        LoggedInClientFixture.Call(list, "MSGClickHeroIcon", list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Single(h => h.gameObject.activeInHierarchy && !h.heroIcon).gameObject);
+        LoggedInClientFixture.Click(list.heroFragmentWnd.compoundBtn);
+        Assert.True(LoggedInClientFixture.Until(() => LoggedInClientFixture.Shown<ShowPurpleHeroInfo>() != null && Game.GetProxy<HeroProxy>(HeroProxy.NAME).InHeroList(1004)));
+
+        LoggedInClientFixture.ClickBound("OnClickPurpleHero"); // a click on the show closes it
+        Assert.True(LoggedInClientFixture.Until(() => !Game.GetUIManager().IsWndOpen(HeroRecruitWnd.NAME)));
+
+        UI_FragmentHeroItem[] shown = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Where(h => h.gameObject.activeInHierarchy).ToArray();
+        Assert.Equal(new uint[] { 1001, 1002, 1003, 1004, 1005 }, shown.Where(h => h.heroIcon).Select(h => (uint)h.hData.tid).OrderBy(t => t));
+        Assert.DoesNotContain(shown, h => !h.heroIcon); // 1004's fragments went into the hero
+    }
+}
