@@ -35,3 +35,34 @@ public class CompoundJobTests : IClassFixture<LoggedInClientFixture>
         ClickBound("OnClickReturnBtn"); // closing the bag sets the next one back to its first tab
     }
 }
+
+/// <summary>Job 13, compound: a merge of the six gems that leaves three (one merge's worth) turns Add and Max off.</summary>
+[Collection("client")]
+public class CompoundOneMergeLeftTests : IClassFixture<CompoundOneMergeLeftTests.ThreeLeft>
+{
+    public class ThreeLeft : LoggedInClientFixture
+    {
+        public ThreeLeft() : base("before AckBagItemCombine 0xB40A NGAckBagList {\"items\":[{\"tid\":60001,\"count\":3},{\"tid\":60002,\"count\":1}]}") { }
+    }
+
+    [Fact]
+    public void AfterAMergeLeavingOneMoreAddAndMaxAreOff()
+    {
+        BackToCity();
+        ClickBound("ShowBagWnd");
+        Assert.True(Until(() => Shown<PackageWndComponent>() != null));
+        Click(Shown<PackageWndComponent>().babyBtn.gameObject); // the gem tab
+        ClickBound("ShowGemCombineWnd");
+        Assert.True(Until(() => Shown<UI_GemCompoundWndComponent>() != null && Shown<UI_GemCompoundWndComponent>().number.text == "1"));
+        UI_GemCompoundWndComponent compound = Shown<UI_GemCompoundWndComponent>();
+        Assert.True(compound.addBtn.GetComponent<BoxCollider>().enabled); // six make two
+
+        ClickBound("MSGCompound"); // one merge
+
+        Assert.True(Until(() => compound.movePar.Cast<Transform>().Any(t => t.name.StartsWith("IconPrefab")))); // the reply's redraw
+        Assert.Equal(3, Game.GetProxy<PlayerBagProxy>(PlayerBagProxy.NAME).GetItemCountByID(60001));
+        Assert.False(compound.addBtn.GetComponent<BoxCollider>().enabled);
+        Assert.False(compound.maxBtn.GetComponent<BoxCollider>().enabled);
+        ClickBound("OnClickReturnBtn");
+    }
+}
