@@ -258,8 +258,7 @@ public class MountBaseInfo
         MountsStar mountsStar = DBStore.instance.getMountsStar(star);
         for (int i = 0; i < mountsTrain.Power.Count; i++)
         {
-            // When the train row lists a stat id twice, the later entry replaces the earlier value
-            // rather than adding to it.
+            // When the train row lists a stat id twice, the later entry is added to the earlier value.
             if (mountProperty.ContainsKey((CommonDefine.HeroProperty)mountsTrain.Power[i].id))
             {
                 bool refreStar = false;
@@ -271,14 +270,14 @@ public class MountBaseInfo
                         // The product is formed in int before dividing, so a large power times a
                         // large rate must stay within int range.
                         prop = mountsTrain.Power[i].count * mountsStar.GrowthRate[starI].count / 100000;
-                        mountProperty[(CommonDefine.HeroProperty)mountsTrain.Power[i].id] = prop;
+                        mountProperty[(CommonDefine.HeroProperty)mountsTrain.Power[i].id] += prop;
                         refreStar = true;
                     }
                 }
                 // A stat with no matching growth rate keeps its unscaled base power.
                 if (!refreStar)
                 {
-                    mountProperty[(CommonDefine.HeroProperty)mountsTrain.Power[i].id] = mountsTrain.Power[i].count;
+                    mountProperty[(CommonDefine.HeroProperty)mountsTrain.Power[i].id] += mountsTrain.Power[i].count;
                 }
 
             }
