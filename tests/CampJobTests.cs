@@ -67,9 +67,7 @@ public class CampJoinBackKeyTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void JoinAndCloseLeaveNoBackKeyHandlerBehind()
     {
-        BackToCity();
-        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
-        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        System.Collections.ICollection handlers = BackKeyHandlersWithoutTheGuide();
         int before = handlers.Count;
         HRSceneCampMainWndComponent main = CampJobTests.JoinFromTheBuilding(1);
         Click(main.transform.Find("CloseBtn").gameObject);

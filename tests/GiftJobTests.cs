@@ -217,9 +217,7 @@ public class WareFareBackKeyTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void BackgroundTapLeavesNoBackKeyHandlerBehind()
     {
-        BackToCity();
-        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
-        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        System.Collections.ICollection handlers = BackKeyHandlersWithoutTheGuide();
         int before = handlers.Count;
         ClickBound("OnClickWareFare");
         WareFareWndComponent wnd = null;

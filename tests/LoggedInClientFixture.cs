@@ -189,4 +189,13 @@ public class LoggedInClientFixture : IDisposable
             Until(() => Shown<MainSceneWndComponent>() != null, 300);
         }
     }
+
+    /// <summary>Back in the main city with the forced guide done (windows push back-key handlers only then): the client's
+    /// stack of back-key handlers.</summary>
+    public static System.Collections.ICollection BackKeyHandlersWithoutTheGuide()
+    {
+        BackToCity();
+        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
+        return (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+    }
 }

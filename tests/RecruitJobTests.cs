@@ -118,9 +118,7 @@ public class RecruitBackKeyTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void DrawAgainAndSureLeaveNoBackKeyHandlerBehind()
     {
-        BackToCity();
-        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
-        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        System.Collections.ICollection handlers = BackKeyHandlersWithoutTheGuide();
         HeroRecruitWndComponent recruit = RecruitDrawJobTests.OpenRecruit();
         int before = handlers.Count;
         ShowOneHeroWndComponent one = recruit.one.GetComponent<ShowOneHeroWndComponent>();

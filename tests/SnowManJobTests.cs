@@ -78,9 +78,7 @@ public class SnowManBackKeyTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void NextQuestionAndCloseLeaveNoBackKeyHandlerBehind()
     {
-        BackToCity();
-        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
-        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        System.Collections.ICollection handlers = BackKeyHandlersWithoutTheGuide();
         Tap("procedure_need_Snowman");
         SnowManWndComponent wnd = null;
         Assert.True(Until(() => (wnd = Shown<SnowManWndComponent>()) != null && wnd.m_tips.text != ""), "the quiz opens");

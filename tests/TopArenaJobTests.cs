@@ -109,9 +109,7 @@ public class TopArenaBackKeyTests : IClassFixture<LoggedInClientFixture>
     [Fact]
     public void LineUpFromTheRivalsTeamsAndBackLeavesNoBackKeyHandlerBehind()
     {
-        BackToCity();
-        Game.GetProxy<GuideProxy>(GuideProxy.NAME).topForceGuideStep = null;
-        System.Collections.ICollection handlers = (System.Collections.ICollection)typeof(Game).GetField("keyPressedCallBackStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Game.Instance());
+        System.Collections.ICollection handlers = BackKeyHandlersWithoutTheGuide();
         Tap("procedure_need_PeakArena");
         TopArenaMainWndComponent wnd = null;
         Assert.True(Until(() => (wnd = Shown<TopArenaMainWndComponent>()) != null && wnd.rankNum.text == "[b]5"), "the own info shows");
