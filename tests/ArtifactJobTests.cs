@@ -17,9 +17,7 @@ public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
     internal static ArtifactMainWnd WearAndOpenArtifact()
     {
         BackToCity();
-        ClickBound("ShowHeroWnd");
-        Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
-        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        UI_AllHeroWnd list = OpenHeroList();
         Call(list, "MSGClickHeroIcon", list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).First(h => h.gameObject.activeInHierarchy && h.heroIcon && h.hData.tid == 1001).gameObject);
         Assert.True(Until(() => ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME))?.mHeroSceneWndComp != null));
         ClickBound("Artifact");

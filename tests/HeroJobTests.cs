@@ -43,9 +43,7 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
     internal static HeroSceneWndComponent OpenHero(uint tid)
     {
         LoggedInClientFixture.BackToCity();
-        LoggedInClientFixture.ClickBound("ShowHeroWnd");
-        LoggedInClientFixture.Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
-        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        UI_AllHeroWnd list = LoggedInClientFixture.OpenHeroList();
         UI_FragmentHeroItem[] heroes = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Where(h => h.gameObject.activeInHierarchy && h.heroIcon).ToArray();
         Assert.Equal(new uint[] { 1001, 1002, 1003, 1005 }, heroes.Select(h => (uint)h.hData.tid).OrderBy(t => t));
 
@@ -130,9 +128,7 @@ public class HeroCombineJobTests : IClassFixture<LoggedInClientFixture>
     public void TenFragmentsCombineIntoTheirHeroWhoIsShown()
     {
         LoggedInClientFixture.BackToCity();
-        LoggedInClientFixture.ClickBound("ShowHeroWnd");
-        LoggedInClientFixture.Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
-        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        UI_AllHeroWnd list = LoggedInClientFixture.OpenHeroList();
         UI_FragmentHeroItem fragment = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Single(h => h.gameObject.activeInHierarchy && !h.heroIcon);
         Assert.Equal(20005u, fragment.mData.serverInfo.tid);
 
@@ -153,9 +149,7 @@ public class HeroListAfterCombineJobTests : IClassFixture<LoggedInClientFixture>
     public void ClosingTheNewHerosShowListsFiveHeroesAndNoFragment()
     {
         LoggedInClientFixture.BackToCity();
-        LoggedInClientFixture.ClickBound("ShowHeroWnd");
-        LoggedInClientFixture.Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
-        UI_AllHeroWnd list = ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+        UI_AllHeroWnd list = LoggedInClientFixture.OpenHeroList();
         LoggedInClientFixture.Call(list, "MSGClickHeroIcon", list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Single(h => h.gameObject.activeInHierarchy && !h.heroIcon).gameObject);
         LoggedInClientFixture.Click(list.heroFragmentWnd.compoundBtn);
         Assert.True(LoggedInClientFixture.Until(() => LoggedInClientFixture.Shown<ShowPurpleHeroInfo>() != null && Game.GetProxy<HeroProxy>(HeroProxy.NAME).InHeroList(1004)));

@@ -190,6 +190,14 @@ public class LoggedInClientFixture : IDisposable
         }
     }
 
+    /// <summary>The bottom bar's hero button: the hero list, once it shows.</summary>
+    public static UI_AllHeroWnd OpenHeroList()
+    {
+        ClickBound("ShowHeroWnd");
+        Until(() => ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME))?.mAllHero != null);
+        return ((AllHeroWnd)Game.GetUIManager().GetWnd(AllHeroWnd.NAME)).mAllHero;
+    }
+
     /// <summary>Back in the main city with the forced guide done (windows push back-key handlers only then): the client's
     /// stack of back-key handlers.</summary>
     public static System.Collections.ICollection BackKeyHandlersWithoutTheGuide()
