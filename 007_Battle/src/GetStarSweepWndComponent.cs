@@ -54,12 +54,12 @@ public class GetStarSweepWndComponent : MonoBehaviour
         topDic.Clear();
         bottomDic.Clear();
         // By default the current floor counts as not cleared, so floors 1 to now-1 are summed.
-        int num2 = proxy.mGetStarNowFloor - 1;
+        int clearedFloors = proxy.mGetStarNowFloor - 1;
         // From the floor in role base 155 up, the current floor counts only when every monster has
         // status 2. Example: floor 10 with all at 2 sums 1..10, otherwise 1..9.
         if (proxy.mGetStarNowFloor >= (int.Parse(DBStore.instance.getRoleBase(155).Value)))
         {
-            num2 = proxy.mGetStarNowFloor;
+            clearedFloors = proxy.mGetStarNowFloor;
             bool isWin = true;
             for (int i = 0; i < proxy.mGetStarBaseInfo.vecMonster.Count; i++)
             {
@@ -70,13 +70,13 @@ public class GetStarSweepWndComponent : MonoBehaviour
             }
             if (!isWin)
             {
-                num2 = proxy.mGetStarNowFloor - 1;
+                clearedFloors = proxy.mGetStarNowFloor - 1;
             }
         }
 
-		m_layer.text = "[b][eac754]"+string.Format(Game.GetLanguageByKey("TowerTitle00015"), "[acd871] "+ num2 + " [-]");
+		m_layer.text = "[b][eac754]"+string.Format(Game.GetLanguageByKey("TowerTitle00015"), "[acd871] "+ clearedFloors + " [-]");
 
-        for (int j = 1; j <= num2; j++)
+        for (int j = 1; j <= clearedFloors; j++)
         {
             TowerNormalAward normal = DBStore.instance.getTowerNormalAward(j);
             if (normal != null)
