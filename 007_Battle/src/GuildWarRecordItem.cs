@@ -47,22 +47,22 @@ public class GuildWarRecordItem : MonoBehaviour
 		// Age in seconds, as server time minus ctime. Ages of exactly 60 seconds, 1 hour or 24
 		// hours fail every strict range check and fall through to the seconds label. Example: 3600
 		// shows "3600" with the seconds text.
-		double num2 = serverTime - data.ctime;
-		if (num2 / 60.0 > 1.0 && num2 / 60.0 < 60.0)
+		double ageSeconds = serverTime - data.ctime;
+		if (ageSeconds / 60.0 > 1.0 && ageSeconds / 60.0 < 60.0)
 		{
-			m_time.text = string.Format("[b]{0}" + Game.GetLanguageByKey("GuildBattleTitle00045"), (int)num2 / 60);
+			m_time.text = string.Format("[b]{0}" + Game.GetLanguageByKey("GuildBattleTitle00045"), (int)ageSeconds / 60);
 		}
-		else if (num2 / 3600.0 > 1.0 && num2 / 3600.0 < 24.0)
+		else if (ageSeconds / 3600.0 > 1.0 && ageSeconds / 3600.0 < 24.0)
 		{
-			m_time.text = string.Format("[b]{0}" + Game.GetLanguageByKey("GuildBattleTitle00044"), (int)num2 / 3600);
+			m_time.text = string.Format("[b]{0}" + Game.GetLanguageByKey("GuildBattleTitle00044"), (int)ageSeconds / 3600);
 		}
-		else if (num2 / 3600.0 > 24.0)
+		else if (ageSeconds / 3600.0 > 24.0)
 		{
-			m_time.text = string.Format("[b]{0}" + Game.GetLanguageByKey("GuildBattleTitle00043"), (int)num2 / 86400);
+			m_time.text = string.Format("[b]{0}" + Game.GetLanguageByKey("GuildBattleTitle00043"), (int)ageSeconds / 86400);
 		}
 		else
 		{
-			m_time.text = string.Format("[b]{0}" + Game.GetLanguageByKey("GuildBattleTitle00046"), (int)num2);
+			m_time.text = string.Format("[b]{0}" + Game.GetLanguageByKey("GuildBattleTitle00046"), (int)ageSeconds);
 		}
 		StartCoroutine(showSprite());
 	}
