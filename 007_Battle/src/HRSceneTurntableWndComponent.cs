@@ -352,11 +352,11 @@ public class HRSceneTurntableWndComponent : MonoBehaviour
         this.LabelList.text = null;
         if (this.strlist.Count > 6)
         {
-            Vector3 vector = new Vector3(-156f, 85f, 0f);
-            Vector3 vector2 = new Vector3(-156f, 115f, 0f);
+            Vector3 scrollFrom = new Vector3(-156f, 85f, 0f);
+            Vector3 scrollTo = new Vector3(-156f, 115f, 0f);
             if (this.LabelList.GetComponent<TweenPosition>() == null)
             {
-                this.addTweenPosition(this.LabelList.gameObject, vector, vector2);
+                this.addTweenPosition(this.LabelList.gameObject, scrollFrom, scrollTo);
             }
             for (int j = 0; j < 7; j++)
             {
@@ -579,9 +579,9 @@ public class HRSceneTurntableWndComponent : MonoBehaviour
         {
             this.showSign -= this.strlist.Count;
         }
-        Vector3 vector = new Vector3(-156f, 85f, 0f);
-        Vector3 vector2 = new Vector3(-156f, 115f, 0f);
-        this.addTweenPosition(this.LabelList.gameObject, vector, vector2);
+        Vector3 scrollFrom = new Vector3(-156f, 85f, 0f);
+        Vector3 scrollTo = new Vector3(-156f, 115f, 0f);
+        this.addTweenPosition(this.LabelList.gameObject, scrollFrom, scrollTo);
     }
 
     /// <summary>
