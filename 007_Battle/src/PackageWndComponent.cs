@@ -320,30 +320,30 @@ public class PackageWndComponent : MonoBehaviour
 	/// </summary>
 	private GameObject SetPic(GameObject objs, int id, int ph, IconType icon)
 	{
-		bool flag = false;
-		GameObject gameObject = null;
-		Transform transform = objs.transform;
-		for (int i = 0; i < transform.childCount; i++)
+		bool reused = false;
+		GameObject iconObject = null;
+		Transform parentTransform = objs.transform;
+		for (int i = 0; i < parentTransform.childCount; i++)
 		{
-			GameObject gameObject2 = transform.GetChild(i).gameObject;
-			if (gameObject2.name == "BtnIcon")
+			GameObject child = parentTransform.GetChild(i).gameObject;
+			if (child.name == "BtnIcon")
 			{
-				gameObject = Game.GetResourceManager().GetIconByKey(gameObject2, id, icon, ph, IconSize.Fine);
-				flag = true;
+				iconObject = Game.GetResourceManager().GetIconByKey(child, id, icon, ph, IconSize.Fine);
+				reused = true;
 			}
 		}
-		if (!flag)
+		if (!reused)
 		{
-			gameObject = Game.GetResourceManager().GetIconByKey(gameObject, id, icon, ph, IconSize.Fine);
+			iconObject = Game.GetResourceManager().GetIconByKey(iconObject, id, icon, ph, IconSize.Fine);
 		}
-		gameObject.transform.parent = objs.transform;
-		gameObject.transform.localPosition = Vector3.zero;
-		gameObject.transform.localEulerAngles = Vector3.zero;
-		gameObject.transform.localScale = Vector3.one;
-		gameObject.name = "BtnIcon";
+		iconObject.transform.parent = objs.transform;
+		iconObject.transform.localPosition = Vector3.zero;
+		iconObject.transform.localEulerAngles = Vector3.zero;
+		iconObject.transform.localScale = Vector3.one;
+		iconObject.name = "BtnIcon";
 		// The icon's own collider is turned off so it does not take clicks meant for the panel.
-		gameObject.GetComponent<BoxCollider>().enabled = false;
-		return gameObject;
+		iconObject.GetComponent<BoxCollider>().enabled = false;
+		return iconObject;
 	}
 
 	/// <summary>
@@ -556,60 +556,60 @@ public class PackageWndComponent : MonoBehaviour
 			this.mMainFlyObj = item.transform;
 			this.AddPanelBoxPosEffectBol = true;
 		}
-		List<bool> list = new List<bool>();
-		GameObject gameObject = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Item").gameObject;
-		List<GameObject> list2 = new List<GameObject>();
+		List<bool> cloneExists = new List<bool>();
+		GameObject template = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Item").gameObject;
+		List<GameObject> cells = new List<GameObject>();
 		// A row holds the template "Item" plus clones "Item0" to "Item(EachTypeNum-2)". Clone k is
 		// cell k + 1 of the row.
 		for (int i = 0; i < this.EachTypeNum - 1; i++)
 		{
-			list.Add(false);
+			cloneExists.Add(false);
 		}
-		Transform parent = gameObject.transform.parent;
+		Transform parent = template.transform.parent;
 		for (int j = 0; j < parent.childCount; j++)
 		{
-			GameObject gameObject2 = parent.GetChild(j).gameObject;
+			GameObject child = parent.GetChild(j).gameObject;
 			// Clones already made for this recycled row are found by name, so each one is created
 			// only once.
 			for (int k = 0; k < this.EachTypeNum; k++)
 			{
-				if (gameObject2.name == "Item" + k)
+				if (child.name == "Item" + k)
 				{
-					list[k] = true;
-					list2.Add(gameObject2);
+					cloneExists[k] = true;
+					cells.Add(child);
 				}
 			}
 		}
-		for (int l = 0; l < list.Count; l++)
+		for (int l = 0; l < cloneExists.Count; l++)
 		{
-			if (!list[l])
+			if (!cloneExists[l])
 			{
-				GameObject gameObject3 = UnityEngine.Object.Instantiate(gameObject) as GameObject;
-				gameObject3.transform.parent = gameObject.transform.parent;
+				GameObject clone = UnityEngine.Object.Instantiate(template) as GameObject;
+				clone.transform.parent = template.transform.parent;
 				// Clone l sits (l + 1) * EachTypeSpacing to the right of the template. With
 				// spacing 110, Item0 is at +110 and Item1 at +220.
-				gameObject3.transform.localPosition = new Vector3(gameObject.transform.localPosition.x + (float)((l + 1) * this.EachTypeSpacing), gameObject.transform.localPosition.y, gameObject.transform.localPosition.z);
-				gameObject3.transform.localScale = Vector3.one;
-				gameObject3.name = "Item" + l;
-				list[l] = true;
-				list2.Add(gameObject3);
+				clone.transform.localPosition = new Vector3(template.transform.localPosition.x + (float)((l + 1) * this.EachTypeSpacing), template.transform.localPosition.y, template.transform.localPosition.z);
+				clone.transform.localScale = Vector3.one;
+				clone.name = "Item" + l;
+				cloneExists[l] = true;
+				cells.Add(clone);
 			}
 		}
 		// Converts the row number to the index of its first cell. For example, row 2 with 5 per
 		// row starts at index 10.
 		index *= this.EachTypeNum;
-		this.InitArtifactData(gameObject, index);
-		for (int m = 0; m < list2.Count; m++)
+		this.InitArtifactData(template, index);
+		for (int m = 0; m < cells.Count; m++)
 		{
 			// Cells past the end of the data are hidden, not destroyed, so the row can be reused.
 			if (index + m + 1 >= this.num)
 			{
-				list2[m].SetActive(false);
+				cells[m].SetActive(false);
 			}
 			else
 			{
-				list2[m].SetActive(true);
-				this.InitArtifactData(list2[m], index + m + 1);
+				cells[m].SetActive(true);
+				this.InitArtifactData(cells[m], index + m + 1);
 			}
 		}
 	}
@@ -618,13 +618,13 @@ public class PackageWndComponent : MonoBehaviour
 	{
 		// Stores the data index on the cell. The click handlers parse it back.
 		item.GetComponent<UILabel>().text = index.ToString();
-		ArtifactProxy.EquipBase item2 = this.ArtifactDatas[index];
-		GameObject gameObject = PackageWndComponent.ShowArtifactIconInfo(item2, item, 10, true);
-		if (gameObject.GetComponent<UIDragScrollView>() == null)
+		ArtifactProxy.EquipBase artifact = this.ArtifactDatas[index];
+		GameObject iconObject = PackageWndComponent.ShowArtifactIconInfo(artifact, item, 10, true);
+		if (iconObject.GetComponent<UIDragScrollView>() == null)
 		{
-			gameObject.AddComponent<UIDragScrollView>();
+			iconObject.AddComponent<UIDragScrollView>();
 		}
-		UIEventListener.Get(gameObject).onClick = new UIEventListener.VoidDelegate(this.OnClickArtifactItem);
+		UIEventListener.Get(iconObject).onClick = new UIEventListener.VoidDelegate(this.OnClickArtifactItem);
 		// Clamps the selection to the last artifact, so it stays in range after a sale shrinks the
 		// list.
 		if (this.LKlastSelectedItemID >= this.ArtifactDatas.size - 1)
@@ -634,7 +634,7 @@ public class PackageWndComponent : MonoBehaviour
 		if (index == this.LKlastSelectedItemID)
 		{
 			item.GetComponentInChildren<UIIconManager>().checkedFrame.gameObject.SetActive(true);
-			this.SetArtifactTopNode(item2);
+			this.SetArtifactTopNode(artifact);
 		}
 		else
 		{
@@ -648,29 +648,29 @@ public class PackageWndComponent : MonoBehaviour
 	/// </summary>
 	public static GameObject ShowArtifactIconInfo(ArtifactProxy.EquipBase item, GameObject parent, int depth, bool showCount = true)
 	{
-		bool flag = false;
-		GameObject gameObject = null;
-		Transform transform = parent.transform;
-		for (int i = 0; i < transform.childCount; i++)
+		bool reused = false;
+		GameObject iconObject = null;
+		Transform parentTransform = parent.transform;
+		for (int i = 0; i < parentTransform.childCount; i++)
 		{
-			GameObject gameObject2 = transform.GetChild(i).gameObject;
-			if (gameObject2.name == "BtnIcon")
+			GameObject child = parentTransform.GetChild(i).gameObject;
+			if (child.name == "BtnIcon")
 			{
-				gameObject = Game.GetResourceManager().GetIconByKey(gameObject2, item.ItemID, IconType.ItemIcon, depth, IconSize.Fine);
-				flag = true;
+				iconObject = Game.GetResourceManager().GetIconByKey(child, item.ItemID, IconType.ItemIcon, depth, IconSize.Fine);
+				reused = true;
 			}
 		}
-		if (!flag)
+		if (!reused)
 		{
-			gameObject = Game.GetResourceManager().GetIconByKey(gameObject, item.ItemID, IconType.ItemIcon, depth, IconSize.Fine);
+			iconObject = Game.GetResourceManager().GetIconByKey(iconObject, item.ItemID, IconType.ItemIcon, depth, IconSize.Fine);
 		}
-		gameObject.transform.parent = parent.transform;
-		gameObject.transform.localPosition = Vector3.zero;
-		gameObject.transform.localScale = Vector3.one;
-		gameObject.name = "BtnIcon";
-		gameObject.GetComponent<UIIconManager>().SetStar((int)item.ServerEquipInfo.dwStar);
-		gameObject.GetComponent<UIIconManager>().tid = (int)item.ServerEquipInfo.qwEquipId;
-		return gameObject;
+		iconObject.transform.parent = parent.transform;
+		iconObject.transform.localPosition = Vector3.zero;
+		iconObject.transform.localScale = Vector3.one;
+		iconObject.name = "BtnIcon";
+		iconObject.GetComponent<UIIconManager>().SetStar((int)item.ServerEquipInfo.dwStar);
+		iconObject.GetComponent<UIIconManager>().tid = (int)item.ServerEquipInfo.qwEquipId;
+		return iconObject;
 	}
 
 	/// <summary>
@@ -858,16 +858,16 @@ public class PackageWndComponent : MonoBehaviour
 		}
 		else
 		{
-			// num holds the old size. It is captured before AddpackItemDatas replaces the list.
-			int num = 0;
-			bool flag2 = false;
+			// oldSize holds the old size. It is captured before AddpackItemDatas replaces the list.
+			int oldSize = 0;
+			bool grew = false;
 			if (PackageWndComponent.buttonState == PackageWndComponent.ButtonState.HERO_ITEMS)
 			{
-				num = this.heroItemDatas.size;
+				oldSize = this.heroItemDatas.size;
 			}
 			else
 			{
-				num = this.packItemDatas.size;
+				oldSize = this.packItemDatas.size;
 			}
 			this.AddpackItemDatas();
 			if (PackageWndComponent.buttonState == PackageWndComponent.ButtonState.HERO_ITEMS)
@@ -878,35 +878,35 @@ public class PackageWndComponent : MonoBehaviour
 			{
 				this.num = this.packItemDatas.size;
 			}
-			int num2 = 0;
+			int rowCount = 0;
 			if (this.num % this.EachTypeNum == 0)
 			{
-				num2 = this.num / this.EachTypeNum;
+				rowCount = this.num / this.EachTypeNum;
 			}
 			else
 			{
-				num2 = (this.num + (this.EachTypeNum - this.num % this.EachTypeNum)) / this.EachTypeNum;
+				rowCount = (this.num + (this.EachTypeNum - this.num % this.EachTypeNum)) / this.EachTypeNum;
 			}
 			if (this.num <= this.EachTypeNum && this.num > 0)
 			{
-				num2 = 1;
+				rowCount = 1;
 			}
 			// Moves the end marker one item height per row added or removed, at most 10 rows per
-			// call. flag2 records growth, which needs a full Reset.
+			// call. grew records growth, which needs a full Reset.
 			for (int i = 0; i < 10; i++)
 			{
-				if (this.wrap.maxNum - num2 < 0)
+				if (this.wrap.maxNum - rowCount < 0)
 				{
 					this.wrap.spriteEnd.transform.localPosition -= new Vector3(0f, this.wrap.itemSize.y, 0f);
 					this.wrap.maxNum++;
-					flag2 = true;
+					grew = true;
 				}
-				else if (this.wrap.maxNum - num2 > 0)
+				else if (this.wrap.maxNum - rowCount > 0)
 				{
 					this.wrap.spriteEnd.transform.localPosition += new Vector3(0f, this.wrap.itemSize.y, 0f);
 					this.wrap.maxNum--;
 				}
-				else if (this.wrap.maxNum - num2 == 0)
+				else if (this.wrap.maxNum - rowCount == 0)
 				{
 					break;
 				}
@@ -955,7 +955,7 @@ public class PackageWndComponent : MonoBehaviour
 				this.BuildItemByWrap();
 				this.leftWnd.GetComponent<PackLeftWndComponent>().ShowNoItemInfo(PackageWndComponent.buttonState);
 			}
-			if (flag2)
+			if (grew)
 			{
 				// On growth the wrap is reset from its current first row, so the view does not
 				// jump back to the top.
@@ -1087,24 +1087,24 @@ public class PackageWndComponent : MonoBehaviour
 		if (this.proxy.packItems.Count > 0 && this.proxy.packItems.Values != null)
 		{
 			this.AddpackItemDatas(PackageWndComponent.ButtonState.PACK_ITEMS);
-			int num = 0;
-			int num2 = 0;
+			int selectedIndex = 0;
+			int listedIndex = 0;
 			foreach (PlayerBagProxy.PackItem current in this.packItemDatas)
 			{
 				if (current.serverInfo.count > 0u)
 				{
 					if (current.serverInfo.tid == this.lastSelectedItemID)
 					{
-						num = num2;
+						selectedIndex = listedIndex;
 					}
-					num2++;
+					listedIndex++;
 				}
 			}
 			this.BuildItemByWrap();
 			if (this.packItemDatas.size > 0)
 			{
-				component.ShowPackItemInfo(this.packItemDatas[num]);
-				this.lastSelectedItemID = this.packItemDatas[num].serverInfo.tid;
+				component.ShowPackItemInfo(this.packItemDatas[selectedIndex]);
+				this.lastSelectedItemID = this.packItemDatas[selectedIndex].serverInfo.tid;
 				return;
 			}
 			component.ShowNoItemInfo(PackageWndComponent.ButtonState.PACK_ITEMS);
@@ -1146,24 +1146,24 @@ public class PackageWndComponent : MonoBehaviour
 		if (this.proxy.packItems.Count > 0 && this.proxy.packItems.Values != null)
 		{
 			this.AddpackItemDatas(PackageWndComponent.ButtonState.GEM_ITEMS);
-			int num = 0;
-			int num2 = 0;
+			int selectedIndex = 0;
+			int listedIndex = 0;
 			foreach (PlayerBagProxy.PackItem current in this.packItemDatas)
 			{
 				if (current.serverInfo.count > 0u)
 				{
 					if (current.serverInfo.tid == this.lastSelectedItemID)
 					{
-						num = num2;
+						selectedIndex = listedIndex;
 					}
-					num2++;
+					listedIndex++;
 				}
 			}
 			this.BuildItemByWrap();
 			if (this.packItemDatas.size > 0)
 			{
-				component.ShowPackItemInfo(this.packItemDatas[num]);
-				this.lastSelectedItemID = this.packItemDatas[num].serverInfo.tid;
+				component.ShowPackItemInfo(this.packItemDatas[selectedIndex]);
+				this.lastSelectedItemID = this.packItemDatas[selectedIndex].serverInfo.tid;
 				return;
 			}
 			component.ShowNoItemInfo(PackageWndComponent.ButtonState.GEM_ITEMS);
@@ -1189,24 +1189,24 @@ public class PackageWndComponent : MonoBehaviour
 		if (this.proxy.packItems.Count > 0 && this.proxy.packItems.Values != null)
 		{
 			this.AddpackItemDatas(PackageWndComponent.ButtonState.HORSE_ITEMS);
-			int num = 0;
-			int num2 = 0;
+			int selectedIndex = 0;
+			int listedIndex = 0;
 			foreach (PlayerBagProxy.PackItem current in this.packItemDatas)
 			{
 				if (current.serverInfo.count > 0u)
 				{
 					if (current.serverInfo.tid == this.lastSelectedItemID)
 					{
-						num = num2;
+						selectedIndex = listedIndex;
 					}
-					num2++;
+					listedIndex++;
 				}
 			}
 			this.BuildItemByWrap();
 			if (this.packItemDatas.size > 0)
 			{
-				component.ShowPackItemInfo(this.packItemDatas[num]);
-				this.lastSelectedItemID = this.packItemDatas[num].serverInfo.tid;
+				component.ShowPackItemInfo(this.packItemDatas[selectedIndex]);
+				this.lastSelectedItemID = this.packItemDatas[selectedIndex].serverInfo.tid;
 				return;
 			}
 			component.ShowNoItemInfo(PackageWndComponent.ButtonState.HORSE_ITEMS);
@@ -1229,69 +1229,69 @@ public class PackageWndComponent : MonoBehaviour
 		// Item type 5 is drawn with the gem icon set. Every other type uses the item icon set.
 		if (item.clientInfo.ItemType == 5)
 		{
-			bool flag = false;
-			GameObject gameObject = null;
-			Transform transform = parent.transform;
-			for (int i = 0; i < transform.childCount; i++)
+			bool gemReused = false;
+			GameObject gemIconObject = null;
+			Transform gemParentTransform = parent.transform;
+			for (int i = 0; i < gemParentTransform.childCount; i++)
 			{
-				GameObject gameObject2 = transform.GetChild(i).gameObject;
-				if (gameObject2.name == "BtnIcon")
+				GameObject gemChild = gemParentTransform.GetChild(i).gameObject;
+				if (gemChild.name == "BtnIcon")
 				{
-					gameObject = Game.GetResourceManager().GetIconByKey(gameObject2, (int)item.serverInfo.tid, IconType.GemIcon, depth, IconSize.Fine);
-					flag = true;
+					gemIconObject = Game.GetResourceManager().GetIconByKey(gemChild, (int)item.serverInfo.tid, IconType.GemIcon, depth, IconSize.Fine);
+					gemReused = true;
 				}
 			}
-			if (!flag)
+			if (!gemReused)
 			{
-				gameObject = Game.GetResourceManager().GetIconByKey(gameObject, (int)item.serverInfo.tid, IconType.GemIcon, depth, IconSize.Fine);
+				gemIconObject = Game.GetResourceManager().GetIconByKey(gemIconObject, (int)item.serverInfo.tid, IconType.GemIcon, depth, IconSize.Fine);
 			}
-			gameObject.transform.parent = parent.transform;
-			gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
-			gameObject.transform.localScale = Vector3.one;
-			gameObject.name = "BtnIcon";
-			gameObject.GetComponent<UIIconManager>().SetIconCount((int)item.serverInfo.count);
+			gemIconObject.transform.parent = parent.transform;
+			gemIconObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+			gemIconObject.transform.localScale = Vector3.one;
+			gemIconObject.name = "BtnIcon";
+			gemIconObject.GetComponent<UIIconManager>().SetIconCount((int)item.serverInfo.count);
 			if (showCount)
 			{
-				gameObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(true);
+				gemIconObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(true);
 			}
 			else
 			{
-				gameObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(false);
+				gemIconObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(false);
 			}
-			gameObject.GetComponent<UIIconManager>().tid = (int)item.serverInfo.tid;
-			return gameObject;
+			gemIconObject.GetComponent<UIIconManager>().tid = (int)item.serverInfo.tid;
+			return gemIconObject;
 		}
-		bool flag2 = false;
-		GameObject gameObject3 = null;
-		Transform transform2 = parent.transform;
-		for (int j = 0; j < transform2.childCount; j++)
+		bool reused = false;
+		GameObject iconObject = null;
+		Transform parentTransform = parent.transform;
+		for (int j = 0; j < parentTransform.childCount; j++)
 		{
-			GameObject gameObject4 = transform2.GetChild(j).gameObject;
-			if (gameObject4.name == "BtnIcon")
+			GameObject child = parentTransform.GetChild(j).gameObject;
+			if (child.name == "BtnIcon")
 			{
-				gameObject3 = Game.GetResourceManager().GetIconByKey(gameObject4, (int)item.serverInfo.tid, IconType.ItemIcon, depth, IconSize.Fine);
-				flag2 = true;
+				iconObject = Game.GetResourceManager().GetIconByKey(child, (int)item.serverInfo.tid, IconType.ItemIcon, depth, IconSize.Fine);
+				reused = true;
 			}
 		}
-		if (!flag2)
+		if (!reused)
 		{
-			gameObject3 = Game.GetResourceManager().GetIconByKey(gameObject3, (int)item.serverInfo.tid, IconType.ItemIcon, depth, IconSize.Fine);
+			iconObject = Game.GetResourceManager().GetIconByKey(iconObject, (int)item.serverInfo.tid, IconType.ItemIcon, depth, IconSize.Fine);
 		}
-		gameObject3.transform.parent = parent.transform;
-		gameObject3.transform.localPosition = new Vector3(0f, 0f, 0f);
-		gameObject3.transform.localScale = Vector3.one;
-		gameObject3.name = "BtnIcon";
-		gameObject3.GetComponent<UIIconManager>().SetIconCount((int)item.serverInfo.count);
+		iconObject.transform.parent = parent.transform;
+		iconObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+		iconObject.transform.localScale = Vector3.one;
+		iconObject.name = "BtnIcon";
+		iconObject.GetComponent<UIIconManager>().SetIconCount((int)item.serverInfo.count);
 		if (showCount)
 		{
-			gameObject3.GetComponent<UIIconManager>().quantity.gameObject.SetActive(true);
+			iconObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(true);
 		}
 		else
 		{
-			gameObject3.GetComponent<UIIconManager>().quantity.gameObject.SetActive(false);
+			iconObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(false);
 		}
-		gameObject3.GetComponent<UIIconManager>().tid = (int)item.serverInfo.tid;
-		return gameObject3;
+		iconObject.GetComponent<UIIconManager>().tid = (int)item.serverInfo.tid;
+		return iconObject;
 	}
 
 	private void ShowEquipItems()
@@ -1305,24 +1305,24 @@ public class PackageWndComponent : MonoBehaviour
 		if (this.proxy.packItems.Count > 0 && this.proxy.packItems.Values != null)
 		{
 			this.AddpackItemDatas(PackageWndComponent.ButtonState.EQUIP_ITEMS);
-			int num = 0;
-			int num2 = 0;
+			int selectedIndex = 0;
+			int listedIndex = 0;
 			foreach (PlayerBagProxy.PackItem current in this.packItemDatas)
 			{
 				if (current.serverInfo.count > 0u)
 				{
 					if (current.serverInfo.tid == this.lastSelectedItemID)
 					{
-						num = num2;
+						selectedIndex = listedIndex;
 					}
-					num2++;
+					listedIndex++;
 				}
 			}
 			this.BuildItemByWrap();
 			if (this.packItemDatas.size > 0)
 			{
-				component.ShowPackItemInfo(this.packItemDatas[num]);
-				this.lastSelectedItemID = this.packItemDatas[num].serverInfo.tid;
+				component.ShowPackItemInfo(this.packItemDatas[selectedIndex]);
+				this.lastSelectedItemID = this.packItemDatas[selectedIndex].serverInfo.tid;
 				return;
 			}
 			component.ShowNoItemInfo(PackageWndComponent.ButtonState.EQUIP_ITEMS);
@@ -1355,37 +1355,37 @@ public class PackageWndComponent : MonoBehaviour
 
 	public static GameObject ShowHeroIconInfo(PlayerBagProxy.HeroPackItem item, GameObject parent, int depth, bool showCount = true)
 	{
-		bool flag = false;
-		GameObject gameObject = null;
-		Transform transform = parent.transform;
-		for (int i = 0; i < transform.childCount; i++)
+		bool reused = false;
+		GameObject iconObject = null;
+		Transform parentTransform = parent.transform;
+		for (int i = 0; i < parentTransform.childCount; i++)
 		{
-			GameObject gameObject2 = transform.GetChild(i).gameObject;
-			if (gameObject2.name == "BtnIcon")
+			GameObject child = parentTransform.GetChild(i).gameObject;
+			if (child.name == "BtnIcon")
 			{
-				gameObject = Game.GetResourceManager().GetIconByKey(gameObject2, (int)item.serverInfo.tid, IconType.HeroDebrisIcon, depth, IconSize.Fine);
-				flag = true;
+				iconObject = Game.GetResourceManager().GetIconByKey(child, (int)item.serverInfo.tid, IconType.HeroDebrisIcon, depth, IconSize.Fine);
+				reused = true;
 			}
 		}
-		if (!flag)
+		if (!reused)
 		{
-			gameObject = Game.GetResourceManager().GetIconByKey(gameObject, (int)item.serverInfo.tid, IconType.HeroDebrisIcon, depth, IconSize.Fine);
+			iconObject = Game.GetResourceManager().GetIconByKey(iconObject, (int)item.serverInfo.tid, IconType.HeroDebrisIcon, depth, IconSize.Fine);
 		}
-		gameObject.transform.parent = parent.transform;
-		gameObject.transform.localPosition = Vector3.zero;
-		gameObject.transform.localScale = Vector3.one;
-		gameObject.name = "BtnIcon";
-		gameObject.GetComponent<UIIconManager>().SetIconCount((int)item.serverInfo.count);
+		iconObject.transform.parent = parent.transform;
+		iconObject.transform.localPosition = Vector3.zero;
+		iconObject.transform.localScale = Vector3.one;
+		iconObject.name = "BtnIcon";
+		iconObject.GetComponent<UIIconManager>().SetIconCount((int)item.serverInfo.count);
 		if (showCount)
 		{
-			gameObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(true);
+			iconObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(true);
 		}
 		else
 		{
-			gameObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(false);
+			iconObject.GetComponent<UIIconManager>().quantity.gameObject.SetActive(false);
 		}
-		gameObject.GetComponent<UIIconManager>().tid = (int)item.serverInfo.tid;
-		return gameObject;
+		iconObject.GetComponent<UIIconManager>().tid = (int)item.serverInfo.tid;
+		return iconObject;
 	}
 
 	private void ShowHeroItems()
@@ -1399,24 +1399,24 @@ public class PackageWndComponent : MonoBehaviour
 		if (this.proxy.heroFragmentItems.Count > 0 && this.proxy.heroFragmentItems.Values != null)
 		{
 			this.AddpackItemDatas(PackageWndComponent.ButtonState.HERO_ITEMS);
-			int num = 0;
-			int num2 = 0;
+			int selectedIndex = 0;
+			int listedIndex = 0;
 			foreach (PlayerBagProxy.HeroPackItem current in this.heroItemDatas)
 			{
 				if (current.serverInfo.count > 0u && current.clientInfo != null)
 				{
 					if (current.serverInfo.tid == this.lastSelectedItemID)
 					{
-						num = num2;
+						selectedIndex = listedIndex;
 					}
-					num2++;
+					listedIndex++;
 				}
 			}
 			this.BuildHeroByWrap();
 			if (this.heroItemDatas.size > 0)
 			{
-				component.ShowHeroItemInfo(this.heroItemDatas[num]);
-				this.lastSelectedItemID = this.heroItemDatas[num].serverInfo.tid;
+				component.ShowHeroItemInfo(this.heroItemDatas[selectedIndex]);
+				this.lastSelectedItemID = this.heroItemDatas[selectedIndex].serverInfo.tid;
 				return;
 			}
 			component.ShowNoItemInfo(PackageWndComponent.ButtonState.HERO_ITEMS);
@@ -1499,51 +1499,51 @@ public class PackageWndComponent : MonoBehaviour
 			this.mMainFlyObj = item.transform;
 			this.AddPanelBoxPosEffectBol = true;
 		}
-		List<bool> list = new List<bool>();
-		GameObject gameObject = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Item").gameObject;
-		List<GameObject> list2 = new List<GameObject>();
+		List<bool> cloneExists = new List<bool>();
+		GameObject template = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Item").gameObject;
+		List<GameObject> cells = new List<GameObject>();
 		for (int i = 0; i < this.EachTypeNum - 1; i++)
 		{
-			list.Add(false);
+			cloneExists.Add(false);
 		}
-		Transform parent = gameObject.transform.parent;
+		Transform parent = template.transform.parent;
 		for (int j = 0; j < parent.childCount; j++)
 		{
-			GameObject gameObject2 = parent.GetChild(j).gameObject;
+			GameObject child = parent.GetChild(j).gameObject;
 			for (int k = 0; k < this.EachTypeNum; k++)
 			{
-				if (gameObject2.name == "Item" + k)
+				if (child.name == "Item" + k)
 				{
-					list[k] = true;
-					list2.Add(gameObject2);
+					cloneExists[k] = true;
+					cells.Add(child);
 				}
 			}
 		}
-		for (int l = 0; l < list.Count; l++)
+		for (int l = 0; l < cloneExists.Count; l++)
 		{
-			if (!list[l])
+			if (!cloneExists[l])
 			{
-				GameObject gameObject3 = UnityEngine.Object.Instantiate(gameObject) as GameObject;
-				gameObject3.transform.parent = gameObject.transform.parent;
-				gameObject3.transform.localPosition = new Vector3(gameObject.transform.localPosition.x + (float)((l + 1) * this.EachTypeSpacing), gameObject.transform.localPosition.y, gameObject.transform.localPosition.z);
-				gameObject3.transform.localScale = Vector3.one;
-				gameObject3.name = "Item" + l;
-				list[l] = true;
-				list2.Add(gameObject3);
+				GameObject clone = UnityEngine.Object.Instantiate(template) as GameObject;
+				clone.transform.parent = template.transform.parent;
+				clone.transform.localPosition = new Vector3(template.transform.localPosition.x + (float)((l + 1) * this.EachTypeSpacing), template.transform.localPosition.y, template.transform.localPosition.z);
+				clone.transform.localScale = Vector3.one;
+				clone.name = "Item" + l;
+				cloneExists[l] = true;
+				cells.Add(clone);
 			}
 		}
 		index *= this.EachTypeNum;
-		this.InitItemData(gameObject, index);
-		for (int m = 0; m < list2.Count; m++)
+		this.InitItemData(template, index);
+		for (int m = 0; m < cells.Count; m++)
 		{
 			if (index + m + 1 >= this.num)
 			{
-				list2[m].SetActive(false);
+				cells[m].SetActive(false);
 			}
 			else
 			{
-				list2[m].SetActive(true);
-				this.InitItemData(list2[m], index + m + 1);
+				cells[m].SetActive(true);
+				this.InitItemData(cells[m], index + m + 1);
 			}
 		}
 	}
@@ -1566,51 +1566,51 @@ public class PackageWndComponent : MonoBehaviour
 			this.mMainFlyObj = item.transform;
 			this.AddPanelBoxPosEffectBol = true;
 		}
-		List<bool> list = new List<bool>();
-		GameObject gameObject = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Item").gameObject;
-		List<GameObject> list2 = new List<GameObject>();
+		List<bool> cloneExists = new List<bool>();
+		GameObject template = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Item").gameObject;
+		List<GameObject> cells = new List<GameObject>();
 		for (int i = 0; i < this.EachTypeNum - 1; i++)
 		{
-			list.Add(false);
+			cloneExists.Add(false);
 		}
-		Transform parent = gameObject.transform.parent;
+		Transform parent = template.transform.parent;
 		for (int j = 0; j < parent.childCount; j++)
 		{
-			GameObject gameObject2 = parent.GetChild(j).gameObject;
+			GameObject child = parent.GetChild(j).gameObject;
 			for (int k = 0; k < this.EachTypeNum; k++)
 			{
-				if (gameObject2.name == "Item" + k)
+				if (child.name == "Item" + k)
 				{
-					list[k] = true;
-					list2.Add(gameObject2);
+					cloneExists[k] = true;
+					cells.Add(child);
 				}
 			}
 		}
-		for (int l = 0; l < list.Count; l++)
+		for (int l = 0; l < cloneExists.Count; l++)
 		{
-			if (!list[l])
+			if (!cloneExists[l])
 			{
-				GameObject gameObject3 = UnityEngine.Object.Instantiate(gameObject) as GameObject;
-				gameObject3.transform.parent = gameObject.transform.parent;
-				gameObject3.transform.localPosition = new Vector3(gameObject.transform.localPosition.x + (float)((l + 1) * this.EachTypeSpacing), gameObject.transform.localPosition.y, gameObject.transform.localPosition.z);
-				gameObject3.transform.localScale = Vector3.one;
-				gameObject3.name = "Item" + l;
-				list[l] = true;
-				list2.Add(gameObject3);
+				GameObject clone = UnityEngine.Object.Instantiate(template) as GameObject;
+				clone.transform.parent = template.transform.parent;
+				clone.transform.localPosition = new Vector3(template.transform.localPosition.x + (float)((l + 1) * this.EachTypeSpacing), template.transform.localPosition.y, template.transform.localPosition.z);
+				clone.transform.localScale = Vector3.one;
+				clone.name = "Item" + l;
+				cloneExists[l] = true;
+				cells.Add(clone);
 			}
 		}
 		index *= this.EachTypeNum;
-		this.InitHeroData(gameObject, index);
-		for (int m = 0; m < list2.Count; m++)
+		this.InitHeroData(template, index);
+		for (int m = 0; m < cells.Count; m++)
 		{
 			if (index + m + 1 >= this.num)
 			{
-				list2[m].SetActive(false);
+				cells[m].SetActive(false);
 			}
 			else
 			{
-				list2[m].SetActive(true);
-				this.InitHeroData(list2[m], index + m + 1);
+				cells[m].SetActive(true);
+				this.InitHeroData(cells[m], index + m + 1);
 			}
 		}
 	}
@@ -1624,37 +1624,37 @@ public class PackageWndComponent : MonoBehaviour
 	{
 		if (PackageWndComponent.buttonState == PackageWndComponent.ButtonState.EQUIP_ITEMS)
 		{
-			int num = 0;
+			int combineType0Count = 0;
 			for (int i = 0; i < this.packItemDatas.size; i++)
 			{
 				if (this.packItemDatas[i].clientInfo.CombineType == 0)
 				{
-					num++;
+					combineType0Count++;
 				}
 			}
-			if (index + 1 > num && num % this.EachTypeNum != 0)
+			if (index + 1 > combineType0Count && combineType0Count % this.EachTypeNum != 0)
 			{
-				if (index + 1 <= num + (this.EachTypeNum - num % this.EachTypeNum))
+				if (index + 1 <= combineType0Count + (this.EachTypeNum - combineType0Count % this.EachTypeNum))
 				{
 					item.gameObject.SetActive(false);
 					return;
 				}
 				item.gameObject.SetActive(true);
-				index -= this.EachTypeNum - num % this.EachTypeNum;
+				index -= this.EachTypeNum - combineType0Count % this.EachTypeNum;
 			}
 		}
 		// Stores the data index on the cell, after any padding shift. OnClickPackItem parses it
 		// back.
 		item.GetComponent<UILabel>().text = index.ToString();
-		PlayerBagProxy.PackItem item2 = this.packItemDatas[index];
-		GameObject gameObject = PackageWndComponent.ShowItemIconInfo(item2, item, 10, true);
-		if (gameObject.GetComponent<UIDragScrollView>() == null)
+		PlayerBagProxy.PackItem packItem = this.packItemDatas[index];
+		GameObject iconObject = PackageWndComponent.ShowItemIconInfo(packItem, item, 10, true);
+		if (iconObject.GetComponent<UIDragScrollView>() == null)
 		{
-			gameObject.AddComponent<UIDragScrollView>();
+			iconObject.AddComponent<UIDragScrollView>();
 		}
-		UIEventListener.Get(gameObject).onClick = new UIEventListener.VoidDelegate(this.OnClickPackItem);
+		UIEventListener.Get(iconObject).onClick = new UIEventListener.VoidDelegate(this.OnClickPackItem);
 		// Selection here is by tid, not by grid index.
-		if (this.lastSelectedItemID == item2.serverInfo.tid)
+		if (this.lastSelectedItemID == packItem.serverInfo.tid)
 		{
 			item.GetComponentInChildren<UIIconManager>().checkedFrame.gameObject.SetActive(true);
 		}
@@ -1667,14 +1667,14 @@ public class PackageWndComponent : MonoBehaviour
 	private void InitHeroData(GameObject item, int index)
 	{
 		item.GetComponent<UILabel>().text = index.ToString();
-		PlayerBagProxy.HeroPackItem item2 = this.heroItemDatas[index];
-		GameObject gameObject = PackageWndComponent.ShowHeroIconInfo(item2, item, 10, true);
-		if (gameObject.GetComponent<UIDragScrollView>() == null)
+		PlayerBagProxy.HeroPackItem heroItem = this.heroItemDatas[index];
+		GameObject iconObject = PackageWndComponent.ShowHeroIconInfo(heroItem, item, 10, true);
+		if (iconObject.GetComponent<UIDragScrollView>() == null)
 		{
-			gameObject.AddComponent<UIDragScrollView>();
+			iconObject.AddComponent<UIDragScrollView>();
 		}
-		UIEventListener.Get(gameObject).onClick = new UIEventListener.VoidDelegate(this.OnClickHeroFragmentItem);
-		if (this.lastSelectedItemID == item2.serverInfo.tid)
+		UIEventListener.Get(iconObject).onClick = new UIEventListener.VoidDelegate(this.OnClickHeroFragmentItem);
+		if (this.lastSelectedItemID == heroItem.serverInfo.tid)
 		{
 			item.GetComponentInChildren<UIIconManager>().checkedFrame.gameObject.SetActive(true);
 		}
@@ -1694,17 +1694,17 @@ public class PackageWndComponent : MonoBehaviour
 		this.EachTypeNum = this.wrap.EachPageNum;
 		if (PackageWndComponent.buttonState == PackageWndComponent.ButtonState.EQUIP_ITEMS)
 		{
-			int num = 0;
+			int combineType0Count = 0;
 			for (int i = 0; i < this.num; i++)
 			{
 				if (this.packItemDatas[i].clientInfo.CombineType == 0)
 				{
-					num++;
+					combineType0Count++;
 				}
 			}
-			if (num % this.EachTypeNum != 0)
+			if (combineType0Count % this.EachTypeNum != 0)
 			{
-				this.num += this.EachTypeNum - num % this.EachTypeNum;
+				this.num += this.EachTypeNum - combineType0Count % this.EachTypeNum;
 			}
 		}
 		this.EachTypeNum = this.wrap.EachPageNum;
