@@ -318,50 +318,50 @@ public class UI_TrialFightWnd : MonoBehaviour
     private void InitHeroData(GameObject item, int index)
     {
         item.name = index.ToString();
-        Transform component = item.GetComponent<Transform>();
-        GameObject gameObject = null;
-        bool flag = false;
+        Transform rowTransform = item.GetComponent<Transform>();
+        GameObject iconObject = null;
+        bool reused = false;
         HeroTrialProxy.TrialOneselfHero trialOneselfHero = this.heroSortList[index];
         // A reused row already holds an icon named "BtnIcon"; it is passed back to GetIconByKey
         // instead of creating a second icon.
-        for (int i = 0; i < component.childCount; i++)
+        for (int i = 0; i < rowTransform.childCount; i++)
         {
-            GameObject gameObject2 = component.GetChild(i).gameObject;
-            if (gameObject2.name == "BtnIcon")
+            GameObject child = rowTransform.GetChild(i).gameObject;
+            if (child.name == "BtnIcon")
             {
-                gameObject = Game.GetResourceManager().GetIconByKey(gameObject2, (int)trialOneselfHero.heroData.skinID, IconType.HeroIcon, 10, IconSize.Fine);
-                flag = true;
+                iconObject = Game.GetResourceManager().GetIconByKey(child, (int)trialOneselfHero.heroData.skinID, IconType.HeroIcon, 10, IconSize.Fine);
+                reused = true;
             }
         }
-        if (!flag)
+        if (!reused)
         {
-            gameObject = Game.GetResourceManager().GetIconByKey(gameObject, (int)trialOneselfHero.heroData.skinID, IconType.HeroIcon, 10, IconSize.Fine);
+            iconObject = Game.GetResourceManager().GetIconByKey(iconObject, (int)trialOneselfHero.heroData.skinID, IconType.HeroIcon, 10, IconSize.Fine);
         }
-        gameObject.transform.parent = item.transform;
-        gameObject.transform.localPosition = Vector3.zero;
-        gameObject.name = "BtnIcon";
-        gameObject.transform.localScale = Vector3.one;
-        gameObject.GetComponent<UIIconManager>().ShowCheckedFrame(false);
-        gameObject.GetComponent<UIIconManager>().SetNewHeroLv(trialOneselfHero.heroData.heroLevel);
-        gameObject.GetComponent<UIIconManager>().SetNewHeroQuantity((int)trialOneselfHero.heroData.grade);
-        gameObject.GetComponent<UIIconManager>().SetStar((int)trialOneselfHero.heroData.Star);
+        iconObject.transform.parent = item.transform;
+        iconObject.transform.localPosition = Vector3.zero;
+        iconObject.name = "BtnIcon";
+        iconObject.transform.localScale = Vector3.one;
+        iconObject.GetComponent<UIIconManager>().ShowCheckedFrame(false);
+        iconObject.GetComponent<UIIconManager>().SetNewHeroLv(trialOneselfHero.heroData.heroLevel);
+        iconObject.GetComponent<UIIconManager>().SetNewHeroQuantity((int)trialOneselfHero.heroData.grade);
+        iconObject.GetComponent<UIIconManager>().SetStar((int)trialOneselfHero.heroData.Star);
 
         // A dead hero shows gray with empty health and rage and gets its collider turned off, so
         // it cannot be picked up or deployed.
         if (trialOneselfHero.isDie)
         {
-            gameObject.GetComponent<UIIconManager>().ShowIfBattle(false);
+            iconObject.GetComponent<UIIconManager>().ShowIfBattle(false);
             item.GetComponent<TrialHeroItem>().AngerValue(0);
             (item.GetComponent<TrialHeroItem>().hp).value = 0f;
             item.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_BRoleInfo_ExpBk";
             item.GetComponent<BoxCollider>().enabled = false;
-            gameObject.GetComponent<UIIconManager>().AllIconGray(true, trialOneselfHero.heroData.heroData.ItemColor);
+            iconObject.GetComponent<UIIconManager>().AllIconGray(true, trialOneselfHero.heroData.heroData.ItemColor);
             item.GetComponent<TrialHeroItem>().die.gameObject.SetActive(true);
         }
         else
         {
-            gameObject.GetComponent<UIIconManager>().AllIconGray(false, trialOneselfHero.heroData.heroData.ItemColor);
-            gameObject.GetComponent<UIIconManager>().ShowIfBattle(trialOneselfHero.heroData.heroTrialsState);
+            iconObject.GetComponent<UIIconManager>().AllIconGray(false, trialOneselfHero.heroData.heroData.ItemColor);
+            iconObject.GetComponent<UIIconManager>().ShowIfBattle(trialOneselfHero.heroData.heroTrialsState);
             item.GetComponent<TrialHeroItem>().AngerValue((int)trialOneselfHero.tTrialsAttr.nAnger);
             (item.GetComponent<TrialHeroItem>().hp).value = (float)trialOneselfHero.tTrialsAttr.nCurHp / (float)trialOneselfHero.tTrialsAttr.nOriHp;
             item.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
@@ -374,19 +374,19 @@ public class UI_TrialFightWnd : MonoBehaviour
         }
 
         // The icon's own collider is off so clicks reach the row's handler.
-        gameObject.GetComponent<BoxCollider>().enabled = false;
+        iconObject.GetComponent<BoxCollider>().enabled = false;
         // A deployed hero's row removes it on click, any other row deploys it; pos 0 marks a row
         // as not deployed.
         if (trialOneselfHero.heroData.heroTrialsState)
         {
             UIEventListener.Get(item).onClick = new UIEventListener.VoidDelegate(this.MSGUnBattle);
-            gameObject.GetComponent<UIIconManager>().TrialEmbattleCover(true);
+            iconObject.GetComponent<UIIconManager>().TrialEmbattleCover(true);
             item.GetComponent<TrialHeroItem>().pos = trialOneselfHero.tTrialsAttr.npos;
         }
         else
         {
             UIEventListener.Get(item).onClick = new UIEventListener.VoidDelegate(this.MSGUpBattle);
-            gameObject.GetComponent<UIIconManager>().TrialEmbattleCover(false);
+            iconObject.GetComponent<UIIconManager>().TrialEmbattleCover(false);
             item.GetComponent<TrialHeroItem>().pos = 0;
         }
     }
@@ -405,31 +405,31 @@ public class UI_TrialFightWnd : MonoBehaviour
     /// </summary>
     private void SetMoveEmbattleOver(Vector3 oright, HeroTrialProxy.TrialOneselfHero info)
     {
-        GameObject gameObject = this.EmbattleHeroItem((int)info.heroData.skinID);
-        gameObject.gameObject.SetActive(true);
-        GameObject gameObject2 = null;
-        Transform component = gameObject.GetComponent<Transform>();
+        GameObject flyingCopy = this.EmbattleHeroItem((int)info.heroData.skinID);
+        flyingCopy.gameObject.SetActive(true);
+        GameObject iconObject = null;
+        Transform component = flyingCopy.GetComponent<Transform>();
         bool flag = false;
-        gameObject2 = Game.GetResourceManager().GetIconByKey(gameObject2, (int)info.heroData.skinID, IconType.HeroIcon, 10, IconSize.Thick);
-        gameObject2.transform.parent = gameObject.transform;
-        gameObject2.transform.localScale = Vector3.one;
-        gameObject2.GetComponent<UIIconManager>().SetNewHeroLv(info.heroData.heroLevel);
-        gameObject2.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.heroData.grade);
-        gameObject2.GetComponent<UIIconManager>().SetPlayerIcon((int)info.heroData.tid, CampProxy.mLastSelfRank);
-        gameObject2.GetComponent<BoxCollider>().enabled = false;
-        gameObject2.GetComponent<UIIconManager>().AllIconGray(false, info.heroData.heroData.ItemColor);
-        gameObject2.GetComponent<UIIconManager>().ShowIfBattle(info.heroData.heroTrialsState);
-        gameObject.GetComponent<TrialHeroItem>().AngerValue((int)info.tTrialsAttr.nAnger);
-        (gameObject.GetComponent<TrialHeroItem>().hp).value = (float)info.tTrialsAttr.nCurHp / (float)info.tTrialsAttr.nOriHp;
-        gameObject.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
-        gameObject.GetComponent<TrialHeroItem>().tid = (int)info.heroData.heroUid;
-        gameObject.GetComponent<TrialHeroItem>().uid = info.heroData.heroUid;
-        gameObject.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(info.heroData.heroData.ItemColor, Game.GetLanguageByKey(DBStore.instance.getHero((int)info.heroData.skinID).NameID));
-        gameObject.GetComponent<TrialHeroItem>().die.gameObject.SetActive(false);
-        gameObject.transform.parent = base.transform.FindChild("MyHeroInfo/MovePart").transform;
-        gameObject.transform.localScale = Vector3.one;
-        gameObject.transform.position = oright;
-        UIWidget[] componentsInChildren = gameObject.GetComponentsInChildren<UIWidget>();
+        iconObject = Game.GetResourceManager().GetIconByKey(iconObject, (int)info.heroData.skinID, IconType.HeroIcon, 10, IconSize.Thick);
+        iconObject.transform.parent = flyingCopy.transform;
+        iconObject.transform.localScale = Vector3.one;
+        iconObject.GetComponent<UIIconManager>().SetNewHeroLv(info.heroData.heroLevel);
+        iconObject.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.heroData.grade);
+        iconObject.GetComponent<UIIconManager>().SetPlayerIcon((int)info.heroData.tid, CampProxy.mLastSelfRank);
+        iconObject.GetComponent<BoxCollider>().enabled = false;
+        iconObject.GetComponent<UIIconManager>().AllIconGray(false, info.heroData.heroData.ItemColor);
+        iconObject.GetComponent<UIIconManager>().ShowIfBattle(info.heroData.heroTrialsState);
+        flyingCopy.GetComponent<TrialHeroItem>().AngerValue((int)info.tTrialsAttr.nAnger);
+        (flyingCopy.GetComponent<TrialHeroItem>().hp).value = (float)info.tTrialsAttr.nCurHp / (float)info.tTrialsAttr.nOriHp;
+        flyingCopy.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
+        flyingCopy.GetComponent<TrialHeroItem>().tid = (int)info.heroData.heroUid;
+        flyingCopy.GetComponent<TrialHeroItem>().uid = info.heroData.heroUid;
+        flyingCopy.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(info.heroData.heroData.ItemColor, Game.GetLanguageByKey(DBStore.instance.getHero((int)info.heroData.skinID).NameID));
+        flyingCopy.GetComponent<TrialHeroItem>().die.gameObject.SetActive(false);
+        flyingCopy.transform.parent = base.transform.FindChild("MyHeroInfo/MovePart").transform;
+        flyingCopy.transform.localScale = Vector3.one;
+        flyingCopy.transform.position = oright;
+        UIWidget[] componentsInChildren = flyingCopy.GetComponentsInChildren<UIWidget>();
         for (int i = 0; i < componentsInChildren.Length; i++)
         {
             if (componentsInChildren[i].gameObject != null)
@@ -437,9 +437,9 @@ public class UI_TrialFightWnd : MonoBehaviour
                 TweenAlpha.Begin(componentsInChildren[i].gameObject, 0.3f, 0f);
             }
         }
-        if (gameObject != null)
+        if (flyingCopy != null)
         {
-            TweenScale.Begin(gameObject, 0.3f, new Vector3(0.8f, 0.8f, 0.8f));
+            TweenScale.Begin(flyingCopy, 0.3f, new Vector3(0.8f, 0.8f, 0.8f));
         }
         Hashtable hashtable = new Hashtable();
         // The world target is turned into local space because "islocal" is set below.
@@ -450,8 +450,8 @@ public class UI_TrialFightWnd : MonoBehaviour
         // the cleanup without a compile error.
         hashtable.Add("oncomplete", "MoveOverItemOver");
         hashtable.Add("oncompletetarget", base.gameObject);
-        hashtable.Add("oncompleteparams", gameObject);
-        iTween.MoveTo(gameObject, hashtable);
+        hashtable.Add("oncompleteparams", flyingCopy);
+        iTween.MoveTo(flyingCopy, hashtable);
     }
 
     private void MoveOverItemOver(GameObject go)
@@ -666,30 +666,30 @@ public class UI_TrialFightWnd : MonoBehaviour
     {
         this.heroNum = i;
         this.itemInfo = info;
-        GameObject gameObject = this.EmbattleHeroItem((int)info.heroData.skinID);
-        gameObject.gameObject.SetActive(true);
-        GameObject gameObject2 = null;
-        Transform component = gameObject.GetComponent<Transform>();
+        GameObject flyingCopy = this.EmbattleHeroItem((int)info.heroData.skinID);
+        flyingCopy.gameObject.SetActive(true);
+        GameObject iconObject = null;
+        Transform component = flyingCopy.GetComponent<Transform>();
         bool flag = false;
-        gameObject2 = Game.GetResourceManager().GetIconByKey(gameObject2, (int)info.heroData.skinID, IconType.HeroIcon, 10, IconSize.Thick);
-        gameObject2.transform.parent = gameObject.transform;
-        gameObject2.transform.localScale = Vector3.one;
-        gameObject2.GetComponent<UIIconManager>().SetNewHeroLv(info.heroData.heroLevel);
-        gameObject2.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.heroData.grade);
-        gameObject2.GetComponent<BoxCollider>().enabled = false;
+        iconObject = Game.GetResourceManager().GetIconByKey(iconObject, (int)info.heroData.skinID, IconType.HeroIcon, 10, IconSize.Thick);
+        iconObject.transform.parent = flyingCopy.transform;
+        iconObject.transform.localScale = Vector3.one;
+        iconObject.GetComponent<UIIconManager>().SetNewHeroLv(info.heroData.heroLevel);
+        iconObject.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.heroData.grade);
+        iconObject.GetComponent<BoxCollider>().enabled = false;
         // pos here holds the zero-based slot index; MoveOverItem uses it directly as a myEFP
         // index.
-        gameObject.GetComponent<TrialHeroItem>().pos = i;
-        gameObject.GetComponent<TrialHeroItem>().AngerValue((int)info.tTrialsAttr.nAnger);
-        (gameObject.GetComponent<TrialHeroItem>().hp).value = (float)info.tTrialsAttr.nCurHp / (float)info.tTrialsAttr.nOriHp;
-        gameObject.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
-        gameObject.GetComponent<TrialHeroItem>().tid = (int)info.heroData.heroUid;
-        gameObject.GetComponent<TrialHeroItem>().uid = info.heroData.heroUid;
-        gameObject.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(info.heroData.heroData.ItemColor, Game.GetLanguageByKey(DBStore.instance.getHero((int)info.heroData.skinID).NameID));
-        gameObject.GetComponent<TrialHeroItem>().die.gameObject.SetActive(false);
-        gameObject.transform.parent = base.transform.FindChild("MyHeroInfo/MovePart").transform;
-        gameObject.transform.localScale = Vector3.one;
-        gameObject.transform.position = oright;
+        flyingCopy.GetComponent<TrialHeroItem>().pos = i;
+        flyingCopy.GetComponent<TrialHeroItem>().AngerValue((int)info.tTrialsAttr.nAnger);
+        (flyingCopy.GetComponent<TrialHeroItem>().hp).value = (float)info.tTrialsAttr.nCurHp / (float)info.tTrialsAttr.nOriHp;
+        flyingCopy.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
+        flyingCopy.GetComponent<TrialHeroItem>().tid = (int)info.heroData.heroUid;
+        flyingCopy.GetComponent<TrialHeroItem>().uid = info.heroData.heroUid;
+        flyingCopy.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(info.heroData.heroData.ItemColor, Game.GetLanguageByKey(DBStore.instance.getHero((int)info.heroData.skinID).NameID));
+        flyingCopy.GetComponent<TrialHeroItem>().die.gameObject.SetActive(false);
+        flyingCopy.transform.parent = base.transform.FindChild("MyHeroInfo/MovePart").transform;
+        flyingCopy.transform.localScale = Vector3.one;
+        flyingCopy.transform.position = oright;
         // Requires myEFP[i].item to exist, so SetEmbattlePosData must have run for slot i first.
         this.myEFP[i].item.gameObject.SetActive(false);
         Hashtable hashtable = new Hashtable();
@@ -699,8 +699,8 @@ public class UI_TrialFightWnd : MonoBehaviour
         // Called by name by iTween, like MoveOverItemOver.
         hashtable.Add("oncomplete", "MoveOverItem");
         hashtable.Add("oncompletetarget", base.gameObject);
-        hashtable.Add("oncompleteparams", gameObject);
-        iTween.MoveTo(gameObject, hashtable);
+        hashtable.Add("oncompleteparams", flyingCopy);
+        iTween.MoveTo(flyingCopy, hashtable);
     }
 
     private void MoveOverItem(GameObject go)
@@ -725,69 +725,69 @@ public class UI_TrialFightWnd : MonoBehaviour
         this.myEFP[i].item = null;
         this.myEFP[i].mtid = info.heroData.heroData.HeroID;
         this.myEFP[i].muid = info.heroData.heroUid;
-        GameObject gameObject = this.EmbattleHeroItem((int)info.heroData.skinID);
-        gameObject.gameObject.SetActive(true);
-        GameObject gameObject2 = null;
-        Transform component = gameObject.GetComponent<Transform>();
-        bool flag = false;
-        for (int j = 0; j < component.childCount; j++)
+        GameObject slotItem = this.EmbattleHeroItem((int)info.heroData.skinID);
+        slotItem.gameObject.SetActive(true);
+        GameObject iconObject = null;
+        Transform slotItemTransform = slotItem.GetComponent<Transform>();
+        bool reused = false;
+        for (int j = 0; j < slotItemTransform.childCount; j++)
         {
-            GameObject gameObject3 = component.GetChild(j).gameObject;
+            GameObject child = slotItemTransform.GetChild(j).gameObject;
             // Looks for an icon named "Btn" to reuse, as InitHeroData does with "BtnIcon".
-            if (gameObject3.name == "Btn")
+            if (child.name == "Btn")
             {
-                gameObject2 = Game.GetResourceManager().GetIconByKey(gameObject3, (int)info.heroData.skinID, IconType.HeroIcon, 10, IconSize.Fine);
-                flag = true;
+                iconObject = Game.GetResourceManager().GetIconByKey(child, (int)info.heroData.skinID, IconType.HeroIcon, 10, IconSize.Fine);
+                reused = true;
             }
         }
-        if (!flag)
+        if (!reused)
         {
-            gameObject2 = Game.GetResourceManager().GetIconByKey(gameObject2, (int)info.heroData.skinID, IconType.HeroIcon, 10, IconSize.Fine);
+            iconObject = Game.GetResourceManager().GetIconByKey(iconObject, (int)info.heroData.skinID, IconType.HeroIcon, 10, IconSize.Fine);
         }
-        gameObject.GetComponent<TrialHeroItem>().clone.transform.localEulerAngles = new Vector3(0, 0, 0);
-        gameObject2.name = "Btn";
-        gameObject2.GetComponent<UIIconManager>().SetPlayerIcon((int)info.heroData.tid, CampProxy.mLastSelfRank);
-        gameObject2.transform.parent = gameObject.transform;
-        gameObject2.transform.localPosition = Vector3.zero;
-        gameObject2.transform.localScale = Vector3.one;
-        gameObject2.transform.localEulerAngles = new Vector3(0, 0, 0);
-        gameObject2.GetComponent<UIIconManager>().SetNewHeroLv(info.heroData.heroLevel);
-        gameObject2.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.heroData.grade);
-        gameObject2.GetComponent<UIIconManager>().SetStar((int)info.heroData.Star);
-        gameObject2.GetComponent<BoxCollider>().enabled = false;
-        gameObject.GetComponent<TrialHeroItem>().uid = info.heroData.heroUid;
-        gameObject.GetComponent<TrialHeroItem>().tid = info.heroData.heroData.HeroID;
-        gameObject.GetComponent<TrialHeroItem>().pos = (int)info.tTrialsAttr.npos;
-        (gameObject.GetComponent<TrialHeroItem>().hp).value = (float)info.tTrialsAttr.nCurHp / (float)info.tTrialsAttr.nOriHp;
-        gameObject.GetComponent<TrialHeroItem>().AngerValue((int)info.tTrialsAttr.nAnger);
+        slotItem.GetComponent<TrialHeroItem>().clone.transform.localEulerAngles = new Vector3(0, 0, 0);
+        iconObject.name = "Btn";
+        iconObject.GetComponent<UIIconManager>().SetPlayerIcon((int)info.heroData.tid, CampProxy.mLastSelfRank);
+        iconObject.transform.parent = slotItem.transform;
+        iconObject.transform.localPosition = Vector3.zero;
+        iconObject.transform.localScale = Vector3.one;
+        iconObject.transform.localEulerAngles = new Vector3(0, 0, 0);
+        iconObject.GetComponent<UIIconManager>().SetNewHeroLv(info.heroData.heroLevel);
+        iconObject.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.heroData.grade);
+        iconObject.GetComponent<UIIconManager>().SetStar((int)info.heroData.Star);
+        iconObject.GetComponent<BoxCollider>().enabled = false;
+        slotItem.GetComponent<TrialHeroItem>().uid = info.heroData.heroUid;
+        slotItem.GetComponent<TrialHeroItem>().tid = info.heroData.heroData.HeroID;
+        slotItem.GetComponent<TrialHeroItem>().pos = (int)info.tTrialsAttr.npos;
+        (slotItem.GetComponent<TrialHeroItem>().hp).value = (float)info.tTrialsAttr.nCurHp / (float)info.tTrialsAttr.nOriHp;
+        slotItem.GetComponent<TrialHeroItem>().AngerValue((int)info.tTrialsAttr.nAnger);
         PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         // The leader is shown under the player's name, other heroes under the name from the hero
         // table.
         if (info.heroData.is_leader)
         {
-            gameObject.GetComponent<TrialHeroItem>().name.text = string.Format("[b]{0}[-]", CommonDefine.NameColor(info.heroData.heroData.ItemColor, playerProxy.name));
-            gameObject.GetComponent<TrialHeroItem>().name.gameObject.SetActive(true);
+            slotItem.GetComponent<TrialHeroItem>().name.text = string.Format("[b]{0}[-]", CommonDefine.NameColor(info.heroData.heroData.ItemColor, playerProxy.name));
+            slotItem.GetComponent<TrialHeroItem>().name.gameObject.SetActive(true);
         }
         else
         {
-            gameObject.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(info.heroData.heroData.ItemColor, Game.GetLanguageByKey(DBStore.instance.getHero((int)info.heroData.skinID).NameID));
-            gameObject.GetComponent<TrialHeroItem>().name.gameObject.SetActive(true);
+            slotItem.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(info.heroData.heroData.ItemColor, Game.GetLanguageByKey(DBStore.instance.getHero((int)info.heroData.skinID).NameID));
+            slotItem.GetComponent<TrialHeroItem>().name.gameObject.SetActive(true);
         }
         // Destroy runs at the end of the frame, so the collider and drag-scroll parts still exist
         // for the rest of it.
-        UnityEngine.Object.Destroy(gameObject.GetComponent<BoxCollider>());
-        UnityEngine.Object.Destroy(gameObject.GetComponent<UIDragScrollView>());
+        UnityEngine.Object.Destroy(slotItem.GetComponent<BoxCollider>());
+        UnityEngine.Object.Destroy(slotItem.GetComponent<UIDragScrollView>());
         // The name label is filled above but hidden here, on the same path for both cases.
-        gameObject.GetComponent<TrialHeroItem>().name.gameObject.SetActive(false);
+        slotItem.GetComponent<TrialHeroItem>().name.gameObject.SetActive(false);
         myEFP[i].GetComponent<TrialEmbattleItemMove>().uid = info.heroData.heroUid;
         myEFP[i].GetComponent<TrialEmbattleItemMove>().tid = info.heroData.heroData.HeroID;
         myEFP[i].GetComponent<TrialEmbattleItemMove>().pos = myEFP[i].pos;
-        gameObject.transform.parent = myEFP[i].transform;
+        slotItem.transform.parent = myEFP[i].transform;
         // Slot objects are shown at 0.8 scale; the fly-in copies start at full size.
-        gameObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        gameObject.transform.localPosition = Vector3.zero;
-        gameObject.transform.localEulerAngles = new Vector3(0, 0, 0);
-        this.myEFP[i].item = gameObject;
+        slotItem.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        slotItem.transform.localPosition = Vector3.zero;
+        slotItem.transform.localEulerAngles = new Vector3(0, 0, 0);
+        this.myEFP[i].item = slotItem;
         this.heroPosDic[(uint)i] = info;
     }
 
@@ -932,33 +932,33 @@ public class UI_TrialFightWnd : MonoBehaviour
         }
         this.enemyEFP[i].item = null;
         HeroTrialProxy heroTrialProxy = Facade.Instance.RetrieveProxy(HeroTrialProxy.NAME) as HeroTrialProxy;
-        GameObject gameObject = this.EmbattleHeroItem((int)info.unHeroTid);
-        gameObject.gameObject.SetActive(true);
-        GameObject gameObject2 = null;
-        Transform component = gameObject.GetComponent<Transform>();
-        bool flag = false;
-        for (int j = 0; j < component.childCount; j++)
+        GameObject slotItem = this.EmbattleHeroItem((int)info.unHeroTid);
+        slotItem.gameObject.SetActive(true);
+        GameObject iconObject = null;
+        Transform slotItemTransform = slotItem.GetComponent<Transform>();
+        bool reused = false;
+        for (int j = 0; j < slotItemTransform.childCount; j++)
         {
-            GameObject gameObject3 = component.GetChild(j).gameObject;
-            if (gameObject3.name == "Btn")
+            GameObject child = slotItemTransform.GetChild(j).gameObject;
+            if (child.name == "Btn")
             {
-                gameObject2 = Game.GetResourceManager().GetIconByKey(gameObject3, (int)info.unHeroTid, IconType.HeroIcon, 10, IconSize.Fine);
-                flag = true;
+                iconObject = Game.GetResourceManager().GetIconByKey(child, (int)info.unHeroTid, IconType.HeroIcon, 10, IconSize.Fine);
+                reused = true;
             }
         }
-        if (!flag)
+        if (!reused)
         {
-            gameObject2 = Game.GetResourceManager().GetIconByKey(gameObject2, (int)info.unHeroTid, IconType.HeroIcon, 10, IconSize.Fine);
+            iconObject = Game.GetResourceManager().GetIconByKey(iconObject, (int)info.unHeroTid, IconType.HeroIcon, 10, IconSize.Fine);
         }
         // The collider is destroyed only at the end of the frame, so its enabled flag can still be
         // set below in this call.
-        UnityEngine.Object.Destroy(gameObject.GetComponent<BoxCollider>());
-        UnityEngine.Object.Destroy(gameObject.GetComponent<UIDragScrollView>());
-        gameObject2.GetComponent<UIIconManager>().SetPlayerIcon((int)info.unHeroTid, (int)heroTrialProxy.trialTollgate.campTitle);
-        gameObject2.gameObject.transform.parent = gameObject.transform;
-        gameObject2.GetComponent<BoxCollider>().enabled = false;
-        gameObject2.GetComponent<UIIconManager>().SetNewHeroLv((int)info.nLevel);
-        gameObject2.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        UnityEngine.Object.Destroy(slotItem.GetComponent<BoxCollider>());
+        UnityEngine.Object.Destroy(slotItem.GetComponent<UIDragScrollView>());
+        iconObject.GetComponent<UIIconManager>().SetPlayerIcon((int)info.unHeroTid, (int)heroTrialProxy.trialTollgate.campTitle);
+        iconObject.gameObject.transform.parent = slotItem.transform;
+        iconObject.GetComponent<BoxCollider>().enabled = false;
+        iconObject.GetComponent<UIIconManager>().SetNewHeroLv((int)info.nLevel);
+        iconObject.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         // Finds the star level by matching the template id across all roles; when several match,
         // the last one wins.
         for (int j = 0; j < heroTrialProxy.trialEnemyHero.campHeroList.roles.Count; j++)
@@ -967,52 +967,52 @@ public class UI_TrialFightWnd : MonoBehaviour
             {
                 if (info.unHeroTid == heroTrialProxy.trialEnemyHero.campHeroList.roles[j].heros[k].tid)
                 {
-                    gameObject2.GetComponent<UIIconManager>().SetStar((int)heroTrialProxy.trialEnemyHero.campHeroList.roles[j].heros[k].star);
+                    iconObject.GetComponent<UIIconManager>().SetStar((int)heroTrialProxy.trialEnemyHero.campHeroList.roles[j].heros[k].star);
                 }
             }
         }
         // The enemy portrait is turned 180 degrees about Y so it faces the other way from the own
         // side.
-        gameObject2.GetComponent<UIIconManager>().icon.transform.localEulerAngles = new Vector3(0, 180, 0);
-        gameObject.GetComponent<TrialHeroItem>().clone.transform.localEulerAngles = new Vector3(0, 0, 0);
+        iconObject.GetComponent<UIIconManager>().icon.transform.localEulerAngles = new Vector3(0, 180, 0);
+        slotItem.GetComponent<TrialHeroItem>().clone.transform.localEulerAngles = new Vector3(0, 0, 0);
         // HeroType 1 shows the enemy player's name; enemyName.text already holds the "[b]" markup,
         // which gets wrapped in the color.
         if (DBStore.instance.getHero((int)info.unHeroTid).HeroType == 1)
         {
-            gameObject.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(DBStore.instance.getHero((int)info.unHeroTid).ItemColor, this.enemyName.text);
+            slotItem.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(DBStore.instance.getHero((int)info.unHeroTid).ItemColor, this.enemyName.text);
         }
         else
         {
-            gameObject.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(DBStore.instance.getHero((int)info.unHeroTid).ItemColor, Game.GetLanguageByKey(DBStore.instance.getHero((int)info.unHeroTid).NameID));
+            slotItem.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(DBStore.instance.getHero((int)info.unHeroTid).ItemColor, Game.GetLanguageByKey(DBStore.instance.getHero((int)info.unHeroTid).NameID));
         }
         if (info.nCurHp == 0u)
         {
-            gameObject2.GetComponent<UIIconManager>().ShowIfBattle(false);
-            gameObject.GetComponent<TrialHeroItem>().AngerValue(0);
-            (gameObject.GetComponent<TrialHeroItem>().hp).value = 0f;
-            gameObject.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_BRoleInfo_ExpBk";
-            gameObject.GetComponent<BoxCollider>().enabled = false;
-            gameObject2.GetComponent<UIIconManager>().AllIconGray(true, DBStore.instance.getHero((int)info.unHeroTid).ItemColor);
-            gameObject.GetComponent<TrialHeroItem>().die.gameObject.SetActive(true);
+            iconObject.GetComponent<UIIconManager>().ShowIfBattle(false);
+            slotItem.GetComponent<TrialHeroItem>().AngerValue(0);
+            (slotItem.GetComponent<TrialHeroItem>().hp).value = 0f;
+            slotItem.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_BRoleInfo_ExpBk";
+            slotItem.GetComponent<BoxCollider>().enabled = false;
+            iconObject.GetComponent<UIIconManager>().AllIconGray(true, DBStore.instance.getHero((int)info.unHeroTid).ItemColor);
+            slotItem.GetComponent<TrialHeroItem>().die.gameObject.SetActive(true);
         }
         else
         {
-            gameObject2.GetComponent<UIIconManager>().AllIconGray(false, DBStore.instance.getHero((int)info.unHeroTid).ItemColor);
-            gameObject.GetComponent<TrialHeroItem>().AngerValue((int)info.nAnger);
-            (gameObject.GetComponent<TrialHeroItem>().hp).value = (float)info.nCurHp / (float)info.nOriHp;
-            gameObject.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
-            gameObject.GetComponent<BoxCollider>().enabled = true;
-            gameObject.GetComponent<TrialHeroItem>().die.gameObject.SetActive(false);
+            iconObject.GetComponent<UIIconManager>().AllIconGray(false, DBStore.instance.getHero((int)info.unHeroTid).ItemColor);
+            slotItem.GetComponent<TrialHeroItem>().AngerValue((int)info.nAnger);
+            (slotItem.GetComponent<TrialHeroItem>().hp).value = (float)info.nCurHp / (float)info.nOriHp;
+            slotItem.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
+            slotItem.GetComponent<BoxCollider>().enabled = true;
+            slotItem.GetComponent<TrialHeroItem>().die.gameObject.SetActive(false);
         }
-        gameObject.GetComponent<TrialHeroItem>().name.gameObject.SetActive(false);
-        gameObject.transform.parent = enemyEFP[i].transform;
-        gameObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        gameObject.transform.localPosition = Vector3.zero;
-        gameObject.transform.localEulerAngles = new Vector3(0, 0, 0);
-        gameObject2.transform.localScale = Vector3.one;
-        gameObject2.transform.localPosition = Vector3.zero;
-        gameObject2.transform.localEulerAngles = new Vector3(0, 0, 0);
-        enemyEFP[i].item = gameObject;
+        slotItem.GetComponent<TrialHeroItem>().name.gameObject.SetActive(false);
+        slotItem.transform.parent = enemyEFP[i].transform;
+        slotItem.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        slotItem.transform.localPosition = Vector3.zero;
+        slotItem.transform.localEulerAngles = new Vector3(0, 0, 0);
+        iconObject.transform.localScale = Vector3.one;
+        iconObject.transform.localPosition = Vector3.zero;
+        iconObject.transform.localEulerAngles = new Vector3(0, 0, 0);
+        enemyEFP[i].item = slotItem;
     }
 
     /// <summary>
@@ -1125,89 +1125,89 @@ public class UI_TrialFightWnd : MonoBehaviour
     /// </summary>
     public int calculateEmbattleHeroCount(int type, int tid)
     {
-        int num = 0;
+        int count = 0;
         switch (type)
         {
             case 0:
-                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator enumerator = this.heroPosDic.GetEnumerator())
+                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator slotEnumerator = this.heroPosDic.GetEnumerator())
                 {
-                    while (enumerator.MoveNext())
+                    while (slotEnumerator.MoveNext())
                     {
-                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> current = enumerator.Current;
-                        if (current.Value != null && current.Value.heroData.heroData.Job == 0 && current.Value.heroData.heroData.HeroID != tid)
+                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> slot = slotEnumerator.Current;
+                        if (slot.Value != null && slot.Value.heroData.heroData.Job == 0 && slot.Value.heroData.heroData.HeroID != tid)
                         {
-                            num++;
+                            count++;
                         }
                     }
                     break;
                 }
             case 1:
-                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator enumerator2 = this.heroPosDic.GetEnumerator())
+                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator slotEnumerator = this.heroPosDic.GetEnumerator())
                 {
-                    while (enumerator2.MoveNext())
+                    while (slotEnumerator.MoveNext())
                     {
-                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> current2 = enumerator2.Current;
-                        if (current2.Value != null && current2.Value.heroData.heroData.Job == 1 && current2.Value.heroData.heroData.HeroID != tid)
+                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> slot = slotEnumerator.Current;
+                        if (slot.Value != null && slot.Value.heroData.heroData.Job == 1 && slot.Value.heroData.heroData.HeroID != tid)
                         {
-                            num++;
+                            count++;
                         }
                     }
                     break;
                 }
             case 2:
-                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator enumerator3 = this.heroPosDic.GetEnumerator())
+                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator slotEnumerator = this.heroPosDic.GetEnumerator())
                 {
-                    while (enumerator3.MoveNext())
+                    while (slotEnumerator.MoveNext())
                     {
-                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> current3 = enumerator3.Current;
-                        if (current3.Value != null && current3.Value.heroData.heroData.Job == 2 && current3.Value.heroData.heroData.HeroID != tid)
+                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> slot = slotEnumerator.Current;
+                        if (slot.Value != null && slot.Value.heroData.heroData.Job == 2 && slot.Value.heroData.heroData.HeroID != tid)
                         {
-                            num++;
+                            count++;
                         }
                     }
                     break;
                 }
             case 3:
-                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator enumerator4 = this.heroPosDic.GetEnumerator())
+                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator slotEnumerator = this.heroPosDic.GetEnumerator())
                 {
-                    while (enumerator4.MoveNext())
+                    while (slotEnumerator.MoveNext())
                     {
-                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> current4 = enumerator4.Current;
-                        if (current4.Value != null && current4.Value.heroData.heroData.Job == 3 && current4.Value.heroData.heroData.HeroID != tid)
+                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> slot = slotEnumerator.Current;
+                        if (slot.Value != null && slot.Value.heroData.heroData.Job == 3 && slot.Value.heroData.heroData.HeroID != tid)
                         {
-                            num++;
+                            count++;
                         }
                     }
                     break;
                 }
             case 4:
-                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator enumerator5 = this.heroPosDic.GetEnumerator())
+                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator slotEnumerator = this.heroPosDic.GetEnumerator())
                 {
-                    while (enumerator5.MoveNext())
+                    while (slotEnumerator.MoveNext())
                     {
-                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> current5 = enumerator5.Current;
-                        if (current5.Value != null && current5.Value.heroData.heroData.Job == 4 && current5.Value.heroData.heroData.HeroID != tid)
+                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> slot = slotEnumerator.Current;
+                        if (slot.Value != null && slot.Value.heroData.heroData.Job == 4 && slot.Value.heroData.heroData.HeroID != tid)
                         {
-                            num++;
+                            count++;
                         }
                     }
                     break;
                 }
             case 5:
-                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator enumerator6 = this.heroPosDic.GetEnumerator())
+                using (Dictionary<uint, HeroTrialProxy.TrialOneselfHero>.Enumerator slotEnumerator = this.heroPosDic.GetEnumerator())
                 {
-                    while (enumerator6.MoveNext())
+                    while (slotEnumerator.MoveNext())
                     {
-                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> current6 = enumerator6.Current;
-                        if (current6.Value != null && current6.Value.heroData.heroData.Job == 5 && current6.Value.heroData.heroData.HeroID != tid)
+                        KeyValuePair<uint, HeroTrialProxy.TrialOneselfHero> slot = slotEnumerator.Current;
+                        if (slot.Value != null && slot.Value.heroData.heroData.Job == 5 && slot.Value.heroData.heroData.HeroID != tid)
                         {
-                            num++;
+                            count++;
                         }
                     }
                     break;
                 }
         }
-        return num;
+        return count;
     }
 
     /// <summary>
