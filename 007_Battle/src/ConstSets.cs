@@ -345,13 +345,13 @@ public static class OPERATION {
     public const int OP_REQ_NEW_ZONE_RANKS = (int)NET_ID_DEFINE.ID.ReqZoneRanks;
     public const int OP_REQ_COMM_PLAYER_DETAIL_REQ = (int)NET_ID_DEFINE.ID.ReqRolesShowInfo;
     public const int OP_REQ_RANK_LIST = (int)NET_ID_DEFINE.ID.ReqRankList;
-    public const int OP_ACK_SELL_ITEM = 0xC302;
-    public const int OP_ACK_SELL_HERO = 0xC304;
-    public const int NG_ACK_EQUIP_RECYCLE = 0xDD1B;
-    public const int OP_REQ_SELL_ITEM = 0xC301;
-    public const int OP_REQ_SELL_HERO = 0xC303;
+    public const int OP_ACK_SELL_ITEM = (int)NET_ID_DEFINE.ID.AckSellItem;
+    public const int OP_ACK_SELL_HERO = (int)NET_ID_DEFINE.ID.AckSellHero;
+    public const int NG_ACK_EQUIP_RECYCLE = (int)NET_ID_DEFINE.ID.AckEquipRecycle;
+    public const int OP_REQ_SELL_ITEM = (int)NET_ID_DEFINE.ID.ReqSellItem;
+    public const int OP_REQ_SELL_HERO = (int)NET_ID_DEFINE.ID.ReqSellHero;
     public const int OP_NOTIFY_NPC = 14;
-    public const int NG_REQ_EQUIP_RECYCLE = 0xDD1A;
+    public const int NG_REQ_EQUIP_RECYCLE = (int)NET_ID_DEFINE.ID.ReqEquipRecycle;
 }
 
 public static class PROTOCOL_TYPE {
