@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 26, activities, from their buildings: the day's cards show, a card's stages show, and a stage's fight
+/// <summary>Activities, from their buildings: the day's cards show, a card's stages show, and a stage's fight
 /// is asked for with its lineup (the fight itself plays in the battle scene); the material building shows its own
 /// cards.</summary>
 [Collection("client")]

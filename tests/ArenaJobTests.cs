@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 22, the arena: from its building, the match, record and zone tabs show their lists, and a rival's fight
+/// <summary>The arena: from its building, the match, record and zone tabs show their lists, and a rival's fight
 /// and a record's replay load their ground (the fight plays in the battle scene), through a logged-in client on the
 /// shipped data, whose records are 125 and 65 minutes old by the server's clock (a record can be replayed for a day).</summary>
 [Collection("client")]
@@ -64,7 +64,7 @@ public class ArenaTabsTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 22: a fight refused for lack of challenges, and the record list kept to its capacity.</summary>
+/// <summary>A fight refused for lack of challenges, and the record list kept to its capacity.</summary>
 [Collection("client")]
 public class ArenaJobTests : ClientProxyTestBase
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 16, artifacts: from the hero window's artifact tab, the bag's artifact is put on the leader's first slot,
+/// <summary>Artifacts: from the hero window's artifact tab, the bag's artifact is put on the leader's first slot,
 /// then strengthened (the window shows level 2), starred (the star-up window shows the new star's attack), washed (the wash's new line shows)
 /// and auto-washed (the window's first open shows its count and cost with its start off until a line is locked; a start shows its rounds);
 /// from the bag's artifact tab, a book's icon opens its tip, three books are fused (one alone is refused) and the failed fusion's returns show until their Close.</summary>
@@ -110,7 +110,7 @@ public class ArtifactJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 16, the artifact auto-wash with less silver than its washes cost: "yes" at the question opens the silver buy window.</summary>
+/// <summary>The artifact auto-wash with less silver than its washes cost: "yes" at the question opens the silver buy window.</summary>
 [Collection("client")]
 public class ArtifactAutoWashPoorTests : IClassFixture<ArtifactAutoWashPoorTests.FewSilver>
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 14, the bag: from the bottom bar's bag button the list shows the items with the first selected; using it shows what it gave
+/// <summary>The bag: from the bottom bar's bag button the list shows the items with the first selected; using it shows what it gave
 /// and one fewer; an artifact is sold from its tab and leaves it.</summary>
 [Collection("client")]
 public class BagJobTests : IClassFixture<LoggedInClientFixture>

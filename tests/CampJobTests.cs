@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 27, the camp, from its building: the chooser suggests the emptiest camp, another one is chosen and
+/// <summary>The camp, from its building: the chooser suggests the emptiest camp, another one is chosen and
 /// confirmed, and the camp main window shows the camp's name and its activity cards, none locked, and
 /// the officials tab the player's own office, the camp's officials and the week scores.</summary>
 [Collection("client")]
@@ -59,7 +59,7 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 27, the camp, once the forced guide is done (windows push back-key handlers only then): the chooser that
+/// <summary>The camp, once the forced guide is done (windows push back-key handlers only then): the chooser that
 /// the join closes takes its back-key handler with it.</summary>
 [Collection("client")]
 public class CampJoinBackKeyTests : IClassFixture<LoggedInClientFixture>
@@ -77,7 +77,7 @@ public class CampJoinBackKeyTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 28, the camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
+/// <summary>The camp mines, from the camp main window's card: the mines show, the one above the role's VIP level
 /// locked (its gate tells the level that opens it), a free mine is occupied and its info shows its output, the defence
 /// records list who raided the mines and a record's rematch shows its attacker's mines, the rob search shows the rival's mine with what it holds to take, and its raid the defender's lineup and then
 /// its fight (which stops in the engine scene); past the fight's scene the raid's result shows its rewards and the
@@ -151,7 +151,7 @@ public class CampMinesJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 28, the camp mines, with mine 1 held since before its last reward period: its collect asks for the
+/// <summary>The camp mines, with mine 1 held since before its last reward period: its collect asks for the
 /// reward and shows the prize list; the rankings button opens the camp rankings with their rows and the player's own
 /// row, and camp 2's tab asks for camp 2's.</summary>
 [Collection("client")]
@@ -187,7 +187,7 @@ public class CampMineCollectJobTests : IClassFixture<CampMineCollectJobTests.Hol
     }
 }
 
-/// <summary>Job 29, the grain escort, from the camp main window's card: the escort's info comes, the transport button
+/// <summary>The grain escort, from the camp main window's card: the escort's info comes, the transport button
 /// shows the carts' costs and a silver cart is started (a start is refused from hour 20 of the server's time on: the
 /// server's clock at noon). The road with the carts is the engine scene's (scene1_camp: its camera and lines), which is
 /// not part of the project.</summary>
@@ -217,7 +217,7 @@ public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
     }
 }
 
-/// <summary>Job 30, the camp through, from the camp main window's card: its scene loads, its info is asked for and
+/// <summary>The camp through, from the camp main window's card: its scene loads, its info is asked for and
 /// answered, and its window opens. The window stays hidden until the scene's card table (CampThroughSceneComp, an object
 /// of the engine scene scene3_camp, which is not part of the project) hands itself over; then its reset button answers
 /// by the flips left and the diamonds.</summary>
@@ -245,7 +245,7 @@ public abstract class CampThroughJobTests<TData> : IClassFixture<TData> where TD
     }
 }
 
-/// <summary>Job 30 with the shipped day's flip left: the reset is refused with its tip.</summary>
+/// <summary>The camp through with the shipped day's flip left: the reset is refused with its tip.</summary>
 [Collection("client")]
 public class CampThroughJobTests : CampThroughJobTests<LoggedInClientFixture>
 {
@@ -260,7 +260,7 @@ public class CampThroughJobTests : CampThroughJobTests<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 30 with no flips left: the reset is asked for and answered.</summary>
+/// <summary>The camp through with no flips left: the reset is asked for and answered.</summary>
 [Collection("client")]
 public class CampThroughResetJobTests : CampThroughJobTests<CampThroughResetJobTests.NoFlipLeft>
 {
@@ -276,7 +276,7 @@ public class CampThroughResetJobTests : CampThroughJobTests<CampThroughResetJobT
     }
 }
 
-/// <summary>Job 30 with no flips left and no diamonds: the reset asks to top up and sends nothing.</summary>
+/// <summary>The camp through with no flips left and no diamonds: the reset asks to top up and sends nothing.</summary>
 [Collection("client")]
 public class CampThroughPoorJobTests : CampThroughJobTests<CampThroughPoorJobTests.NoDiamonds>
 {
@@ -293,7 +293,7 @@ public class CampThroughPoorJobTests : CampThroughJobTests<CampThroughPoorJobTes
     }
 }
 
-/// <summary>Job 31, the camp war, from the HUD's camp-call button: the war map shows its cities, the kills and the
+/// <summary>The camp war, from the HUD's camp-call button: the war map shows its cities, the kills and the
 /// player's squad; the squad slot above the role's VIP level is refused with its message; the squad's city shows its
 /// fighters and is hit, which asks for and gets the fight (its ground stops at the battle scene, an engine scene).</summary>
 [Collection("client")]
@@ -329,7 +329,7 @@ public class CampWarJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 31, the camp war city panel's paid actions and a city marker's pop-up: the dart picks an enemy neighbour
+/// <summary>The camp war city panel's paid actions and a city marker's pop-up: the dart picks an enemy neighbour
 /// and moves the squad there, the phantom is placed in the squad's city, and a tap on the player's other city offers a
 /// look at it.</summary>
 [Collection("client")]
@@ -415,7 +415,7 @@ public class CampWarCityJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 31, the camp war city panel's raid: it shows the queue's last attacker against the player's squad and,
+/// <summary>The camp war city panel's raid: it shows the queue's last attacker against the player's squad and,
 /// confirmed, gets its fight (which stops at the battle scene, an engine scene).</summary>
 [Collection("client")]
 public class CampWarRaidJobTests : IClassFixture<LoggedInClientFixture>
@@ -442,7 +442,7 @@ public class CampWarRaidJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 31, the camp war's tasks, ranking and phantoms, with the national task's reward claimable: the personal
+/// <summary>The camp war's tasks, ranking and phantoms, with the national task's reward claimable: the personal
 /// task's give-up asks the price and, confirmed, is sent and the task asked for again; the national task's reward is
 /// claimed; the close hides the task panel. The kill ranking shows its rows and the player's own; the phantom list shows
 /// the squad's phantom and its recall, confirmed, takes it off the list.</summary>
@@ -504,7 +504,7 @@ public class CampWarTaskJobTests : IClassFixture<CampWarTaskJobTests.RewardClaim
     }
 }
 
-/// <summary>Job 27, the camp wheel: its card asks for the prizes and their reply opens the wheel with them; its rules
+/// <summary>The camp wheel: its card asks for the prizes and their reply opens the wheel with them; its rules
 /// button shows the rules.</summary>
 [Collection("client")]
 public class CampWheelJobTests : IClassFixture<LoggedInClientFixture>
@@ -531,7 +531,7 @@ public class CampWheelJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 27, the camp wheel: a spin stops on the slot the roll reply names, its prize flies to the bag, the
+/// <summary>The camp wheel: a spin stops on the slot the roll reply names, its prize flies to the bag, the
 /// slot's count drops and the winner log is asked for again; the ranking tab lists activity 2's roles.</summary>
 [Collection("client")]
 public class CampWheelSpinJobTests : IClassFixture<LoggedInClientFixture>

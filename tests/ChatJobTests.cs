@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 44, chat, from the HUD's chat button: a world line is sent and shows in the world tab and the ticker; a
+/// <summary>Chat, from the HUD's chat button: a world line is sent and shows in the world tab and the ticker; a
 /// private line goes to a player from his card, who is then blacklisted, and a whisper to him is refused; the panel's
 /// close slides it back; the role info's blacklist shows its player, who is taken off; the guild tab's item link opens
 /// its tip; a player found by id shows his card and becomes the whisper target.</summary>
@@ -164,7 +164,7 @@ public class ChatJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 44, chat: channel pushes and the blacklist.</summary>
+/// <summary>Chat: channel pushes and the blacklist.</summary>
 [Collection("client")]
 public class ChatPushTests : ClientProxyTestBase
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 13, compound: from the bag's gem tab, the gem compound window shows the gem and what three of it make; compounding all six
+/// <summary>Compound: from the bag's gem tab, the gem compound window shows the gem and what three of it make; compounding all six
 /// sends the request, the reply plays the result's move and the window shows the two made, the top gem.</summary>
 [Collection("client")]
 public class CompoundJobTests : IClassFixture<LoggedInClientFixture>
@@ -36,7 +36,7 @@ public class CompoundJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 13, compound: a merge of the six gems that leaves three (one merge's worth) turns Add and Max off.</summary>
+/// <summary>Compound: a merge of the six gems that leaves three (one merge's worth) turns Add and Max off.</summary>
 [Collection("client")]
 public class CompoundOneMergeLeftTests : IClassFixture<CompoundOneMergeLeftTests.ThreeLeft>
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 6, the line-up, from the bottom bar's line-up button in a logged-in client.</summary>
+/// <summary>The line-up, from the bottom bar's line-up button in a logged-in client.</summary>
 [Collection("client")]
 public class EmbattleJobTests : IClassFixture<LoggedInClientFixture>
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 12, equipment: from the bottom bar's equipment button, intensify the leader's helmet, god-cast and quench his armour, inlay a gem in his jade; the sword's dearer level is refused for silver.</summary>
+/// <summary>Equipment: from the bottom bar's equipment button, intensify the leader's helmet, god-cast and quench his armour, inlay a gem in his jade; the sword's dearer level is refused for silver.</summary>
 [Collection("client")]
 public class EquipmentJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -84,7 +84,7 @@ public class EquipmentJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 12, a batch quench of the leader's god-cast armour: its button is off from the tap until the reply.</summary>
+/// <summary>A batch quench of the leader's god-cast armour: its button is off from the tap until the reply.</summary>
 [Collection("client")]
 public class EquipmentBatchQuenchJobTests : IClassFixture<LoggedInClientFixture>
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 49, the share reward, from the HUD's share button: the window shows the reward; sharing goes to the SDK
+/// <summary>The share reward, from the HUD's share button: the window shows the reward; sharing goes to the SDK
 /// stand-in, which shares nothing, so no share is reported; once shared, the reward's claim redraws the window as claimed.</summary>
 [Collection("client")]
 public class FBShareJobTests : IClassFixture<LoggedInClientFixture>

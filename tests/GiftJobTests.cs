@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 39, gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; a daily sign-in day is claimed, a missed one caught up, a claimed VIP-double day leads to the VIP window, the month's hero shows its detail; the daily top-up row's and the first charge's "go and pay" are refused while the pay switch is off.</summary>
+/// <summary>Gifts and welfare, from the HUD and the chat panel: a back-to-game login reward is claimed; the welfare reward is claimed; a level gift is claimed; a daily sign-in day is claimed, a missed one caught up, a claimed VIP-double day leads to the VIP window, the month's hero shows its detail; the daily top-up row's and the first charge's "go and pay" are refused while the pay switch is off.</summary>
 [Collection("client")]
 public class GiftJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -189,7 +189,7 @@ public class GiftJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 39, gifts and welfare: the fund status reply.</summary>
+/// <summary>Gifts and welfare: the fund status reply.</summary>
 [Collection("client")]
 public class GiftRecordTests : ClientProxyTestBase
 {
@@ -209,7 +209,7 @@ public class GiftRecordTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 39 once the forced guide is done (windows push back-key handlers only then): the welfare window closed by a tap
+/// <summary>Gifts and welfare once the forced guide is done (windows push back-key handlers only then): the welfare window closed by a tap
 /// on its background takes its back-key handler along.</summary>
 [Collection("client")]
 public class WareFareBackKeyTests : IClassFixture<LoggedInClientFixture>

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 48, the guide: a new role's main window shows the first forced step, and a click on it moves the guide on, to the skill tree and its third slot.</summary>
+/// <summary>The guide: a new role's main window shows the first forced step, and a click on it moves the guide on, to the skill tree and its third slot.</summary>
 [Collection("client")]
 public class GuideJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -35,7 +35,7 @@ public class GuideJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 48, the guide: the saved-progress reply picks the forced guide to run next.</summary>
+/// <summary>The guide: the saved-progress reply picks the forced guide to run next.</summary>
 [Collection("client")]
 public class GuideProgressTests : ClientProxyTestBase
 {

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 32, the guild, from its building: an empty name is refused with its tip; the created guild's lobby
+/// <summary>The guild, from its building: an empty name is refused with its tip; the created guild's lobby
 /// shows the guild, its members and its log, and a donation its result.</summary>
 [Collection("client")]
 public class GuildLobbyTests : IClassFixture<LoggedInClientFixture>
@@ -50,7 +50,7 @@ public class GuildLobbyTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 32, the guild's leader renames it from the lobby's settings: the price shows, the reply's name is the lobby's.</summary>
+/// <summary>The guild's leader renames it from the lobby's settings: the price shows, the reply's name is the lobby's.</summary>
 [Collection("client")]
 public class GuildRenameTests : IClassFixture<GuildMemberClient>
 {
@@ -77,7 +77,7 @@ public class GuildMemberClient : LoggedInClientFixture
     protected GuildMemberClient(params string[] more) : base(new[] { "NGNtyLoginInitInfo {\"leagueID\":7}" }.Concat(more).ToArray()) { }
 }
 
-/// <summary>Job 33, the guild beast, while it is fed: the lobby's beast button only tells it is locked; the chat's
+/// <summary>The guild beast, while it is fed: the lobby's beast button only tells it is locked; the chat's
 /// beast link opens it (its action, the chat's rows being art) without its rankings; a coin and a gold feed are answered with their gains, the feeds left show, and the feed ranking shows its rows until a tap on its background.</summary>
 [Collection("client")]
 public class GuildBeastFeedTests : IClassFixture<GuildMemberClient>
@@ -129,7 +129,7 @@ public class BeastOutClient : GuildMemberClient
     public BeastOutClient() : base("NGAckLeagueBossMonster {\"nState\":2}") { }
 }
 
-/// <summary>Job 33, the beast out: the challenge ranking shows its rows; a challenge is answered with its report, which the battle replays (up to the battle scene).</summary>
+/// <summary>The beast out: the challenge ranking shows its rows; a challenge is answered with its report, which the battle replays (up to the battle scene).</summary>
 [Collection("client")]
 public class GuildBeastFightTests : IClassFixture<BeastOutClient>
 {
@@ -155,7 +155,7 @@ public class GuildBeastFightTests : IClassFixture<BeastOutClient>
     }
 }
 
-/// <summary>Job 34, the guild dungeon, from the lobby's dungeon button: the map shows its spots with their stars and its
+/// <summary>The guild dungeon, from the lobby's dungeon button: the map shows its spots with their stars and its
 /// close shows the lobby again; a spot's fight goes from its panel through the line-up to the fight's request and ground
 /// (up to the battle scene), and after its end the map offers to save its stars, which are saved. The rule shows the
 /// rewards of the three difficulties; the leader's reset, confirmed, sends the guild back to the lobby.</summary>
@@ -243,7 +243,7 @@ public class DungeonNotOpenedClient : GuildMemberClient
     public DungeonNotOpenedClient() : base("NGAckPvebossBaseInfo {\"pvebosslv\":0}") { }
 }
 
-/// <summary>Job 34, the dungeon not yet opened: the leader picks the easy difficulty, confirmed, which asks to open it;
+/// <summary>The dungeon not yet opened: the leader picks the easy difficulty, confirmed, which asks to open it;
 /// the panel's close goes back to the lobby.</summary>
 [Collection("client")]
 public class GuildDungeonDifficultyTests : IClassFixture<DungeonNotOpenedClient>
@@ -272,7 +272,7 @@ public class GuildWarHoursClient : GuildMemberClient
     public GuildWarHoursClient() : base("NGAckKeepAlive {\"nowTime\":1797251400}") { }
 }
 
-/// <summary>Jobs 35 and 36, the guild war, in its hours: after a visit to the lobby, the HUD's guild-call button shows
+/// <summary>The guild war, in its hours: after a visit to the lobby, the HUD's guild-call button shows
 /// the war on; its click asks for the player's war state and the reply takes the client to the war's scene, whose
 /// windows the scene's own objects open (engine scene: not written), so the war map and a city's battle window open by
 /// their names, as the scenes' cameras open them; the map's history, rank and shop buttons show the history's rows, the
@@ -348,7 +348,7 @@ public class GuildWarTests : IClassFixture<GuildWarHoursClient>
     }
 }
 
-/// <summary>Jobs 32, 34 and 35: a refused create, a dungeon level with no table row and the war cities' order, each reply delivered as the socket would.</summary>
+/// <summary>A refused create, a dungeon level with no table row and the war cities' order, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class GuildJobTests : ClientProxyTestBase
 {

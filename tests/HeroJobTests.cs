@@ -3,7 +3,7 @@ using SanGuo.Protocol;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10, heroes: the avatar icons.</summary>
+/// <summary>Heroes: the avatar icons.</summary>
 [Collection("client")]
 public class HeroJobTests : ClientProxyTestBase
 {
@@ -35,7 +35,7 @@ public class HeroJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 7, heroes, from the bottom bar's hero button in a logged-in client: the list, and a hero's level-up.</summary>
+/// <summary>Heroes, from the bottom bar's hero button in a logged-in client: the list, and a hero's level-up.</summary>
 [Collection("client")]
 public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -96,7 +96,7 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 7, a hero's star-up from the break-through tab of hero 1002 (12 of its fragments, 10 for star 2, 20 for star 3).</summary>
+/// <summary>A hero's star-up from the break-through tab of hero 1002 (12 of its fragments, 10 for star 2, 20 for star 3).</summary>
 [Collection("client")]
 public class HeroStarJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -120,7 +120,7 @@ public class HeroStarJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 7, fragments combined into a hero, from the hero list: ten fragments of hero 1004, whom the player lacks.</summary>
+/// <summary>Fragments combined into a hero, from the hero list: ten fragments of hero 1004, whom the player lacks.</summary>
 [Collection("client")]
 public class HeroCombineJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -141,7 +141,7 @@ public class HeroCombineJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 
-/// <summary>Job 7, the hero list after hero 1004's ten fragments combine: closing the new hero's show redraws the list.</summary>
+/// <summary>The hero list after hero 1004's ten fragments combine: closing the new hero's show redraws the list.</summary>
 [Collection("client")]
 public class HeroListAfterCombineJobTests : IClassFixture<LoggedInClientFixture>
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 10, skins, from hero 1002's skin button in a logged-in client: its skin 1012 is bought, then worn when
+/// <summary>Skins, from hero 1002's skin button in a logged-in client: its skin 1012 is bought, then worn when
 /// the skin page closes.</summary>
 [Collection("client")]
 public class HeroSkinJobTests : IClassFixture<LoggedInClientFixture>

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 8, hero soul, from the bottom bar's hero button in a logged-in client: hero 1003 stands at its top star,
+/// <summary>Hero soul, from the bottom bar's hero button in a logged-in client: hero 1003 stands at its top star,
 /// so its break-through tab offers the soul panel, where its soul skill levels up.</summary>
 [Collection("client")]
 public class HeroSoulJobTests : IClassFixture<LoggedInClientFixture>

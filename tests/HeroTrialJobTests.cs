@@ -2,7 +2,7 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 25: a refused trial report.</summary>
+/// <summary>A refused trial report.</summary>
 [Collection("client")]
 public class HeroTrialJobTests : ClientProxyTestBase
 {
@@ -19,7 +19,7 @@ public class HeroTrialJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 25, the hero trial, from its building: the trial scene's window opens with the round's rivals (the
+/// <summary>The hero trial, from its building: the trial scene's window opens with the round's rivals (the
 /// tiles they stand on are the trial scene's own objects), the next rival's lineup shows once his spot is chosen, and a
 /// challenge saves its lineup; past the fight's scene the result window shows the fight's rewards and the leader's health.</summary>
 [Collection("client")]

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Issue 69: an item's tip from a window's icon shows that item, off the ids the recycling's returns keep
+/// <summary>An item's tip from a window's icon shows that item, off the ids the recycling's returns keep
 /// (the camp wheel's talent book 10204, whose tip once threw reading item row 40000024).</summary>
 [Collection("client")]
 public class ItemTipJobTests : IClassFixture<LoggedInClientFixture>

@@ -2,7 +2,7 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 21: the lottery; the lottery info and a refused draw.</summary>
+/// <summary>The lottery; the lottery info and a refused draw.</summary>
 [Collection("client")]
 public class LotteryJobTests : ClientProxyTestBase
 {
@@ -19,7 +19,7 @@ public class LotteryJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 21, the lottery, from the HUD's lottery button in a client logged in against the server stand-in.</summary>
+/// <summary>The lottery, from the HUD's lottery button in a client logged in against the server stand-in.</summary>
 [Collection("client")]
 public class LotteryDrawJobTests : IClassFixture<LoggedInClientFixture>
 {

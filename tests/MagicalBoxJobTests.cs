@@ -2,7 +2,7 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 20: the magical box and the talent card draw.</summary>
+/// <summary>The magical box and the talent card draw.</summary>
 [Collection("client")]
 public class MagicalBoxJobTests : ClientProxyTestBase
 {
@@ -22,7 +22,7 @@ public class MagicalBoxJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 20, talent cards, from the artifact building's panel in a client logged in against the server stand-in.
+/// <summary>Talent cards, from the artifact building's panel in a client logged in against the server stand-in.
 /// A throw's result plays on the card scene's board (an engine scene), so the test stops at the window's base info.</summary>
 [Collection("client")]
 public class TalentCardJobTests : IClassFixture<LoggedInClientFixture>
@@ -41,7 +41,7 @@ public class TalentCardJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 20, talent cards: a reset, whose board comes back before the card scene (an engine scene) is found.</summary>
+/// <summary>Talent cards: a reset, whose board comes back before the card scene (an engine scene) is found.</summary>
 [Collection("client")]
 public class TalentCardResetJobTests : IClassFixture<LoggedInClientFixture>
 {

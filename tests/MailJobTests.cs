@@ -2,7 +2,7 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 43, mail, from the postman: the list shows the mails, one is read and its items claimed, and it leaves the list;
+/// <summary>Mail, from the postman: the list shows the mails, one is read and its items claimed, and it leaves the list;
 /// the other, a letter, is read and marked received.</summary>
 [Collection("client")]
 public class MailJobTests : IClassFixture<LoggedInClientFixture>
@@ -33,7 +33,7 @@ public class MailJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 43, mail: the read operation reply.</summary>
+/// <summary>Mail: the read operation reply.</summary>
 [Collection("client")]
 public class MailReadTests : ClientProxyTestBase
 {

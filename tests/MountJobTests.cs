@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 18, mounts: from the mount building, star-up shows the next star's cost and the upgrade window; the six pieces put on open the grade-up; another skin is ridden from the preview; grade-up with the slots closed is refused.</summary>
+/// <summary>Mounts: from the mount building, star-up shows the next star's cost and the upgrade window; the six pieces put on open the grade-up; another skin is ridden from the preview; grade-up with the slots closed is refused.</summary>
 [Collection("client")]
 public class MountJobTests : IClassFixture<LoggedInClientFixture>
 {

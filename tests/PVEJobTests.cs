@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Jobs 4 and 5, PVE chapters and the PVE battle: the replies as the game server sends them.</summary>
+/// <summary>PVE chapters and the PVE battle: the replies as the game server sends them.</summary>
 [Collection("client")]
 public class PVEJobTests : ClientProxyTestBase
 {
@@ -35,7 +35,7 @@ public class PVEJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 4, PVE chapters, from the main city's building in a client logged in against the server stand-in.</summary>
+/// <summary>PVE chapters, from the main city's building in a client logged in against the server stand-in.</summary>
 [Collection("client")]
 public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -117,7 +117,7 @@ public class PVEChapterJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 5, the PVE fight, from a scene's fight button: the ground comes back and the battle reads it.</summary>
+/// <summary>The PVE fight, from a scene's fight button: the ground comes back and the battle reads it.</summary>
 [Collection("client")]
 public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -160,7 +160,7 @@ public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
         Assert.NotNull(Shown<SceneLoadWndComponent>());
     }
 
-    /// <summary>Jobs 5 and 50 past the fight's scene (not written), from the calls its fight end makes: the submit's
+    /// <summary>The PVE fight past the fight's scene (not written), from the calls its fight end makes: the submit's
     /// result push shows its rewards and stars, and the next button the loot cards, the picked one the pushed drop.</summary>
     [Fact]
     public void FightEndShowsTheResultAndTheLootCards()
@@ -181,7 +181,7 @@ public class PVEFightJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 4's mistake: a sweep without sweep tickets is refused with its tip (the shipped data without the tickets).</summary>
+/// <summary>PVE chapters: a sweep without sweep tickets is refused with its tip (the shipped data without the tickets).</summary>
 [Collection("client")]
 public class PVESweepWithoutTicketsTests : System.IDisposable
 {

@@ -2,7 +2,7 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 47, player info, from the HUD's role-info button: rename (an empty or shielded name refused with its tip),
+/// <summary>Player info, from the HUD's role-info button: rename (an empty or shielded name refused with its tip),
 /// the music switch, a redeem code whose items are shown, the avatar list whose hero icon makes it the role's picture.</summary>
 [Collection("client")]
 public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
@@ -71,7 +71,7 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 47, player info: a used redeem code.</summary>
+/// <summary>Player info: a used redeem code.</summary>
 [Collection("client")]
 public class RedeemCodeTests : ClientProxyTestBase
 {

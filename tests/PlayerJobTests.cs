@@ -5,7 +5,7 @@ using CALNEREN.Patterns;
 using SanGuo.Protocol;
 using Xunit;
 
-/// <summary>Job 3, the main city and HUD: a refused level-up notice.</summary>
+/// <summary>The main city and HUD: a refused level-up notice.</summary>
 [Collection("client")]
 public class PlayerJobTests : ClientProxyTestBase
 {
@@ -22,7 +22,7 @@ public class PlayerJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 3, the HUD: the "+" by the stamina opens the buy window, a buy goes out and the HUD shows the new stamina.</summary>
+/// <summary>The HUD: the "+" by the stamina opens the buy window, a buy goes out and the HUD shows the new stamina.</summary>
 [Collection("client")]
 public class HudJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -51,7 +51,7 @@ public class HudJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 3, the bun building, with the server's clock at a given time: what a tap on it shows.</summary>
+/// <summary>The bun building, with the server's clock at a given time: what a tap on it shows.</summary>
 public abstract class BunJobTests<TClock> : IClassFixture<TClock> where TClock : LoggedInClientFixture
 {
     protected readonly TClock client;
@@ -71,7 +71,7 @@ public abstract class BunJobTests<TClock> : IClassFixture<TClock> where TClock :
     }
 }
 
-/// <summary>Job 3, the bun building at noon (12:30 CST): the meal is asked for and its stamina shown.</summary>
+/// <summary>The bun building at noon (12:30 CST): the meal is asked for and its stamina shown.</summary>
 [Collection("client")]
 public class BunMealJobTests : BunJobTests<BunMealJobTests.AtNoon>
 {
@@ -86,7 +86,7 @@ public class BunMealJobTests : BunJobTests<BunMealJobTests.AtNoon>
     }
 }
 
-/// <summary>Job 3, the bun building before the noon meal (10:00 CST): only its tip, no request.</summary>
+/// <summary>The bun building before the noon meal (10:00 CST): only its tip, no request.</summary>
 [Collection("client")]
 public class BunEarlyJobTests : BunJobTests<BunEarlyJobTests.AtTen>
 {
@@ -101,7 +101,7 @@ public class BunEarlyJobTests : BunJobTests<BunEarlyJobTests.AtTen>
     }
 }
 
-/// <summary>Job 3, the level-up push (here after each sweep): the next sweep's drops open the level-up popup.</summary>
+/// <summary>The level-up push (here after each sweep): the next sweep's drops open the level-up popup.</summary>
 [Collection("client")]
 public class LevelUpPopupJobTests : IClassFixture<LevelUpPopupJobTests.LevelUpOnSweep>
 {

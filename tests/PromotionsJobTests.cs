@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 40, promotions: from the HUD button, the open events show as tabs and a sign-in reward is claimed.</summary>
+/// <summary>Promotions: from the HUD button, the open events show as tabs and a sign-in reward is claimed.</summary>
 [Collection("client")]
 public class PromotionsJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -27,7 +27,7 @@ public class PromotionsJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 40, promotions: the rule that picks the events the list shows.</summary>
+/// <summary>Promotions: the rule that picks the events the list shows.</summary>
 [Collection("client")]
 public class PromotionsListTests : ClientProxyTestBase
 {

@@ -4,7 +4,7 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 46, ranking, from its building: the first board shows its rows with the players' names and levels, a
+/// <summary>Ranking, from its building: the first board shows its rows with the players' names and levels, a
 /// row's player detail shows, the second board's tab switches the window to that board, and the arena group's tab shows
 /// its zone's rows with their power.</summary>
 [Collection("client")]
@@ -74,7 +74,7 @@ public class RankJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 46, ranking: a board page, the profiles for its rows, and a refused page.</summary>
+/// <summary>Ranking: a board page, the profiles for its rows, and a refused page.</summary>
 [Collection("client")]
 public class RankProxyTests : ClientProxyTestBase
 {
@@ -121,8 +121,8 @@ public class RankProxyTests : ClientProxyTestBase
     }
 }
 
-/// <summary>The rankings window from three jobs' rank buttons, each showing the server's rows: the tower's (job 24), the
-/// snowman's (job 42) and the guild dungeon's damage rank (job 34).</summary>
+/// <summary>The rankings window from three rank buttons, each showing the server's rows: the tower's, the
+/// snowman's and the guild dungeon's damage rank.</summary>
 [Collection("client")]
 public class RankingsWindowJobTests : IClassFixture<GuildMemberClient>
 {

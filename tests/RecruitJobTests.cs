@@ -3,7 +3,7 @@ using SanGuo.Protocol;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 19: recruiting heroes; the recruit info and a draw.</summary>
+/// <summary>Recruiting heroes; the recruit info and a draw.</summary>
 [Collection("client")]
 public class RecruitJobTests : ClientProxyTestBase
 {
@@ -22,7 +22,7 @@ public class RecruitJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 19, recruit, from the main city's building in a client logged in against the server stand-in; below its VIP
+/// <summary>Recruit, from the main city's building in a client logged in against the server stand-in; below its VIP
 /// level the limited recruit shows the level that opens it. The draws' result layer shows only with a draw's result.</summary>
 [Collection("client")]
 public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
@@ -66,7 +66,7 @@ public class RecruitDrawJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 19, the limited recruit at VIP 5 (VipFunction's OpenRecruit 1 from there, RecruitBase 19): a limited draw shows its hero's card.</summary>
+/// <summary>The limited recruit at VIP 5 (VipFunction's OpenRecruit 1 from there, RecruitBase 19): a limited draw shows its hero's card.</summary>
 [Collection("client")]
 public class RecruitLimitedDrawJobTests : IClassFixture<RecruitLimitedDrawJobTests.Vip5>
 {
@@ -87,7 +87,7 @@ public class RecruitLimitedDrawJobTests : IClassFixture<RecruitLimitedDrawJobTes
     }
 }
 
-/// <summary>Job 19, ten draws: the ten heroes drawn show on their cards, the rare one first in its showcase.</summary>
+/// <summary>Ten draws: the ten heroes drawn show on their cards, the rare one first in its showcase.</summary>
 [Collection("client")]
 public class RecruitTenDrawJobTests : IClassFixture<RecruitTenDrawJobTests.TenHeroes>
 {
@@ -110,7 +110,7 @@ public class RecruitTenDrawJobTests : IClassFixture<RecruitTenDrawJobTests.TenHe
     }
 }
 
-/// <summary>Job 19, recruit, once the forced guide is done (windows push back-key handlers only then): a draw again from
+/// <summary>Recruit, once the forced guide is done (windows push back-key handlers only then): a draw again from
 /// the one-draw result keeps one back-key handler for the result, which its sure takes away.</summary>
 [Collection("client")]
 public class RecruitBackKeyTests : IClassFixture<LoggedInClientFixture>

@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 15: recycling; the equipment-recycle reply and a refused sale.</summary>
+/// <summary>Recycling; the equipment-recycle reply and a refused sale.</summary>
 [Collection("client")]
 public class RecyclingJobTests : ClientProxyTestBase
 {
@@ -41,7 +41,7 @@ public class RecyclingJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 15, recycling: the building's window lists the heroes that can be recycled (not the leader); a chosen hero's return shows and, once recycled, it leaves the list; recycling with none chosen is refused; the item tab recycles part of the bag's gems, its count set in a pick's popup; the artifact tab recycles a chosen artifact.</summary>
+/// <summary>Recycling: the building's window lists the heroes that can be recycled (not the leader); a chosen hero's return shows and, once recycled, it leaves the list; recycling with none chosen is refused; the item tab recycles part of the bag's gems, its count set in a pick's popup; the artifact tab recycles a chosen artifact.</summary>
 [Collection("client")]
 public class RecyclingWindowTests : IClassFixture<LoggedInClientFixture>
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 17, relics: from the bottom bar's relic button, unlock relic 1, strengthen it and raise its grade; relic 2's unlock is refused, and no relic can be strengthened before its unlock.</summary>
+/// <summary>Relics: from the bottom bar's relic button, unlock relic 1, strengthen it and raise its grade; relic 2's unlock is refused, and no relic can be strengthened before its unlock.</summary>
 [Collection("client")]
 public class RelicsJobTests : IClassFixture<LoggedInClientFixture>
 {

@@ -3,7 +3,7 @@ using static LoggedInClientFixture;
 using SanGuo.Protocol;
 using Xunit;
 
-/// <summary>Jobs 36-38: the shops' refresh count, the activity shop's error reply and the VIP pay switch, each reply delivered as the socket would.</summary>
+/// <summary>The shops' refresh count, the activity shop's error reply and the VIP pay switch, each reply delivered as the socket would.</summary>
 [Collection("client")]
 public class ShopJobTests : ClientProxyTestBase
 {
@@ -43,8 +43,8 @@ public class ShopJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 36, shops: from the shop building, the goods show, one is bought and the list shows one fewer left; the
-/// mystic shop's list is refreshed; the special shop's goods show, both are bought and it is refreshed at its prices. Job 37, the activity shop (HUD
+/// <summary>Shops: from the shop building, the goods show, one is bought and the list shows one fewer left; the
+/// mystic shop's list is refreshed; the special shop's goods show, both are bought and it is refreshed at its prices. The activity shop (HUD
 /// button while activity 40001 is open): its goods show and one is bought.</summary>
 [Collection("client")]
 public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
@@ -144,7 +144,7 @@ public class ShopBuyTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 36, the guild shop from the guild lobby: its goods show at their guild-coin price, and one is bought.</summary>
+/// <summary>The guild shop from the guild lobby: its goods show at their guild-coin price, and one is bought.</summary>
 [Collection("client")]
 public class GuildShopTests : IClassFixture<GuildMemberClient>
 {
@@ -168,7 +168,7 @@ public class GuildShopTests : IClassFixture<GuildMemberClient>
     }
 }
 
-/// <summary>Job 36, shops: below the shop's level the building only tells the level it opens at.</summary>
+/// <summary>Shops: below the shop's level the building only tells the level it opens at.</summary>
 [Collection("client")]
 public class ShopLowLevelTests : IClassFixture<ShopLowLevelTests.NewRole>
 {

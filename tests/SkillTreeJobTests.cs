@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 11, the role skill tree, from the bottom bar's skill button in a logged-in client.</summary>
+/// <summary>The role skill tree, from the bottom bar's skill button in a logged-in client.</summary>
 [Collection("client")]
 public class SkillTreeJobTests : IClassFixture<LoggedInClientFixture>
 {

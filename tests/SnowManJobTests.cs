@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 42, the snowman quiz: from its building, its main panel opens and a start shows a question in its
+/// <summary>The snowman quiz: from its building, its main panel opens and a start shows a question in its
 /// place, a wrong answer is judged wrong and scores nothing, the next question's right answer scores, a close brings
 /// back the main panel alone and the next start shows the third question;
 /// the experience (exchange) shop, from the role window, sells one of its goods.</summary>
@@ -70,7 +70,7 @@ public class SnowManJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 42, the snowman quiz, once the forced guide is done (windows push back-key handlers only then): the next
+/// <summary>The snowman quiz, once the forced guide is done (windows push back-key handlers only then): the next
 /// question keeps one back-key handler for the question panel, which its close takes away.</summary>
 [Collection("client")]
 public class SnowManBackKeyTests : IClassFixture<LoggedInClientFixture>

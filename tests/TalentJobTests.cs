@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 9, talent and awakening, from the hero window's talent button in a logged-in client (hero 1003).</summary>
+/// <summary>Talent and awakening, from the hero window's talent button in a logged-in client (hero 1003).</summary>
 [Collection("client")]
 public class TalentJobTests : IClassFixture<LoggedInClientFixture>
 {

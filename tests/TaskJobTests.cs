@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 45, tasks, from the bottom bar's task button, the HUD's daily tasks and seven-day tasks: the rows show, a
+/// <summary>Tasks, from the bottom bar's task button, the HUD's daily tasks and seven-day tasks: the rows show, a
 /// finished task's reward is claimed and the task-list push that follows marks it claimed.</summary>
 [Collection("client")]
 public class TaskJobTests : IClassFixture<LoggedInClientFixture>
@@ -47,7 +47,7 @@ public class TaskJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 45, the HUD's daily tasks (a client of its own: the stand-in's push after any reward marks every task claimed).</summary>
+/// <summary>The HUD's daily tasks (a client of its own: the stand-in's push after any reward marks every task claimed).</summary>
 [Collection("client")]
 public class DailyTaskJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -55,7 +55,7 @@ public class DailyTaskJobTests : IClassFixture<LoggedInClientFixture>
     public void DailyTaskIsClaimedAndItsRowShowsItClaimed() { TaskJobTests.ClaimFromWindow("OpenDailyTask", "TaskName201001"); }
 }
 
-/// <summary>Job 45, the HUD's seven-day tasks (a client of its own, as the daily tasks'), and the day's shop offer bought.</summary>
+/// <summary>The HUD's seven-day tasks (a client of its own, as the daily tasks'), and the day's shop offer bought.</summary>
 [Collection("client")]
 public class SevenDayTaskJobTests : IClassFixture<LoggedInClientFixture>
 {

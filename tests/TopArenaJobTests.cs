@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 23, the top arena, from its building: the player's own info, the rank board (and its division tabs), the team setup and the
+/// <summary>The top arena, from its building: the player's own info, the rank board (and its division tabs), the team setup and the
 /// rivals show after their replies, and a rival's fight loads its ground (the fight plays in the battle scene); the fight
 /// log shows its record, whose replay loads its ground too.</summary>
 [Collection("client")]
@@ -101,7 +101,7 @@ public class TopArenaJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 23 once the forced guide is done (windows push back-key handlers only then): the rival's teams that their line-up
+/// <summary>The top arena once the forced guide is done (windows push back-key handlers only then): the rival's teams that their line-up
 /// button replaces take their back-key handler along.</summary>
 [Collection("client")]
 public class TopArenaBackKeyTests : IClassFixture<LoggedInClientFixture>
@@ -131,7 +131,7 @@ public class TopArenaBackKeyTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 23: below the top arena's level the building only tells the level it opens at.</summary>
+/// <summary>Below the top arena's level the building only tells the level it opens at.</summary>
 [Collection("client")]
 public class TopArenaLowLevelTests : IClassFixture<TopArenaLowLevelTests.Level29>
 {

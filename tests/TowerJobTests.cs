@@ -3,7 +3,7 @@ using UnityEngine;
 using static LoggedInClientFixture;
 using Xunit;
 
-/// <summary>Job 24: the tower; the tower info, and a refused fight commit.</summary>
+/// <summary>The tower; the tower info, and a refused fight commit.</summary>
 [Collection("client")]
 public class TowerJobTests : ClientProxyTestBase
 {
@@ -33,7 +33,7 @@ public class TowerJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Jobs 24 and 20: below their levels the tower and the artifact building only tell the level they open at.
+/// <summary>Below their levels the tower and the artifact building only tell the level they open at.
 /// (The tower's floors need the tower scene's objects, an engine scene, so the tower runs no further here.)</summary>
 [Collection("client")]
 public class TowerLowLevelTests : IClassFixture<TowerLowLevelTests.NewRole>
@@ -59,7 +59,7 @@ public class TowerLowLevelTests : IClassFixture<TowerLowLevelTests.NewRole>
     }
 }
 
-/// <summary>Job 24, the tower, from its building: its window opens and stops on the tower scene's objects (an engine
+/// <summary>The tower, from its building: its window opens and stops on the tower scene's objects (an engine
 /// scene) before its base-info request (HRSceneGetStarWndComponent.Start), so the test sends that request as Start would.</summary>
 internal static class Tower
 {
@@ -74,7 +74,7 @@ internal static class Tower
     }
 }
 
-/// <summary>Job 24, the tower's sweep: its button's confirmation sends it, the reply plays the sweep on the tower scene
+/// <summary>The tower's sweep: its button's confirmation sends it, the reply plays the sweep on the tower scene
 /// (which clears the fought heroes from its spots), and the scene's wheel then opens the rewards of the floors cleared.</summary>
 [Collection("client")]
 public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
@@ -101,7 +101,7 @@ public class TowerSweepJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 24, the tower's record (BtnLeft3): floor 2's fight log gives each monster fought a row with its winners
+/// <summary>The tower's record (BtnLeft3): floor 2's fight log gives each monster fought a row with its winners
 /// of the lowest power and of the fewest rounds, and the monster not fought a row without them; a winner's replay loads its fight.</summary>
 [Collection("client")]
 public class TowerRecordJobTests : IClassFixture<LoggedInClientFixture>
@@ -122,7 +122,7 @@ public class TowerRecordJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 24, the tower's fight: monster 1's line-up takes two heroes from its list, and its fight button's reply
+/// <summary>The tower's fight: monster 1's line-up takes two heroes from its list, and its fight button's reply
 /// takes the fight's ground to the battle (up to the battle scene).</summary>
 [Collection("client")]
 public class TowerFightJobTests : IClassFixture<LoggedInClientFixture>

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 41, the lucky wheel: the spin and its prize, then with skip on a spin's prize at once, through a logged-in client.</summary>
+/// <summary>The lucky wheel: the spin and its prize, then with skip on a spin's prize at once, through a logged-in client.</summary>
 [Collection("client")]
 public class TurntableSpinTests : IClassFixture<LoggedInClientFixture>
 {
@@ -37,7 +37,7 @@ public class TurntableSpinTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 41, the lucky wheel: a spin the role's diamonds do not cover is refused with the recharge question, and nothing is sent.</summary>
+/// <summary>The lucky wheel: a spin the role's diamonds do not cover is refused with the recharge question, and nothing is sent.</summary>
 [Collection("client")]
 public class TurntablePoorRoleTests : IClassFixture<TurntablePoorRoleTests.ExpensiveWheel>
 {
@@ -64,7 +64,7 @@ public class TurntablePoorRoleTests : IClassFixture<TurntablePoorRoleTests.Expen
     }
 }
 
-/// <summary>Job 41, the lucky wheel: a refused spin's reply.</summary>
+/// <summary>The lucky wheel: a refused spin's reply.</summary>
 [Collection("client")]
 public class TurntableReplyTests : ClientProxyTestBase
 {

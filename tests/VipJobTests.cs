@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
-/// <summary>Job 38, VIP, from the HUD: the VIP levels and their gifts show, the role's own level's gift is claimed, and
+/// <summary>VIP, from the HUD: the VIP levels and their gifts show, the role's own level's gift is claimed, and
 /// the gift of a level above the role's is refused with its message.</summary>
 [Collection("client")]
 public class VipJobTests : IClassFixture<LoggedInClientFixture>
@@ -53,7 +53,7 @@ public class VipJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>Job 38 with the pay switch on (this class's own data) for a VIP 1 role: level 1's gift is claimed as level 1
+/// <summary>VIP with the pay switch on (this class's own data) for a VIP 1 role: level 1's gift is claimed as level 1
 /// (the list's rows are named by their index), the recharge page opens and goes back to the levels, and buying a
 /// recharge item asks the pay server for an order and hands it to the SDK, which answers unpaid: no diamonds come and the pending-order check keeps the order.</summary>
 [Collection("client")]
