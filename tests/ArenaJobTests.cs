@@ -79,7 +79,7 @@ public class ArenaJobTests : ClientProxyTestBase
         {
             using (NotificationsHeard notes = new NotificationsHeard(NotifyDefine.BUYPOWERDATA, NGPlayerProtocol.ACK_ARENA_BATTLE))
             {
-                Deliver(NGPlayerProtocol.ACK_ARENA_BATTLE, null, (uint)NGModuleRetProtocol.ATPK_ARENA_NO_ENOUGH_CHALLENGE_COUNT);
+                Deliver(NGPlayerProtocol.ACK_ARENA_BATTLE, null, NGModuleRetProtocol.ATPK_ARENA_NO_ENOUGH_CHALLENGE_COUNT);
 
                 Assert.True(notes.Saw(NotifyDefine.BUYPOWERDATA));
                 Assert.Equal(NotifyPowerBuyType.TYPE_TIMES, notes.Heard[0].Body);

@@ -33,7 +33,7 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
     {
         HRSceneCampMainWndComponent main = JoinFromTheBuilding(3);
         Assert.Contains("0xC403 -> 0xC404 NGAckCampJoin", client.ServerLog());
-        Assert.Equal(3, (int)Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.campID);
+        Assert.Equal(3, Game.GetProxy<PlayerProxy>(PlayerProxy.NAME).playerBaseInfo.campID);
         Assert.Equal(Game.GetLanguageByKey("CampMineUI00000021") + "-" + Game.GetLanguageByKey("CountryName3"), main.transform.Find("Tips").GetComponent<UILabel>().text);
         Transform cards = main.CampShow.transform;
         Assert.Equal(Game.GetLanguageByKey("CampChooseUI00000009"), cards.Find("0/SpriteBG1/Label1").GetComponent<UILabel>().text);

@@ -396,6 +396,6 @@ public class GuildJobTests : ClientProxyTestBase
 
         LeagueFightProxy fight = Game.GetProxy<LeagueFightProxy>(LeagueFightProxy.NAME);
         Assert.False(fight.IsBattle);
-        Assert.Equal(5, (int)fight.selfInfo.wCity[0].byCityId);
+        Assert.Equal(5, fight.selfInfo.wCity[0].byCityId);
     }
 }

@@ -45,7 +45,7 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
         LoggedInClientFixture.BackToCity();
         UI_AllHeroWnd list = LoggedInClientFixture.OpenHeroList();
         UI_FragmentHeroItem[] heroes = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Where(h => h.gameObject.activeInHierarchy && h.heroIcon).ToArray();
-        Assert.Equal(new uint[] { 1001, 1002, 1003, 1005 }, heroes.Select(h => (uint)h.hData.tid).OrderBy(t => t));
+        Assert.Equal(new uint[] { 1001, 1002, 1003, 1005 }, heroes.Select(h => h.hData.tid).OrderBy(t => t));
 
         LoggedInClientFixture.Call(list, "MSGClickHeroIcon", heroes.First(h => h.hData.tid == tid).gameObject);
         LoggedInClientFixture.Until(() => ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME))?.mHeroSceneWndComp != null);
@@ -91,7 +91,7 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
             LoggedInClientFixture.Click(upgrade.upgradeBtn);
 
             Assert.Equal(Game.GetLanguageByKey("UpgradeEro000002"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
-            Assert.Equal(15, (int)Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1003).heroLevel);
+            Assert.Equal(15, Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1003).heroLevel);
         }
     }
 }
@@ -115,7 +115,7 @@ public class HeroStarJobTests : IClassFixture<LoggedInClientFixture>
             LoggedInClientFixture.Click(scene.heroExceed.starUpBtn);
 
             Assert.Equal(Game.GetLanguageByKey("HeroUI000085"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
-            Assert.Equal(2, (int)Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1002).Star);
+            Assert.Equal(2, Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1002).Star);
         }
     }
 }
@@ -158,7 +158,7 @@ public class HeroListAfterCombineJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(LoggedInClientFixture.Until(() => !Game.GetUIManager().IsWndOpen(HeroRecruitWnd.NAME)));
 
         UI_FragmentHeroItem[] shown = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Where(h => h.gameObject.activeInHierarchy).ToArray();
-        Assert.Equal(new uint[] { 1001, 1002, 1003, 1004, 1005 }, shown.Where(h => h.heroIcon).Select(h => (uint)h.hData.tid).OrderBy(t => t));
+        Assert.Equal(new uint[] { 1001, 1002, 1003, 1004, 1005 }, shown.Where(h => h.heroIcon).Select(h => h.hData.tid).OrderBy(t => t));
         Assert.DoesNotContain(shown, h => !h.heroIcon); // 1004's fragments went into the hero
     }
 }
