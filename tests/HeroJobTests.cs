@@ -3,7 +3,7 @@ using SanGuo.Protocol;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10, heroes: the avatar icons.</summary>
+/// <summary>Heroes: the avatar icons.</summary>
 [Collection("client")]
 public class HeroJobTests : ClientProxyTestBase
 {
@@ -35,7 +35,7 @@ public class HeroJobTests : ClientProxyTestBase
     }
 }
 
-/// <summary>Job 7, heroes, from the bottom bar's hero button in a logged-in client: the list, and a hero's level-up.</summary>
+/// <summary>Heroes, from the bottom bar's hero button in a logged-in client: the list, and a hero's level-up.</summary>
 [Collection("client")]
 public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -45,7 +45,7 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
         LoggedInClientFixture.BackToCity();
         UI_AllHeroWnd list = LoggedInClientFixture.OpenHeroList();
         UI_FragmentHeroItem[] heroes = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Where(h => h.gameObject.activeInHierarchy && h.heroIcon).ToArray();
-        Assert.Equal(new uint[] { 1001, 1002, 1003, 1005 }, heroes.Select(h => (uint)h.hData.tid).OrderBy(t => t));
+        Assert.Equal(new uint[] { 1001, 1002, 1003, 1005 }, heroes.Select(h => h.hData.tid).OrderBy(t => t));
 
         LoggedInClientFixture.Call(list, "MSGClickHeroIcon", heroes.First(h => h.hData.tid == tid).gameObject);
         LoggedInClientFixture.Until(() => ((HeroSceneWnd)Game.GetUIManager().GetWnd(HeroSceneWnd.NAME))?.mHeroSceneWndComp != null);
@@ -91,12 +91,12 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
             LoggedInClientFixture.Click(upgrade.upgradeBtn);
 
             Assert.Equal(Game.GetLanguageByKey("UpgradeEro000002"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
-            Assert.Equal(15, (int)Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1003).heroLevel);
+            Assert.Equal(15, Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1003).heroLevel);
         }
     }
 }
 
-/// <summary>Job 7, a hero's star-up from the break-through tab of hero 1002 (12 of its fragments, 10 for star 2, 20 for star 3).</summary>
+/// <summary>A hero's star-up from the break-through tab of hero 1002 (12 of its fragments, 10 for star 2, 20 for star 3).</summary>
 [Collection("client")]
 public class HeroStarJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -115,12 +115,12 @@ public class HeroStarJobTests : IClassFixture<LoggedInClientFixture>
             LoggedInClientFixture.Click(scene.heroExceed.starUpBtn);
 
             Assert.Equal(Game.GetLanguageByKey("HeroUI000085"), tips.Last(GameCommand.SHOW_ERRORCODESTRINGTIPS).Body);
-            Assert.Equal(2, (int)Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1002).Star);
+            Assert.Equal(2, Game.GetProxy<HeroProxy>(HeroProxy.NAME).getHeroBaseInfo(1002).Star);
         }
     }
 }
 
-/// <summary>Job 7, fragments combined into a hero, from the hero list: ten fragments of hero 1004, whom the player lacks.</summary>
+/// <summary>Fragments combined into a hero, from the hero list: ten fragments of hero 1004, whom the player lacks.</summary>
 [Collection("client")]
 public class HeroCombineJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -141,7 +141,7 @@ public class HeroCombineJobTests : IClassFixture<LoggedInClientFixture>
 }
 
 
-/// <summary>Job 7, the hero list after hero 1004's ten fragments combine: closing the new hero's show redraws the list.</summary>
+/// <summary>The hero list after hero 1004's ten fragments combine: closing the new hero's show redraws the list.</summary>
 [Collection("client")]
 public class HeroListAfterCombineJobTests : IClassFixture<LoggedInClientFixture>
 {
@@ -158,7 +158,7 @@ public class HeroListAfterCombineJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(LoggedInClientFixture.Until(() => !Game.GetUIManager().IsWndOpen(HeroRecruitWnd.NAME)));
 
         UI_FragmentHeroItem[] shown = list.TestsWrap.GetComponentsInChildren<UI_FragmentHeroItem>(true).Where(h => h.gameObject.activeInHierarchy).ToArray();
-        Assert.Equal(new uint[] { 1001, 1002, 1003, 1004, 1005 }, shown.Where(h => h.heroIcon).Select(h => (uint)h.hData.tid).OrderBy(t => t));
+        Assert.Equal(new uint[] { 1001, 1002, 1003, 1004, 1005 }, shown.Where(h => h.heroIcon).Select(h => h.hData.tid).OrderBy(t => t));
         Assert.DoesNotContain(shown, h => !h.heroIcon); // 1004's fragments went into the hero
     }
 }
