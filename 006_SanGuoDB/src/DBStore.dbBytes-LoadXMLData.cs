@@ -11,6 +11,9 @@ namespace SanGuo.DB
 {
     public partial class DBStore
 	{
+		/// <summary>
+		/// Public field; stays null until assigned, so readers should check first.
+		/// </summary>
 		public byte[] dbBytes;
        /// <summary>
        /// Locates one table inside dbBytes by name, starting byte offset and byte length.
