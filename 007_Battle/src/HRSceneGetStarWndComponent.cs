@@ -144,7 +144,7 @@ public class HRSceneGetStarWndComponent : MonoBehaviour
 		if(mGetStarProxy.mOpenGetStarFightLog)
 		{
 			mGetStarProxy.mOpenGetStarFightLog = false;
-			Game.GetUIManager().OpenWnd(TopPVPRecordWnd.NAME, true, true, (object)1, EUILayer.MaxLayer);
+			Game.GetUIManager().OpenWnd(TopPVPRecordWnd.NAME, true, true, 1, EUILayer.MaxLayer);
 			mGetStarProxy.SendAckGetStarFightLog((uint)mGetStarProxy.mGetStarNowFloor);
 		}
 		BtnLeft4Spr.enabled = false;
@@ -1085,7 +1085,7 @@ public class HRSceneGetStarWndComponent : MonoBehaviour
 		else if(clickBtn.name.Equals("BtnLeft3"))
 		{
 			Game.GetAudioManager().PlayUIAudio(1001, 0.0f);	
-			Game.GetUIManager().OpenWnd(TopPVPRecordWnd.NAME, true, true, (object)1, EUILayer.MaxLayer);
+			Game.GetUIManager().OpenWnd(TopPVPRecordWnd.NAME, true, true, 1, EUILayer.MaxLayer);
 			mGetStarProxy.SendAckGetStarFightLog((uint)mGetStarProxy.mGetStarNowFloor);
 		}
 		// 成就
