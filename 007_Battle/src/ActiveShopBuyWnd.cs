@@ -43,11 +43,11 @@ public class ActiveShopBuyWnd : MonoBehaviour
             m_des.text = Game.GetLanguageByKey(e.ItemDes);
             // Hero fragments show how many pieces combine into which hero, instead of the item's
             // own description.
-            if (e.ItemType == (int)ItemType.HERO_FRAGMENT)//武将碎片
+            if (e.ItemType == ItemType.HERO_FRAGMENT)//武将碎片
             {
                 m_des.text = string.Format("[b]" + Game.GetLanguageByKey("BagUIName00000018"), e.CombineCount, Game.GetLanguageByKey(DBStore.instance.getHero(e.CombineResult).NameID));
             }
-            else if(e.ItemType == (int)ItemType.GEM_TYPE)
+            else if(e.ItemType == ItemType.GEM_TYPE)
             {
                 Gem gem = DBStore.instance.getGem(e.ItemID);
                 if (gem != null)
@@ -58,7 +58,7 @@ public class ActiveShopBuyWnd : MonoBehaviour
                     m_des.text = string.Format(Game.GetLanguageByKey(e.ItemDes), Game.GetLanguageByKey(propName) + " +" + gem.PropValue);
                 }
             }
-            else if(e.ItemType == (int)ItemType.MOUNTS_TYPE)
+            else if(e.ItemType == ItemType.MOUNTS_TYPE)
             {
                 MountsEquip mountsEquip = DBStore.instance.getMountsEquip(e.ItemID);
                 if (mountsEquip != null)

@@ -55,9 +55,9 @@ public class ActiveShopWndComponent : MonoBehaviour
 			{
 				PromotionsProxy proxy = Facade.Instance.RetrieveProxy(PromotionsProxy.NAME) as PromotionsProxy;
 
-                if (proxy.PromotionISOpenDic.ContainsKey((int)PromotionType.PointWheel))
+                if (proxy.PromotionISOpenDic.ContainsKey(PromotionType.PointWheel))
                 {
-                    proxy.PromotionISOpenDic[(int)PromotionType.PointWheel] = false;
+                    proxy.PromotionISOpenDic[PromotionType.PointWheel] = false;
                 }
 
                 Facade.Instance.SendNotification(2097185);

@@ -11,9 +11,9 @@ public class ActivityWnd : BaseWnd
     private UI_ActivityWndComponent mActivityWndComp;
     private List<int> mListNotification = new List<int>()
     {
-        (int)PushMessageID.OPEN_ACTIVITY_WND,
-        (int)PushMessageID.ON_ACTIVITY_UPDATE,
-        (int)PushMessageID.ON_GOTO_ACTIVITY_WND
+        PushMessageID.OPEN_ACTIVITY_WND,
+        PushMessageID.ON_ACTIVITY_UPDATE,
+        PushMessageID.ON_GOTO_ACTIVITY_WND
     };
     public override IList<int> ListNotificationInterests()
     {
@@ -25,7 +25,7 @@ public class ActivityWnd : BaseWnd
         base.HandleNotification(notification);
         switch (notification.ID)
         {
-            case (int)PushMessageID.OPEN_ACTIVITY_WND:
+            case PushMessageID.OPEN_ACTIVITY_WND:
                 if (WndRootGameobject != null)
                 {
                     WndRootGameobject.SetActive(true);
@@ -48,9 +48,9 @@ public class ActivityWnd : BaseWnd
                     Debug.LogError("Null");
                 }
                 break;
-            case (int)PushMessageID.ON_ACTIVITY_UPDATE:
+            case PushMessageID.ON_ACTIVITY_UPDATE:
                 break;
-            case (int)PushMessageID.ON_GOTO_ACTIVITY_WND:
+            case PushMessageID.ON_GOTO_ACTIVITY_WND:
                 break;
             default:
                 break;

@@ -117,12 +117,12 @@ public class ArenaSingleResultInfo : MonoBehaviour {
 		
 		// Shows only the largest whole unit, rounded down: 90000 seconds gives 1 day and 7200
 		// gives 2 hours. 60 seconds or fewer takes the fallback text.
-		if(lastTimeSeconds > (int)TimeRange.ONE_DAY_SECONDS) {
-			tipStr = string.Format("{0}{1}", (lastTimeSeconds / (int)TimeRange.ONE_DAY_SECONDS), Game.GetLanguageByKey("Arena00000028"));
-		}else if(lastTimeSeconds > (int)TimeRange.ONE_HOURSE_SECONDS) {
-			tipStr = string.Format("{0}{1}", (lastTimeSeconds / (int)TimeRange.ONE_HOURSE_SECONDS), Game.GetLanguageByKey("Arena00000027"));
-		} else if(lastTimeSeconds > (int)TimeRange.ONE_MINUTE_SECONDS) {
-			tipStr = string.Format("{0}{1}", (lastTimeSeconds / (int)TimeRange.ONE_MINUTE_SECONDS), Game.GetLanguageByKey("Arena00000026"));
+		if(lastTimeSeconds > TimeRange.ONE_DAY_SECONDS) {
+			tipStr = string.Format("{0}{1}", (lastTimeSeconds / TimeRange.ONE_DAY_SECONDS), Game.GetLanguageByKey("Arena00000028"));
+		}else if(lastTimeSeconds > TimeRange.ONE_HOURSE_SECONDS) {
+			tipStr = string.Format("{0}{1}", (lastTimeSeconds / TimeRange.ONE_HOURSE_SECONDS), Game.GetLanguageByKey("Arena00000027"));
+		} else if(lastTimeSeconds > TimeRange.ONE_MINUTE_SECONDS) {
+			tipStr = string.Format("{0}{1}", (lastTimeSeconds / TimeRange.ONE_MINUTE_SECONDS), Game.GetLanguageByKey("Arena00000026"));
 		} else {
 			tipStr = string.Format("{0}", Game.GetLanguageByKey("Arena00000036"));
 		}

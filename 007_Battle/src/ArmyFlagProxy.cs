@@ -30,7 +30,7 @@ public class ArmyFlagProxy : NetProxy
 	// Interests
 	private List<int> mListMSGInterests = new List<int>()
 	{
-		(int)LEAGUE_FLAGINFO_ACK,
+		LEAGUE_FLAGINFO_ACK,
 		(int)NGPlayerProtocol.REQ_LEAGUE_UP_FLAG,
 	};
 	public override IList<int> ListMSGInterests()

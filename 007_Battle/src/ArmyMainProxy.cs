@@ -56,8 +56,8 @@ public class ArmyMainProxy : NetProxy
 	// Interests
 	private List<int> mListMSGInterests = new List<int>()
 	{
-		(int)LEAGUE_MAININFO_ACK,
-		(int)LEAGUE_SET_BROAD_ACK,
+		LEAGUE_MAININFO_ACK,
+		LEAGUE_SET_BROAD_ACK,
 	};
 	public override IList<int> ListMSGInterests()
 	{

@@ -428,6 +428,6 @@ public class ArtifactAutoWashWndComp : MonoBehaviour
 	
 	private void HandleTwoSureNomal()
 	{
-		Facade.Instance.SendNotification(1114116, (int)AutoType.Money);
+		Facade.Instance.SendNotification(1114116, AutoType.Money);
 	}
 }

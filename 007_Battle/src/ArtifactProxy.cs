@@ -488,17 +488,17 @@ public class ArtifactProxy:NetProxy
 
     List<int> mListMSGInitersts = new List<int>()
     {
-        (int)EventTypes.ACK_S2C_EQUIP_LIST,
-        (int)EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY,
-        (int)EventTypes.ACK_S2C_EQUIP_STRENGTH,
-        (int)EventTypes.ACK_S2C_EQUIP_STAR,
-        (int)EventTypes.ACK_S2C_EQUIP_WASH,
-        (int)EventTypes.ACK_S2C_EQUIP_SAVE_WASH_PROPERTY,
-        (int)EventTypes.ACK_S2C_EQUIP_COMPOUND,
-        (int)EventTypes.ACK_S2C_EQUIP_DEL_EQUIP,
-        (int)EventTypes.ACK_S2C_EQUIP_INHERIT,
-        (int)EventTypes.ACK_S2C_EQUIP_WEAR_EQUIP,
-        (int)EventTypes.ACK_S2C_EQUIP_AUTO_WASH,
+        EventTypes.ACK_S2C_EQUIP_LIST,
+        EventTypes.ACK_S2C_EQUIP_CHANGE_EQUIP_BODY,
+        EventTypes.ACK_S2C_EQUIP_STRENGTH,
+        EventTypes.ACK_S2C_EQUIP_STAR,
+        EventTypes.ACK_S2C_EQUIP_WASH,
+        EventTypes.ACK_S2C_EQUIP_SAVE_WASH_PROPERTY,
+        EventTypes.ACK_S2C_EQUIP_COMPOUND,
+        EventTypes.ACK_S2C_EQUIP_DEL_EQUIP,
+        EventTypes.ACK_S2C_EQUIP_INHERIT,
+        EventTypes.ACK_S2C_EQUIP_WEAR_EQUIP,
+        EventTypes.ACK_S2C_EQUIP_AUTO_WASH,
     };
     public override IList<int> ListMSGInterests()
     {

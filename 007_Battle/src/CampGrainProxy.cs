@@ -97,13 +97,13 @@ public class CampGrainProxy : NetProxy
 
     private List<int> mListMSGInitersts = new List<int>()
     {
-        (int)NotifyTypes.AckCampGrainInfo,
-        (int)NotifyTypes.AckCampGrainStart,
-        (int)NotifyTypes.AckCampGrainSelfCar,
-        (int)NotifyTypes.AckCampGrainRob,
-        (int)NotifyTypes.AckCampActCampRank,
-        (int)NotifyTypes.AckCampActRoleRank,
-        (int)NotifyTypes.AckRolesShowInfo,
+        NotifyTypes.AckCampGrainInfo,
+        NotifyTypes.AckCampGrainStart,
+        NotifyTypes.AckCampGrainSelfCar,
+        NotifyTypes.AckCampGrainRob,
+        NotifyTypes.AckCampActCampRank,
+        NotifyTypes.AckCampActRoleRank,
+        NotifyTypes.AckRolesShowInfo,
     };
 
     public override IList<int> ListMSGInterests()
@@ -113,31 +113,31 @@ public class CampGrainProxy : NetProxy
 
     public override void HandleMSG(INotification notification)
     {
-        if (notification.ID == (int)NotifyTypes.AckCampGrainInfo)
+        if (notification.ID == NotifyTypes.AckCampGrainInfo)
         {
             this.handleAckCampGrainInfo(notification);
         }
-        else if (notification.ID == (int)NotifyTypes.AckCampGrainStart)
+        else if (notification.ID == NotifyTypes.AckCampGrainStart)
         {
             this.handleAckCampGrainStart(notification);
         }
-        else if (notification.ID == (int)NotifyTypes.AckCampGrainSelfCar)
+        else if (notification.ID == NotifyTypes.AckCampGrainSelfCar)
         {
             this.handleAckCampGrainSelfCar(notification);
         }
-        else if (notification.ID == (int)NotifyTypes.AckCampGrainRob)
+        else if (notification.ID == NotifyTypes.AckCampGrainRob)
         {
             this.handleAckCampGrainRob(notification);
         }
-        else if (notification.ID == (int)NotifyTypes.AckCampActCampRank)
+        else if (notification.ID == NotifyTypes.AckCampActCampRank)
         {
             this.handleAckCampActCampRank(notification);
         }
-        else if (notification.ID == (int)NotifyTypes.AckCampActRoleRank)
+        else if (notification.ID == NotifyTypes.AckCampActRoleRank)
         {
             this.handleAckCampActRoleRank(notification);
         }
-        if (notification.ID == (int)NotifyTypes.AckRolesShowInfo)
+        if (notification.ID == NotifyTypes.AckRolesShowInfo)
         {
             ReturnRolesShowInfo(notification);
         }
@@ -174,7 +174,7 @@ public class CampGrainProxy : NetProxy
                     campGrainDic[result.roles[i].roleId] = result.roles[i];
                 }
             }
-            this.SendNotification((int)NotifyTypes.AckRolesShowInfo, result.sessionId);
+            this.SendNotification(NotifyTypes.AckRolesShowInfo, result.sessionId);
         }
     }
     private bool isWaitMainDataReach = false;
@@ -234,7 +234,7 @@ public class CampGrainProxy : NetProxy
             CampProxy.SendRolesShowInfo(roleIds, 50688);
         }
         else
-            this.SendNotification((int)NotifyTypes.AckCampGrainInfo);
+            this.SendNotification(NotifyTypes.AckCampGrainInfo);
 
     }
 
@@ -254,7 +254,7 @@ public class CampGrainProxy : NetProxy
         result = serializer.Deserialize(stream, null, typeof(NGAckCampGrainStart)) as NGAckCampGrainStart;
 
        this.m_campGrainStart.carId = result.carId;
-        this.SendNotification((int)NotifyTypes.AckCampGrainStart);
+        this.SendNotification(NotifyTypes.AckCampGrainStart);
     }
 
     void handleAckCampGrainSelfCar(INotification notification)
@@ -286,7 +286,7 @@ public class CampGrainProxy : NetProxy
             }
 
         }
-        this.SendNotification((int)NotifyTypes.AckCampGrainSelfCar);
+        this.SendNotification(NotifyTypes.AckCampGrainSelfCar);
     }
     bool isInFightReq = false;
     void handleAckCampGrainRob(INotification notification)
@@ -299,9 +299,9 @@ public class CampGrainProxy : NetProxy
         {
             // Only the not-in-grain-car error reaches the player, by asking the interface to open
             // the grain-map instruction panel. Other errors return silently.
-            if (msg.head.uMsgErrno == (int)ProtoErrorCode.ACK_CAMP_RESULT_ERR_NOTIN_GRAINCAR)
+            if (msg.head.uMsgErrno == ProtoErrorCode.ACK_CAMP_RESULT_ERR_NOTIN_GRAINCAR)
             {
-                this.SendNotification((int)NotifyTypes.AckCampPopUpInstructionPanel, (int)PopUpInstructionType.GrainMap);
+                this.SendNotification(NotifyTypes.AckCampPopUpInstructionPanel, PopUpInstructionType.GrainMap);
             }
             return;
         }
@@ -318,7 +318,7 @@ public class CampGrainProxy : NetProxy
         this.m_campGrainRob.roleId = result.roleId;
         this.m_campGrainRob.report = result.report;
         
-        this.SendNotification((int)NotifyTypes.AckCampGrainRob);
+        this.SendNotification(NotifyTypes.AckCampGrainRob);
     }
 
     void handleAckCampActCampRank(INotification notification)
@@ -352,7 +352,7 @@ public class CampGrainProxy : NetProxy
                     this.m_campRankings.Add(rank);
                 }
             }
-            this.SendNotification((int)NotifyTypes.AckCampActCampRank);
+            this.SendNotification(NotifyTypes.AckCampActCampRank);
         }
     }
 
@@ -389,7 +389,7 @@ public class CampGrainProxy : NetProxy
                     }
                 }
             }
-            this.SendNotification((int)NotifyTypes.AckCampActRoleRank);
+            this.SendNotification(NotifyTypes.AckCampActRoleRank);
         }
     }
 
@@ -416,7 +416,7 @@ public class CampGrainProxy : NetProxy
             MemoryStream stream = new MemoryStream();
             ProtocolSerializer serializer = new ProtocolSerializer();
             serializer.Serialize(stream, req);
-            Game.GetNetManager().SendProtocolToGS(stream, (int)ProtoIdDefine.ReqCampGrainInfo, 4);
+            Game.GetNetManager().SendProtocolToGS(stream, ProtoIdDefine.ReqCampGrainInfo, 4);
         }
 
     }
@@ -428,7 +428,7 @@ public class CampGrainProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)ProtoIdDefine.ReqCampGrainStart, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, ProtoIdDefine.ReqCampGrainStart, 4);
 
     }
 
@@ -441,7 +441,7 @@ public class CampGrainProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)ProtoIdDefine.ReqCampGrainSelfCar, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, ProtoIdDefine.ReqCampGrainSelfCar, 4);
     }
 
     //======================= 阵营活动排名相关
@@ -453,7 +453,7 @@ public class CampGrainProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)ProtoIdDefine.ReqCampActCampRank, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, ProtoIdDefine.ReqCampActCampRank, 4);
     }
 
     public void SendReqCampActRoleRank()
@@ -466,7 +466,7 @@ public class CampGrainProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)ProtoIdDefine.ReqCampActRoleRank, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, ProtoIdDefine.ReqCampActRoleRank, 4);
     }
 
     public void SendReqCampGrainRob(uint roleId,byte costType)
@@ -482,7 +482,7 @@ public class CampGrainProxy : NetProxy
             MemoryStream stream = new MemoryStream();
             ProtocolSerializer serializer = new ProtocolSerializer();
             serializer.Serialize(stream, req);
-            Game.GetNetManager().SendProtocolToGS(stream, (int)ProtoIdDefine.ReqCampGrainRob, 4);
+            Game.GetNetManager().SendProtocolToGS(stream, ProtoIdDefine.ReqCampGrainRob, 4);
         }
     }
 

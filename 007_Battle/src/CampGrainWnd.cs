@@ -13,11 +13,11 @@ public class CampGrainWnd : BaseWnd
 
     List<int> mListNotification = new List<int>()
     {
-        (int)NotifyTypes.AckRolesShowInfo,
-        (int)NotifyTypes.AckCampGrainInfo,
-        (int)NotifyTypes.AckCampGrainStart,
-        (int)NotifyTypes.AckCampGrainSelfCar,
-        (int)NotifyTypes.AckCampGrainRob,
+        NotifyTypes.AckRolesShowInfo,
+        NotifyTypes.AckCampGrainInfo,
+        NotifyTypes.AckCampGrainStart,
+        NotifyTypes.AckCampGrainSelfCar,
+        NotifyTypes.AckCampGrainRob,
         GameCommand.NGAckCampActCampRank,
         GameCommand.NGAckCampActRoleRank,
         GameCommand.NGAckCampActSelfRank,

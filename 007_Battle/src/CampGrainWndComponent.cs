@@ -286,7 +286,7 @@ public class CampGrainWndComponent : MonoBehaviour
                 m_transBtn.SetActive(true);
             }
         }
-        int audioID = int.Parse(DBStore.instance.getRoleBase((int)RoleBaseIDEnum.MusicIndex).Value);
+        int audioID = int.Parse(DBStore.instance.getRoleBase(RoleBaseIDEnum.MusicIndex).Value);
         Game.GetAudioManager().PlayBackgroundMusic(audioID);
     }
 

@@ -126,32 +126,32 @@ public class CampProxy : NetProxy
     /// </summary>
     private List<int> mListMSGInitersts = new List<int>()
     {
-        (int)GameCommand.NGAckCampJoin,
-        (int)GameCommand.GSTRolesShowInfo,
-        (int)GameCommand.NGAckCampActCampRank,
-        (int)GameCommand.NGAckCampActRoleRank,
-        (int)GameCommand.NGAckCampSelfTitle,
-        (int)GameCommand.NGAckCampActs,
-        (int)GameCommand.NGAckCampCloseActs,
-        (int)GameCommand.NGAckCampTurnItems,
-        (int)GameCommand.NGAckCampTurnEvent,
-        (int)GameCommand.NGAckCampTurnRoll,
-        (int)GameCommand.NGAckCampFightSelf,
-        (int)GameCommand.NGAckCampFightSelect,
-        (int)GameCommand.NGAckCampFightTarget,
-        (int)GameCommand.NGAckCampFightRecord,
-        (int)GameCommand.NtyCampFightRecord,
-        (int)GameCommand.NGAckLeaguePveList,
-        (int)LEAGUE_PVE_REFRESH,
-        (int)GameCommand.NGReqReadGangSignAllInfo,
-        (int)GameCommand.NGAckFightLeaguePve,
-        (int)GameCommand.NGAckCampTrunOpen,
-        (int)GameCommand.NGAckCampActSelfRank,
-        (int)GameCommand.NtyCampStreakRecord,
-        (int)GameCommand.NtySelfScore,
-        (int)GameCommand.NGAckCampRolesNum,
-        (int)GameCommand.NGAckCampTitles,
-        (int)GameCommand.NGAckCampScores,
+        GameCommand.NGAckCampJoin,
+        GameCommand.GSTRolesShowInfo,
+        GameCommand.NGAckCampActCampRank,
+        GameCommand.NGAckCampActRoleRank,
+        GameCommand.NGAckCampSelfTitle,
+        GameCommand.NGAckCampActs,
+        GameCommand.NGAckCampCloseActs,
+        GameCommand.NGAckCampTurnItems,
+        GameCommand.NGAckCampTurnEvent,
+        GameCommand.NGAckCampTurnRoll,
+        GameCommand.NGAckCampFightSelf,
+        GameCommand.NGAckCampFightSelect,
+        GameCommand.NGAckCampFightTarget,
+        GameCommand.NGAckCampFightRecord,
+        GameCommand.NtyCampFightRecord,
+        GameCommand.NGAckLeaguePveList,
+        LEAGUE_PVE_REFRESH,
+        GameCommand.NGReqReadGangSignAllInfo,
+        GameCommand.NGAckFightLeaguePve,
+        GameCommand.NGAckCampTrunOpen,
+        GameCommand.NGAckCampActSelfRank,
+        GameCommand.NtyCampStreakRecord,
+        GameCommand.NtySelfScore,
+        GameCommand.NGAckCampRolesNum,
+        GameCommand.NGAckCampTitles,
+        GameCommand.NGAckCampScores,
     };
 
     public override IList<int> ListMSGInterests()
@@ -166,81 +166,81 @@ public class CampProxy : NetProxy
     public override void HandleMSG(INotification notification)
     {
         NetEventData nets = notification.Body as NetEventData;
-        if (notification.ID == (int)GameCommand.NGAckCampJoin)
+        if (notification.ID == GameCommand.NGAckCampJoin)
         {
             RetrunAckCampJoin(nets);
         }
 
-        if (notification.ID == (int)GameCommand.GSTRolesShowInfo)
+        if (notification.ID == GameCommand.GSTRolesShowInfo)
         {
            RetrunRolesShowInfo(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampActCampRank)
+        if (notification.ID == GameCommand.NGAckCampActCampRank)
         {
            RetrunAckCampRank(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampActRoleRank)
+        if (notification.ID == GameCommand.NGAckCampActRoleRank)
         {
             RetrunAckRoleRank(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampSelfTitle)
+        if (notification.ID == GameCommand.NGAckCampSelfTitle)
         {
             RetrunAckSelfTitle(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampActs)
+        if (notification.ID == GameCommand.NGAckCampActs)
         {
             RetrunAckCampActs(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampCloseActs)
+        if (notification.ID == GameCommand.NGAckCampCloseActs)
         {
             RetrunAckCampCloseActs(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampTurnItems)
+        if (notification.ID == GameCommand.NGAckCampTurnItems)
         {
             RetrunAckTurnItems(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampTurnEvent)
+        if (notification.ID == GameCommand.NGAckCampTurnEvent)
         {
            RetrunAckTurnEvent(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampTurnRoll)
+        if (notification.ID == GameCommand.NGAckCampTurnRoll)
         {
             RetrunAckTurnRoll(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampFightSelf)
+        if (notification.ID == GameCommand.NGAckCampFightSelf)
         {
             RetrunAckFightSelf(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampFightSelect)
+        if (notification.ID == GameCommand.NGAckCampFightSelect)
         {
             RetrunAckFightSelect(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampFightTarget)
+        if (notification.ID == GameCommand.NGAckCampFightTarget)
         {
             RetrunAckFightTarget(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampFightRecord)
+        if (notification.ID == GameCommand.NGAckCampFightRecord)
         {
             RetrunAckFightRecord(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NtyCampFightRecord)
+        if (notification.ID == GameCommand.NtyCampFightRecord)
         {
             RetrunNtyCampFightRecord(nets);
         }
-        if (notification.ID == (int)GameCommand.NGAckLeaguePveList)
+        if (notification.ID == GameCommand.NGAckLeaguePveList)
         {
             RetrunAckLeaguePveList(nets);
         }
@@ -253,51 +253,51 @@ public class CampProxy : NetProxy
         }
         // Only raises a static flag for the new-notice red dot. Clearing it is left to whoever
         // reads it.
-        if (notification.ID == (int)GameCommand.NGReqReadGangSignAllInfo)
+        if (notification.ID == GameCommand.NGReqReadGangSignAllInfo)
         {
             //新公告红点
             mShowGangSignRedDot = true;
         }
-        if (notification.ID == (int)GameCommand.NGAckFightLeaguePve)
+        if (notification.ID == GameCommand.NGAckFightLeaguePve)
         {
             //刷新 联盟英雄
             RetrunAckFightLeaguePve(nets);
         }
 
-        if (notification.ID == (int)GameCommand.NGAckCampTrunOpen)
+        if (notification.ID == GameCommand.NGAckCampTrunOpen)
         {
             //开启翻牌功能
             RetrunAckCampTrunOpen(nets);
         }
-        if (notification.ID == (int)GameCommand.NGAckCampActSelfRank)
+        if (notification.ID == GameCommand.NGAckCampActSelfRank)
         {
             //获取个人活动排名
             RetrunAckCampActSelfRank(nets);
         }
-        if (notification.ID == (int)GameCommand.NtyCampStreakRecord)
+        if (notification.ID == GameCommand.NtyCampStreakRecord)
         {
             RetrunNtyCampStreakRecord(nets);
         }
-        if (notification.ID == (int)GameCommand.NtySelfScore)
+        if (notification.ID == GameCommand.NtySelfScore)
         {
             //获取个人积分
             RetrunNtySelfScore(nets);
         }
-        if (notification.ID == (int)GameCommand.NGAckCampRolesNum)
+        if (notification.ID == GameCommand.NGAckCampRolesNum)
         {
             //获取阵营人数
             RetrunAckCampRolesNum(nets);
         }
 
 
-        if (notification.ID == (int)GameCommand.NGAckCampTitles)
+        if (notification.ID == GameCommand.NGAckCampTitles)
         {
             //获取本周排行数据
             RetrunAckCampTitles(nets);
         }
 
 
-        if (notification.ID == (int)GameCommand.NGAckCampScores)
+        if (notification.ID == GameCommand.NGAckCampScores)
         {
             //获取本周排行数据
             RetrunCampScores(nets);
@@ -325,7 +325,7 @@ public class CampProxy : NetProxy
 
             //播放广播动画
            
-            SendNotification((int)GameCommand.NGAckCampActRoleRank);
+            SendNotification(GameCommand.NGAckCampActRoleRank);
         }
         else
         {
@@ -503,7 +503,7 @@ public class CampProxy : NetProxy
             ack = serializer.Deserialize(ms, null, typeof(NGAckCampRolesNum)) as NGAckCampRolesNum;
             CampRolesNumData = ack.data;
 
-            SendNotification((int)GameCommand.NGAckCampRolesNum);
+            SendNotification(GameCommand.NGAckCampRolesNum);
         }
         else
         {
@@ -629,7 +629,7 @@ public class CampProxy : NetProxy
             ack = serializer.Deserialize(ms, null, typeof(GSTNtySelfScore)) as GSTNtySelfScore;
 
             mNtySelfScore = ack.score;
-            SendNotification((int)GameCommand.NtySelfScore);
+            SendNotification(GameCommand.NtySelfScore);
         }
         else
         {
@@ -691,7 +691,7 @@ public class CampProxy : NetProxy
                 mActRankDic[(int)ack.actId] = new Dictionary<int, NGAckCampActCampRank>();
             }
             mActRankDic[(int)ack.actId][(int)CampRankCampId] = ack;
-            SendNotification((int)GameCommand.NGAckCampActCampRank);
+            SendNotification(GameCommand.NGAckCampActCampRank);
         }
         else
         {
@@ -755,7 +755,7 @@ public class CampProxy : NetProxy
             // Sorts by score descending, then by ID descending. For example, open {2, 4} gives the
             // order 4 (15), 2 (13), 5, 3, 1.
             mActIdList.Sort(CompareListAct);
-            SendNotification((int)GameCommand.NGAckCampActs);
+            SendNotification(GameCommand.NGAckCampActs);
         }
         else
         {
@@ -796,7 +796,7 @@ public class CampProxy : NetProxy
                 }
             }
 
-            SendNotification((int)GameCommand.NGAckCampCloseActs, ack.acts);
+            SendNotification(GameCommand.NGAckCampCloseActs, ack.acts);
         }
         else
         {
@@ -845,7 +845,7 @@ public class CampProxy : NetProxy
 
             CalculateHeroProperty();
 
-            SendNotification((int)GameCommand.NGAckCampSelfTitle);
+            SendNotification(GameCommand.NGAckCampSelfTitle);
         }
         else
         {
@@ -908,7 +908,7 @@ public class CampProxy : NetProxy
 
             mTurnEventListInfo.Clear();
 
-            SendNotification((int)GameCommand.NGAckCampJoin);
+            SendNotification(GameCommand.NGAckCampJoin);
             ChatProxy chat = Facade.RetrieveProxy(ChatProxy.NAME) as ChatProxy;
             chat.RemovemGSTNotifyChatListAll(7);
 
@@ -975,8 +975,8 @@ public class CampProxy : NetProxy
                      mWeekDicInfo1[x.roleId] = x;
                  });
 
-                SendNotification((int)GameCommand.GSTRolesShowInfo);
-                SendNotification((int)GameCommand.WeeklyRankWnd_EVENT_UPDATEFORM);
+                SendNotification(GameCommand.GSTRolesShowInfo);
+                SendNotification(GameCommand.WeeklyRankWnd_EVENT_UPDATEFORM);
             }else	if (ack.sessionId == (uint)GameCommand.NGAckCampActs)
             {
                 //周排名列表和个人详细数据
@@ -985,8 +985,8 @@ public class CampProxy : NetProxy
                  {
                      mWeekDicInfo2[x.roleId] = x;
                  });
-                 SendNotification((int)GameCommand.GSTRolesShowInfo);
-                 SendNotification((int)GameCommand.WeeklyRankWnd_EVENT_UPDATEFORM);
+                 SendNotification(GameCommand.GSTRolesShowInfo);
+                 SendNotification(GameCommand.WeeklyRankWnd_EVENT_UPDATEFORM);
             }else	if (ack.sessionId == CAMP_FIGHT_ROLE_SESSION)
             {
                 // For the camp-fight session, if the reply holds several roles, the last one's
@@ -997,8 +997,8 @@ public class CampProxy : NetProxy
                     Cardid = ack.roles[i].avatarId;
                 }
                 
-                SendNotification((int)GameCommand.GSTRolesShowInfo);
-                SendNotification((int)GameCommand.NGAckCampFightSelect);
+                SendNotification(GameCommand.GSTRolesShowInfo);
+                SendNotification(GameCommand.NGAckCampFightSelect);
             }else	if (ack.sessionId == (uint)GameCommand.NGAckCampActRank)
             {
                 // Fills the null slots that RetrunAckRoleRank created; roles not seen before are
@@ -1008,7 +1008,7 @@ public class CampProxy : NetProxy
                     mNewRoleShowInfoDic[(int)x.roleId] = x;
                });
 
-                SendNotification((int)GameCommand.NGAckCampActRoleRank);
+                SendNotification(GameCommand.NGAckCampActRoleRank);
             }
         }
         else
@@ -1085,7 +1085,7 @@ public class CampProxy : NetProxy
             // Sorts by position ascending so the list order matches the board.
             mTurnListInfo.Sort(CompareList);
 
-            SendNotification((int)GameCommand.NGAckCampTurnItems);
+            SendNotification(GameCommand.NGAckCampTurnItems);
 
         }
         else
@@ -1147,7 +1147,7 @@ public class CampProxy : NetProxy
                     mTurnEventListInfo.Remove(mTurnEventListInfo[0]);
                 }
             }
-            SendNotification((int)GameCommand.NGAckCampTurnEvent);
+            SendNotification(GameCommand.NGAckCampTurnEvent);
         }
         else
         {
@@ -1157,7 +1157,7 @@ public class CampProxy : NetProxy
     public void SetFlyGift(ErrorCodeWnd.ItemCoinCollect dat)
     {
         
-        SendNotification((int)GameCommand.NGReqInstanceDrop, dat);
+        SendNotification(GameCommand.NGReqInstanceDrop, dat);
     }
     //客户端发送 翻牌请求
     public void SendTurnRoll()
@@ -1223,7 +1223,7 @@ public class CampProxy : NetProxy
             // position 3 gives mTurnRoll 2.
             mTurnRoll = (int)(ack.position-1);
 
-            SendNotification((int)GameCommand.NGAckCampTurnRoll);
+            SendNotification(GameCommand.NGAckCampTurnRoll);
         }
         else
         {
@@ -1261,7 +1261,7 @@ public class CampProxy : NetProxy
             mCampBattlePoints = (int)ack.score;
 
             mCampBattleWinNum = (int)ack.winNum;
-            SendNotification((int)GameCommand.NGAckCampFightSelf);
+            SendNotification(GameCommand.NGAckCampFightSelf);
         }
         else
         {
@@ -1408,7 +1408,7 @@ public class CampProxy : NetProxy
                     mFightRecordListInfo.Remove(mFightRecordListInfo[0]);
                 }
             }
-            SendNotification((int)GameCommand.NGAckCampFightRecord);
+            SendNotification(GameCommand.NGAckCampFightRecord);
         }
         else
         {
@@ -1474,7 +1474,7 @@ public class CampProxy : NetProxy
                 }
             }
 
-            SendNotification((int)GameCommand.NGAckCampFightRecord);
+            SendNotification(GameCommand.NGAckCampFightRecord);
         }
         else
         {
@@ -1517,7 +1517,7 @@ public class CampProxy : NetProxy
             ack = serializer.Deserialize(ms, null, typeof(NGAckCampFightTarget)) as NGAckCampFightTarget;
 
             rep = ack.report;
-            SendNotification((int)GameCommand.NGAckCampFightTarget);
+            SendNotification(GameCommand.NGAckCampFightTarget);
         }
         else if (data.head.uMsgErrno == (uint)51461)
         {
@@ -1560,7 +1560,7 @@ public class CampProxy : NetProxy
             ack = serializer.Deserialize(ms, null, typeof(NGAckCampActSelfRank)) as NGAckCampActSelfRank;
             mCampActSelfRank = ack;
 
-            SendNotification((int)GameCommand.NGAckCampActSelfRank);
+            SendNotification(GameCommand.NGAckCampActSelfRank);
         }
         else
         {
@@ -1621,7 +1621,7 @@ public class CampProxy : NetProxy
                 }
             }
 
-            SendNotification((int)GameCommand.NGAckLeaguePveList);
+            SendNotification(GameCommand.NGAckLeaguePveList);
         }
         else
         {
@@ -1679,7 +1679,7 @@ public class CampProxy : NetProxy
 
             ack = serializer.Deserialize(ms, null, typeof(NGAckFightLeaguePve)) as NGAckFightLeaguePve;
             rep = ack.buff;
-            SendNotification((int)GameCommand.NGAckFightLeaguePve);
+            SendNotification(GameCommand.NGAckFightLeaguePve);
         }
         else
         {
@@ -1761,7 +1761,7 @@ public class CampProxy : NetProxy
         }
         if (!isOpen)
         {
-            Facade.SendNotification((int)GameCommand.WARNING_MSG, Game.GetLanguageByKey("Code1000006"));
+            Facade.SendNotification(GameCommand.WARNING_MSG, Game.GetLanguageByKey("Code1000006"));
         }
         return isOpen;
     }

@@ -21,10 +21,10 @@ public class CampRankWnd : BaseWnd
 
     private List<int> mListNotification = new List<int>()
     {
-        (int)SGProtocolID.SC_ACTGET_SELF_CAMPSCORE,
-        (int)SGProtocolID.SC_ACTGET_CAMPS_SCORES,
-        (int)SGProtocolID.SC_ACTGET_ROLES_SCORES,
-        (int)SGProtocolID.SC_CAMPACT_END
+        SGProtocolID.SC_ACTGET_SELF_CAMPSCORE,
+        SGProtocolID.SC_ACTGET_CAMPS_SCORES,
+        SGProtocolID.SC_ACTGET_ROLES_SCORES,
+        SGProtocolID.SC_CAMPACT_END
     };
 
     protected override void OnOpen(object transData)
@@ -83,22 +83,22 @@ public class CampRankWnd : BaseWnd
     {
         CampProxy campProxy = Facade.RetrieveProxy(CampProxy.NAME) as CampProxy;
         PlayerProxy playerProxy = (PlayerProxy)Facade.RetrieveProxy(PlayerProxy.NAME);
-        if (notification.ID == (int)SGProtocolID.SC_ACTGET_SELF_CAMPSCORE)
+        if (notification.ID == SGProtocolID.SC_ACTGET_SELF_CAMPSCORE)
         {
             mSelfRankBack = true;
             WndOpenJudge(campProxy,playerProxy);
         }
-        else if (notification.ID == (int)SGProtocolID.SC_ACTGET_CAMPS_SCORES)
+        else if (notification.ID == SGProtocolID.SC_ACTGET_CAMPS_SCORES)
         {
             mCampRankBack = true;
             WndOpenJudge(campProxy, playerProxy);
 		}
-        else if (notification.ID == (int)SGProtocolID.SC_ACTGET_ROLES_SCORES)
+        else if (notification.ID == SGProtocolID.SC_ACTGET_ROLES_SCORES)
         {
             mRoleRankBack = true;
             WndOpenJudge(campProxy, playerProxy);
 		}
-        else if (notification.ID == (int)SGProtocolID.SC_CAMPACT_END)
+        else if (notification.ID == SGProtocolID.SC_CAMPACT_END)
         {
             close(null);
 		}

@@ -18,17 +18,17 @@ public class CampResWnd : BaseWnd
 
     private List<int> mListNotification = new List<int>()
     {
-        (int)SGProtocolID.SC_CAMP_MINE_INFO,
-        (int)SGProtocolID.SC_CAMP_UNLOCK_MINE,
-        (int)SGProtocolID.SC_CAMP_MINE_REWARD,
-        (int)SGProtocolID.SC_CAMP_CHANGE_TYPE,
-        (int)SGProtocolID.SC_CAMP_SPEED_MINE,
+        SGProtocolID.SC_CAMP_MINE_INFO,
+        SGProtocolID.SC_CAMP_UNLOCK_MINE,
+        SGProtocolID.SC_CAMP_MINE_REWARD,
+        SGProtocolID.SC_CAMP_CHANGE_TYPE,
+        SGProtocolID.SC_CAMP_SPEED_MINE,
         25118,
-        (int)SGProtocolID.SC_CAMP_MINE_DEF_RECORD,
-        (int)SGProtocolID.SC_CAMP_MATCH_MINE,
-        (int)SGProtocolID.SC_WARN_CAMP_MATCH_MINE_ERROR,
-        (int)SGProtocolID.SC_CAMP_BATTLE_STATIONED,
-        (int)SGProtocolID.SC_PLAY_CAMP_MINE_ERROR,
+        SGProtocolID.SC_CAMP_MINE_DEF_RECORD,
+        SGProtocolID.SC_CAMP_MATCH_MINE,
+        SGProtocolID.SC_WARN_CAMP_MATCH_MINE_ERROR,
+        SGProtocolID.SC_CAMP_BATTLE_STATIONED,
+        SGProtocolID.SC_PLAY_CAMP_MINE_ERROR,
         50303
     };
 
@@ -92,35 +92,35 @@ public class CampResWnd : BaseWnd
     public override void HandleNotification(INotification notification)
     {
         base.HandleNotification(notification);
-        if (notification.ID == (int)SGProtocolID.SC_CAMP_MINE_INFO)
+        if (notification.ID == SGProtocolID.SC_CAMP_MINE_INFO)
         {
 			if(mCampResWndCmp != null)
 			{
 				mCampResWndCmp.RetrunAckMineInfo();
 			}
         }
-        else if (notification.ID == (int)SGProtocolID.SC_CAMP_UNLOCK_MINE)
+        else if (notification.ID == SGProtocolID.SC_CAMP_UNLOCK_MINE)
         {
             if (mCampResWndCmp != null)
             {
                 mCampResWndCmp.RetrunAckUnlockMine();
             }
         }
-        else if (notification.ID == (int)SGProtocolID.SC_CAMP_MINE_REWARD)
+        else if (notification.ID == SGProtocolID.SC_CAMP_MINE_REWARD)
         {
             if (mCampResWndCmp != null)
             {
                 mCampResWndCmp.RetrunAckMineReward();
             }
         }
-        else if (notification.ID == (int)SGProtocolID.SC_CAMP_CHANGE_TYPE)
+        else if (notification.ID == SGProtocolID.SC_CAMP_CHANGE_TYPE)
         {
             if (mCampResWndCmp != null)
             {
                 mCampResWndCmp.RetrunAckChangeType();
             }
         }
-        else if (notification.ID == (int)SGProtocolID.SC_CAMP_SPEED_MINE)
+        else if (notification.ID == SGProtocolID.SC_CAMP_SPEED_MINE)
         {
             if (mCampResWndCmp != null)
             {
@@ -134,14 +134,14 @@ public class CampResWnd : BaseWnd
                 mCampResWndCmp.RefreshGolds();
             }
         }
-        else if (notification.ID == (int)SGProtocolID.SC_CAMP_MINE_DEF_RECORD)
+        else if (notification.ID == SGProtocolID.SC_CAMP_MINE_DEF_RECORD)
         {
             if (mCampResWndCmp != null)
             {
                 mCampResWndCmp.RetrunAckMineDefRecord();
             }
         }
-        else if (notification.ID == (int)SGProtocolID.SC_CAMP_MATCH_MINE)
+        else if (notification.ID == SGProtocolID.SC_CAMP_MATCH_MINE)
         {
             // One match reply drives two handlers on the component, in this order.
             if (mCampResWndCmp != null)
@@ -150,21 +150,21 @@ public class CampResWnd : BaseWnd
                 mCampResWndCmp.RetrunAckMatchMineRe20();
             }
         }
-        else if (notification.ID == (int)SGProtocolID.SC_WARN_CAMP_MATCH_MINE_ERROR)
+        else if (notification.ID == SGProtocolID.SC_WARN_CAMP_MATCH_MINE_ERROR)
         {
             if (mCampResWndCmp != null)
             {
                 mCampResWndCmp.RetrunAckMatchMineError();
             }
         }
-        else if (notification.ID == (int)SGProtocolID.SC_CAMP_BATTLE_STATIONED)
+        else if (notification.ID == SGProtocolID.SC_CAMP_BATTLE_STATIONED)
         {
             if (mCampResWndCmp != null)
             {
                 mCampResWndCmp.UpdataStationedLabel();
             }
         }
-        else if (notification.ID == (int)SGProtocolID.SC_PLAY_CAMP_MINE_ERROR)
+        else if (notification.ID == SGProtocolID.SC_PLAY_CAMP_MINE_ERROR)
         {
             if (mCampResWndCmp != null)
             {

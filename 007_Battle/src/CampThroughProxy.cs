@@ -36,11 +36,11 @@ public class CampThroughProxy : NetProxy
 
 	private List<int> mListMSGInitersts = new List<int>()
 	{
-		(int)(ServerMsg.NMSG_MC_CAMPTHROUGH_INFO),
-		(int)(ServerMsg.NMSG_MC_STARTCAMPTHROUGH),
-		(int)(ServerMsg.NMSG_MC_ONEMORE_NUM),
-		(int)(ServerMsg.NMSG_MC_RESEE_NUM),
-		(int)(ServerMsg.NMSG_MC_GETCLEANREWAED),
+		ServerMsg.NMSG_MC_CAMPTHROUGH_INFO,
+		ServerMsg.NMSG_MC_STARTCAMPTHROUGH,
+		ServerMsg.NMSG_MC_ONEMORE_NUM,
+		ServerMsg.NMSG_MC_RESEE_NUM,
+		ServerMsg.NMSG_MC_GETCLEANREWAED,
 	};
 
 	public override IList<int> ListMSGInterests ()
@@ -95,11 +95,11 @@ public class CampThroughProxy : NetProxy
 		
 		NetEventData m_oEventData = notification.Body as NetEventData;
 		if (m_oEventData != null) {
-			if (notification.ID == (int)(ServerMsg.NMSG_MC_CAMPTHROUGH_INFO)) {
+			if (notification.ID == ServerMsg.NMSG_MC_CAMPTHROUGH_INFO) {
 				HandleCampThroughInfo (m_oEventData);
 			}
 			//开始一次通天塔
-			if (notification.ID == (int)(ServerMsg.NMSG_MC_STARTCAMPTHROUGH) && m_oEventData.head.uMsgErrno == 0) {
+			if (notification.ID == ServerMsg.NMSG_MC_STARTCAMPTHROUGH && m_oEventData.head.uMsgErrno == 0) {
 				startCampThroughInfo = new NGAckStartCampThrough ();
 				MemoryStream ms = new MemoryStream ();
 				ms.Write (m_oEventData.buf, 0, m_oEventData.len);
@@ -127,40 +127,40 @@ public class CampThroughProxy : NetProxy
 					campThroughInfo.remainTimeofNums  =  (ushort)(0);
 				}
 
-				SendNotification ((int)(ServerMsg.NMSG_MC_STARTCAMPTHROUGH));
+				SendNotification (ServerMsg.NMSG_MC_STARTCAMPTHROUGH);
 			}
 			//快速规矩
-			if (notification.ID == (int)(ServerMsg.NMSG_MC_ONEMORE_NUM) && m_oEventData.head.uMsgErrno == 0) {
+			if (notification.ID == ServerMsg.NMSG_MC_ONEMORE_NUM && m_oEventData.head.uMsgErrno == 0) {
 				// A bought attempt clears the records so the current stage can be played again
 				// from its first card.
 				campThroughInfo.onceMoreCount ++;
 				campThroughInfo.records.Clear();
-				SendNotification ((int)(ServerMsg.NMSG_MC_ONEMORE_NUM));
+				SendNotification (ServerMsg.NMSG_MC_ONEMORE_NUM);
 			}
 			//重置次数
-			if (notification.ID == (int)(ServerMsg.NMSG_MC_RESEE_NUM) && m_oEventData.head.uMsgErrno == 0) {
+			if (notification.ID == ServerMsg.NMSG_MC_RESEE_NUM && m_oEventData.head.uMsgErrno == 0) {
 				campThroughInfo.resetNums ++;
 				
 				CampProxy campProxy = Facade.RetrieveProxy (CampProxy.NAME) as CampProxy;
 				VIPProxy viPProxy = Facade.RetrieveProxy (VIPProxy.NAME) as VIPProxy;
 				
-				int num = campProxy.GetCampActNum ((int)(CampActivityBase.EnumID.CampthroughNum));
+				int num = campProxy.GetCampActNum (CampActivityBase.EnumID.CampthroughNum);
 				int vipNum = viPProxy.GetFunctionNumByVIPLv ((VipBase.EnumKeys.VIPBASE_BUYCAMPTHROUGHONCEMORENUM));
 				
 				// After a reset the remaining count is the camp activity base plus the VIP bonus,
 				// not an increment of the old value; 3 plus 2 gives 5.
 				campThroughInfo.remainTimeofNums = (ushort)(num + vipNum);
-				SendNotification ((int)(ServerMsg.NMSG_MC_RESEE_NUM));
+				SendNotification (ServerMsg.NMSG_MC_RESEE_NUM);
 			}
 			//领取通关奖励
-			if (notification.ID == (int)(ServerMsg.NMSG_MC_GETCLEANREWAED) && m_oEventData.head.uMsgErrno == 0) {
+			if (notification.ID == ServerMsg.NMSG_MC_GETCLEANREWAED && m_oEventData.head.uMsgErrno == 0) {
 				// After the reward is claimed the run restarts at startThroughID with no records
 				// and no clearance flag.
 				campThroughInfo.isGetReward = (byte)(1);
 				campThroughInfo.isClearance = (byte)(0);
 				campThroughInfo.curTollgateID =(uint)(startThroughID);
 				campThroughInfo.records.Clear();
-				SendNotification ((int)(ServerMsg.NMSG_MC_GETCLEANREWAED));
+				SendNotification (ServerMsg.NMSG_MC_GETCLEANREWAED);
 			}
 			
 		}
@@ -212,7 +212,7 @@ public class CampThroughProxy : NetProxy
 			// The key holds the user ID and today's date, so it changes each day and for each
 			// player.
 			START_CAMPTHROUGH_KEY = playerProxy.playerBaseInfo.userID.ToString () + "START_CAMPTHROUGH_KEY" + DateTime.Now.ToString ("yyyy:MM:dd");
-			SendNotification ((int)ServerMsg.NMSG_MC_CAMPTHROUGH_INFO);
+			SendNotification (ServerMsg.NMSG_MC_CAMPTHROUGH_INFO);
 		}
 	}
 	
@@ -230,7 +230,7 @@ public class CampThroughProxy : NetProxy
 				campThroughInfo.records.Clear ();
 			}
 			
-			SendNotification ((int)ServerMsg.NMSG_MC_CAMPTHROUGH_INFO);
+			SendNotification (ServerMsg.NMSG_MC_CAMPTHROUGH_INFO);
 		}
 		
 	}
@@ -258,7 +258,7 @@ public class CampThroughProxy : NetProxy
 	//请求通天塔信息
 	public void SendReqCampThroughInfo ()
 	{
-		Game.GetNetManager ().SendProtocolToGS (null, (int)ClientMsg.NMSG_CM_CAMPTHROUGH_INFO, (int)ServerType.SERVER_WORLD);
+		Game.GetNetManager ().SendProtocolToGS (null, ClientMsg.NMSG_CM_CAMPTHROUGH_INFO, ServerType.SERVER_WORLD);
 		return;
 	}
 	//发送开始通天塔
@@ -272,7 +272,7 @@ public class CampThroughProxy : NetProxy
 		ProtocolSerializer pDataSerializer = new ProtocolSerializer ();
 		((TypeModel)pDataSerializer).Serialize (memoryStream, req);
 		
-		Game.GetNetManager ().SendProtocolToGS (memoryStream, (int)ClientMsg.NMSG_CM_STARTCAMPTHROUGH, (int)ServerType.SERVER_WORLD);
+		Game.GetNetManager ().SendProtocolToGS (memoryStream, ClientMsg.NMSG_CM_STARTCAMPTHROUGH, ServerType.SERVER_WORLD);
 		pDataSerializer = null;
 		req = null;
 		memoryStream = null;
@@ -288,7 +288,7 @@ public class CampThroughProxy : NetProxy
 		ProtocolSerializer pDataSerializer = new ProtocolSerializer ();
 		((TypeModel)pDataSerializer).Serialize (memoryStream, req);
 		
-		Game.GetNetManager ().SendProtocolToGS (memoryStream, (int)ClientMsg.NMSG_CM_ONEMORE_NUM, (int)ServerType.SERVER_WORLD);
+		Game.GetNetManager ().SendProtocolToGS (memoryStream, ClientMsg.NMSG_CM_ONEMORE_NUM, ServerType.SERVER_WORLD);
 		pDataSerializer = null;
 		req = null;
 		memoryStream = null;
@@ -297,13 +297,13 @@ public class CampThroughProxy : NetProxy
 	//发送重置次数
 	public void SendReqResetCampThrough ()
 	{
-		Game.GetNetManager ().SendProtocolToGS (null, (int)ClientMsg.NMSG_CM_RESET_NUM, (int)ServerType.SERVER_WORLD);
+		Game.GetNetManager ().SendProtocolToGS (null, ClientMsg.NMSG_CM_RESET_NUM, ServerType.SERVER_WORLD);
 		return;
 	}
 	//发送领取通关奖励
 	public void SendReqGetClearanceReward ()
 	{
-		Game.GetNetManager ().SendProtocolToGS (null, (int)ClientMsg.NMSG_CM_GETCLEANREWAED, (int)ServerType.SERVER_WORLD);
+		Game.GetNetManager ().SendProtocolToGS (null, ClientMsg.NMSG_CM_GETCLEANREWAED, ServerType.SERVER_WORLD);
 		return;
 	}
 }

@@ -94,7 +94,7 @@ public class ChangeIconWndComponent : MonoBehaviour
     private void OnClickWnd(GameObject obj)
     {
         Game.Instance().PopKeyPressedCallBack();
-        Game.GetAudioManager().PlayUIAudio((int)SanGuo.Audio.EAudioUIType.Cancel);
+        Game.GetAudioManager().PlayUIAudio(SanGuo.Audio.EAudioUIType.Cancel);
         this.gameObject.SetActive(false);
     }
 

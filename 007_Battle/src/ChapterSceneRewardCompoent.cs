@@ -64,7 +64,7 @@ public class ChapterSceneRewardCompoent : MonoBehaviour
         if (null != item)
         {
            GameObject obj = null;
-           if(item.ItemType != (int)SanGuo.Common.EItemType.EIT_HeroDebris)
+           if(item.ItemType != SanGuo.Common.EItemType.EIT_HeroDebris)
             {
                 obj = IconManager.GetInstance().GetIconByKey(null, itemId, IconType.ItemIcon, 20, IconSize.Fine);
                 

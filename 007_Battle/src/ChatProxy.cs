@@ -131,7 +131,7 @@ public class ChatProxy : NetProxy {
     {
         for (int i = mGSTNotifyChatListAll.Count - 1; i >= 0; i--)
         {
-            if (mGSTNotifyChatListAll[i].Type == (int)ChetchankangID.KANTuwang 
+            if (mGSTNotifyChatListAll[i].Type == ChetchankangID.KANTuwang 
                 || mGSTNotifyChatListAll[i].Type == 997 
                 || mGSTNotifyChatListAll[i].Type == 998 
                 || mGSTNotifyChatListAll[i].Type == 999)
@@ -162,7 +162,7 @@ public class ChatProxy : NetProxy {
         List<TChatMsgLK> LoadGSTNotifyChatListAll = new List<TChatMsgLK>();
         for (int i = 0; i < mGSTNotifyChatListAll.Count; i++)
         {
-            if (type == (int)ChetchankangID.KANTuwang)
+            if (type == ChetchankangID.KANTuwang)
             {
                 if (type == mGSTNotifyChatListAll[i].Type 
                     || mGSTNotifyChatListAll[i].Type == 998 
@@ -170,21 +170,21 @@ public class ChatProxy : NetProxy {
                     || mGSTNotifyChatListAll[i].Type == 997)
                 {
 
-                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[(int)ChatSetupID.LiaoTIanCap].Value
-                        && type == (int)ChetchankangID.WORLD1)
+                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[ChatSetupID.LiaoTIanCap].Value
+                        && type == ChetchankangID.WORLD1)
                     {
                         LoadGSTNotifyChatListAll.Add(mGSTNotifyChatListAll[i]);
                         continue;
                     }
-                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[(int)ChatSetupID.LiaoTIanCap2].Value
-                       && type == (int)ChetchankangID.Lego)
+                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[ChatSetupID.LiaoTIanCap2].Value
+                       && type == ChetchankangID.Lego)
                     {
                         LoadGSTNotifyChatListAll.Add(mGSTNotifyChatListAll[i]);
                         continue;
                     }
-                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[(int)ChatSetupID.ALL].Value
+                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[ChatSetupID.ALL].Value
                         &&
-                        (type == (int)ChetchankangID.KANTuwang
+                        (type == ChetchankangID.KANTuwang
                          || type == 998
                          || type == 999
                          || type == 997))
@@ -199,27 +199,27 @@ public class ChatProxy : NetProxy {
             {
                 if (type == mGSTNotifyChatListAll[i].Type)
                 {
-                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[(int)ChatSetupID.LiaoTIanCap].Value
-                        && type == (int)ChetchankangID.WORLD1)
+                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[ChatSetupID.LiaoTIanCap].Value
+                        && type == ChetchankangID.WORLD1)
                     {
                         LoadGSTNotifyChatListAll.Add(mGSTNotifyChatListAll[i]);
                         continue;
                     }
-                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[(int)ChatSetupID.LiaoTIanCap2].Value
-                        && type == (int)ChetchankangID.Lego)
+                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[ChatSetupID.LiaoTIanCap2].Value
+                        && type == ChetchankangID.Lego)
                     {
                         LoadGSTNotifyChatListAll.Add(mGSTNotifyChatListAll[i]);
                         continue;
                     }
-                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[(int)ChatSetupID.LiaoTIanCap].Value
-                        && type == (int)ChetchankangID.Xitong)
+                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[ChatSetupID.LiaoTIanCap].Value
+                        && type == ChetchankangID.Xitong)
                     {
                         LoadGSTNotifyChatListAll.Add(mGSTNotifyChatListAll[i]);
                         continue;
                     }
-                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[(int)ChatSetupID.ALL].Value)
+                    if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[ChatSetupID.ALL].Value)
                     {
-                        if (type == (int)ChetchankangID.KANTuwang 
+                        if (type == ChetchankangID.KANTuwang 
                             || type == 998
                             || type == 999
                             || type == 997)
@@ -241,10 +241,10 @@ public class ChatProxy : NetProxy {
         List<TChatMsgLK> LoadGSTNotifyChatListAll = new List<TChatMsgLK>();
         for (int i = 0; i < mGSTNotifyChatListAll.Count; i++)
         {
-            if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[(int)ChatSetupID.LiaoTIanCap].Value)
+            if (LoadGSTNotifyChatListAll.Count < DBStore.instance.ChatBaseDic()[ChatSetupID.LiaoTIanCap].Value)
             {
-                if (mGSTNotifyChatListAll[i].Type == (int)ChetchankangID.WORLD1
-                     || mGSTNotifyChatListAll[i].Type == (int)ChetchankangID.Zhenying)
+                if (mGSTNotifyChatListAll[i].Type == ChetchankangID.WORLD1
+                     || mGSTNotifyChatListAll[i].Type == ChetchankangID.Zhenying)
                 {
                     LoadGSTNotifyChatListAll.Add(mGSTNotifyChatListAll[i]);
                 }
@@ -259,7 +259,7 @@ public class ChatProxy : NetProxy {
         List<TChatMsgLK> TempList = new List<TChatMsgLK>();
 		for (int i = 0; i < mGSTNotifyChatListAll.Count; i++)
 		{
-            if (mGSTNotifyChatListAll[i].Type != (int)ChetchankangID.Zhenying 
+            if (mGSTNotifyChatListAll[i].Type != ChetchankangID.Zhenying 
                 && mGSTNotifyChatListAll[i].bol == false)
                 TempList.Add(mGSTNotifyChatListAll[i]);
 			
@@ -358,24 +358,24 @@ public class ChatProxy : NetProxy {
                                             ((INotifier)this.Facade).SendNotification(ProtoIndexes.SHOW_TIPS_MESSAGE, string.Format(mTChatMsgLK.data.text, new string[0]));
                                             return;
                                         }
-                                        if (mTChatMsgLK.Type == (int)ChetchankangID.Zhenying)
+                                        if (mTChatMsgLK.Type == ChetchankangID.Zhenying)
                                         {
                                             mTChatMsgLK.data.text = "[FFC600]" + mTChatMsgLK.data.text;
                                             mGSTNotifyChatListFu = mTChatMsgLK;
                                         }
-                                        if (mTChatMsgLK.Type == (int)ChetchankangID.WORLD1)
+                                        if (mTChatMsgLK.Type == ChetchankangID.WORLD1)
                                         {
                                             GunMain1 = true;
                                         }
-                                        else if (mTChatMsgLK.Type == (int)ChetchankangID.Lego)
+                                        else if (mTChatMsgLK.Type == ChetchankangID.Lego)
                                         {
                                             GunMain2 = true;
                                         }
-                                        else if (mTChatMsgLK.Type == (int)ChetchankangID.KANTuwang)
+                                        else if (mTChatMsgLK.Type == ChetchankangID.KANTuwang)
                                         {
                                             GunMain3 = true;
                                         }
-                                        else if (mTChatMsgLK.Type == (int)ChetchankangID.Xitong)
+                                        else if (mTChatMsgLK.Type == ChetchankangID.Xitong)
                                         {
                                             GunMain4 = true;
                                         }
@@ -383,19 +383,19 @@ public class ChatProxy : NetProxy {
                                         mGSTNotifyChatListAll.Insert(0, mTChatMsgLK);
                                         if(!IsOpenVoice)
                                         {
-                                            if (mTChatMsgLK.Type == (int)ChetchankangID.WORLD1 && mPlayerProxy.pushDic[(uint)PushSettingID.LitChat].count == 1 &&!IsOpenVoice)
+                                            if (mTChatMsgLK.Type == ChetchankangID.WORLD1 && mPlayerProxy.pushDic[(uint)PushSettingID.LitChat].count == 1 &&!IsOpenVoice)
                                             {
                                                 mChatRequestList.Add(strTags);
                                             }
-                                            if (mTChatMsgLK.Type == (int)ChetchankangID.Lego && mPlayerProxy.pushDic[(uint)PushSettingID.LegoChat].count == 1 && !IsOpenVoice)
+                                            if (mTChatMsgLK.Type == ChetchankangID.Lego && mPlayerProxy.pushDic[(uint)PushSettingID.LegoChat].count == 1 && !IsOpenVoice)
                                             {
                                                 mChatRequestList.Add(strTags);
                                             }
-                                            if (mTChatMsgLK.Type == (int)ChetchankangID.KANTuwang && mPlayerProxy.pushDic[(uint)PushSettingID.ALlChat].count == 1 && !IsOpenVoice)
+                                            if (mTChatMsgLK.Type == ChetchankangID.KANTuwang && mPlayerProxy.pushDic[(uint)PushSettingID.ALlChat].count == 1 && !IsOpenVoice)
                                             {
                                                 mChatRequestList.Add(strTags);
                                             }
-                                            if (mTChatMsgLK.Type == (int)ChetchankangID.Xitong && mPlayerProxy.pushDic[(uint)PushSettingID.CampChat].count == 1 && !IsOpenVoice)
+                                            if (mTChatMsgLK.Type == ChetchankangID.Xitong && mPlayerProxy.pushDic[(uint)PushSettingID.CampChat].count == 1 && !IsOpenVoice)
                                             {
                                                 mChatRequestList.Add(strTags);
                                             }
@@ -448,24 +448,24 @@ public class ChatProxy : NetProxy {
                     ((INotifier)this.Facade).SendNotification(ProtoIndexes.SHOW_TIPS_MESSAGE, string.Format(mTChatMsgLK.data.text, new string[0]));
                     return;
                 }
-                if (mTChatMsgLK.Type == (int)ChetchankangID.Zhenying)
+                if (mTChatMsgLK.Type == ChetchankangID.Zhenying)
                 {
                     mTChatMsgLK.data.text = "[FFC600]" + mTChatMsgLK.data.text;
                     mGSTNotifyChatListFu = mTChatMsgLK;
                 }
-                if (mTChatMsgLK.Type == (int)ChetchankangID.WORLD1)
+                if (mTChatMsgLK.Type == ChetchankangID.WORLD1)
                 {
                     GunMain1 = true;
                 }
-                else if (mTChatMsgLK.Type == (int)ChetchankangID.Lego)
+                else if (mTChatMsgLK.Type == ChetchankangID.Lego)
                 {
                     GunMain2 = true;
                 }
-                else if (mTChatMsgLK.Type == (int)ChetchankangID.KANTuwang)
+                else if (mTChatMsgLK.Type == ChetchankangID.KANTuwang)
                 {
                     GunMain3 = true;
                 }
-                else if (mTChatMsgLK.Type == (int)ChetchankangID.Xitong)
+                else if (mTChatMsgLK.Type == ChetchankangID.Xitong)
                 {
                     GunMain4 = true;
                 }
@@ -510,7 +510,7 @@ public class ChatProxy : NetProxy {
 				{
 					Temptext.Add(string.Empty);
 				}
-                else if (NotifySystem.mTChatNotice[i].type == (int)ChetchankangID.JuntuanZhanChap && DBStore.instance.GuildChapterDic().ContainsKey((int)NotifySystem.mTChatNotice[i].@params[j]))
+                else if (NotifySystem.mTChatNotice[i].type == ChetchankangID.JuntuanZhanChap && DBStore.instance.GuildChapterDic().ContainsKey((int)NotifySystem.mTChatNotice[i].@params[j]))
 				{
 					if (NotifySystem.mTChatNotice[i].@params[j] == 1)
 					{
@@ -532,11 +532,11 @@ public class ChatProxy : NetProxy {
 						Temptext.Add(Game.GetLanguageByKey("Code1000012"));
 					}
 				}
-				else if (NotifySystem.mTChatNotice[i].type == (int)ChetchankangID.Paiming && DBStore.instance.HeroDic().ContainsKey((int)NotifySystem.mTChatNotice[i].@params[j]))
+				else if (NotifySystem.mTChatNotice[i].type == ChetchankangID.Paiming && DBStore.instance.HeroDic().ContainsKey((int)NotifySystem.mTChatNotice[i].@params[j]))
 				{
 					Temptext.Add(Game.GetLanguageByKey(DBStore.instance.HeroDic()[(int)NotifySystem.mTChatNotice[i].@params[j]].NameID));
 				}
-				else if (NotifySystem.mTChatNotice[i].type == (int)ChetchankangID.Paimingzb && DBStore.instance.EquipDic().ContainsKey((int)NotifySystem.mTChatNotice[i].@params[j]))
+				else if (NotifySystem.mTChatNotice[i].type == ChetchankangID.Paimingzb && DBStore.instance.EquipDic().ContainsKey((int)NotifySystem.mTChatNotice[i].@params[j]))
                 {
                     Temptext.Add(Game.GetLanguageByKey(DBStore.instance.EquipDic()[(int)NotifySystem.mTChatNotice[i].@params[j]].NameID));
                 }
@@ -556,7 +556,7 @@ public class ChatProxy : NetProxy {
 			}
 
             string ShowText = null;
-			if (NotifySystem.mTChatNotice[i].type == (int)ChetchankangID.Chouka)
+			if (NotifySystem.mTChatNotice[i].type == ChetchankangID.Chouka)
 			{
 				GunMain3 = true;
 				mTChatMsgLK.Type = 998;
@@ -567,7 +567,7 @@ public class ChatProxy : NetProxy {
                                                   , Temptext[2]
                                                   , Temptext[3]);
 			}
-			else if (NotifySystem.mTChatNotice[i].type == (int)ChetchankangID.JuntuanZhanChap)
+			else if (NotifySystem.mTChatNotice[i].type == ChetchankangID.JuntuanZhanChap)
 			{
 				GunMain3 = true;
 				mTChatMsgLK.Type = 999;
@@ -579,7 +579,7 @@ public class ChatProxy : NetProxy {
 				                         , Temptext[3]);
 				
 			}else{
-				mTChatMsgLK.Type = (int)ChetchankangID.Zhenying;
+				mTChatMsgLK.Type = ChetchankangID.Zhenying;
 				ShowText = string.Format(Game.GetLanguageByKey(DBStore.instance.ChatNoticeDic()[(int)NotifySystem.mTChatNotice[i].type].Content)
 				                         , NotifySystem.mTChatNotice[i].name
 				                         , Temptext[0]
@@ -628,11 +628,11 @@ public class ChatProxy : NetProxy {
         mTChatMsgLK.data.stime = NotifySystem.dwTime;
         if (NotifySystem.dwType == (int)eLNOTICETYPE.DRAGON_SYSTEM)
         {
-            mTChatMsgLK.Type = (int)ChetchankangID.Xitong1;
+            mTChatMsgLK.Type = ChetchankangID.Xitong1;
         }
         else
         {
-            mTChatMsgLK.Type = (int)ChetchankangID.Zhenying;
+            mTChatMsgLK.Type = ChetchankangID.Zhenying;
         }
         ChatNotice TT = DBStore.instance.ChatNoticeDic()[(int)NotifySystem.dwType];
         if (TT.Type.Count > 0)
@@ -716,7 +716,7 @@ public class ChatProxy : NetProxy {
 		System.IO.MemoryStream stream = new System.IO.MemoryStream();
 		ProtocolSerializer ser = new ProtocolSerializer();
 		ser.Serialize(stream, mGSTReqChatInfo);
-		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_CHATINFO_REQUEST, (int)SGGame.eServerID.GAME_SERVER);
+		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_CHATINFO_REQUEST, SGGame.eServerID.GAME_SERVER);
 		Debug.Log("Send.stream = " + stream);
 
 		stream = null;
@@ -844,7 +844,7 @@ public class ChatProxy : NetProxy {
 		System.IO.MemoryStream stream = new System.IO.MemoryStream();
 		ProtocolSerializer ser = new ProtocolSerializer();
 		ser.Serialize(stream, mGSTReqChat);
-		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_CHAT, (int)SGGame.eServerID.GAME_SERVER);
+		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_CHAT, SGGame.eServerID.GAME_SERVER);
 
 		MyselfChatData(type, str);
 
@@ -874,7 +874,7 @@ public class ChatProxy : NetProxy {
 		System.IO.MemoryStream stream = new System.IO.MemoryStream();
 		ProtocolSerializer ser = new ProtocolSerializer();
 		ser.Serialize(stream, mGSTReqChat);
-		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_CHAT, (int)SGGame.eServerID.GAME_SERVER);
+		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_CHAT, SGGame.eServerID.GAME_SERVER);
 		Debug.Log("Send.stream = " + stream);
 
 		stream = null;
@@ -897,11 +897,11 @@ public class ChatProxy : NetProxy {
 		{
 			return;
 		}
-		if (SendReqChatType == (int)ChetchankangID.WORLD1)
+		if (SendReqChatType == ChetchankangID.WORLD1)
 		{
 			HaveChatTime++;
 		}
-		else if (SendReqChatType == (int)ChetchankangID.Xitong)
+		else if (SendReqChatType == ChetchankangID.Xitong)
 		{
 			HavecChatTime++;
 		}
@@ -924,7 +924,7 @@ public class ChatProxy : NetProxy {
 	/// </summary>
 	public static void SendReqChatLog()
 	{
-		Game.GetNetManager().SendProtocolToGS(null, ProtoIndexes.S_CHATLOG_REQUEST, (int)SGGame.eServerID.GAME_SERVER);
+		Game.GetNetManager().SendProtocolToGS(null, ProtoIndexes.S_CHATLOG_REQUEST, SGGame.eServerID.GAME_SERVER);
 		//每次刷新时请求黑名单
 		SendReqBlackList();
 	}
@@ -966,7 +966,7 @@ public class ChatProxy : NetProxy {
 			{
 				mTChatMsgLK.bol = false;
 			}
-			if (mTChatMsgLK.Type == (int)ChetchankangID.Zhenying)
+			if (mTChatMsgLK.Type == ChetchankangID.Zhenying)
 			{
 				mGSTNotifyChatListFu = mTChatMsgLK;
 			}
@@ -999,7 +999,7 @@ public class ChatProxy : NetProxy {
 		System.IO.MemoryStream stream = new System.IO.MemoryStream();
 		ProtocolSerializer ser = new ProtocolSerializer();
 		ser.Serialize(stream, mGSTReqAddBlack);
-		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_ADDBLACK_REQUEST, (int)SGGame.eServerID.GAME_SERVER);
+		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_ADDBLACK_REQUEST, SGGame.eServerID.GAME_SERVER);
 		Debug.Log("Send.stream = " + stream);
 
 		stream = null;
@@ -1045,7 +1045,7 @@ public class ChatProxy : NetProxy {
 		System.IO.MemoryStream stream = new System.IO.MemoryStream();
 		ProtocolSerializer ser = new ProtocolSerializer();
 		ser.Serialize(stream, mGSTReqDelBlack);
-		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_DELBLACK_REQUEST, (int)SGGame.eServerID.GAME_SERVER);
+		Game.GetNetManager().SendProtocolToGS(stream, ProtoIndexes.S_DELBLACK_REQUEST, SGGame.eServerID.GAME_SERVER);
 		Debug.Log("Send.stream = " + stream);
 
 		stream = null;
@@ -1091,7 +1091,7 @@ public class ChatProxy : NetProxy {
 	/// </summary>
 	public static void SendReqBlackList()
 	{
-		Game.GetNetManager().SendProtocolToGS(null, ProtoIndexes.S_BLACKLIST_REQUEST, (int)SGGame.eServerID.GAME_SERVER);
+		Game.GetNetManager().SendProtocolToGS(null, ProtoIndexes.S_BLACKLIST_REQUEST, SGGame.eServerID.GAME_SERVER);
 	}
 	/// <summary>
 	/// 返回黑名单
@@ -1126,7 +1126,7 @@ public class ChatProxy : NetProxy {
 	/// </summary>
 	public static void SendReqLeagueChatLog()
 	{
-		Game.GetNetManager().SendProtocolToGS(null, ProtoIndexes.NG_KNACKLEAGUECHATLOG, (int)SGGame.eServerID.GAME_SERVER);
+		Game.GetNetManager().SendProtocolToGS(null, ProtoIndexes.NG_KNACKLEAGUECHATLOG, SGGame.eServerID.GAME_SERVER);
 	}
 	/// <summary>
 	/// 返回军团聊天记录
@@ -1278,16 +1278,16 @@ public class ChatProxy : NetProxy {
     /* 消息监听器 */
     List<int> mListMSGInitersts = new List<int>()
     {
-        (int)ProtoIndexes.S_CHATLOG_RETURN,
-        (int)ProtoIndexes.CHAT_DATA_RETURN_ZT,
-        (int)ProtoIndexes.CHAT_DATA_RETURN_ZT1,
-        (int)ProtoIndexes.CHAT_DATA_RETURN_ZT_SYS,
+        ProtoIndexes.S_CHATLOG_RETURN,
+        ProtoIndexes.CHAT_DATA_RETURN_ZT,
+        ProtoIndexes.CHAT_DATA_RETURN_ZT1,
+        ProtoIndexes.CHAT_DATA_RETURN_ZT_SYS,
         (int)ProtoIndexes.S_CHATINFO_RETURN,
-        (int)ProtoIndexes.S_CHAT_RETURN,
-        (int)ProtoIndexes.S_ADDBLACK_RETURN,
-        (int)ProtoIndexes.S_DELBLACK_RETURN,
-        (int)ProtoIndexes.S_BLACKLIST_RETURN,
-        (int)ProtoIndexes.Ack_RolesFormInfo,
-        (int)ProtoIndexes.NG_ACKLEAGUECHATLOG_RETURN,
+        ProtoIndexes.S_CHAT_RETURN,
+        ProtoIndexes.S_ADDBLACK_RETURN,
+        ProtoIndexes.S_DELBLACK_RETURN,
+        ProtoIndexes.S_BLACKLIST_RETURN,
+        ProtoIndexes.Ack_RolesFormInfo,
+        ProtoIndexes.NG_ACKLEAGUECHATLOG_RETURN,
     };
 }

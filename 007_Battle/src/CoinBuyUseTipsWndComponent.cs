@@ -200,7 +200,7 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
     /// </summary>
     public void OnClickBuy(GameObject go)
     {
-        Game.GetAudioManager().PlayUIAudio((int)AudioFileName.ID.BUY);
+        Game.GetAudioManager().PlayUIAudio(AudioFileName.ID.BUY);
         PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         if(ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_DIAMOND, oneBuyCost, false))
         {
@@ -235,7 +235,7 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
         if (tid > 0)
         {
             mUseTid = tid;
-            Game.GetAudioManager().PlayUIAudio((int)AudioFileName.ID.BUY);
+            Game.GetAudioManager().PlayUIAudio(AudioFileName.ID.BUY);
             PlayerBagProxy.SendUseItem(tid, 1);
         }
     }
@@ -243,7 +243,7 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
     public void OnClickClose(GameObject go)
     {
         Game.Instance().PopKeyPressedCallBack();
-        Game.GetAudioManager().PlayUIAudio((int)AudioFileName.ID.CLOSE);
+        Game.GetAudioManager().PlayUIAudio(AudioFileName.ID.CLOSE);
         Game.GetUIManager().CloseWnd(CoinBuyUseTipsWnd.NAME);
     }
     /// <summary>
@@ -254,17 +254,17 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
     {
         if (msg.consumableType == 1)
         {
-            Facade.Instance.SendNotification((int)NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0018", onceBuyCount));
+            Facade.Instance.SendNotification(NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0018", onceBuyCount));
             ShowBottomBuyInfo();
         }
         else if (msg.consumableType == 2)
         {
-            Facade.Instance.SendNotification((int)NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0019", onceBuyCount));
+            Facade.Instance.SendNotification(NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0019", onceBuyCount));
             ShowBottomBuyInfo();
         }
         else if (msg.consumableType == 3)
         {
-            Facade.Instance.SendNotification((int)NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0032", onceBuyCount));
+            Facade.Instance.SendNotification(NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0032", onceBuyCount));
             ShowGoldBuyInfo();
         }
     }
@@ -281,11 +281,11 @@ public class CoinBuyUseTipsWndComponent : MonoBehaviour
             {
                 if(curBuyCoinID == 3)
                 {
-                    Facade.Instance.SendNotification((int)NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0018", item.ItemEffectValue));
+                    Facade.Instance.SendNotification(NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0018", item.ItemEffectValue));
                 }
                 else
                 {
-                    Facade.Instance.SendNotification((int)NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0019", item.ItemEffectValue));
+                    Facade.Instance.SendNotification(NotifyTypes._9_17, Game.GetLanguageByKeyValue("ErrorCode0019", item.ItemEffectValue));
                 }
                 
             }

@@ -13,8 +13,8 @@ public class EquipCompoundWnd : BaseWnd
     public UI_EquipCompoundWndComponent m_EquipWndCmp ; 
      private List<int> mListNotification = new List<int>()
     {
-        (int)PLAYER_ATTRIBUTE.RESPONSE_COMPOUND,
-        (int)PLAYER_ATTRIBUTE.RS_MATERIALWNDREFRESH
+        PLAYER_ATTRIBUTE.RESPONSE_COMPOUND,
+        PLAYER_ATTRIBUTE.RS_MATERIALWNDREFRESH
     };  
     
     public override IList<int> ListNotificationInterests ()  
@@ -29,7 +29,7 @@ public class EquipCompoundWnd : BaseWnd
 		
 		// Crafting responses are forwarded to the component only while both the root object and
 		// component still exist.
-		if( notification.ID == (int)PLAYER_ATTRIBUTE.RESPONSE_COMPOUND )
+		if( notification.ID == PLAYER_ATTRIBUTE.RESPONSE_COMPOUND )
 		{
 			if(WndRootGameobject != null && m_EquipWndCmp != null)
 			{
@@ -37,7 +37,7 @@ public class EquipCompoundWnd : BaseWnd
 			}
 		}
 		//出售物品 合成界面关闭
-		if(notification.ID == (int)PLAYER_ATTRIBUTE.RS_MATERIALWNDREFRESH)
+		if(notification.ID == PLAYER_ATTRIBUTE.RS_MATERIALWNDREFRESH)
 		{
 			Game.GetUIManager().CloseWnd(NAME) ;
 		}

@@ -421,12 +421,12 @@ public class EquipmentProxy : NetProxy
     #region listmsg
     private List<int> mListMSGInterests = new List<int>()
     {
-        (int)EGameEvent.GameEvent_EquipUpLevelACK,
-        (int)EGameEvent.GameEvent_EquipUpgradeACK,
-        (int)EGameEvent.GameEvent_EquipQuenchACK,
-        (int)EGameEvent.GameEvent_EquipGemInsertACK,
-        (int)EGameEvent.GameEvent_EquipGemUpgradeACK,
-        (int)EGameEvent.GameEvent_ReqGetBuffByKeyACK,
+        EGameEvent.GameEvent_EquipUpLevelACK,
+        EGameEvent.GameEvent_EquipUpgradeACK,
+        EGameEvent.GameEvent_EquipQuenchACK,
+        EGameEvent.GameEvent_EquipGemInsertACK,
+        EGameEvent.GameEvent_EquipGemUpgradeACK,
+        EGameEvent.GameEvent_ReqGetBuffByKeyACK,
     };
 
     public override IList<int> ListMSGInterests()
@@ -437,7 +437,7 @@ public class EquipmentProxy : NetProxy
     public override void HandleMSG(INotification notification)
     {
         // 接受装备升级协议
-        if (notification.ID == (int)EGameEvent.GameEvent_EquipUpLevelACK)
+        if (notification.ID == EGameEvent.GameEvent_EquipUpLevelACK)
         {
             NetEventData nEventData = notification.Body as NetEventData;
 
@@ -465,11 +465,11 @@ public class EquipmentProxy : NetProxy
             // notification is sent last.
             heroProxy.HeroUpgrade();
             heroProxy.EquipUpgrade();
-            this.SendNotification((int)EGameEvent.GameEvent_AlterEquipUpLevelSucceed);
+            this.SendNotification(EGameEvent.GameEvent_AlterEquipUpLevelSucceed);
         }
 
         //接收装备升阶协议
-        if (notification.ID == (int)EGameEvent.GameEvent_EquipUpgradeACK)
+        if (notification.ID == EGameEvent.GameEvent_EquipUpgradeACK)
         {
             NetEventData nEventData = notification.Body as NetEventData;
             if (nEventData.head.uMsgErrno != 0)
@@ -491,16 +491,16 @@ public class EquipmentProxy : NetProxy
             HeroProxy heroProxy = this.Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             heroProxy.HeroUpgrade();
             heroProxy.EquipUpgrade();
-            this.SendNotification((int)EGameEvent.GameEvent_AlterEquipUpgradeSucceed);
+            this.SendNotification(EGameEvent.GameEvent_AlterEquipUpgradeSucceed);
         }
 
         //接受装备洗练协议
-        if (notification.ID == (int)EGameEvent.GameEvent_EquipQuenchACK)
+        if (notification.ID == EGameEvent.GameEvent_EquipQuenchACK)
         {
             NetEventData nEventData = notification.Body as NetEventData;
             if (nEventData.head.uMsgErrno != 0)
             {              
-                this.SendNotification((int)EGameEvent.GameEvent_AlterEquipQuenchFailed,nEventData.head.uMsgErrno);
+                this.SendNotification(EGameEvent.GameEvent_AlterEquipQuenchFailed,nEventData.head.uMsgErrno);
                 return;
             }
             MemoryStream m = new MemoryStream();
@@ -518,11 +518,11 @@ public class EquipmentProxy : NetProxy
             HeroProxy heroProxy = this.Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             heroProxy.HeroUpgrade();
             heroProxy.EquipUpgrade();
-            this.SendNotification((int)EGameEvent.GameEvent_AlterEquipQuenchSucceed);
+            this.SendNotification(EGameEvent.GameEvent_AlterEquipQuenchSucceed);
         }
 
         //宝石镶嵌
-        if (notification.ID == (int)EGameEvent.GameEvent_EquipGemInsertACK)
+        if (notification.ID == EGameEvent.GameEvent_EquipGemInsertACK)
         {
             NetEventData nEventData = notification.Body as NetEventData;
             if (nEventData.head.uMsgErrno != 0)
@@ -544,11 +544,11 @@ public class EquipmentProxy : NetProxy
             HeroProxy heroProxy = this.Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             heroProxy.HeroUpgrade();
             heroProxy.EquipUpgrade();
-            this.SendNotification((int)EGameEvent.GameEvent_AlterEquipGemInsertSucceed);
+            this.SendNotification(EGameEvent.GameEvent_AlterEquipGemInsertSucceed);
         }
 
         //接受返回的宝石升级协议
-        if (notification.ID == (int)EGameEvent.GameEvent_EquipGemUpgradeACK)
+        if (notification.ID == EGameEvent.GameEvent_EquipGemUpgradeACK)
         {
             NetEventData nEventData = notification.Body as NetEventData;
             if (nEventData.head.uMsgErrno != 0)
@@ -573,11 +573,11 @@ public class EquipmentProxy : NetProxy
             HeroProxy heroProxy = this.Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             heroProxy.HeroUpgrade();
             heroProxy.EquipUpgrade();
-            this.SendNotification((int)EGameEvent.GameEvent_AlterEquipGemUpgradeSucceed);
+            this.SendNotification(EGameEvent.GameEvent_AlterEquipGemUpgradeSucceed);
         }
 
         // This reply is shared by every key. Only EQUIP_QUENCH_ID is handled here.
-        if (notification.ID == (int)EGameEvent.GameEvent_ReqGetBuffByKeyACK)
+        if (notification.ID == EGameEvent.GameEvent_ReqGetBuffByKeyACK)
         {
             NetEventData nEventData = notification.Body as NetEventData;
             if (nEventData.head.uMsgErrno != 0)
@@ -610,7 +610,7 @@ public class EquipmentProxy : NetProxy
         MemoryStream m = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(m, mNGReqEquipUpLevel);
-        Game.GetNetManager().SendProtocolToGS(m, (int)EGameEvent.GameEvent_EquipUpLevelREQ, 4);
+        Game.GetNetManager().SendProtocolToGS(m, EGameEvent.GameEvent_EquipUpLevelREQ, 4);
     }
 
     ///装备升阶
@@ -623,7 +623,7 @@ public class EquipmentProxy : NetProxy
         MemoryStream m = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(m, mNGReqEquipUpgrade);
-        Game.GetNetManager().SendProtocolToGS(m, (int)EGameEvent.GameEvent_EquipUpgradeREQ, 4);
+        Game.GetNetManager().SendProtocolToGS(m, EGameEvent.GameEvent_EquipUpgradeREQ, 4);
     }
 
     ///装备洗练
@@ -642,7 +642,7 @@ public class EquipmentProxy : NetProxy
         soul = Soul;
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(m, mNGReqEquipQuench);
-        Game.GetNetManager().SendProtocolToGS(m, (int)EGameEvent.GameEvent_EquipQuenchREQ, 4);
+        Game.GetNetManager().SendProtocolToGS(m, EGameEvent.GameEvent_EquipQuenchREQ, 4);
     }
 
     public void SenReqGetEquipBuffByKey()
@@ -657,7 +657,7 @@ public class EquipmentProxy : NetProxy
         MemoryStream m = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(m, item);
-        Game.GetNetManager().SendProtocolToGS(m, (int)EGameEvent.GameEvent_ReqGetBuffByKeyREQ, 4);
+        Game.GetNetManager().SendProtocolToGS(m, EGameEvent.GameEvent_ReqGetBuffByKeyREQ, 4);
     }
    
     /// <summary>   
@@ -720,7 +720,7 @@ public class EquipmentProxy : NetProxy
         MemoryStream m = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(m, mNGReqKeyBuff);
-        Game.GetNetManager().SendProtocolToGS(m, (int)EGameEvent.GameEvent_ReqRecordBuffByKeyREQ, 4);
+        Game.GetNetManager().SendProtocolToGS(m, EGameEvent.GameEvent_ReqRecordBuffByKeyREQ, 4);
     }
 
     ///宝石镶嵌
@@ -735,7 +735,7 @@ public class EquipmentProxy : NetProxy
         MemoryStream m = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(m, mNGReqEquipGemInsert);
-        Game.GetNetManager().SendProtocolToGS(m, (int)EGameEvent.GameEvent_EquipGemInsertREQ, 4);
+        Game.GetNetManager().SendProtocolToGS(m, EGameEvent.GameEvent_EquipGemInsertREQ, 4);
     }
 
     ///宝石升级
@@ -749,7 +749,7 @@ public class EquipmentProxy : NetProxy
         MemoryStream m = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(m, mNGReqEquipGemUpgrade);
-        Game.GetNetManager().SendProtocolToGS(m, (int)EGameEvent.GameEvent_EquipGemUpgradeREQ, 4);
+        Game.GetNetManager().SendProtocolToGS(m, EGameEvent.GameEvent_EquipGemUpgradeREQ, 4);
     }
 
     #endregion

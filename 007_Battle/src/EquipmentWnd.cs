@@ -14,12 +14,12 @@ public class EquipmentWnd : BaseWnd
 	public EquipmentSceneWndComponent mEquipWndComp ; 
     private List<int> mListNotification = new List<int>()
     {
-        (int)PLAYER_ATTRIBUTE.PIECEINTENSIFY,
-        (int)PLAYER_ATTRIBUTE.NOTIFICATION_UPSTARREQUESTRESSULT,
-        (int)PLAYER_ATTRIBUTE.RS_EQUIPQUENCH,
-        (int)PLAYER_ATTRIBUTE.RS_KOWLEDGEDATA,
-        (int)PLAYER_ATTRIBUTE.GEMINLAYREQUESTRESULT,
-        (int)PLAYER_ATTRIBUTE.RESPONSE_COMPOUND
+        PLAYER_ATTRIBUTE.PIECEINTENSIFY,
+        PLAYER_ATTRIBUTE.NOTIFICATION_UPSTARREQUESTRESSULT,
+        PLAYER_ATTRIBUTE.RS_EQUIPQUENCH,
+        PLAYER_ATTRIBUTE.RS_KOWLEDGEDATA,
+        PLAYER_ATTRIBUTE.GEMINLAYREQUESTRESULT,
+        PLAYER_ATTRIBUTE.RESPONSE_COMPOUND
     };  
     
     public override IList<int> ListNotificationInterests ()  
@@ -32,7 +32,7 @@ public class EquipmentWnd : BaseWnd
 	{ 
 		base.HandleNotification (notification) ;
 		
-		if(notification.ID == (int)PLAYER_ATTRIBUTE.PIECEINTENSIFY)
+		if(notification.ID == PLAYER_ATTRIBUTE.PIECEINTENSIFY)
 		{
 			HeroProxy heroproxy = Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             EquipmentProxy equipmentproxy = Facade.RetrieveProxy(EquipmentProxy.NAME) as EquipmentProxy;
@@ -48,7 +48,7 @@ public class EquipmentWnd : BaseWnd
 			}
 		}
 		
-		if(notification.ID == (int)PLAYER_ATTRIBUTE.NOTIFICATION_UPSTARREQUESTRESSULT)
+		if(notification.ID == PLAYER_ATTRIBUTE.NOTIFICATION_UPSTARREQUESTRESSULT)
 		{
 			HeroProxy heroproxy = Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             EquipmentProxy equipmentproxy = Facade.RetrieveProxy(EquipmentProxy.NAME) as EquipmentProxy;
@@ -62,7 +62,7 @@ public class EquipmentWnd : BaseWnd
 			}
 		}
 		
-		if(notification.ID == (int)PLAYER_ATTRIBUTE.RS_EQUIPQUENCH)
+		if(notification.ID == PLAYER_ATTRIBUTE.RS_EQUIPQUENCH)
 		{
 			HeroProxy heroproxy = Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             EquipmentProxy equipmentproxy = Facade.RetrieveProxy(EquipmentProxy.NAME) as EquipmentProxy;
@@ -91,7 +91,7 @@ public class EquipmentWnd : BaseWnd
 			}
 		}
 		
-		if(notification.ID == (int)PLAYER_ATTRIBUTE.RS_KOWLEDGEDATA)
+		if(notification.ID == PLAYER_ATTRIBUTE.RS_KOWLEDGEDATA)
 		{
 			HeroProxy heroproxy = Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             EquipmentProxy equipmentproxy = Facade.RetrieveProxy(EquipmentProxy.NAME) as EquipmentProxy;
@@ -105,7 +105,7 @@ public class EquipmentWnd : BaseWnd
 			}
 		}
 		
-		if(notification.ID == (int)PLAYER_ATTRIBUTE.GEMINLAYREQUESTRESULT)
+		if(notification.ID == PLAYER_ATTRIBUTE.GEMINLAYREQUESTRESULT)
 		{
 			HeroProxy heroproxy = Facade.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
             EquipmentProxy equipmentproxy = Facade.RetrieveProxy(EquipmentProxy.NAME) as EquipmentProxy;
@@ -122,7 +122,7 @@ public class EquipmentWnd : BaseWnd
 			}
 		}
 		
-		if(notification.ID == (int)PLAYER_ATTRIBUTE.RESPONSE_COMPOUND)
+		if(notification.ID == PLAYER_ATTRIBUTE.RESPONSE_COMPOUND)
 		{
 			if(WndRootGameobject != null)
 			{

@@ -38,7 +38,7 @@ public class ErrorCodeWndComponent : MonoBehaviour
     {
         if (popTexts.Contains(content) == false)
         {
-            Game.GetAudioManager().PlayUIAudio((int)AudioFileName.ID.REDIO);
+            Game.GetAudioManager().PlayUIAudio(AudioFileName.ID.REDIO);
             
             if (tempTextTipsObj != null)
             {

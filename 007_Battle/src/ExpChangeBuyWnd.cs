@@ -248,7 +248,7 @@ public class ExpChangeBuyWnd : MonoBehaviour {
 		
 		if (buyCount * expData.CostValue > expComp.myExpCount)
         {
-            Facade.Instance.SendNotification((int)NotifyTypes.ERROR_CODE_5, Game.GetLanguageByKey("Exchange003"));
+            Facade.Instance.SendNotification(NotifyTypes.ERROR_CODE_5, Game.GetLanguageByKey("Exchange003"));
             return;
         }
         else

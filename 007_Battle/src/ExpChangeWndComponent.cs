@@ -211,7 +211,7 @@ public class ExpChangeWndComponent : MonoBehaviour
         itemCollectInfo.localScale = new Vector3(0.87f, 0.87f, 0.87f);
         itemCollectInfo.pos = clickItem.GetComponent<ExpChangeItem>().m_icon.transform.position;
         itemCollect.collects.Add(itemCollectInfo);
-        Facade.Instance.SendNotification((int)NotifyTypes.ITEM_COIN_COLLECT, itemCollect);
+        Facade.Instance.SendNotification(NotifyTypes.ITEM_COIN_COLLECT, itemCollect);
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ public class FBShareWnd : BaseWnd
 
     private List<int> mListNotification = new List<int>
     {
-        (int)NotifyTypes.ITEM_COIN_COLLECT_PLAY_END,
+        NotifyTypes.ITEM_COIN_COLLECT_PLAY_END,
     };
 
     public override IList<int> ListNotificationInterests()
@@ -28,7 +28,7 @@ public class FBShareWnd : BaseWnd
         base.HandleNotification(notification);
         switch (notification.ID)
         {
-            case (int)NotifyTypes.ITEM_COIN_COLLECT_PLAY_END:
+            case NotifyTypes.ITEM_COIN_COLLECT_PLAY_END:
                 FBShareProxy fbShareProxy = Facade.RetrieveProxy(FBShareProxy.NAME) as FBShareProxy;
                 if (fbShareProxy.ackShareInfo != null)
                 {

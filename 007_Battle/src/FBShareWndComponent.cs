@@ -64,7 +64,7 @@ public class FBShareWndComponent : MonoBehaviour
                     itemCollect.collects.Add(itemCollectInfo);
                 }
             }
-            Facade.Instance.SendNotification((int)NotifyTypes.ITEM_COIN_COLLECT, itemCollect);
+            Facade.Instance.SendNotification(NotifyTypes.ITEM_COIN_COLLECT, itemCollect);
         }
     }
 

@@ -77,7 +77,7 @@ public class FunctionOpenLevel : MonoBehaviour
 			else
 			{
 				
-				Facade.Instance.SendNotification((int)NOTIFICATION.SERVER_SNED_RETURN_ERROR_MSG,
+				Facade.Instance.SendNotification(NOTIFICATION.SERVER_SNED_RETURN_ERROR_MSG,
 					string.Format(Game.GetLanguageByKey("SystemLockCode1000001"),
 					              need,
 					              Game.GetLanguageByKey(dicOpen[funKey].Name))

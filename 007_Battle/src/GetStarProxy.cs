@@ -60,15 +60,15 @@ public class GetStarProxy : NetProxy
     }
     private List<int> mListMSGInitersts = new List<int>()
     {
-        (int)GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO,
-        (int)GSHeadCode.NAC_ACK_GET_STAR_SWEET,
-        (int)GSHeadCode.NAC_ACK_GET_STAR_RESET,
-        (int)GSHeadCode.NAC_ACK_GET_STAR_GIFT,
-        (int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT,
-        (int)GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT,
-        (int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT_LOG,
-        (int)GSHeadCode.NAC_ACK_GET_STAR_RANK,
-        (int)GSHeadCode.NAC_ACK_GET_STAR_BATTLE_REPORT,
+        GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO,
+        GSHeadCode.NAC_ACK_GET_STAR_SWEET,
+        GSHeadCode.NAC_ACK_GET_STAR_RESET,
+        GSHeadCode.NAC_ACK_GET_STAR_GIFT,
+        GSHeadCode.NAC_ACK_GET_STAR_FIGHT,
+        GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT,
+        GSHeadCode.NAC_ACK_GET_STAR_FIGHT_LOG,
+        GSHeadCode.NAC_ACK_GET_STAR_RANK,
+        GSHeadCode.NAC_ACK_GET_STAR_BATTLE_REPORT,
         (int)NET_ID_DEFINE.ID.AckRoleFormsInfo,
     };
     public override IList<int> ListMSGInterests()
@@ -87,31 +87,31 @@ public class GetStarProxy : NetProxy
         switch (notification.ID)
         {
 
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO:  //下发登塔基本信息
+            case GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO:  //下发登塔基本信息
                 RetrunAckGetStarBaseInfo(netData);
                 break;
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_SWEET: //下发购买闯塔boss的次数
+            case GSHeadCode.NAC_ACK_GET_STAR_SWEET: //下发购买闯塔boss的次数
                 RetrunAckGetStarSweet(netData);
                 break;
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_RESET: //下发重置塔的返回
+            case GSHeadCode.NAC_ACK_GET_STAR_RESET: //下发重置塔的返回
                 RetrunAckGetStarReset(netData);
                 break;
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_GIFT: //领取闯塔宝箱的返回
+            case GSHeadCode.NAC_ACK_GET_STAR_GIFT: //领取闯塔宝箱的返回
                 RetrunAckGetStarGift(netData);
                 break;
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT: //获得进入战斗的英雄
+            case GSHeadCode.NAC_ACK_GET_STAR_FIGHT: //获得进入战斗的英雄
                 RetrunAckGetStarFight(netData);
                 break;
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT: //获得进入战斗的返回
+            case GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT: //获得进入战斗的返回
                 RetrunAckGetStarCommitFight(netData);
                 break;
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT_LOG: //获得闯塔战斗log
+            case GSHeadCode.NAC_ACK_GET_STAR_FIGHT_LOG: //获得闯塔战斗log
                 RetrunAckGetStarFightLog(netData);
                 break;
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_RANK: //获得闯塔排行
+            case GSHeadCode.NAC_ACK_GET_STAR_RANK: //获得闯塔排行
                 RetrunAckGetStarRank(netData);
                 break;
-            case (int)GSHeadCode.NAC_ACK_GET_STAR_BATTLE_REPORT: //获得闯塔战斗战报
+            case GSHeadCode.NAC_ACK_GET_STAR_BATTLE_REPORT: //获得闯塔战斗战报
                 RetrunAckGetStarBattleReport(netData);
                 break;
             case (int)NET_ID_DEFINE.ID.AckRoleFormsInfo: //附加信息数据
@@ -160,7 +160,7 @@ public class GetStarProxy : NetProxy
     //请求闯塔相关信息
     public void SendAckGetStarBaseInfo()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)GSHeadCode.NAC_REQ_GET_STAR_BASE_INFO, 4);
+        Game.GetNetManager().SendProtocolToGS(null, GSHeadCode.NAC_REQ_GET_STAR_BASE_INFO, 4);
 
     }
     private void RetrunAckGetStarBaseInfo(NetEventData data)
@@ -236,7 +236,7 @@ public class GetStarProxy : NetProxy
                     }
 
                 }
-                SendNotification((int)GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO);
+                SendNotification(GSHeadCode.NAC_ACK_GET_STAR_BASE_INFO);
             }
     }
 
@@ -253,7 +253,7 @@ public class GetStarProxy : NetProxy
     //请求购买闯塔boss的次数
     public void SendAckGetStarSweet()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)GSHeadCode.NAC_REQ_GET_STAR_SWEET, 4);
+        Game.GetNetManager().SendProtocolToGS(null, GSHeadCode.NAC_REQ_GET_STAR_SWEET, 4);
     }
     private void RetrunAckGetStarSweet(NetEventData data)
     {
@@ -275,7 +275,7 @@ public class GetStarProxy : NetProxy
             // is null.
             mGetStarBaseInfo.unRemainSweetCount++;
 
-            SendNotification((int)GSHeadCode.NAC_ACK_GET_STAR_SWEET);
+            SendNotification(GSHeadCode.NAC_ACK_GET_STAR_SWEET);
 
         }
     }
@@ -284,7 +284,7 @@ public class GetStarProxy : NetProxy
     //请求重置闯塔
     public void SendAckGetStarReset()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)GSHeadCode.NAC_REQ_GET_STAR_RESET, 4);
+        Game.GetNetManager().SendProtocolToGS(null, GSHeadCode.NAC_REQ_GET_STAR_RESET, 4);
     }
     private void RetrunAckGetStarReset(NetEventData data)
     {
@@ -309,7 +309,7 @@ public class GetStarProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer p = new ProtocolSerializer();
         p.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)GSHeadCode.NAC_REQ_GET_STAR_GIFT, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, GSHeadCode.NAC_REQ_GET_STAR_GIFT, 4);
         Debug.Log("Send.stream = " + stream);
         stream = null;
         p = null;
@@ -343,7 +343,7 @@ public class GetStarProxy : NetProxy
             {
                 recyclingProxy.SetFlyGift(itemCoinCollect);
             }
-            SendNotification((int)GSHeadCode.NAC_ACK_GET_STAR_GIFT);
+            SendNotification(GSHeadCode.NAC_ACK_GET_STAR_GIFT);
         }
     }
 
@@ -365,7 +365,7 @@ public class GetStarProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer p = new ProtocolSerializer();
         p.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)GSHeadCode.NAC_REQ_GET_STAR_FIGHT, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, GSHeadCode.NAC_REQ_GET_STAR_FIGHT, 4);
         Debug.Log("Send.stream = " + stream);
         stream = null;
         p = null;
@@ -381,7 +381,7 @@ public class GetStarProxy : NetProxy
 
             // Listeners are notified before the lineup is saved and inFight is set, so a handler
             // for this notification still sees the previous inFight value.
-            this.SendNotification((int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT, data);
+            this.SendNotification(GSHeadCode.NAC_ACK_GET_STAR_FIGHT, data);
             PlayerProxy info = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
 
 
@@ -419,7 +419,7 @@ public class GetStarProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer p = new ProtocolSerializer();
         p.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)GSHeadCode.NAC_REQ_GET_STAR_FIGHT_LOG, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, GSHeadCode.NAC_REQ_GET_STAR_FIGHT_LOG, 4);
         Debug.Log("Send.stream = " + stream);
         stream = null;
         p = null;
@@ -439,7 +439,7 @@ public class GetStarProxy : NetProxy
             get = p.Deserialize(stream, null, typeof(NGAckGetStarFightLog)) as NGAckGetStarFightLog;
 
             mGetStarFightLog = get;
-            SendNotification((int)GSHeadCode.NAC_ACK_GET_STAR_FIGHT_LOG);
+            SendNotification(GSHeadCode.NAC_ACK_GET_STAR_FIGHT_LOG);
 
         }
     }
@@ -457,7 +457,7 @@ public class GetStarProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer p = new ProtocolSerializer();
         p.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)GSHeadCode.NAC_REQ_GET_STAR_COMMIT_FIGHT, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, GSHeadCode.NAC_REQ_GET_STAR_COMMIT_FIGHT, 4);
         Debug.Log("Send.stream = " + stream);
         stream = null;
         p = null;
@@ -469,7 +469,7 @@ public class GetStarProxy : NetProxy
         // successful commit raises no notification here.
         if (data != null && data.head.uMsgErrno!=0)
         {
-            SendNotification((int)GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT);
+            SendNotification(GSHeadCode.NAC_ACK_GET_STAR_COMMIT_FIGHT);
 
         }
     }
@@ -486,7 +486,7 @@ public class GetStarProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer p = new ProtocolSerializer();
         p.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)GSHeadCode.NAC_REQ_GET_STAR_BATTLE_REPORT, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, GSHeadCode.NAC_REQ_GET_STAR_BATTLE_REPORT, 4);
         Debug.Log("Send.stream = " + stream);
         stream = null;
         p = null;
@@ -520,7 +520,7 @@ public class GetStarProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer p = new ProtocolSerializer();
         p.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)GSHeadCode.NAC_REQ_GET_STAR_RANK, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, GSHeadCode.NAC_REQ_GET_STAR_RANK, 4);
         stream = null;
         p = null;
         req = null;
@@ -635,7 +635,7 @@ public class GetStarProxy : NetProxy
                 mTGetStarRankinfoList = new List<GetStarRankInfo>(mTGetStarRankinfoDic.Values);
                 // The rank notification is raised only after formations arrive, not when the rank
                 // page itself is received, so the UI gets ranks and formations together.
-                SendNotification((int)GSHeadCode.NAC_ACK_GET_STAR_RANK);
+                SendNotification(GSHeadCode.NAC_ACK_GET_STAR_RANK);
             }
         }
     }

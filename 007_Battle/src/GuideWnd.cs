@@ -81,7 +81,7 @@ public class GuideWnd : BaseWnd
     /// </summary>
     List<int> mListNotification = new List<int>()
     {
-        (int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE
+        Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE
     };
     public override IList<int> ListNotificationInterests()
     {
@@ -179,7 +179,7 @@ public class GuideWnd : BaseWnd
         {
             // A guide sub-window closed, so this is the signal to run the current sub-step of the
             // top forced guide.
-            case (int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE:
+            case Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE:
                 // With no forced guide active there is nothing to run, and the idle hint in Update
                 // may show instead.
                 if (guideProxy.topForceGuideStep != null)
@@ -275,7 +275,7 @@ public class GuideWnd : BaseWnd
                     
                     // The scene switch runs only when the fade-in finishes. ToNextGuide below runs
                     // right away, before the new scene is entered.
-                    SendNotification((int)Constant.NOTIFICATION.LOADING_SCENCE_FADEIN, new TopLoadingWnd.SceneLoadingFadeInEnd(
+                    SendNotification(Constant.NOTIFICATION.LOADING_SCENCE_FADEIN, new TopLoadingWnd.SceneLoadingFadeInEnd(
                         delegate
                         {
                             MagicalBoxScene magicalBoxScene = Game.GetScenesManager().GetMagicalBoxScene();
@@ -594,7 +594,7 @@ public class GuideWnd : BaseWnd
                         guideProxy.ReadyForGuide();
                         // Raises GUIDE_SUBWND_CLOSE by hand, so if a next guide is already queued
                         // its first sub-step runs straight away.
-                        SendNotification((int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
+                        SendNotification(Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
                     }                   
                 });
             }
@@ -808,7 +808,7 @@ public class GuideWnd : BaseWnd
                             {
                                 // The camp resource scene is entered only after the fade-in
                                 // finishes. ToNextGuide runs first.
-                                SendNotification((int)Constant.NOTIFICATION.LOADING_SCENCE_FADEIN, new TopLoadingWnd.SceneLoadingFadeInEnd(
+                                SendNotification(Constant.NOTIFICATION.LOADING_SCENCE_FADEIN, new TopLoadingWnd.SceneLoadingFadeInEnd(
                                     delegate
                                     {
                                         CampResScene campResScene = Game.GetScenesManager().GetCampResScene();
@@ -1970,7 +1970,7 @@ public class GuideWnd : BaseWnd
                     // ReadyForGuide and the manual close notification run only when the last tips
                     // are tapped, which starts any queued guide.
                     guideProxy.ReadyForGuide();
-                    SendNotification((int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
+                    SendNotification(Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
                 }, subGuideStep.ShowBG == 1 ? true : false);
             }
         }
@@ -2797,7 +2797,7 @@ public class GuideWnd : BaseWnd
                         ToNextGuide();
 
                         guideProxy.ReadyForGuide();
-                        SendNotification((int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
+                        SendNotification(Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
                         TDGAMission.OnCompleted(GuideStep.EnumKeys.GUIDESTEP_SKILL_1.ToString());
                         GameServerProxy gameServerProxy = Facade.RetrieveProxy(GameServerProxy.NAME) as GameServerProxy;
                         if (gameServerProxy != null)
@@ -2897,7 +2897,7 @@ public class GuideWnd : BaseWnd
                         // run the next sub-step twice.
                         ToNextGuide();
                         guideProxy.ReadyForGuide();
-                        SendNotification((int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
+                        SendNotification(Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
 
                         SkillTreeWnd wnd = Facade.RetrieveMediator(SkillTreeWnd.NAME) as SkillTreeWnd;
                         if (wnd != null && wnd.skillTreeWndComp != null)
@@ -2980,7 +2980,7 @@ public class GuideWnd : BaseWnd
                         ToNextGuide();
 
                         guideProxy.ReadyForGuide();
-                        SendNotification((int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
+                        SendNotification(Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
                         TDGAMission.OnCompleted(GuideStep.EnumKeys.GUIDESTEP_SKILL_01.ToString());
                         GameServerProxy gameServerProxy = Facade.RetrieveProxy(GameServerProxy.NAME) as GameServerProxy;
                         if (gameServerProxy != null)
@@ -3081,7 +3081,7 @@ public class GuideWnd : BaseWnd
                     ToNextGuide();
 
                     guideProxy.ReadyForGuide();
-                    SendNotification((int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
+                    SendNotification(Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
                 }, subGuideStep.ShowBG == 1 ? true : false);
             }
         }
@@ -3147,7 +3147,7 @@ public class GuideWnd : BaseWnd
                         ToNextGuide();
 
                         guideProxy.ReadyForGuide();
-                        SendNotification((int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
+                        SendNotification(Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
                         TDGAMission.OnCompleted(GuideStep.EnumKeys.GUIDESTEP_SKILL_03.ToString());
                         GameServerProxy gameServerProxy = Facade.RetrieveProxy(GameServerProxy.NAME) as GameServerProxy;
                         if (gameServerProxy != null)
@@ -3225,7 +3225,7 @@ public class GuideWnd : BaseWnd
                     ToNextGuide();
                     ToNextGuide();
                     guideProxy.ReadyForGuide();
-                    SendNotification((int)Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
+                    SendNotification(Constant.NOTIFICATION.GUIDE_SUBWND_CLOSE);
 
                     TDGAMission.OnCompleted(GuideStep.EnumKeys.GUIDESTEP_HERO_GIFT.ToString());
                     GameServerProxy gameServerProxy = Facade.RetrieveProxy(GameServerProxy.NAME) as GameServerProxy;

@@ -59,13 +59,13 @@ public class GuildBeastComponent : MonoBehaviour {
 		{
 			// Only the collect and attack states are handled; any other state leaves both panels
 			// as they were.
-			if(gbProxy.PropCommon.nState == (int)BossConfig.BossStatus.BSS_COLLECT)
+			if(gbProxy.PropCommon.nState == BossConfig.BossStatus.BSS_COLLECT)
 			{
 				m_feed.gameObject.SetActive(true);
 				m_challenge.gameObject.SetActive(false);
 				m_feed.Init(this, gbProxy.PropCommon);
 			}
-			else if (gbProxy.PropCommon.nState == (int)BossConfig.BossStatus.BSS_ATTACT)
+			else if (gbProxy.PropCommon.nState == BossConfig.BossStatus.BSS_ATTACT)
 			{
 				m_feed.gameObject.SetActive(false);
 				m_challenge.gameObject.SetActive(true);
@@ -137,7 +137,7 @@ public class GuildBeastComponent : MonoBehaviour {
 		GuildBeastProxy gbProxy = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(GuildBeastProxy.NAME) as GuildBeastProxy;
 		if (null != gbProxy)
 		{
-			gbProxy.SendReqLeagueBossMonsterRank((int)BossConfig.BossRank.BSR_DONATE);
+			gbProxy.SendReqLeagueBossMonsterRank(BossConfig.BossRank.BSR_DONATE);
 		}
 	}
 
@@ -147,7 +147,7 @@ public class GuildBeastComponent : MonoBehaviour {
 		GuildBeastProxy gbProxy = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(GuildBeastProxy.NAME) as GuildBeastProxy;
 		if (null != gbProxy)
 		{
-			gbProxy.SendReqLeagueBossMonsterRank((int)BossConfig.BossRank.BSR_CHALLENGE);
+			gbProxy.SendReqLeagueBossMonsterRank(BossConfig.BossRank.BSR_CHALLENGE);
 		}
 	}
 

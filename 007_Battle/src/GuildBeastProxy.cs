@@ -226,7 +226,7 @@ public class GuildBeastProxy : NetProxy
 	public void SendReqLeagueBossMonster ()
 	{
 		// This request has no payload, so a null stream is passed.
-		Game.GetNetManager ().SendProtocolToGS (null, (int)Protocol.Type.REQ_LEAGUE_BOSS_MONSTER, (int)SessionSendType.SendToGS);
+		Game.GetNetManager ().SendProtocolToGS (null, (int)Protocol.Type.REQ_LEAGUE_BOSS_MONSTER, SessionSendType.SendToGS);
 	}
 
 	public void SendReqLeagueBossMonsterRank (byte type)
@@ -236,7 +236,7 @@ public class GuildBeastProxy : NetProxy
 		MemoryStream stream = new MemoryStream ();
 		ProtocolSerializer serializer = new ProtocolSerializer ();
 		serializer.Serialize (stream, obj);
-		Game.GetNetManager ().SendProtocolToGS (stream, (int)Protocol.Type.REQ_LEAGUE_BOSS_MONSTER_RANK, (int)SessionSendType.SendToGS);
+		Game.GetNetManager ().SendProtocolToGS (stream, (int)Protocol.Type.REQ_LEAGUE_BOSS_MONSTER_RANK, SessionSendType.SendToGS);
 		serializer = null;
 		obj = null;
 		stream = null;
@@ -249,7 +249,7 @@ public class GuildBeastProxy : NetProxy
 		MemoryStream stream = new MemoryStream ();
 		ProtocolSerializer serializer = new ProtocolSerializer ();
 		serializer.Serialize (stream, obj);
-		Game.GetNetManager ().SendProtocolToGS (stream, (int)Protocol.Type.REQ_FEED_LEAGUE_BOSS_MONSTER, (int)SessionSendType.SendToGS);
+		Game.GetNetManager ().SendProtocolToGS (stream, (int)Protocol.Type.REQ_FEED_LEAGUE_BOSS_MONSTER, SessionSendType.SendToGS);
 		serializer = null;
 		obj = null;
 		stream = null;
@@ -257,6 +257,6 @@ public class GuildBeastProxy : NetProxy
 
 	public void SendReqFightLeagueBossMonster ()
 	{
-		Game.GetNetManager ().SendProtocolToGS (null, (int)Protocol.Type.REQ_FIGHT_LEAGUE_BOSS_MONSTER, (int)SessionSendType.SendToGS);
+		Game.GetNetManager ().SendProtocolToGS (null, (int)Protocol.Type.REQ_FIGHT_LEAGUE_BOSS_MONSTER, SessionSendType.SendToGS);
 	}
 }

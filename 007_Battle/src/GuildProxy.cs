@@ -431,7 +431,7 @@ public class GuildProxy : NetProxy
             // position 2 to 3 gives "<GUILD_UPGRADE>_2_3".
             if (lobbyGuildInfo.serverInfo.oposition != s2c.oposition)
             {
-              string para = (int)ENUM_UPGRADE_TYPE.GUILD_UPGRADE
+              string para = ENUM_UPGRADE_TYPE.GUILD_UPGRADE
                 + "_" + lobbyGuildInfo.serverInfo.oposition + "_" + s2c.oposition;
               Game.GetUIManager().OpenWnd(UpgradeWnd.NAME, true, false, para);
             }
@@ -944,7 +944,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_LEAGUE_LIST,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -960,7 +960,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_CHANGE_NAME,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -977,7 +977,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_WATCH_ONLINE_STATE,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -996,7 +996,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_LEAGUE_FLAG,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -1019,7 +1019,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_CREATE_LEAGUE,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -1040,7 +1040,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_PRO_LEAGUE_LIST,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -1055,7 +1055,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_FIND_LEAGUE,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -1065,20 +1065,20 @@ public class GuildProxy : NetProxy
     public void SendReqMainGuildInfo()
     {
         Game.GetNetManager().SendProtocolToGS(null, (int)MSGID.NG_REQ_LEAGUE_INFO,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
     }
 
     /// <summary> 每日奖励 </summary>
     public void SendReqHasAward()
     {
         Game.GetNetManager().SendProtocolToGS(null, (int)MSGID.NG_REQ_HAS_AWARD,
-           (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+           EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
     }
     // 发送请求军团大厅信息
     public void SendReqLobbyGuildInfo()
     {
         Game.GetNetManager().SendProtocolToGS(null, (int)MSGID.NG_REQ_LEAGUE_LOBBY_INFO,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
     }
 
     // 发送请求军团成员列表
@@ -1097,7 +1097,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_LEAGUE_MEMBER_LIST,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -1107,7 +1107,7 @@ public class GuildProxy : NetProxy
     public void SendReqGuildApplyList()
     {
         Game.GetNetManager().SendProtocolToGS(null, (int)MSGID.NG_REQ_LEAGUE_APPLY_LIST,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
     }
 
     // 发送请求军团记录列表
@@ -1128,7 +1128,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_LEAGUE_LOG_LIST,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -1138,7 +1138,7 @@ public class GuildProxy : NetProxy
     public void SendReqUserLeagueApplyList()
     {
         Game.GetNetManager().SendProtocolToGS(null, (int)MSGID.NG_REQ_APPLY_LIST,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
     }
 
     // 发送请求军团成员操作
@@ -1152,7 +1152,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_LEAGUE_MEMBER_OP,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -1212,7 +1212,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_LEAGUE_LEADER_OP,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;
@@ -1232,7 +1232,7 @@ public class GuildProxy : NetProxy
         ProtocolSerializer send = new ProtocolSerializer();
         send.Serialize(sendStream, sendInfo);
         Game.GetNetManager().SendProtocolToGS(sendStream, (int)MSGID.NG_REQ_LEAGUE_DONATE,
-            (int)EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
+            EMSG_CONNECTION_TYPE.MSG_CONNECTION_TCP);
         sendStream = null;
         send = null;
         sendInfo = null;

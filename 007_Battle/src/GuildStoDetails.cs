@@ -170,7 +170,7 @@ public class GuildStoDetails : MonoBehaviour
             GameObject t = tf.GetChild(i).gameObject;
             if (t.name == "IconPrefab(Clone)")
             {
-                icon = Game.GetResourceManager().GetIconByKey(t, heroId, iconType, (int)UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
+                icon = Game.GetResourceManager().GetIconByKey(t, heroId, iconType, UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
                 hasInit = true;
             }
             else
@@ -181,7 +181,7 @@ public class GuildStoDetails : MonoBehaviour
 
         if (!hasInit)
         {
-            icon = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, (int)UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
+            icon = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
         }
 
         if (icon != null)

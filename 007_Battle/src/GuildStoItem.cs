@@ -45,7 +45,7 @@ public class GuildStoItem : MonoBehaviour
             GameObject t = tf.GetChild(i).gameObject;
             if (t.name == "IconPrefab(Clone)")
             {
-                icon = Game.GetResourceManager().GetIconByKey(t, heroId, iconType, (int)UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
+                icon = Game.GetResourceManager().GetIconByKey(t, heroId, iconType, UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
                 hasInit = true;
             }
             else
@@ -56,7 +56,7 @@ public class GuildStoItem : MonoBehaviour
 
         if (!hasInit)
         {
-            icon = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, (int)UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
+            icon = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
         }
 
         if (icon != null)

@@ -91,7 +91,7 @@ public class GuildStoMemberItem : MonoBehaviour
             {
                 // The tip message ID is passed even for hero icons, but the collider is disabled
                 // below, so the tip cannot be clicked.
-                icon = Game.GetResourceManager().GetIconByKey(t, heroId, iconType, (int)UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
+                icon = Game.GetResourceManager().GetIconByKey(t, heroId, iconType, UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
                 hasInit = true;
             }
             else
@@ -102,7 +102,7 @@ public class GuildStoMemberItem : MonoBehaviour
 
         if (!hasInit)
         {
-            icon = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, (int)UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
+            icon = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, UIMessageDef.UI_MESSAGE_GOODS_TIP, IconSize.Fine);
         }
 
         if (icon != null)

@@ -418,7 +418,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 			}
 			else
 			{
-				((CALNEREN.Interfaces.INotifier)CALNEREN.Patterns.Facade.Instance).SendNotification((int)Notifications.NOTIFACATION_WARNING_STRING, Game.GetLanguageByKey("GuildBattleDes00002", dwUserCountDown));
+				((CALNEREN.Interfaces.INotifier)CALNEREN.Patterns.Facade.Instance).SendNotification(Notifications.NOTIFACATION_WARNING_STRING, Game.GetLanguageByKey("GuildBattleDes00002", dwUserCountDown));
 			}
 		}
 		//军团商店
@@ -435,7 +435,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 		}
 		else
 		{
-			((CALNEREN.Interfaces.INotifier)CALNEREN.Patterns.Facade.Instance).SendNotification((int)Notifications.NOTIFACATION_WARNING_STRING, Game.GetLanguageByKey("GuildBattleDes00008"));
+			((CALNEREN.Interfaces.INotifier)CALNEREN.Patterns.Facade.Instance).SendNotification(Notifications.NOTIFACATION_WARNING_STRING, Game.GetLanguageByKey("GuildBattleDes00008"));
 		}
 	}
 

@@ -53,7 +53,7 @@ public class GuildWarRankWnd : BaseWnd
 		
 		// Character ranking data is handled only when a type was given. The star, snow and damage
 		// rankings are handled only when no type was given.
-		if (notification.ID == (int)(Notifications.NOTIFICATION_RECEIVE_CHARACTER_RANKING_INFO))
+		if (notification.ID == Notifications.NOTIFICATION_RECEIVE_CHARACTER_RANKING_INFO)
 		{
 			if (type != -1 && mGuildWarRankWndComp != null)
 			{
@@ -62,7 +62,7 @@ public class GuildWarRankWnd : BaseWnd
 			}
 		}
 		
-		if (notification.ID == (int)(Notifications.NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS))
+		if (notification.ID == Notifications.NOTIFACATION_GUILDBATTLE_RESET_STAR_SUCCESS)
 		{
 			if (type == -1 && mGuildWarRankWndComp != null)
 			{
@@ -71,7 +71,7 @@ public class GuildWarRankWnd : BaseWnd
 			}
 		}
 		
-		if (notification.ID == (int)(Notifications.NOTIFICATION_GUILD_BATTLE_SNOW_RANK))
+		if (notification.ID == Notifications.NOTIFICATION_GUILD_BATTLE_SNOW_RANK)
 		{
 			if (type == -1 && mGuildWarRankWndComp != null)
 			{
@@ -80,7 +80,7 @@ public class GuildWarRankWnd : BaseWnd
 			}
 		}
 		
-		if (notification.ID == (int)(Notifications.NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK))
+		if (notification.ID == Notifications.NOTIFICATION_GUILD_BATTLE_DAMAGE_RANK)
 		{
 			if (type == -1 && mGuildWarRankWndComp != null)
 			{

@@ -751,12 +751,12 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
                 }
 
                 //碎片合成武将显示
-                if (mShopXml[(int)itd.unItemID].ItemType == (int)ItemType.ORE)
+                if (mShopXml[(int)itd.unItemID].ItemType == ItemType.ORE)
                 {
                     mBuyText3.text = string.Format("[b]" + Game.GetLanguageByKey("BagUIName00000018"), ((DBStore)DBStore.instance).getItem((int)itd.unItemID).CombineCount,
                                Game.GetLanguageByKey(((DBStore)DBStore.instance).getHero(((DBStore)DBStore.instance).getItem((int)itd.unItemID).CombineResult).NameID));
                 }
-                else if (mShopXml[(int)itd.unItemID].ItemType == (int)ItemType.GEM)
+                else if (mShopXml[(int)itd.unItemID].ItemType == ItemType.GEM)
                 {
                     Gem mGem = ((DBStore)DBStore.instance).getGem((int)itd.unItemID);
                     if (mGem != null)
@@ -767,7 +767,7 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
                     }
                 }
                 //坐骑装备
-                else if (mShopXml[(int)itd.unItemID].ItemType == (int)ItemType.Mounts_Equip)
+                else if (mShopXml[(int)itd.unItemID].ItemType == ItemType.Mounts_Equip)
                 {
                     MountsEquip mountsEquip = ((DBStore)DBStore.instance).getMountsEquip((int)itd.unItemID);
                     if (mountsEquip != null)

@@ -48,14 +48,14 @@ public class HeroRecruitProxy : NetProxy
 
     private List<int> mListMSGInterests = new List<int>()
     {
-        (int)CommandList.NG_ACK_HERO_RECRUIT_INFO,
-        (int)CommandList.NG_ACK_HERO_RECRUIT,
-        (int)CommandList.NG_ACK_HERO_RECRUIT_YUANBAO,
-        (int)CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO,
-        (int)CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD,
-        (int)CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO,
-        (int)CommandList.NG_ACK_MAGICAL_BOX_INFO,
-        (int)CommandList.NG_ACK_MAGICAL_BOX,
+        CommandList.NG_ACK_HERO_RECRUIT_INFO,
+        CommandList.NG_ACK_HERO_RECRUIT,
+        CommandList.NG_ACK_HERO_RECRUIT_YUANBAO,
+        CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO,
+        CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD,
+        CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO,
+        CommandList.NG_ACK_MAGICAL_BOX_INFO,
+        CommandList.NG_ACK_MAGICAL_BOX,
     };
 
     public override IList<int> ListMSGInterests()

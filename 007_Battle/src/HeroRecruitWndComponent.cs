@@ -495,7 +495,7 @@ public class HeroRecruitWndComponent : MonoBehaviour
         // closes.
         if (null != guideProx.topForceGuideStep && guideProx.topForceGuideStep.guideID == 101106)
         {
-            ((INotifier)Facade.Instance).SendNotification((int)E_ProxyId.ty_Guide + (int)E_GuideType.step6end);
+            ((INotifier)Facade.Instance).SendNotification(E_ProxyId.ty_Guide + E_GuideType.step6end);
         }
     }
 
@@ -635,7 +635,7 @@ public class HeroRecruitWndComponent : MonoBehaviour
         // flag.
         if (VipFunData.OpenRecruit == 0)
         {
-            ((INotifier)Facade.Instance).SendNotification((int)E_ProxyId.ty_GameSet + (int)E_GameSet.WndTips, Game.GetLanguageByKeyValue("Lottery1000008", recruitOpenLV));
+            ((INotifier)Facade.Instance).SendNotification(E_ProxyId.ty_GameSet + E_GameSet.WndTips, Game.GetLanguageByKeyValue("Lottery1000008", recruitOpenLV));
             VIPProxy.mPanelRechargeSign = false;
             Game.GetUIManager().OpenWnd(PlayerVIPWnd.NAME, true, false, recruitOpenLV);
         }
@@ -681,7 +681,7 @@ public class HeroRecruitWndComponent : MonoBehaviour
         VipFunction VipFunData = SanGuo.DB.DBStore.instance.getVipFunction(mPlayerProxy.vipLevel);                      //招将次数上限 
         if (VipFunData.OpenRecruit == 0)
         {
-            ((INotifier)Facade.Instance).SendNotification((int)E_ProxyId.ty_GameSet + (int)E_GameSet.WndTips, Game.GetLanguageByKeyValue("Lottery1000008", recruitOpenLV));
+            ((INotifier)Facade.Instance).SendNotification(E_ProxyId.ty_GameSet + E_GameSet.WndTips, Game.GetLanguageByKeyValue("Lottery1000008", recruitOpenLV));
             VIPProxy.mPanelRechargeSign = false;
             Game.GetUIManager().OpenWnd(PlayerVIPWnd.NAME, true, false, recruitOpenLV);
         }

@@ -772,7 +772,7 @@ public class ItemGetWndComponent : MonoBehaviour {
         // Pops the key-press callback pushed when the window was shown. Calling this when nothing
         // was pushed would take off someone else's callback.
         Game.Instance().PopKeyPressedCallBack();
-        Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Close);
+        Game.GetAudioManager().PlayUIAudio(EAudioUIType.Close);
         Game.GetUIManager().CloseWnd(ItemCoinGetWnd.NAME, false);
         // Other open windows are refreshed after closing so they can show amounts that may have
         // changed.

@@ -74,21 +74,21 @@ public class MagicalBoxWndComponent : MonoBehaviour
     #region UnityMethod
     void Awake()
     {
-        RoleBase tenUseNTmp = DBStore.instance.getRoleBase((int)GameConst.ROLE_BASE_ID.MAGICAL_BOX_NOMAL_USE_TEN);
+        RoleBase tenUseNTmp = DBStore.instance.getRoleBase(GameConst.ROLE_BASE_ID.MAGICAL_BOX_NOMAL_USE_TEN);
         // On a value that fails to parse, TryParse leaves the cost at 0, so the affordability
         // checks always pass for that draw.
         if (int.TryParse(tenUseNTmp.Value, out tenUseN)) { }
 
-        RoleBase oneUseNTmp = DBStore.instance.getRoleBase((int)GameConst.ROLE_BASE_ID.MAGICAL_BOX_NOMAL_USE_ONE);
+        RoleBase oneUseNTmp = DBStore.instance.getRoleBase(GameConst.ROLE_BASE_ID.MAGICAL_BOX_NOMAL_USE_ONE);
         if (int.TryParse(oneUseNTmp.Value, out oneUseN)) { }
 
-        RoleBase tenUseRTmp = DBStore.instance.getRoleBase((int)GameConst.ROLE_BASE_ID.MAGICAL_BOX_RARE_USE_TEN);
+        RoleBase tenUseRTmp = DBStore.instance.getRoleBase(GameConst.ROLE_BASE_ID.MAGICAL_BOX_RARE_USE_TEN);
         if (int.TryParse(tenUseRTmp.Value, out tenUseR)) { }
 
-        RoleBase oneUseRTmp = DBStore.instance.getRoleBase((int)GameConst.ROLE_BASE_ID.MAGICAL_BOX_RARE_USE_ONE);
+        RoleBase oneUseRTmp = DBStore.instance.getRoleBase(GameConst.ROLE_BASE_ID.MAGICAL_BOX_RARE_USE_ONE);
         if (int.TryParse(oneUseRTmp.Value, out oneUseR)) { }
 
-        RoleBase tenReplaceItemIDTmp = DBStore.instance.getRoleBase((int)GameConst.ROLE_BASE_ID.MAGICALBOX_RARE_TEN_REPLACE_ITEM);
+        RoleBase tenReplaceItemIDTmp = DBStore.instance.getRoleBase(GameConst.ROLE_BASE_ID.MAGICALBOX_RARE_TEN_REPLACE_ITEM);
         if (int.TryParse(tenReplaceItemIDTmp.Value, out tenReplaceItemID)) { }
     }
 
@@ -474,7 +474,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
 
     void onClickShop(GameObject go)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.ENTER_ACTIVITY);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.ENTER_ACTIVITY);
         Game.GetUIManager().OpenWnd(PlayerShopActivityWnd.NAME);
 
         MallProxy PlayerShopProxy = Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
@@ -488,20 +488,20 @@ public class MagicalBoxWndComponent : MonoBehaviour
 
     void onClickBag(GameObject go)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.ENTER_ACTIVITY);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.ENTER_ACTIVITY);
         Game.GetUIManager().OpenWnd(MagicalBookWnd.NAME);
     }
 
     void onClickCombine(GameObject go)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.ENTER_ACTIVITY);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.ENTER_ACTIVITY);
         PackageWndComponent.buttonState = PackageWndComponent.ButtonState.ARTIFACT_ITEMS;
         Game.GetUIManager().OpenWnd(PlayerBagWnd.NAME);
     }
 
     void CloseMagicalBox(GameObject go)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.CLICK_COMMON);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.CLICK_COMMON);
         // Closing waits for the loading screen's fade-in to end; FadeInSceneLoadingEnd then swaps
         // the scene behind it.
         Facade.Instance.SendNotification(NotiExistConst.ON_SCENE_LOADING_FADEIN_END, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
@@ -516,7 +516,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
 
     void OnClickNomalOne(GameObject obj)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.ENTER_ACTIVITY);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.ENTER_ACTIVITY);
         if (sendNews)
         {
             return;
@@ -529,7 +529,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
         // common draws remain.
         if (recruitProxy.SilverTotal < 1)
         {
-            Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.INSUFFICIENT);
+            Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.INSUFFICIENT);
             Facade.Instance.SendNotification(NotiConst.UPDATE_CHECK_MSG, Game.GetLanguageByKey("Artifact00112"));
         }
         else if (isFreeN)
@@ -539,7 +539,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
             // The free draw restarts the countdown locally from the config without waiting for the
             // server; an unparsable value gives 0, so the next draw is free again at once.
             int waitSeconds = 0;
-            RoleBase waitSecondsTmp = DBStore.instance.getRoleBase((int)GameConst.ROLE_BASE_ID.MAGICAL_BOX_NOMAL_REFRESH_SECOND);
+            RoleBase waitSecondsTmp = DBStore.instance.getRoleBase(GameConst.ROLE_BASE_ID.MAGICAL_BOX_NOMAL_REFRESH_SECOND);
             if (int.TryParse(waitSecondsTmp.Value, out waitSeconds)) { }
             countDownN = waitSeconds;
             isFreeN = false;
@@ -552,14 +552,14 @@ public class MagicalBoxWndComponent : MonoBehaviour
         }
         else
         {
-            Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.INSUFFICIENT);
+            Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.INSUFFICIENT);
             ErrorCodeWnd.OpenSecondaryConfirmation(Game.GetLanguageByKey("Artifact00113"), HandleTwoSureNomal);
         }
     }
 
     void OnClickNomalTen(GameObject obj)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.ENTER_ACTIVITY);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.ENTER_ACTIVITY);
         if (sendNews)
         {
             return;
@@ -578,7 +578,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
         // though singles still work.
         if (recruitProxy.SilverTotal < 10)
         {
-            Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.INSUFFICIENT);
+            Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.INSUFFICIENT);
             Facade.Instance.SendNotification(NotiConst.UPDATE_CHECK_MSG, Game.GetLanguageByKey("Artifact00112"));
         }
 
@@ -589,14 +589,14 @@ public class MagicalBoxWndComponent : MonoBehaviour
         }
         else
         {
-            Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.INSUFFICIENT);
+            Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.INSUFFICIENT);
             ErrorCodeWnd.OpenSecondaryConfirmation(Game.GetLanguageByKey("Artifact00113"), HandleTwoSureNomal);
         }
     }
 
     void OnClickRareOne(GameObject obj)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.ENTER_ACTIVITY);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.ENTER_ACTIVITY);
         if (sendNews)
         {
             return;
@@ -610,7 +610,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
             HeroRecruitProxy.SendReqMagicalBox((int)NGMagicalBoxType.NGMAGICAL_RARE_ONE, 0);
 
             int waitSeconds = 0;
-            RoleBase waitSecondsTmp = DBStore.instance.getRoleBase((int)GameConst.ROLE_BASE_ID.MAGICAL_BOX_RARE_REFRESH_SECOND);
+            RoleBase waitSecondsTmp = DBStore.instance.getRoleBase(GameConst.ROLE_BASE_ID.MAGICAL_BOX_RARE_REFRESH_SECOND);
             if (int.TryParse(waitSecondsTmp.Value, out waitSeconds)) { }
             countDownR = waitSeconds;
             isFreeR = false;
@@ -624,14 +624,14 @@ public class MagicalBoxWndComponent : MonoBehaviour
         }
         else
         {
-            Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.INSUFFICIENT);
+            Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.INSUFFICIENT);
             HandleTwoSure(oneUseR);
         }
     }
 
     public void OnClickRareTen(GameObject obj)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.ENTER_ACTIVITY);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.ENTER_ACTIVITY);
         if (sendNews)
         {
             return;
@@ -664,7 +664,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
         }
         else
         {
-            Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.INSUFFICIENT);
+            Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.INSUFFICIENT);
             HandleTwoSure(tenUseR);
         }
     }
@@ -689,7 +689,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
 
     private void OnClickRewardIcon(GameObject go)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.ENTER_ACTIVITY);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.ENTER_ACTIVITY);
         // Only icons with a non-zero tid open an item tip.
         if (go.GetComponent<UIIconManager>() != null && go.GetComponent<UIIconManager>().tid != 0)
         {
@@ -704,7 +704,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
 
     public void Fly(Vector3 from, Vector3 to)
     {
-        Game.GetAudioManager().PlayUIAudio((int)GameConst.AudioSoundId.MAGICAL_BOX_FLY_POINT);
+        Game.GetAudioManager().PlayUIAudio(GameConst.AudioSoundId.MAGICAL_BOX_FLY_POINT);
         // The clone and its tweens are built once; a second call before FlyCallBack destroys the
         // clone reuses them, and the new from/to points are not applied.
         if (vagueClone == null)
@@ -798,7 +798,7 @@ public class MagicalBoxWndComponent : MonoBehaviour
     {
         // With no config row, or a value that fails to parse, the capacity is 0 and the bag always
         // counts as full.
-        RoleBase maxBag = DBStore.instance.getRoleBase((int)GameConst.ROLE_BASE_ID.ARTIFACTBOXMAX);
+        RoleBase maxBag = DBStore.instance.getRoleBase(GameConst.ROLE_BASE_ID.ARTIFACTBOXMAX);
 
         int sum = 0;
         if (maxBag!=null)

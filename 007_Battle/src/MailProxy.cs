@@ -221,7 +221,7 @@ public class MailProxy : NetProxy
                 if (majorPost != null)
                 {
                     majorPost.ClosePost();
-                    this.Facade.SendNotification((int)DATA_NOTIFAICATION_TYPE.SCENE_HOUSE_UPDATE_REQ);
+                    this.Facade.SendNotification(DATA_NOTIFAICATION_TYPE.SCENE_HOUSE_UPDATE_REQ);
                 }
                 MajorPostManHandle.isOpen = false;   
             }
@@ -255,7 +255,7 @@ public class MailProxy : NetProxy
                     }
                     // This fires once per nonzero ID, including ones already held, not once per
                     // message.
-                    this.Facade.SendNotification((int)DATA_NOTIFAICATION_TYPE.SCENE_HOUSE_UPDATE_REQ);
+                    this.Facade.SendNotification(DATA_NOTIFAICATION_TYPE.SCENE_HOUSE_UPDATE_REQ);
                 }
             }
 
@@ -326,7 +326,7 @@ public class MailProxy : NetProxy
             }
             this.SendNotification((int)eProtocolEventID.kProtocol_NGAckMailInfo);
 
-            this.Facade.SendNotification((int)DATA_NOTIFAICATION_TYPE.SCENE_HOUSE_UPDATE_REQ);
+            this.Facade.SendNotification(DATA_NOTIFAICATION_TYPE.SCENE_HOUSE_UPDATE_REQ);
         }
     }
 

@@ -507,7 +507,7 @@ public class ModuleJumpManager : MonoBehaviour
                 // none, opens the full hero list on page 0.
                 if ( userData != null && userData != string.Empty )
                 {
-                    string pageID = string.Format( "{0},{1}", (int)HeroPropertyPage.PageType.PT_PROPERTY, userData.ToString() );
+                    string pageID = string.Format( "{0},{1}", HeroPropertyPage.PageType.PT_PROPERTY, userData.ToString() );
                     Game.GetUIManager().OpenWnd( HeroSceneWnd.NAME, true, true, pageID );
                 }
                 else
@@ -679,7 +679,7 @@ public class ModuleJumpManager : MonoBehaviour
             {
                 // The unlock level comes from the function-open table. The player needs at least
                 // that level, otherwise the jump does nothing.
-                int level =((DBStore)DBStore.instance).getFunctionOpen( (int)E_MODULE_SWITCH.FUNCTION_ACTIVITY ).OpenLevel;
+                int level =((DBStore)DBStore.instance).getFunctionOpen( E_MODULE_SWITCH.FUNCTION_ACTIVITY ).OpenLevel;
                 if ( proxy.level >= level )
                 {
                     Game.GetUIManager().OpenWnd( ActivityWnd.NAME, true, true );
@@ -689,7 +689,7 @@ public class ModuleJumpManager : MonoBehaviour
             break;
         case MODULE.ID_ACTIVITY_MATERIAL:
             {
-                int level =((DBStore)DBStore.instance).getFunctionOpen( (int)E_MODULE_SWITCH.FUNCTION_MATERIAL ).OpenLevel;
+                int level =((DBStore)DBStore.instance).getFunctionOpen( E_MODULE_SWITCH.FUNCTION_MATERIAL ).OpenLevel;
                 if ( proxy.level >= level )
                 {
                     Game.GetUIManager().OpenWnd( ActivityWnd.NAME, true, true );

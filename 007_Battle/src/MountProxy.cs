@@ -26,14 +26,14 @@ public class MountProxy : NetProxy
     //兴趣通知
     private List<int> mListMSGInterests = new List<int>()
     {
-        (int)GameCommand.NGAckGetMountInfo,
-        (int)GameCommand.NGAckUpMountEquip,
-        (int)GameCommand.NGAckFeedMount,
-        (int)GameCommand.NGAckUnMount,
-        (int)GameCommand.NGAckUpMount,
-        (int)GameCommand.NGAckChangeSkin,
-        (int)GameCommand.NGAckUpgradeStar,
-        (int)GameCommand.NGAckUpgradeGrade,
+        GameCommand.NGAckGetMountInfo,
+        GameCommand.NGAckUpMountEquip,
+        GameCommand.NGAckFeedMount,
+        GameCommand.NGAckUnMount,
+        GameCommand.NGAckUpMount,
+        GameCommand.NGAckChangeSkin,
+        GameCommand.NGAckUpgradeStar,
+        GameCommand.NGAckUpgradeGrade,
     };
 
     //返回请求消息
@@ -346,7 +346,7 @@ public class MountProxy : NetProxy
         // hasInit stays false until a fresh NGAckGetMountInfo reply builds new mount data.
         mMountBaseInfo.hasInit = false;
         // This request carries no body, so a null stream is sent.
-        Game.GetNetManager().SendProtocolToGS(null, GameCommand.NGReqGetMountInfo, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
+        Game.GetNetManager().SendProtocolToGS(null, GameCommand.NGReqGetMountInfo, PROTOCOL_TYPE.PROTOCOL_ONEBUF);
     }
 
     //请求穿戴坐骑装备
@@ -359,7 +359,7 @@ public class MountProxy : NetProxy
         MemoryStream dataStream = new MemoryStream();
         ProtocolSerializer protocolSerializer = new ProtocolSerializer();
         protocolSerializer.Serialize(dataStream, msg);
-        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUpMount, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
+        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUpMount, PROTOCOL_TYPE.PROTOCOL_ONEBUF);
         // Clearing the locals has no effect on what was sent.
         msg = null;
         dataStream = null;
@@ -375,7 +375,7 @@ public class MountProxy : NetProxy
         MemoryStream dataStream = new MemoryStream();
         ProtocolSerializer protocolSerializer = new ProtocolSerializer();
         protocolSerializer.Serialize(dataStream, msg);
-        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUnMount, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
+        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUnMount, PROTOCOL_TYPE.PROTOCOL_ONEBUF);
         msg = null;
         dataStream = null;
         protocolSerializer = null;
@@ -391,7 +391,7 @@ public class MountProxy : NetProxy
         MemoryStream dataStream = new MemoryStream();
         ProtocolSerializer protocolSerializer = new ProtocolSerializer();
         protocolSerializer.Serialize(dataStream, msg);
-        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqFeedMount, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
+        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqFeedMount, PROTOCOL_TYPE.PROTOCOL_ONEBUF);
         msg = null;
         dataStream = null;
         protocolSerializer = null;
@@ -406,7 +406,7 @@ public class MountProxy : NetProxy
         MemoryStream dataStream = new MemoryStream();
         ProtocolSerializer protocolSerializer = new ProtocolSerializer();
         protocolSerializer.Serialize(dataStream, msg);
-        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUpMountEquip, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
+        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUpMountEquip, PROTOCOL_TYPE.PROTOCOL_ONEBUF);
         msg = null;
         dataStream = null;
         protocolSerializer = null;
@@ -421,7 +421,7 @@ public class MountProxy : NetProxy
         MemoryStream dataStream = new MemoryStream();
         ProtocolSerializer protocolSerializer = new ProtocolSerializer();
         protocolSerializer.Serialize(dataStream, msg);
-        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqChangeSkin, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
+        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqChangeSkin, PROTOCOL_TYPE.PROTOCOL_ONEBUF);
         msg = null;
         dataStream = null;
         protocolSerializer = null;
@@ -436,7 +436,7 @@ public class MountProxy : NetProxy
         MemoryStream dataStream = new MemoryStream();
         ProtocolSerializer protocolSerializer = new ProtocolSerializer();
         protocolSerializer.Serialize(dataStream, msg);
-        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUpgradeStar, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
+        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUpgradeStar, PROTOCOL_TYPE.PROTOCOL_ONEBUF);
         msg = null;
         dataStream = null;
         protocolSerializer = null;
@@ -451,7 +451,7 @@ public class MountProxy : NetProxy
         MemoryStream dataStream = new MemoryStream();
         ProtocolSerializer protocolSerializer = new ProtocolSerializer();
         protocolSerializer.Serialize(dataStream, msg);
-        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUpgradeGrade, (int)PROTOCOL_TYPE.PROTOCOL_ONEBUF);
+        Game.GetNetManager().SendProtocolToGS(dataStream, GameCommand.NGReqUpgradeGrade, PROTOCOL_TYPE.PROTOCOL_ONEBUF);
         msg = null;
         dataStream = null;
         protocolSerializer = null;

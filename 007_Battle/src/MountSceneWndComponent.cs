@@ -99,7 +99,7 @@ public class MountSceneWndComponent : MonoBehaviour {
 		PlayerBagProxy playerBagProxy = (PlayerBagProxy)Facade.Instance.RetrieveProxy (PlayerBagProxy.NAME);
 		//点击背包里装备物品，检测是否符合属七部位
 		foreach (KeyValuePair<uint, PlayerBagProxy.PackItem> kvp in playerBagProxy.packItems) {
-			if(kvp.Value.clientInfo.ItemType == (int)ConstDefine.PackItemType.MountEquip)
+			if(kvp.Value.clientInfo.ItemType == ConstDefine.PackItemType.MountEquip)
 			{
 				MountsEquip equip = DBStore.instance.getMountsEquip((int)kvp.Key);
 				if( equip.slot == go.GetComponent<UI_MountEquipItem>().pos ) {
@@ -114,22 +114,22 @@ public class MountSceneWndComponent : MonoBehaviour {
 		if (go.GetComponent<UI_MountEquipItem> ().lockBl) {
 			switch (go.GetComponent<UI_MountEquipItem> ().pos) {
 			case 1:
-				Facade.Instance.SendNotification ((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "2", Game.GetLanguageByKey ("MountsUI00000023")));
+				Facade.Instance.SendNotification (NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "2", Game.GetLanguageByKey ("MountsUI00000023")));
 				break;
 			case 2:
-				Facade.Instance.SendNotification ((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "3", Game.GetLanguageByKey ("MountsUI00000024")));
+				Facade.Instance.SendNotification (NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "3", Game.GetLanguageByKey ("MountsUI00000024")));
 				break;
 			case 3:
-				Facade.Instance.SendNotification ((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "4", Game.GetLanguageByKey ("MountsUI00000025")));
+				Facade.Instance.SendNotification (NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "4", Game.GetLanguageByKey ("MountsUI00000025")));
 				break;
 			case 4:
-				Facade.Instance.SendNotification ((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "5", Game.GetLanguageByKey ("MountsUI00000026")));
+				Facade.Instance.SendNotification (NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "5", Game.GetLanguageByKey ("MountsUI00000026")));
 				break;
 			case 5:
-				Facade.Instance.SendNotification ((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "6", Game.GetLanguageByKey ("MountsUI00000027")));
+				Facade.Instance.SendNotification (NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "6", Game.GetLanguageByKey ("MountsUI00000027")));
 				break;
 			case 6:
-				Facade.Instance.SendNotification ((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "7", Game.GetLanguageByKey ("MountsUI00000028")));
+				Facade.Instance.SendNotification (NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey ("MountsUI00000020", "7", Game.GetLanguageByKey ("MountsUI00000028")));
 				break;
 			}
 
@@ -150,22 +150,22 @@ public class MountSceneWndComponent : MonoBehaviour {
 				Game.GetAudioManager().PlayUIAudio(1002,0);
 				switch(go.GetComponent<UI_MountEquipItem> ().pos) {
 				case 1:
-					Facade.Instance.SendNotification((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000023")));
+					Facade.Instance.SendNotification(NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000023")));
 					break;
 				case 2:
-					Facade.Instance.SendNotification((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000024")));
+					Facade.Instance.SendNotification(NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000024")));
 					break;
 				case 3:
-					Facade.Instance.SendNotification((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000025")));
+					Facade.Instance.SendNotification(NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000025")));
 					break;
 				case 4:
-					Facade.Instance.SendNotification((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000026")));
+					Facade.Instance.SendNotification(NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000026")));
 					break;
 				case 5:
-					Facade.Instance.SendNotification((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000027")));
+					Facade.Instance.SendNotification(NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000027")));
 					break;
 				case 6:
-					Facade.Instance.SendNotification((int)NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000028")));
+					Facade.Instance.SendNotification(NotifySubject.UI_TIPS_OPEN_TIP, Game.GetLanguageByKey("MountsUI00000022", Game.GetLanguageByKey("MountsUI00000028")));
 					break;
 				}
 			}
@@ -267,7 +267,7 @@ public class MountSceneWndComponent : MonoBehaviour {
 		// Closing during guide step 101103 resumes the forced guide.
 		if (guideProxy.topForceGuideStep != null && guideProxy.topForceGuideStep.guideID == 101103)
 		{
-			Facade.Instance.SendNotification((int)NotifySubject.BEGIN_FORCE_GUIDE);
+			Facade.Instance.SendNotification(NotifySubject.BEGIN_FORCE_GUIDE);
 		}
 		
 		CloseOperation ();
@@ -410,22 +410,22 @@ public class MountSceneWndComponent : MonoBehaviour {
 		// The part-to-slot order is not sequential: Neck maps to slot 5, LegsGuard to 3, Feet to 6
 		// and Fetters to 4.
 		switch (part) {
-		case (int)ConstDefine.PackItemEquipPart.MountHead:
+		case ConstDefine.PackItemEquipPart.MountHead:
 			centreWnd.equip_1.MSGClickMountEquip(null);
 			break;
-		case (int)ConstDefine.PackItemEquipPart.MountBody:
+		case ConstDefine.PackItemEquipPart.MountBody:
 			centreWnd.equip_2.MSGClickMountEquip(null);
 			break;
-		case (int)ConstDefine.PackItemEquipPart.MountNeck:
+		case ConstDefine.PackItemEquipPart.MountNeck:
 			centreWnd.equip_5.MSGClickMountEquip(null);
 			break;
-		case (int)ConstDefine.PackItemEquipPart.MountLegsGuard:
+		case ConstDefine.PackItemEquipPart.MountLegsGuard:
 			centreWnd.equip_3.MSGClickMountEquip(null);
 			break;
-		case (int)ConstDefine.PackItemEquipPart.MountFeet:
+		case ConstDefine.PackItemEquipPart.MountFeet:
 			centreWnd.equip_6.MSGClickMountEquip(null);
 			break;
-		case (int)ConstDefine.PackItemEquipPart.MountFetters:
+		case ConstDefine.PackItemEquipPart.MountFetters:
 			centreWnd.equip_4.MSGClickMountEquip(null);
 			break;
 		}

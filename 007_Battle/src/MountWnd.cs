@@ -13,15 +13,15 @@ public class MountWnd:BaseWnd
 
 	private List<int> mListNotification = new List<int>()
     {
-        (int)NotifySubject.RESPONSE_MOUNT_LIST,
-        (int)NotifySubject.RESPONSE_MOUNT_UPGRADE,
-        (int)NotifySubject.RESPONSE_MOUNT_EQUIP_GETOFF,
-        (int)NotifySubject.RESPONSE_MOUNT_EQUIP_MOUNT,
-        (int)NotifySubject.RESPONSE_MOUNT_EQUIP_UPGRADE,
-        (int)NotifySubject.UI_REFRESH_PACKAGE_ITEMCHANGE,
-        (int)NotifySubject.RESPONSE_CHANGE_MOUNT,
-        (int)NotifySubject.RESPONSE_MOUNT_UPGRADE_CHESS,
-        (int)NotifySubject.RESPONSE_MOUNT_UPGRADE_STAR
+        NotifySubject.RESPONSE_MOUNT_LIST,
+        NotifySubject.RESPONSE_MOUNT_UPGRADE,
+        NotifySubject.RESPONSE_MOUNT_EQUIP_GETOFF,
+        NotifySubject.RESPONSE_MOUNT_EQUIP_MOUNT,
+        NotifySubject.RESPONSE_MOUNT_EQUIP_UPGRADE,
+        NotifySubject.UI_REFRESH_PACKAGE_ITEMCHANGE,
+        NotifySubject.RESPONSE_CHANGE_MOUNT,
+        NotifySubject.RESPONSE_MOUNT_UPGRADE_CHESS,
+        NotifySubject.RESPONSE_MOUNT_UPGRADE_STAR
     };
 	
 	override public IList<int> ListNotificationInterests()
@@ -34,7 +34,7 @@ public class MountWnd:BaseWnd
 		base.HandleNotification (notification);
 		// The mount list response fills the whole window; other responses refresh only parts of
 		// it.
-		if (notification.ID == (int)NotifySubject.RESPONSE_MOUNT_LIST) {	//坐骑列表返回
+		if (notification.ID == NotifySubject.RESPONSE_MOUNT_LIST) {	//坐骑列表返回
 			MountProxy mountListProxy = Facade.RetrieveProxy(MountProxy.NAME) as MountProxy;
 			if( WndRootGameobject != null ) {
 				if(mMountWndComp != null) {
@@ -44,7 +44,7 @@ public class MountWnd:BaseWnd
 		    }
 		}
 		
-		if (notification.ID == (int)NotifySubject.RESPONSE_MOUNT_UPGRADE) {	//坐骑喂食返回
+		if (notification.ID == NotifySubject.RESPONSE_MOUNT_UPGRADE) {	//坐骑喂食返回
 			MountProxy mountUpgradeProxy = Facade.RetrieveProxy(MountProxy.NAME) as MountProxy;
 
 			if(WndRootGameobject != null) {
@@ -62,7 +62,7 @@ public class MountWnd:BaseWnd
 			}
 		}
 		
-		if (notification.ID == (int)NotifySubject.RESPONSE_MOUNT_EQUIP_GETOFF) {
+		if (notification.ID == NotifySubject.RESPONSE_MOUNT_EQUIP_GETOFF) {
 			MountProxy mountGetOffEquipProxy = Facade.RetrieveProxy(MountProxy.NAME) as MountProxy;
 			
 			if(WndRootGameobject != null) {
@@ -74,7 +74,7 @@ public class MountWnd:BaseWnd
 			
 		}
 		
-		if (notification.ID == (int)NotifySubject.RESPONSE_MOUNT_EQUIP_MOUNT) {
+		if (notification.ID == NotifySubject.RESPONSE_MOUNT_EQUIP_MOUNT) {
 			MountProxy mountGetOffEquipProxy = Facade.RetrieveProxy(MountProxy.NAME) as MountProxy;
 			
 			if(WndRootGameobject != null) {
@@ -85,7 +85,7 @@ public class MountWnd:BaseWnd
 			}
 		}
 		
-		if (notification.ID == (int)NotifySubject.RESPONSE_MOUNT_EQUIP_UPGRADE) {
+		if (notification.ID == NotifySubject.RESPONSE_MOUNT_EQUIP_UPGRADE) {
 			MountProxy mountGetOffEquipProxy = Facade.RetrieveProxy(MountProxy.NAME) as MountProxy;
 			
 			if(WndRootGameobject != null) {
@@ -96,7 +96,7 @@ public class MountWnd:BaseWnd
 			}
 		}
 		
-		if( notification.ID == (int)NotifySubject.UI_REFRESH_PACKAGE_ITEMCHANGE ) {		//背包物品数据添加
+		if( notification.ID == NotifySubject.UI_REFRESH_PACKAGE_ITEMCHANGE ) {		//背包物品数据添加
 
 			MountProxy mountGetOffEquipProxy = Facade.RetrieveProxy(MountProxy.NAME) as MountProxy;
 
@@ -109,7 +109,7 @@ public class MountWnd:BaseWnd
 				for( int i=0; i<mPackItemChangeData.changeList.Count; i++ ) {
 					// One mount-equip item in the change list is enough to refresh the inlay view
 					// once; break stops repeat refreshes.
-					if( DBStore.instance.getItem((int)mPackItemChangeData.changeList[i]) != null && DBStore.instance.getItem((int)mPackItemChangeData.changeList[i]).ItemType == (int)ConstDefine.PackItemType.MountEquip ) {
+					if( DBStore.instance.getItem((int)mPackItemChangeData.changeList[i]) != null && DBStore.instance.getItem((int)mPackItemChangeData.changeList[i]).ItemType == ConstDefine.PackItemType.MountEquip ) {
 						if(WndRootGameobject != null) {
 							WndRootGameobject.SetActive(true);
 							if(mMountWndComp != null) {
@@ -122,7 +122,7 @@ public class MountWnd:BaseWnd
 			}
 		}
 		
-		if( notification.ID == (int)NotifySubject.RESPONSE_CHANGE_MOUNT ) {				//坐骑皮肤变化
+		if( notification.ID == NotifySubject.RESPONSE_CHANGE_MOUNT ) {				//坐骑皮肤变化
 			if(WndRootGameobject != null) {
 				WndRootGameobject.SetActive(true);
 				if(mMountWndComp != null) {
@@ -131,7 +131,7 @@ public class MountWnd:BaseWnd
 			}
 		}
 		
-		if (notification.ID == (int)NotifySubject.RESPONSE_MOUNT_UPGRADE_CHESS) {	//坐骑升级棋盘
+		if (notification.ID == NotifySubject.RESPONSE_MOUNT_UPGRADE_CHESS) {	//坐骑升级棋盘
 			MountProxy mountUpgradeProxy = Facade.RetrieveProxy(MountProxy.NAME) as MountProxy;
 			
 			if(WndRootGameobject != null) {
@@ -142,11 +142,11 @@ public class MountWnd:BaseWnd
 			}
 
 			// The promote type goes to UpgradeWnd as its numeric string.
-			string str=string.Format("{0}",(int)PromoteType.MountSharp);
+			string str=string.Format("{0}",PromoteType.MountSharp);
 			Game.GetUIManager().OpenWnd(UpgradeWnd.NAME,true,false,str); //打开保级界面
 		}
 		
-		if (notification.ID == (int)NotifySubject.RESPONSE_MOUNT_UPGRADE_STAR) {	//坐骑升星
+		if (notification.ID == NotifySubject.RESPONSE_MOUNT_UPGRADE_STAR) {	//坐骑升星
 			MountProxy mountUpgradeProxy = Facade.RetrieveProxy(MountProxy.NAME) as MountProxy;
 			
 			if( WndRootGameobject != null ) {
@@ -155,7 +155,7 @@ public class MountWnd:BaseWnd
 				}
 				WndRootGameobject.SetActive( true );
 		    }
-		    string str=string.Format("{0}",(int)PromoteType.MountStar);
+		    string str=string.Format("{0}",PromoteType.MountStar);
 		    Game.GetUIManager().OpenWnd(UpgradeWnd.NAME,true,false,str); //打开升阶界面
 		}
 	}

@@ -1262,7 +1262,7 @@ public class NetSocket
                                 // false there.
                                 if(!activeCloseLobby)
                                 {
-                                    Facade.Instance.SendNotification((int)NotifyID.CONNECT_LOBBYSERVER_FAIL);
+                                    Facade.Instance.SendNotification(NotifyID.CONNECT_LOBBYSERVER_FAIL);
                                     activeCloseLobby = false;
                                    
                                 }
@@ -1272,7 +1272,7 @@ public class NetSocket
                             {
                                 if(!activeCloseGS)
                                 {
-                                    Facade.Instance.SendNotification((int)NotifyID.CONNECT_GAMESERVER_FAIL);
+                                    Facade.Instance.SendNotification(NotifyID.CONNECT_GAMESERVER_FAIL);
                                     activeCloseGS = false;
 
                                 }

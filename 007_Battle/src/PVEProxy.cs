@@ -150,26 +150,26 @@ public class PVEProxy : NetProxy
 
     private List<int> mListMSGInterests = new List<int>()
     {
-        (int)CommandList.RESPONSE_CARBON_LIST,
-        (int)CommandList.RESPONSE_CHAPTER_BOX,
-        (int)CommandList.NOTIFY_BATTLE_RESULT,
-        (int)CommandList.RESPONSE_CARBON_SWEEP,
-        (int)CommandList.NOTICE_CHAPTER_BOX,
-        (int)CommandList.NOTIFY_PK_CUR_CAMP_INFO,
-        (int)CommandList.NOTIFY_MINE_CAMP_INFO,
-        (int)CommandList.RESPONSE_BATTLE_PVE,
-        (int)CommandList.RESPONSE_CARBON_BATTLE_GROUND,
-        (int)CommandList.RESPONSE_ACITIVITY_BATTLE_GROUND,
-        (int)CommandList.RESPONSE_LEAGUE_PVE_BATTLE_GROUND,
-        (int)CommandList.RESPONSE_COMPET_BATTLE_GROUND,
-        (int)CommandList.RESPONSE_CARBON_BATTLE_SUBMIT,
-        (int)CommandList.RESPONSE_ACITIVITY_BATTLE_SUBMIT,
-        (int)CommandList.RESPONSE_LEAGUE_PVE_BATTLE_SUBMIT,
-        (int)CommandList.RESPONSE_CUR_CAMP_SUBMIT,
-        (int)CommandList.RESPONSE_COMPET_BATTLE_SUBMIT,
-        (int)CommandList.RESPONSE_CARBON_RESET_FIGHT,
-        (int)CommandList.RESPONSE_GET_BOX_BUFF,
-        (int)CommandList.NOTIFY_BUY_POWER,
+        CommandList.RESPONSE_CARBON_LIST,
+        CommandList.RESPONSE_CHAPTER_BOX,
+        CommandList.NOTIFY_BATTLE_RESULT,
+        CommandList.RESPONSE_CARBON_SWEEP,
+        CommandList.NOTICE_CHAPTER_BOX,
+        CommandList.NOTIFY_PK_CUR_CAMP_INFO,
+        CommandList.NOTIFY_MINE_CAMP_INFO,
+        CommandList.RESPONSE_BATTLE_PVE,
+        CommandList.RESPONSE_CARBON_BATTLE_GROUND,
+        CommandList.RESPONSE_ACITIVITY_BATTLE_GROUND,
+        CommandList.RESPONSE_LEAGUE_PVE_BATTLE_GROUND,
+        CommandList.RESPONSE_COMPET_BATTLE_GROUND,
+        CommandList.RESPONSE_CARBON_BATTLE_SUBMIT,
+        CommandList.RESPONSE_ACITIVITY_BATTLE_SUBMIT,
+        CommandList.RESPONSE_LEAGUE_PVE_BATTLE_SUBMIT,
+        CommandList.RESPONSE_CUR_CAMP_SUBMIT,
+        CommandList.RESPONSE_COMPET_BATTLE_SUBMIT,
+        CommandList.RESPONSE_CARBON_RESET_FIGHT,
+        CommandList.RESPONSE_GET_BOX_BUFF,
+        CommandList.NOTIFY_BUY_POWER,
     };
     public override IList<int> ListMSGInterests()
     {
@@ -1748,7 +1748,7 @@ public class PVEProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer sr = new ProtocolSerializer();
         sr.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)CommandList.REQUEST_GET_BOX_BUFF, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, CommandList.REQUEST_GET_BOX_BUFF, 4);
         stream = null;
         sr = null;
         req = null;
@@ -1763,7 +1763,7 @@ public class PVEProxy : NetProxy
         MemoryStream stream = new MemoryStream();
         ProtocolSerializer sr = new ProtocolSerializer();
         sr.Serialize(stream, req);
-        Game.GetNetManager().SendProtocolToGS(stream, (int)CommandList.REQUEST_SET_BOX_BUFF, 4);
+        Game.GetNetManager().SendProtocolToGS(stream, CommandList.REQUEST_SET_BOX_BUFF, 4);
         stream = null;
         sr = null;
         req = null;

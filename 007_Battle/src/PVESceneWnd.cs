@@ -19,9 +19,9 @@ public class PVESceneWnd : BaseWnd
 
 	private List<int> mListNotification = new List<int>()
     {
-        (int)Game.GS.S2CMsg.S_MSG_PVESWEEP,
-        (int)Game.GS.S2CMsg.S_MSG_NOTIFYPVESWEEPAWARD,
-        (int)EventID.N2U_UPDATE_ROLE_INFO
+        Game.GS.S2CMsg.S_MSG_PVESWEEP,
+        Game.GS.S2CMsg.S_MSG_NOTIFYPVESWEEPAWARD,
+        EventID.N2U_UPDATE_ROLE_INFO
     };
 	override public IList<int> ListNotificationInterests()
 	{
@@ -31,18 +31,18 @@ public class PVESceneWnd : BaseWnd
 
 	override public void HandleNotification(INotification notification)
 	{
-        if (notification.ID == (int)Game.GS.S2CMsg.S_MSG_PVESWEEP)
+        if (notification.ID == Game.GS.S2CMsg.S_MSG_PVESWEEP)
         {
             // The body is cast with "as", so a body of another type reaches ShowPVESweep as null.
             pveSceneWndComp.ShowPVESweep(notification.Body as NGAckPVESweepDrop);
             pveSceneWndComp.UpdateChapterSceneWnd();
         }
-        if (notification.ID == (int)Game.GS.S2CMsg.S_MSG_NOTIFYPVESWEEPAWARD)
+        if (notification.ID == Game.GS.S2CMsg.S_MSG_NOTIFYPVESWEEPAWARD)
         {
             pveSceneWndComp.UpdateChapterSceneWnd();
             this.SendNotification(EventID.TIPS_UI_ADD, Game.GetLanguageByKey("CustomsPointUI00000023"));
         }
-        if (notification.ID == (int)EventID.N2U_UPDATE_ROLE_INFO)
+        if (notification.ID == EventID.N2U_UPDATE_ROLE_INFO)
         {
             PlayerProxy p = Facade.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
             // Role updates only refresh the view when no sweep is in progress, since the sweep

@@ -25,9 +25,9 @@ public class PlayerBackGiftWnd : BaseWnd {
     //监听列表
     List<int> mListNotification = new List<int>()
     {
-        (int)NotifyTypeServer.ACK_PLAYERBACK_GIFT,
-        (int)NotifyTypeServer.ACK_PLAYERBACK_OPALL,
-        (int)NotifyType.UpdatePlayerLvUpWnd
+        NotifyTypeServer.ACK_PLAYERBACK_GIFT,
+        NotifyTypeServer.ACK_PLAYERBACK_OPALL,
+        NotifyType.UpdatePlayerLvUpWnd
     };
 
     /// <summary>
@@ -50,16 +50,16 @@ public class PlayerBackGiftWnd : BaseWnd {
 
         switch (notification.ID)
         {
-            case (int)NotifyTypeServer.ACK_PLAYERBACK_GIFT://返回领取回归礼包消息
+            case NotifyTypeServer.ACK_PLAYERBACK_GIFT://返回领取回归礼包消息
                 // mMainSceneWndComp is set in OnOpen. These handlers assume the window has been
                 // opened before the server acks arrive.
                 mMainSceneWndComp.RetrunAckBackGift();
                 break;
-            case (int)NotifyTypeServer.ACK_PLAYERBACK_OPALL:
+            case NotifyTypeServer.ACK_PLAYERBACK_OPALL:
                 //返回开启消息
                 mMainSceneWndComp.RetrunAckOPBackAll();
                 break;
-            case (int)NotifyType.UpdatePlayerLvUpWnd:
+            case NotifyType.UpdatePlayerLvUpWnd:
                 Game.GetUIManager().OpenWnd(PlayerLvUpWnd.NAME, true, false, true);
                 break;
         }

@@ -138,7 +138,7 @@ using SanGuo.DB;
 			MemoryStream stream = new System.IO.MemoryStream();
 			var serializer = new SanGuo.Protocol.ProtocolSerializer();
 			serializer.Serialize(stream, NewReqData);
-			Game.GetNetManager().SendProtocolToGS(stream, (int)NetMsgEnum.Client_Request_EquipSell, (int)SRouterType.SROUTER_BY_TGD);
+			Game.GetNetManager().SendProtocolToGS(stream, (int)NetMsgEnum.Client_Request_EquipSell, SRouterType.SROUTER_BY_TGD);
 			stream = null;
 			serializer = null;
 			NewReqData = null;
@@ -411,7 +411,7 @@ using SanGuo.DB;
 			// Clearing the cache before the request makes the next bag list arrive with
 			// forceRefresh set.
 			packItems.Clear();
-			Game.GetNetManager().SendProtocolToGS(null, (int)NetMsgEnum.Client_Request_BagList, (int)SRouterType.SROUTER_BY_TGD);
+			Game.GetNetManager().SendProtocolToGS(null, (int)NetMsgEnum.Client_Request_BagList, SRouterType.SROUTER_BY_TGD);
 		}
 
 		public static void SendUseItem(int tid, int count)
@@ -432,7 +432,7 @@ using SanGuo.DB;
 			MemoryStream stream = new System.IO.MemoryStream();
 			ProtocolSerializer serializer = new ProtocolSerializer();
 			serializer.Serialize(stream, msg);
-			Game.GetNetManager().SendProtocolToGS(stream, (int)NetMsgEnum.Client_Request_UseItem, (int)SRouterType.SROUTER_BY_TGD);
+			Game.GetNetManager().SendProtocolToGS(stream, (int)NetMsgEnum.Client_Request_UseItem, SRouterType.SROUTER_BY_TGD);
 			stream = null;
 			serializer = null;
 			msg = null;
@@ -455,7 +455,7 @@ using SanGuo.DB;
 			MemoryStream stream = new System.IO.MemoryStream();
 			ProtocolSerializer serializer = new ProtocolSerializer();
 			serializer.Serialize(stream, msg);
-			Game.GetNetManager().SendProtocolToGS(stream, (int)NetMsgEnum.Client_Request_CombineFrag, (int)SRouterType.SROUTER_BY_TGD);
+			Game.GetNetManager().SendProtocolToGS(stream, (int)NetMsgEnum.Client_Request_CombineFrag, SRouterType.SROUTER_BY_TGD);
 			stream = null;
 			serializer = null;
 			msg = null;
@@ -481,7 +481,7 @@ using SanGuo.DB;
 			ProtocolSerializer serializer = new ProtocolSerializer();
 			serializer.Serialize(stream, msg);
 			 
-			Game.GetNetManager().SendProtocolToGS(stream, (int)NetMsgEnum.Client_Request_ComposeItem, (int)SRouterType.SROUTER_BY_TGD);
+			Game.GetNetManager().SendProtocolToGS(stream, (int)NetMsgEnum.Client_Request_ComposeItem, SRouterType.SROUTER_BY_TGD);
 			stream = null;
 			serializer = null;
 			msg = null;

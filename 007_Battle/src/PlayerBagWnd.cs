@@ -22,7 +22,7 @@ public class PlayerBagWnd : BaseWnd
 		CommandList.RmdJewelryBagInRUpdate,
 		CommandList.ProNtfGoldUpdate,
 		CommandList.PackDrop,
-		(int)NtyCmd.NTFUnlockSell
+		NtyCmd.NTFUnlockSell
 	};
 
 	public override IList<int> ListNotificationInterests ()
@@ -103,7 +103,7 @@ public class PlayerBagWnd : BaseWnd
 		{
     	    mPackageWndComp.RefreshList(false);
 		}
-		if(notification.ID == (int)NtyCmd.NTFUnlockSell)
+		if(notification.ID == NtyCmd.NTFUnlockSell)
 		{
 			mPackageWndComp.RetrunAckEquipSell();
 		}

@@ -53,41 +53,41 @@ public class PlayerCampNewBattleProxy : NetProxy
 
     private List<int> mListMSGInterests = new List<int>() {
         //初始化数据
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_INITDATA,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_INITDATA,
         //寻寻找路径 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_START_FIND,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_START_FIND,
         //一支队伍信息 动
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA,
         //请求攻击 总 
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_HIT,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_HIT,
         //请求单点信息 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA,
         //国家任务信息 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK,
         //领取国家任务奖励 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT,
         //放置幻影 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM,
         //请求挑战 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION,
         //请求排行榜 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK,
         //请求个人任务关卡 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET,
         //请求个人任务数据 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA,
         //个人任务领取奖励 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT,
         //加血队伍 动
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_FULLHP,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_FULLHP,
         //查看怪物信息 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO,
         //请求删除怪物 总
-        (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE,
+        ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE,
         //请求队伍信息
-        (int)ProtocolID.NID_ACK_ROLE_FORMSINFO,
+        ProtocolID.NID_ACK_ROLE_FORMSINFO,
         //部队、大地图存储队伍
-        (int)ProtocolID.NID_GAME_ACK_Matrix1
+        ProtocolID.NID_GAME_ACK_Matrix1
     };
 
     public override IList<int> ListMSGInterests()
@@ -101,58 +101,58 @@ public class PlayerCampNewBattleProxy : NetProxy
 
         switch (notification.ID)
         {
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_INITDATA:   //初始化数据 回调1
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_INITDATA:   //初始化数据 回调1
                 RetrunAckCampNewBattleInitData(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_START_FIND:  //寻寻找路径 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_START_FIND:  //寻寻找路径 总
                 RetrunAckCampNewBattleStartFind(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA:   //一支队伍信息 动
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA:   //一支队伍信息 动
                 RetrunAckCampNewBattleOneGroupData(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_HIT:   //请求攻击 总 
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_HIT:   //请求攻击 总 
                 RetrunAckCampNewBattleHit(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA:   //请求单点信息 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA:   //请求单点信息 总
                 RetrunAckCampNewBattleOnePointData(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK:    //国家任务信息 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK:    //国家任务信息 总
                 RetrunAckCampNewBattleNationalTask(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT:    //领取国家任务奖励 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT:    //领取国家任务奖励 总
                 RetrunAckCampNewBattleNationalTaskGetGift(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM:     //放置幻影 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM:     //放置幻影 总
                 RetrunAckCampNewBattlePutPhantom(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION:     //请求挑战 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION:     //请求挑战 总
                 RetrunAckCampNewBattleProvocation(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK:       //请求排行榜 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK:       //请求排行榜 总
                 RetrunAckCampNewBattleRank(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET:   //请求个人任务关卡 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET:   //请求个人任务关卡 总
                 RetrunAckCampNewBattleSelfTaskGet(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA:  //请求个人任务数据 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA:  //请求个人任务数据 总
                 RetrunAckCampNewBattleSelfTaskData(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT:  //个人任务领取奖励 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT:  //个人任务领取奖励 总
                 RetrunAckCampNewBattleSelfTaskGetGift(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_FULLHP:     //加血队伍 动
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_FULLHP:     //加血队伍 动
                 RetrunAckCampNewBattleFullHp(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO: //查看怪物信息 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO: //查看怪物信息 总
                 RetrunAckCampNewBattleGhostInfo(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE:       //请求删除怪物 总
+            case ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE:       //请求删除怪物 总
                 RetrunAckCampNewBattleDeleteGhost(data);
                 break;
-            case (int)ProtocolID.NID_ACK_ROLE_FORMSINFO:        //请求队伍信息
+            case ProtocolID.NID_ACK_ROLE_FORMSINFO:        //请求队伍信息
                 RetrunAckGetStarRankInfo(data);
                 break;
-            case (int)ProtocolID.NID_GAME_ACK_Matrix1:          //部队、大地图存储队伍
+            case ProtocolID.NID_GAME_ACK_Matrix1:          //部队、大地图存储队伍
                 NetEventData netData = notification.Body as NetEventData;
                 if (netData.head.uMsgErrno == 0)
                 {
@@ -209,7 +209,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, NGReqCampNewBattleInitData);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_INITDATA, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_INITDATA, 4);
 
         ms = null;
         serializer = null;
@@ -238,7 +238,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                     mTeamstatusDic[x.formid] = x;
                 });
                 mNGAckCampNewBattleInitData.city.ForEach(x => { mMapPoinDic[x.id] = x; });
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_INITDATA);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_INITDATA);
             }
             else
             {
@@ -352,7 +352,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, NGReqCampNewBattleStartFind);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_START_FIND, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_START_FIND, 4);
 
         ms = null;
         serializer = null;
@@ -401,7 +401,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, msg);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_ONEGROUPDATA, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_ONEGROUPDATA, 4);
 
         ms = null;
         serializer = null;
@@ -444,7 +444,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 {
                     // The interface is notified only for refreshes that are not part of a held
                     // path request.
-                    this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA, mNGReqCampNewBattleOneGroupData.team.formid);
+                    this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA, mNGReqCampNewBattleOneGroupData.team.formid);
                 }
             }
             else
@@ -469,7 +469,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, mNGReqCampNewBattleChangeSign);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_CHANGESIGN, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_CHANGESIGN, 4);
 
         ms = null;
         serializer = null;
@@ -489,7 +489,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, NGReqCampNewBattleHit);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_HIT, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_HIT, 4);
 
         ms = null;
         serializer = null;
@@ -511,7 +511,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 ProtocolSerializer serializer = new ProtocolSerializer();
                 mNGAckCampNewBattleHit = serializer.Deserialize(ms1, null, typeof(NGAckCampNewBattleHit)) as NGAckCampNewBattleHit;
 
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_HIT, mNGAckCampNewBattleHit);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_HIT, mNGAckCampNewBattleHit);
             }
             else
             {
@@ -535,7 +535,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, NGReqCampNewBattleOnePointData);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_ONEPOINTDATA, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_ONEPOINTDATA, 4);
 
         ms = null;
         serializer = null;
@@ -557,7 +557,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 ProtocolSerializer serializer = new ProtocolSerializer();
                 mNGReqCampNewBattleOnePointData = serializer.Deserialize(ms1, null, typeof(NGAckCampNewBattleOnePointData)) as NGAckCampNewBattleOnePointData;
 
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA, mNGReqCampNewBattleOnePointData);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA, mNGReqCampNewBattleOnePointData);
             }
             else
             {
@@ -571,7 +571,7 @@ public class PlayerCampNewBattleProxy : NetProxy
 
     public static void SendReqCampNewBattleNationalTask()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASK, 4);
+        Game.GetNetManager().SendProtocolToGS(null, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASK, 4);
     }
 
     private void RetrunAckCampNewBattleNationalTask(NetEventData data)
@@ -589,7 +589,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 ProtocolSerializer serializer = new ProtocolSerializer();
                 mNGAckCampNewBattleNationalTask = serializer.Deserialize(ms1, null, typeof(NGAckCampNewBattleNationalTask)) as NGAckCampNewBattleNationalTask;
 
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK, mNGAckCampNewBattleNationalTask);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK, mNGAckCampNewBattleNationalTask);
             }
             else
             {
@@ -604,7 +604,7 @@ public class PlayerCampNewBattleProxy : NetProxy
 
     public static void SendReqCampNewBattleNationalTaskGetGift()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASKGETGIFT, 4);
+        Game.GetNetManager().SendProtocolToGS(null, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASKGETGIFT, 4);
     }
 
     private void RetrunAckCampNewBattleNationalTaskGetGift(NetEventData data)
@@ -616,7 +616,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 // After the gift is claimed, the national task list is fetched again to show its
                 // new state.
                 SendReqCampNewBattleNationalTask();
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT);
             }
             else
             {
@@ -639,7 +639,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, msg);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_PUTPHANTOM, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_PUTPHANTOM, 4);
 
         ms = null;
         serializer = null;
@@ -665,7 +665,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 // After a phantom is placed, the city's details are requested again so the view
                 // shows the new state.
                 SendReqCampNewBattleOnePointData(mNGAckCampNewBattlePutPhantom.cityid);
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM);
             }
             else
             {
@@ -689,7 +689,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, msg);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_PROVOATION, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_PROVOATION, 4);
 
         ms = null;
         serializer = null;
@@ -711,7 +711,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 ProtocolSerializer serializer = new ProtocolSerializer();
                 mNGReqCampNewBattleProvocation = serializer.Deserialize(ms1, null, typeof(NGAckCampNewBattleProvocation)) as NGAckCampNewBattleProvocation;
 
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION, mNGReqCampNewBattleProvocation.report);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION, mNGReqCampNewBattleProvocation.report);
             }
             else
             {
@@ -725,7 +725,7 @@ public class PlayerCampNewBattleProxy : NetProxy
 
     public static void SendReqCampNewBattleRank()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_RANK, 4);
+        Game.GetNetManager().SendProtocolToGS(null, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_RANK, 4);
     }
 
     private void RetrunAckCampNewBattleRank(NetEventData data)
@@ -785,7 +785,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         MemoryStream ms = new MemoryStream();
         ProtocolSerializer serializer = new ProtocolSerializer();
         serializer.Serialize(ms, q);
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_REQ_STARRANK_FORMSINFO, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_REQ_STARRANK_FORMSINFO, 4);
         q = null;
         ms = null;
         serializer = null;
@@ -814,7 +814,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                     // earlier rankings stay in the cache.
                     mRankRoleShowInfo[item.showInfo.roleId] = item.showInfo;
                 }
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_RANK);
             }
         }
     }
@@ -825,7 +825,7 @@ public class PlayerCampNewBattleProxy : NetProxy
 
     public static void SendReqCampNewBattleSelfTaskGet()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GET, 4);
+        Game.GetNetManager().SendProtocolToGS(null, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GET, 4);
     }
 
     private void RetrunAckCampNewBattleSelfTaskGet(NetEventData data)
@@ -850,7 +850,7 @@ public class PlayerCampNewBattleProxy : NetProxy
 
     public static void SendReqCampNewBattleSelfTaskData()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_DATA, 4);
+        Game.GetNetManager().SendProtocolToGS(null, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_DATA, 4);
     }
 
     private void RetrunAckCampNewBattleSelfTaskData(NetEventData data)
@@ -871,7 +871,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 {
                     Debug.LogWarning("服务器返回任务id = 0");
                 }
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA, mNGAckCampNewBattleSelfTaskData);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA, mNGAckCampNewBattleSelfTaskData);
             }
             else
             {
@@ -884,7 +884,7 @@ public class PlayerCampNewBattleProxy : NetProxy
     #region 领取个人任务奖励
     public static void SendReqCampNewBattleSelfTaskGetGift()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GIFT, 4);
+        Game.GetNetManager().SendProtocolToGS(null, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GIFT, 4);
     }
 
     private void RetrunAckCampNewBattleSelfTaskGetGift(NetEventData data)
@@ -895,7 +895,7 @@ public class PlayerCampNewBattleProxy : NetProxy
             {
                 // After the reward is claimed, the personal task data is requested again.
                 SendReqCampNewBattleSelfTaskData();
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT);
             }
             else
             {
@@ -916,7 +916,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         serializer.Serialize(ms, msg);
 
         //网络事件在这里发送
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_FULLHP, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_FULLHP, 4);
         msg = null;
         ms = null;
         serializer = null;
@@ -956,7 +956,7 @@ public class PlayerCampNewBattleProxy : NetProxy
 
     public static void SendReqCampNewBattleGhostInfo()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_GHOST_INFO, 4);
+        Game.GetNetManager().SendProtocolToGS(null, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_GHOST_INFO, 4);
     }
 
     private void RetrunAckCampNewBattleGhostInfo(NetEventData data)
@@ -977,7 +977,7 @@ public class PlayerCampNewBattleProxy : NetProxy
                 // Monsters are merged by teamid. Entries missing from the reply are not removed;
                 // only a delete reply removes one.
                 mNGAckCampNewBattleGhostInfo.GhostList.ForEach(x => { mCampNewBattleGhostDataDic[x.teamid] = x; });
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO);
             }
             else
             {
@@ -996,7 +996,7 @@ public class PlayerCampNewBattleProxy : NetProxy
         ProtocolSerializer serializer = new ProtocolSerializer();
 
         serializer.Serialize(ms, msg);
-        Game.GetNetManager().SendProtocolToGS(ms, (int)ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_GHOST_DELETE, 4);
+        Game.GetNetManager().SendProtocolToGS(ms, ProtocolID.NID_GAME_REQ_CAMPNEWBATTLE_GHOST_DELETE, 4);
         msg = null;
         ms = null;
         serializer = null;
@@ -1019,7 +1019,7 @@ public class PlayerCampNewBattleProxy : NetProxy
 
                 // Removing a teamid that is not cached does nothing.
                 mCampNewBattleGhostDataDic.Remove(mNGAckCampNewBattleGhostDelete.teamid);
-                this.SendNotification((int)ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE);
+                this.SendNotification(ProtocolID.NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE);
             }
             else
             {

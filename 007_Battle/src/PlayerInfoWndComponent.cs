@@ -56,7 +56,7 @@ public class PlayerInfoWndComponent : MonoBehaviour
     }
     private void OnclickPlayerInfoBtn(GameObject obj)
     {
-        Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Popup);
+        Game.GetAudioManager().PlayUIAudio(EAudioUIType.Popup);
         if (oneBtnOver)
         {
             oneBtnOver = false;
@@ -85,7 +85,7 @@ public class PlayerInfoWndComponent : MonoBehaviour
 
 	private void OnclickFAQBtn(GameObject obj)
 	{
-		Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Popup);
+		Game.GetAudioManager().PlayUIAudio(EAudioUIType.Popup);
 		if (oneBtnOver)
 		{
 			oneBtnOver = false;
@@ -114,7 +114,7 @@ public class PlayerInfoWndComponent : MonoBehaviour
 
 	private void OnclickSystemSettingBtn(GameObject go)
     {
-        Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Popup);
+        Game.GetAudioManager().PlayUIAudio(EAudioUIType.Popup);
         if (oneBtnOver)
         {
             oneBtnOver = false;
@@ -150,7 +150,7 @@ public class PlayerInfoWndComponent : MonoBehaviour
     private void OnclickCloseBtn(GameObject obj)
     {
         Game.Instance().PopKeyPressedCallBack();
-        Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Close);
+        Game.GetAudioManager().PlayUIAudio(EAudioUIType.Close);
         Game.GetUIManager().CloseWnd(PlayerInfoWnd.NAME, false);
         setWnd.GetComponent<AudioSetWndComponent>().OnClose();
     }
@@ -164,7 +164,7 @@ public class PlayerInfoWndComponent : MonoBehaviour
 
     void OnClickExpShop(GameObject obj)
     {
-        Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Popup);
+        Game.GetAudioManager().PlayUIAudio(EAudioUIType.Popup);
         Game.GetUIManager().OpenWnd(ExpChangeWnd.NAME, true, true, null, EUILayer.MaxLayer);
     }
     

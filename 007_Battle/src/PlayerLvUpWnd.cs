@@ -15,7 +15,7 @@ public class PlayerLvUpWnd : BaseWnd
     public override void HandleNotification(CALNEREN.Interfaces.INotification notification)
     {
         base.HandleNotification(notification);
-        if (notification.ID == (int)NotifyTypes.UpdatePanel)
+        if (notification.ID == NotifyTypes.UpdatePanel)
         {
             if (WndRootGameobject != null)
             {
@@ -42,7 +42,7 @@ public class PlayerLvUpWnd : BaseWnd
                 {
                     pveProxy.pveSceneFromGuide = false;
                 }
-                ((CALNEREN.Interfaces.INotifier)Facade).SendNotification((int)NotifyTypes.LoadCompleteFadeInHead, new TopLoadingWnd.SceneLoadingFadeInEnd(GuideFadeInSceneLoadingEnd));
+                ((CALNEREN.Interfaces.INotifier)Facade).SendNotification(NotifyTypes.LoadCompleteFadeInHead, new TopLoadingWnd.SceneLoadingFadeInEnd(GuideFadeInSceneLoadingEnd));
             }
         }
     }

@@ -14,8 +14,8 @@ public class PlayerMailWnd : BaseWnd
 	public static string NAME = "PlayerMailWnd";
 	List<int> mListNotification = new List<int>()
     {
-        (int)WndMsg.SMSG_PLAYER_MAIL_INFO,
-        (int)WndMsg.SMSG_PLAYER_MAIL_INFO_REFRESH
+        WndMsg.SMSG_PLAYER_MAIL_INFO,
+        WndMsg.SMSG_PLAYER_MAIL_INFO_REFRESH
     };
 
 	public override IList<int> ListNotificationInterests()
@@ -30,14 +30,14 @@ public class PlayerMailWnd : BaseWnd
 	public override void HandleNotification(INotification notification)
 	{
 		proxy = Facade.RetrieveProxy(MailProxy.NAME) as MailProxy;
-		if(notification.ID == (int)WndMsg.SMSG_PLAYER_MAIL_INFO)
+		if(notification.ID == WndMsg.SMSG_PLAYER_MAIL_INFO)
 		{
 			NGUITools.SetActive(WndRootGameobject,true);
 			mMailWndComp.InitProxy(proxy);
 			mMailWndComp.Refresh(true);
 		}
 		
-		if(notification.ID == (int)WndMsg.SMSG_PLAYER_MAIL_INFO_REFRESH)
+		if(notification.ID == WndMsg.SMSG_PLAYER_MAIL_INFO_REFRESH)
 		{
 			if(mMailWndComp != null)
 				mMailWndComp.Refresh(false);

@@ -22,9 +22,9 @@ public class PlayerShopActivityWnd : BaseWnd
     private List<int> mListNotification = new List<int>()
     {
         48388,
-        (int)SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF,
-        (int)SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH,
-        (int)SanGuoCommand.CommandList.UPDATE_RESOURCE
+        SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF,
+        SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH,
+        SanGuoCommand.CommandList.UPDATE_RESOURCE
     };
 
     public delegate void FlyCallback();
@@ -50,7 +50,7 @@ public class PlayerShopActivityWnd : BaseWnd
         {
             mMainSceneWndComp.EndInitData();
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF)
+        else if (notification.ID == SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF)
         {
             MallProxy MallPro = Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
             // The proxy supplies the bought id and count. Without it there is nothing to animate,
@@ -73,13 +73,13 @@ public class PlayerShopActivityWnd : BaseWnd
             // The component refresh waits until the flying animation ends rather than running on
             // the reply itself.
             ItemCollect.playEndCallBack = ReturnOnClickBuyBack;
-            this.SendNotification((int)SanGuoCommand.CommandList.ERRORCODE_FLYANIPLAY, ItemCollect);
+            this.SendNotification(SanGuoCommand.CommandList.ERRORCODE_FLYANIPLAY, ItemCollect);
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH)
+        else if (notification.ID == SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH)
         {
             mMainSceneWndComp.ReturnOnClickRefreshBack();
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.UPDATE_RESOURCE)
+        else if (notification.ID == SanGuoCommand.CommandList.UPDATE_RESOURCE)
         {
             mMainSceneWndComp.RefreshGolds();
         }

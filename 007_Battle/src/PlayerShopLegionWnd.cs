@@ -22,9 +22,9 @@ public class PlayerShopLegionWnd : BaseWnd
     private List<int> mListNotification = new List<int>()
     {
         48388,
-        (int)SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF,
-        (int)SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH,
-        (int)SanGuoCommand.CommandList.UPDATE_RESOURCE
+        SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF,
+        SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH,
+        SanGuoCommand.CommandList.UPDATE_RESOURCE
     };
 
     public delegate void FlyCallback();
@@ -50,7 +50,7 @@ public class PlayerShopLegionWnd : BaseWnd
         {
             mMainSceneWndComp.EndInitData();
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF)
+        else if (notification.ID == SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF)
         {
             // Returns quietly if the mall proxy is not registered, so no fly effect or buy refresh
             // happens.
@@ -73,13 +73,13 @@ public class PlayerShopLegionWnd : BaseWnd
             // The legion component's buy refresh is deferred until the fly animation's end
             // callback.
             ItemCollect.playEndCallBack = ReturnOnClickBuyBack;
-            this.SendNotification((int)SanGuoCommand.CommandList.ERRORCODE_FLYANIPLAY, ItemCollect);
+            this.SendNotification(SanGuoCommand.CommandList.ERRORCODE_FLYANIPLAY, ItemCollect);
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH)
+        else if (notification.ID == SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH)
         {
             mMainSceneWndComp.ReturnOnClickRefreshBack();
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.UPDATE_RESOURCE)
+        else if (notification.ID == SanGuoCommand.CommandList.UPDATE_RESOURCE)
         {
             mMainSceneWndComp.RefreshGolds();
         }

@@ -26,7 +26,7 @@ public class PlayerShopSpecialWnd : BaseWnd
         48396,
         48398,
         48400,
-        (int)SanGuoCommand.CommandList.UPDATE_RESOURCE
+        SanGuoCommand.CommandList.UPDATE_RESOURCE
     };
 
     public delegate void FlyCallback();
@@ -73,13 +73,13 @@ public class PlayerShopSpecialWnd : BaseWnd
             // The component refresh waits for the fly animation's end callback, so the list does
             // not change under the effect.
             ItemCollect.playEndCallBack = ReturnOnClickBuyBack;
-            this.SendNotification((int)SanGuoCommand.CommandList.ERRORCODE_FLYANIPLAY, ItemCollect);
+            this.SendNotification(SanGuoCommand.CommandList.ERRORCODE_FLYANIPLAY, ItemCollect);
         }
         else if (notification.ID == 48400)
         {
             mMainSceneWndComp.ReturnOnClickRefreshBack();
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.UPDATE_RESOURCE)
+        else if (notification.ID == SanGuoCommand.CommandList.UPDATE_RESOURCE)
         {
             mMainSceneWndComp.RefreshGolds();
         }

@@ -50,9 +50,9 @@ public class PlayerShopWnd : BaseWnd
     private List<int> mListNotification = new List<int>()
     {
         48388,
-        (int)SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF,
-        (int)SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH,
-        (int)SanGuoCommand.CommandList.UPDATE_RESOURCE
+        SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF,
+        SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH,
+        SanGuoCommand.CommandList.UPDATE_RESOURCE
     };
 
     public delegate void FlyCallback();
@@ -82,7 +82,7 @@ public class PlayerShopWnd : BaseWnd
         {
             mMainSceneWndComp.EndInitData();
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF)
+        else if (notification.ID == SanGuoCommand.CommandList.RESPONSE_FRAGOBJEFF)
         {
             // Without the mall proxy the buy reply is ignored and the list is never refreshed for
             // this purchase.
@@ -103,13 +103,13 @@ public class PlayerShopWnd : BaseWnd
             // The list refresh is tied to the end of the fly animation, not to the reply, so the
             // item visibly lands first.
             ItemCollect.playEndCallBack = ReturnOnClickBuyBack;
-            this.SendNotification((int)SanGuoCommand.CommandList.ERRORCODE_FLYANIPLAY, ItemCollect);
+            this.SendNotification(SanGuoCommand.CommandList.ERRORCODE_FLYANIPLAY, ItemCollect);
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH)
+        else if (notification.ID == SanGuoCommand.CommandList.RESPONSE_SHOPREFRESH)
         {
             mMainSceneWndComp.ReturnOnClickRefreshBack();
         }
-        else if (notification.ID == (int)SanGuoCommand.CommandList.UPDATE_RESOURCE)
+        else if (notification.ID == SanGuoCommand.CommandList.UPDATE_RESOURCE)
         {
             mMainSceneWndComp.RefreshGolds();
         }

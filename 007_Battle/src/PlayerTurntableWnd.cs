@@ -15,10 +15,10 @@ public class PlayerTurntableWnd : BaseWnd
 
 	List<int> mListNotification = new List<int>()
     {
-        (int)NotificationIDs.WND_SHOW_PANELRECORDTURNTABLE,
-        (int)NotificationIDs.WND_SHOW_PANELLOG,
-        (int)NotificationIDs.WND_SHOW_PANELTURNTABLE,
-        (int)NotificationIDs.WND_SHOW_PANELAWARDPOND
+        NotificationIDs.WND_SHOW_PANELRECORDTURNTABLE,
+        NotificationIDs.WND_SHOW_PANELLOG,
+        NotificationIDs.WND_SHOW_PANELTURNTABLE,
+        NotificationIDs.WND_SHOW_PANELAWARDPOND
     };
 
 	public override IList<int> ListNotificationInterests()
@@ -31,22 +31,22 @@ public class PlayerTurntableWnd : BaseWnd
 		base.HandleNotification(notification);
 
 		// Each notification ID refreshes one panel; IDs not listed are ignored.
-		if (notification.ID == (int)NotificationIDs.WND_SHOW_PANELRECORDTURNTABLE)
+		if (notification.ID == NotificationIDs.WND_SHOW_PANELRECORDTURNTABLE)
 		{
 			// Runs before OnOpen has set the component would throw, since no null check guards
 			// these calls.
 			mMainSceneWndComp.RetrunAckPanelRecordTurntable();
 		}
-		else if (notification.ID == (int)NotificationIDs.WND_SHOW_PANELLOG)
+		else if (notification.ID == NotificationIDs.WND_SHOW_PANELLOG)
 		{
            mMainSceneWndComp.ReturnAckPanelLog();
 		}
-		else if (notification.ID == (int)NotificationIDs.WND_SHOW_PANELTURNTABLE)
+		else if (notification.ID == NotificationIDs.WND_SHOW_PANELTURNTABLE)
 		{
 			mMainSceneWndComp.RetrunAckTurnPanelTurntable();
 
 		}
-		else if (notification.ID == (int)NotificationIDs.WND_SHOW_PANELAWARDPOND)
+		else if (notification.ID == NotificationIDs.WND_SHOW_PANELAWARDPOND)
 		{
             mMainSceneWndComp.RefreshAwardPond();
 		}

@@ -93,28 +93,28 @@ public class RankProxy : NetProxy {
     /// guild ack is matched the same way here but re-broadcast under PROTOCOL_EVENT_BEGIN.
     /// </summary>
     List<int> mListMSGInitersts = new List<int> {
-    (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_RANK_LIST,
-    (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK,
-	(int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_NEW_ZONE_RANKS,
-	(int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.NG_ACK_LEAGUE_LIST,
+    MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_RANK_LIST,
+    MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK,
+	MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_NEW_ZONE_RANKS,
+	MessageTypeDefine.EVENT_PROTOCOL + OPERATION.NG_ACK_LEAGUE_LIST,
     };
 
     public override void HandleMSG(INotification notification)
     {
         NetEventData data = notification.Body as NetEventData;
-        if(notification.ID == (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_RANK_LIST)
+        if(notification.ID == MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_RANK_LIST)
         {
             RetrunAckRankList(data);
         }
-        else if (notification.ID == (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK)
+        else if (notification.ID == MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK)
         {
             RetrunRolesShowInfo(data);
         }
-        else if (notification.ID == (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_NEW_ZONE_RANKS)
+        else if (notification.ID == MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_NEW_ZONE_RANKS)
         {
             handleAckArenaRanks(notification);
         }
-        else if (notification.ID == (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.NG_ACK_LEAGUE_LIST)
+        else if (notification.ID == MessageTypeDefine.EVENT_PROTOCOL + OPERATION.NG_ACK_LEAGUE_LIST)
         {
             HandleGuildList(data);
         }
@@ -175,7 +175,7 @@ public class RankProxy : NetProxy {
 
 
             // Only sent on success; on a nonzero error code listeners hear nothing.
-            SendNotification((int)MessageTypeDefine.PROTOCOL_EVENT_BEGIN + (int)OPERATION.NG_ACK_LEAGUE_LIST);
+            SendNotification(MessageTypeDefine.PROTOCOL_EVENT_BEGIN + OPERATION.NG_ACK_LEAGUE_LIST);
         }
     }
     #endregion
@@ -369,7 +369,7 @@ public class RankProxy : NetProxy {
         {
             // An empty arena list gives this notification; a non-empty list gives none here and
             // the profile reply notifies instead.
-            SendNotification((int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_NEW_ZONE_RANKS);
+            SendNotification(MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_NEW_ZONE_RANKS);
         }
     }
     #endregion
@@ -440,7 +440,7 @@ public class RankProxy : NetProxy {
                     }
                 }
                 // Sent for every successful profile reply, whether or not any board matched.
-                SendNotification((int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK);
+                SendNotification(MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK);
             }
 
         }
@@ -566,7 +566,7 @@ public class RankProxy : NetProxy {
                     // back to this board.
                     SendRolesShowInfo(roles, msg.type);
                 }
-                SendNotification((int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_RANK_LIST);
+                SendNotification(MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_RANK_LIST);
             }
 
             else

@@ -216,9 +216,9 @@ public class RecyclingProxy : NetProxy {
     /// These ids are raw operation codes, with no EVENT_PROTOCOL offset, unlike the rank handlers.
     /// </summary>
     List<int> mListMSGInitersts = new List<int> {
-        (int)OPERATION.OP_ACK_SELL_ITEM,
-        (int)OPERATION.OP_ACK_SELL_HERO,
-		(int)OPERATION.NG_ACK_EQUIP_RECYCLE,
+        OPERATION.OP_ACK_SELL_ITEM,
+        OPERATION.OP_ACK_SELL_HERO,
+		OPERATION.NG_ACK_EQUIP_RECYCLE,
 	};
 
     public override IList<int> ListMSGInterests()
@@ -230,15 +230,15 @@ public class RecyclingProxy : NetProxy {
     {
         Debug.Log("Return.ID = " + notification.ID);
         NetEventData data = notification.Body as NetEventData;
-        if (notification.ID == (int)OPERATION.OP_ACK_SELL_ITEM)
+        if (notification.ID == OPERATION.OP_ACK_SELL_ITEM)
         {
             RetrunAckSellItem(data);
         }
-        else if (notification.ID == (int)OPERATION.OP_ACK_SELL_HERO)
+        else if (notification.ID == OPERATION.OP_ACK_SELL_HERO)
         {
             RetrunAckSellHero(data);
         }
-        else if (notification.ID == (int)OPERATION.NG_ACK_EQUIP_RECYCLE)
+        else if (notification.ID == OPERATION.NG_ACK_EQUIP_RECYCLE)
         {
             RetrunAckEquipRecycle(data);
         }
@@ -287,7 +287,7 @@ public class RecyclingProxy : NetProxy {
     public void SetFlyGift(ErrorCodeWnd.ItemCoinCollect dat)
     {
         Game.GetAudioManager().PlayUIAudio(700009);
-        SendNotification((int)MessageTypeDefine.EVENT_FLYUNIT, dat);
+        SendNotification(MessageTypeDefine.EVENT_FLYUNIT, dat);
     }
     /// <summary>
     /// 物品回收返回
@@ -299,13 +299,13 @@ public class RecyclingProxy : NetProxy {
         {
             if (data.head.uMsgErrno == 0)
             {
-                SendNotification((int)OPERATION.OP_ACK_SELL_ITEM);
+                SendNotification(OPERATION.OP_ACK_SELL_ITEM);
             }
 
             else
             {
                 // On failure the NPC notification is sent instead of the sell ack.
-                this.SendNotification((int)OPERATION.OP_NOTIFY_NPC);//NPC通知
+                this.SendNotification(OPERATION.OP_NOTIFY_NPC);//NPC通知
                 Debug.LogWarning("失败：" + data.head.uMsgErrno);
             }
         }
@@ -320,12 +320,12 @@ public class RecyclingProxy : NetProxy {
         {
             if (data.head.uMsgErrno == 0)
             {
-                SendNotification((int)OPERATION.OP_ACK_SELL_HERO);
+                SendNotification(OPERATION.OP_ACK_SELL_HERO);
             }
 
             else
             {
-                this.SendNotification((int)OPERATION.OP_NOTIFY_NPC);//NPC通知
+                this.SendNotification(OPERATION.OP_NOTIFY_NPC);//NPC通知
                 Debug.LogWarning("失败：" + data.head.uMsgErrno);
             }
         }
@@ -372,7 +372,7 @@ public class RecyclingProxy : NetProxy {
 
                 equipRecycle = msg;
 
-                SendNotification((int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.NG_ACK_EQUIP_RECYCLE);
+                SendNotification(MessageTypeDefine.EVENT_PROTOCOL + OPERATION.NG_ACK_EQUIP_RECYCLE);
 
             }
         }

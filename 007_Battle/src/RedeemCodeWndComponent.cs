@@ -36,12 +36,12 @@ public class RedeemCodeWndComponent : MonoBehaviour {
             // A code with spaces is refused with a message and the window stays open.
             if (code.value.Contains(" "))
             {
-                Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Click);
+                Game.GetAudioManager().PlayUIAudio(EAudioUIType.Click);
                 Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("RoleInformCode0007"));
             }
             else
             {
-                Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Confirm);
+                Game.GetAudioManager().PlayUIAudio(EAudioUIType.Confirm);
                 // The window closes once the request is sent, whatever the server replies; the
                 // back key callback is popped here.
                 proxy.ReqActCode(code.value);
@@ -51,14 +51,14 @@ public class RedeemCodeWndComponent : MonoBehaviour {
         }
         else
         {
-            Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Click);
+            Game.GetAudioManager().PlayUIAudio(EAudioUIType.Click);
         }
     }
     private void OnClickCancleBtn(GameObject obj)
     {
         Game.Instance().PopKeyPressedCallBack();
 
-        Game.GetAudioManager().PlayUIAudio((int)EAudioUIType.Cancel);
+        Game.GetAudioManager().PlayUIAudio(EAudioUIType.Cancel);
         code.value = string.Empty;
         this.gameObject.SetActive(false);
     }

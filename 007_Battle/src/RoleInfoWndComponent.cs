@@ -195,7 +195,7 @@ public class RoleInfoWndComponent : MonoBehaviour
             }
         }
 
-        RoleNameBase nameValue = DBStore.instance.getRoleNameBase((int)NameBaseType.NAME_BASE_LEVEL_TYPE);
+        RoleNameBase nameValue = DBStore.instance.getRoleNameBase(NameBaseType.NAME_BASE_LEVEL_TYPE);
         // If the value does not parse, the limit becomes 0 and every level can rename.
         int.TryParse(nameValue.Value, out name_levelLimit);
         if (playerBaseInfo.level >= name_levelLimit)

@@ -11,7 +11,7 @@ public class SceneLoadWnd : BaseWnd
 
     private List<int> mListNotification = new List<int>()
     {
-        (int)GameEvent.Event_Change_Progressbar
+        GameEvent.Event_Change_Progressbar
     };
 
     public override IList<int> ListNotificationInterests()
@@ -22,7 +22,7 @@ public class SceneLoadWnd : BaseWnd
     public override void HandleNotification(INotification notification)
     {
         base.HandleNotification(notification);
-        if (notification.ID == (int)GameEvent.Event_Change_Progressbar)
+        if (notification.ID == GameEvent.Event_Change_Progressbar)
         {
             if (mSceneLoadWndComp != null && notification != null && notification.Body != null)
             {

@@ -32,7 +32,7 @@ public class SelectRoleWnd : BaseWnd
     {
         base.HandleNotification(notification);
         UnityEngine.Debug.Log(String.Format("Notification ID {0}", notification.ID));
-        if (notification.ID == (int)GameEvent.Event_AskCreateRole)
+        if (notification.ID == GameEvent.Event_AskCreateRole)
         {
             NetEventData data = notification.Body as NetEventData;
             if(data != null)
@@ -94,7 +94,7 @@ public class SelectRoleWnd : BaseWnd
             }
             else
             {
-                Facade.SendNotification((int)BaseViewEvent.Event_Close_Scene_Loading_Wnd, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
+                Facade.SendNotification(BaseViewEvent.Event_Close_Scene_Loading_Wnd, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
             }
         }
     }

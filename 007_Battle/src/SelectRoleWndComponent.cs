@@ -72,7 +72,7 @@ public class SelectRoleWndComponent : MonoBehaviour
     {
         if (!isStart)
         {
-            Game.GetAudioManager().PlayUIAudio((int)ResCommon.AudioCommon.CLICK_SPLIT);
+            Game.GetAudioManager().PlayUIAudio(ResCommon.AudioCommon.CLICK_SPLIT);
         }
         Game.GetAudioManager().PlayUIAudio(AudioDefine.MALE_OF_HERO);
         m_lastSelectSex = RoleSex.MALE;
@@ -86,7 +86,7 @@ public class SelectRoleWndComponent : MonoBehaviour
 
     public void ClickFemale()
     {
-        Game.GetAudioManager().PlayUIAudio((int)ResCommon.AudioCommon.CLICK_SPLIT);
+        Game.GetAudioManager().PlayUIAudio(ResCommon.AudioCommon.CLICK_SPLIT);
         Game.GetAudioManager().PlayUIAudio(AudioDefine.FEMALE_OF_HERO);
         m_lastSelectSex = RoleSex.FEMALE;
         ClickChangePoem();

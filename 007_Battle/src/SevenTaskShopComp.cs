@@ -178,7 +178,7 @@ public class SevenTaskShopComp : MonoBehaviour
             }
         }
 
-        Facade.Instance.SendNotification((int)NOTIFICATION.BATTLEMAIN_UPDATE_15s_BUFF_ITEM, collectInfo);
+        Facade.Instance.SendNotification(NOTIFICATION.BATTLEMAIN_UPDATE_15s_BUFF_ITEM, collectInfo);
     }
 
     private void PlayEndCallBackForTask()

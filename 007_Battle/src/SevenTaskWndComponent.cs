@@ -61,7 +61,7 @@ public class SevenTaskWndComponent : MonoBehaviour
             // window closes.
             if (countDown < 0 && showDay == 0)
             {
-                Facade.Instance.SendNotification((int)NOTIFICATION.TASK_NOT_OPEN);
+                Facade.Instance.SendNotification(NOTIFICATION.TASK_NOT_OPEN);
                 onClickClose(null);
             }
             else if (countDown < 0 && showDay > 0)
@@ -348,7 +348,7 @@ public class SevenTaskWndComponent : MonoBehaviour
             }
             else
             {
-                Facade.Instance.SendNotification((int)NOTIFICATION.SERVER_SNED_RETURN_ERROR_MSG, Game.GetLanguageByKey("SevenDay1000004"));
+                Facade.Instance.SendNotification(NOTIFICATION.SERVER_SNED_RETURN_ERROR_MSG, Game.GetLanguageByKey("SevenDay1000004"));
             }
         }
     }

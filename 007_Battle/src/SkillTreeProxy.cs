@@ -114,10 +114,10 @@ public class SkillTreeProxy : NetProxy
 
     private List<int> mListMSGInterests = new List<int>()
     {
-        (int)ProtoID.GS_ACK_ROLE_SKILL_LIST,
-        (int)ProtoID.GS_ACK_REQ_RESET_ROLE_SKILL,
-        (int)ProtoID.GS_ACK_UPDATE_ROLE_SKILL,
-        (int)ProtoID.GS_ACK_GIFT_SKILL_LIST,
+        ProtoID.GS_ACK_ROLE_SKILL_LIST,
+        ProtoID.GS_ACK_REQ_RESET_ROLE_SKILL,
+        ProtoID.GS_ACK_UPDATE_ROLE_SKILL,
+        ProtoID.GS_ACK_GIFT_SKILL_LIST,
     };
 
     public static new string NAME = "SkillTreeProxy";

@@ -155,7 +155,7 @@ public class SkillTreeWndComponent : MonoBehaviour
 					if (proxy != null)
 					{
 						need = proxy.eqskillOpenLevel[dropPos-1];
-						Facade.Instance.SendNotification((int)NotificationName.NOTIFI_ERROR_TIP,string.Format(Game.GetLanguageByKey("SkillTree0000018"),need));
+						Facade.Instance.SendNotification(NotificationName.NOTIFI_ERROR_TIP,string.Format(Game.GetLanguageByKey("SkillTree0000018"),need));
 					}
 				}
 			}
@@ -177,7 +177,7 @@ public class SkillTreeWndComponent : MonoBehaviour
 				// refused.
 				if (heavenSkillCount == 1)
 				{
-					Facade.Instance.SendNotification((int)NotificationName.NOTIFI_ERROR_TIP,Game.GetLanguageByKey("Des0xB10001"));
+					Facade.Instance.SendNotification(NotificationName.NOTIFI_ERROR_TIP,Game.GetLanguageByKey("Des0xB10001"));
 				}
 				else
 				{
@@ -286,22 +286,22 @@ public class SkillTreeWndComponent : MonoBehaviour
 			else if(!isPreSkillActive)
 			{
 				Game.GetAudioManager().PlayUIAudio(1002);
-				Facade.Instance.SendNotification((int)NotificationName.NOTIFI_ERROR_TIP,string.Format(Game.GetLanguageByKey("Des0xB10004"),prename,"1"));
+				Facade.Instance.SendNotification(NotificationName.NOTIFI_ERROR_TIP,string.Format(Game.GetLanguageByKey("Des0xB10004"),prename,"1"));
 			}
 			else if( isPreSkillActive && !isroleLevelLack )
 			{
 				Game.GetAudioManager().PlayUIAudio(1002);
-				Facade.Instance.SendNotification((int)NotificationName.NOTIFI_ERROR_TIP,Game.GetLanguageByKey("Des0xB10002"));
+				Facade.Instance.SendNotification(NotificationName.NOTIFI_ERROR_TIP,Game.GetLanguageByKey("Des0xB10002"));
 			}
 			else if( isPreSkillActive && isroleLevelLack && !isupPointLack )
 			{
 				Game.GetAudioManager().PlayUIAudio(1002);
-				Facade.Instance.SendNotification((int)NotificationName.NOTIFI_ERROR_TIP,Game.GetLanguageByKey("Des0xB10003"));
+				Facade.Instance.SendNotification(NotificationName.NOTIFI_ERROR_TIP,Game.GetLanguageByKey("Des0xB10003"));
 			}
 			else
 			{
 				Game.GetAudioManager().PlayUIAudio(1002);
-				Facade.Instance.SendNotification((int)NotificationName.NOTIFI_ERROR_TIP,string.Format(Game.GetLanguageByKey("Des0xB10004"),prename,data.preLevelLimit.ToString()));
+				Facade.Instance.SendNotification(NotificationName.NOTIFI_ERROR_TIP,string.Format(Game.GetLanguageByKey("Des0xB10004"),prename,data.preLevelLimit.ToString()));
 			}
 
 			return isUpdate;
@@ -511,7 +511,7 @@ public class SkillTreeWndComponent : MonoBehaviour
 		GuideProxy proxy = Facade.Instance.RetrieveProxy("GuideProxy") as GuideProxy;
 		if ( proxy.topForceGuideStep != null  && proxy.topForceGuideStep.guideID  == 101103)
         {
-            Facade.Instance.SendNotification((int)NotificationName.FORCE_GUIED_AFTERACTION_END);
+            Facade.Instance.SendNotification(NotificationName.FORCE_GUIED_AFTERACTION_END);
         }
 		
 	}
@@ -570,7 +570,7 @@ public class SkillTreeWndComponent : MonoBehaviour
 			if ( proxy.playerBaseInfo.level < skillgift.GiftOpenLv)
 			{
 				Game.GetAudioManager().PlayUIAudio(1002);
-				Facade.Instance.SendNotification((int)NotificationName.NOTIFI_ERROR_TIP,string.Format(Game.GetLanguageByKey("SkillTree0000024"),skillgift.GiftOpenLv));
+				Facade.Instance.SendNotification(NotificationName.NOTIFI_ERROR_TIP,string.Format(Game.GetLanguageByKey("SkillTree0000024"),skillgift.GiftOpenLv));
 			}
 			else
 			{

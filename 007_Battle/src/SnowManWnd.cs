@@ -10,11 +10,11 @@ public class SnowManWnd : BaseWnd
 
     private List<int> mListNotification = new List<int>()
     {
-        (int)NotificationName.SNOWMAN_QUES_INFO,
-        (int)NotificationName.SNOWMAN,
-        (int)NotificationName.SNOWMAN_STARTQUES,
-        (int)NotificationName.SNOWMAN_SHOWRESULT,
-        (int)NotificationName.SNOWMAN_FLASHEND
+        NotificationName.SNOWMAN_QUES_INFO,
+        NotificationName.SNOWMAN,
+        NotificationName.SNOWMAN_STARTQUES,
+        NotificationName.SNOWMAN_SHOWRESULT,
+        NotificationName.SNOWMAN_FLASHEND
     };
 
 
@@ -50,35 +50,35 @@ public class SnowManWnd : BaseWnd
 	public override void HandleNotification(INotification notification)
 	{
 		SnowManProxy snowmanproxy = Facade.RetrieveProxy(SnowManProxy.NAME) as SnowManProxy;
-		if (notification.ID == (int)NotificationName.SNOWMAN_QUES_INFO)
+		if (notification.ID == NotificationName.SNOWMAN_QUES_INFO)
 		{
 			if (snowManWndComp != null)
 			{
 				snowManWndComp.Init(snowmanproxy);
 			}
 		}
-		else if(notification.ID == (int)NotificationName.SNOWMAN)
+		else if(notification.ID == NotificationName.SNOWMAN)
 		{
 			if (snowManWndComp != null)
 			{
 				snowManWndComp.Init(snowmanproxy);
 			}
 		}
-		else if (notification.ID == (int)NotificationName.SNOWMAN_STARTQUES)
+		else if (notification.ID == NotificationName.SNOWMAN_STARTQUES)
 		{
 			if (snowManWndComp != null)
 			{
 				snowManWndComp.StarQues();
 			}
 		}
-		else if (notification.ID == (int)NotificationName.SNOWMAN_SHOWRESULT)
+		else if (notification.ID == NotificationName.SNOWMAN_SHOWRESULT)
 		{
 			if (snowManWndComp != null)
 			{
 				snowManWndComp.ShowResult();
 			}
 		}
-		else if (notification.ID == (int)NotificationName.SNOWMAN_FLASHEND)
+		else if (notification.ID == NotificationName.SNOWMAN_FLASHEND)
 		{
 			if (snowManWndComp != null)
 			{

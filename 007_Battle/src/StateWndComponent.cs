@@ -344,7 +344,7 @@ public class StateWndComponent : MonoBehaviour {
 
         if (proxy.difficultyInfoDic.Count > 0)
         {
-            if (proxy.difficultyInfoDic.ContainsKey((int)Difficulty.DIFFICULTY_2))
+            if (proxy.difficultyInfoDic.ContainsKey(Difficulty.DIFFICULTY_2))
             {
                 normalBtn.gameObject.SetActive(true);
                 hardBtn.gameObject.SetActive(true);
@@ -357,22 +357,22 @@ public class StateWndComponent : MonoBehaviour {
                 {
                     // Clicking the difficulty that is already active does nothing, which avoids
                     // rebuilding the map needlessly.
-                    if (proxy.curDifficultyType != (int)Difficulty.DIFFICULTY_1)
+                    if (proxy.curDifficultyType != Difficulty.DIFFICULTY_1)
                     {
                         //音效
-                        Game.GetAudioManager().PlayUIAudio((int)AudioConst.UI_BTN_SHIJUEMUGUAN, 0f);
-                        proxy.curDifficultyType = (int)Difficulty.DIFFICULTY_1;
+                        Game.GetAudioManager().PlayUIAudio(AudioConst.UI_BTN_SHIJUEMUGUAN, 0f);
+                        proxy.curDifficultyType = Difficulty.DIFFICULTY_1;
                         pveUIWndComp.ShowPVEWorldMap(proxy, true);
                     }
                 };
 
                 UIEventListener.Get(hardBtn.gameObject).onClick = (go) =>
                 {
-                    if (proxy.curDifficultyType != (int)Difficulty.DIFFICULTY_2)
+                    if (proxy.curDifficultyType != Difficulty.DIFFICULTY_2)
                     {
                         //音效
-                        Game.GetAudioManager().PlayUIAudio((int)AudioConst.UI_BTN_SHIJUEMUGUAN, 0f);
-                        proxy.curDifficultyType = (int)Difficulty.DIFFICULTY_2;
+                        Game.GetAudioManager().PlayUIAudio(AudioConst.UI_BTN_SHIJUEMUGUAN, 0f);
+                        proxy.curDifficultyType = Difficulty.DIFFICULTY_2;
                         pveUIWndComp.ShowPVEWorldMap(proxy, true);
                     }
                 };
@@ -387,7 +387,7 @@ public class StateWndComponent : MonoBehaviour {
         switch (proxy.curDifficultyType)
         {
             //当前的难度是困难的
-            case (int)Difficulty.DIFFICULTY_2:
+            case Difficulty.DIFFICULTY_2:
                 hardLevelObj.SetActive(true);
                 normalLevelObj.SetActive(false);
                 normalSprite.spriteName = "SG_UI_ACustomsPass_BTNCHOOSE2";
@@ -403,7 +403,7 @@ public class StateWndComponent : MonoBehaviour {
                 break;
 
             //如果是普通的难度
-            case (int)Difficulty.DIFFICULTY_1:
+            case Difficulty.DIFFICULTY_1:
                 hardLevelObj.SetActive(false);
                 normalLevelObj.SetActive(true);
                 normalSprite.spriteName = "SG_UI_ACustomsPass_BTNCHOOSE2LIGHT";
@@ -433,7 +433,7 @@ public class StateWndComponent : MonoBehaviour {
 
                 if (pveUIWndComp.muOpenPanel != null)
                 {
-                    Game.GetAudioManager().PlayUIAudio((int)AudioConst.BATTLE_UI_MENG_OPEN, 0f);
+                    Game.GetAudioManager().PlayUIAudio(AudioConst.BATTLE_UI_MENG_OPEN, 0f);
                     pveUIWndComp.muOpenPanel.SetActive(true);
                     StartCoroutine(ShowNewMuEnd());
                 }
@@ -597,12 +597,12 @@ public class StateWndComponent : MonoBehaviour {
                     // The return button is hidden while the chapter points view is shown.
                     returnBtn.gameObject.SetActive(false);
 
-                    Game.GetAudioManager().PlayUIAudio((int)AudioConst.UI_BTN_SHIJUEMUGUAN, 0f);
+                    Game.GetAudioManager().PlayUIAudio(AudioConst.UI_BTN_SHIJUEMUGUAN, 0f);
                 }
                 else
                 {
-                    Facade.Instance.SendNotification((int)NotifyType.ErrorCodeTips, Game.GetLanguageByKey("StateMapNotOpen"));
-                    Game.GetAudioManager().PlayUIAudio((int)AudioConst.UI_BTN_NO, 0f);
+                    Facade.Instance.SendNotification(NotifyType.ErrorCodeTips, Game.GetLanguageByKey("StateMapNotOpen"));
+                    Game.GetAudioManager().PlayUIAudio(AudioConst.UI_BTN_NO, 0f);
                 }
             }
         }
@@ -627,13 +627,13 @@ public class StateWndComponent : MonoBehaviour {
         Game.Instance().PopKeyPressedCallBack();
 
         //音效
-        Game.GetAudioManager().PlayUIAudio((int)AudioConst.UI_BTN_CLICK, 0f);
+        Game.GetAudioManager().PlayUIAudio(AudioConst.UI_BTN_CLICK, 0f);
 
         // When the main scene is not loaded, returning goes through a loading fade whose end
         // callback does the swap. Otherwise the windows are swapped at once.
         if (!Game.GetScenesManager().IsSceneLoaded(MainScene.NAME))
         {          
-            Facade.Instance.SendNotification((int)NotifyType.SceneLoadingFadeIn, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
+            Facade.Instance.SendNotification(NotifyType.SceneLoadingFadeIn, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
         }
         else
         {

@@ -166,10 +166,10 @@ public class TalentChooseCardWndComponent : MonoBehaviour
 
 		//设置确认界面数据显示钻石数量
 		setConfirmPanel ();
-        talentChooseCardOnceDrawConsume = DBStore.instance.getTalentBase((int)TalentCfg.CARD_ALLCONSUME);
+        talentChooseCardOnceDrawConsume = DBStore.instance.getTalentBase(TalentCfg.CARD_ALLCONSUME);
 		onceConsume = talentChooseCardOnceDrawConsume.Value2;            //单抽需要消耗的钻石数
 
-        TalentBase talentChooseCardOnceDrawHintInfo = DBStore.instance.getTalentBase((int)TalentCfg.CARD_ALLPROPORTION);
+        TalentBase talentChooseCardOnceDrawHintInfo = DBStore.instance.getTalentBase(TalentCfg.CARD_ALLPROPORTION);
 		onceTalentCoin = talentChooseCardOnceDrawHintInfo.Value2;		//生成的卡券的数量
 		talentCointType = talentChooseCardOnceDrawHintInfo.Value1;       //卡券的类型
 
@@ -336,7 +336,7 @@ public class TalentChooseCardWndComponent : MonoBehaviour
 		confirmPanel.SetActive (false);
 
 		//设置确认重置按钮上的钻石消耗数量
-        TalentBase talentReset = DBStore.instance.getTalentBase((int)TalentCfg.CARD_REST);
+        TalentBase talentReset = DBStore.instance.getTalentBase(TalentCfg.CARD_REST);
 		// The cost text comes from the CARD_REST row. Value2 is the diamond price of a paid reset.
 		confirmPanel_DiamondCount.text = string.Format("{0}{1}","[b]",talentReset.Value2);
 	}
@@ -535,7 +535,7 @@ public class TalentChooseCardWndComponent : MonoBehaviour
 	public void IsHaveVouchers() 
 	{
 		var playerBagProxy = Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
-        var talentBase = DBStore.instance.getTalentBase((int)TalentCfg.CARD_DJQID);
+        var talentBase = DBStore.instance.getTalentBase(TalentCfg.CARD_DJQID);
 		VouchersID = talentBase.Value1;
 
 		// The count is reset first, so it stays 0 when no bag item matches the voucher ID from the
@@ -700,7 +700,7 @@ public class TalentChooseCardWndComponent : MonoBehaviour
 		{
 			freeReset.SetActive(false);
 			resetCost.gameObject.SetActive(true);
-            TalentBase talentReset = DBStore.instance.getTalentBase((int)TalentCfg.CARD_REST);
+            TalentBase talentReset = DBStore.instance.getTalentBase(TalentCfg.CARD_REST);
 			if(playerProxy.diamond >= talentReset.Value2) 
 			{
 				resetCost.text = string.Format("{0}{1}","[b]",talentReset.Value2);
@@ -761,7 +761,7 @@ public class TalentChooseCardWndComponent : MonoBehaviour
 	//玩家点击了界面上的重置后会相应的处理函数
 	void OnClickConfirmPanel_Sure()
 	{
-        TalentBase talentReset = DBStore.instance.getTalentBase((int)TalentCfg.CARD_REST);
+        TalentBase talentReset = DBStore.instance.getTalentBase(TalentCfg.CARD_REST);
 		int cost = talentReset.Value2;
 		// Diamonds are checked on the client before sending. If there are not enough, the player
 		// is offered the recharge window instead.

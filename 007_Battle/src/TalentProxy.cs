@@ -23,8 +23,8 @@ public class TalentProxy : NetProxy
 
     private List<int> mListMSGInitersts = new List<int>()
     {
-        (int)Notifications.NW_TALENT_UP_DATA,
-        (int)Notifications.NW_HERO_AWAKE_UPDATA,
+        Notifications.NW_TALENT_UP_DATA,
+        Notifications.NW_HERO_AWAKE_UPDATA,
     };
 
     /// <summary>

@@ -75,7 +75,7 @@ public class TaskWnd : BaseWnd
     {
         base.HandleNotification(notification);
 
-        if (notification.ID == (int)NOTIFICATION.TASK_GETDAILYTASKDATA_BACK)
+        if (notification.ID == NOTIFICATION.TASK_GETDAILYTASKDATA_BACK)
         {
             if (mTaskWndCmp != null)
             {
@@ -84,7 +84,7 @@ public class TaskWnd : BaseWnd
                 mTaskWndCmp.ResetTaskList();
             }
         }
-        else if (notification.ID == (int)NOTIFICATION.TASK_FINISH_BACK)
+        else if (notification.ID == NOTIFICATION.TASK_FINISH_BACK)
         {
             if (mTaskWndCmp != null)
             {
@@ -92,21 +92,21 @@ public class TaskWnd : BaseWnd
                     false);
             }
         }
-        else if (notification.ID == (int)NOTIFICATION.TASK_BUY_BACK)
+        else if (notification.ID == NOTIFICATION.TASK_BUY_BACK)
         {
             if (mTaskWndCmp != null)
             {
                 mTaskWndCmp.ResetTaskList();
             }
         }
-        else if (notification.ID == (int)NOTIFICATION.TASK_DELETE_BACK)
+        else if (notification.ID == NOTIFICATION.TASK_DELETE_BACK)
         {
             if (mTaskWndCmp != null)
             {
                 mTaskWndCmp.ResetTaskList();
             }
         }
-        else if (notification.ID == (int)NOTIFICATION.PLAYER_INFO_UPDATE_NOTIFY)
+        else if (notification.ID == NOTIFICATION.PLAYER_INFO_UPDATE_NOTIFY)
         {
             // Only records that player info changed; nothing in this window reads the flag.
             s_levelUpdate = true;
@@ -120,11 +120,11 @@ public class TaskWnd : BaseWnd
 
     private List<int> mListNotification = new List<int>()
     {
-        (int)NOTIFICATION.TASK_GETDAILYTASKDATA_BACK,
-        (int)NOTIFICATION.TASK_FINISH_BACK,
-        (int)NOTIFICATION.TASK_BUY_BACK,
-        (int)NOTIFICATION.TASK_DELETE_BACK,
-        (int)NOTIFICATION.PLAYER_INFO_UPDATE_NOTIFY
+        NOTIFICATION.TASK_GETDAILYTASKDATA_BACK,
+        NOTIFICATION.TASK_FINISH_BACK,
+        NOTIFICATION.TASK_BUY_BACK,
+        NOTIFICATION.TASK_DELETE_BACK,
+        NOTIFICATION.PLAYER_INFO_UPDATE_NOTIFY
     };
 
 

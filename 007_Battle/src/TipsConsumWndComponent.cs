@@ -99,7 +99,7 @@ public class TipsConsumWndComponent : MonoBehaviour
 
                     // Material items use a fixed bag sprite; other items hide the sprite and hang
                     // a 3D icon under it, scaled to 0.4.
-                    if(item.ItemType == (int)ItemType.MATERIAL)
+                    if(item.ItemType == ItemType.MATERIAL)
                     {
                         back.spriteName = "SG_UI_BBag_SPK1";
                         back.enabled = true;
@@ -152,13 +152,13 @@ public class TipsConsumWndComponent : MonoBehaviour
         // The window is closed before the proxy callback runs.
         UIEventListener.Get(yesTs.gameObject).onClick = (UnityEngine.GameObject go) =>
         {
-            Game.GetAudioManager().PlayUIAudio((int)ResCommon.AudioCommon.CLICK_MUSIC);
+            Game.GetAudioManager().PlayUIAudio(ResCommon.AudioCommon.CLICK_MUSIC);
             Game.GetUIManager().CloseWnd(TipsConsumWnd.NAME);
             proxy.WhenClickYes();
         };
         UIEventListener.Get(noTs.gameObject).onClick = (UnityEngine.GameObject go) =>
         {
-            Game.GetAudioManager().PlayUIAudio((int)ResCommon.AudioCommon.CLICK_MUSIC);
+            Game.GetAudioManager().PlayUIAudio(ResCommon.AudioCommon.CLICK_MUSIC);
             Game.GetUIManager().CloseWnd(TipsConsumWnd.NAME);
             proxy.WhenClickNo();
         };

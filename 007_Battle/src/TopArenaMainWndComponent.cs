@@ -921,7 +921,7 @@ public class TopArenaMainWndComponent : MonoBehaviour
     {
         // The shop type is set before the window opens and isRecvData is reset before the request,
         // so the window waits for fresh peak-shop items.
-        PlayerShopWnd.mTypeSign = (int)EShopType.PEAK_SHOP;
+        PlayerShopWnd.mTypeSign = EShopType.PEAK_SHOP;
         Game.GetUIManager().OpenWnd(PlayerShopWnd.NAME, true, true, null, EUILayer.MaxLayer);
         var proxy = Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
         if (proxy != null)

@@ -222,7 +222,7 @@ public class UIIconManager : MonoBehaviour
         {
             // An invalid career hides the badge; any other value takes index 1 of the job icon
             // pair.
-            if(job == (int)PLAYERCAREER.INVALIDCAREER)
+            if(job == PLAYERCAREER.INVALIDCAREER)
             {
                 this.job.gameObject.SetActive(false);
             }
@@ -486,7 +486,7 @@ public class UIIconManager : MonoBehaviour
             string iconStr = string.Empty;
             // Only normal heroes change the icon; other types and unknown ids keep the current
             // sprite.
-            if (null != DBStore.instance.getHero(heroId) && DBStore.instance.getHero(heroId).HeroType ==  (int)TYPE_HERO.eTypeHeroNor)
+            if (null != DBStore.instance.getHero(heroId) && DBStore.instance.getHero(heroId).HeroType ==  TYPE_HERO.eTypeHeroNor)
             {
                 iconStr = MountProxy.GetRoleIconByTitleID(heroId, title);
                 // The sprite is only swapped when an atlas exists for the name, so a missing icon

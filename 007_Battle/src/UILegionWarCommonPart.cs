@@ -402,7 +402,7 @@ public class UILegionWarCommonPart : MonoBehaviour
 			}
 			else
 			{
-				((INotifier)Facade.Instance).SendNotification((int)NotifyTypes.LoadCompleteFadeInHead, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
+				((INotifier)Facade.Instance).SendNotification(NotifyTypes.LoadCompleteFadeInHead, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
 			}
         }
         else if (clickBtn.name.Equals("Chat Button"))
@@ -427,7 +427,7 @@ public class UILegionWarCommonPart : MonoBehaviour
 		{
 			Game.GetAudioManager().PlayUIAudio(1001);
 
-		    LeagueFightProxy.SendReqBuyAlive((byte)proxy.byCityId, (int)Buy_Alive_Type.BUY_ALIVE_ITEM);
+		    LeagueFightProxy.SendReqBuyAlive((byte)proxy.byCityId, Buy_Alive_Type.BUY_ALIVE_ITEM);
 		}
 		else if (clickBtn.name.Equals("BtnResurrection1"))
 		{
@@ -435,7 +435,7 @@ public class UILegionWarCommonPart : MonoBehaviour
 			// The server request goes out only when the diamond check passes for the revive price.
 			if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_DIAMOND, (int)proxy.userDead.dwBuyAliveNum))
 			{
-			    LeagueFightProxy.SendReqBuyAlive((byte)proxy.byCityId, (int)Buy_Alive_Type.BUY_ALIVE_DIAMOND);
+			    LeagueFightProxy.SendReqBuyAlive((byte)proxy.byCityId, Buy_Alive_Type.BUY_ALIVE_DIAMOND);
 			}
 		}
 		else if(clickBtn.name.Equals("RuleButton"))
@@ -529,7 +529,7 @@ public class UILegionWarCommonPart : MonoBehaviour
 	{
 		if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_DIAMOND, (int)proxy.userDead.dwBuyAliveNum))
 		{
-			LeagueFightProxy.SendReqBuyAlive((byte)proxy.byCityId, (int)Buy_Alive_Type.BUY_ALIVE_DIAMOND);
+			LeagueFightProxy.SendReqBuyAlive((byte)proxy.byCityId, Buy_Alive_Type.BUY_ALIVE_DIAMOND);
 		}
 	}
 
@@ -543,7 +543,7 @@ public class UILegionWarCommonPart : MonoBehaviour
 
 	private void SendClose()
 	{
-		((INotifier)Facade.Instance).SendNotification((int)NotifyTypes.LoadCompleteFadeInHead, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
+		((INotifier)Facade.Instance).SendNotification(NotifyTypes.LoadCompleteFadeInHead, new TopLoadingWnd.SceneLoadingFadeInEnd(FadeInSceneLoadingEnd));
 	}
 
 	private void FadeInSceneLoadingEnd()

@@ -745,7 +745,7 @@ public class UIManager : MonoBehaviour, IMediator
         // closed.
         if (strWndName == PlayerVIPWnd.NAME && VIPProxy.mPanelRechargeSign && !VIPProxy.IsOpenPay)
         {
-            Facade.Instance.SendNotification((int)EView.SHOW_OKWND, Game.GetLanguageByKey("ErrorTestcode000001"));
+            Facade.Instance.SendNotification(EView.SHOW_OKWND, Game.GetLanguageByKey("ErrorTestcode000001"));
             return;
         }
         if (strWndName == PlayerGangWnd.NAME)

@@ -387,7 +387,7 @@ public class UI_CampEmbattle : MonoBehaviour
             //判断主角
             if (heroproxy.getHeroBaseInfo(go.GetComponent<EmbattleFormationPos>().muid).is_leader)
             {
-                Facade.Instance.SendNotification((int)GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormEro000001"));
+                Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormEro000001"));
                 myEFP[go.GetComponent<EmbattleFormationPos>().pos - 1].EffOne(twoTime);
                 Game.GetAudioManager().PlayUIAudio(1002);
                 return;
@@ -471,7 +471,7 @@ public class UI_CampEmbattle : MonoBehaviour
         if (sum >= MaxSum)
         {
             sum = MaxSum;
-            Facade.Instance.SendNotification((int)GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormEro000003"));
+            Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormEro000003"));
             Game.GetAudioManager().PlayUIAudio(1002);
             for (int i = 0; i < heroPosDic.Count; i++)
             {
@@ -956,7 +956,7 @@ public class UI_CampEmbattle : MonoBehaviour
             }
             else
             {
-                Facade.Instance.SendNotification((int)GameEvent.UI_ADDLOG, Game.GetLanguageByKey("CampMineDes00004"));
+                Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("CampMineDes00004"));
                 Game.GetAudioManager().PlayUIAudio(1002);
             }
         }
@@ -1094,7 +1094,7 @@ public class UI_CampEmbattle : MonoBehaviour
     {
         Hero heroInfo = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(uid);
         FormRestrict restrict = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getFormRestrict(1);
-        Facade.Instance.SendNotification((int)GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormRestrict100001", Game.GetLanguageByKey(restrict.Langrage), heroCountMeet(heroInfo.HeroID).count, Game.GetLanguageByKey(CommonDefine.SetJobTips(heroInfo.Job))));
+        Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormRestrict100001", Game.GetLanguageByKey(restrict.Langrage), heroCountMeet(heroInfo.HeroID).count, Game.GetLanguageByKey(CommonDefine.SetJobTips(heroInfo.Job))));
     }
 
     /// <summary>

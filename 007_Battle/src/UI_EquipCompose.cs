@@ -69,7 +69,7 @@ public class UI_EquipCompose : MonoBehaviour {
 
 	public void EndMove()
 	{
-		Facade.Instance.SendNotification ((int)UI2EventHandle.ShowPrompt,string.Format(Game.GetLanguageByKey("MountEquipMakeSuccess")));
+		Facade.Instance.SendNotification (UI2EventHandle.ShowPrompt,string.Format(Game.GetLanguageByKey("MountEquipMakeSuccess")));
 
 		MoveSpritebg.gameObject.SetActive(false);
 		RefreshEquip();
@@ -561,7 +561,7 @@ IDCount count = new IDCount();
 		//坐骑需要的材料
 		if(!define.MountEquipContent(tid,1))
 		{
-			Facade.Instance.SendNotification ((int)UI2EventHandle.ShowPrompt,Game.GetLanguageByKey("MountLackingMaterial"));
+			Facade.Instance.SendNotification (UI2EventHandle.ShowPrompt,Game.GetLanguageByKey("MountLackingMaterial"));
 			return;
 		}
 

@@ -372,7 +372,7 @@ public class UI_HeroFragmentData : MonoBehaviour {
 
 			heroModel = model;			
 			model.transform.parent = modelPar;
-			modelPar.gameObject.layer = (int)JoystickController.PhysicsLayerState.wangGe;
+			modelPar.gameObject.layer = JoystickController.PhysicsLayerState.wangGe;
 			// Applied as a raw quaternion, this gives a half turn around Y, so the model faces the
 			// camera.
 			model.transform.localRotation =new Quaternion(0, 180, 0 ,0);
@@ -395,7 +395,7 @@ public class UI_HeroFragmentData : MonoBehaviour {
 		
 		shadeModel = model;		
 		model.transform.parent = modelPar;
-		modelPar.gameObject.layer =  (int)JoystickController.PhysicsLayerState.wangGe;
+		modelPar.gameObject.layer =  JoystickController.PhysicsLayerState.wangGe;
 		model.transform.localRotation =new Quaternion(0, 180, 0 ,0);
 		model.transform.localScale = new Vector3(s,s,s);
 		model.transform.localPosition = Vector3.zero;		

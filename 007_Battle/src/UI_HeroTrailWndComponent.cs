@@ -606,7 +606,7 @@ public class UI_HeroTrailWndComponent : MonoBehaviour
     }
     public void ServerBoxData()
     {
-        Game.GetAudioManager().PlayUIAudio((int)AudioId.Box, 0);
+        Game.GetAudioManager().PlayUIAudio(AudioId.Box, 0);
         enemyModel.treasureCoord.transform.FindChild("Gold").GetComponent<Animation>().Play();
         enemyModel.eff4.gameObject.SetActive(true);
         // The box is hidden and the reward is shown only after the "Take 001" clip has played
@@ -719,7 +719,7 @@ public class UI_HeroTrailWndComponent : MonoBehaviour
     public void MSGReset(GameObject go)
     {
         UnityEngine.Debug.Log("重置");
-        Game.GetAudioManager().PlayUIAudio((int)AudioId.Button_Click,0);
+        Game.GetAudioManager().PlayUIAudio(AudioId.Button_Click,0);
         PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         HeroTrialProxy heroTrialProxy = Facade.Instance.RetrieveProxy(HeroTrialProxy.NAME) as HeroTrialProxy;
         int reset = heroTrialProxy.trialTollgate.freeReliveUsedCount;
@@ -757,7 +757,7 @@ public class UI_HeroTrailWndComponent : MonoBehaviour
     void MSGExploitShop(GameObject go)
     {
         UnityEngine.Debug.Log("商店");
-        Game.GetAudioManager().PlayUIAudio((int)AudioId.Button_Click, 0);
+        Game.GetAudioManager().PlayUIAudio(AudioId.Button_Click, 0);
         Game.GetUIManager().OpenWnd(PlayerShopWnd.NAME, true, false, null, EUILayer.MaxLayer);
         MallProxy mallProxy = Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
         if (mallProxy != null)

@@ -385,7 +385,7 @@ public class UI_MountPreviewWnd : MonoBehaviour {
         GameObject mod = Instantiate(obj) as GameObject;
         Skin skin = DBStore.instance.getSkin(tid);
         mountModel = mod;
-        NGUITools.SetLayer(mod, (int)ELayer.ModelRT);
+        NGUITools.SetLayer(mod, ELayer.ModelRT);
         float scale = 256;
         mod.transform.parent = modelPar;
         mod.transform.localEulerAngles = Vector3.zero;
@@ -402,7 +402,7 @@ public class UI_MountPreviewWnd : MonoBehaviour {
         NGUITools.DestroyImmediate(shadowModel);
         GameObject mod = Instantiate(obj) as GameObject;
         shadowModel = mod;
-        NGUITools.SetLayer(mod, (int)ELayer.ModelRT);
+        NGUITools.SetLayer(mod, ELayer.ModelRT);
         mod.transform.parent = this.modelPar;
         mod.transform.localEulerAngles = Vector3.zero;
         mod.transform.localPosition = Vector3.zero;

@@ -11,7 +11,7 @@ public class WareFareWnd : BaseWnd
 
     private WareFareWndComponent wndComponent;
 
-    private List<int> mListNotification = new List<int>() { (int)EMsgID.MsgID_UserInfo_UpdateNotice, (int)EMsgID.MsgID_WareFare_Notice };
+    private List<int> mListNotification = new List<int>() { EMsgID.MsgID_UserInfo_UpdateNotice, EMsgID.MsgID_WareFare_Notice };
     public override IList<int> ListNotificationInterests()
     {
         return this.mListNotification;
@@ -24,14 +24,14 @@ public class WareFareWnd : BaseWnd
     public override void HandleNotification(INotification notification)
     {
         base.HandleNotification(notification);
-        if (notification.ID == (int)EMsgID.MsgID_UserInfo_UpdateNotice)
+        if (notification.ID == EMsgID.MsgID_UserInfo_UpdateNotice)
         {
             if (wndComponent != null)
             {
                 wndComponent.Show();
             }
         }
-        if (notification.ID == (int)EMsgID.MsgID_WareFare_Notice)
+        if (notification.ID == EMsgID.MsgID_WareFare_Notice)
         {
             if (wndComponent != null)
             {
@@ -145,7 +145,7 @@ public class WareFareWndComponent : MonoBehaviour
             //第一个就是钻石
             foreach (var v in player.wareFareStatus.items)
             {
-                if (v.id == (int)GameConstDefine.ItemID.Diamond)
+                if (v.id == GameConstDefine.ItemID.Diamond)
                 {
                     rewarDiamond = (int)v.count;
                     break;

@@ -234,8 +234,8 @@ namespace Battle
 			
 			if(atkInfo.specialCamera)
 			{
-				Action bgn_1_Action = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.TextEvt_BattlePassiveShowBgn];
-				Action end_1_Action = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.TextEvt_BattlePassiveShowEnd];
+				Action bgn_1_Action = atkInfo.globalEvtActionDic[GlobalUIEvent.TextEvt_BattlePassiveShowBgn];
+				Action end_1_Action = atkInfo.globalEvtActionDic[GlobalUIEvent.TextEvt_BattlePassiveShowEnd];
 				pointEvt.AddTriggeredAction(bgn_1_Action);
 				bgn_1_Action.GetEndEvent().AddTriggeredAction(end_1_Action);
 				pointEvt = end_1_Action.GetEndEvent();
@@ -361,8 +361,8 @@ namespace Battle
 			
 			if(atkInfo.specialCamera)
 			{
-				Action bgn_2_Action = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.TextEvt_AttackerAddSkillNameBgn];
-				Action end_2_Action = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.TextEvt_AttackerAddSkillNameEnd];
+				Action bgn_2_Action = atkInfo.globalEvtActionDic[GlobalUIEvent.TextEvt_AttackerAddSkillNameBgn];
+				Action end_2_Action = atkInfo.globalEvtActionDic[GlobalUIEvent.TextEvt_AttackerAddSkillNameEnd];
 				pointEvt.AddTriggeredAction(bgn_2_Action);
 				bgn_2_Action.GetEndEvent().AddTriggeredAction(end_2_Action);
 				pointEvt = end_2_Action.GetEndEvent();
@@ -398,8 +398,8 @@ namespace Battle
 				
 				if(atkInfo.specialCamera)
 				{
-					Action bgn_3_Action = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.TextEvt_AttackerAtkActionBgn];
-					Action end_3_Action = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.TextEvt_AttackerAtkActionEnd];
+					Action bgn_3_Action = atkInfo.globalEvtActionDic[GlobalUIEvent.TextEvt_AttackerAtkActionBgn];
+					Action end_3_Action = atkInfo.globalEvtActionDic[GlobalUIEvent.TextEvt_AttackerAtkActionEnd];
 					pointEvt.AddTriggeredAction(bgn_3_Action);
 					bgn_3_Action.GetEndEvent().AddTriggeredAction(end_3_Action);
 					pointEvt = end_3_Action.GetEndEvent();
@@ -498,8 +498,8 @@ namespace Battle
 				multiAtkCamShakeEmpAc = new EmptyAction();
 			}
 			
-			Action startShowMainHpAc = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.DirectorEvt_StartShowMainHpOnHitPoint];
-			Action endShowMainHpAc = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.DirectorEvt_EndShowMainHpOnHitPoint];
+			Action startShowMainHpAc = atkInfo.globalEvtActionDic[GlobalUIEvent.DirectorEvt_StartShowMainHpOnHitPoint];
+			Action endShowMainHpAc = atkInfo.globalEvtActionDic[GlobalUIEvent.DirectorEvt_EndShowMainHpOnHitPoint];
 			if(atkInfo.specialCamera && !string.IsNullOrEmpty(atkInfo.skill.AttackAction))
 			{
 				attackerAtkUnLoopAcOfMid.GetStartEvent().AddTriggeredAction(startShowMainHpAc);
@@ -507,9 +507,9 @@ namespace Battle
 				endShowMainHpAc.GetEndEvent().AddTriggeredAction(empAcLastEvt);
 			}
 			
-			Action beginCamSmallMoveAc = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.DirectorEvt_BeginCamSmallMove];
-			Action endCamSmallMoveAc = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.DirectorEvt_EndCamSmallMove];
-			Action beginAtkHitCamSmallMoveAc = atkInfo.globalEvtActionDic[(int)GlobalUIEvent.DirectorEvt_BeginAtkHitCamSmallMove];
+			Action beginCamSmallMoveAc = atkInfo.globalEvtActionDic[GlobalUIEvent.DirectorEvt_BeginCamSmallMove];
+			Action endCamSmallMoveAc = atkInfo.globalEvtActionDic[GlobalUIEvent.DirectorEvt_EndCamSmallMove];
+			Action beginAtkHitCamSmallMoveAc = atkInfo.globalEvtActionDic[GlobalUIEvent.DirectorEvt_BeginAtkHitCamSmallMove];
 			foreach(KeyValuePair<uint,List<Damage>> pair in atkInfo.destUnitDamageListDic)
 			{
 				uint destUnitId = pair.Key;

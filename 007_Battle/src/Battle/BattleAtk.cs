@@ -290,49 +290,49 @@ namespace Battle
 			theAtkInfo.globalEvtActionDic = new Dictionary<int, EmptyAction>();
 
 			EmptyAction theAtkAnimStartAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.AtkAnimStart, theAtkAnimStartAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.AtkAnimStart, theAtkAnimStartAction);
 
 			EmptyAction theAtkAnimEnd1Action = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.AtkAnimEnd1, theAtkAnimEnd1Action);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.AtkAnimEnd1, theAtkAnimEnd1Action);
 
 			EmptyAction theEnd1RngAtkStartAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.End1RngAtkStart, theEnd1RngAtkStartAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.End1RngAtkStart, theEnd1RngAtkStartAction);
 
 			EmptyAction theEnd1RngAtkEndAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.End1RngAtkEnd, theEnd1RngAtkEndAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.End1RngAtkEnd, theEnd1RngAtkEndAction);
 
 			EmptyAction theAtkAnimEnd2Action = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.AtkAnimEnd2, theAtkAnimEnd2Action);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.AtkAnimEnd2, theAtkAnimEnd2Action);
 
 			EmptyAction theGmshIniAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.GmshIni, theGmshIniAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.GmshIni, theGmshIniAction);
 
 			EmptyAction theGmshEndAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.GmshEnd, theGmshEndAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.GmshEnd, theGmshEndAction);
 
 			EmptyAction theCamIniAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.CamIni, theCamIniAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.CamIni, theCamIniAction);
 
 			EmptyAction theCamObj1Action = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.CamObj1, theCamObj1Action);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.CamObj1, theCamObj1Action);
 
 			EmptyAction theCamObj2Action = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.CamObj2, theCamObj2Action);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.CamObj2, theCamObj2Action);
 
 			EmptyAction theCamOriginalAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.CamOriginal, theCamOriginalAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.CamOriginal, theCamOriginalAction);
 
 			EmptyAction theCamOriginalFadeInAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.CamOriginalFadeIn, theCamOriginalFadeInAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.CamOriginalFadeIn, theCamOriginalFadeInAction);
 
 			EmptyAction theCamEndAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.CamEnd, theCamEndAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.CamEnd, theCamEndAction);
 
 			EmptyAction theEffObj1AttachAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.EffObj1Attach, theEffObj1AttachAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.EffObj1Attach, theEffObj1AttachAction);
 
 			EmptyAction theEffObj1DetachAction = new EmptyAction();
-			theAtkInfo.globalEvtActionDic.Add((int)SkillEvent.EffObj1Detach, theEffObj1DetachAction);
+			theAtkInfo.globalEvtActionDic.Add(SkillEvent.EffObj1Detach, theEffObj1DetachAction);
 			#endregion
 
 			bool isCurrStateMatchBraveCond;

@@ -70,8 +70,8 @@ namespace Battle
 				{
 					// With a close-up, the attacker moves back only after the CamObj2 and
 					// CamOriginal events have run.
-					Action theCamObj2Action = atkInfo.globalEvtActionDic[(int)SkillEvent.CamObj2];
-					Action theCamOriginalAction = atkInfo.globalEvtActionDic[(int)SkillEvent.CamOriginal];
+					Action theCamObj2Action = atkInfo.globalEvtActionDic[SkillEvent.CamObj2];
+					Action theCamOriginalAction = atkInfo.globalEvtActionDic[SkillEvent.CamOriginal];
 				theFirstEvt.AddTriggeredAction(theCamObj2Action);
 					theCamObj2Action.GetEndEvent().AddTriggeredAction(theCamOriginalAction);
 					theCamOriginalAction.GetEndEvent().AddTriggeredAction(actorMoveBackAction);

@@ -93,8 +93,8 @@ namespace Battle
 				{
 					throw new UnityEngine.UnityException("wrong!");
 				}
-				Action theCamOriginalFadeInAction = atkInfo.globalEvtActionDic[(int)SkillEvent.CamOriginalFadeIn];
-				Action theCamEndAction = atkInfo.globalEvtActionDic[(int)SkillEvent.CamEnd];
+				Action theCamOriginalFadeInAction = atkInfo.globalEvtActionDic[SkillEvent.CamOriginalFadeIn];
+				Action theCamEndAction = atkInfo.globalEvtActionDic[SkillEvent.CamEnd];
 				theFirstEvt.AddTriggeredAction(theCamOriginalFadeInAction);
 				theCamOriginalFadeInAction.GetEndEvent().AddTriggeredAction(theCamEndAction);
 				theFirstEvt = theCamEndAction.GetEndEvent();

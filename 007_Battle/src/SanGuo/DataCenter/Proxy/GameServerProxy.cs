@@ -83,7 +83,7 @@ namespace SanGuo.DataCenter.Proxy
                 if (netEvent.head.uMsgErrno == (int)Game.ELogout.LO_ROLE_NAME_CONFLICT)
                 {
                     UnityEngine.Debug.Log("NET_ID_DEFINE.ID.NtyMsgLogoutGame ");
-                    Facade.SendNotification((int)GUINotifyID.NOTIFY_TOPWND_TIP, Game.GetLanguageByKey("LoginUI0052"));
+                    Facade.SendNotification(GUINotifyID.NOTIFY_TOPWND_TIP, Game.GetLanguageByKey("LoginUI0052"));
                 }
                 BackToLobby();
             }
@@ -122,7 +122,7 @@ namespace SanGuo.DataCenter.Proxy
         }
         public void BackToLobby()
         {
-            SendNotification((int)GUINotifyID.NOTIFY_STARTSCENELOADANIM, new TopLoadingWnd.SceneLoadingFadeInEnd(_backToLobby));
+            SendNotification(GUINotifyID.NOTIFY_STARTSCENELOADANIM, new TopLoadingWnd.SceneLoadingFadeInEnd(_backToLobby));
         }
 
         private byte[] StringToFixedBytes(string str, int fixedLen)
