@@ -83,7 +83,7 @@ public class ActiveShopBuyWnd : MonoBehaviour
                 m_des.text = string.Format("{0}{1}{2}", m_des.text, "\n\n", Game.GetLanguageByKey(e.ItemDes1));
             }
 
-			ShowIcon(m_icon, (int)e.ItemID,IconType.ItemIcon, 0);
+			ShowIcon(m_icon, e.ItemID,IconType.ItemIcon, 0);
 
 
             uint count = 0;
@@ -199,14 +199,14 @@ public class ActiveShopBuyWnd : MonoBehaviour
 			GameObject obj = transPar.GetChild(i).gameObject;
 			if (obj.name == "IconPrefab(Clone)")
 			{
-				go = Game.GetResourceManager().GetIconByKey(obj, (int)heroId, iconType, 20, IconSize.Fine);
+				go = Game.GetResourceManager().GetIconByKey(obj, heroId, iconType, 20, IconSize.Fine);
 				existPrefab = true;	
 			}
 		}
 		
 		if (!existPrefab)
 		{
-			go = Game.GetResourceManager().GetIconByKey(null, (int)heroId, iconType, 20, IconSize.Fine);
+			go = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, 20, IconSize.Fine);
 			
 		}
 		

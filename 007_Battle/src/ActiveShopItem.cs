@@ -81,14 +81,14 @@ public class ActiveShopItem : MonoBehaviour
             GameObject obj = transPar.GetChild(i).gameObject;
             if (obj.name == "IconPrefab(Clone)")
             {
-                go = Game.GetResourceManager().GetIconByKey(obj, (int)heroId, iconType, 10, IconSize.Fine);
+                go = Game.GetResourceManager().GetIconByKey(obj, heroId, iconType, 10, IconSize.Fine);
                 existPrefab = true;
             }
         }
 
         if (!existPrefab)
         {
-            go = Game.GetResourceManager().GetIconByKey(null, (int)heroId, iconType, 10, IconSize.Fine);
+            go = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, 10, IconSize.Fine);
 
         }
 

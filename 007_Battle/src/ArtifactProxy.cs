@@ -298,9 +298,9 @@ public class ArtifactProxy:NetProxy
                             for (int i = 0; i < star.PropID.Count; i++)
                             {
                                 if (allProperty.ContainsKey((HeroProperty)star.PropID[i].id))
-                                    allProperty[((HeroProperty)star.PropID[i].id)] += (int)star.PropID[i].count;
+                                    allProperty[((HeroProperty)star.PropID[i].id)] += star.PropID[i].count;
                                 else
-                                    allProperty.Add(((HeroProperty)star.PropID[i].id), (int)star.PropID[i].count);
+                                    allProperty.Add(((HeroProperty)star.PropID[i].id), star.PropID[i].count);
                             }
                         }
                     }
@@ -326,9 +326,9 @@ public class ArtifactProxy:NetProxy
                             for (int i = 0; i < star.PropID.Count; i++)
                             {
                                 if (allProperty.ContainsKey((HeroProperty)star.PropID[i].id))
-                                    allProperty[((HeroProperty)star.PropID[i].id)] += (int)star.PropID[i].count;
+                                    allProperty[((HeroProperty)star.PropID[i].id)] += star.PropID[i].count;
                                 else
-                                    allProperty.Add(((HeroProperty)star.PropID[i].id), (int)star.PropID[i].count);
+                                    allProperty.Add(((HeroProperty)star.PropID[i].id), star.PropID[i].count);
                             }
                         }
                     }else
@@ -356,9 +356,9 @@ public class ArtifactProxy:NetProxy
                     if(info.Prop[i].id!=0)
                     {
                         if (pro.ContainsKey((HeroProperty)info.Prop[i].id))
-                            pro[((HeroProperty)info.Prop[i].id)] += (int)info.Prop[i].count;
+                            pro[((HeroProperty)info.Prop[i].id)] += info.Prop[i].count;
                         else
-                            pro.Add(((HeroProperty)info.Prop[i].id), (int)info.Prop[i].count);
+                            pro.Add(((HeroProperty)info.Prop[i].id), info.Prop[i].count);
                     }
                 }
 			}
@@ -385,9 +385,9 @@ public class ArtifactProxy:NetProxy
                     if (pro[propertyKeys[i]] != 0 && propertyKeys[i]!=HeroProperty.Fight)
                     {
                         if (proStar.ContainsKey(propertyKeys[i]))
-                            proStar[propertyKeys[i]] = pro[propertyKeys[i]] * (int)star.GrowthRate / 100000;
+                            proStar[propertyKeys[i]] = pro[propertyKeys[i]] * star.GrowthRate / 100000;
                         else
-                            proStar.Add(propertyKeys[i], pro[propertyKeys[i]] * (int)star.GrowthRate / 100000);
+                            proStar.Add(propertyKeys[i], pro[propertyKeys[i]] * star.GrowthRate / 100000);
                     }
                 }
             }
@@ -398,9 +398,9 @@ public class ArtifactProxy:NetProxy
                 for (int i = 0; i < artifact.BornProperty.Count; i++)
                 {
                     if (proStar.ContainsKey((HeroProperty)artifact.BornProperty[i].id))
-						proStar[((HeroProperty)artifact.BornProperty[i].id)] += (int)artifact.BornProperty[i].count;
+						proStar[((HeroProperty)artifact.BornProperty[i].id)] += artifact.BornProperty[i].count;
                     else
-						proStar.Add(((HeroProperty)artifact.BornProperty[i].id), (int)artifact.BornProperty[i].count);
+						proStar.Add(((HeroProperty)artifact.BornProperty[i].id), artifact.BornProperty[i].count);
                 }
             }
 		    return proStar;

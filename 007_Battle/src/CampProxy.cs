@@ -1256,7 +1256,7 @@ public class CampProxy : NetProxy
 
             mCampBattleHaveTime = (int)ack.remainFightCount;
 
-            mCampBattleLessTime = (int)DBStore.instance.CampOfficeRightDic()[mLastSelfRank].WarNum - mCampBattleHaveTime;
+            mCampBattleLessTime = DBStore.instance.CampOfficeRightDic()[mLastSelfRank].WarNum - mCampBattleHaveTime;
 
             mCampBattlePoints = (int)ack.score;
 

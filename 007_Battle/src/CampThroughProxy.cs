@@ -223,7 +223,7 @@ public class CampThroughProxy : NetProxy
 		if (campthrough != null) {
 			// The last stage has NextCustomsID 0; the stage stays put and only isGetReward drops
 			// to 0, so the reward can be claimed.
-			if (campthrough.NextCustomsID == (int)(0)) {
+			if (campthrough.NextCustomsID == 0) {
 				campThroughInfo.isGetReward = (byte)(0);
 			} else {
 				campThroughInfo.curTollgateID = (uint)(campthrough.NextCustomsID);

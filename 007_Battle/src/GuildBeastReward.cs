@@ -39,7 +39,7 @@ public class GuildBeastReward : MonoBehaviour {
 	}
 
 	private void showVitality(uint currValue, int lv){
-        GuildLv gl = DBStore.instance.getGuildLv((int)lv);
+        GuildLv gl = DBStore.instance.getGuildLv(lv);
 		m_vitality.text = string.Format("[b]{0}/{1}", currValue, gl.BossEnergyMax);
         m_vitalitySlider.value = (float)currValue / gl.BossEnergyMax;
 	}

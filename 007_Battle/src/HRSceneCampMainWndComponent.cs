@@ -677,7 +677,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
         _icon.transform.localScale = Vector3.one;
         _icon.name = "BtnIcon";
         _icon.SetActive(true);
-        _icon.GetComponent<UIIconManager>().SetPlayerIcon((int)idd, tld);
+        _icon.GetComponent<UIIconManager>().SetPlayerIcon(idd, tld);
         return _icon.gameObject;
     }
 

@@ -936,7 +936,7 @@ public class HRSceneGetStarWndComponent : MonoBehaviour
 		PlayerBaseInfo mPlayerBaseInfo = mPlayerProxy.playerBaseInfo;		
 		// VIP rewards are shown at half alpha while the player's VIP level is below the threshold
 		// (role base 154). Normal rewards always use full alpha.
-		if(mPlayerBaseInfo.vipLevel < (int)int.Parse(DBStore.instance.getRoleBase(154).Value) && bol)
+		if(mPlayerBaseInfo.vipLevel < int.Parse(DBStore.instance.getRoleBase(154).Value) && bol)
 		{
 			Icon.color = new Color(Icon.color.r,Icon.color.g,Icon.color.b,0.5f);//透明度0.5
 		}

@@ -998,8 +998,8 @@ public class HRSceneShopLegionWndComponent : MonoBehaviour
 		
 		num = mListShopData.Count;
 		
-		EachTypeNum = (int)wrap.EachPageNum;
-		EachTypeSpacing = (int)wrap.EachPageSpacing;
+		EachTypeNum = wrap.EachPageNum;
+		EachTypeSpacing = wrap.EachPageSpacing;
 		
 		if (num % EachTypeNum == 0)
 		{

@@ -82,13 +82,13 @@ public class HRSceneTipWndComponent : MonoBehaviour
                         obj.GetComponent<UILabel>().text = string.Format("[b]{0}", Game.GetLanguageByKey(items[40000089].ItemName));
                         break;
                     default:
-                        if (items.ContainsKey((int)ItemID))
+                        if (items.ContainsKey(ItemID))
                         {
-                            obj.GetComponent<UILabel>().text = string.Format("[b]{0}", Game.GetLanguageByKey(items[(int)ItemID].ItemName));
+                            obj.GetComponent<UILabel>().text = string.Format("[b]{0}", Game.GetLanguageByKey(items[ItemID].ItemName));
                         }
-                        else if (DBStore.instance.CoinDic().ContainsKey((int)ItemID))
+                        else if (DBStore.instance.CoinDic().ContainsKey(ItemID))
                         {
-                            obj.GetComponent<UILabel>().text = string.Format("[b]{0}", Game.GetLanguageByKey(DBStore.instance.CoinDic()[(int)ItemID].CoinName));
+                            obj.GetComponent<UILabel>().text = string.Format("[b]{0}", Game.GetLanguageByKey(DBStore.instance.CoinDic()[ItemID].CoinName));
                         }
                         // The colour is applied only on the default path, so the five fixed ids
                         // keep the label's own colour.
@@ -99,7 +99,7 @@ public class HRSceneTipWndComponent : MonoBehaviour
             else if (obj.name == "NumLabel")
             {
                 // Currencies show no count line at all.
-                if (DBStore.instance.CoinDic().ContainsKey((int)ItemID))
+                if (DBStore.instance.CoinDic().ContainsKey(ItemID))
                 {
                     obj.GetComponent<UILabel>().text = string.Format(string.Empty);
                 }
@@ -129,10 +129,10 @@ public class HRSceneTipWndComponent : MonoBehaviour
                             break;
                         }
                     }
-                    if (items.ContainsKey((int)ItemID))
+                    if (items.ContainsKey(ItemID))
                     {
                         // Only items with Prop 0 show the owned count. Other items blank the line.
-                        if (items[(int)ItemID].Prop == 0)
+                        if (items[ItemID].Prop == 0)
                         {
                             obj.GetComponent<UILabel>().text = string.Format("[4f392b]{0} {1}", Game.GetLanguageByKey("BagUIName00000013"), itemNum);
                         }
@@ -143,7 +143,7 @@ public class HRSceneTipWndComponent : MonoBehaviour
                     }
                 }
                 // Items of type 11 never show a count line, whatever the branches above set.
-                if (DBStore.instance.ItemDic().ContainsKey((int)ItemID) && DBStore.instance.ItemDic()[(int)ItemID].ItemType == 11)
+                if (DBStore.instance.ItemDic().ContainsKey(ItemID) && DBStore.instance.ItemDic()[ItemID].ItemType == 11)
                 {
                     obj.GetComponent<UILabel>().text = null;
                 }
@@ -153,58 +153,58 @@ public class HRSceneTipWndComponent : MonoBehaviour
             }
             else if (obj.name == "Text")
             {
-                if (items.ContainsKey((int)ItemID))
+                if (items.ContainsKey(ItemID))
                 {
-                    if (items[(int)ItemID].ItemType == 4)
+                    if (items[ItemID].ItemType == 4)
                     {
                         obj.GetComponent<UILabel>().text = string.Format("[b]" + Game.GetLanguageByKey("BagUIName00000018"), DBStore.instance.getItem(ItemID).CombineCount, Game.GetLanguageByKey(DBStore.instance.getHero(DBStore.instance.getItem(ItemID).CombineResult).NameID));
                     }
-                    else if (items[(int)ItemID].ItemType == 5)
+                    else if (items[ItemID].ItemType == 5)
                     {
-                        SanGuo.DB.Gem gem = DBStore.instance.getGem(items[(int)ItemID].ItemID);
+                        SanGuo.DB.Gem gem = DBStore.instance.getGem(items[ItemID].ItemID);
                         if (gem != null)
                         {
                             // The gem's property name and value fill the placeholder in the item
                             // description.
                             string Text = (CommonDefine.PropertyType(gem.PropID)).name;
-                            obj.GetComponent<UILabel>().text = string.Format(Game.GetLanguageByKey(items[(int)ItemID].ItemDes), Game.GetLanguageByKey(Text) + " +" + gem.PropValue);
+                            obj.GetComponent<UILabel>().text = string.Format(Game.GetLanguageByKey(items[ItemID].ItemDes), Game.GetLanguageByKey(Text) + " +" + gem.PropValue);
                         }
                         UILabel itemDese = PublicFunction.GetComponentByLocalPath<UILabel>(obj.gameObject, "Text");
                         // The second description label is placed 20 units below the printed height
                         // of the first, so the two never overlap however many lines the first one
                         // wraps to.
                         itemDese.transform.localPosition = new Vector3(0, -obj.GetComponent<UILabel>().printedSize.y - 20.0f, 0);
-                        itemDese.text = Game.GetLanguageByKey(items[(int)ItemID].ItemDes1);
+                        itemDese.text = Game.GetLanguageByKey(items[ItemID].ItemDes1);
                     }
-                    else if (items[(int)ItemID].ItemType == 6)
+                    else if (items[ItemID].ItemType == 6)
                     {
-                        var data = DBStore.instance.getMountsEquip(items[(int)ItemID].ItemID);
+                        var data = DBStore.instance.getMountsEquip(items[ItemID].ItemID);
                         if (data != null)
                         {
-                            SanGuo.DB.MountsEquip equipitem = DBStore.instance.getMountsEquip(items[(int)ItemID].ItemID);
+                            SanGuo.DB.MountsEquip equipitem = DBStore.instance.getMountsEquip(items[ItemID].ItemID);
                             // Only the first property of the mount equipment is shown.
                             if (equipitem != null && equipitem.Prop.Count > 0)
                             {
                                 string Text = (CommonDefine.PropertyType(equipitem.Prop[0].id)).name;
-                                obj.GetComponent<UILabel>().text = string.Format(Game.GetLanguageByKey(items[(int)ItemID].ItemDes), Game.GetLanguageByKey(Text) + " +" + equipitem.Prop[0].count);
+                                obj.GetComponent<UILabel>().text = string.Format(Game.GetLanguageByKey(items[ItemID].ItemDes), Game.GetLanguageByKey(Text) + " +" + equipitem.Prop[0].count);
 
                             }
                         }
                         UILabel itemDese = PublicFunction.GetComponentByLocalPath<UILabel>(obj.gameObject, "Text");
                         itemDese.transform.localPosition = new Vector3(0, -obj.GetComponent<UILabel>().printedSize.y - 20.0f, 0);
-                        itemDese.text = Game.GetLanguageByKey(items[(int)ItemID].ItemDes1);
+                        itemDese.text = Game.GetLanguageByKey(items[ItemID].ItemDes1);
                     }
                     else
                     {
-                        obj.GetComponent<UILabel>().text = string.Format("[b]" + Game.GetLanguageByKey(items[(int)ItemID].ItemDes), items[(int)ItemID].ItemEffectValue);
+                        obj.GetComponent<UILabel>().text = string.Format("[b]" + Game.GetLanguageByKey(items[ItemID].ItemDes), items[ItemID].ItemEffectValue);
                         UILabel itemDese = PublicFunction.GetComponentByLocalPath<UILabel>(obj.gameObject, "Text");
                         itemDese.transform.localPosition = new Vector3(0, -obj.GetComponent<UILabel>().printedSize.y - 20.0f, 0);
-                        itemDese.text = Game.GetLanguageByKey(items[(int)ItemID].ItemDes1);
+                        itemDese.text = Game.GetLanguageByKey(items[ItemID].ItemDes1);
                     }
                 }
-                else if (DBStore.instance.CoinDic().ContainsKey((int)ItemID))
+                else if (DBStore.instance.CoinDic().ContainsKey(ItemID))
                 {
-                    obj.GetComponent<UILabel>().text = string.Format("[b]" + Game.GetLanguageByKey(DBStore.instance.CoinDic()[(int)ItemID].ItemDes));
+                    obj.GetComponent<UILabel>().text = string.Format("[b]" + Game.GetLanguageByKey(DBStore.instance.CoinDic()[ItemID].ItemDes));
                 }
                 obj.GetComponent<UILabel>().text = obj.GetComponent<UILabel>().text.Replace("[4f392b]", "[F8F3CB]");
 
@@ -214,7 +214,7 @@ public class HRSceneTipWndComponent : MonoBehaviour
                 bool isHas = false;
                 GameObject Icon = null;
                 Transform panelItem = obj.transform;
-                int tid = (int)ItemID;
+                int tid = ItemID;
                 for (int j = 0; j < panelItem.childCount; j++)
                 {
                     GameObject itemObj = panelItem.GetChild(j).gameObject;
@@ -222,11 +222,11 @@ public class HRSceneTipWndComponent : MonoBehaviour
                     // created on every call.
                     if (itemObj.name == "BtnIcon")
                     {
-                        if (items.ContainsKey((int)ItemID))
+                        if (items.ContainsKey(ItemID))
                         {
                             Icon = Game.GetResourceManager().GetIconByKey(itemObj, tid, IconType.ItemIcon, 10, IconSize.Thick);
                         }
-                        else if (DBStore.instance.CoinDic().ContainsKey((int)ItemID))
+                        else if (DBStore.instance.CoinDic().ContainsKey(ItemID))
                         {
                             Icon = Game.GetResourceManager().GetIconByKey(itemObj, tid, IconType.CoinIcon, 10, IconSize.Thick);
                         }
@@ -235,11 +235,11 @@ public class HRSceneTipWndComponent : MonoBehaviour
                 }
                 if (!isHas)
                 {
-                    if (items.ContainsKey((int)ItemID))
+                    if (items.ContainsKey(ItemID))
                     {
                         Icon = Game.GetResourceManager().GetIconByKey(Icon, tid, IconType.ItemIcon, 10, IconSize.Thick);
                     }
-                    else if (DBStore.instance.CoinDic().ContainsKey((int)ItemID))
+                    else if (DBStore.instance.CoinDic().ContainsKey(ItemID))
                     {
                         Icon = Game.GetResourceManager().GetIconByKey(Icon, tid, IconType.CoinIcon, 10, IconSize.Thick);
                     }

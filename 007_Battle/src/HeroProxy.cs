@@ -506,7 +506,7 @@ public class HeroProxy : NetProxy
         {
             HeroBaseInfo baseinfo = heroBaseInfo[heroID];
             baseinfo.skinID = primaryKey;
-            baseinfo.skinHeroGift = baseinfo.CalculateHeroGift((int)DBStore.instance.getHero((int)primaryKey).GiftID, baseinfo.heroGift.GiftLv);
+            baseinfo.skinHeroGift = baseinfo.CalculateHeroGift(DBStore.instance.getHero((int)primaryKey).GiftID, baseinfo.heroGift.GiftLv);
             baseinfo.skin_Gift_ID = (uint)baseinfo.skinHeroGift.GiftID;
         }
        
@@ -699,7 +699,7 @@ public class HeroProxy : NetProxy
 			}
 			
 			MemoryStream stream = new MemoryStream();
-			stream.Write(data.buf, 0, (int)data.len);
+			stream.Write(data.buf, 0, data.len);
 			stream.Seek(0, System.IO.SeekOrigin.Begin);
 
 			SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -749,7 +749,7 @@ public class HeroProxy : NetProxy
 			}
 			
 			MemoryStream stream = new MemoryStream();
-			stream.Write(data.buf, 0, (int)data.len);
+			stream.Write(data.buf, 0, data.len);
 			stream.Seek(0, System.IO.SeekOrigin.Begin);
 			
 			SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -784,7 +784,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -818,7 +818,7 @@ public class HeroProxy : NetProxy
 			if (data.head.uMsgErrno == 0)
 			{
 				MemoryStream stream = new MemoryStream();
-				stream.Write(data.buf, 0, (int)data.len);
+				stream.Write(data.buf, 0, data.len);
 				stream.Seek(0, System.IO.SeekOrigin.Begin);
 				
 				SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -848,7 +848,7 @@ public class HeroProxy : NetProxy
 			{
 				return;
 			}
-			stream.Write(data.buf, 0, (int)data.len);
+			stream.Write(data.buf, 0, data.len);
 			stream.Seek(0, System.IO.SeekOrigin.Begin);
             // The items used, as set by the caller before the request, stay available to listeners
             // of the break-up notification.
@@ -883,7 +883,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
             type = 2;
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -907,7 +907,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
             type = 2;
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -931,7 +931,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
             type = 3;
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -957,7 +957,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -980,7 +980,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -1030,7 +1030,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -1052,7 +1052,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -1092,7 +1092,7 @@ public class HeroProxy : NetProxy
 			SanGuo.Protocol.NGAckBagList ack = new SanGuo.Protocol.NGAckBagList();
 			
 			MemoryStream stream = new MemoryStream();
-			stream.Write(data.buf, 0, (int)data.len);
+			stream.Write(data.buf, 0, data.len);
 			stream.Seek(0, System.IO.SeekOrigin.Begin);
 			SanGuo.Protocol.ProtocolSerializer ser = new SanGuo.Protocol.ProtocolSerializer();
 			ack = ser.Deserialize(stream, null, typeof(SanGuo.Protocol.NGAckBagList)) as SanGuo.Protocol.NGAckBagList;

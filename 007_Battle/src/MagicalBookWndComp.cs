@@ -108,8 +108,8 @@ public class MagicalBookWndComp : MonoBehaviour
 	/// </summary>
 	private int SortArtifact(ArtifactProxy.EquipBase a, ArtifactProxy.EquipBase b)
 	{
-		Item it1 = DBStore.instance.getItem((int)a.ItemID);
-		Item it2 = DBStore.instance.getItem((int)b.ItemID);
+		Item it1 = DBStore.instance.getItem(a.ItemID);
+		Item it2 = DBStore.instance.getItem(b.ItemID);
 		if(it1!=null&&it2!=null)
 		{
 			if(it1.ItemSequence == it2.ItemSequence)
@@ -276,7 +276,7 @@ public class MagicalBookWndComp : MonoBehaviour
             UIIconManager icon = item.GetComponentInChildren<UIIconManager>();
             if (icon != null)
             {
-               Item it= DBStore.instance.getItem((int)itemData[index].ItemID);
+               Item it= DBStore.instance.getItem(itemData[index].ItemID);
                if(it!=null)
                {
                     icon.AllIconGray(!itemData[index].ISSynthesis,it.ItemColor);

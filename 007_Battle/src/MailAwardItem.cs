@@ -36,10 +36,10 @@ public class MailAwardItem : MonoBehaviour
 						{
 							// Item type 4 uses the hero-debris icon set; every other type uses the
 							// item icon set.
-							if(dbdata.ItemType == (int)4)
-								icon = Game.GetResourceManager().GetIconByKey(obj, (int)packItem.clientInfo.ItemID, IconType.HeroDebrisIcon, 8, IconSize.Fine);
+							if(dbdata.ItemType == 4)
+								icon = Game.GetResourceManager().GetIconByKey(obj, packItem.clientInfo.ItemID, IconType.HeroDebrisIcon, 8, IconSize.Fine);
 							else
-								icon = Game.GetResourceManager().GetIconByKey(obj, (int)packItem.clientInfo.ItemID, IconType.ItemIcon, 8, IconSize.Fine);
+								icon = Game.GetResourceManager().GetIconByKey(obj, packItem.clientInfo.ItemID, IconType.ItemIcon, 8, IconSize.Fine);
 							isIconLoaded = true;
 						}
 						else
@@ -50,10 +50,10 @@ public class MailAwardItem : MonoBehaviour
 				// known, so an unknown tid shows no icon.
 				if(!isIconLoaded && null != dbdata)
 				{
-					if(dbdata.ItemType == (int)4)
-						icon = Game.GetResourceManager().GetIconByKey(null, (int)packItem.clientInfo.ItemID, IconType.HeroDebrisIcon, 8, IconSize.Fine);
+					if(dbdata.ItemType == 4)
+						icon = Game.GetResourceManager().GetIconByKey(null, packItem.clientInfo.ItemID, IconType.HeroDebrisIcon, 8, IconSize.Fine);
 					else
-						icon = Game.GetResourceManager().GetIconByKey(null, (int)packItem.clientInfo.ItemID, IconType.ItemIcon, 8, IconSize.Fine);
+						icon = Game.GetResourceManager().GetIconByKey(null, packItem.clientInfo.ItemID, IconType.ItemIcon, 8, IconSize.Fine);
 				}
 
 			if(icon != null)

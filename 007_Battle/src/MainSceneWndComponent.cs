@@ -193,7 +193,7 @@ public class MainSceneWndComponent : MonoBehaviour {
 			string tName = dic[CampProxy.mLastSelfRank].OfficeName;
 			campOffice.text = Game.GetLanguageByKey(tName);
 		}
-		navComp.ShowNavUpdate((int)info.level);
+		navComp.ShowNavUpdate(info.level);
 		if (mainSceneHeadSpirte != null)
 		{
 			Hero tHeroBase = DBStore.instance.getHero((int)(info.playerPicID));
@@ -236,7 +236,7 @@ public class MainSceneWndComponent : MonoBehaviour {
 			}
 		}
 		
-		mGuildID = (int)info.leagueID;
+		mGuildID = info.leagueID;
 		handleGuildCallBtn(0);
 		handleCampCallBtn();
 		

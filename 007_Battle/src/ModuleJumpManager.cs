@@ -512,7 +512,7 @@ public class ModuleJumpManager : MonoBehaviour
                 }
                 else
                 {
-                    Game.GetUIManager().OpenWnd(AllHeroWnd.NAME, true, true, (int)0);
+                    Game.GetUIManager().OpenWnd(AllHeroWnd.NAME, true, true, 0);
                 }
             }
             break;

@@ -75,7 +75,7 @@ public class MuButtonsWndComponent : MonoBehaviour {
 
 
 
-                int muButtonSpaceUnit = (int)(105 );
+                int muButtonSpaceUnit = 105;
                 // Centres the column vertically with 105 units per button. With 3 buttons, the Y
                 // positions are 105, 0 and -105.
                 float buttonStartPosY = muButtonSpaceUnit * openMuCount / 2 - muButtonSpaceUnit * (i + 0.5f);

@@ -375,7 +375,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
                         {
                             sum += 1;
                             heroPosDic[(uint)i] = heroProxy.heroBaseInfo[(ulong)temp];
-                            SetEmbattlePosData((int)i, heroProxy.getHeroBaseInfo((ulong)temp));
+                            SetEmbattlePosData(i, heroProxy.getHeroBaseInfo((ulong)temp));
                             totalForce += heroProxy.getHeroBaseInfo((ulong)temp).maxfighting;
                         }
                     }
@@ -385,7 +385,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
                         isUpMain = true;
                         sum += 1;
                         heroPosDic[(uint)i] = heroProxy.heroBaseInfo[(ulong)temp];
-                        SetEmbattlePosData((int)i, heroProxy.getHeroBaseInfo((ulong)temp));
+                        SetEmbattlePosData(i, heroProxy.getHeroBaseInfo((ulong)temp));
                         totalForce += heroProxy.getHeroBaseInfo((ulong)temp).maxfighting;
                     }
                 }
@@ -398,7 +398,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         {
             sum += 1;
             heroPosDic[0] = heroProxy.heroBaseInfo[playerProxy.mainRoleID];
-            SetEmbattlePosData((int)0, heroProxy.getHeroBaseInfo(playerProxy.mainRoleID));
+            SetEmbattlePosData(0, heroProxy.getHeroBaseInfo(playerProxy.mainRoleID));
             totalForce += heroProxy.getHeroBaseInfo(playerProxy.mainRoleID).maxfighting;
         }
     }
@@ -908,7 +908,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         heroIcon.GetComponent<BoxCollider>().enabled = false;
         heroIcon.GetComponent<UIIconManager>().SetStar((int)info.Star);
-        copy.GetComponent<UI_EmbattleHeroItem>().pos = (int)i;
+        copy.GetComponent<UI_EmbattleHeroItem>().pos = i;
         if (info.is_leader)
         {
             copy.GetComponent<UI_EmbattleHeroItem>().bg.spriteName = "SG_UI_BGeneral_ZJBar";

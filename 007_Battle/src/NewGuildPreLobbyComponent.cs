@@ -856,7 +856,7 @@ public class NewGuildPreLobbyComponent : MonoBehaviour
                     if (value >= 1)
                     {
                         child.GetComponent<UILabel>().effectStyle = UILabel.Effect.Outline;
-                        child.GetComponent<UIWidget>().color = new Color32(240, 251, 211, (int)255);
+                        child.GetComponent<UIWidget>().color = new Color32(240, 251, 211, 255);
 
                     }
                     else

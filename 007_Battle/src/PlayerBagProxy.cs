@@ -149,7 +149,7 @@ using SanGuo.DB;
 			{
 				NGAckEquipSell NewEquipSell=new NGAckEquipSell();
 				MemoryStream stream = new System.IO.MemoryStream();
-				stream.Write(data.buf, 0, (int)data.len);
+				stream.Write(data.buf, 0, data.len);
 				stream.Seek(0, SeekOrigin.Begin);
 				ProtocolSerializer serializer = new ProtocolSerializer();
 				NewEquipSell = serializer.Deserialize(stream,null,typeof(NGAckEquipSell)) as NGAckEquipSell;
@@ -182,7 +182,7 @@ using SanGuo.DB;
 			{
 				NGAckBagList ackMsg = new NGAckBagList();
 				MemoryStream stream = new System.IO.MemoryStream();
-				stream.Write(data.buf, 0, (int)data.len);
+				stream.Write(data.buf, 0, data.len);
 				stream.Seek(0, SeekOrigin.Begin);
 				ProtocolSerializer serializer = new ProtocolSerializer();
 				ackMsg = serializer.Deserialize(stream, null, typeof(NGAckBagList)) as NGAckBagList;
@@ -282,7 +282,7 @@ using SanGuo.DB;
 			{
 				NGAckBagList ackMsg = new NGAckBagList();
 				MemoryStream stream = new System.IO.MemoryStream();
-				stream.Write(data.buf, 0, (int)data.len);
+				stream.Write(data.buf, 0, data.len);
 				stream.Seek(0, SeekOrigin.Begin);
 				ProtocolSerializer serializer = new ProtocolSerializer();
 				ackMsg = serializer.Deserialize(stream, null, typeof(NGAckBagList)) as NGAckBagList;
@@ -369,7 +369,7 @@ using SanGuo.DB;
 			{
 				NGAckUseItem msg = new NGAckUseItem();
 				MemoryStream stream = new System.IO.MemoryStream();
-				stream.Write(data.buf, 0, (int)data.len);
+				stream.Write(data.buf, 0, data.len);
 				stream.Seek(0, SeekOrigin.Begin);
 				ProtocolSerializer serializer = new ProtocolSerializer();
 				msg = serializer.Deserialize(stream, null, typeof(NGAckUseItem)) as NGAckUseItem;

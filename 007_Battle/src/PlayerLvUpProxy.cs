@@ -71,7 +71,7 @@ public class PlayerLvUpProxy : NetProxy
             MemoryStream ms = new MemoryStream();
             // Only the first len bytes of buf are copied, and the stream is rewound so
             // deserialization starts at the first byte.
-            ms.Write(eventData.buf, 0, (int)eventData.len);
+            ms.Write(eventData.buf, 0, eventData.len);
             ms.Seek(0, SeekOrigin.Begin);
             ProtocolSerializer serializer = new ProtocolSerializer();
             NGNtyLevelUp rsp = new NGNtyLevelUp();

@@ -928,7 +928,7 @@ public class PlayerProxy : NetProxy
     
         GameLobbyProxy prop = Facade.RetrieveProxy(GameLobbyProxy.NAME) as GameLobbyProxy;
         //记录登录历史
-        ServerListProxy.RecordUserLoginServers(level, (int)vipLevel, (int)mPlayerBaseInfo.userID, mPlayerBaseInfo.name.Replace("[b]", string.Empty),(int)GameLobbyProxy.loginServerID);
+        ServerListProxy.RecordUserLoginServers(level, vipLevel, (int)mPlayerBaseInfo.userID, mPlayerBaseInfo.name.Replace("[b]", string.Empty),(int)GameLobbyProxy.loginServerID);
     }
 
     public void HandleUpdateRoleInfo(NGNtyUpdateRoleInfo msg)

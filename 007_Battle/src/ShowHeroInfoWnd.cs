@@ -226,7 +226,7 @@ public class ShowHeroInfoWnd : MonoBehaviour
         // calls do not stack icons.
         if (heroIcon.transform.childCount == 0)
         {
-            clone = Game.GetResourceManager().GetIconByKey(null, (int)heroInfo.Frag, IconType.HeroDebrisIcon, 6, IconSize.Fine);
+            clone = Game.GetResourceManager().GetIconByKey(null, heroInfo.Frag, IconType.HeroDebrisIcon, 6, IconSize.Fine);
             if (clone != null)
             {
                 clone.transform.parent = heroIcon.transform;
@@ -236,7 +236,7 @@ public class ShowHeroInfoWnd : MonoBehaviour
         }
         else
         {
-            clone = Game.GetResourceManager().GetIconByKey(heroIcon.transform.GetChild(0).gameObject, (int)heroInfo.Frag, IconType.HeroDebrisIcon, 6, IconSize.Fine);
+            clone = Game.GetResourceManager().GetIconByKey(heroIcon.transform.GetChild(0).gameObject, heroInfo.Frag, IconType.HeroDebrisIcon, 6, IconSize.Fine);
         }
         SetIconShake(heroIcon);
     }

@@ -159,7 +159,7 @@ public class ShowPurpleHeroInfo : MonoBehaviour
                 break;
         }
 
-        name.color = (IconManager.IconTypeBack((int)heroInfo.ItemColor).hue);
+        name.color = (IconManager.IconTypeBack(heroInfo.ItemColor).hue);
 
         // Quality 1 and 2 play the effect first and show the model 0.4 s later; quality 3 shows
         // the model right away.
@@ -226,7 +226,7 @@ public class ShowPurpleHeroInfo : MonoBehaviour
         {
             light.gameObject.SetActive(true);
             flyStar.SetActive(true);
-            flyStar.GetComponent<FlyStarAnimComponent>().Show((int)heroInfo.StartStar, null);            
+            flyStar.GetComponent<FlyStarAnimComponent>().Show(heroInfo.StartStar, null);            
             congratulation.gameObject.SetActive(true);
             congratulation.text = "[b]" + Game.GetLanguageByKey("RecruitUI00000013");
         }
@@ -240,11 +240,11 @@ public class ShowPurpleHeroInfo : MonoBehaviour
                 // least as many entries as Delay.
                 for (int i = 0; i < heroInfo.Delay.Count; i++)
                 {
-                    Game.GetAudioManager().PlayUIAudio((int)heroInfo.ModelSoundID[i], heroInfo.Delay[i]);
+                    Game.GetAudioManager().PlayUIAudio(heroInfo.ModelSoundID[i], heroInfo.Delay[i]);
                 }
             }
             NGUITools.SetActive(flyStar, true);
-            flyStar.GetComponent<FlyStarAnimComponent>().Show((int)heroInfo.StartStar, null);
+            flyStar.GetComponent<FlyStarAnimComponent>().Show(heroInfo.StartStar, null);
             InvokeRepeating("CheckTime", 0f, 0.03f);
         }
     }

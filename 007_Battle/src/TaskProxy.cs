@@ -325,7 +325,7 @@ public class TaskProxy : NetProxy
     private static T Read<T>(NetEventData data) where T : class
     {
         MemoryStream stream = new MemoryStream();
-        stream.Write(data.buf, 0, (int)data.len);
+        stream.Write(data.buf, 0, data.len);
         stream.Seek(0, SeekOrigin.Begin);
         ProtocolSerializer serializer = new ProtocolSerializer();
         return serializer.Deserialize(stream, null, typeof(T)) as T;

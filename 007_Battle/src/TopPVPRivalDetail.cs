@@ -159,7 +159,7 @@ public class TopPVPRivalDetail : MonoBehaviour
             // icon per parent is kept across calls.
             if (iconObj.name == "IconPrefab(Clone)")
             {
-                recognition = Game.GetResourceManager().GetIconByKey(iconObj, (int)heroId, iconType, 10, IconSize.Fine);
+                recognition = Game.GetResourceManager().GetIconByKey(iconObj, heroId, iconType, 10, IconSize.Fine);
 
                 needInit = true;
             }
@@ -171,7 +171,7 @@ public class TopPVPRivalDetail : MonoBehaviour
 
         if (!needInit)
         {
-            recognition = Game.GetResourceManager().GetIconByKey(null, (int)heroId, iconType, 10, IconSize.Fine);
+            recognition = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, 10, IconSize.Fine);
         }
 
 
@@ -208,7 +208,7 @@ public class TopPVPRivalDetail : MonoBehaviour
             // The camptitle default of -1 means no player frame is set; hero lineup icons pass -1.
             if (camptitle != -1)
             {
-                iconTransform.GetComponent<UIIconManager>().SetPlayerIcon((int)heroId, camptitle);
+                iconTransform.GetComponent<UIIconManager>().SetPlayerIcon(heroId, camptitle);
             }
         }
     }

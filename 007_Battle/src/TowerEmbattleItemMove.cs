@@ -252,7 +252,7 @@ public class TowerEmbattleItemMove : MonoBehaviour
             {
                 if (efpos.pos != pos)
                 {
-                    ebsWCom.SetHeroEnterCamp(uid, (int)pos, tid, efpos.muid, efpos.pos, efpos.mtid);
+                    ebsWCom.SetHeroEnterCamp(uid, pos, tid, efpos.muid, efpos.pos, efpos.mtid);
                 }
                 else
                 {

@@ -77,7 +77,7 @@ public class UICampPanelPointReq : MonoBehaviour {
         PublicFunction.GetComponentByLocalPath<UILabel>(this.gameObject, "Tips").text = string.Format("{0}", Game.GetLanguageByKey(mHRSceneCampNewBattleWndComponent.mCampBattleSpot[(int)dat.cityid].CityNameLang));
     }
     int CompareList(CityInfoTeamData a, CityInfoTeamData b) {
-        return (int)a.index.CompareTo(b.index);
+        return a.index.CompareTo(b.index);
     }
     /// <summary>
     /// Wrap callback for the defender list; -1 means an empty slot.
@@ -124,7 +124,7 @@ public class UICampPanelPointReq : MonoBehaviour {
         if (data.avatarid == 0) {
             PublicFunction.GetComponentByLocalPath<UILabel>(item.gameObject, "Name").text = Game.GetLanguageByKey("CampBattle00016");
             PublicFunction.GetComponentByLocalPath<UILabel>(item.gameObject, "Formid").text = string.Format("[b]{0}", "?????");
-            mHRSceneCampNewBattleWndComponent.SetPic(PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Icon").gameObject, int.Parse(SanGuo.DB.DBStore.instance.getCampBase((int)(227)).Value), 20, 0, IconType.HeroIcon, data.camptitle).GetComponent<BoxCollider>().enabled = false;
+            mHRSceneCampNewBattleWndComponent.SetPic(PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Icon").gameObject, int.Parse(SanGuo.DB.DBStore.instance.getCampBase(227).Value), 20, 0, IconType.HeroIcon, data.camptitle).GetComponent<BoxCollider>().enabled = false;
         } else {
             mHRSceneCampNewBattleWndComponent.SetPic(PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Icon").gameObject, (int)data.avatarid, 20, 0, IconType.HeroIcon, data.camptitle).GetComponent<BoxCollider>().enabled = false;
         }

@@ -67,7 +67,7 @@ public class UILegionCheckpointSavePanel : MonoBehaviour
         if (DBStore.instance.GuildDungeonDic().ContainsKey((int)mHRSceneLegionCheckpointWndComponent.proxy.GetNGAckPvebossBaseInfo().pvebosslv))
         {
             // The reward index must be within AwardReview, or this lookup throws.
-            SetPic(equipment, mGuildDungeonSpot.AwardReview[index].id, (int)mGuildDungeonSpot.AwardReview[index].count, 25, IconType.ItemIcon);
+            SetPic(equipment, mGuildDungeonSpot.AwardReview[index].id, mGuildDungeonSpot.AwardReview[index].count, 25, IconType.ItemIcon);
         }
     }
 

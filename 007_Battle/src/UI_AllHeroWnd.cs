@@ -314,7 +314,7 @@ public class UI_AllHeroWnd : MonoBehaviour {
 	int HeroItemDataCompareFunc(PlayerBagProxy.HeroPackItem a, PlayerBagProxy.HeroPackItem b) {
 
 		// Descending order: b minus a puts the larger ItemSequence first.
-		return (int)b.itemInfo.ItemSequence - (int)a.itemInfo.ItemSequence;
+		return b.itemInfo.ItemSequence - a.itemInfo.ItemSequence;
 	}
 
 	void ClassifyHeroType(List<HeroBaseInfo> info){

@@ -102,7 +102,7 @@ public class UI_CampEmbattle : MonoBehaviour
             mySociety.text = string.Empty;
         }
 
-        myCamp.spriteName = CommonDefine.heroCountryIcon((int)player.playerBaseInfo.campID)[0];
+        myCamp.spriteName = CommonDefine.heroCountryIcon(player.playerBaseInfo.campID)[0];
     }
     //拿到自己武将信息
     private void GainHeroEmbattle(List<TTrialsAttr> heros)

@@ -258,7 +258,7 @@ public class UI_CurrentHeroInfo : MonoBehaviour {
         if (tempHero.Country != 0)
         {
             country.gameObject.SetActive(true);
-            country.spriteName = CommonDefine.heroCountryIcon((int)tempHero.Country)[0];
+            country.spriteName = CommonDefine.heroCountryIcon(tempHero.Country)[0];
         }
         else
         {
@@ -407,7 +407,7 @@ public class UI_CurrentHeroInfo : MonoBehaviour {
         if (hero.Country!=0)
         {
             country.gameObject.SetActive(true);
-            country.spriteName = CommonDefine.heroCountryIcon((int)hero.Country)[0];
+            country.spriteName = CommonDefine.heroCountryIcon(hero.Country)[0];
         }
         else
         {

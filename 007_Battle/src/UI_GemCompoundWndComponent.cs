@@ -308,7 +308,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
         {
             if (item1.Value.clientInfo.ItemType == item.ItemType)
             {
-                Gem g1 = (DBStore.instance as DBStore).getGem((int)item1.Value.clientInfo.ItemID);
+                Gem g1 = (DBStore.instance as DBStore).getGem(item1.Value.clientInfo.ItemID);
                 // Gems are grouped by property: every owned gem with the same PropID as the
                 // requested one is listed.
                 if (g1 != null && g1.PropID == g.PropID)
@@ -387,7 +387,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
         {
             if (item1.Value.clientInfo.ItemType == item.ItemType)
             {
-                MountsEquip g1 = (DBStore.instance as DBStore).getMountsEquip((int)item1.Value.clientInfo.ItemID);
+                MountsEquip g1 = (DBStore.instance as DBStore).getMountsEquip(item1.Value.clientInfo.ItemID);
                 // Mount equipment is grouped by slot: every owned piece for the same slot as the
                 // requested one is listed.
                 if (g1 != null && g1.slot == g.slot)

@@ -40,7 +40,7 @@ public class UI_HeroSkill : MonoBehaviour {
 		{
 			SanGuo.DB.Skill skill = DBStore.instance.getSkill(tid);
 			
-			string _nameId = string.Format("{0} {1}",CommonDefine.SkillColor((int)skill.SkillColor,Game.GetLanguageByKey(skill.NameID)),Game.GetLanguageByKey(skill.DescType));
+			string _nameId = string.Format("{0} {1}",CommonDefine.SkillColor(skill.SkillColor,Game.GetLanguageByKey(skill.NameID)),Game.GetLanguageByKey(skill.DescType));
 			
 			UISprite bg = PublicFunction.GetComponentByLocalPath<UISprite>(this.gameObject,"BG");
 			if(Game.GetResourceManager().GetIconAtlasByKey(skill.Icon) != null)
@@ -49,7 +49,7 @@ public class UI_HeroSkill : MonoBehaviour {
 				skillIcon.spriteName = skill.Icon;
 			}
 			
-			name.text = CommonDefine.SkillColor((int)skill.SkillColor,Game.GetLanguageByKey(skill.NameID));
+			name.text = CommonDefine.SkillColor(skill.SkillColor,Game.GetLanguageByKey(skill.NameID));
 			
 			if(skill.SkillLevel != 0)
 			{
@@ -78,7 +78,7 @@ public class UI_HeroSkill : MonoBehaviour {
 			
 			if(bg != null)
 			{
-				bg.spriteName = CommonDefine.SkillSpr((int)skill.SkillColor);
+				bg.spriteName = CommonDefine.SkillSpr(skill.SkillColor);
 				ShowBG();
 			}
 		}

@@ -224,10 +224,10 @@ public class UI_MountEquipInlayWnd : MonoBehaviour
         int tid = go.GetComponent<UI_GemInlayItem>().tid;
 
 
-        if (DBStore.instance.getMountsEquip(tid).Level > DBStore.instance.getMounts((int)mountTid).MaxLevel)
+        if (DBStore.instance.getMountsEquip(tid).Level > DBStore.instance.getMounts(mountTid).MaxLevel)
         {
             Game.GetAudioManager().PlayUIAudio(1002, 0);
-            Facade.Instance.SendNotification(1114117, Game.GetLanguageByKeyValue("MountsUI00000012", string.Format("{0}", DBStore.instance.getMounts((int)mountTid).MaxLevel)));
+            Facade.Instance.SendNotification(1114117, Game.GetLanguageByKeyValue("MountsUI00000012", string.Format("{0}", DBStore.instance.getMounts(mountTid).MaxLevel)));
             return;
         }
 

@@ -62,7 +62,7 @@ public class UI_MountRightWnd : MonoBehaviour {
     public void SetMountRightData(MountBaseInfo info) {
         Mounts mountse = DBStore.instance.getMounts(info.tid);
         skinID = (int)info.NSkin;
-        Skin mountse_skin = DBStore.instance.getSkin((int)skinID);
+        Skin mountse_skin = DBStore.instance.getSkin(skinID);
 
         maxGrowLb.gameObject.SetActive(true);
         minfo = info;
@@ -272,7 +272,7 @@ public class UI_MountRightWnd : MonoBehaviour {
     void MSGUpgradeStar(GameObject go) {
         MountsStar ms = DBStore.instance.getMountsStar((int)minfo.DWStar);
         PlayerBagProxy pbp = Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
-        int maxMountStar = (int)DBStore.instance.MountsDic().Count;
+        int maxMountStar = DBStore.instance.MountsDic().Count;
 
         if (ms.MountStar >= maxMountStar) {
             Facade.Instance.SendNotification(NotifyCommand.ShowFlyWord, Game.GetLanguageByKey("MountStarMax"));

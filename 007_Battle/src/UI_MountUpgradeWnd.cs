@@ -88,7 +88,7 @@ public class UI_MountUpgradeWnd : MonoBehaviour {
         iTween.MoveTo(model.gameObject, ht);
 
 
-        Game.GetResourceManager().LoadResByKey(DBStore.instance.getSkin((int)skinId).Model, SetMountModel, null);
+        Game.GetResourceManager().LoadResByKey(DBStore.instance.getSkin(skinId).Model, SetMountModel, null);
     }
 
     GameObject mountObj;

@@ -2265,8 +2265,8 @@ namespace Battle
                         unitEx.skinID = unit.tid;
                     }
                 }
-                unitEx.hpMax = (int)unit.max_hp;
-                unitEx.maxAnger = (int)unit.max_anger;
+                unitEx.hpMax = unit.max_hp;
+                unitEx.maxAnger = unit.max_anger;
                 
                 foreach (var item in unit.props)
                 {
