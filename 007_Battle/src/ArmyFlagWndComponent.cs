@@ -48,9 +48,9 @@ public class ArmyFlagWndComponent : MonoBehaviour {
 	public void ShowFlagWndInfo(GuildLobbyData info,NGTLeagueFlagInfo flagInfo)
 	{
 		// The guild's money is used as the action points spent on flag upgrades.
-		m_actCount = (uint)info.serverInfo.money;
-		m_armyLevel= (uint)info.serverInfo.level;
-		m_flagLevel = (uint)flagInfo.level;
+		m_actCount = info.serverInfo.money;
+		m_armyLevel= info.serverInfo.level;
+		m_flagLevel = flagInfo.level;
 		
 		PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
 		PlayerBaseInfo playerBaseInfo = playerProxy.playerBaseInfo;

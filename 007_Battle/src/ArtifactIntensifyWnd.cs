@@ -181,7 +181,7 @@ public class ArtifactIntensifyWnd : MonoBehaviour {
 					{
 						qwEquipId = mEquipBase.ServerEquipInfo.qwEquipId,
 						dwStrengthType = 1,
-						dwCurrentLevel = (uint)mEquipBase.ServerEquipInfo.dwStrength
+						dwCurrentLevel = mEquipBase.ServerEquipInfo.dwStrength
 					};
 					ArtifactProxy.SendReqEquipStrength(msg);
 				}

@@ -243,7 +243,7 @@ public class CampThroughProxy : NetProxy
 			foreach (CampThrough item in DBStore.instance.CampThroughDic ().Values) {
 				// Stage IDs up to the current one count as open or passed; SortedList keeps them
 				// in ID order and would throw on a duplicate ID.
-				if (item.ID <= (uint)(campThroughInfo.curTollgateID)) {
+				if (item.ID <= campThroughInfo.curTollgateID) {
 					lists.Add (item.ID, item);
 				}
 			}

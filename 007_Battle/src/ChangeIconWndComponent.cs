@@ -458,14 +458,14 @@ public class ChangeIconWndComponent : MonoBehaviour
 
     private void InitListOnBranch1(GameObject item, int index)
     {
-        UInt64 heroID = (UInt64)mListData2[index];
+        UInt64 heroID = mListData2[index];
 
         item.GetComponent<ChangeIconItem>().InitItemData(heroID, this.gameObject, index, false, string.Empty);
     }
 
     private void InitListOnBranch2(GameObject item, int index)
     {
-        UInt64 heroID = (UInt64)mListData1[index];
+        UInt64 heroID = mListData1[index];
 
         item.GetComponent<ChangeIconItem>().InitItemData(heroID, this.gameObject, index, true, officeNames[index]);
     }

@@ -591,7 +591,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             {
                 Debug.LogWarning(list1[index].roleId);
             }
-            if (proxy.mWeekDicInfo1.ContainsKey(list1[index].roleId) && (string)proxy.mWeekDicInfo1[list1[index].roleId].leagueName != string.Empty)
+            if (proxy.mWeekDicInfo1.ContainsKey(list1[index].roleId) && proxy.mWeekDicInfo1[list1[index].roleId].leagueName != string.Empty)
             {
                 Text_Actname.text = string.Format("[b][8D7871]{1}[513B2D]{0}", proxy.mWeekDicInfo1[list1[index].roleId].leagueName, Game.GetLanguageByKey("IngameUI0018"));
             }
@@ -603,7 +603,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
         else if (mCampBtnType == 2)
         {
             Text_Score2.enabled = true;
-            if (proxy.mWeekDicInfo2.ContainsKey(list1[index].roleId) && (string)proxy.mWeekDicInfo2[list1[index].roleId].leagueName != string.Empty)
+            if (proxy.mWeekDicInfo2.ContainsKey(list1[index].roleId) && proxy.mWeekDicInfo2[list1[index].roleId].leagueName != string.Empty)
             {
                 Text_Actname.text = string.Format("[b][8D7871]{1}[513B2D]{0}", proxy.mWeekDicInfo2[list1[index].roleId].leagueName, Game.GetLanguageByKey("IngameUI0018"));
             }

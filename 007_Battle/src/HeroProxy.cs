@@ -163,7 +163,7 @@ public class HeroProxy : NetProxy
 		PlayerProxy p = (PlayerProxy)Facade.RetrieveProxy(PlayerProxy.NAME);
 		// The main role id goes through uint before the lookup, so only its low 32 bits are used
 		// as the key.
-		idInfo = getHeroBaseInfo ((uint)p.mainRoleID);
+		idInfo = getHeroBaseInfo (p.mainRoleID);
 		
 		return idInfo;
 	}
@@ -547,9 +547,9 @@ public class HeroProxy : NetProxy
 	{
         GuildFlagLv guildFlag = DBStore.instance.getGuildFlagLv(lv);
         PlayerProxy PlayerProxy = (PlayerProxy)Facade.RetrieveProxy(PlayerProxy.NAME);
-        mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].guildFlagProperty = mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].CalculateGuildFlag(guildFlag);
-        mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].allProperty = mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].CalculateHeroAllProperty(mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].heroProperty, mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].equipmentProperty, mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].mountProperty, mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].guildFlagProperty, mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].artifactProperty);
-        mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].DealHeroMaxfighting();
+        mHeroBaseInfo[PlayerProxy.mainRoleID].guildFlagProperty = mHeroBaseInfo[PlayerProxy.mainRoleID].CalculateGuildFlag(guildFlag);
+        mHeroBaseInfo[PlayerProxy.mainRoleID].allProperty = mHeroBaseInfo[PlayerProxy.mainRoleID].CalculateHeroAllProperty(mHeroBaseInfo[PlayerProxy.mainRoleID].heroProperty, mHeroBaseInfo[PlayerProxy.mainRoleID].equipmentProperty, mHeroBaseInfo[PlayerProxy.mainRoleID].mountProperty, mHeroBaseInfo[PlayerProxy.mainRoleID].guildFlagProperty, mHeroBaseInfo[PlayerProxy.mainRoleID].artifactProperty);
+        mHeroBaseInfo[PlayerProxy.mainRoleID].DealHeroMaxfighting();
         int pow = 0;
         foreach (var item in mHeroBaseInfo)
         {

@@ -183,7 +183,7 @@ public class HeroSoulWndComponent : MonoBehaviour {
         uint nLv = 0;
         for (int i = 0; i < serverHeroInfo.serverInfo.umapSkillLevel.Count; i++) {
             if (serverHeroInfo.serverInfo.umapSkillLevel[i].id == skill.SkillID)
-                nLv = (uint)serverHeroInfo.serverInfo.umapSkillLevel[i].count;
+                nLv = serverHeroInfo.serverInfo.umapSkillLevel[i].count;
         }
         SoulSkill nSkillCost = null;
         SoulCost nCost = null;

@@ -522,11 +522,11 @@ public class LeagueFightProxy : NetProxy
                     this.m_reviveTime = 0u;
                     if (Game.GetUIManager().IsWndOpen(LeagueCityWnd.NAME))
                     {
-                        LeagueFightProxy.SendReqCityInfo((byte)this.m_CityInfo.byCityId);
+                        LeagueFightProxy.SendReqCityInfo(this.m_CityInfo.byCityId);
                     }
                     if (Game.GetUIManager().IsWndOpen(PlayerLegionCityBattleWnd.NAME))
                     {
-                        LeagueFightProxy.SendReqInnerCityInfo((byte)this.m_InnerCityInfo.byCityId);
+                        LeagueFightProxy.SendReqInnerCityInfo(this.m_InnerCityInfo.byCityId);
                     }
                     this.SendNotification(56109, null);
                     return;
@@ -598,11 +598,11 @@ public class LeagueFightProxy : NetProxy
                     switch (nGAckSelfInfo.wCity[i].byCityStep)
                     {
                     case 1:
-                        LeagueFightProxy.SendReqCityInfo((byte)nGAckSelfInfo.byCityId);
+                        LeagueFightProxy.SendReqCityInfo(nGAckSelfInfo.byCityId);
                         break;
                     case 2:
                     case 3:
-                        LeagueFightProxy.SendReqInnerCityInfo((byte)nGAckSelfInfo.byCityId);
+                        LeagueFightProxy.SendReqInnerCityInfo(nGAckSelfInfo.byCityId);
                         break;
                     case 0:
                     case 4:
@@ -789,7 +789,7 @@ public class LeagueFightProxy : NetProxy
     /// </summary>
     private void HandleUserStatueInfo(NetEventData data)
     {
-        LeagueFightProxy.SendReqInnerCityInfo((byte)this.m_SeverUserList.byCityId);
+        LeagueFightProxy.SendReqInnerCityInfo(this.m_SeverUserList.byCityId);
         LeagueFightProxy.SendReqUserList(this.m_SeverUserList.byCityId, this.m_SeverUserList.byStrongPoint, this.m_SeverUserList.byPage);
     }
     /// <summary>

@@ -173,7 +173,7 @@ public class ShowTenHeroWndComponent : MonoBehaviour
                 clone = posList[i].gameObject;
             }
             Hero heroInfo = DBStore.instance.getHero((int)info[i].tid);
-            clone.GetComponent<HeroModelInfo>().ShowHeroModelInfo(heroInfo, isevent, (byte)info[i].status, i+1);
+            clone.GetComponent<HeroModelInfo>().ShowHeroModelInfo(heroInfo, isevent, info[i].status, i+1);
             models.Add(clone);
             posList[i].gameObject.SetActive(false);
             // Lucky draws never fill purpleList, so no showcase opens and the grid reveals

@@ -404,7 +404,7 @@ public class HRSceneGangWndComponent : MonoBehaviour
                     if (proxy2.lobbyGuildInfo.colonel || proxy2.lobbyGuildInfo.tleader)
                     {
                         // A tleader also needs permission key 3; a colonel skips this check.
-                        if (proxy2.lobbyGuildInfo.tleader && !(bool)proxy2.lobbyGuildInfo.tleaderPermissionDic[3u])
+                        if (proxy2.lobbyGuildInfo.tleader && !proxy2.lobbyGuildInfo.tleaderPermissionDic[3u])
                         {
                             Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("PermissionTag007"));
                         }
