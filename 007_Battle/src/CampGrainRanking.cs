@@ -29,12 +29,12 @@ public class CampGrainRanking : MonoBehaviour
     public void InitCampRanking()
     {
         CommonDefine.ClearList(m_campList);
-        CampBase configData = (CampBase)DBStore.instance.getCampBase(43);
+        CampBase configData = DBStore.instance.getCampBase(43);
         if (configData != null)
         {
             float.TryParse(configData.Value, out m_argument);
         }
-        configData = (CampBase)DBStore.instance.getCampBase(15);
+        configData = DBStore.instance.getCampBase(15);
         if (configData != null)
         {
             // Reward text per faction rank, comma separated; entry i goes to rank i+1, so the list

@@ -23,13 +23,13 @@ public class CampGrainTrans : MonoBehaviour
         playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         playerInfo = playerProxy.playerBaseInfo;
         m_campGrainWndComponent = camp;
-        CampGrain campGrain = (CampGrain)DBStore.instance.getCampGrain(2);
+        CampGrain campGrain = DBStore.instance.getCampGrain(2);
         m_needMoney_2.text = string.Format("[b]{0}", campGrain.PayNum);
-        campGrain = (CampGrain)DBStore.instance.getCampGrain(3);
+        campGrain = DBStore.instance.getCampGrain(3);
         m_needMoney_3.text = string.Format("[b]{0}", campGrain.PayNum);
-        campGrain = (CampGrain)DBStore.instance.getCampGrain(4);
+        campGrain = DBStore.instance.getCampGrain(4);
         m_needMoney_4.text = string.Format("[b]{0}", campGrain.PayNum);
-        campGrain = (CampGrain)DBStore.instance.getCampGrain(1);
+        campGrain = DBStore.instance.getCampGrain(1);
         // Only tier 1's price is coloured by whether the player has enough silver; tiers 2 to 4
         // show a plain price.
         if (playerInfo.silver >= campGrain.PayNum)
@@ -88,7 +88,7 @@ public class CampGrainTrans : MonoBehaviour
     {
         if (m_campGrainWndComponent != null)
         {
-            CampGrain campGrain = (CampGrain)DBStore.instance.getCampGrain(1);
+            CampGrain campGrain = DBStore.instance.getCampGrain(1);
             // Only tier 1 is checked before sending, using the gold attribute against the config
             // price; a failed check stops here.
             if (m_carId == 1 && !ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_GOLD, campGrain.PayNum))

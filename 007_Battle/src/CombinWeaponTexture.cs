@@ -29,8 +29,8 @@ public class CombinWeaponTexture
                 MeshRenderer renderer = weapons[i].GetComponent<MeshRenderer>();
                 if (renderer != null)
                 {
-                    textures[idx++] = (Texture2D)renderer.material.GetTexture("_MainTex");
-                    textures[idx++] = (Texture2D)renderer.material.GetTexture("_GlossTex");
+                    textures[idx++] = renderer.material.GetTexture("_MainTex");
+                    textures[idx++] = renderer.material.GetTexture("_GlossTex");
                 }
             }
         }

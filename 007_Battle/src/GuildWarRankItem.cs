@@ -251,7 +251,7 @@ public class GuildWarRankItem : MonoBehaviour {
 			GameObject delicon = oldparent.GetChild(i).gameObject;
 			if (delicon.name == "IconPrefab(Clone)")
 			{
-				newbook = (GameObject)Game.GetResourceManager().GetIconByKey(delicon, heroId, iconType, 10, IconSize.Fine);
+				newbook = Game.GetResourceManager().GetIconByKey(delicon, heroId, iconType, 10, IconSize.Fine);
 				findBook = true;
 			}
 			else
@@ -262,7 +262,7 @@ public class GuildWarRankItem : MonoBehaviour {
 		
 		if (!findBook)
 		{
-			newbook = (GameObject)Game.GetResourceManager().GetIconByKey(null, heroId, iconType, 10, IconSize.Fine);
+			newbook = Game.GetResourceManager().GetIconByKey(null, heroId, iconType, 10, IconSize.Fine);
 		}
 		
 		if (newbook != null)

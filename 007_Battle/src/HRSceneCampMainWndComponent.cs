@@ -649,7 +649,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
     {
         bool flag = false;
         GameObject _icon = null;
-        Transform tf = (Transform)mIcon.transform;
+        Transform tf = mIcon.transform;
 
         // An icon left under "BtnIcon" from an earlier fill of this recycled row is reused, so
         // scrolling does not stack new icons.
@@ -672,7 +672,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
 
         // The icon collider is turned off so clicks reach the row rather than the icon.
         _icon.GetComponent<BoxCollider>().enabled = false;
-        _icon.transform.parent = (Transform)mIcon.transform;
+        _icon.transform.parent = mIcon.transform;
         _icon.transform.localPosition = Vector3.zero;
         _icon.transform.localScale = Vector3.one;
         _icon.name = "BtnIcon";

@@ -110,7 +110,7 @@ public class HeroRecruitProxy : NetProxy
                     // same fields, so whichever arrives last decides heroRec and purpleTime.
                     heroRec = msgProtocol.len;
                     purpleTime = msgProtocol.purple_times;
-                    this.SendNotification(CommandList.NG_ACK_HERO_RECRUIT, (NGAckHeroRecruit)msgProtocol);
+                    this.SendNotification(CommandList.NG_ACK_HERO_RECRUIT, msgProtocol);
                 }
 
             }
@@ -131,7 +131,7 @@ public class HeroRecruitProxy : NetProxy
                     msgProtocol = serializer.Deserialize(memStream, null, typeof(NGAckHeroRecruit)) as NGAckHeroRecruit;
                     heroRec = msgProtocol.len;
                     purpleTime = msgProtocol.purple_times;
-                    this.SendNotification(CommandList.NG_ACK_HERO_RECRUIT_YUANBAO, (NGAckHeroRecruit)msgProtocol);
+                    this.SendNotification(CommandList.NG_ACK_HERO_RECRUIT_YUANBAO, msgProtocol);
                 }
             }
         }
@@ -153,7 +153,7 @@ public class HeroRecruitProxy : NetProxy
                 // ten-draw adds 10. It needs an active recruit info reply to have been handled
                 // first, because activeRecInfo is null until then.
                 activeRecInfo.count += (uint)msgProtocol.len.Count;
-                this.SendNotification(CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO, (NGAckHeroRecruit)msgProtocol);
+                this.SendNotification(CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO, msgProtocol);
             }
         }
 
@@ -183,7 +183,7 @@ public class HeroRecruitProxy : NetProxy
                 // The info reply stores purple_times as unsigned, while the draw reply does not,
                 // which is why the cast is needed.
                 activePurpleTime = (int)msgProtocol.purple_times;
-                this.SendNotification(CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO, (NGAckActiveRecruitInfo)msgProtocol);
+                this.SendNotification(CommandList.NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO, msgProtocol);
 
                 // The update notification goes out only for the first active info reply in the
                 // process, because the flag is static and is never cleared in this class. Later
@@ -226,7 +226,7 @@ public class HeroRecruitProxy : NetProxy
                 // Other code can read this flag to tell whether the magic box counters have been
                 // filled from the server at least once.
                 isMagicalBoxInfoBack = true;
-                this.SendNotification(CommandList.NG_ACK_MAGICAL_BOX_INFO, (NGAckMagicalBoxInfo)msgProtocol);
+                this.SendNotification(CommandList.NG_ACK_MAGICAL_BOX_INFO, msgProtocol);
             }
         }
 
@@ -272,7 +272,7 @@ public class HeroRecruitProxy : NetProxy
                             break;
                     }
                     magicalBox = msgProtocol;
-                    this.SendNotification(CommandList.NG_ACK_MAGICAL_BOX, (NGAckMagicalBox)msgProtocol);                    
+                    this.SendNotification(CommandList.NG_ACK_MAGICAL_BOX, msgProtocol);                    
                 }
             }
         }

@@ -265,7 +265,7 @@ public class TaskSingleTask : MonoBehaviour
             // Icons are drawn at 60% scale to fit inside the row.
             trans.localScale = new Vector3(0.6f, 0.6f, 0.6f);
             iconPrefab.name = "IconPrefab(Clone)";
-            UIIconManager tempIconManager = (UIIconManager)iconPrefab.GetComponent<UIIconManager>();
+            UIIconManager tempIconManager = iconPrefab.GetComponent<UIIconManager>();
             if (tempIconManager != null)
             {
                 tempIconManager.SetIconCount(count);

@@ -2698,7 +2698,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
 
             // Stepping past troop three would cast 4 to EmbattleTroops. The Next button is hidden
             // on troop three.
-            SetTroop((TopArenaEmbattleWndComponent.EmbattleTroops)embattleTroop + 1);
+            SetTroop(embattleTroop + 1);
         }
         else
         {

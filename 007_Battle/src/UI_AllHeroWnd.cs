@@ -568,7 +568,7 @@ public class UI_AllHeroWnd : MonoBehaviour {
 					objlist.Add(clone);
 					// Waits a frame before wiring click handlers on the clone's colliders.
 					yield return 0.1f;
-					BoxCollider[] mColliders = (BoxCollider[])clone.gameObject.GetComponentsInChildren<BoxCollider>();
+					BoxCollider[] mColliders = clone.gameObject.GetComponentsInChildren<BoxCollider>();
 					foreach (BoxCollider mCollider in mColliders)
 					{
 						UIEventListener listener = UIEventListener.Get(mCollider.gameObject);

@@ -1535,7 +1535,7 @@ namespace Battle
 		{
 			if (!mBattleDataCollection.isLocalClientFight)
 			{
-				BattleScene bs = (BattleScene)Game.GetScenesManager().GetBattleScene();
+				BattleScene bs = Game.GetScenesManager().GetBattleScene();
 				bs.SaveFightReport("FightReportData");
 			}
 		}

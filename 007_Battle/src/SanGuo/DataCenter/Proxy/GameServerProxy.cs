@@ -95,7 +95,7 @@ namespace SanGuo.DataCenter.Proxy
                 {
                     MemoryStream stream = new MemoryStream();
                     stream.Write(netEvent.buf, 0, netEvent.len);
-                    stream.Seek(0, (SeekOrigin)SeekOrigin.Begin);
+                    stream.Seek(0, SeekOrigin.Begin);
                     ProtocolSerializer serializer = new ProtocolSerializer();
                     NGAckKeepAlive lsInfo = new NGAckKeepAlive();
                     lsInfo = serializer.Deserialize(stream, null, typeof(NGAckKeepAlive)) as NGAckKeepAlive;
