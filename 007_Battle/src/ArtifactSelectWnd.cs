@@ -265,7 +265,7 @@ public class ArtifactSelectWnd : MonoBehaviour
                 // by the same ID.
                 req.dwHeroId = (uint)mHeroID;
                 req.dwPostion = (uint)mPos;
-                req.byWearFlag = (byte)1;
+                req.byWearFlag = 1;
 
                 bool isHaveArtifact = false;
                 // A hero may not wear two items with the same ItemID. A match anywhere in the

@@ -134,11 +134,11 @@ public class ArtifactWashSaveWnd : MonoBehaviour {
         UILabel label = PublicFunction.GetComponentByLocalPath<UILabel>(propertyName[index].gameObject, "PropertyValue");
         if (nValue > cValue)
         {
-            label.color = new Color32((byte)(35), (byte)(248), (byte)10, (byte)255);
+            label.color = new Color32(35, 248, 10, 255);
         }
         else
         {
-            label.color = new Color32((byte)(237), (byte)(8), (byte)2, (byte)255);
+            label.color = new Color32(237, 8, 2, 255);
         }
         propertyName[index].gameObject.SetActive(true);
 

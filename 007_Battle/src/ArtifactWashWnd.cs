@@ -115,7 +115,7 @@ public class ArtifactWashWnd : MonoBehaviour {
                 consumeIconPar1.gameObject.SetActive(true);
                 if (playerBagProxy.GetItemCountByID(washInfo1.CostItem[0].id) >= washInfo1.CostItem[0].count)
                 {
-                    labe.color = new Color32((byte)(89), (byte)(65), (byte)49, (byte)255);
+                    labe.color = new Color32(89, 65, 49, 255);
                 }
                 else
                 {
@@ -132,7 +132,7 @@ public class ArtifactWashWnd : MonoBehaviour {
                 // The currency cost is compared with silver.
                 if (washInfo1.CostResourse[0].count <= playerProxy.silver)
                 {
-                    consume.color = new Color32((byte)(89), (byte)(65), (byte)49, (byte)255);
+                    consume.color = new Color32(89, 65, 49, 255);
                 }
                 else
                 {
@@ -142,7 +142,7 @@ public class ArtifactWashWnd : MonoBehaviour {
             }
             else
             {
-                consume.color = new Color32((byte)(89), (byte)(65), (byte)49, (byte)255);
+                consume.color = new Color32(89, 65, 49, 255);
                 consume.text = string.Format("[b]{0}", 0);
             }
      
@@ -167,7 +167,7 @@ public class ArtifactWashWnd : MonoBehaviour {
                 labe.text = string.Format("[b]{0}/{1}", playerBagProxy.GetItemCountByID(washInfo1.CostItem[0].id), washInfo1.CostItem[0].count);
                 if (playerBagProxy.GetItemCountByID(washInfo1.CostItem[0].id) >= washInfo1.CostItem[0].count)
                 {
-                    labe.color = new Color32((byte)(89), (byte)(65), (byte)49, (byte)255);
+                    labe.color = new Color32(89, 65, 49, 255);
                 }
                 else
                 {
@@ -201,7 +201,7 @@ public class ArtifactWashWnd : MonoBehaviour {
                 labe.text = string.Format("[b]{0}/{1}", playerBagProxy.GetItemCountByID(washInfo1.CostItem[0].id), washInfo1.CostItem[0].count);
                 if (playerBagProxy.GetItemCountByID(washInfo1.CostItem[0].id) >= washInfo1.CostItem[0].count)
                 {
-                    labe.color = new Color32((byte)(89), (byte)(65), (byte)49, (byte)255);
+                    labe.color = new Color32(89, 65, 49, 255);
                 }
                 else
                 {

@@ -722,7 +722,7 @@ public class CampProxy : NetProxy
             {
                 NGCampInfo a = new NGCampInfo();
                 a.campId = (ushort)i;
-                a.score = (uint)0;
+                a.score = 0;
                 mActIdList.Add(a);
             }
 
@@ -1519,7 +1519,7 @@ public class CampProxy : NetProxy
             rep = ack.report;
             SendNotification(GameCommand.NGAckCampFightTarget);
         }
-        else if (data.head.uMsgErrno == (uint)51461)
+        else if (data.head.uMsgErrno == 51461)
         {
             SendFightSelf();
             SendFightSelect(false);
@@ -1601,7 +1601,7 @@ public class CampProxy : NetProxy
                 TLeaguePve attr = new TLeaguePve();
                  attr.unPveID = (uint)(1 + i);
                  attr.unTimeSeconds = 0;
-                 attr.remainfightnum = (ushort)10;
+                 attr.remainfightnum = 10;
                  attr.nState = 0;
                  attr.progress = 0;
                  mLeaguePveList.Add(attr);

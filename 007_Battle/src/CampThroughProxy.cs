@@ -124,7 +124,7 @@ public class CampThroughProxy : NetProxy
 				if (campThroughInfo.remainTimeofNums > (ushort)(startCampThroughInfo.records.Count)) {
 					campThroughInfo.remainTimeofNums -= (ushort)(startCampThroughInfo.records.Count);
 				}else{
-					campThroughInfo.remainTimeofNums  =  (ushort)(0);
+					campThroughInfo.remainTimeofNums  =  0;
 				}
 
 				SendNotification (ServerMsg.NMSG_MC_STARTCAMPTHROUGH);
@@ -156,8 +156,8 @@ public class CampThroughProxy : NetProxy
 			if (notification.ID == ServerMsg.NMSG_MC_GETCLEANREWAED && m_oEventData.head.uMsgErrno == 0) {
 				// After the reward is claimed the run restarts at startThroughID with no records
 				// and no clearance flag.
-				campThroughInfo.isGetReward = (byte)(1);
-				campThroughInfo.isClearance = (byte)(0);
+				campThroughInfo.isGetReward = 1;
+				campThroughInfo.isClearance = 0;
 				campThroughInfo.curTollgateID =(uint)(startThroughID);
 				campThroughInfo.records.Clear();
 				SendNotification (ServerMsg.NMSG_MC_GETCLEANREWAED);
@@ -182,10 +182,10 @@ public class CampThroughProxy : NetProxy
 
 			// State 2 from the server is turned into a fresh run: records cleared, stage back to
 			// startThroughID and isClearance reset to 0, so the interface never sees 2.
-			if (campThroughInfo.isClearance == (byte)(2)) {
+			if (campThroughInfo.isClearance == 2) {
 				campThroughInfo.records.Clear();
 				campThroughInfo.curTollgateID =(uint)(startThroughID);
-				campThroughInfo.isClearance = (byte)(0);
+				campThroughInfo.isClearance = 0;
 			}else{
 				CampThrough campThrough = DBStore.instance.getCampThrough ((int)(campThroughInfo.curTollgateID));
 				for ( int i = 0; i< oInfo.records.Count;i ++) {
@@ -224,7 +224,7 @@ public class CampThroughProxy : NetProxy
 			// The last stage has NextCustomsID 0; the stage stays put and only isGetReward drops
 			// to 0, so the reward can be claimed.
 			if (campthrough.NextCustomsID == 0) {
-				campThroughInfo.isGetReward = (byte)(0);
+				campThroughInfo.isGetReward = 0;
 			} else {
 				campThroughInfo.curTollgateID = (uint)(campthrough.NextCustomsID);
 				campThroughInfo.records.Clear ();

@@ -647,7 +647,7 @@ public class GuideProxy : NetProxy
         }
         else
         {
-            data.forceEnd =  (byte)1;
+            data.forceEnd =  1;
         }
         // The forced ID is stored as a string and parsed back to a number here.
         data.forceID = Convert.ToUInt32(guideDataTable[forceGuideIDStrKey]);

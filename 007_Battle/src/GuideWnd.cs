@@ -582,7 +582,7 @@ public class GuideWnd : BaseWnd
                             qwEquipId = swnd.mArtifactSelect.guideWillUseEquipID,
                             dwHeroId = (uint)wnd.mHeroSceneWndComp.heroArtifactWnd.mInfo.heroUid,
                             dwPostion = 1,
-                            byWearFlag = (byte)1
+                            byWearFlag = 1
                         });
 
                         TDGAMission.OnCompleted(GuideStep.EnumKeys.GUIDESTEP_ARTIFACT_WEAR.ToString());

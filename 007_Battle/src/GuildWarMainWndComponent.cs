@@ -316,7 +316,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 
 	void onClickRank(GameObject obj)
 	{
-		LeagueFightProxy.SendReqLeagueFightRank(2, (uint)0, LeagueFightProxy.SendListType.One);
+		LeagueFightProxy.SendReqLeagueFightRank(2, 0, LeagueFightProxy.SendListType.One);
 		Game.GetUIManager().OpenWnd(GuildWarRankWnd.NAME, true, true, LeagueFightProxy.LeagueFightType.personageAll);
 	}
 

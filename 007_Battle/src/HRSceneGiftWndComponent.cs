@@ -1242,7 +1242,7 @@ public class HRSceneGiftWndComponent : MonoBehaviour
             PublicFunction.GetComponentByLocalPath<UILabel>(mGameObjectItems.transform.parent.gameObject, "STR/Tips1").text = null;
             PublicFunction.GetComponentByLocalPath<UILabel>(gameObject, "PanelBg/WindegetBg/Tips2").text = string.Format(Game.GetLanguageByKey("SignUI0004"), proxy.mRewardRecordNum);
             // Login rows come from the type-1 login rewards, laid out two per line.
-            PublicFunction.SetPUIWrapContent(mGameObjectItems, false, GetLoginActRewardList((byte)(1)).Count, 2, DealClickUIButton, InitItemData);
+            PublicFunction.SetPUIWrapContent(mGameObjectItems, false, GetLoginActRewardList(1).Count, 2, DealClickUIButton, InitItemData);
             PublicFunction.GetComponentByLocalPath<Transform>(mGameObjectItems.transform.parent.gameObject, "STR/BtnFund").gameObject.SetActive(false);
             PublicFunction.GetComponentByLocalPath<Transform>(mGameObjectItems.transform.parent.gameObject, "STR/BtnFund1").gameObject.SetActive(false);
         }
@@ -1343,7 +1343,7 @@ public class HRSceneGiftWndComponent : MonoBehaviour
                 Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("Found002"));
                 return;
             }
-            PlayerProxy pro = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;											 WelfareBase WelfareBase1 = DBStore.instance.getWelfareBase((byte)(4));
+            PlayerProxy pro = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;											 WelfareBase WelfareBase1 = DBStore.instance.getWelfareBase(4);
             if (WelfareBase1!=null)
             {
                 int ks = 3;

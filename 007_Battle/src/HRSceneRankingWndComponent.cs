@@ -945,7 +945,7 @@ public class HRSceneRankingWndComponent : MonoBehaviour
             {
                 if (1 + i <= mMaxNum)
                 {
-                    data.ranknum = (uint)1 + (uint)i;
+                    data.ranknum = 1 + (uint)i;
                     proxy.mRankDatas[mNowChoose].Dic.Add(data.ranknum, data);
                 }
                 else

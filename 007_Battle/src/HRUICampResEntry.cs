@@ -201,11 +201,11 @@ public class HRUICampResEntry : MonoBehaviour
             // the chosen type instead.
             if (mHRSceneCampResWndComponent.proxy.mMineInfoDic.ContainsKey(mHRSceneCampResWndComponent.mMainResSignNow))//如果已经解锁则改为生产金币
             {
-                mHRSceneCampResWndComponent.proxy.SendReqChangeType(mHRSceneCampResWndComponent.mMainResSignNow, (uint)1);
+                mHRSceneCampResWndComponent.proxy.SendReqChangeType(mHRSceneCampResWndComponent.mMainResSignNow, 1);
             }
             else//第一次开采 解锁矿点
             {
-                mHRSceneCampResWndComponent.proxy.SendReqUnlockMine(mHRSceneCampResWndComponent.mMainResSignNow, (uint)1);
+                mHRSceneCampResWndComponent.proxy.SendReqUnlockMine(mHRSceneCampResWndComponent.mMainResSignNow, 1);
                
             }
             CALNEREN.Patterns.Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("LingKai1015036"));

@@ -13,7 +13,7 @@ public class HeroModelInfo : MonoBehaviour
     public GameObject tenWnd;
     private HeroInfo heroinfo;
     private SanGuo.Protocol.NGTRecruitHero data = new SanGuo.Protocol.NGTRecruitHero();
-    private byte herostatu = (byte)4;
+    private byte herostatu = 4;
     private bool isevent = false;
     private int mcountID = -1;
     private bool isModelDone = false;

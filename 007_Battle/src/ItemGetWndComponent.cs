@@ -254,7 +254,7 @@ public class ItemGetWndComponent : MonoBehaviour {
             }
             var bg = go.transform.Find("Background").gameObject;
             UISprite bgSprite = bg.GetComponent<UISprite>();
-            bgSprite.color = new Color32((byte)0, (byte)0, (byte)0, (byte)255);
+            bgSprite.color = new Color32(0, 0, 0, 255);
         }
     }
     /// <summary>
@@ -333,8 +333,8 @@ public class ItemGetWndComponent : MonoBehaviour {
                 labs.text = Game.GetLanguageByKey("ErrorCode0002");
                 var bg = go.transform.Find("Background").gameObject;
                 UISprite bgSprite = bg.GetComponent<UISprite>();
-                bgSprite.color = new Color32((byte)255, (byte)215, (byte)208, (byte)255); 
-                iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255); 
+                bgSprite.color = new Color32(255, 215, 208, 255); 
+                iconSprite.color = new Color32(255, 255, 255, 255); 
             }       
         
     }
@@ -428,8 +428,8 @@ public class ItemGetWndComponent : MonoBehaviour {
                     UISprite bgSprite = bg.GetComponent<UISprite>();
                     // Locked recruit and scene-0 rows fade the background and the icon with
                     // lowered alpha. Other locked rows use the pink background instead.
-                    bgSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)80);
-                    iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)128); 
+                    bgSprite.color = new Color32(255, 255, 255, 80);
+                    iconSprite.color = new Color32(255, 255, 255, 128); 
                 }
             }
         }
@@ -482,8 +482,8 @@ public class ItemGetWndComponent : MonoBehaviour {
                     labs.text = Game.GetLanguageByKey("ErrorCode0002");
                     var bg = go.transform.Find("Background").gameObject;
                     UISprite bgSprite = bg.GetComponent<UISprite>();
-                    bgSprite.color = new Color32((byte)255, (byte)215, (byte)208, (byte)255); 
-                    iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255); 
+                    bgSprite.color = new Color32(255, 215, 208, 255); 
+                    iconSprite.color = new Color32(255, 255, 255, 255); 
                 }
             }
         }
@@ -503,8 +503,8 @@ public class ItemGetWndComponent : MonoBehaviour {
             iconSprite.spriteName = "TaskIcon10101";
                 var bg = go.transform.Find("Background").gameObject;
                 UISprite bgSprite = bg.GetComponent<UISprite>();
-            bgSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)80);
-                iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)128); 
+            bgSprite.color = new Color32(255, 255, 255, 80);
+                iconSprite.color = new Color32(255, 255, 255, 128); 
         }
     }
 
@@ -536,8 +536,8 @@ public class ItemGetWndComponent : MonoBehaviour {
                 UISprite bgSprite = bg.GetComponent<UISprite>();
                 UISprite iconSprite = icon.GetComponent<UISprite>();
 
-                bgSprite.color = new Color32((byte)255, (byte)215, (byte)208, (byte)255);
-                iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+                bgSprite.color = new Color32(255, 215, 208, 255);
+                iconSprite.color = new Color32(255, 255, 255, 255);
             }
             
         }
@@ -575,8 +575,8 @@ public class ItemGetWndComponent : MonoBehaviour {
                 UISprite bgSprite = bg.GetComponent<UISprite>();
                 UISprite iconSprite = icon.GetComponent<UISprite>();
 
-                bgSprite.color = new Color32((byte)255, (byte)215, (byte)208, (byte)255);
-                iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+                bgSprite.color = new Color32(255, 215, 208, 255);
+                iconSprite.color = new Color32(255, 255, 255, 255);
             }
         }
     }
@@ -634,8 +634,8 @@ public class ItemGetWndComponent : MonoBehaviour {
                 UISprite bgSprite = bg.GetComponent<UISprite>();
                 UISprite iconSprite = icon.GetComponent<UISprite>();
 
-                bgSprite.color = new Color32((byte)255, (byte)215, (byte)208, (byte)255);
-                iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+                bgSprite.color = new Color32(255, 215, 208, 255);
+                iconSprite.color = new Color32(255, 255, 255, 255);
             }
         }
     }
@@ -686,8 +686,8 @@ public class ItemGetWndComponent : MonoBehaviour {
                 {
                     labs.text = Game.GetLanguageByKey("GuildBattleTitle00056");
                 }
-                bgSprite.color = new Color32((byte)255, (byte)215, (byte)208, (byte)255);
-                iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+                bgSprite.color = new Color32(255, 215, 208, 255);
+                iconSprite.color = new Color32(255, 255, 255, 255);
             }           
         }
     }
@@ -740,8 +740,8 @@ public class ItemGetWndComponent : MonoBehaviour {
                 var bg = go.transform.Find("Background").gameObject;
                 UISprite bgSprite = bg.GetComponent<UISprite>();
 
-                bgSprite.color = new Color32((byte)255, (byte)215, (byte)208, (byte)255);
-                iconSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+                bgSprite.color = new Color32(255, 215, 208, 255);
+                iconSprite.color = new Color32(255, 255, 255, 255);
             }
         }
     }

@@ -188,7 +188,7 @@ public class MagicalBoxOneComp : MonoBehaviour
                         GameObject.DestroyImmediate(cItem.transform.FindChild("itemPrefab(Clone)").gameObject);
                     }
                     // Draw type 1 is sent for a normal draw and 3 for a rare draw.
-                    HeroRecruitProxy.SendReqMagicalBox((byte)1, (byte)0);
+                    HeroRecruitProxy.SendReqMagicalBox(1, 0);
                     this.gameObject.SetActive(false);
                     magicalBoxComp.sendNews = true;
                 }
@@ -206,7 +206,7 @@ public class MagicalBoxOneComp : MonoBehaviour
                 {
                     GameObject.DestroyImmediate(cItem.transform.FindChild("itemPrefab(Clone)").gameObject);
                 }
-                HeroRecruitProxy.SendReqMagicalBox((byte)1, (byte)0);
+                HeroRecruitProxy.SendReqMagicalBox(1, 0);
                 this.gameObject.SetActive(false);
                 magicalBoxComp.sendNews = true;
             }
@@ -224,7 +224,7 @@ public class MagicalBoxOneComp : MonoBehaviour
                     // The diamond spend is recorded before the request is sent.
                     playerProxy.SetDiamondUse(PlayerProxy.DiamondUse.MAGICALBOX_ONE, 1, magicalBoxComp.oneUseR);
                     magicalBoxComp.sendNews = true;
-                    HeroRecruitProxy.SendReqMagicalBox((byte)3, (byte)0);
+                    HeroRecruitProxy.SendReqMagicalBox(3, 0);
                     this.gameObject.SetActive(false);
                 }
                 else
@@ -240,7 +240,7 @@ public class MagicalBoxOneComp : MonoBehaviour
                 {
                     GameObject.DestroyImmediate(cItem.transform.FindChild("itemPrefab(Clone)").gameObject);
                 }
-                HeroRecruitProxy.SendReqMagicalBox((byte)3, (byte)0);
+                HeroRecruitProxy.SendReqMagicalBox(3, 0);
                 this.gameObject.SetActive(false);
                 magicalBoxComp.sendNews = true;
             }

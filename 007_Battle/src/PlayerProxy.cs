@@ -911,7 +911,7 @@ public class PlayerProxy : NetProxy
                 // days remain, the status is fetched again.
                 if(null != wareFareStatus)
                 {
-                    wareFareStatus.rewardStatus = (uint)1;
+                    wareFareStatus.rewardStatus = 1;
                     wareFareStatus.leftDays = wareFareStatus.leftDays - 1;
                 }
 
@@ -1276,7 +1276,7 @@ public class PlayerProxy : NetProxy
             NGTCodeBackItem item = new NGTCodeBackItem();
             item.tid = (uint)i;
             SysSwitch sw = DBStore.instance.getSysSwitch(i);
-            item.count = (uint)0;
+            item.count = 0;
             if (null != sw)
             {
                 item.count = (uint)sw.Default;

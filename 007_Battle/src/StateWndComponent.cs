@@ -392,13 +392,13 @@ public class StateWndComponent : MonoBehaviour {
                 normalLevelObj.SetActive(false);
                 normalSprite.spriteName = "SG_UI_ACustomsPass_BTNCHOOSE2";
                 hardSprite.spriteName = "SG_UI_ACustomsPass_CHOSEBTNlight";
-                mapBGSprite01.color = new Color32((byte)255, (byte)220, (byte)220, (byte)255);
-                mapBGSprite02.color = new Color32((byte)255, (byte)220, (byte)220, (byte)255);
-                leftBGSprite.color = new Color32((byte)255, (byte)220, (byte)220, (byte)255);
-                rightBGSprite.color = new Color32((byte)255, (byte)220, (byte)220, (byte)255);
+                mapBGSprite01.color = new Color32(255, 220, 220, 255);
+                mapBGSprite02.color = new Color32(255, 220, 220, 255);
+                leftBGSprite.color = new Color32(255, 220, 220, 255);
+                rightBGSprite.color = new Color32(255, 220, 220, 255);
 
-                normalLabel.color = new Color32((byte)255, (byte)234, (byte)194, (byte)60);
-                hardLabel.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+                normalLabel.color = new Color32(255, 234, 194, 60);
+                hardLabel.color = new Color32(255, 255, 255, 255);
 
                 break;
 
@@ -408,13 +408,13 @@ public class StateWndComponent : MonoBehaviour {
                 normalLevelObj.SetActive(true);
                 normalSprite.spriteName = "SG_UI_ACustomsPass_BTNCHOOSE2LIGHT";
                 hardSprite.spriteName = "SG_UI_ACustomsPass_CHOSEBTN";
-                mapBGSprite01.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-                mapBGSprite02.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-                leftBGSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-                rightBGSprite.color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+                mapBGSprite01.color = new Color32(255, 255, 255, 255);
+                mapBGSprite02.color = new Color32(255, 255, 255, 255);
+                leftBGSprite.color = new Color32(255, 255, 255, 255);
+                rightBGSprite.color = new Color32(255, 255, 255, 255);
 
-                normalLabel.color = new Color32((byte)255, (byte)234, (byte)194, (byte)255);
-                hardLabel.color = new Color32((byte)255, (byte)255, (byte)255, (byte)60);
+                normalLabel.color = new Color32(255, 234, 194, 255);
+                hardLabel.color = new Color32(255, 255, 255, 60);
                 break;
         }
 

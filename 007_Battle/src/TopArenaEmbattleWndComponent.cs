@@ -2804,7 +2804,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
         // The one-vs-one packet hard-codes fight type 3, while the other modes cast their
         // FightType. OneEmbattleAmend looks this byte up in TopArenateamInfoDic, so the key must
         // exist there.
-        typeOne.byFightType = (byte)3;
+        typeOne.byFightType = 3;
 
         foreach (var item in oneEmbattlePosDic)
         {

@@ -44,9 +44,9 @@ public class TopArenaProxy : NetProxy
     // 对战类型
     public enum FightType
     {
-        one = (byte)( 3),//1v
-        three = (byte)(1),//三英对战
-        six = (byte)(2),//six
+        one = 3,//1v
+        three = 1,//三英对战
+        six = 2,//six
     }
 
 	// 升级对战类型
@@ -474,7 +474,7 @@ public class TopArenaProxy : NetProxy
         // lineup window once they arrive.
         if (temp.byUpgradeFight == (byte)UpgradeFight.NoPromotion)
         {
-            SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO1_ACK, vecRoleFormReqForms, (byte)1);
+            SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO1_ACK, vecRoleFormReqForms, 1);
         }
         else
         {
@@ -629,7 +629,7 @@ public class TopArenaProxy : NetProxy
             vecRoleFormReqForms.Add(roleForm);
         }
         // Show info only; once it arrives, HandleFormInfo fills in each row's showInfo.
-        SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO2_REQ, vecRoleFormReqForms, (byte)1);
+        SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO2_REQ, vecRoleFormReqForms, 1);
         m_TopArenaRank = temp;
     }
     //最新战报数据
@@ -663,7 +663,7 @@ public class TopArenaProxy : NetProxy
         }
         // The tag is MSG_TA_INFO_ACK, not a report id; HandleFormInfo relies on this tag to find
         // the fight-log rows.
-        SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO_ACK, vecRoleFormReqForms, (byte)1);
+        SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO_ACK, vecRoleFormReqForms, 1);
     }
     //保存个人宣言
     private void HandleTopArenaSaveSelfNotify(NetEventData data)

@@ -572,7 +572,7 @@ IDCount count = new IDCount();
 				return;
 			}
 		}
-		PlayerBagProxy.SendCombineItem((uint)tid,(uint)1,0);
+		PlayerBagProxy.SendCombineItem((uint)tid,1,0);
 	}
 
 	/// <summary>

@@ -118,7 +118,7 @@ namespace SanGuo.DataCenter.Proxy
             NLServerRecordDitchInfo nlData = new NLServerRecordDitchInfo();
             nlData.unUserID = userID;
             nlData.unDitchUserID = unDitchUserID;
-            nlData.unDitchID = (byte)0;
+            nlData.unDitchID = 0;
 
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
             OneBuf.Meta.TypeModel serializer = new SanGuo.Protocol.ProtocolSerializer();
