@@ -385,7 +385,7 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
         {
             // The pooled cells take entries index+1 onward. When this passes num, the rest of the
             // row stays hidden, so a last row of 2 of 4 shows the template and Item0 only.
-            if ((int)(index + c + 1) >= this.num)
+            if (index + c + 1 >= this.num)
             {
                 objlist[c].SetActive(false);
             }
@@ -397,7 +397,7 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
                     yield return 1;
                 }
                 objlist[c].SetActive(true);
-                InitItemData(objlist[c], (int)(index + c + 1));
+                InitItemData(objlist[c], index + c + 1);
             }
         }
 

@@ -1999,7 +1999,7 @@ public class HRSceneShopWndComponent : MonoBehaviour
     				
     			item.transform.parent.localPosition += new Vector3(0, -(index * EachTipsT), 0);
     			backg.transform.localPosition += new Vector3(0, -(index * EachTipsT), 0);
-    			mEndi += (int)(index * EachTipsT);
+    			mEndi += index * EachTipsT;
     			
     			item.transform.parent.GetComponent<UILabel>().text = mEndi.ToString();
     			

@@ -336,7 +336,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
             {
                 sum += 1;
                 heroPosDic[(uint)(info[i].mainStatePos - 1)] = info[i];
-                SetEmbattlePosData((int)(info[i].mainStatePos - 1), info[i]);
+                SetEmbattlePosData(info[i].mainStatePos - 1, info[i]);
                 // totalForce is added to here and is not reset in this method.
                 totalForce += info[i].maxfighting;
             }

@@ -336,11 +336,11 @@ public class TaskSingleTask : MonoBehaviour
                     if (moneys[i].id.Equals((int)PlayerProxy.CoinType.GOLD))
                     {
                         // The cast to int drops the fraction. Example: 7 times 1.5 gives 10.
-                        info.count = (int)(moneys[i].count * levelInfo.GoldGetTask);
+                        info.count = moneys[i].count * levelInfo.GoldGetTask;
                     }
                     else if (moneys[i].id.Equals((int)PlayerProxy.CoinType.MAINHEROEXP))
                     {
-                        info.count = (int)(moneys[i].count * levelInfo.ExpGetTask);
+                        info.count = moneys[i].count * levelInfo.ExpGetTask;
                     }
                     else
                     {

@@ -371,7 +371,7 @@ public class UI_EquipQuench : MonoBehaviour {
                 // From 100000 upward the count is shown in units of ten thousand with the suffix
                 // text, so 250000 shows as 25.
                 if (serverQuench / 100000 != 0) {
-                    int truemacost = (int)((serverQuench) / (10000));
+                    int truemacost = (serverQuench) / (10000);
                     maxQuench.text = string.Format("[b][c60000]{0}{1}/{2}[-][-]", truemacost, Game.GetLanguageByKey("TotalUI10001"), cost);
                 }
                 else {
@@ -380,7 +380,7 @@ public class UI_EquipQuench : MonoBehaviour {
             }
             else {
                 if (serverQuench / 100000 != 0) {
-                    int truemacost = (int)((serverQuench) / (10000));
+                    int truemacost = (serverQuench) / (10000);
                     maxQuench.text = string.Format("[b][148500]{0}{1}/{2}[-][-]", truemacost, Game.GetLanguageByKey("TotalUI10001"), cost);
                 }
                 else {
@@ -395,7 +395,7 @@ public class UI_EquipQuench : MonoBehaviour {
             cost += itemBase[2].Value;
             if (serverQuench < cost) {
                 if (serverQuench / 100000 != 0) {
-                    int truemacost = (int)((serverQuench) / (10000));
+                    int truemacost = (serverQuench) / (10000);
                     maxQuench.text = string.Format("[b][c60000]{0}{1}/{2}[-][-]", truemacost, Game.GetLanguageByKey("TotalUI10001"), cost);
                 }
                 else {
@@ -404,7 +404,7 @@ public class UI_EquipQuench : MonoBehaviour {
             }
             else {
                 if (serverQuench / 100000 != 0) {
-                    int truemacost = (int)((serverQuench) / (10000));
+                    int truemacost = (serverQuench) / (10000);
                     maxQuench.text = string.Format("[b][148500]{0}{1}/{2}[-][-]", truemacost, Game.GetLanguageByKey("TotalUI10001"), cost);
                 }
                 else {
