@@ -94,13 +94,13 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
         {
             Debug.LogWarning("Build is null !!");
         }
-        mPopPanel = (PublicFunction.GetComponentByLocalPath<Transform>(this.gameObject, "MainPanel/popPanel") as Transform).gameObject;
+        mPopPanel = PublicFunction.GetComponentByLocalPath<Transform>(this.gameObject, "MainPanel/popPanel").gameObject;
 
-        mFind = (PublicFunction.GetComponentByLocalPath<Transform>(this.gameObject, "MainPanel/Find") as Transform).gameObject;
+        mFind = PublicFunction.GetComponentByLocalPath<Transform>(this.gameObject, "MainPanel/Find").gameObject;
 
         mFindLabel = PublicFunction.GetComponentByLocalPath<UILabel>(this.gameObject, "MainPanel/Find/GameObject/Label");
 
-        mCloseOccupationData = (PublicFunction.GetComponentByLocalPath<Transform>(this.gameObject, "MainPanel/popPanel/BG/CloseOccupationData") as Transform).gameObject;
+        mCloseOccupationData = PublicFunction.GetComponentByLocalPath<Transform>(this.gameObject, "MainPanel/popPanel/BG/CloseOccupationData").gameObject;
 
         mPopPanel.gameObject.SetActive(false);
 
@@ -459,9 +459,9 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
                 }
             }
 
-            GameObject obj = (PublicFunction.GetComponentByLocalPath<Transform>(mPopPanel.gameObject, "BG/BtnOccupation") as Transform).gameObject;
+            GameObject obj = PublicFunction.GetComponentByLocalPath<Transform>(mPopPanel.gameObject, "BG/BtnOccupation").gameObject;
 
-            GameObject obj1 = (PublicFunction.GetComponentByLocalPath<Transform>(mPopPanel.gameObject, "BG/BtnPhantom") as Transform).gameObject;
+            GameObject obj1 = PublicFunction.GetComponentByLocalPath<Transform>(mPopPanel.gameObject, "BG/BtnPhantom").gameObject;
 
             if (mUserInfoList.byAttackOrDefend == 0)
             {
@@ -538,8 +538,8 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
     /// </summary>
     void InitItemDataMain(GameObject item, int index)
     {
-        GameObject npcObj = (PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "NPC") as Transform).gameObject;
-        GameObject occObj = (PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Occupation") as Transform).gameObject;
+        GameObject npcObj = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "NPC").gameObject;
+        GameObject occObj = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Occupation").gameObject;
         // No players means the single row becomes the clickable Occupation slot.
         if (mUserInfoList == null || mUserInfoList.userInfo == null || mUserInfoList.userInfo.Count <= 0)
         {
@@ -550,14 +550,14 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
         LeagueFightProxy.UserInfo userInfo = mUserInfoList.userInfo[index];
         npcObj.SetActive(true);
         occObj.SetActive(false);
-        GameObject btnBuy = (PublicFunction.GetComponentByLocalPath<Transform>(npcObj.gameObject, "Buy") as Transform).gameObject;
+        GameObject btnBuy = PublicFunction.GetComponentByLocalPath<Transform>(npcObj.gameObject, "Buy").gameObject;
         UISprite btnIcon = PublicFunction.GetComponentByLocalPath<UISprite>(npcObj.gameObject, "Icon");
         UILabel btnName = PublicFunction.GetComponentByLocalPath<UILabel>(npcObj.gameObject, "Name");
         UILabel btnNum = PublicFunction.GetComponentByLocalPath<UILabel>(npcObj.gameObject, "Text");
         UISprite sprHp = PublicFunction.GetComponentByLocalPath<UISprite>(npcObj.gameObject, "Spr");
         UISprite bgState = PublicFunction.GetComponentByLocalPath<UISprite>(npcObj.gameObject, "bg");
-        GameObject goChanged = (PublicFunction.GetComponentByLocalPath<UISprite>(npcObj.gameObject, "Light") as UISprite).gameObject;
-        GameObject goBandu = (PublicFunction.GetComponentByLocalPath<UISprite>(npcObj.gameObject, "Dut") as UISprite).gameObject;
+        GameObject goChanged = PublicFunction.GetComponentByLocalPath<UISprite>(npcObj.gameObject, "Light").gameObject;
+        GameObject goBandu = PublicFunction.GetComponentByLocalPath<UISprite>(npcObj.gameObject, "Dut").gameObject;
 
         if (userInfo.info.dwCurrentHp <= 0)
         {

@@ -1191,7 +1191,7 @@ public class HRSceneShopWndComponent : MonoBehaviour
 			// Reads the index that InitItemData wrote on the parent label. If parsing fails,
 			// TryParse leaves id at 0 and the first item is used.
 			int.TryParse(clickBtn.transform.parent.GetComponent<UILabel>().text, out id);
-            itd = mListShopData[id] as Shopitem;
+            itd = mListShopData[id];
             gShopItemWhithClick = itd;
         	if (DebugSign)
             {

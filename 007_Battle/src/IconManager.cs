@@ -281,7 +281,7 @@ public class IconManager
 
                     if (goObj != null)
                     {
-                        (goObj.GetComponent<UIIconManager>() as UIIconManager).SetIconName(Game.GetLanguageByKey(DBStore.instance.getItem(tid).ItemName));
+                        goObj.GetComponent<UIIconManager>().SetIconName(Game.GetLanguageByKey(DBStore.instance.getItem(tid).ItemName));
                     }
 
                     // Frame selects at most one debris marker: 1 shows item debris, 2 shows hero
@@ -335,7 +335,7 @@ public class IconManager
 
                         if (goObj != null)
                         {
-                            (goObj.GetComponent<UIIconManager>() as UIIconManager).SetIconName(Game.GetLanguageByKey(coin.CoinName));
+                            goObj.GetComponent<UIIconManager>().SetIconName(Game.GetLanguageByKey(coin.CoinName));
                         }
                     }
                     else
@@ -362,23 +362,23 @@ public class IconManager
     {
         if(first)
         {
-            (go.GetComponent<UIIconManager>() as UIIconManager).SetDrpthValue(depth);
-            (go.GetComponent<UIIconManager>() as UIIconManager).Init();
+            go.GetComponent<UIIconManager>().SetDrpthValue(depth);
+            go.GetComponent<UIIconManager>().Init();
         }
         if (Game.GetResourceManager().GetIconAtlasByKey(icon) != null)
         {
                 // Init is skipped when the tid is the same, so redrawing the same record keeps its
                 // current state.
-                if (tid != (go.GetComponent<UIIconManager>() as UIIconManager).tid)
+                if (tid != go.GetComponent<UIIconManager>().tid)
                 {
-                    (go.GetComponent<UIIconManager>() as UIIconManager).Init();
+                    go.GetComponent<UIIconManager>().Init();
                 }
-                (go.GetComponent<UIIconManager>() as UIIconManager).tid = tid;
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconSprite(icon);
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconBgSprite(IconTypeBack(star).itemBgPic, new Vector2(110, 110));
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconFrameSprite(IconTypeBack(star).itemFramePic, new Vector2(100, 100), IconTypeBack(star).hue);
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowBGSprite(IconTypeBack(star).itemBG, new Vector2(100, 100));
-                (go.GetComponent<UIIconManager>() as UIIconManager).iconName.text = CommonDefine.NameColor(star, name);
+                go.GetComponent<UIIconManager>().tid = tid;
+                go.GetComponent<UIIconManager>().ShowIconSprite(icon);
+                go.GetComponent<UIIconManager>().ShowIconBgSprite(IconTypeBack(star).itemBgPic, new Vector2(110, 110));
+                go.GetComponent<UIIconManager>().ShowIconFrameSprite(IconTypeBack(star).itemFramePic, new Vector2(100, 100), IconTypeBack(star).hue);
+                go.GetComponent<UIIconManager>().ShowBGSprite(IconTypeBack(star).itemBG, new Vector2(100, 100));
+                go.GetComponent<UIIconManager>().iconName.text = CommonDefine.NameColor(star, name);
         }
 
         return go;
@@ -386,7 +386,7 @@ public class IconManager
 
     private void ChangeIconColor(GameObject go, Color color)
     {
-        (go.GetComponent<UIIconManager>() as UIIconManager).icon.color = color;
+        go.GetComponent<UIIconManager>().icon.color = color;
     }
 
     /// <summary>
@@ -396,22 +396,22 @@ public class IconManager
     {
         if(frist)
         {
-            (go.GetComponent<UIIconManager>() as UIIconManager).SetDrpthValue(depth);
-            (go.GetComponent<UIIconManager>() as UIIconManager).Init();
+            go.GetComponent<UIIconManager>().SetDrpthValue(depth);
+            go.GetComponent<UIIconManager>().Init();
         }
         if (Game.GetResourceManager().GetIconAtlasByKey(icon) != null)
         {
-                if (tid != (go.GetComponent<UIIconManager>() as UIIconManager).tid)
+                if (tid != go.GetComponent<UIIconManager>().tid)
                 {
-                    (go.GetComponent<UIIconManager>() as UIIconManager).Init();
+                    go.GetComponent<UIIconManager>().Init();
                 }
-                (go.GetComponent<UIIconManager>() as UIIconManager).tid = tid;
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconSprite(icon);
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconBgSprite(IconTypeBack(star).heroBgPic, new Vector2(115, 115));
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconFrameSprite(IconTypeBack(star).heroFramePic, new Vector2(100, 100), IconTypeBack(star).hue);
+                go.GetComponent<UIIconManager>().tid = tid;
+                go.GetComponent<UIIconManager>().ShowIconSprite(icon);
+                go.GetComponent<UIIconManager>().ShowIconBgSprite(IconTypeBack(star).heroBgPic, new Vector2(115, 115));
+                go.GetComponent<UIIconManager>().ShowIconFrameSprite(IconTypeBack(star).heroFramePic, new Vector2(100, 100), IconTypeBack(star).hue);
 
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowBGSprite(IconTypeBack(star).heroBG,new Vector2(100,100));
-                (go.GetComponent<UIIconManager>() as UIIconManager).iconName.text = CommonDefine.NameColor(star, name);
+                go.GetComponent<UIIconManager>().ShowBGSprite(IconTypeBack(star).heroBG,new Vector2(100,100));
+                go.GetComponent<UIIconManager>().iconName.text = CommonDefine.NameColor(star, name);
         }
 
         return go;
@@ -425,22 +425,22 @@ public class IconManager
     {
         if(first)
         {
-            (go.GetComponent<UIIconManager>() as UIIconManager).SetDrpthValue(depth);
-            (go.GetComponent<UIIconManager>() as UIIconManager).Init();
+            go.GetComponent<UIIconManager>().SetDrpthValue(depth);
+            go.GetComponent<UIIconManager>().Init();
         }
         if (null != Game.GetResourceManager().GetIconAtlasByKey(icon))
         {
-                if (tid != (go.GetComponent<UIIconManager>() as UIIconManager).tid)
+                if (tid != go.GetComponent<UIIconManager>().tid)
                 {
-                    (go.GetComponent<UIIconManager>() as UIIconManager).Init();
+                    go.GetComponent<UIIconManager>().Init();
                 }
-                (go.GetComponent<UIIconManager>() as UIIconManager).tid = tid;
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconSprite(icon);
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconBgSprite(IconTypeBack(star).heroDebrisBgPic, new Vector2(110, 110));
-                (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconFrameSprite(IconTypeBack(star).heroPic, new Vector2(100, 100), IconTypeBack(star).hue);
-                (go.GetComponent<UIIconManager>() as UIIconManager).bg.SetDimensions(100, 100);
-                (go.GetComponent<UIIconManager>() as UIIconManager).bg.gameObject.SetActive(true);
-                (go.GetComponent<UIIconManager>() as UIIconManager).iconName.text = CommonDefine.NameColor(star, name);
+                go.GetComponent<UIIconManager>().tid = tid;
+                go.GetComponent<UIIconManager>().ShowIconSprite(icon);
+                go.GetComponent<UIIconManager>().ShowIconBgSprite(IconTypeBack(star).heroDebrisBgPic, new Vector2(110, 110));
+                go.GetComponent<UIIconManager>().ShowIconFrameSprite(IconTypeBack(star).heroPic, new Vector2(100, 100), IconTypeBack(star).hue);
+                go.GetComponent<UIIconManager>().bg.SetDimensions(100, 100);
+                go.GetComponent<UIIconManager>().bg.gameObject.SetActive(true);
+                go.GetComponent<UIIconManager>().iconName.text = CommonDefine.NameColor(star, name);
         }
 
         return go;
@@ -453,22 +453,22 @@ public class IconManager
     {
         if(first)
         {
-            (go.GetComponent<UIIconManager>() as UIIconManager).SetDrpthValue(depth);
-            (go.GetComponent<UIIconManager>() as UIIconManager).Init();
+            go.GetComponent<UIIconManager>().SetDrpthValue(depth);
+            go.GetComponent<UIIconManager>().Init();
         }
         if (Game.GetResourceManager().GetIconAtlasByKey(icon) != null)
         {
-            if (tid != (go.GetComponent<UIIconManager>() as UIIconManager).tid)
+            if (tid != go.GetComponent<UIIconManager>().tid)
             {
-                (go.GetComponent<UIIconManager>() as UIIconManager).Init();
+                go.GetComponent<UIIconManager>().Init();
             }
-            (go.GetComponent<UIIconManager>() as UIIconManager).tid = tid;
-            (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconSprite(icon);
-            (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconBgSprite(IconTypeBack(star).heroDebrisBgPic, new Vector2(110, 110));
-            (go.GetComponent<UIIconManager>() as UIIconManager).ShowIconFrameSprite(IconTypeBack(star).heroPic, new Vector2(105, 105), IconTypeBack(star).hue);
-            (go.GetComponent<UIIconManager>() as UIIconManager).bg.SetDimensions(100, 100);
-            (go.GetComponent<UIIconManager>() as UIIconManager).bg.gameObject.SetActive(true);
-            (go.GetComponent<UIIconManager>() as UIIconManager).iconName.text = CommonDefine.NameColor(star, name);
+            go.GetComponent<UIIconManager>().tid = tid;
+            go.GetComponent<UIIconManager>().ShowIconSprite(icon);
+            go.GetComponent<UIIconManager>().ShowIconBgSprite(IconTypeBack(star).heroDebrisBgPic, new Vector2(110, 110));
+            go.GetComponent<UIIconManager>().ShowIconFrameSprite(IconTypeBack(star).heroPic, new Vector2(105, 105), IconTypeBack(star).hue);
+            go.GetComponent<UIIconManager>().bg.SetDimensions(100, 100);
+            go.GetComponent<UIIconManager>().bg.gameObject.SetActive(true);
+            go.GetComponent<UIIconManager>().iconName.text = CommonDefine.NameColor(star, name);
         }
 
         return go;

@@ -100,10 +100,10 @@ public class LegionCameraMap : MonoBehaviour
 		GameObject goAllCams = GameObject.Find("AllCamera");
 		if (goAllCams != null)
 		{
-			GameObject go2 = (PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera2") as Transform).gameObject;
+			GameObject go2 = PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera2").gameObject;
 			go2.gameObject.SetActive(false);
 			
-			GameObject go3 = (PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera3") as Transform).gameObject;
+			GameObject go3 = PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera3").gameObject;
 			go3.gameObject.SetActive(true);
 		}
 		

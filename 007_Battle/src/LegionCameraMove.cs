@@ -72,15 +72,15 @@ public class LegionCameraMove : MonoBehaviour
 		GameObject goAllCams = GameObject.Find("AllCameras");
 		if (goAllCams != null)
 		{
-			GameObject go1 = (PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera1") as Transform).gameObject;
+			GameObject go1 = PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera1").gameObject;
 			
 			go1.gameObject.SetActive(false);
 			
-			GameObject go2 = (PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera2") as Transform).gameObject;
+			GameObject go2 = PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera2").gameObject;
 			
 			go2.gameObject.SetActive(false);
 			
-			GameObject go3 = (PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera3") as Transform).gameObject;
+			GameObject go3 = PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera3").gameObject;
 			
 			go3.gameObject.SetActive(true);
 			
@@ -96,7 +96,7 @@ public class LegionCameraMove : MonoBehaviour
 		// models.
 		m_mainCamera = PublicFunction.GetComponentByLocalPath<Camera>(goAllCams, "MajorMoveCamera1/Main Camera").camera;
 		
-		modelPar1 = (PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera2/GateTowerPatrol_right/3") as Transform).gameObject;
+		modelPar1 = PublicFunction.GetComponentByLocalPath<Transform>(goAllCams.gameObject, "MajorMoveCamera2/GateTowerPatrol_right/3").gameObject;
 		
 		PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
 		MountProxy mountProxy = Facade.Instance.RetrieveProxy(MountProxy.NAME) as MountProxy;

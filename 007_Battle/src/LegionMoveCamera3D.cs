@@ -80,7 +80,7 @@ public class LegionMoveCamera3D : MonoBehaviour {
 			}
 		}
 		
-		MainCamera = (PublicFunction.GetComponentByLocalPath<Transform>(this.gameObject, "Main Camera") as Transform).gameObject;
+		MainCamera = PublicFunction.GetComponentByLocalPath<Transform>(this.gameObject, "Main Camera").gameObject;
 		targetVector3 = MainCamera.gameObject.transform.localPosition;
 		Camera camMainCamera = PublicFunction.GetComponentByLocalPath<Camera>(this.gameObject, "Main Camera");
 		MainfieldOfView = camMainCamera.fieldOfView;

@@ -32,7 +32,7 @@ public class PVELoseAnimationComponent : MonoBehaviour {
 			mAllGoToEnd = true;
 			if(loseTitleSprite.GetComponent<iTween>() != null)
 			{
-				iTween tween = loseTitleSprite.GetComponent<iTween>() as iTween;
+				iTween tween = loseTitleSprite.GetComponent<iTween>();
 				Destroy(tween);
 			}
 			// mLoseTitleSpritePos is only set in StartAnim, so a skip before StartAnim moves the

@@ -121,7 +121,7 @@ public class PVESweepDropWndComponent : UnityEngine.MonoBehaviour
             // Shifts the table up so the total row ends near y 580 in the table's parent; for
             // example, with the total row at y -900 the table moves up by 1480.
             mDestPos = tableItems.transform.localPosition - new Vector3(0, mAllItemObj.transform.localPosition.y - 580.0f, 0);
-            TweenPosition tp = tableItems.gameObject.AddComponent<TweenPosition>() as TweenPosition;
+            TweenPosition tp = tableItems.gameObject.AddComponent<TweenPosition>();
             tp.worldSpace = false;
             tp.from = tableItems.gameObject.transform.localPosition;
             tp.to = mDestPos;
@@ -332,7 +332,7 @@ public class PVESweepDropWndComponent : UnityEngine.MonoBehaviour
     public void clickTopSprite(GameObject go)
     {
         Vector3 vec = tableItems.transform.localPosition - new Vector3(0, mAllItemObj.transform.localPosition.y - 580.0f, 0);
-        TweenPosition tp = tableItems.gameObject.GetComponent<TweenPosition>() as TweenPosition;
+        TweenPosition tp = tableItems.gameObject.GetComponent<TweenPosition>();
 
         if (tp != null)
         {

@@ -992,7 +992,7 @@ public class ResourceManager : MonoBehaviour
             }
         }
 
-        MountCfg mCfg = Mount.GetComponent<MountCfg>() as MountCfg;
+        MountCfg mCfg = Mount.GetComponent<MountCfg>();
         if (mCfg == null)
         {
             Debug.LogError(">>>>>>>>>>>>>>>");

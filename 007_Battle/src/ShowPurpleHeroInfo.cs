@@ -69,7 +69,7 @@ public class ShowPurpleHeroInfo : MonoBehaviour
     public void ShowPurPleInfo(NGTRecruitHero info, bool iscombine, int oneTen)
     {
         Game.GetAudioManager().PlayUIAudio(1006, 0);
-        Vector2 uiRootSize = (Game.GetUIManager() as UIManager).GetUIRootSize();
+        Vector2 uiRootSize = Game.GetUIManager().GetUIRootSize();
         // The texture is centred on a y of -6755 so the showcase sits far away from the other UI
         // in the same root.
         texture.SetRect(-uiRootSize.x / 2, -6755f - uiRootSize.y / 2, uiRootSize.x, uiRootSize.y);

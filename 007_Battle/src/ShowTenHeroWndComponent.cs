@@ -64,7 +64,7 @@ public class ShowTenHeroWndComponent : MonoBehaviour
         isevent = isEvent;
         isactive = isActive;
         float start_x = 0, start_y = 0;
-        Vector2 uiRootSize = (Game.GetUIManager() as UIManager).GetUIRootSize();
+        Vector2 uiRootSize = Game.GetUIManager().GetUIRootSize();
 
         // A root height of 768 uses the 1024 by 768 spacing; any other height uses the 960 by 640
         // values. For 768 that gives start_x = 1024/6 - 90 = 80 and start_y = 768/3 - 170 = 86.
@@ -233,7 +233,7 @@ public class ShowTenHeroWndComponent : MonoBehaviour
                     GameObject setfatherActive = PublicFunction.FindChildByNameInTager(infoPosList[count - 1].gameObject, "InfoItem(Clone)");
                     models[count - 1].GetComponent<HeroModelInfo>().CheckAnimOver(setfatherActive.GetComponent<HeroInfo>(), message[count - 1], true, posList[count - 1].transform.localPosition, angleLise[count - 1]);
 
-                    Vector2 uiRootSize = (Game.GetUIManager() as UIManager).GetUIRootSize();
+                    Vector2 uiRootSize = Game.GetUIManager().GetUIRootSize();
                     ShowPurpleHeroInfo purple = mainwndComp.purplewnd.GetComponent<ShowPurpleHeroInfo>();
                     purple.texture.SetRect(-uiRootSize.x / 2, -6755f - uiRootSize.y / 2, uiRootSize.x, uiRootSize.y);
                     RenderTexture renderTex = new RenderTexture((int)uiRootSize.x, (int)uiRootSize.y, LayerMask.GetMask("Player"));

@@ -92,7 +92,7 @@ public class SkillItemDragMove : MonoBehaviour
 										Destroy(item.gameObject);
 								}
 						}
-						(clone.GetComponentInChildren<UISprite>() as UISprite).depth  = 7;
+						clone.GetComponentInChildren<UISprite>().depth  = 7;
 						UICamera.currentTouch.dragged = clone;
 				}
 				

@@ -1805,64 +1805,64 @@ namespace Battle
 			}
 			
 			returnAct = new ChangeActorLookDirAction();
-			(returnAct as ChangeActorLookDirAction).actorId = (int)attackerID;
+			returnAct.actorId = (int)attackerID;
 			
 			switch(skill.MoveType)
 			{
 				case (int)ActorMoveMode.Normal:
-					(returnAct as ChangeActorLookDirAction).isInstant = false;
+					returnAct.isInstant = false;
 					if(isMvToSpot)
 					{
 						newMvAction1 = new MoveActorToSpotAction();
-						(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.actorMoveMode = ActorMoveMode.Fast;
-						(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.useMoveSpeed = true;
-						(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.moveSpeedOrMoveTime = 20.0f;
+						newMvAction1.actorMovingToSpotInfo.actorMoveMode = ActorMoveMode.Fast;
+						newMvAction1.actorMovingToSpotInfo.useMoveSpeed = true;
+						newMvAction1.actorMovingToSpotInfo.moveSpeedOrMoveTime = 20.0f;
 						if(isCounterAtk == false)
 						{
-							(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.changeDirBeforeMove = true;
+							newMvAction1.actorMovingToSpotInfo.changeDirBeforeMove = true;
 						}
 						else
 						{
-							(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.changeDirBeforeMove = false;
+							newMvAction1.actorMovingToSpotInfo.changeDirBeforeMove = false;
 						}
 					}
 					else
 					{
 						newMvAction2 = new MoveActorToActorAction();
-						(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.actorMoveMode = ActorMoveMode.Fast;
-						(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.useMoveSpeed = true;
-						(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.moveSpeedOrMoveTime = 20.0f;
+						newMvAction2.actorMovingToActorInfo.actorMoveMode = ActorMoveMode.Fast;
+						newMvAction2.actorMovingToActorInfo.useMoveSpeed = true;
+						newMvAction2.actorMovingToActorInfo.moveSpeedOrMoveTime = 20.0f;
 						if(isCounterAtk == false)
 						{
-							(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.changeDirBeforeMove = true;
+							newMvAction2.actorMovingToActorInfo.changeDirBeforeMove = true;
 						}
 						else
 						{
-							(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.changeDirBeforeMove = false;
+							newMvAction2.actorMovingToActorInfo.changeDirBeforeMove = false;
 						}
 					}
 					break;
 				case (int)ActorMoveMode.Instant:
-					(returnAct as ChangeActorLookDirAction).isInstant = true;
+					returnAct.isInstant = true;
 					if(isMvToSpot)
 					{
 						newMvAction1 = new MoveActorToSpotAction();
-						(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.actorMoveMode = ActorMoveMode.Instant;
-						(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.useMoveSpeed = false;
-						(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.moveSpeedOrMoveTime = 0.0f;
-						(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.changeDirBeforeMove = false;
+						newMvAction1.actorMovingToSpotInfo.actorMoveMode = ActorMoveMode.Instant;
+						newMvAction1.actorMovingToSpotInfo.useMoveSpeed = false;
+						newMvAction1.actorMovingToSpotInfo.moveSpeedOrMoveTime = 0.0f;
+						newMvAction1.actorMovingToSpotInfo.changeDirBeforeMove = false;
 					}
 					else
 					{
 						newMvAction2 = new MoveActorToActorAction();
-						(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.actorMoveMode = ActorMoveMode.Instant;
-						(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.useMoveSpeed = false;
-						(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.moveSpeedOrMoveTime = 0.0f;
-						(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.changeDirBeforeMove = false;
+						newMvAction2.actorMovingToActorInfo.actorMoveMode = ActorMoveMode.Instant;
+						newMvAction2.actorMovingToActorInfo.useMoveSpeed = false;
+						newMvAction2.actorMovingToActorInfo.moveSpeedOrMoveTime = 0.0f;
+						newMvAction2.actorMovingToActorInfo.changeDirBeforeMove = false;
 					}
 					break;
 				case (int)ActorMoveMode.PresetTime:
-					(returnAct as ChangeActorLookDirAction).isInstant = false;
+					returnAct.isInstant = false;
 					if(isMvToSpot)
 					{
 						newMvAction1 = new MoveActorToSpotAndAnimAction();
@@ -1898,39 +1898,39 @@ namespace Battle
 			
 			if(isMvToSpot)
 			{
-				(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.moveActorId = (int)attackerID;
+				newMvAction1.actorMovingToSpotInfo.moveActorId = (int)attackerID;
 				// The destination spot uses the camp and position of the first target. All targets
 				// are excluded from collision checks and listed as hit actors.
 				if(unitArr[0].isSelf)
 				{
-					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.destSpotCamp = Camp.Self;
+					newMvAction1.actorMovingToSpotInfo.destSpotCamp = Camp.Self;
 				}
 				else
 				{
-					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.destSpotCamp = Camp.Enemy;
+					newMvAction1.actorMovingToSpotInfo.destSpotCamp = Camp.Enemy;
 				}
-				(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.destSpotIdx = unitArr[0].pos;
-				(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.isForAtk = true;
-				(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.atkAnim = atkAnim;
-				(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.shouldCheckCollide = true;
+				newMvAction1.actorMovingToSpotInfo.destSpotIdx = unitArr[0].pos;
+				newMvAction1.actorMovingToSpotInfo.isForAtk = true;
+				newMvAction1.actorMovingToSpotInfo.atkAnim = atkAnim;
+				newMvAction1.actorMovingToSpotInfo.shouldCheckCollide = true;
 				foreach(UnitEX unitEx in unitArr)
 				{
-					(newMvAction1 as MoveActorToSpotAction).
+					newMvAction1.
 						actorMovingToSpotInfo.collideCheckExcludeActorIdDic.Add((int)unitEx.uid,0);
-					(newMvAction1 as MoveActorToSpotAction).
+					newMvAction1.
 						actorMovingToSpotInfo.hitActorIdList.Add((int)unitEx.uid);
 				}
 			}
 			else
 			{
-				(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.moveActorId = (int)attackerID;
-				(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.destActorId = (int)unitArr[0].uid;
-				(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.isForAtk = true;
-				(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.atkAnim = atkAnim;
-				(newMvAction2 as MoveActorToActorAction).actorMovingToActorInfo.shouldCheckCollide = true;
+				newMvAction2.actorMovingToActorInfo.moveActorId = (int)attackerID;
+				newMvAction2.actorMovingToActorInfo.destActorId = (int)unitArr[0].uid;
+				newMvAction2.actorMovingToActorInfo.isForAtk = true;
+				newMvAction2.actorMovingToActorInfo.atkAnim = atkAnim;
+				newMvAction2.actorMovingToActorInfo.shouldCheckCollide = true;
 				foreach(UnitEX unitEx in unitArr)
 				{
-					(newMvAction2 as MoveActorToActorAction).
+					newMvAction2.
 						actorMovingToActorInfo.collideCheckExcludeActorIdDic.Add((int)unitEx.uid,0);
 				}
 			}
@@ -1939,27 +1939,27 @@ namespace Battle
 			switch(skill.MovePlace)
 			{
 				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterVerticalExtends:
-					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Verticle;
+					newMvAction1.actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Verticle;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
 				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterHorizontalExtends:
-					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Horizontal;
+					newMvAction1.actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Horizontal;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
 				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterVerticalBalanced:
-					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Verticle;
+					newMvAction1.actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Verticle;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
 				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenterHorizontalBalanced:
-					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Horizontal;
+					newMvAction1.actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.Horizontal;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
 				case (int)ActorMovingToSpotInfo.ActorMoveTo.SceneCenter:
-					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.SceneCenter;
+					newMvAction1.actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.SceneCenter;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
 				case (int)ActorMovingToSpotInfo.ActorMoveTo.EnemyCenter:
-					(newMvAction1 as MoveActorToSpotAction).actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.TeamCenter;
+					newMvAction1.actorMovingToSpotInfo.pointActorMoveTo = PointActorMoveTo.TeamCenter;
 					changeActorDirMode = ChangeActorDirMode.UseCampForward;
 					break;
 				default:
@@ -1981,11 +1981,11 @@ namespace Battle
 			{
 				// Move animation and move effect start when the pre-move rotation ends, not when
 				// the move action starts.
-				newPointEvt = (newMvAction1 as MoveActorToSpotAction).GetRotateEndBeforeMoveEvent();
+				newPointEvt = newMvAction1.GetRotateEndBeforeMoveEvent();
 			}
 			else
 			{
-				newPointEvt = (newMvAction2 as MoveActorToActorAction).GetRotateEndBeforeMoveEvent();
+				newPointEvt = newMvAction2.GetRotateEndBeforeMoveEvent();
 			}
 			
 			if(skill.MoveType == (int)ActorMoveMode.Normal && 
@@ -2029,11 +2029,11 @@ namespace Battle
 			}
 			if(isMvToSpot)
 			{
-				(newMvAction1 as MoveActorToSpotAction).GetEndEvent().AddTriggeredAction(returnAct);
+				newMvAction1.GetEndEvent().AddTriggeredAction(returnAct);
 			}
 			else
 			{
-				(newMvAction2 as MoveActorToActorAction).GetEndEvent().AddTriggeredAction(returnAct);
+				newMvAction2.GetEndEvent().AddTriggeredAction(returnAct);
 			}
 			return returnAct;
 		}

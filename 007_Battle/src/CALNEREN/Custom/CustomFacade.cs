@@ -21,7 +21,7 @@ namespace CALNEREN.Custom {
                     isInit = true;
                 }
 
-                return m_instance as IFacade;
+                return m_instance;
             }
         }
 

@@ -19,7 +19,7 @@ namespace CALNEREN.Custom {
                     isInit = true;
                 }
 
-                return m_instance as IView;
+                return m_instance;
             }
         }
 
@@ -30,7 +30,7 @@ namespace CALNEREN.Custom {
         public override void NotifyObservers(INotification notification) {
             IList<IObserver> observers = null;
             if (m_observerMap.ContainsKey(notification.ID)) {
-                IList<IObserver> observers_ref = m_observerMap[notification.ID] as IList<IObserver>;
+                IList<IObserver> observers_ref = m_observerMap[notification.ID];
                 // Iterates over a copy, so observers that register or remove themselves during
                 // delivery do not change this loop.
                 observers = new List<IObserver>(observers_ref);                
