@@ -41,14 +41,14 @@ public class ArenaProxy : NetProxy
     #region Interests
     private List<int> mListMSGInitersts = new List<int>()
     {
-        (int)NGPlayerProtocol.NTF_ARENA_BASE_INFO,
-        (int)NGPlayerProtocol.ACK_ARENA_RESULT,
-        (int)NGPlayerProtocol.ACK_ARENA_ZONE_RANKS,
-        (int)NGPlayerProtocol.ACK_ARENA_BATTLE,
-        (int)NGPlayerProtocol.ACK_SINGLE_RECORD_REPORT,
-        (int)NGPlayerProtocol.ACK_ROLES_FORM_INFO,
-        (int)NGPlayerProtocol.NTY_TOP_RANK_REWARD,
-        (int)NGPlayerProtocol.ACK_FIGHT_HIGHER_TARGET,
+        NGPlayerProtocol.NTF_ARENA_BASE_INFO,
+        NGPlayerProtocol.ACK_ARENA_RESULT,
+        NGPlayerProtocol.ACK_ARENA_ZONE_RANKS,
+        NGPlayerProtocol.ACK_ARENA_BATTLE,
+        NGPlayerProtocol.ACK_SINGLE_RECORD_REPORT,
+        NGPlayerProtocol.ACK_ROLES_FORM_INFO,
+        NGPlayerProtocol.NTY_TOP_RANK_REWARD,
+        NGPlayerProtocol.ACK_FIGHT_HIGHER_TARGET,
     };
 
     /// <summary>

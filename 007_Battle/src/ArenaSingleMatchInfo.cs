@@ -137,8 +137,8 @@ public class ArenaSingleMatchInfo : MonoBehaviour
 		if (m_iconObj != null)
 		{
 			UIIconManager uiIconManager = m_iconObj.GetComponent<UIIconManager>();
-			uiIconManager.SetNewHeroLv ((int)player.showInfo.level);
-			uiIconManager.SetPlayerIcon((int)player.showInfo.avatarId, (int)player.showInfo.campTitle);
+			uiIconManager.SetNewHeroLv (player.showInfo.level);
+			uiIconManager.SetPlayerIcon((int)player.showInfo.avatarId, player.showInfo.campTitle);
 			
 			// The base sprite is hidden and the icon's collider disabled, so clicks go to the row
 			// handler.

@@ -74,7 +74,7 @@ public class ArenaSingleMatchMore : MonoBehaviour
 			{
 				m_heroIcons[i].GetComponent<UIIconManager>().SetNewHeroLv (heros[i].level);
 				m_heroIcons[i].GetComponent<UIIconManager>().SetPlayerIcon((int)heros[i].dwFashionId, campTitle);
-				m_heroIcons[i].GetComponent<UIIconManager>().SetStar((int)heros[i].star);
+				m_heroIcons[i].GetComponent<UIIconManager>().SetStar(heros[i].star);
 				m_heroIcons[i].GetComponent<UIIconManager>().SetNewHeroQuantity (heros[i].grade);		
 				Transform newTransform = m_heroIcons[i].transform;
 				newTransform.parent = gameObject.transform;

@@ -83,7 +83,7 @@ public class ArenaSingleRankInfo : MonoBehaviour {
 
 		if (m_iconObj != null) {
 			UIIconManager iconManager = m_iconObj.GetComponent<UIIconManager>();
-						iconManager.SetNewHeroLv((int)player.showInfo.level);
+						iconManager.SetNewHeroLv(player.showInfo.level);
 			iconManager.SetPlayerIcon((int)player.showInfo.avatarId, player.showInfo.campTitle);
 			// The icon carries the look, so the row's own sprite is hidden and the icon's collider
 			// is turned off, leaving clicks with the row.

@@ -31,7 +31,7 @@ public class ArmyFlagProxy : NetProxy
 	private List<int> mListMSGInterests = new List<int>()
 	{
 		LEAGUE_FLAGINFO_ACK,
-		(int)NGPlayerProtocol.REQ_LEAGUE_UP_FLAG,
+		NGPlayerProtocol.REQ_LEAGUE_UP_FLAG,
 	};
 	public override IList<int> ListMSGInterests()
 	{

@@ -62,7 +62,7 @@ public class CampGrainOtherCar : MonoBehaviour
         m_name.text = string.Format("[b]{0}", m_car.roleName);
         m_robbedCount.text = string.Format("[b]{0}", m_car.robbedCount);
         CampGrain mCampGrainData;
-        mCampGrainData = DBStore.instance.getCampGrain((int)car.carId);
+        mCampGrainData = DBStore.instance.getCampGrain(car.carId);
         m_title.text = string.Format("[b]{0}", Game.GetLanguageByKey(mCampGrainData.GrainName));
         // The remaining count shown comes from the cart's table entry, not from this cart's state.
         m_remainCount.text = string.Format("[b]{0}", mCampGrainData.RobRewardNum);
@@ -111,7 +111,7 @@ public class CampGrainOtherCar : MonoBehaviour
                 if (m_heroIcons[i] != null)
                 {
                     m_heroIcons[i].GetComponent<UIIconManager>().SetNewHeroLv(m_car.heros[i].level);
-                    m_heroIcons[i].GetComponent<UIIconManager>().SetStar((int)m_car.heros[i].star);
+                    m_heroIcons[i].GetComponent<UIIconManager>().SetStar(m_car.heros[i].star);
                     m_heroIcons[i].GetComponent<UIIconManager>().SetNewHeroQuantity(m_car.heros[i].grade);
                     Transform tf = m_heroIcons[i].transform;
                     tf.parent = m_heroIconParents[i].gameObject.transform;

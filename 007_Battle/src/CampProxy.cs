@@ -565,11 +565,11 @@ public class CampProxy : NetProxy
                 RoleRank_version001++;
 
                 // Creates the inner per-camp dictionary the first time an activity ID is seen.
-                if (!mRoleRankDic.ContainsKey((int)ack.actId))
+                if (!mRoleRankDic.ContainsKey(ack.actId))
                 {
-                    mRoleRankDic[(int)ack.actId] = new Dictionary<int, NGAckCampActRoleRank>();
+                    mRoleRankDic[ack.actId] = new Dictionary<int, NGAckCampActRoleRank>();
                 }
-                mRoleRankDic[(int)ack.actId][(int)RoleRankCampId] = ack;
+                mRoleRankDic[ack.actId][(int)RoleRankCampId] = ack;
 
                 // Every ranked role gets a key with a null value. A null value means its show info
                 // has not been fetched yet.
@@ -686,11 +686,11 @@ public class CampProxy : NetProxy
 
 
 
-            if (!mActRankDic.ContainsKey((int)ack.actId))
+            if (!mActRankDic.ContainsKey(ack.actId))
             {
-                mActRankDic[(int)ack.actId] = new Dictionary<int, NGAckCampActCampRank>();
+                mActRankDic[ack.actId] = new Dictionary<int, NGAckCampActCampRank>();
             }
-            mActRankDic[(int)ack.actId][(int)CampRankCampId] = ack;
+            mActRankDic[ack.actId][(int)CampRankCampId] = ack;
             SendNotification(GameCommand.NGAckCampActCampRank);
         }
         else
@@ -1254,7 +1254,7 @@ public class CampProxy : NetProxy
 
             ack = serializer.Deserialize(ms, null, typeof(NGAckCampFightSelf)) as NGAckCampFightSelf;
 
-            mCampBattleHaveTime = (int)ack.remainFightCount;
+            mCampBattleHaveTime = ack.remainFightCount;
 
             mCampBattleLessTime = DBStore.instance.CampOfficeRightDic()[mLastSelfRank].WarNum - mCampBattleHaveTime;
 

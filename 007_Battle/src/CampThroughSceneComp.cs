@@ -409,7 +409,7 @@ public class CampThroughSceneComp : MonoBehaviour
                         NewCampThroughWnd wnd = Facade.Instance.RetrieveMediator(NewCampThroughWnd.NAME) as NewCampThroughWnd;
                         if (wnd.mCampThroughWndComp != null)
                         {
-                            wnd.mCampThroughWndComp.ShowFlyGetReward((int)msg.records[i].count);
+                            wnd.mCampThroughWndComp.ShowFlyGetReward(msg.records[i].count);
                         }
                     }
                 }
@@ -425,7 +425,7 @@ public class CampThroughSceneComp : MonoBehaviour
         {
             if ((long)record.type != campThrougnItem.ThroughID)
             {
-                totalGuoGong += (int)record.count;
+                totalGuoGong += record.count;
                 guoGongID = (int)record.type;
             }
         }

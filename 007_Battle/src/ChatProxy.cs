@@ -560,7 +560,7 @@ public class ChatProxy : NetProxy {
 			{
 				GunMain3 = true;
 				mTChatMsgLK.Type = 998;
-                ShowText = string.Format(Game.GetLanguageByKey(DBStore.instance.ChatNoticeDic()[(int)NotifySystem.mTChatNotice[i].type].Content)
+                ShowText = string.Format(Game.GetLanguageByKey(DBStore.instance.ChatNoticeDic()[NotifySystem.mTChatNotice[i].type].Content)
                                                   , NotifySystem.mTChatNotice[i].name
                                                   , Temptext[0]
                                                   , Temptext[1]
@@ -571,7 +571,7 @@ public class ChatProxy : NetProxy {
 			{
 				GunMain3 = true;
 				mTChatMsgLK.Type = 999;
-				ShowText = string.Format(Game.GetLanguageByKey(DBStore.instance.ChatNoticeDic()[(int)NotifySystem.mTChatNotice[i].type].Content)
+				ShowText = string.Format(Game.GetLanguageByKey(DBStore.instance.ChatNoticeDic()[NotifySystem.mTChatNotice[i].type].Content)
 				                         , NotifySystem.mTChatNotice[i].name
 				                         , Temptext[0]
 				                         , Temptext[1]
@@ -580,7 +580,7 @@ public class ChatProxy : NetProxy {
 				
 			}else{
 				mTChatMsgLK.Type = ChetchankangID.Zhenying;
-				ShowText = string.Format(Game.GetLanguageByKey(DBStore.instance.ChatNoticeDic()[(int)NotifySystem.mTChatNotice[i].type].Content)
+				ShowText = string.Format(Game.GetLanguageByKey(DBStore.instance.ChatNoticeDic()[NotifySystem.mTChatNotice[i].type].Content)
 				                         , NotifySystem.mTChatNotice[i].name
 				                         , Temptext[0]
 				                         , Temptext[1]

@@ -185,7 +185,7 @@ public class EquipmentSceneWndComponent : MonoBehaviour {
 		ui.GetComponent<UIIconManager>().SetNewHeroLv(info.heroLevel);
 		ui.GetComponent<UIIconManager>().uid = info.heroUid;
 		ui.GetComponent<UIIconManager>().tid = info.heroData.HeroID;
-		ui.GetComponent<UIIconManager>().SetStar((int)info.Star);
+		ui.GetComponent<UIIconManager>().SetStar(info.Star);
         ui.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         if (info.grade != 0)
         {

@@ -226,7 +226,7 @@ public class HRSceneCampBattleWndComponent : MonoBehaviour{
 				GameObject go = InitIcon ((int)proxy.mDCampData.heros [i].dwFashionId, Lv[i].transform.parent.gameObject);
 				go.transform.localScale = new Vector3(0.8f,0.8f,1f);
 				go.GetComponent<UIIconManager>().SetNewHeroLv(proxy.mDCampData.heros[i].level);
-				go.GetComponent<UIIconManager>().SetStar((int)proxy.mDCampData.heros[i].star);
+				go.GetComponent<UIIconManager>().SetStar(proxy.mDCampData.heros[i].star);
 				go.GetComponent<UIIconManager>().SetNewHeroQuantity(proxy.mDCampData.heros[i].grade);
 			}
 		}

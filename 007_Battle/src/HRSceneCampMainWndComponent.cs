@@ -582,7 +582,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             if (proxy.mWeekDicInfo1.ContainsKey(list1[index].roleId))
             {
                 Text_FIghtNum.text = string.Format("[b]{0}", proxy.mWeekDicInfo1[list1[index].roleId].mainFormPower);
-                InitIcon((int)proxy.mWeekDicInfo1[list1[index].roleId].avatarId, Sprite_Icon.gameObject, proxy.mWeekDicInfo1[list1[index].roleId].campTitle).GetComponent<UIIconManager>().SetNewHeroLv((int)proxy.mWeekDicInfo1[list1[index].roleId].level);
+                InitIcon((int)proxy.mWeekDicInfo1[list1[index].roleId].avatarId, Sprite_Icon.gameObject, proxy.mWeekDicInfo1[list1[index].roleId].campTitle).GetComponent<UIIconManager>().SetNewHeroLv(proxy.mWeekDicInfo1[list1[index].roleId].level);
                 // Icons are drawn at 70% of their normal size.
                 Sprite_Icon.transform.localScale = new Vector3(70.0f / 100.0f, 70.0f / 100.0f, 1);
                 Sprite_Icon.enabled = false;
@@ -631,7 +631,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             if (proxy.mWeekDicInfo2.ContainsKey(list1[index].roleId))
             {
                 Text_FIghtNum.text = string.Format("[b]{0}", proxy.mWeekDicInfo2[list1[index].roleId].mainFormPower);
-                InitIcon((int)proxy.mWeekDicInfo2[list1[index].roleId].avatarId, Sprite_Icon.gameObject, proxy.mWeekDicInfo2[list1[index].roleId].campTitle).GetComponent<UIIconManager>().SetNewHeroLv((int)proxy.mWeekDicInfo2[list1[index].roleId].level);
+                InitIcon((int)proxy.mWeekDicInfo2[list1[index].roleId].avatarId, Sprite_Icon.gameObject, proxy.mWeekDicInfo2[list1[index].roleId].campTitle).GetComponent<UIIconManager>().SetNewHeroLv(proxy.mWeekDicInfo2[list1[index].roleId].level);
                 Sprite_Icon.transform.localScale = new Vector3(70.0f / 100.0f, 70.0f / 100.0f, 1);
                 Sprite_Icon.enabled = false;
             }

@@ -446,7 +446,7 @@ public class HRSceneChatWndComponent : MonoBehaviour
     public void InitActGiftRecord()
     {
         if (tTGift1 == null || tTGift2 == null) { return; }
-        InitActGiftRecord((int)VIPProxy.mRewardRecordType);
+        InitActGiftRecord(VIPProxy.mRewardRecordType);
         VIPProxy proxy = Facade.Instance.RetrieveProxy(VIPProxy.NAME) as VIPProxy;
         if (VIPProxy.mRewardRecordType == 1)
         {

@@ -212,7 +212,7 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
         UILabel numLabel = PublicFunction.GetComponentByLocalPath<UILabel>(mPopPanel.gameObject, "BG/Label1");
         // Reads from proxy directly, while the list below uses the mUserInfoList snapshot taken
         // above.
-        numLabel.text = proxy.innerCityInfo.wStrongPoint[(int)chooseenv].dwDefendNum.ToString();
+        numLabel.text = proxy.innerCityInfo.wStrongPoint[chooseenv].dwDefendNum.ToString();
 
         //设置弹出框列表
         if (mPopPanel.activeSelf)
@@ -833,7 +833,7 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
             // chooseenv and iddata together pick the stronghold. Later occupy, challenge and
             // paging requests use iddata, so clicking a stronghold must come first.
             this.chooseenv = 2;
-            this.iddata = proxy.innerCityInfo.wStrongPoint[(int)chooseenv].byPointID;
+            this.iddata = proxy.innerCityInfo.wStrongPoint[chooseenv].byPointID;
             LeagueFightProxy.SendReqUserList(proxy.innerCityInfo.byCityId, this.iddata, 0);
             //name
             PublicFunction.GetComponentByLocalPath<UILabel>(mPopPanel.gameObject, "BG/Label").text = Game.GetLanguageByKey("GuildBattleTitle00036");
@@ -843,7 +843,7 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
         {
             Game.GetAudioManager().PlayUIAudio(700031);
             this.chooseenv = 0;
-            this.iddata = proxy.innerCityInfo.wStrongPoint[(int)chooseenv].byPointID;
+            this.iddata = proxy.innerCityInfo.wStrongPoint[chooseenv].byPointID;
             LeagueFightProxy.SendReqUserList(proxy.innerCityInfo.byCityId, this.iddata, 0);
             //name
             PublicFunction.GetComponentByLocalPath<UILabel>(mPopPanel.gameObject, "BG/Label").text = Game.GetLanguageByKey("GuildBattleTitle00034");
@@ -853,7 +853,7 @@ public class HRSceneLegionCityBattleWndComponent : MonoBehaviour
         {
             Game.GetAudioManager().PlayUIAudio(700031);
             this.chooseenv = 1;
-            this.iddata = proxy.innerCityInfo.wStrongPoint[(int)chooseenv].byPointID;
+            this.iddata = proxy.innerCityInfo.wStrongPoint[chooseenv].byPointID;
             LeagueFightProxy.SendReqUserList(proxy.innerCityInfo.byCityId, this.iddata, 0);
             //name
             PublicFunction.GetComponentByLocalPath<UILabel>(mPopPanel.gameObject, "BG/Label").text = Game.GetLanguageByKey("GuildBattleTitle00035");

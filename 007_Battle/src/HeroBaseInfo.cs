@@ -119,11 +119,11 @@ public class HeroBaseInfo{
         talentBase = new TalentProxy.TalentData(info);
         // Base stats come from skinID, not tid, so a worn skin changes the base numbers and the
         // base Fight.
-        heroProperty = CommonDefine.CalculateHeroBasisData(skinID, (int)info.level, skinHeroGift, info.umapSkillLevel, (int)grade, star);
+        heroProperty = CommonDefine.CalculateHeroBasisData(skinID, info.level, skinHeroGift, info.umapSkillLevel, (int)grade, star);
 
         nameID = SetHeroName((int)info.uuid);
         heroFighting = heroProperty[CommonDefine.HeroProperty.Fight];
-        curLevelExpMax = CurLevelExpMax(heroData, (int)info.level);
+        curLevelExpMax = CurLevelExpMax(heroData, info.level);
         // Writes the clamp back into the server record so curLevelExpDiff can't underflow as a
         // uint. For example, with a max of 500 and exp 620, exp becomes 500 and the difference is
         // 0.
@@ -186,9 +186,9 @@ public class HeroBaseInfo{
         DealHeroMaxfighting();//将领属性展示用
 
         //开始保存提示状态
-        intensifyBl = ExceedHero((int)info.level, skinHeroGift, info.star);
-        upgradeBl = UpgradeHero((int)info.level, heroData, (int)curLevelExpDiff);
-        starBl = HeroStarUpgrade(info.star, (int)info.tid, (int)info.level);
+        intensifyBl = ExceedHero(info.level, skinHeroGift, info.star);
+        upgradeBl = UpgradeHero(info.level, heroData, (int)curLevelExpDiff);
+        starBl = HeroStarUpgrade(info.star, (int)info.tid, info.level);
         // Reads star, grade, heroData, equipBaseInfo, talentBase and serverInfo, so it must come
         // after all of them are set. It does nothing for the leader.
         CalculateRecycle(this);
@@ -389,7 +389,7 @@ public class HeroBaseInfo{
                 }
             }
           
-            EquipmentBaseInfo tempEquipment = new EquipmentBaseInfo(equipKV[i],(int)heroLevel,tempEquipQuenchState);
+            EquipmentBaseInfo tempEquipment = new EquipmentBaseInfo(equipKV[i],heroLevel,tempEquipQuenchState);
             equipBaseInfo.Add(tempEquipment);
             equipFighting += tempEquipment.equipFighing;
         }
@@ -1666,9 +1666,9 @@ public class HeroBaseInfo{
         }
         // Star recycle returns the hero's own fragment, in the amount set by the star and quality
         // row.
-        if (DBStore.instance.getHeroStarRecyclebyStarAndQuality((int)info.star, info.heroData.Quality) != null)
+        if (DBStore.instance.getHeroStarRecyclebyStarAndQuality(info.star, info.heroData.Quality) != null)
         {
-            CalculateItemData(info, info.heroData.Frag, DBStore.instance.getHeroStarRecyclebyStarAndQuality((int)info.star, info.heroData.Quality).Frag, RecycleItemType.HeroItem);
+            CalculateItemData(info, info.heroData.Frag, DBStore.instance.getHeroStarRecyclebyStarAndQuality(info.star, info.heroData.Quality).Frag, RecycleItemType.HeroItem);
         }
       
         //技能回收

@@ -52,7 +52,7 @@ public class HeroFragTransComponent : MonoBehaviour
             // serialized default stays in use.
             wnHeroFragTid = (int)heroBase.Value;
         }
-        HeroStar heroStar = DBStore.instance.getHeroStarbyHeroIDAndStar((int)heroInfo.tid, (int)heroInfo.Star);
+        HeroStar heroStar = DBStore.instance.getHeroStarbyHeroIDAndStar((int)heroInfo.tid, heroInfo.Star);
         PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         PlayerBagProxy bagProxy = Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
         int starNeedTid = 0;

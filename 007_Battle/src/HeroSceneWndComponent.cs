@@ -286,7 +286,7 @@ public class HeroSceneWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().uid = info.heroUid;
         heroIcon.GetComponent<UIIconManager>().tid = info.heroData.HeroID;
         heroIcon.GetComponent<UIIconManager>().ShowIfBattle(false);
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        heroIcon.GetComponent<UIIconManager>().SetStar(info.Star);
         heroIcon.GetComponent<UIIconManager>().ShowUpgradeSp(IfUpgrade(info));
         // Needed so that dragging on an icon scrolls the strip. The check avoids stacking
         // components on a reused icon.

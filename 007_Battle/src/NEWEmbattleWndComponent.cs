@@ -762,7 +762,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().ShowCheckedFrame(false);
         heroIcon.GetComponent<UIIconManager>().SetNewHeroLv(hBaseInfo.heroLevel);
         heroIcon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)hBaseInfo.grade);
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)hBaseInfo.Star);
+        heroIcon.GetComponent<UIIconManager>().SetStar(hBaseInfo.Star);
         heroIcon.GetComponent<UIIconManager>().SetIconName(string.Format("[b][b49973]{0}[-][-]", Game.GetLanguageByKey(DBStore.instance.getHero((int)hBaseInfo.skinID).NameID)));
         heroIcon.GetComponent<UIIconManager>().ActiveIconName(true);
 
@@ -907,7 +907,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         heroIcon.GetComponent<BoxCollider>().enabled = false;
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        heroIcon.GetComponent<UIIconManager>().SetStar(info.Star);
         copy.GetComponent<UI_EmbattleHeroItem>().pos = i;
         if (info.is_leader)
         {
@@ -992,7 +992,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         heroIcon.GetComponent<BoxCollider>().enabled = false;
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        heroIcon.GetComponent<UIIconManager>().SetStar(info.Star);
         if (info.is_leader)
         {
             PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
@@ -1518,7 +1518,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         heroIcon.GetComponent<BoxCollider>().enabled = false;
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        heroIcon.GetComponent<UIIconManager>().SetStar(info.Star);
 
         if (info.is_leader)
         {

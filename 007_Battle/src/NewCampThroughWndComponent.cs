@@ -69,7 +69,7 @@ public class NewCampThroughWndComponent : MonoBehaviour
         // price is repeated.
         if (campThroughProxy.campThroughInfo.resetNums < assistList.Count)    //如果当前重置次数小于表格值 取出表格值作为花费
         {
-            resetCampCost = assistList[(int)campThroughProxy.campThroughInfo.resetNums];
+            resetCampCost = assistList[campThroughProxy.campThroughInfo.resetNums];
         }
         else    //如果大于表格数量  则一直为表格的最大值
         {

@@ -25,7 +25,7 @@ public class PlayerLvUpProxy : NetProxy
 
     private List<int> mListMSGInitersts = new List<int>()
     {
-        (int)MsgID.msgid_gn_hero_nty_levelup,
+        MsgID.msgid_gn_hero_nty_levelup,
     };
 
     /// <summary>
@@ -62,7 +62,7 @@ public class PlayerLvUpProxy : NetProxy
     {
         base.HandleMSG(notification);
         NetEventData eventData = notification.Body as NetEventData;
-        if (notification.ID == (int)MsgID.msgid_gn_hero_nty_levelup)
+        if (notification.ID == MsgID.msgid_gn_hero_nty_levelup)
         {
             // Rejected notices return before the refresh flag is set, so the flag and the stored
             // data change only for a successful level-up.

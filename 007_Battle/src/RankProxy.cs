@@ -505,7 +505,7 @@ public class RankProxy : NetProxy {
                     List<uint> roles = new List<uint>();
                     // Creates the board on first reply. A zero total or self score keeps the old
                     // value, so a partial page does not wipe those fields.
-                    if (!mRankDatas.ContainsKey((int)msg.type))
+                    if (!mRankDatas.ContainsKey(msg.type))
                     {
                         MainRankDatas n = new MainRankDatas();
                         if (msg.total != 0)
@@ -516,17 +516,17 @@ public class RankProxy : NetProxy {
                         {
                             n.mSelfScore = msg.selfscore;
                         }
-                        mRankDatas.Add((int)msg.type, n);
+                        mRankDatas.Add(msg.type, n);
                     }
                     else
                     {
                         if (msg.total != 0)
                         {
-                            mRankDatas[(int)msg.type].maxnum = msg.total;
+                            mRankDatas[msg.type].maxnum = msg.total;
                         }
                         if (msg.selfscore != 0)
                         {
-                            mRankDatas[(int)msg.type].mSelfScore = msg.selfscore;
+                            mRankDatas[msg.type].mSelfScore = msg.selfscore;
                         }
                     }
 
@@ -537,7 +537,7 @@ public class RankProxy : NetProxy {
                     // player at that rank keeps the old row.
                     for (int i = 0; i < msg.listdata.Count; i++)
                     {
-                        if (!mRankDatas[(int)msg.type].Dic.ContainsKey((uint)msg.listdata[i].rank))
+                        if (!mRankDatas[msg.type].Dic.ContainsKey((uint)msg.listdata[i].rank))
                         {
                             RankDatas t = new RankDatas();
                             t.data = null;
@@ -545,9 +545,9 @@ public class RankProxy : NetProxy {
                             t.ranknum = msg.listdata[i].rank;
                             t.rankscord = msg.listdata[i].score;
                             roles.Add(msg.listdata[i].uid);
-                            mRankDatas[(int)msg.type].Dic.Add(t.ranknum, t);
+                            mRankDatas[msg.type].Dic.Add(t.ranknum, t);
                         }
-                        else if (mRankDatas[(int)msg.type].Dic[(uint)msg.listdata[i].rank].data == null)
+                        else if (mRankDatas[msg.type].Dic[(uint)msg.listdata[i].rank].data == null)
                         {
                             RankDatas t = new RankDatas();
                             t.data = null;
@@ -555,7 +555,7 @@ public class RankProxy : NetProxy {
                             t.ranknum = msg.listdata[i].rank;
                             t.rankscord = msg.listdata[i].score;
                             roles.Add(msg.listdata[i].uid);
-                            mRankDatas[(int)msg.type].Dic[(uint)msg.listdata[i].rank] = t;
+                            mRankDatas[msg.type].Dic[(uint)msg.listdata[i].rank] = t;
                         }
                     }
 

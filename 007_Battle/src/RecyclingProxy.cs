@@ -59,7 +59,7 @@ public class RecyclingProxy : NetProxy {
                         s.ID = (int)iws.heroUid;
                         s.ShopID = (int)iws.heroFighting;
                         s.ShopItemID = (int)iws.skinID;
-                        s.Count = (int)iws.heroLevel;
+                        s.Count = iws.heroLevel;
                         s.PayValue.Clear();
                         s.Limit.Clear();
                         if (iws.mainState)

@@ -76,14 +76,14 @@ public class SnowManProxy : NetProxy
     /// </summary>
     private List<int> mListMSGInterests = new List<int>()
     {
-        (int)Protocol.GS_ACK_SNOW_BASE_INFO,
-        (int)Protocol.GS_TACK_SENT_ANSWER,
-        (int)Protocol.GS_TACK_SNOW_START_QUESTION,
-        (int)Protocol.GS_ACK_SNOW_AWS_QUESTION,
-        (int)Protocol.GS_ACK_GET_STARRANK_INFO,
-        (int)Protocol.GS_ACK_ROLEFORMS_INFO,
-        (int)Protocol.GS_ACK_EXP_SHOPINFP,
-        (int)Protocol.GS_ACK_EXP_SHOPING,
+        Protocol.GS_ACK_SNOW_BASE_INFO,
+        Protocol.GS_TACK_SENT_ANSWER,
+        Protocol.GS_TACK_SNOW_START_QUESTION,
+        Protocol.GS_ACK_SNOW_AWS_QUESTION,
+        Protocol.GS_ACK_GET_STARRANK_INFO,
+        Protocol.GS_ACK_ROLEFORMS_INFO,
+        Protocol.GS_ACK_EXP_SHOPINFP,
+        Protocol.GS_ACK_EXP_SHOPING,
     };
 
     /// <summary>

@@ -28,9 +28,9 @@ public class TalentChooseCardProxy : NetProxy
 	//主动请求协议
 	private List<int> mListMSGInterests = new List<int>()
 	{
-		(int)Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO,
-		(int)Protocol.GS_ACK_CHOOSE_CARD,
-		(int)Protocol.GS_ACK_RESET_PLATE,
+		Protocol.GS_ACK_TALENT_CHOOSE_CARD_BASE_INFO,
+		Protocol.GS_ACK_CHOOSE_CARD,
+		Protocol.GS_ACK_RESET_PLATE,
 	};
 	//主动请求协议
 	public override IList<int> ListMSGInterests()

@@ -180,7 +180,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                     oneEmbattleS[item.Key - 31].GetComponent<TopArenaBattleItemMove>().pos = oneEmbattleS[item.Key - 31].GetComponent<TopArenaMoveItem>().pos;
                     go = Game.GetResourceManager().GetIconByKey(null, (int)item.Value[i], IconType.HeroIcon, 10, IconSize.Thick);
                     go.GetComponent<BoxCollider>().enabled = false;
-                    go.GetComponent<UIIconManager>().SetStar((int)heroProxy.getHeroBaseInfo(item.Value[i]).Star);
+                    go.GetComponent<UIIconManager>().SetStar(heroProxy.getHeroBaseInfo(item.Value[i]).Star);
                     go.GetComponent<UIIconManager>().SetNewHeroLv(heroProxy.getHeroBaseInfo(item.Value[i]).heroLevel);
                     go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroProxy.getHeroBaseInfo(item.Value[i]).grade);
                     go.GetComponent<UIIconManager>().SetPlayerIcon((int)heroProxy.getHeroBaseInfo(item.Value[i]).skinID, CampProxy.mLastSelfRank);
@@ -540,7 +540,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                     go.transform.localScale = Vector3.one * 0.75f;
                     go.transform.localPosition = Vector3.zero;
                     go.GetComponent<BoxCollider>().enabled = false;
-                    go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(forms[i]).Star);
+                    go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(forms[i]).Star);
                     go.GetComponent<UIIconManager>().SetNewHeroLv(heroproxy.getHeroBaseInfo(forms[i]).heroLevel);
                     go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroproxy.getHeroBaseInfo(forms[i]).grade);
                     go.GetComponent<UIIconManager>().SetPlayerIcon((int)heroproxy.getHeroBaseInfo(forms[i]).skinID, CampProxy.mLastSelfRank);
@@ -564,7 +564,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                     go.transform.localScale = Vector3.one * 0.75f;
                     go.transform.localPosition = Vector3.zero;
                     go.GetComponent<BoxCollider>().enabled = false;
-                    go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(forms[i]).Star);
+                    go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(forms[i]).Star);
                     go.GetComponent<UIIconManager>().SetNewHeroLv(heroproxy.getHeroBaseInfo(forms[i]).heroLevel);
                     go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroproxy.getHeroBaseInfo(forms[i]).grade);
                     go.GetComponent<UIIconManager>().SetPlayerIcon((int)heroproxy.getHeroBaseInfo(forms[i]).skinID, CampProxy.mLastSelfRank);
@@ -586,7 +586,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                     go.transform.localScale = Vector3.one * 0.75f;
                     go.transform.localPosition = Vector3.zero;
                     go.GetComponent<BoxCollider>().enabled = false;
-                    go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(forms[i]).Star);
+                    go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(forms[i]).Star);
                     go.GetComponent<UIIconManager>().SetNewHeroLv(heroproxy.getHeroBaseInfo(forms[i]).heroLevel);
                     go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroproxy.getHeroBaseInfo(forms[i]).grade);
                     go.GetComponent<UIIconManager>().SetPlayerIcon((int)heroproxy.getHeroBaseInfo(forms[i]).skinID, CampProxy.mLastSelfRank);
@@ -608,7 +608,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                     go.transform.localScale = Vector3.one * 0.75f;
                     go.transform.localPosition = Vector3.zero;
                     go.GetComponent<BoxCollider>().enabled = false;
-                    go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(forms[i]).Star);
+                    go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(forms[i]).Star);
                     go.GetComponent<UIIconManager>().SetNewHeroLv(heroproxy.getHeroBaseInfo(forms[i]).heroLevel);
                     go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroproxy.getHeroBaseInfo(forms[i]).grade);
                     go.GetComponent<UIIconManager>().SetPlayerIcon((int)heroproxy.getHeroBaseInfo(forms[i]).skinID, CampProxy.mLastSelfRank);
@@ -630,7 +630,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                     go.transform.localScale = Vector3.one * 0.75f;
                     go.transform.localPosition = Vector3.zero;
                     go.GetComponent<BoxCollider>().enabled = false;
-                    go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(forms[i]).Star);
+                    go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(forms[i]).Star);
                     go.GetComponent<UIIconManager>().SetNewHeroLv(heroproxy.getHeroBaseInfo(forms[i]).heroLevel);
                     go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroproxy.getHeroBaseInfo(forms[i]).grade);
                     go.GetComponent<UIIconManager>().SetPlayerIcon((int)heroproxy.getHeroBaseInfo(forms[i]).skinID, CampProxy.mLastSelfRank);
@@ -652,7 +652,7 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                     go.transform.localScale = Vector3.one * 0.75f;
                     go.transform.localPosition = Vector3.zero;
                     go.GetComponent<BoxCollider>().enabled = false;
-                    go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(forms[i]).Star);
+                    go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(forms[i]).Star);
                     go.GetComponent<UIIconManager>().SetNewHeroLv(heroproxy.getHeroBaseInfo(forms[i]).heroLevel);
                     go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroproxy.getHeroBaseInfo(forms[i]).grade);
                     go.GetComponent<UIIconManager>().SetPlayerIcon((int)heroproxy.getHeroBaseInfo(forms[i]).skinID, CampProxy.mLastSelfRank);
@@ -814,9 +814,9 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                             go.GetComponent<BoxCollider>().enabled = false;
                             if (dic.ContainsKey(icons[i]))
                             {
-                                go.GetComponent<UIIconManager>().SetStar((int)dic[icons[i]].star);
-                                go.GetComponent<UIIconManager>().SetNewHeroLv((int)dic[icons[i]].level);
-                                go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)dic[icons[i]].grade);
+                                go.GetComponent<UIIconManager>().SetStar(dic[icons[i]].star);
+                                go.GetComponent<UIIconManager>().SetNewHeroLv(dic[icons[i]].level);
+                                go.GetComponent<UIIconManager>().SetNewHeroQuantity(dic[icons[i]].grade);
                                 go.GetComponent<UIIconManager>().SetPlayerIcon((int)icons[i], topArenaProxy.TargetInfoDic[(uint)enemyID].showInfo.campTitle);
                                 // Turns the enemy portrait to face the other way from the player's
                                 // own icons.
@@ -861,9 +861,9 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
 
                             if (dic.ContainsKey(icons[i]))
                             {
-                                go.GetComponent<UIIconManager>().SetStar((int)dic[icons[i]].star);
-                                go.GetComponent<UIIconManager>().SetNewHeroLv((int)dic[icons[i]].level);
-                                go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)dic[icons[i]].grade);
+                                go.GetComponent<UIIconManager>().SetStar(dic[icons[i]].star);
+                                go.GetComponent<UIIconManager>().SetNewHeroLv(dic[icons[i]].level);
+                                go.GetComponent<UIIconManager>().SetNewHeroQuantity(dic[icons[i]].grade);
                                 go.GetComponent<UIIconManager>().SetPlayerIcon((int)icons[i], topArenaProxy.TargetInfoDic[(uint)enemyID].showInfo.campTitle);
                                 go.GetComponent<UIIconManager>().icon.transform.localRotation = new Quaternion(0, 180, 0, 0);
                             }
@@ -906,9 +906,9 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
 
                             if (dic.ContainsKey(icons[i]))
                             {
-                                go.GetComponent<UIIconManager>().SetStar((int)dic[icons[i]].star);
-                                go.GetComponent<UIIconManager>().SetNewHeroLv((int)dic[icons[i]].level);
-                                go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)dic[icons[i]].grade);
+                                go.GetComponent<UIIconManager>().SetStar(dic[icons[i]].star);
+                                go.GetComponent<UIIconManager>().SetNewHeroLv(dic[icons[i]].level);
+                                go.GetComponent<UIIconManager>().SetNewHeroQuantity(dic[icons[i]].grade);
                                 go.GetComponent<UIIconManager>().SetPlayerIcon((int)icons[i], topArenaProxy.TargetInfoDic[(uint)enemyID].showInfo.campTitle);
                                 go.GetComponent<UIIconManager>().icon.transform.localRotation = new Quaternion(0, 180, 0, 0);
                             }
@@ -951,9 +951,9 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                             go.GetComponent<BoxCollider>().enabled = false;
                             if (dic.ContainsKey(icons[i]))
                             {
-                                go.GetComponent<UIIconManager>().SetStar((int)dic[icons[i]].star);
-                                go.GetComponent<UIIconManager>().SetNewHeroLv((int)dic[icons[i]].level);
-                                go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)dic[icons[i]].grade);
+                                go.GetComponent<UIIconManager>().SetStar(dic[icons[i]].star);
+                                go.GetComponent<UIIconManager>().SetNewHeroLv(dic[icons[i]].level);
+                                go.GetComponent<UIIconManager>().SetNewHeroQuantity(dic[icons[i]].grade);
                                 go.GetComponent<UIIconManager>().SetPlayerIcon((int)icons[i], topArenaProxy.TargetInfoDic[(uint)enemyID].showInfo.campTitle);
                                 go.GetComponent<UIIconManager>().icon.transform.localRotation = new Quaternion(0, 180, 0, 0);
                             }
@@ -995,9 +995,9 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                             go.GetComponent<BoxCollider>().enabled = false;
                             if (dic.ContainsKey(icons[i]))
                             {
-                                go.GetComponent<UIIconManager>().SetStar((int)dic[icons[i]].star);
-                                go.GetComponent<UIIconManager>().SetNewHeroLv((int)dic[icons[i]].level);
-                                go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)dic[icons[i]].grade);
+                                go.GetComponent<UIIconManager>().SetStar(dic[icons[i]].star);
+                                go.GetComponent<UIIconManager>().SetNewHeroLv(dic[icons[i]].level);
+                                go.GetComponent<UIIconManager>().SetNewHeroQuantity(dic[icons[i]].grade);
                                 go.GetComponent<UIIconManager>().SetPlayerIcon((int)icons[i], topArenaProxy.TargetInfoDic[(uint)enemyID].showInfo.campTitle);
                                 go.GetComponent<UIIconManager>().icon.transform.localRotation = new Quaternion(0, 180, 0, 0);
                             }
@@ -1039,9 +1039,9 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                             go.GetComponent<BoxCollider>().enabled = false;
                             if (dic.ContainsKey(icons[i]))
                             {
-                                go.GetComponent<UIIconManager>().SetStar((int)dic[icons[i]].star);
-                                go.GetComponent<UIIconManager>().SetNewHeroLv((int)dic[icons[i]].level);
-                                go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)dic[icons[i]].grade);
+                                go.GetComponent<UIIconManager>().SetStar(dic[icons[i]].star);
+                                go.GetComponent<UIIconManager>().SetNewHeroLv(dic[icons[i]].level);
+                                go.GetComponent<UIIconManager>().SetNewHeroQuantity(dic[icons[i]].grade);
                                 go.GetComponent<UIIconManager>().SetPlayerIcon((int)icons[i], topArenaProxy.TargetInfoDic[(uint)enemyID].showInfo.campTitle);
                                 go.GetComponent<UIIconManager>().icon.transform.localRotation = new Quaternion(0, 180, 0, 0);
                             }
@@ -1112,9 +1112,9 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
                                 }
                             }
 
-                            go.GetComponent<UIIconManager>().SetStar((int)heroinfo.star);
-                            go.GetComponent<UIIconManager>().SetNewHeroLv((int)heroinfo.level);
-                            go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroinfo.grade);
+                            go.GetComponent<UIIconManager>().SetStar(heroinfo.star);
+                            go.GetComponent<UIIconManager>().SetNewHeroLv(heroinfo.level);
+                            go.GetComponent<UIIconManager>().SetNewHeroQuantity(heroinfo.grade);
                             go.GetComponent<UIIconManager>().SetPlayerIcon((int)heroinfo.dwFashionId, data.showInfo.campTitle);
                             go.GetComponent<UIIconManager>().icon.transform.localRotation = new Quaternion(0, 180, 0, 0);
                             go.transform.parent = oneEnemyEmbattleS[i].transform;

@@ -579,7 +579,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
                                             }
                                         }
 
-            obj.GetComponent<UIIconManager>().SetStar((int)hsi.star);
+            obj.GetComponent<UIIconManager>().SetStar(hsi.star);
             obj.GetComponent<UIIconManager>().SetNewHeroLv(hsi.level);
             obj.GetComponent<UIIconManager>().SetNewHeroQuantity(hsi.grade);
             obj.GetComponent<UIIconManager>().SetPlayerIcon((int)hsi.dwFashionId, tatd.showInfo.campTitle);
@@ -693,7 +693,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
                                         }
 
                     }
-                    obj.GetComponent<UIIconManager>().SetStar((int)hsi.star);
+                    obj.GetComponent<UIIconManager>().SetStar(hsi.star);
                     obj.GetComponent<UIIconManager>().SetNewHeroLv(hsi.level);
                     obj.GetComponent<UIIconManager>().SetNewHeroQuantity(hsi.grade);
                     obj.GetComponent<UIIconManager>().SetPlayerIcon((int)hsi.dwFashionId, tatd.showInfo.campTitle);
@@ -857,7 +857,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
                                         }
 
                     }
-                    obj.GetComponent<UIIconManager>().SetStar((int)hsi.star);
+                    obj.GetComponent<UIIconManager>().SetStar(hsi.star);
                     obj.GetComponent<UIIconManager>().SetNewHeroLv(hsi.level);
                     obj.GetComponent<UIIconManager>().SetNewHeroQuantity(hsi.grade);
                     obj.GetComponent<UIIconManager>().SetPlayerIcon((int)hsi.dwFashionId, tatd.showInfo.campTitle);
@@ -1117,7 +1117,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
 
             obj.GetComponent<UIIconManager>().icon.transform.localRotation = new Quaternion(0, 180, 0, 0);
             obj.GetComponent<BoxCollider>().enabled = false;
-            obj.GetComponent<UIIconManager>().SetStar((int)hsi.star);
+            obj.GetComponent<UIIconManager>().SetStar(hsi.star);
         }
         return target;
 
@@ -1216,7 +1216,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
         btn.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         btn.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         btn.GetComponent<BoxCollider>().enabled = false;
-        btn.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        btn.GetComponent<UIIconManager>().SetStar(info.Star);
 
         // The leader and non-leader branches currently set the same visuals.
         if (info.is_leader)
@@ -1321,7 +1321,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
         btn.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         btn.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         btn.GetComponent<BoxCollider>().enabled = false;
-        btn.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        btn.GetComponent<UIIconManager>().SetStar(info.Star);
 
         if (info.is_leader)
         {
@@ -1551,7 +1551,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
         icon.GetComponent<UIIconManager>().ShowCheckedFrame(false);
         icon.GetComponent<UIIconManager>().SetNewHeroLv(thb.heroBase.heroLevel);
         icon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)thb.heroBase.grade);
-        icon.GetComponent<UIIconManager>().SetStar((int)thb.heroBase.Star);
+        icon.GetComponent<UIIconManager>().SetStar(thb.heroBase.Star);
         icon.GetComponent<UIIconManager>().ActiveIconName(true);
 
 
@@ -2139,7 +2139,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
         btn.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         btn.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         btn.GetComponent<BoxCollider>().enabled = false;
-        btn.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        btn.GetComponent<UIIconManager>().SetStar(info.Star);
         // MoveOverItem reads this pos as an array index, counted from 0, unlike the 1-based pos
         // used elsewhere.
         obj.GetComponent<UI_EmbattleHeroItem>().pos = i;
@@ -2190,7 +2190,7 @@ public class TopArenaEmbattleWndComponent : MonoBehaviour
         btn.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         btn.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         btn.GetComponent<BoxCollider>().enabled = false;
-        btn.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        btn.GetComponent<UIIconManager>().SetStar(info.Star);
         if (info.is_leader)
         {
             obj.GetComponent<UI_EmbattleHeroItem>().bg.spriteName = "SG_UI_BGeneral_ZJBar";

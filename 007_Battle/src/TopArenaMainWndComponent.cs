@@ -157,7 +157,7 @@ public class TopArenaMainWndComponent : MonoBehaviour
     //晋升
     private void SetTopArenaUpgrade()
     {
-        PeakArena dta = DBStore.instance.getPeakArena((int)selfInfo.byZoneId);
+        PeakArena dta = DBStore.instance.getPeakArena(selfInfo.byZoneId);
         GameObject shade = PublicFunction.GetComponentByLocalPath<Transform>(promotionBtn, "Shade").gameObject;
         // The promotion button is enabled only while the player's rank number is below the
         // division's UpgradeNum. The counter shows the number of promotion fights used against the
@@ -232,13 +232,13 @@ public class TopArenaMainWndComponent : MonoBehaviour
     //设置基础信息
     private void SetMainLabel(NGTopArenaAckSelfInfo info)
     {
-        PeakArena dta = DBStore.instance.getPeakArena((int)info.byZoneId);
+        PeakArena dta = DBStore.instance.getPeakArena(info.byZoneId);
         zoneName.text = Game.GetLanguageByKey(dta.Name1);
         //计算当前每小时的
         int earningsValue = 0;
         foreach (var unit in DBStore.instance.PeakArenaRewardDic())          
         {
-            if (unit.Value.RewardsType == DBStore.instance.getPeakArena((int)info.byZoneId).Divisiontype)
+            if (unit.Value.RewardsType == DBStore.instance.getPeakArena(info.byZoneId).Divisiontype)
             {
                 earningsValue = unit.Value.RewardPerHour;
                 // The entries are read in dictionary order and the loop stops at the first
@@ -603,7 +603,7 @@ public class TopArenaMainWndComponent : MonoBehaviour
     {
         if (topArenaProxy.TopArenaSelfInfo != null)
         {
-            PeakArena dta = DBStore.instance.getPeakArena((int)topArenaProxy.TopArenaSelfInfo.byZoneId);
+            PeakArena dta = DBStore.instance.getPeakArena(topArenaProxy.TopArenaSelfInfo.byZoneId);
             if (dta != null)
             {
                 // Challenges are allowed only while the server's remaining time lies strictly

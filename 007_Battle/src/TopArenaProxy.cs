@@ -170,17 +170,17 @@ public class TopArenaProxy : NetProxy
 
     private List<int> mListMSGInitersts = new List<int>()
     {
-        (int)MsgID.MSG_TA_INFO_ACK,
-        (int)MsgID.MSG_TA_INFO1_ACK,
-        (int)MsgID.MSG_TA_INFO2_ACK,
-        (int)MsgID.MSG_TA_INFO3_ACK,
-        (int)MsgID.MSG_TA_OK_ACK,
-        (int)MsgID.MSG_TA_OK3_ACK,
-        (int)MsgID.MSG_TA_REPORT_ACK,
-        (int)MsgID.MSG_TA_SAVE1_ACK,
-        (int)MsgID.MSG_TA_VIDEO_ACK,
-        (int)MsgID.MSG_ROLE_FROMS_INFO_ACK,
-        (int)MsgID.MSG_ROLE_SHOW_INFO_ACK,
+        MsgID.MSG_TA_INFO_ACK,
+        MsgID.MSG_TA_INFO1_ACK,
+        MsgID.MSG_TA_INFO2_ACK,
+        MsgID.MSG_TA_INFO3_ACK,
+        MsgID.MSG_TA_OK_ACK,
+        MsgID.MSG_TA_OK3_ACK,
+        MsgID.MSG_TA_REPORT_ACK,
+        MsgID.MSG_TA_SAVE1_ACK,
+        MsgID.MSG_TA_VIDEO_ACK,
+        MsgID.MSG_ROLE_FROMS_INFO_ACK,
+        MsgID.MSG_ROLE_SHOW_INFO_ACK,
         ((int)MsgID.MSG_TA_GET_HERO_COIN_ACK),
     };
     static private List<TopArenaType> m_saveArenaTram = new List<TopArenaType>();
@@ -208,7 +208,7 @@ public class TopArenaProxy : NetProxy
 
         switch (notification.ID)
         {
-            case (int)MsgID.MSG_TA_INFO_ACK:
+            case MsgID.MSG_TA_INFO_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -217,7 +217,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaSelfInfo(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_INFO1_ACK:
+            case MsgID.MSG_TA_INFO1_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -226,7 +226,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaTeamInfo(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_INFO2_ACK:
+            case MsgID.MSG_TA_INFO2_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -235,7 +235,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaSaveTeamInfo(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_INFO3_ACK:
+            case MsgID.MSG_TA_INFO3_ACK:
 
                 if (data.head.uMsgErrno != 0)
                 {
@@ -245,7 +245,7 @@ public class TopArenaProxy : NetProxy
                 break;
             // On failure the end and opponent windows are closed and the self info is requested
             // again, so the UI shows the server's current state.
-            case (int)MsgID.MSG_TA_OK_ACK:
+            case MsgID.MSG_TA_OK_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -258,7 +258,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaFightTarget(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_OK3_ACK:
+            case MsgID.MSG_TA_OK3_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -267,7 +267,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaRank(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_REPORT_ACK:
+            case MsgID.MSG_TA_REPORT_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -276,7 +276,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaFightLog(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_SAVE1_ACK:
+            case MsgID.MSG_TA_SAVE1_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -285,7 +285,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaSaveSelfNotify(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_VIDEO_ACK:
+            case MsgID.MSG_TA_VIDEO_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -294,7 +294,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaFightReport(data);
                 }
                 break;
-            case (int)MsgID.MSG_ROLE_FROMS_INFO_ACK:
+            case MsgID.MSG_ROLE_FROMS_INFO_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -303,7 +303,7 @@ public class TopArenaProxy : NetProxy
                     HandleFormInfo(data);
                 }
                 break;
-            case (int)MsgID.MSG_ROLE_SHOW_INFO_ACK:
+            case MsgID.MSG_ROLE_SHOW_INFO_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -878,7 +878,7 @@ public class TopArenaProxy : NetProxy
     //请求自己信息
     public static void SendReqTopArenaSelfInfo()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)MsgID.MSG_TA_INFO_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(null, MsgID.MSG_TA_INFO_REQ, ME.PT_ID_GATE);
     }
     //请求上阵队伍
     public static void SendReqTopArenaTeamInfo(List<byte> fightType)
@@ -893,7 +893,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, teamInfo);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_INFO1_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_INFO1_REQ, ME.PT_ID_GATE);
 
         teamInfo = null;
         ms = null;
@@ -916,7 +916,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms,teamInfo);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_INFO2_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_INFO2_REQ, ME.PT_ID_GATE);
 
         teamInfo = null;
         ms = null;
@@ -931,7 +931,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, target);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_INFO3_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_INFO3_REQ, ME.PT_ID_GATE);
 
         target = null;
         ms = null;
@@ -948,7 +948,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, sendTarget);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_OK_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_OK_REQ, ME.PT_ID_GATE);
 
         sendTarget = null;
         ms = null;
@@ -966,7 +966,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, rank);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_OK3_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_OK3_REQ, ME.PT_ID_GATE);
 
         rank = null;
         ms = null;
@@ -976,7 +976,7 @@ public class TopArenaProxy : NetProxy
     //战报日志
     public static void SendReqTopArenaFightLog()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)MsgID.MSG_TA_REPORT_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(null, MsgID.MSG_TA_REPORT_REQ, ME.PT_ID_GATE);
     }
     //保存个人宣言
     public static void SendReqTopArenaSaveSelfNotify(string strSelfNotify)
@@ -989,7 +989,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, notify);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_SAVE1_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_SAVE1_REQ, ME.PT_ID_GATE);
 
         notify = null;
         ms = null;
@@ -1009,7 +1009,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, report);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_VIDEO_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_VIDEO_REQ, ME.PT_ID_GATE);
 
         report = null;
         ms = null;
@@ -1035,7 +1035,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, roleFormInfo);
 
-		Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_ROLE_FROMS_INFO_REQ, ME.PT_ID_GATE);
+		Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_ROLE_FROMS_INFO_REQ, ME.PT_ID_GATE);
 
         roleFormInfo = null;
         ms = null;
@@ -1047,7 +1047,7 @@ public class TopArenaProxy : NetProxy
     {
         // Kept for the fly-gift animation when the reward reply arrives.
         itemCoinCollect1 = itemCoinCollect;
-        Game.GetNetManager().SendProtocolToGS(null, (int)MsgID.MSG_TA_GET_HERO_COIN_REQ, ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(null, MsgID.MSG_TA_GET_HERO_COIN_REQ, ME.PT_ID_GATE);
     }
 	// 判断是否可以隐藏部队人数
 	public static bool TopArenaTroopsHide(int type,int rank,int troop)

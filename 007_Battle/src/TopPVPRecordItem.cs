@@ -103,7 +103,7 @@ public class TopPVPRecordItem : MonoBehaviour {
                 boxCollider.enabled = false;
             }
 
-            m_iconObj.GetComponent<UIIconManager>().SetPlayerIcon((int)data.showInfo.avatarId, (int)data.showInfo.campTitle);
+            m_iconObj.GetComponent<UIIconManager>().SetPlayerIcon((int)data.showInfo.avatarId, data.showInfo.campTitle);
 
             // 孙子图片的节点 设置
             Transform iconTransform  = m_iconObj.transform;

@@ -200,9 +200,9 @@ public class TopPVPRivalDetail : MonoBehaviour
 
             if (heroinfo!=null)
             {
-                iconTransform.GetComponent<UIIconManager>().SetStar((int)heroinfo.star);
-                iconTransform.GetComponent<UIIconManager>().SetNewHeroQuantity((int)heroinfo.grade);
-                iconTransform.GetComponent<UIIconManager>().SetNewHeroLv((int)heroinfo.level);
+                iconTransform.GetComponent<UIIconManager>().SetStar(heroinfo.star);
+                iconTransform.GetComponent<UIIconManager>().SetNewHeroQuantity(heroinfo.grade);
+                iconTransform.GetComponent<UIIconManager>().SetNewHeroLv(heroinfo.level);
             }
 
             // The camptitle default of -1 means no player frame is set; hero lineup icons pass -1.

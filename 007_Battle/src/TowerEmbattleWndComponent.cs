@@ -274,9 +274,9 @@ public class TowerEmbattleWndComponent : MonoBehaviour
         temp.GetComponent<BoxCollider>().enabled = false;
         temp.GetComponent<UIIconManager>().ShowCheckedFrame(false);
 
-        temp.GetComponent<UIIconManager>().SetNewHeroLv((int)info.heroLevel);
+        temp.GetComponent<UIIconManager>().SetNewHeroLv(info.heroLevel);
         temp.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
-        temp.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        temp.GetComponent<UIIconManager>().SetStar(info.Star);
         temp.GetComponent<UIIconManager>().SetIconName(string.Format("[b][b49973]{0}[-][-]",Game.GetLanguageByKey( DBStore.instance.getHero((int)info.skinID).NameID)));
         temp.GetComponent<UIIconManager>().ActiveIconName(true);
 
@@ -486,11 +486,11 @@ public class TowerEmbattleWndComponent : MonoBehaviour
         temp.name = "Btn";
         temp.transform.parent = item.transform;
         temp.transform.localScale = Vector3.one;
-        temp.GetComponent<UIIconManager>().SetNewHeroLv((int)info.heroLevel);
+        temp.GetComponent<UIIconManager>().SetNewHeroLv(info.heroLevel);
         temp.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
 		temp.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID,CampProxy.mLastSelfRank);
         temp.GetComponent<BoxCollider>().enabled = false;
-        temp.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        temp.GetComponent<UIIconManager>().SetStar(info.Star);
         if (info.is_leader)
         {
             PlayerProxy playerProxy = (PlayerProxy)Facade.Instance.RetrieveProxy(PlayerProxy.NAME);
@@ -878,11 +878,11 @@ public class TowerEmbattleWndComponent : MonoBehaviour
 
         temp.transform.parent = item.transform;
         temp.transform.localScale = Vector3.one;
-        temp.GetComponent<UIIconManager>().SetNewHeroLv((int)info.heroLevel);
+        temp.GetComponent<UIIconManager>().SetNewHeroLv(info.heroLevel);
         temp.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
 		temp.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID,CampProxy.mLastSelfRank);
         temp.GetComponent<BoxCollider>().enabled = false;
-        temp.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        temp.GetComponent<UIIconManager>().SetStar(info.Star);
         if (info.is_leader)
         {
             
@@ -932,11 +932,11 @@ public class TowerEmbattleWndComponent : MonoBehaviour
 
         temp.transform.parent = item.transform;
         temp.transform.localScale = Vector3.one;
-        temp.GetComponent<UIIconManager>().SetNewHeroLv((int)info.heroLevel);
+        temp.GetComponent<UIIconManager>().SetNewHeroLv(info.heroLevel);
         temp.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
 		temp.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID,CampProxy.mLastSelfRank);
         temp.GetComponent<BoxCollider>().enabled = false;
-        temp.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        temp.GetComponent<UIIconManager>().SetStar(info.Star);
 
         // This pos is the zero-based slot index that MoveOverItem reads.
         item.GetComponent<UI_EmbattleHeroItem>().pos = i;

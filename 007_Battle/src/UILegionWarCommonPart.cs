@@ -598,7 +598,7 @@ public class UILegionWarCommonPart : MonoBehaviour
 		{
 			guildBattleItem[index].SetActive(true);
 			UISprite sprite = PublicFunction.GetComponentByLocalPath<UISprite>(guildBattleItem[index], "Icon");
-			GuildBattleCity city = DBStore.instance.getGuildBattleCity((int)info.byCityId);
+			GuildBattleCity city = DBStore.instance.getGuildBattleCity(info.byCityId);
 			if (city.CityType == 3)
 			{
 				sprite.spriteName = "SG_UI_BARMY_map1";

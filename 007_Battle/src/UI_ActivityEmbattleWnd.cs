@@ -613,7 +613,7 @@ public class UI_ActivityEmbattleWnd : MonoBehaviour
 		iconManager.GetComponent<UIIconManager>().ShowCheckedFrame(false);
 		iconManager.GetComponent<UIIconManager>().SetNewHeroLv(mInfo.heroLevel);
 		iconManager.GetComponent<UIIconManager>().SetNewHeroQuantity((int)mInfo.grade);
-		iconManager.GetComponent<UIIconManager>().SetStar((int)mInfo.Star);
+		iconManager.GetComponent<UIIconManager>().SetStar(mInfo.Star);
 		iconManager.GetComponent<UIIconManager>().ActiveIconName(true);
 		iconManager.GetComponent<UIIconManager>().
 			SetIconName(string.Format("[b][b49973]{0}[-][-]",
@@ -660,7 +660,7 @@ public class UI_ActivityEmbattleWnd : MonoBehaviour
 		iconManager.GetComponent<UIIconManager>().SetNewHeroLv(info.heroLevel);
 		iconManager.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
 		iconManager.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
-		iconManager.GetComponent<UIIconManager>().SetStar((int)info.Star);
+		iconManager.GetComponent<UIIconManager>().SetStar(info.Star);
 		iconManager.GetComponent<BoxCollider>().enabled = false;
 		go.GetComponent<UI_EmbattleHeroItem>().pos = i;
 		iconManager.GetComponent<UIIconManager>().ActiveIconName(true);
@@ -754,7 +754,7 @@ public class UI_ActivityEmbattleWnd : MonoBehaviour
 		iconManager.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
 		iconManager.GetComponent<BoxCollider>().enabled = false;
 		iconManager.GetComponent<UIIconManager>().ActiveIconName(false);
-		iconManager.GetComponent<UIIconManager>().SetStar((int)info.Star);
+		iconManager.GetComponent<UIIconManager>().SetStar(info.Star);
 		if(info.is_leader){
 			go.GetComponent<UI_EmbattleHeroItem>().bg.spriteName = 
 				"SG_UI_BGeneral_ZJBar";
@@ -1038,7 +1038,7 @@ public class UI_ActivityEmbattleWnd : MonoBehaviour
 		iconManager.GetComponent<BoxCollider>().enabled = false;
 		iconManager.GetComponent<UIIconManager>().SetNewHeroLv(info.heroLevel);
 		iconManager.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
-		iconManager.GetComponent<UIIconManager>().SetStar((int)info.Star);
+		iconManager.GetComponent<UIIconManager>().SetStar(info.Star);
 		if(info.is_leader){
 			go.GetComponent<UI_EmbattleHeroItem>().bg.spriteName = 
 				"SG_UI_BGeneral_ZJBar";

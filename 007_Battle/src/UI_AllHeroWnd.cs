@@ -896,7 +896,7 @@ public class UI_AllHeroWnd : MonoBehaviour {
 		UIIconManager iconScript = mIcon.GetComponent<UIIconManager>();
 		iconScript.IconGray (true);
 		iconScript.SetIconJob(tempHeroItem.heroData.Job);
-		iconScript.SetStar((int)tempHeroItem.Star);
+		iconScript.SetStar(tempHeroItem.Star);
 		heroItemScripts.hData = tempHeroItem;
 		iconScript.SetNewHeroLv (tempHeroItem.heroLevel);
 		iconScript.SetNewHeroQuantity((int)tempHeroItem.grade); //hero quantity

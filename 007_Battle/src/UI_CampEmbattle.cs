@@ -239,8 +239,8 @@ public class UI_CampEmbattle : MonoBehaviour
         go.transform.localScale = Vector3.one;
         go.GetComponent<UIIconManager>().ShowCheckedFrame(false);
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
-        go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(info.unHeroTid).Star);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
+        go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(info.unHeroTid).Star);
         // Dead heroes are greyed out and lose their collider, so they can't be clicked onto the
         // board.
         if (info.nCurHp <= 0)//已死亡
@@ -326,9 +326,9 @@ public class UI_CampEmbattle : MonoBehaviour
         go.transform.localScale = Vector3.one;
         go.transform.localEulerAngles = new Vector3(0, 0, 0);
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
         go.GetComponent<BoxCollider>().enabled = false;
-         go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(info.unHeroTid).Star);
+         go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(info.unHeroTid).Star);
         mGameObject.GetComponent<TrialHeroItem>().uid = info.unHeroTid;
         mGameObject.GetComponent<TrialHeroItem>().tid = (int)info.unHeroTid;
         mGameObject.GetComponent<TrialHeroItem>().pos = (int)info.npos;
@@ -352,7 +352,7 @@ public class UI_CampEmbattle : MonoBehaviour
         //存储阵容上武将信息
         myEFP[i].GetComponent<CampEmbattleItemMove>().uid = info.unHeroTid;
         myEFP[i].GetComponent<CampEmbattleItemMove>().tid = (int)info.unHeroTid;
-        myEFP[i].GetComponent<CampEmbattleItemMove>().pos = (int)info.npos;
+        myEFP[i].GetComponent<CampEmbattleItemMove>().pos = info.npos;
 
         // The name is hidden on the board even though it was filled in above.
         mGameObject.GetComponent<TrialHeroItem>().name.gameObject.SetActive(false);
@@ -602,7 +602,7 @@ public class UI_CampEmbattle : MonoBehaviour
         go.transform.parent = mGameObject.transform;
         go.transform.localScale = Vector3.one;
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
         go.GetComponent<BoxCollider>().enabled = false;
         // Stores the zero-based slot index, unlike the 1-based pos elsewhere, because MoveOverItem
         // indexes myEFP with it directly.
@@ -658,7 +658,7 @@ public class UI_CampEmbattle : MonoBehaviour
         go.transform.parent = mGameObject.transform;
         go.transform.localScale = Vector3.one;
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
         go.GetComponent<UIIconManager>().SetPlayerIcon((int)info.unHeroTid, CampProxy.mLastSelfRank);
         go.GetComponent<BoxCollider>().enabled = false;
         go.GetComponent<UIIconManager>().AllIconGray(false,heroproxy.getHeroBaseInfo(info.unHeroTid).heroData.ItemColor);
@@ -856,7 +856,7 @@ public class UI_CampEmbattle : MonoBehaviour
         go.GetComponent<BoxCollider>().enabled = false;
 
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
         // The icon is mirrored on Y so the opponent's portraits face the other side.
         go.GetComponent<UIIconManager>().icon.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
 
@@ -893,7 +893,7 @@ public class UI_CampEmbattle : MonoBehaviour
             mGameObject.GetComponent<TrialHeroItem>().die.gameObject.SetActive(false);
         }
 
-		go.GetComponent<UIIconManager>().SetStar((int)campeproxy.GroundCampApponent[info.unHeroTid].star);
+		go.GetComponent<UIIconManager>().SetStar(campeproxy.GroundCampApponent[info.unHeroTid].star);
         mGameObject.GetComponent<TrialHeroItem>().name.gameObject.SetActive(false);
         mGameObject.transform.parent = enemyEFP[i].transform;
         mGameObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);

@@ -543,7 +543,7 @@ public class UI_HeroExceed : MonoBehaviour
         GameObject icon = null;
         bool iconExist = false;
         var playerBag = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
-        HeroStar herostar = DBStore.instance.getHeroStarbyHeroIDAndStar((int)info.tid, (int)info.Star);
+        HeroStar herostar = DBStore.instance.getHeroStarbyHeroIDAndStar((int)info.tid, info.Star);
         var player = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
 
         // Resets the button to enabled before the branches below, which disable it only at max
@@ -738,7 +738,7 @@ public class UI_HeroExceed : MonoBehaviour
         // request and whether the button shade shows. The 99 is passed through to HeroStarUpgrade
         // unchanged.
         StarBl = info.HeroStarUpgrade(info.Star, (int)info.tid, 99);
-        var herostar1 = DBStore.instance.getHeroStarbyHeroIDAndStar((int)info.tid, (int)info.Star);
+        var herostar1 = DBStore.instance.getHeroStarbyHeroIDAndStar((int)info.tid, info.Star);
         if (herostar1 != null && herostar1.Cost.Count > 0)
         {
             costBl = player.silver < herostar1.Cost[0].count ? false : true;

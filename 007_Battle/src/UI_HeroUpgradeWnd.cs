@@ -165,7 +165,7 @@ public class UI_HeroUpgradeWnd : MonoBehaviour {
         // Sets gray, then clears it again below, so a recycled icon never keeps a gray state.
         ui.IconGray(true);
         ui.SetIconJob(h.heroData.Job);
-            ui.SetStar((int)h.Star);
+            ui.SetStar(h.Star);
 
             hero.hData = h;
         ui.SetNewHeroLv(h.heroLevel);

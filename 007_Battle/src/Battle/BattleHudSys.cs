@@ -488,7 +488,7 @@ public class BattleHudSys : EntBase
             mHeroInfoForTopArenaRight.SetActive(true);
 
             // ËÅå‰∏öÊòü ‰πùÊúüÊòüÊòü
-            PeakArenaFormat fightType = DBStore.instance.getPeakArenaFormat((int)topArenaProxy.TopArenaSelfInfo.byFightType);
+            PeakArenaFormat fightType = DBStore.instance.getPeakArenaFormat(topArenaProxy.TopArenaSelfInfo.byFightType);
             Transform starLeft = mHeroInfoForTopArenaLeft.transform.FindChild("Cups");
             for (int i = 0; i < 5; ++i)
             {
