@@ -246,7 +246,7 @@ public class ArenaProxy : NetProxy
             }
             // The request id doubles as the session id, so handleAckRolesFormInfo can route the
             // formation reply back to this list.
-            SendRolesFormInfo(roleIds, (uint)NGPlayerProtocol.REQ_NEW_ARENA_MATCH_LIST, (uint)GS_MODULE_PS.ARENA_MODULE_FORMINFO_PS);
+            SendRolesFormInfo(roleIds, NGPlayerProtocol.REQ_NEW_ARENA_MATCH_LIST, (uint)GS_MODULE_PS.ARENA_MODULE_FORMINFO_PS);
         }
         else
         {
@@ -327,7 +327,7 @@ public class ArenaProxy : NetProxy
             // Only one zone is remembered; if another zone reply comes before the formation reply,
             // those formations are filed under the later zone.
             lastZoneId = info.zoneId;
-            SendRolesFormInfo(info.roles, (uint)NGPlayerProtocol.REQ_ARENA_ZONE_RANKS, (uint)GS_MODULE_PS.ARENA_MODULE_FORMINFO_PS);
+            SendRolesFormInfo(info.roles, NGPlayerProtocol.REQ_ARENA_ZONE_RANKS, (uint)GS_MODULE_PS.ARENA_MODULE_FORMINFO_PS);
         }
         else
         {
@@ -449,7 +449,7 @@ public class ArenaProxy : NetProxy
         ProtocolSerializer pser = new ProtocolSerializer();
         NGAckRolesFormInfo info = new NGAckRolesFormInfo();
         info = pser.Deserialize(memStream, null, typeof(NGAckRolesFormInfo)) as NGAckRolesFormInfo;
-        if (info.sessionId == (uint)NGPlayerProtocol.REQ_NEW_ARENA_MATCH_LIST) //竞技场信息
+        if (info.sessionId == NGPlayerProtocol.REQ_NEW_ARENA_MATCH_LIST) //竞技场信息
         {
             if (info.roles.Count > 0)
             {
@@ -479,7 +479,7 @@ public class ArenaProxy : NetProxy
             }
             this.SendNotification(NGPlayerProtocol.NTF_ARENA_BASE_INFO);
         }
-        else if (info.sessionId == (uint)NGPlayerProtocol.REQ_ARENA_ZONE_RANKS)//竞技场排名
+        else if (info.sessionId == NGPlayerProtocol.REQ_ARENA_ZONE_RANKS)//竞技场排名
         {
             if (!m_arenaZoneRanks.ContainsKey(lastZoneId))
             {

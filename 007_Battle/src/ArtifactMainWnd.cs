@@ -153,10 +153,10 @@ public class ArtifactMainWnd : MonoBehaviour
                         // entry with no matching refined stat, or a matching stat below its cap,
                         // keeps refining open. Example: cap 50, current 48 keeps the
                         // button live; current 50 greys it.
-                        if ((long)equipBase.ServerEquipInfo.vecSteelInfo[j].dwId == equipBase.Artifact.WashMax[i].id)
+                        if (equipBase.ServerEquipInfo.vecSteelInfo[j].dwId == equipBase.Artifact.WashMax[i].id)
                             hasSteel = true;
-                        if ((long)equipBase.ServerEquipInfo.vecSteelInfo[j].dwId == equipBase.Artifact.WashMax[i].id
-                            && (long)equipBase.ServerEquipInfo.vecSteelInfo[j].dwCount < equipBase.Artifact.WashMax[i].count)
+                        if (equipBase.ServerEquipInfo.vecSteelInfo[j].dwId == equipBase.Artifact.WashMax[i].id
+                            && equipBase.ServerEquipInfo.vecSteelInfo[j].dwCount < equipBase.Artifact.WashMax[i].count)
                         {
                             meetWashCons = false;
                         }

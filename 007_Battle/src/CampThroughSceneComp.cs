@@ -193,7 +193,7 @@ public class CampThroughSceneComp : MonoBehaviour
                         CampThroughCardItemComp cardItem = allCardItems[record.pos - 1];
                         // A record whose type equals the stage's ThroughID is the mark card. Any
                         // other record is a regular card.
-                        if ((long)record.type == campThrougnItem.ThroughID)
+                        if (record.type == campThrougnItem.ThroughID)
                         {
                             cardItem.SetCardType(CampThroughCardItemComp.CardType.MARK, true);
                         }
@@ -423,7 +423,7 @@ public class CampThroughSceneComp : MonoBehaviour
         // the last non-mark record is kept as the coin item id.
         foreach (var record in campThroughInfo.records)
         {
-            if ((long)record.type != campThrougnItem.ThroughID)
+            if (record.type != campThrougnItem.ThroughID)
             {
                 totalGuoGong += record.count;
                 guoGongID = (int)record.type;

@@ -64,7 +64,7 @@ public class ChangeIconItem : MonoBehaviour
             PlayerProxy prototype = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
             // In branch 2, the player's own main role shows officeName under a cover and cannot be
             // clicked, with the exceptions below.
-            if (isBranch2 && data.Equals((ulong)prototype.playerBaseInfo.mainRoleID))
+            if (isBranch2 && data.Equals(prototype.playerBaseInfo.mainRoleID))
             {
                 PublicFunction.FindChildByNameInTager(clone, "Icon").GetComponent<UISprite>().spriteName = officeName;
                 PublicFunction.FindChildByNameInTager(clone, "Cover").SetActive(true);

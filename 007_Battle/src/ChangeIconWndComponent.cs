@@ -70,7 +70,7 @@ public class ChangeIconWndComponent : MonoBehaviour
         foreach (ulong ID in heroProxy.PlayerHeadIcon)
         {
             // The main role is left out here; it already appears in every office badge cell.
-            if (ID.Equals((ulong)playerProxy.playerBaseInfo.mainRoleID))
+            if (ID.Equals(playerProxy.playerBaseInfo.mainRoleID))
                 continue;
             else
             {
@@ -85,7 +85,7 @@ public class ChangeIconWndComponent : MonoBehaviour
         // One main role ID per office badge, so mListData1[i] pairs with officeNames[i].
         for (int i = 0; i < officeNames.Count; i++)
         {
-            mListData1.Insert(0, (ulong)playerProxy.playerBaseInfo.mainRoleID);
+            mListData1.Insert(0, playerProxy.playerBaseInfo.mainRoleID);
         }
 
         TestsWrapVod();

@@ -101,7 +101,7 @@ public class GuildProxy : NetProxy
             this.params3 = data.params3;
             this.params4 = data.params4;
             this.ctime = data.ctime;
-            DateTime dt = CommonDefine.SeverTimeCDate((long)(this.ctime));
+            DateTime dt = CommonDefine.SeverTimeCDate(this.ctime);
             // The day key comes from ToLongDateString, which follows the current culture. The same
             // day can therefore produce different keys under different locales, and anything that
             // looks up leagueLogDic must build its key the same way.

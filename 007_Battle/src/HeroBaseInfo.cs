@@ -468,7 +468,7 @@ public class HeroBaseInfo{
                                 {
                                     if (gift.GiftItem[i].id == (int)item.Key)
                                     {
-                                        if (gift.GiftItem[i].count > (long)item.Value.serverInfo.count)
+                                        if (gift.GiftItem[i].count > item.Value.serverInfo.count)
                                         {
                                             itemBl[i] = false;
                                             break;
@@ -505,7 +505,7 @@ public class HeroBaseInfo{
                                 {
                                     if (gift.GiftItem[i].id == item.Value.clientInfo.ItemID)
                                     {
-                                        if (gift.GiftItem[i].count > (long)item.Value.serverInfo.count)
+                                        if (gift.GiftItem[i].count > item.Value.serverInfo.count)
                                         {
                                             itemBl[i] = false;
                                             break;
@@ -616,7 +616,7 @@ public class HeroBaseInfo{
                                     {
                                         if (tempData.GiftItemClient[i].id == (int)item.Key)
                                         {
-                                            if (tempData.GiftItemClient[i].count > (long)item.Value.serverInfo.count)
+                                            if (tempData.GiftItemClient[i].count > item.Value.serverInfo.count)
                                             {
                                                 itemStarBl[i] = false;
                                                 break;
@@ -653,7 +653,7 @@ public class HeroBaseInfo{
                                     {
                                         if (tempData.GiftItemClient[i].id == item.Value.clientInfo.ItemID)
                                         {
-                                            if (tempData.GiftItemClient[i].count > (long)item.Value.serverInfo.count)
+                                            if (tempData.GiftItemClient[i].count > item.Value.serverInfo.count)
                                             {
                                                 itemStarBl[i] = false;
                                                 break;

@@ -149,7 +149,7 @@ public class HeroProxy : NetProxy
 			// the hero is reported at full health.
 			attr.nAnger = (byte)mHeroBaseInfo[id].heroProperty[CommonDefine.HeroProperty.Anger];
 			attr.nCurHp = (uint)mHeroBaseInfo[id].allProperty[CommonDefine.HeroProperty.HP];
-			attr.nLevel = (ushort)mHeroBaseInfo[id].heroLevel;
+			attr.nLevel = mHeroBaseInfo[id].heroLevel;
 			attr.nOriHp = (uint)mHeroBaseInfo[id].allProperty[CommonDefine.HeroProperty.HP];
             attr.npos = 0;
 			attr.unHeroTid = (uint)id;

@@ -352,7 +352,7 @@ public class HeroSoulWndComponent : MonoBehaviour {
             else {
                 if (playerBagProxy.heroFragmentItems.ContainsKey((uint)DBStore.instance.getHero((int)heroID).Frag)) {
                     // The fragment count is widened to long before it is compared with Resource.
-                    if ((long)playerBagProxy.heroFragmentItems[(uint)DBStore.instance.getHero((int)heroID).Frag].serverInfo.count < nSoulCost.Resource) {
+                    if (playerBagProxy.heroFragmentItems[(uint)DBStore.instance.getHero((int)heroID).Frag].serverInfo.count < nSoulCost.Resource) {
                         cost.color = Color.red;
                         btnColor(btn, false);
                     }

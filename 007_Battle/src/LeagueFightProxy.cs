@@ -839,7 +839,7 @@ public class LeagueFightProxy : NetProxy
         {
             return;
         }
-        if (this.m_byCityId != 0u && (uint)nGAckCityChange.byCityId != this.m_byCityId)
+        if (this.m_byCityId != 0u && nGAckCityChange.byCityId != this.m_byCityId)
         {
             return;
         }

@@ -634,7 +634,7 @@ public class NewGuildPreLobbyComponent : MonoBehaviour
         }
         else
         {
-            if (int.Parse(DBStore.instance.getGuildBase(87).Value) > (long)guildProxy1.lobbyGuildInfo.serverInfo.level)
+            if (int.Parse(DBStore.instance.getGuildBase(87).Value) > guildProxy1.lobbyGuildInfo.serverInfo.level)
             {
                 Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("GuildBattleDes00005", DBStore.instance.getGuildBase(87).Value));
                 return;
@@ -654,7 +654,7 @@ public class NewGuildPreLobbyComponent : MonoBehaviour
         }
         else
         {
-            if (int.Parse(DBStore.instance.getGuildBase(87).Value) > (long)guildProxy1.lobbyGuildInfo.serverInfo.level)
+            if (int.Parse(DBStore.instance.getGuildBase(87).Value) > guildProxy1.lobbyGuildInfo.serverInfo.level)
             {
                 Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("GuildBattleDes00005", DBStore.instance.getGuildBase(87).Value));
                 return;

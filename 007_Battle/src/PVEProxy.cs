@@ -518,7 +518,7 @@ public class PVEProxy : NetProxy
                     if (battleReultInfo.star > 0)
                     {
                         Debug.Log("Ick stat = " + battleReultInfo.star);
-                        proxy.CommitCommPveBattleData.stars = (uint)battleReultInfo.star;
+                        proxy.CommitCommPveBattleData.stars = battleReultInfo.star;
                     }
                     else
                     {

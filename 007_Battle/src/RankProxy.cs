@@ -537,7 +537,7 @@ public class RankProxy : NetProxy {
                     // player at that rank keeps the old row.
                     for (int i = 0; i < msg.listdata.Count; i++)
                     {
-                        if (!mRankDatas[msg.type].Dic.ContainsKey((uint)msg.listdata[i].rank))
+                        if (!mRankDatas[msg.type].Dic.ContainsKey(msg.listdata[i].rank))
                         {
                             RankDatas t = new RankDatas();
                             t.data = null;
@@ -547,7 +547,7 @@ public class RankProxy : NetProxy {
                             roles.Add(msg.listdata[i].uid);
                             mRankDatas[msg.type].Dic.Add(t.ranknum, t);
                         }
-                        else if (mRankDatas[msg.type].Dic[(uint)msg.listdata[i].rank].data == null)
+                        else if (mRankDatas[msg.type].Dic[msg.listdata[i].rank].data == null)
                         {
                             RankDatas t = new RankDatas();
                             t.data = null;
@@ -555,7 +555,7 @@ public class RankProxy : NetProxy {
                             t.ranknum = msg.listdata[i].rank;
                             t.rankscord = msg.listdata[i].score;
                             roles.Add(msg.listdata[i].uid);
-                            mRankDatas[msg.type].Dic[(uint)msg.listdata[i].rank] = t;
+                            mRankDatas[msg.type].Dic[msg.listdata[i].rank] = t;
                         }
                     }
 

@@ -1435,7 +1435,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 				// so exp beyond the threshold is lost. Example: need 80 + GetExp 30 = 110 ≥
 				// ExpNeed 100 gives level +1 and need 0.
 				strengthProList [i].need += (uint)currentRelics.RelicsDB.GetExp;
-				if ((long)strengthProList [i].need >= relicsStrength.ExpNeed) {
+				if (strengthProList [i].need >= relicsStrength.ExpNeed) {
 					strengthProList [i].level++;
 					strengthProList [i].need = 0;
 				}

@@ -774,18 +774,18 @@ public class TopArenaBattlePrepareWndComponent : MonoBehaviour
         // Assumes form holds at least six entries. A shorter list throws
         // ArgumentOutOfRangeException.
         List<ulong> icons = new List<ulong>();
-        icons.Add((ulong)team.form[0]);
-        icons.Add((ulong)team.form[1]);
-        icons.Add((ulong)team.form[2]);
-        icons.Add((ulong)team.form[3]);
-        icons.Add((ulong)team.form[4]);
-        icons.Add((ulong)team.form[5]);
+        icons.Add(team.form[0]);
+        icons.Add(team.form[1]);
+        icons.Add(team.form[2]);
+        icons.Add(team.form[3]);
+        icons.Add(team.form[4]);
+        icons.Add(team.form[5]);
 
         Dictionary<ulong, HeroShowInfo> dic = new Dictionary<ulong, HeroShowInfo>();
         for (int i = 0; i < team.heros.Count; i++)
         {
             // Dictionary.Add throws if two heroes share a tid.
-            dic.Add((ulong)team.heros[i].tid, team.heros[i]);
+            dic.Add(team.heros[i].tid, team.heros[i]);
         }
 
         if (team.dwFormId - 36 == 0)

@@ -474,11 +474,11 @@ public class TopArenaProxy : NetProxy
         // lineup window once they arrive.
         if (temp.byUpgradeFight == (byte)UpgradeFight.NoPromotion)
         {
-            SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO1_ACK, vecRoleFormReqForms, 1);
+            SendReqFormsInfoList(MsgID.MSG_TA_INFO1_ACK, vecRoleFormReqForms, 1);
         }
         else
         {
-            SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO3_REQ, vecRoleFormReqForms);
+            SendReqFormsInfoList(MsgID.MSG_TA_INFO3_REQ, vecRoleFormReqForms);
         }
         
     }
@@ -629,7 +629,7 @@ public class TopArenaProxy : NetProxy
             vecRoleFormReqForms.Add(roleForm);
         }
         // Show info only; once it arrives, HandleFormInfo fills in each row's showInfo.
-        SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO2_REQ, vecRoleFormReqForms, 1);
+        SendReqFormsInfoList(MsgID.MSG_TA_INFO2_REQ, vecRoleFormReqForms, 1);
         m_TopArenaRank = temp;
     }
     //最新战报数据
@@ -663,7 +663,7 @@ public class TopArenaProxy : NetProxy
         }
         // The tag is MSG_TA_INFO_ACK, not a report id; HandleFormInfo relies on this tag to find
         // the fight-log rows.
-        SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO_ACK, vecRoleFormReqForms, 1);
+        SendReqFormsInfoList(MsgID.MSG_TA_INFO_ACK, vecRoleFormReqForms, 1);
     }
     //保存个人宣言
     private void HandleTopArenaSaveSelfNotify(NetEventData data)
@@ -717,7 +717,7 @@ public class TopArenaProxy : NetProxy
         // Form-info replies all share one message id; dwSessionId is the tag the matching
         // SendReqFormsInfoList call passed, so each branch below fills in the data for the request
         // that tagged it.
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO1_REQ)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO1_REQ)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count;i++)
             {
@@ -745,7 +745,7 @@ public class TopArenaProxy : NetProxy
             SendNotification((int)MsgID.MSG_TA_INFO1_REQ);
         }
         //初始阵容
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO_REQ)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO_REQ)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -766,7 +766,7 @@ public class TopArenaProxy : NetProxy
         }
         // Tag set by HandleTopArenaTarget for a normal match: only show info was asked for, so
         // targetEmbattleList is left as it is and only showInfo is filled in.
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO1_ACK)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO1_ACK)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -778,7 +778,7 @@ public class TopArenaProxy : NetProxy
             SendNotification((int)MsgID.MSG_TA_INFO3_ACK);
         }
         //排行榜
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO2_REQ)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO2_REQ)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -793,7 +793,7 @@ public class TopArenaProxy : NetProxy
             SendNotification((int)MsgID.MSG_TA_OK3_ACK);
         }
         //战报
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO_ACK)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO_ACK)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -808,7 +808,7 @@ public class TopArenaProxy : NetProxy
             SendNotification((int)MsgID.MSG_TA_REPORT_ACK);
         }
 		//保存队伍
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO2_ACK)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO2_ACK)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -823,7 +823,7 @@ public class TopArenaProxy : NetProxy
 
 		// Tag set by HandleTopArenaTarget for a promotion match. The window opens on the first
 		// returned user, so an empty vecShowInfoWithForms throws here.
-		if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO3_REQ)
+		if (temp.dwSessionId == MsgID.MSG_TA_INFO3_REQ)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -846,7 +846,7 @@ public class TopArenaProxy : NetProxy
 
         ProtocolSerializer ret = new ProtocolSerializer();
         temp = ret.Deserialize(ms, null, typeof(NGAckRolesShowInfo)) as NGAckRolesShowInfo;
-        if(temp.sessionId == (uint)MsgID.MSG_TA_INFO_ACK)
+        if(temp.sessionId == MsgID.MSG_TA_INFO_ACK)
         {
             for (int i = 0; i < temp.roles.Count; i++)
             {
@@ -860,7 +860,7 @@ public class TopArenaProxy : NetProxy
             }
             SendNotification((int)MsgID.MSG_TA_REPORT_ACK);
         }
-        if (temp.sessionId == (uint)MsgID.MSG_TA_INFO_REQ)
+        if (temp.sessionId == MsgID.MSG_TA_INFO_REQ)
         {
             for (int i = 0; i < temp.roles.Count; i++)
             {

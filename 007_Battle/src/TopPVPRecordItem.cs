@@ -188,7 +188,7 @@ public class TopPVPRecordItem : MonoBehaviour {
             m_UpDownMask.spriteName = result ? "SG_UI_BPVP_Up" : "SG_UI_BPVP_Down";
 
 
-            tempnum = Math.Abs((long)logdata.fightLog.dwRank);
+            tempnum = Math.Abs(logdata.fightLog.dwRank);
 
             m_UpDownLabel.text = string.Format("[b]{0}", tempnum);
 
@@ -208,7 +208,7 @@ public class TopPVPRecordItem : MonoBehaviour {
                     m_UpDownMask.spriteName = result ? "SG_UI_BPVP_Up" : "SG_UI_BPVP_Down";
 
 
-                    tempnum = Math.Abs((long)logdata.fightLog.dwRank);
+                    tempnum = Math.Abs(logdata.fightLog.dwRank);
 
                     m_UpDownLabel.text = string.Format("[b]{0}", tempnum);
 

@@ -99,7 +99,7 @@ public class UIChatFind : MonoBehaviour
                 tmp.data.user = new TChatUser();
                 tmp.data.user.id = proxy.mChatRoleShowInfo.roleId;
                 tmp.data.user.name = proxy.mChatRoleShowInfo.roleName;
-                tmp.data.user.tetile = (uint)proxy.mChatRoleShowInfo.campTitle;
+                tmp.data.user.tetile = proxy.mChatRoleShowInfo.campTitle;
                 // Assumes this panel sits exactly two levels below the object carrying
                 // HRSceneChatWndComponent.
                 transform.parent.parent.GetComponent<HRSceneChatWndComponent>().SetChatObject(tmp);

@@ -217,7 +217,7 @@ public class UI_HeroExceed : MonoBehaviour
                 {
                     foreach (var item1 in playerBag.heroFragmentItems)
                     {
-                        if ((long)item1.Key == item.ItemID)
+                        if (item1.Key == item.ItemID)
                         {
                             // maxSum stays at its default when the player holds none of the item.
                             di.maxSum = (int)item1.Value.serverInfo.count;

@@ -206,7 +206,7 @@ public class UI_HeroFragmentData : MonoBehaviour {
 		name.text = CommonDefine.NameColor(info.itemInfo.ItemColor,Game.GetLanguageByKey(info.itemInfo.ItemName));
 
 		// Red count while fragments are below the combine cost, green once there are enough.
-		if((long)info.serverInfo.count < info.itemInfo.CombineCount)
+		if(info.serverInfo.count < info.itemInfo.CombineCount)
 		{
 			sum.text = Game.GetLanguageByKeyValue("HeroUI000046",new object[] {string.Format("[c60000]{0}[-]/{1}",info.serverInfo.count,info.itemInfo.CombineCount)});
 		}
@@ -323,7 +323,7 @@ public class UI_HeroFragmentData : MonoBehaviour {
 		{
 			mdata = _mdataProxy.heroFragmentItems[(uint)DBStore.instance.getHero(tid).Frag];
 		}
-		if((long)mdata.serverInfo.count < mdata.itemInfo.CombineCount)
+		if(mdata.serverInfo.count < mdata.itemInfo.CombineCount)
 		{
 			 sum.text = Game.GetLanguageByKeyValue("HeroUI000046",new object[] {string.Format("[c60000]{0}[-]/{1}",mdata.serverInfo.count,mdata.itemInfo.CombineCount)});
 		}

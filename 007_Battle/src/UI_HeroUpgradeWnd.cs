@@ -86,7 +86,7 @@ public class UI_HeroUpgradeWnd : MonoBehaviour {
         {
             // Matches on skinID, not heroUid. If nothing matches, heroIndex and heroInfo keep
             // their earlier values, which is 0 on the first open.
-            if ((long)allHeroList[i].skinID==heroID)
+            if (allHeroList[i].skinID==heroID)
             {
                 heroIndex = i;
                 heroInfo = allHeroList[i];

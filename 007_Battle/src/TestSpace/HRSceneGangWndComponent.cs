@@ -150,7 +150,7 @@ public class HRSceneGangWndComponent : MonoBehaviour
             // text without it. Any other state leaves the label as it was.
             if (mListGangData[i].nState == 1)
             {
-				OpenBut.text = string.Format( Game.GetLanguageByKey("CampUI00000048") , PublicFunction.TransTimeSecondIntToString((long)mListGangData[i].unTimeSeconds));
+				OpenBut.text = string.Format( Game.GetLanguageByKey("CampUI00000048") , PublicFunction.TransTimeSecondIntToString(mListGangData[i].unTimeSeconds));
                 Gold.enabled = true;
             }
             else if (mListGangData[i].nState == 0)
@@ -346,7 +346,7 @@ public class HRSceneGangWndComponent : MonoBehaviour
         }
         bt_Sprite.MakePixelPerfect();
         // Tiers above the guild's level are drawn black, with their icons hidden.
-        if ((long)proxy2.lobbyGuildInfo.serverInfo.level >= mXml[(int)mtempPve.unPveID].OpenGuildLv)
+        if (proxy2.lobbyGuildInfo.serverInfo.level >= mXml[(int)mtempPve.unPveID].OpenGuildLv)
         {
             bt_Sprite.color = new Color(1.0f, 1.0f, 1.0f);
             bt_Di.color = new Color(1.0f, 1.0f, 1.0f);
@@ -399,7 +399,7 @@ public class HRSceneGangWndComponent : MonoBehaviour
             // window.
             if (buyBut.text == Game.GetLanguageByKey("CampUI00000047"))
             {
-                if ((long)proxy2.lobbyGuildInfo.serverInfo.level >= mXml[(int)mtempPve.unPveID].OpenGuildLv)
+                if (proxy2.lobbyGuildInfo.serverInfo.level >= mXml[(int)mtempPve.unPveID].OpenGuildLv)
                 {
                     if (proxy2.lobbyGuildInfo.colonel || proxy2.lobbyGuildInfo.tleader)
                     {
@@ -408,7 +408,7 @@ public class HRSceneGangWndComponent : MonoBehaviour
                         {
                             Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("PermissionTag007"));
                         }
-                        else if ((long)proxy2.lobbyGuildInfo.serverInfo.money >= mXml[(int)mtempPve.unPveID].OpenCost)
+                        else if (proxy2.lobbyGuildInfo.serverInfo.money >= mXml[(int)mtempPve.unPveID].OpenCost)
                         {
                             Game.GetAudioManager().PlayUIAudio(1001);
                             // Stored because the confirm callback takes no arguments;
