@@ -145,7 +145,7 @@ public class ArtifactAutoWashWndComp : MonoBehaviour
 	{
 		// Role-base entry 189 is a comma list of selectable round counts, e.g. "5,10,20" gives
 		// autoList {5,10,20} and maxNumID 2. int.Parse throws on any non-numeric part.
-		string[] list = ((DBStore)DBStore.instance).getRoleBase(189).Value.Split(new char[]{','});
+		string[] list = DBStore.instance.getRoleBase(189).Value.Split(new char[]{','});
 		autoList = new int[ list.Length];
 		maxNumID = list.Length -1;
 		for (int i = 0; i < list.Length; i++)
@@ -175,7 +175,7 @@ public class ArtifactAutoWashWndComp : MonoBehaviour
 		{
 			// The wash cost row is chosen by the count of the first sorted stat, and only the
 			// first cost item and first resource entry are shown.
-			ArtifactWash washdb =  ((DBStore)DBStore.instance).getArtifactWash(propList[0].count);
+			ArtifactWash washdb =  DBStore.instance.getArtifactWash(propList[0].count);
 			// dbwash 中的 消耗物品
 			if(washdb.CostItem.Count > 0)
 			{

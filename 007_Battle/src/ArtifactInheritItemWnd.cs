@@ -47,7 +47,7 @@ public class ArtifactInheritItemWnd : MonoBehaviour
 	
 	private void ShowName(ArtifactProxy.EquipBase info)
 	{
-		Item item = ((DBStore)DBStore.instance).getItem(info.ItemID);
+		Item item = DBStore.instance.getItem(info.ItemID);
 		if(item != null)
 		{
 			if(name != null)
@@ -148,7 +148,7 @@ public class ArtifactInheritItemWnd : MonoBehaviour
 		{
 			if(info.Star.SkillId.Count > 0)
 			{
-				Skill skillInfo = ((DBStore)DBStore.instance).getSkill(info.Star.SkillId[0]);
+				Skill skillInfo = DBStore.instance.getSkill(info.Star.SkillId[0]);
 				if(skillInfo != null)
 				{
 					GameObject skillName = SkillLabel(Game.GetLanguageByKey(skillInfo.NameID), skillInfo.SkillLevel);
@@ -159,7 +159,7 @@ public class ArtifactInheritItemWnd : MonoBehaviour
 			}
 			if(info.Star.SpeSkillId != 0)
 			{
-				Skill sp = ((DBStore)DBStore.instance).getSkill(info.Star.SpeSkillId);
+				Skill sp = DBStore.instance.getSkill(info.Star.SpeSkillId);
 				if(sp != null)
 				{
 					GameObject skillSpe = LeftName("Artifact00012", 20, true);

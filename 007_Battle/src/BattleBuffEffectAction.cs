@@ -34,7 +34,7 @@ public class BattleBuffEffectAction : BattleAction
         }
 
         uint buffId = buffEffect.buff;
-        SkillElement buffElem = ((DBStore)DBStore.instance).getSkillElement((int)buffId);
+        SkillElement buffElem = DBStore.instance.getSkillElement((int)buffId);
         // Only builds the hit effect when the effect name maps to a non-empty resource name; the
         // dictionary indexer throws if the key is absent.
         if (!string.IsNullOrEmpty(BattleGlobal.effectNameAndResNameDic[buffElem.HittingEffect]))

@@ -16,7 +16,7 @@ public class ChangeIconItem : MonoBehaviour
         this.tid = data;
         GameObject Icon = PublicFunction.GetComponentByLocalPath<Transform>(gameObject, "Icon").gameObject;
 
-        SanGuo.DB.Hero hero = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)data);
+        SanGuo.DB.Hero hero = SanGuo.DB.DBStore.instance.getHero((int)data);
 
         GameObject clone = null;
         bool sign = false;

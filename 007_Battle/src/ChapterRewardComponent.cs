@@ -21,7 +21,7 @@ public class ChapterRewardComponent : MonoBehaviour {
     /// </summary>
     public void ShowChapterReward(int i )
     {
-        Item item = ((DBStore)DBStore.instance).getItem(i);
+        Item item = DBStore.instance.getItem(i);
         if ( iconObj != null)
         {
             GameObject.Destroy(iconObj);

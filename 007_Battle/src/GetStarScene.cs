@@ -62,7 +62,7 @@ public class GetStarScene : SceneBase
 
 		// The music id is read from a role base table entry and parsed; a non-numeric value throws
 		// here, before the windows change.
-		string value = ((DBStore)DBStore.instance).getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_GETSTARSUCCESSSOUND).Value;
+		string value = DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_GETSTARSUCCESSSOUND).Value;
 
 		int musicID = int.Parse(value);
 		Game.GetAudioManager().PlayBackgroundMusic(musicID);

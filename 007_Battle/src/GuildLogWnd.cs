@@ -130,73 +130,73 @@ public class GuildLogWnd : MonoBehaviour
     {
 		string logText = string.Empty;
         string url = string.Empty;
-		GuildLog log=((DBStore)DBStore.instance).getGuildLog((int)data.type);
+		GuildLog log=DBStore.instance.getGuildLog((int)data.type);
 
         // Log types with no case here, and types 11, 12 and 15 whose item lookup returns null,
         // leave logText empty and the row shows no content.
         switch (data.type)
         {
             case 1:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language);
                 break;
             case 2:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language);
                 break;
             case 3:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, data.params1);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, data.params1);
                 break;
             case 4:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, data.params1);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, data.params1);
                 break;
             case 5:
                 // For type 5, params1 is a position id, resolved to its localized position name.
-                var officer = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildMember((int)data.params1).PositionName);
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, officer);
+                var officer = Game.GetLanguageByKey(DBStore.instance.getGuildMember((int)data.params1).PositionName);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, officer);
                 break;
             case 6:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, data.params1);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, data.params1);
                 break;
             case 7:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, data.params1);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, data.params1);
                 break;
             case 8:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, data.params1);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, data.params1);
                 break;
             case 9:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, data.params1);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, data.params1);
                 break;
             case 10:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language);
                 break;
             case 11:
-                Item item1 = ((DBStore)DBStore.instance).getItem((int)data.params2);
+                Item item1 = DBStore.instance.getItem((int)data.params2);
                 if (item1 != null)
                 {
                     // The url built in cases 11, 12 and 15 is never returned; tappable links only
                     // work if the localized text itself carries [url=...] markup that MSGLabel can
                     // read.
                     url = string.Format("[url={0}]{1}", (int)data.params2, Game.GetLanguageByKey(item1.ItemName));
-                    logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language,
-                                                    Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildChapter((int)data.params1).Name),
+                    logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language,
+                                                    Game.GetLanguageByKey(DBStore.instance.getGuildChapter((int)data.params1).Name),
                                                     Game.GetLanguageByKey(item1.ItemName), data.params3);
                 }
                 break;
             case 12:
-                Item item2 = ((DBStore)DBStore.instance).getItem((int)data.params1);
+                Item item2 = DBStore.instance.getItem((int)data.params1);
                 if (item2 != null)
                 {
                     url = string.Format("[url={0}]{1}", (int)data.params1, Game.GetLanguageByKey(item2.ItemName));
-                    logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, Game.GetLanguageByKey(item2.ItemName), data.params2);
+                    logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, Game.GetLanguageByKey(item2.ItemName), data.params2);
                 }
                 break;
             case 13:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language);
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language);
                 break;
             case 14:
-                logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language,Game.GetLanguageByKey(((DBStore)DBStore.instance).getKickOutReason((int)data.params1).Language));
+                logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language,Game.GetLanguageByKey(DBStore.instance.getKickOutReason((int)data.params1).Language));
                 break;
             case 15:
-                Item item3 = ((DBStore)DBStore.instance).getItem((int)data.params1);
+                Item item3 = DBStore.instance.getItem((int)data.params1);
                 // Falls back to the raw id in params3 when the member is not on the loaded member
                 // pages; with several matches the last one wins.
                 string name = data.params3.ToString();
@@ -210,7 +210,7 @@ public class GuildLogWnd : MonoBehaviour
                 if (item3 != null)
                 {
                     url = string.Format("[url={0}]{1}", (int)data.params2, Game.GetLanguageByKey(item3.ItemName));
-                    logText = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildLog((int)data.type).Language, data.params2, Game.GetLanguageByKey(item3.ItemName), name);
+                    logText = Game.GetLanguageByKey(DBStore.instance.getGuildLog((int)data.type).Language, data.params2, Game.GetLanguageByKey(item3.ItemName), name);
                 }
                 break;
 		}

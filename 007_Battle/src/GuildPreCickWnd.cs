@@ -38,7 +38,7 @@ public class GuildPreCickWnd : MonoBehaviour
     /// <param name="value">Value.</param>
     public void ShowCickWnd(int value)
     {
-        GuildMember member = ((DBStore)DBStore.instance).getGuildMember(value);
+        GuildMember member = DBStore.instance.getGuildMember(value);
         // The kick cost is read from the position row of the member being expelled; a missing
         // position id makes member null and this line throws.
         text.text = string.Format("该玩家的官职为{0}，将他提出军团会扣除{1}军团资金", Game.GetLanguageByKey(member.PositionName), member.KickCost);

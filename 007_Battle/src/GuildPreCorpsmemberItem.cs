@@ -146,7 +146,7 @@ public class GuildPreCorpsmemberItem : MonoBehaviour
     /// <param name="value">Value.</param>
     private void SetOposition(int value)
     {
-        oposition.text = Game.GetLanguageByKey(((DBStore)DBStore.instance).getGuildMember(value).PositionName);
+        oposition.text = Game.GetLanguageByKey(DBStore.instance.getGuildMember(value).PositionName);
     }
 
     /// <summary>

@@ -158,9 +158,9 @@ public class GuildPreDonateWnd : MonoBehaviour
         mGuildLv = guildLv;
 
         PlayerProxy player = (PlayerProxy)Facade.Instance.RetrieveProxy(PlayerProxy.NAME);
-        GuildLv Guild = ((DBStore)DBStore.instance).getGuildLv(guildLv);
-        GuildMember guildMember= ((DBStore)DBStore.instance).getGuildMember(myOffice);
-        VipCount vipcount = ((DBStore)DBStore.instance).getVipCount(player.vipLevel);
+        GuildLv Guild = DBStore.instance.getGuildLv(guildLv);
+        GuildMember guildMember= DBStore.instance.getGuildMember(myOffice);
+        VipCount vipcount = DBStore.instance.getVipCount(player.vipLevel);
 
 		GuildProxy guild = (GuildProxy)Facade.Instance.RetrieveProxy(GuildProxy.NAME);
 
@@ -271,7 +271,7 @@ public class GuildPreDonateWnd : MonoBehaviour
         }
         // Reward values are cached even when the check fails and nothing is sent; ShowReward is
         // expected to be called only after a successful donation.
-        GuildLv Guild = ((DBStore)DBStore.instance).getGuildLv(mGuildLv);
+        GuildLv Guild = DBStore.instance.getGuildLv(mGuildLv);
         exploitNum = Guild.DonateCoinExploit;
         corpsMoneyNum = Guild.DonateCoinFund;
         corpsEXPNum = Guild.DonateCoinGuildExp;
@@ -301,7 +301,7 @@ public class GuildPreDonateWnd : MonoBehaviour
         else{
 			Game.GetAudioManager().PlayUIAudio(1002);
 		}
-        GuildLv Guild = ((DBStore)DBStore.instance).getGuildLv(mGuildLv);
+        GuildLv Guild = DBStore.instance.getGuildLv(mGuildLv);
         exploitNum = Guild.DonateGoldExploit;
         corpsMoneyNum = Guild.DonateGoldFund;
         corpsEXPNum = Guild.DonateGoldGuildExp;

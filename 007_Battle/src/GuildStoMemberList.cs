@@ -81,7 +81,7 @@ public class GuildStoMemberList : MonoBehaviour
 		// the confirmation dialog.
 		m_memberID = obj.GetComponent<GuildStoMemberItem>().RoleID;
 		string user = obj.GetComponent<GuildStoMemberItem>().m_name.text ;
-		SanGuo.DB.Item Itemdb = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getItem((int)m_itemID);
+		SanGuo.DB.Item Itemdb = SanGuo.DB.DBStore.instance.getItem((int)m_itemID);
 		string count_color = CommonDefine.NameColor(Itemdb.ItemColor, m_allocationCount.ToString());
 		string name_color = CommonDefine.NameColor(Itemdb.ItemColor,Game.GetLanguageByKey(Itemdb.ItemName));
 		string user_color = "[ff9400]" + user;

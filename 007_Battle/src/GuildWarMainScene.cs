@@ -59,7 +59,7 @@ public class GuildWarMainScene : SceneBase
         LeagueFightProxy playerLeagueFightProxy = Facade.RetrieveProxy(LeagueFightProxy.NAME) as LeagueFightProxy;
         // Defaults to the interior music; with own info present, a countdown above zero keeps that
         // music, otherwise the waiting music plays.
-        int musicID = int.Parse( ((DBStore)DBStore.instance).getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_GUILDBATTLESOUND).Value);
+        int musicID = int.Parse( DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_GUILDBATTLESOUND).Value);
 
         // LeagueFightProxy is used without a null check, so it must be registered before this
         // scene loads.
@@ -67,11 +67,11 @@ public class GuildWarMainScene : SceneBase
         {
             if (playerLeagueFightProxy.selfInfo.dwCountDown > 0)
             {
-                musicID = int.Parse( ((DBStore)DBStore.instance).getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_GUILDBATTLESOUND).Value);
+                musicID = int.Parse( DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_GUILDBATTLESOUND).Value);
             }
             else
             {
-                musicID = int.Parse(((DBStore)DBStore.instance).getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_GUILDBATTLEWAITSOUND).Value);
+                musicID = int.Parse(DBStore.instance.getRoleBase((int)RoleBase.EnumKeys.ROLEBASE_GUILDBATTLEWAITSOUND).Value);
             }
         }
         

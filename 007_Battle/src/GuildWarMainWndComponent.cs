@@ -191,7 +191,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 			guildBattleIcon.SetActive(true);
 			boxIcon.SetActive(true);
 
-			GuildBattleCity cityConfigInfo = ((DBStore)DBStore.instance).getGuildBattleCity(info.byCityId);
+			GuildBattleCity cityConfigInfo = DBStore.instance.getGuildBattleCity(info.byCityId);
 			typeLabel.GetComponent<UILabel>().text = embattleTypeLabel(info.byCityStep);
 			if (info.byHasDefendAward == (int)GuildBattleCityAwardType.eGBA_NONE)
 			{
@@ -424,7 +424,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 		//军团商店
 		else if (info.byCityStep == (int)GuildBattleCityState.eGBCS_NOT_START)
 		{
-			PlayerShopWnd.mTypeSign = ((DBStore)DBStore.instance).getGuildBattleCity(info.byCityId).Shop;
+			PlayerShopWnd.mTypeSign = DBStore.instance.getGuildBattleCity(info.byCityId).Shop;
 			Game.GetUIManager().OpenWnd(PlayerShopLegionWnd.NAME, true, true, null, EUILayer.MaxLayer);
 			MallProxy mMallProxy = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
 			if (mMallProxy != null)
@@ -449,7 +449,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 		{
 			if (selfInfo.wCity[i].byCityId == Int32.Parse(go.transform.parent.name))
 			{
-				PlayerShopWnd.mTypeSign = ((DBStore)DBStore.instance).getGuildBattleCity(selfInfo.wCity[i].byCityId).Shop;
+				PlayerShopWnd.mTypeSign = DBStore.instance.getGuildBattleCity(selfInfo.wCity[i].byCityId).Shop;
 				Game.GetUIManager().OpenWnd(PlayerShopLegionWnd.NAME, true, true, null, EUILayer.MaxLayer);
 				MallProxy mMallProxy = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
 				if (mMallProxy != null)
@@ -470,7 +470,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 		// award for currentCityInfo.
 		PlayerBagProxy.mCallback = MSGBox;
 
-		GuildBattleCity info1 = ((DBStore)DBStore.instance).getGuildBattleCity(info.byCityId);
+		GuildBattleCity info1 = DBStore.instance.getGuildBattleCity(info.byCityId);
 		mRecyclingProxy.mRecyclingGoodsList.Clear();
 		if (info.byHasDefendAward == (int)GuildBattleCityAwardType.eGBA_NONE)
 		{
@@ -624,7 +624,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 			guildBattleItem[index].SetActive(true);
 			
 			UISprite icon = PublicFunction.GetComponentByLocalPath<UISprite>(guildBattleItem[index], "Icon");
-			GuildBattleCity cfg = ((DBStore)DBStore.instance).getGuildBattleCity(info.byCityId);
+			GuildBattleCity cfg = DBStore.instance.getGuildBattleCity(info.byCityId);
 			if (cfg.CityType == 3)
 			{
 				icon.spriteName = "SG_UI_BARMY_map1";

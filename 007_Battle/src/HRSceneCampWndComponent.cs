@@ -450,9 +450,9 @@ public class HRSceneCampWndComponent: MonoBehaviour
 					{
 						if(list[i].campId == proxy1.playerBaseInfo.campID)
 						{
-							if(list[i].score>maxnpc*(float.Parse(((DBStore)DBStore.instance).getCampBase(235).Value)/100000f))
+							if(list[i].score>maxnpc*(float.Parse(DBStore.instance.getCampBase(235).Value)/100000f))
 							{
-								Debug.LogWarning("当前人数："+list[i].score+"总人数："+maxnpc+"系数："+ (float.Parse(((DBStore)DBStore.instance).getCampBase(235).Value)/100000f));
+								Debug.LogWarning("当前人数："+list[i].score+"总人数："+maxnpc+"系数："+ (float.Parse(DBStore.instance.getCampBase(235).Value)/100000f));
 								Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("CampTaskDes00056"));
 								return;
 							}

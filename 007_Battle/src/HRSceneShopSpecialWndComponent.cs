@@ -65,7 +65,7 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
     /// The VIP display limit is read from role config 105 when the field is set up. A value that
     /// isn't an integer throws here.
     /// </summary>
-    private int mMaxValue = int.Parse(((DBStore)DBStore.instance).getRoleBase(105).Value);//vip显示限制
+    private int mMaxValue = int.Parse(DBStore.instance.getRoleBase(105).Value);//vip显示限制
     /// <summary>
     /// Start this instance.
     /// </summary>
@@ -78,7 +78,7 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
         Mallproxys = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
         proxy = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         info = proxy.playerBaseInfo;
-        mShopXml = ((DBStore)DBStore.instance).ItemDic();
+        mShopXml = DBStore.instance.ItemDic();
         this.Refreshbol = true;
         DebugSign = false;
         NoDataRephe();
@@ -111,13 +111,13 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
     {
         // The countdown runs only after EndInitData has set mLogictime to 0 or more, and only for
         // VIP levels under the getSpeBase(3) threshold. Higher tiers have no timed close.
-        if (mLogictime >= 0 && info.vipLevel < ((DBStore)DBStore.instance).getSpeBase(3).Value)
+        if (mLogictime >= 0 && info.vipLevel < DBStore.instance.getSpeBase(3).Value)
         {
             uint nowtime = ((uint)Game.GetTimeManager().serverTime);
             // The remaining time is the server stamp plus a configured span from getSpeBase(5),
             // minus server now. Stamp 1000, span 3600 and now 4000 give 600 seconds. The result is
             // stored in a float, so it can go below zero, and then the window closes.
-            mLogictime = Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemianTimestamp + ((DBStore)DBStore.instance).getSpeBase(5).Value - nowtime;
+            mLogictime = Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemianTimestamp + DBStore.instance.getSpeBase(5).Value - nowtime;
             if (mLogictime < 0)
             {
                Game.GetUIManager().CloseWnd(PlayerShopSpecialWnd.NAME, false);
@@ -160,7 +160,7 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
             return;
         }
 
-        mLogictime = Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemianTimestamp + ((DBStore)DBStore.instance).getSpeBase(5).Value -  nowtime;
+        mLogictime = Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemianTimestamp + DBStore.instance.getSpeBase(5).Value -  nowtime;
         UnityEngine.Debug.LogWarning(Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemianTimestamp);
         UnityEngine.Debug.LogWarning(mLogictime);
         this.mListShopData = this.Mallproxys.mSpecialShopList[SPECIALSHOPCOST].ShopItemList;
@@ -169,9 +169,9 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
         //隐藏刷新框
         ((PublicFunction.GetComponentByLocalPath<Transform>(mRefresh.transform.parent.gameObject, "RefreshAn1"))).gameObject.SetActive(false);
         
-        if (info.vipLevel < ((DBStore)DBStore.instance).getSpeBase(3).Value)
+        if (info.vipLevel < DBStore.instance.getSpeBase(3).Value)
         {
-            mLogictime = Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemianTimestamp + ((DBStore)DBStore.instance).getSpeBase(5).Value - nowtime;
+            mLogictime = Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemianTimestamp + DBStore.instance.getSpeBase(5).Value - nowtime;
             if (mLogictime < 0)
             {
                 // For display the label is clamped at zero; the per-second tick is what closes the
@@ -474,7 +474,7 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
                 break;
         }
 		// The coin table sprite always overwrites the name chosen by the switch above.
-		Pic.spriteName = ((DBStore)DBStore.instance).getCoin((int)lis.nCostType).CoinIcon;
+		Pic.spriteName = DBStore.instance.getCoin((int)lis.nCostType).CoinIcon;
 		Pic.MakePixelPerfect();
 		// These two coin sprites are drawn at 0.99 scale after MakePixelPerfect; all others are
 		// drawn at 1.
@@ -730,7 +730,7 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
 				mBuyPic1.enabled = false;
                 
                 //物品价格图标
-                mBuyPic2.spriteName = ((DBStore)DBStore.instance).getCoin((int)itd.nCostType).CoinIcon;
+                mBuyPic2.spriteName = DBStore.instance.getCoin((int)itd.nCostType).CoinIcon;
                 mBuyPic2.MakePixelPerfect();
                 if (mBuyPic2.spriteName == "Icon_8" || mBuyPic2.spriteName == "Icon_10")
                 {
@@ -753,12 +753,12 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
                 //碎片合成武将显示
                 if (mShopXml[(int)itd.unItemID].ItemType == ItemType.ORE)
                 {
-                    mBuyText3.text = string.Format("[b]" + Game.GetLanguageByKey("BagUIName00000018"), ((DBStore)DBStore.instance).getItem((int)itd.unItemID).CombineCount,
-                               Game.GetLanguageByKey(((DBStore)DBStore.instance).getHero(((DBStore)DBStore.instance).getItem((int)itd.unItemID).CombineResult).NameID));
+                    mBuyText3.text = string.Format("[b]" + Game.GetLanguageByKey("BagUIName00000018"), DBStore.instance.getItem((int)itd.unItemID).CombineCount,
+                               Game.GetLanguageByKey(DBStore.instance.getHero(DBStore.instance.getItem((int)itd.unItemID).CombineResult).NameID));
                 }
                 else if (mShopXml[(int)itd.unItemID].ItemType == ItemType.GEM)
                 {
-                    Gem mGem = ((DBStore)DBStore.instance).getGem((int)itd.unItemID);
+                    Gem mGem = DBStore.instance.getGem((int)itd.unItemID);
                     if (mGem != null)
                     {
                         string mDesc = CommonDefine.PropertyType(mGem.PropID).name;
@@ -769,10 +769,10 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
                 //坐骑装备
                 else if (mShopXml[(int)itd.unItemID].ItemType == ItemType.Mounts_Equip)
                 {
-                    MountsEquip mountsEquip = ((DBStore)DBStore.instance).getMountsEquip((int)itd.unItemID);
+                    MountsEquip mountsEquip = DBStore.instance.getMountsEquip((int)itd.unItemID);
                     if (mountsEquip != null)
                     {
-                        MountsEquip mount = ((DBStore)DBStore.instance).getMountsEquip((int)itd.unItemID);
+                        MountsEquip mount = DBStore.instance.getMountsEquip((int)itd.unItemID);
                         if (mount != null && mount.Prop.Count>0)
                         {
                             string mDesc = CommonDefine.PropertyType(mount.Prop[0].id).name;
@@ -867,9 +867,9 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
         {
             // Refreshes are allowed while the used count is below the number of rows in the
             // refresh cost table. The price comes from the row for the next refresh, count + 1.
-            if (Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemainRereshCount < ((DBStore)DBStore.instance).SpeRefCostDic().Count)
+            if (Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemainRereshCount < DBStore.instance.SpeRefCostDic().Count)
             {
-                int needGold = ((DBStore)DBStore.instance).getSpeRefCost(
+                int needGold = DBStore.instance.getSpeRefCost(
                     (int)Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemainRereshCount + 1).Cost;
                 // The diamond check happens before the confirmation dialog, so a player who can't
                 // pay never sees it.
@@ -881,8 +881,8 @@ public class HRSceneShopSpecialWndComponent : MonoBehaviour
 
                 ErrorCodeWnd.OpenSecondaryConfirmation(string.Format(Game.GetLanguageByKey("LingKai1015061"),
                            needGold,
-                           ((DBStore)DBStore.instance).SpeRefCostDic().Count - Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemainRereshCount,
-                           ((DBStore)DBStore.instance).SpeRefCostDic().Count), this.OpenSendResetShopBuyCount);
+                           DBStore.instance.SpeRefCostDic().Count - Mallproxys.mSpecialShopList[SPECIALSHOPCOST].unRemainRereshCount,
+                           DBStore.instance.SpeRefCostDic().Count), this.OpenSendResetShopBuyCount);
             }
             else
             {

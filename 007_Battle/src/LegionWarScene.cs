@@ -80,7 +80,7 @@ public class LegionWarScene : SceneBase
 
         // Music id comes from role-base entry 144; int.Parse throws if that value is not numeric,
         // and then the finished notification is never sent.
-        int soundbkId = int.Parse(((DBStore)DBStore.instance).getRoleBase(144).Value);
+        int soundbkId = int.Parse(DBStore.instance.getRoleBase(144).Value);
         Game.GetAudioManager().PlayBackgroundMusic(soundbkId);
 
         Game.GetUIManager().CloseWnd(MainSceneWnd.NAME, false);

@@ -679,7 +679,7 @@ public class ModuleJumpManager : MonoBehaviour
             {
                 // The unlock level comes from the function-open table. The player needs at least
                 // that level, otherwise the jump does nothing.
-                int level =((DBStore)DBStore.instance).getFunctionOpen( E_MODULE_SWITCH.FUNCTION_ACTIVITY ).OpenLevel;
+                int level =DBStore.instance.getFunctionOpen( E_MODULE_SWITCH.FUNCTION_ACTIVITY ).OpenLevel;
                 if ( proxy.level >= level )
                 {
                     Game.GetUIManager().OpenWnd( ActivityWnd.NAME, true, true );
@@ -689,7 +689,7 @@ public class ModuleJumpManager : MonoBehaviour
             break;
         case MODULE.ID_ACTIVITY_MATERIAL:
             {
-                int level =((DBStore)DBStore.instance).getFunctionOpen( E_MODULE_SWITCH.FUNCTION_MATERIAL ).OpenLevel;
+                int level =DBStore.instance.getFunctionOpen( E_MODULE_SWITCH.FUNCTION_MATERIAL ).OpenLevel;
                 if ( proxy.level >= level )
                 {
                     Game.GetUIManager().OpenWnd( ActivityWnd.NAME, true, true );
@@ -838,7 +838,7 @@ public class ModuleJumpManager : MonoBehaviour
 			if (pveProxy.sceneToChapterDic.ContainsKey (sceneID) )
 			{
 				int chapterID = pveProxy.sceneToChapterDic [sceneID];
-                SanGuo.DB.Chapter chapter = ((DBStore)DBStore.instance).getChapter( chapterID );
+                SanGuo.DB.Chapter chapter = DBStore.instance.getChapter( chapterID );
                 // Only a stage mapped to a chapter that exists is level-checked against that
                 // chapter's OpenLv. Unmapped stages pass straight on to the open-state check.
                 if (chapter != null && ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_LEVEL, chapter.OpenLv, false) == false)

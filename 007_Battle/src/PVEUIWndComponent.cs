@@ -82,7 +82,7 @@ public class PVEUIWndComponent : MonoBehaviour {
                         UIManager.AddWndScaleInAnim(chapterPointsWnd.gameObject);
                     }
 
-                    Chapter chapter = ((DBStore)DBStore.instance).getChapter(chapterID);
+                    Chapter chapter = DBStore.instance.getChapter(chapterID);
                     // Nothing is shown if the chapter is not part of the cached act, for example
                     // when the act changed since the last ShowPVEWorldMap.
                     if (chapter != null && mMuChaptersInfo.ContainsKey(chapter.MapID))

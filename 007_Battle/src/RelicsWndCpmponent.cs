@@ -526,7 +526,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 	private GameObject LockValueItem (GameObject go, int strID)
 	{
 
-		RelicsStrength relicsStrength = ((DBStore)DBStore.instance).getRelicsStrengthbyTypeAndLevel (strID, currentRelics.RelicsDB.LevelMax);
+		RelicsStrength relicsStrength = DBStore.instance.getRelicsStrengthbyTypeAndLevel (strID, currentRelics.RelicsDB.LevelMax);
 
 		UILabel name = go.GetComponentByLocalPath<UILabel> ("Name");
 		UILabel value = go.GetComponentByLocalPath<UILabel> ("Value");
@@ -546,7 +546,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 	/// </summary>
 	private void ShowLockGradeValue ()
 	{
-		RelicsUpgrade relicsUpgrade = ((DBStore)DBStore.instance).getRelicsUpgradebyRelicsIdAndRelicsLevel (currentRelics.RelicsDB.RelicsId, currentRelics.RelicsDB.AdvanceMax);
+		RelicsUpgrade relicsUpgrade = DBStore.instance.getRelicsUpgradebyRelicsIdAndRelicsLevel (currentRelics.RelicsDB.RelicsId, currentRelics.RelicsDB.AdvanceMax);
 
 		BetterList<Transform> childList = lockGradeValuePar.GetComponent<UIGrid> ().GetChildList ();
 
@@ -653,11 +653,11 @@ public class RelicsWndCpmponent : MonoBehaviour
 		// A blank RelicsData instance, used only to call TaskCondition and TaskNum.
 		RelicsProxy.RelicsData relics = new RelicsProxy.RelicsData ();
 
-		RelicsTask relicsTask = ((DBStore)DBStore.instance).getRelicsTask (taskID);
+		RelicsTask relicsTask = DBStore.instance.getRelicsTask (taskID);
 		bool bl2 = relics.TaskCondition (relicsTask);
 
 
-		RelicsTask relicsTask1 = ((DBStore)DBStore.instance).getRelicsTask (taskID1);
+		RelicsTask relicsTask1 = DBStore.instance.getRelicsTask (taskID1);
 		bool bl3 = relics.TaskCondition (relicsTask1);
 
 		if (bl2||bl3) {
@@ -720,7 +720,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 
 		RelicsProxy.RelicsData relics = new RelicsProxy.RelicsData ();
 
-		RelicsTask relicsTask = ((DBStore)DBStore.instance).getRelicsTask (taskID);
+		RelicsTask relicsTask = DBStore.instance.getRelicsTask (taskID);
 		bool bl2 = relics.TaskCondition (relicsTask);
 
 		if (bl2) {
@@ -855,7 +855,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 
 		// This is reached only through the grade button. ShowRelicsGrade binds that button only
 		// when the next-level record exists.
-		RelicsUpgrade relicsUpgreadeAdd = ((DBStore)DBStore.instance)
+		RelicsUpgrade relicsUpgreadeAdd = DBStore.instance
 			.getRelicsUpgradebyRelicsIdAndRelicsLevel (relicsUpgrade.RelicsId, relicsUpgrade.RelicsLevel + 1);
 
 
@@ -965,7 +965,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 
 		// The advance cost preview uses the next level's record, which is null at the top level.
 		// ShowRelicsGrade then leaves the cost grid empty and does not bind the button.
-		RelicsUpgrade relicsUpgrade = ((DBStore)DBStore.instance)
+		RelicsUpgrade relicsUpgrade = DBStore.instance
 			.getRelicsUpgradebyRelicsIdAndRelicsLevel (data.RelicsUpgradeDB.RelicsId, 
 				data.RelicsUpgradeDB.RelicsLevel + 1);
 
@@ -1089,9 +1089,9 @@ public class RelicsWndCpmponent : MonoBehaviour
 	/// </summary>
 	private void ShowRelicsStrongItem (GameObject go, RelicsProxy.RelicsData.StrengthProperty property)
 	{
-		RelicsStrength relicsStrength1 = ((DBStore)DBStore.instance).
+		RelicsStrength relicsStrength1 = DBStore.instance.
 			getRelicsStrengthbyTypeAndLevel ((int)property.type, ((int)property.level + 1));
-		RelicsStrength relicsStrength = ((DBStore)DBStore.instance).
+		RelicsStrength relicsStrength = DBStore.instance.
 			getRelicsStrengthbyTypeAndLevel ((int)property.type, ((int)property.level));
 
 		go.name = property.type.ToString ();
@@ -1189,7 +1189,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 		if (relics.ItemCost.Count > 0) {
 			GameObject iconItem = null;
 
-			SanGuo.DB.Item itemByID = ((DBStore)DBStore.instance).getItem (relics.ItemCost [0].id);
+			SanGuo.DB.Item itemByID = DBStore.instance.getItem (relics.ItemCost [0].id);
 
 			// Reuses an existing "ItemIcon" child, so repeated redraws pass it back to
 			// GetIconByKey instead of always starting from null.
@@ -1227,7 +1227,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 
 		if (relics.Cost.Count > 0) {
 
-			Coin coin = ((DBStore)DBStore.instance).getCoin (relics.Cost [0].id);
+			Coin coin = DBStore.instance.getCoin (relics.Cost [0].id);
 
 			if (coin != null) {
 				costIcon.spriteName = coin.CoinIcon;
@@ -1408,12 +1408,12 @@ public class RelicsWndCpmponent : MonoBehaviour
 		// item table. On the first shortfall, sum is returned without counting this step.
 		if (idcount.Count > 0) {
 			for (int i = 0; i < idcount.Count; i++) {
-				if (((DBStore)DBStore.instance).CoinDic ().ContainsKey (idcount [i].id)) {
+				if (DBStore.instance.CoinDic ().ContainsKey (idcount [i].id)) {
 					if (!ErrorCodeWnd.PlayerInfoCoin (idcount [i].id, idcount [i].count, true)) {
 						return sum;
 					}
 				}
-				if (((DBStore)DBStore.instance).ItemDic ().ContainsKey (idcount [i].id)) {
+				if (DBStore.instance.ItemDic ().ContainsKey (idcount [i].id)) {
 					if (!ErrorCodeWnd.PlayerBagCheck (idcount [i].id, idcount [i].count, true)) {
 						return sum;
 					}
@@ -1428,7 +1428,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 				if (strengthProList [i].level >= currentRelics.RelicsDB.LevelMax) {
 					continue;
 				}
-				RelicsStrength relicsStrength = ((DBStore)DBStore.instance).
+				RelicsStrength relicsStrength = DBStore.instance.
 					getRelicsStrengthbyTypeAndLevel ((int)strengthProList [i].type, ((int)strengthProList [i].level));
 
 				// need is a uint, and the comparison is done as long. A level-up sets need to 0,
@@ -1475,10 +1475,10 @@ public class RelicsWndCpmponent : MonoBehaviour
 
 			if (relicsUpgrade.LevelUpCost.Count > 0) {
 
-				Coin coin = ((DBStore)DBStore.instance).getCoin (relicsUpgrade.LevelUpCost [0].id);
+				Coin coin = DBStore.instance.getCoin (relicsUpgrade.LevelUpCost [0].id);
 
 				if (coin != null) {
-					SanGuo.DB.Item itemByID = ((DBStore)DBStore.instance).getItem (coin.OneCoinItemID);
+					SanGuo.DB.Item itemByID = DBStore.instance.getItem (coin.OneCoinItemID);
 
 					if (itemByID != null) {
 						
@@ -1500,7 +1500,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 
 			if (relicsUpgrade.ItemCost.Count > 0) {
 
-				SanGuo.DB.Item itemByID = ((DBStore)DBStore.instance).getItem (relicsUpgrade.ItemCost [0].id);
+				SanGuo.DB.Item itemByID = DBStore.instance.getItem (relicsUpgrade.ItemCost [0].id);
 
 				if (itemByID != null) {
 
@@ -1545,7 +1545,7 @@ public class RelicsWndCpmponent : MonoBehaviour
 			RelicsProxy.SendReqRelicsGrade ((uint)currentRelics.RelicsID);
 		} else {
 			Game.GetAudioManager ().PlayUIAudio (1002);
-			RelicsUpgrade relicsUpgreadeAdd = ((DBStore)DBStore.instance)
+			RelicsUpgrade relicsUpgreadeAdd = DBStore.instance
 			.getRelicsUpgradebyRelicsIdAndRelicsLevel (currentRelics.RelicsUpgradeDB.RelicsId,
 					currentRelics.RelicsUpgradeDB.RelicsLevel + 1);
 			

@@ -27,7 +27,7 @@ public class SceneRewardInfoWndCpmponent : MonoBehaviour {
     /// </summary>
     public void ShowSceneRewardInfo(int i)
     {
-        Item item = ((DBStore)DBStore.instance).getItem(i);
+        Item item = DBStore.instance.getItem(i);
         if ( iconObj != null)
         {
             GameObject.Destroy(iconObj);

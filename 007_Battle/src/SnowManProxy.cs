@@ -485,7 +485,7 @@ public class SnowManProxy : NetProxy
                 // table entry. Remaining is the table count minus hadbuycount for the same shop
                 // item, floored at 0: a count of 5 with 7 bought shows 0.
                 m_expShopList.Clear();
-                Dictionary<int, Exchange> dic = ((DBStore)DBStore.instance).ExchangeDic();
+                Dictionary<int, Exchange> dic = DBStore.instance.ExchangeDic();
                 foreach (var temp in dic.Values)
                 {
                     Exchange item = new Exchange();

@@ -921,7 +921,7 @@ public class UI_AllHeroWnd : MonoBehaviour {
 			heroItemScripts.Heroicon.localPosition = new Vector3(0f, 3f, 0f);
 		}else{
 			heroItemScripts.nameLabel.gameObject.SetActive(false);
-			iconScript.SetIconName (string.Format ("[b][b49973]{0}[-][-]", Game.GetLanguageByKey(((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)tempHeroItem.skinID).NameID)));
+			iconScript.SetIconName (string.Format ("[b][b49973]{0}[-][-]", Game.GetLanguageByKey(SanGuo.DB.DBStore.instance.getHero((int)tempHeroItem.skinID).NameID)));
 			heroItemScripts.nameSp.spriteName = "SG_UI_BGeneral_ZJBar";
 			heroItemScripts.Heroicon.localPosition = new Vector3(0f, 3f, 0f);
 		}

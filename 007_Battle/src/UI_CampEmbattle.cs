@@ -75,7 +75,7 @@ public class UI_CampEmbattle : MonoBehaviour
         bl = false;
         // Stamina cost shown here comes from camp base entry 52. MSGChallenge checks against the
         // same entry, so the label and the check agree.
-        consumeNum.text = string.Format("[b]{0}", ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getCampBase(52).Value);
+        consumeNum.text = string.Format("[b]{0}", SanGuo.DB.DBStore.instance.getCampBase(52).Value);
         heroproxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
         severGround = info;
         SetMyLabel();
@@ -112,7 +112,7 @@ public class UI_CampEmbattle : MonoBehaviour
         // data order match.
         heros.Sort(SortHeroList);
         ShowMyEmbattle(heros);
-        Dictionary<int, SanGuo.DB.Form> formDic = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).FormDic();
+        Dictionary<int, SanGuo.DB.Form> formDic = SanGuo.DB.DBStore.instance.FormDic();
         PlayerProxy playerpox = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         // Every Form row whose RoleLevel the player has reached overwrites MaxSum, so the last
         // qualifying row in dictionary order wins. With rows at levels 1, 10 and 30 and player
@@ -369,7 +369,7 @@ public class UI_CampEmbattle : MonoBehaviour
     {
         GameObject go = null;
         go = GameObject.Instantiate(heroItem.gameObject) as GameObject;
-        Hero Herodata = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(tid);
+        Hero Herodata = SanGuo.DB.DBStore.instance.getHero(tid);
         go.SetActive(true);
         return go;
     }
@@ -862,7 +862,7 @@ public class UI_CampEmbattle : MonoBehaviour
 
         mGameObject.GetComponent<TrialHeroItem>().clone.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
         //enemy名称会改变
-        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)info.unHeroTid).HeroType == 1)
+        if (SanGuo.DB.DBStore.instance.getHero((int)info.unHeroTid).HeroType == 1)
         {
             mGameObject.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)info.unHeroTid).ItemColor, enemyName.text);
         }
@@ -880,12 +880,12 @@ public class UI_CampEmbattle : MonoBehaviour
             mGameObject.GetComponent<TrialHeroItem>().hp.value = 0;
             mGameObject.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_BRoleInfo_ExpBk";
             mGameObject.GetComponent<BoxCollider>().enabled = false;
-            go.GetComponent<UIIconManager>().AllIconGray(true, ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)info.unHeroTid).ItemColor);
+            go.GetComponent<UIIconManager>().AllIconGray(true, SanGuo.DB.DBStore.instance.getHero((int)info.unHeroTid).ItemColor);
             mGameObject.GetComponent<TrialHeroItem>().die.gameObject.SetActive(true);
         }
         else
         {
-            go.GetComponent<UIIconManager>().AllIconGray(false, ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)info.unHeroTid).ItemColor);
+            go.GetComponent<UIIconManager>().AllIconGray(false, SanGuo.DB.DBStore.instance.getHero((int)info.unHeroTid).ItemColor);
             mGameObject.GetComponent<TrialHeroItem>().AngerValue((int)info.nAnger);
             mGameObject.GetComponent<TrialHeroItem>().hp.value = (float)info.nCurHp / (float)info.nOriHp;
             mGameObject.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
@@ -937,7 +937,7 @@ public class UI_CampEmbattle : MonoBehaviour
             herouids[i] = heroPosDic[(uint)i].unHeroTid;
         }
         CampResProxy campeproxy = Facade.Instance.RetrieveProxy(CampResProxy.NAME) as CampResProxy;
-        if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_STAMINA, int.Parse(((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getCampBase(52).Value), false))
+        if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_STAMINA, int.Parse(SanGuo.DB.DBStore.instance.getCampBase(52).Value), false))
         {
             HRSceneCampResWndComponent campWindow = transform.parent.GetComponent<HRSceneCampResWndComponent>();
             // The battle can only start while the point still has time left on the window's timer.
@@ -977,8 +977,8 @@ public class UI_CampEmbattle : MonoBehaviour
     public bool embattleHeroCountMeet(int uid)
     {
         bool bo = true;
-        Hero heroInfo = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(uid);
-        FormRestrict restrict = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getFormRestrict(1);
+        Hero heroInfo = SanGuo.DB.DBStore.instance.getHero(uid);
+        FormRestrict restrict = SanGuo.DB.DBStore.instance.getFormRestrict(1);
         for (int i = 0; i < restrict.Restrict.Count; i++)
         {
             if (restrict.Restrict[i].id == heroInfo.Job)
@@ -1008,7 +1008,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 0)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 0)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1021,7 +1021,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 1)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 1)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1034,7 +1034,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 2)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 2)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1047,7 +1047,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 3)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 3)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1060,7 +1060,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 4)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 4)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1073,7 +1073,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 5)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 5)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1092,8 +1092,8 @@ public class UI_CampEmbattle : MonoBehaviour
     /// </summary>
     public void ShowEmbattleCountTips(int uid)
     {
-        Hero heroInfo = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(uid);
-        FormRestrict restrict = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getFormRestrict(1);
+        Hero heroInfo = SanGuo.DB.DBStore.instance.getHero(uid);
+        FormRestrict restrict = SanGuo.DB.DBStore.instance.getFormRestrict(1);
         Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormRestrict100001", Game.GetLanguageByKey(restrict.Langrage), heroCountMeet(heroInfo.HeroID).count, Game.GetLanguageByKey(CommonDefine.SetJobTips(heroInfo.Job))));
     }
 
@@ -1103,8 +1103,8 @@ public class UI_CampEmbattle : MonoBehaviour
     public IDCount heroCountMeet(int uid)
     {
         IDCount idInfo = new IDCount();
-        Hero heroInfo = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(uid);
-        FormRestrict restrict = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getFormRestrict(1);
+        Hero heroInfo = SanGuo.DB.DBStore.instance.getHero(uid);
+        FormRestrict restrict = SanGuo.DB.DBStore.instance.getFormRestrict(1);
         for (int i = 0; i < restrict.Restrict.Count; i++)
         {
             if (restrict.Restrict[i].id == heroInfo.Job)

@@ -143,9 +143,9 @@ public class UnitExInfo
         {
             // Thresholds come from role-base entries 145 (compared with level) and 146 (compared
             // with vipLevel). int.Parse throws on a non-numeric Value.
-            RoleBase levelRoleBase = ((DBStore)DBStore.instance).getRoleBase(145);
+            RoleBase levelRoleBase = DBStore.instance.getRoleBase(145);
             int levelFightSpd = int.Parse(levelRoleBase.Value);
-            RoleBase vipRoleBase = ((DBStore)DBStore.instance).getRoleBase(146);
+            RoleBase vipRoleBase = DBStore.instance.getRoleBase(146);
             int vipFightSpd = int.Parse(vipRoleBase.Value);
             // Reset to None first, so a player who meets neither threshold does not keep an
             // earlier speed. Meeting either threshold alone gives FightSpeedLV2.

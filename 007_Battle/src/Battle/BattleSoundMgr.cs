@@ -58,7 +58,7 @@ namespace Battle
                     tempDict.Add(audioId, 0);
                     // Ids with no Sound row are skipped silently, so GetAudioClip returns null for
                     // them and GetVolume falls back to 1.0.
-                    sound = ((DBStore)DBStore.instance).getSound(audioId);
+                    sound = DBStore.instance.getSound(audioId);
                     if (sound != null) {
                         List<int> audioIdList_;
                         if (keyToAudioIdListDic.TryGetValue(sound.Key, out audioIdList_)) {
