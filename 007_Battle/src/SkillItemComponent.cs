@@ -220,23 +220,23 @@ public class SkillItemComponent : MonoBehaviour
 						if (roleSkill.level == 0)
 						{
 								cursd.leveLimitRole = kvp[roleSkill.level].count;
-								curskill = (DBStore.instance as DBStore).getSkill(kvp[roleSkill.level].id);
+								curskill = DBStore.instance.getSkill(kvp[roleSkill.level].id);
 								if (kvp.Count > 1)
 								{
-										nextskill = (DBStore.instance as DBStore).getSkill(kvp[roleSkill.level +1].id);
+										nextskill = DBStore.instance.getSkill(kvp[roleSkill.level +1].id);
 								}
 						}
 						else if (roleSkill.level == roleSkill.skilltree.SkillId.Count)
 						{
-								curskill = (DBStore.instance as DBStore).getSkill(kvp[roleSkill.level - 1].id);
+								curskill = DBStore.instance.getSkill(kvp[roleSkill.level - 1].id);
 						}
 						else
 						{
 								// In between, entry level-1 is the learned skill and entry level
 								// is the next one to learn.
 								cursd.leveLimitRole = kvp[roleSkill.level].count;
-								nextskill = (DBStore.instance as DBStore).getSkill(kvp[roleSkill.level].id);
-								curskill = (DBStore.instance as DBStore).getSkill(kvp[roleSkill.level - 1].id);
+								nextskill = DBStore.instance.getSkill(kvp[roleSkill.level].id);
+								curskill = DBStore.instance.getSkill(kvp[roleSkill.level - 1].id);
 						}
 				
 						cursd.curskill = curskill;

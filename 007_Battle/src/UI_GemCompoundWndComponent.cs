@@ -161,7 +161,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
 
     public void ShowGemCompoundData(int tid)
     {
-        switch ((DBStore.instance as DBStore).getItem(tid).ItemType)
+        switch (DBStore.instance.getItem(tid).ItemType)
         {
             case ItemTypeGem:
                 SelectGemTypeEqual(tid);
@@ -178,13 +178,13 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
 
     private void ShowCloseUI(int tid)
     {
-        Item item = (DBStore.instance as DBStore).getItem(tid);
+        Item item = DBStore.instance.getItem(tid);
         this.tid = tid;
 
-        switch ((DBStore.instance as DBStore).getItem(tid).ItemType)
+        switch (DBStore.instance.getItem(tid).ItemType)
         {
             case ItemTypeGem:
-                Gem gem = (DBStore.instance as DBStore).getGem(tid);
+                Gem gem = DBStore.instance.getGem(tid);
                 // The previous maxObj is passed in so its icon is reused when the selection
                 // changes.
                 maxObj = Game.GetResourceManager().GetIconByKey(maxObj, tid, IconType.GemIcon, IconPosition, IconSize.Fine);
@@ -201,7 +201,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
                 maxTipe.text = Game.GetLanguageByKey("EquipUI000040");
                 break;
             case ItemTypeMountEquip:
-                MountsEquip mountsEquip = (DBStore.instance as DBStore).getMountsEquip(tid);
+                MountsEquip mountsEquip = DBStore.instance.getMountsEquip(tid);
                 maxObj = Game.GetResourceManager().GetIconByKey(maxObj, tid, IconType.MountEquipIcon, IconPosition, IconSize.Fine);
                 maxObj.transform.parent = maxObjPar;
                 maxObj.transform.localPosition = Vector3.zero;
@@ -232,9 +232,9 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
 
     public void RefreshGemData(int tid)
     {
-        if ((DBStore.instance as DBStore).getItem(tid) != null)
+        if (DBStore.instance.getItem(tid) != null)
         {
-            switch ((DBStore.instance as DBStore).getItem(tid).ItemType)
+            switch (DBStore.instance.getItem(tid).ItemType)
             {
                 case ItemTypeGem:
                     // The flying-icon animation copies the current result icon, so it has to run
@@ -301,14 +301,14 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
         GemItemData gem = new GemItemData();
 
         PlayerBagProxy pbp = Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
-        Gem g = (DBStore.instance as DBStore).getGem(tid);
-        Item item = (DBStore.instance as DBStore).getItem(tid);
+        Gem g = DBStore.instance.getGem(tid);
+        Item item = DBStore.instance.getItem(tid);
 
         foreach (KeyValuePair<uint, PlayerBagProxy.PackItem> item1 in pbp.packItems)
         {
             if (item1.Value.clientInfo.ItemType == item.ItemType)
             {
-                Gem g1 = (DBStore.instance as DBStore).getGem(item1.Value.clientInfo.ItemID);
+                Gem g1 = DBStore.instance.getGem(item1.Value.clientInfo.ItemID);
                 // Gems are grouped by property: every owned gem with the same PropID as the
                 // requested one is listed.
                 if (g1 != null && g1.PropID == g.PropID)
@@ -348,7 +348,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
           
             // A CombineResult of zero means the item has no higher level; ifMax is set and the
             // max-level panel is shown instead of the merge panel.
-            if (((DBStore.instance as DBStore).getItem(gem.gem.ID).CombineResult != 0))
+            if ((DBStore.instance.getItem(gem.gem.ID).CombineResult != 0))
             {
                 ifMax = false;
                 ShowGemCurrentItem(gem);
@@ -380,14 +380,14 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
         MountEquipData mountData = new MountEquipData();
 
         PlayerBagProxy pbp = Facade.Instance.RetrieveProxy(PlayerBagProxy.NAME) as PlayerBagProxy;
-        MountsEquip g = (DBStore.instance as DBStore).getMountsEquip(tid);
-        Item item = (DBStore.instance as DBStore).getItem(tid);
+        MountsEquip g = DBStore.instance.getMountsEquip(tid);
+        Item item = DBStore.instance.getItem(tid);
 
         foreach (KeyValuePair<uint, PlayerBagProxy.PackItem> item1 in pbp.packItems)
         {
             if (item1.Value.clientInfo.ItemType == item.ItemType)
             {
-                MountsEquip g1 = (DBStore.instance as DBStore).getMountsEquip(item1.Value.clientInfo.ItemID);
+                MountsEquip g1 = DBStore.instance.getMountsEquip(item1.Value.clientInfo.ItemID);
                 // Mount equipment is grouped by slot: every owned piece for the same slot as the
                 // requested one is listed.
                 if (g1 != null && g1.slot == g.slot)
@@ -423,7 +423,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
             this.tid = mountData.equip.ID;
             NewShowMountEquipItem(mountList, mountData.equip.ID,bl);
             // A CombineResult of zero marks the top level, so the max-level panel is shown.
-            if (((DBStore.instance as DBStore).getItem(mountData.equip.ID).CombineResult != 0))
+            if ((DBStore.instance.getItem(mountData.equip.ID).CombineResult != 0))
             {
                 ifMax = false;
                 ShowMountEquipCurrentItem(mountData);
@@ -742,7 +742,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
     {
         if (gem.gem == null) return;
 
-        Item item = (DBStore.instance as DBStore).getItem(gem.gem.ID);
+        Item item = DBStore.instance.getItem(gem.gem.ID);
 
         price = item.CombineCount;
 
@@ -813,7 +813,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
         // shown.
         MountEquipData newMountEquip = mountList.Find(d => d.equip.ID == mount.equip.ID);
 
-        Item item = (DBStore.instance as DBStore).getItem(mount.equip.ID);
+        Item item = DBStore.instance.getItem(mount.equip.ID);
 
         price = item.CombineCount;
 
@@ -915,8 +915,8 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
 
     private void ShowGemMainData(int tid, UILabel name, UILabel value, UILabel lv, UILabel valueName)
     {
-        Gem gemData = (DBStore.instance as DBStore).getGem(tid);
-        Item item = (DBStore.instance as DBStore).getItem(tid);
+        Gem gemData = DBStore.instance.getGem(tid);
+        Item item = DBStore.instance.getItem(tid);
         valueName.text = Game.GetLanguageByKey(CommonDefine.PropertyType(gemData.PropID).name);
         lv.text = "Lv." + gemData.Level.ToString(); ;
         name.text = CommonDefine.NameColor(item.ItemColor, Game.GetLanguageByKey(item.ItemName));
@@ -930,8 +930,8 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
 
     private void ShowMountData(int tid, UILabel name, UILabel value, UILabel lv, UILabel valueName, UILabel mountName, UILabel mountValue)
     {
-        MountsEquip mount = (DBStore.instance as DBStore).getMountsEquip(tid);
-        Item item = (DBStore.instance as DBStore).getItem(tid);
+        MountsEquip mount = DBStore.instance.getMountsEquip(tid);
+        Item item = DBStore.instance.getItem(tid);
         name.text = CommonDefine.NameColor(item.ItemColor, Game.GetLanguageByKey(item.ItemName));
         lv.text = "Lv." + mount.Level.ToString();
         // Mount equipment with one property hides the second property labels; otherwise the first
@@ -1061,12 +1061,12 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
 
     void MSGCompound(GameObject go)
     {
-        if ((DBStore.instance as DBStore).getItem(tid).ItemType == ItemTypeMountEquip)
+        if (DBStore.instance.getItem(tid).ItemType == ItemTypeMountEquip)
         {
             MountProxy mountProxy = Facade.Instance.RetrieveProxy(MountProxy.NAME) as MountProxy;
             // If the merged piece's level is above the current mount's MaxLevel, a confirm window
             // opens and the request is sent only from MSGTipsConfirm.
-            if ((DBStore.instance as DBStore).getMountsEquip((DBStore.instance as DBStore).getItem(tid).CombineResult).Level > (DBStore.instance as DBStore).getMounts(mountProxy.mountBaseInfo.tid).MaxLevel)
+            if (DBStore.instance.getMountsEquip(DBStore.instance.getItem(tid).CombineResult).Level > DBStore.instance.getMounts(mountProxy.mountBaseInfo.tid).MaxLevel)
             {
                 tipsBeyondWnd.gameObject.SetActive(true);
                 UIEventListener.Get(tipsBg).onClick = MSGTipsClose;
@@ -1083,7 +1083,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
                 }
                 else
                 {
-                    Facade.Instance.SendNotification(UpdateBagProxyMsg, Game.GetLanguageByKeyValue("MountsCode00000002", Game.GetLanguageByKey((DBStore.instance as DBStore).getItem(tid).ItemName)));
+                    Facade.Instance.SendNotification(UpdateBagProxyMsg, Game.GetLanguageByKeyValue("MountsCode00000002", Game.GetLanguageByKey(DBStore.instance.getItem(tid).ItemName)));
                 }
             }
         }
@@ -1097,7 +1097,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
             }
             else
             {
-                Facade.Instance.SendNotification(UpdateBagProxyMsg, Game.GetLanguageByKeyValue("MountsCode00000002", Game.GetLanguageByKey((DBStore.instance as DBStore).getItem(tid).ItemName)));
+                Facade.Instance.SendNotification(UpdateBagProxyMsg, Game.GetLanguageByKeyValue("MountsCode00000002", Game.GetLanguageByKey(DBStore.instance.getItem(tid).ItemName)));
             }
         }
        
@@ -1121,7 +1121,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
         }
         else
         {
-            Facade.Instance.SendNotification(UpdateBagProxyMsg, Game.GetLanguageByKeyValue("MountsCode00000002", Game.GetLanguageByKey((DBStore.instance as DBStore).getItem(tid).ItemName)));
+            Facade.Instance.SendNotification(UpdateBagProxyMsg, Game.GetLanguageByKeyValue("MountsCode00000002", Game.GetLanguageByKey(DBStore.instance.getItem(tid).ItemName)));
         }
     }
 
@@ -1133,7 +1133,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
         // The clicked icon is matched by the tid stored on its UIIconManager.
         GemItemData gemData = gemList.Find(g => g.gem.ID == go.GetComponent<UIIconManager>().tid);
         tid = gemData.gem.ID;
-        if (((DBStore.instance as DBStore).getItem(gemData.gem.ID).CombineResult != 0))
+        if ((DBStore.instance.getItem(gemData.gem.ID).CombineResult != 0))
         {
             ifMax = false;
             ShowGemCurrentItem(gemData);
@@ -1158,7 +1158,7 @@ public class UI_GemCompoundWndComponent : MonoBehaviour
         eff1.gameObject.SetActive(false);
         MountEquipData mountData = mountList.Find(g => g.equip.ID == go.GetComponent<UIIconManager>().tid);
         tid = mountData.equip.ID;
-        if (((DBStore.instance as DBStore).getItem(mountData.equip.ID).CombineResult != 0))
+        if ((DBStore.instance.getItem(mountData.equip.ID).CombineResult != 0))
         {
             ifMax = false;
             ShowMountEquipCurrentItem(mountData);

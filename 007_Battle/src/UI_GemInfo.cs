@@ -46,7 +46,7 @@ public class UI_GemInfo : MonoBehaviour
         // stat are hidden.
         if (tid != 0)
         {
-            DBStore DBS = DBStore.instance as DBStore;
+            DBStore DBS = DBStore.instance;
             Gem gem = DBS.getGem(tid);
             Item item = DBS.getItem(tid);
             name.text = Game.GetLanguageByKey(item.ItemName);

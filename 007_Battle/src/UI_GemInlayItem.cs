@@ -29,7 +29,7 @@ public class UI_GemInlayItem : MonoBehaviour {
     /// </summary>
     public void SetInlayItemData(int id,bool bl=false)
     {
-        DBStore DBS = DBStore.instance as DBStore;
+        DBStore DBS = DBStore.instance;
         Item item = DBS.getItem(id);
         switch(item.ItemType)
         {
@@ -54,7 +54,7 @@ public class UI_GemInlayItem : MonoBehaviour {
         obj.GetComponent<BoxCollider>().enabled = false;
         obj.transform.localPosition = Vector3.zero;
 
-        DBStore DBS = DBStore.instance as DBStore;
+        DBStore DBS = DBStore.instance;
         Gem gem = DBS.getGem(tid);
         Item item = DBS.getItem(tid);
         name.text = CommonDefine.NameColor(item.ItemColor, Game.GetLanguageByKey(item.ItemName));
@@ -89,7 +89,7 @@ public class UI_GemInlayItem : MonoBehaviour {
         obj.GetComponent<BoxCollider>().enabled = false;
         obj.transform.localPosition = Vector3.zero;
 
-        DBStore DBS = DBStore.instance as DBStore;
+        DBStore DBS = DBStore.instance;
         MountsEquip me= DBS.getMountsEquip(tid);
         Item item = DBS.getItem(tid);
         name.text = Game.GetLanguageByKey(item.ItemName);

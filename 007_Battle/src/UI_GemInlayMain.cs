@@ -36,7 +36,7 @@ public class UI_GemInlayMain : MonoBehaviour {
         // Item types other than 5 and 6 leave the panel unchanged.
         if (tid != 0)
         {
-            Item item = (DBStore.instance as DBStore).getItem(tid);
+            Item item = DBStore.instance.getItem(tid);
             switch(item.ItemType)
             {
                 case 5:
@@ -63,7 +63,7 @@ public class UI_GemInlayMain : MonoBehaviour {
         icon.transform.localPosition = Vector3.zero;
         icon.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 
-        DBStore DBS = DBStore.instance as DBStore;
+        DBStore DBS = DBStore.instance;
         Gem gem = DBS.getGem(tid);
         Item item = DBS.getItem(tid);
         name.text = Game.GetLanguageByKey(item.ItemName );
@@ -92,7 +92,7 @@ public class UI_GemInlayMain : MonoBehaviour {
         icon.transform.localPosition = Vector3.zero;
         icon.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 
-        DBStore DBS = DBStore.instance as DBStore;
+        DBStore DBS = DBStore.instance;
         MountsEquip me = DBS.getMountsEquip(tid);
         Item item = DBS.getItem(tid);
         name.text = Game.GetLanguageByKey(item.ItemName);

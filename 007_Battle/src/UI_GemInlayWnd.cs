@@ -88,7 +88,7 @@ public class UI_GemInlayWnd: MonoBehaviour {
             // Only gems (item type 5) are listed, and the gem already in the slot is left out.
             if (v.Value.clientInfo.ItemType == 5 && (int)v.Key != tid)
             {
-                Gem gs = (DBStore.instance as DBStore).getGem((int)v.Key);
+                Gem gs = DBStore.instance.getGem((int)v.Key);
                 gems.Add(gs);
             }
           }
@@ -172,15 +172,15 @@ public class UI_GemInlayWnd: MonoBehaviour {
     void MSGGemInlayItem(GameObject go)
     {
         int tid = go.GetComponent<UI_GemInlayItem>().tid;
-        Gem selected = (DBStore.instance as DBStore).getGem(tid);
-        Hero hero = (DBStore.instance as DBStore).getHero((int)heroid);
+        Gem selected = DBStore.instance.getGem(tid);
+        Hero hero = DBStore.instance.getHero((int)heroid);
             // A gem whose UseJob list lacks the hero's Job is refused with a message, and no
             // request is sent.
             if(!selected.UseJob.Contains(hero.Job))
             {
             Facade.Instance.SendNotification(1114117,
                                                       Game.GetLanguageByKeyValue("GemUI0000014", new object[] {
-                                                          Game.GetLanguageByKey((DBStore.instance as DBStore).getItem(tid).ItemName)}));
+                                                          Game.GetLanguageByKey(DBStore.instance.getItem(tid).ItemName)}));
             return;
         }
         //检查是否有相同宝石
@@ -189,7 +189,7 @@ public class UI_GemInlayWnd: MonoBehaviour {
             // Empty slots (0) and this slot are skipped; any other set gem with the same PropID blocks the insert.
             if (i != pos && gem[i] != 0)
             {
-                Gem g = (DBStore.instance as DBStore).getGem((int)gem[i]);
+                Gem g = DBStore.instance.getGem((int)gem[i]);
                 if (g.PropID == selected.PropID)
                 {
                     string name = CommonDefine.PropertyType(selected.PropID).name;

@@ -83,7 +83,7 @@ public class UI_GemTreasureInlay : MonoBehaviour {
                 {
                     // A gem with a CombineResult of 0 is passed upgradeBl false, since it has
                     // nothing to combine into.
-                    if((DBStore.instance as DBStore).getItem((int)info.gem[i]).CombineResult!=0)
+                    if(DBStore.instance.getItem((int)info.gem[i]).CombineResult!=0)
                     {
                         ShowGemItem(i, (int)info.gem[i], true, i, true);
                     }
@@ -178,42 +178,42 @@ public class UI_GemTreasureInlay : MonoBehaviour {
             // equipment and 21–23 otherwise, for positions 0–2.
             if (go.GetComponent<UI_EquipGem>().pos == 0)
             {
-                if ((DBStore.instance as DBStore).getEquip(tid).Part == 5)
+                if (DBStore.instance.getEquip(tid).Part == 5)
                 {
-                    int value = (DBStore.instance as DBStore).getEquipBase(18).Value;
+                    int value = DBStore.instance.getEquipBase(18).Value;
                      Facade.Instance.SendNotification(1114117, Game.GetLanguageByKeyValue("GemUI0000004", new object[] { "+" + value.ToString() ,"1"}));
                 }
                 else
                 {
-                    int value=(DBStore.instance as DBStore).getEquipBase(21).Value;
+                    int value=DBStore.instance.getEquipBase(21).Value;
                     Facade.Instance.SendNotification(1114117, Game.GetLanguageByKeyValue("GemUI0000004", new object[] { "+" + value.ToString(), "1" }));
                 }
                 
             }
             if (go.GetComponent<UI_EquipGem>().pos == 1)
             {
-                if ((DBStore.instance as DBStore).getEquip(tid).Part == 5)
+                if (DBStore.instance.getEquip(tid).Part == 5)
                 {
-                    int value = (DBStore.instance as DBStore).getEquipBase(19).Value;
+                    int value = DBStore.instance.getEquipBase(19).Value;
                     Facade.Instance.SendNotification(1114117, Game.GetLanguageByKeyValue("GemUI0000004", new object[] { "+" + value.ToString() ,"2"}));
                 }
                 else
                 {
-                    int value = (DBStore.instance as DBStore).getEquipBase(22).Value;
+                    int value = DBStore.instance.getEquipBase(22).Value;
                     Facade.Instance.SendNotification(1114117, Game.GetLanguageByKeyValue("GemUI0000004", new object[] { "+" + value.ToString(), "2" }));
                 }
                 
             }
             if (go.GetComponent<UI_EquipGem>().pos == 2)
             {
-                if ((DBStore.instance as DBStore).getEquip(tid).Part == 5)
+                if (DBStore.instance.getEquip(tid).Part == 5)
                 {
-                    int value = (DBStore.instance as DBStore).getEquipBase(20).Value;
+                    int value = DBStore.instance.getEquipBase(20).Value;
                     Facade.Instance.SendNotification(1114117, Game.GetLanguageByKeyValue("GemUI0000004", new object[] { "+" + value.ToString(), "3" }));
                 }
                 else
                 {
-                    int value = (DBStore.instance as DBStore).getEquipBase(23).Value;
+                    int value = DBStore.instance.getEquipBase(23).Value;
                     Facade.Instance.SendNotification(1114117, Game.GetLanguageByKeyValue("GemUI0000004", new object[] { "+" + value.ToString(), "3" }));
                 }
             }
