@@ -322,11 +322,11 @@ public class MagicalBookWndComp : MonoBehaviour
         // With five rows or fewer scrolling is switched off.
         if (wrap.maxNum <= 5)
         {
-            ((wrap.transform.parent.GetComponent<UIScrollView>() as UIScrollView)).enabled = false;
+            wrap.transform.parent.GetComponent<UIScrollView>().enabled = false;
         }
         else
         {
-            ((wrap.transform.parent.GetComponent<UIScrollView>() as UIScrollView)).enabled = true;
+            wrap.transform.parent.GetComponent<UIScrollView>().enabled = true;
         }
         wrap.Reset();
     }
@@ -339,11 +339,11 @@ public class MagicalBookWndComp : MonoBehaviour
     {
         if (wrap.maxNum <= 5)
         {
-            ((wrap.transform.parent.GetComponent<UIScrollView>() as UIScrollView)).enabled = false;
+            wrap.transform.parent.GetComponent<UIScrollView>().enabled = false;
         }
         else
         {
-            ((wrap.transform.parent.GetComponent<UIScrollView>() as UIScrollView)).enabled = true;
+            wrap.transform.parent.GetComponent<UIScrollView>().enabled = true;
         }
     }
 
