@@ -30,8 +30,8 @@ public class ArmyFlagProxy : NetProxy
 	// Interests
 	private List<int> mListMSGInterests = new List<int>()
 	{
-		(int)LEAGUE_FLAGINFO_ACK,
-		(int)NGPlayerProtocol.REQ_LEAGUE_UP_FLAG,
+		LEAGUE_FLAGINFO_ACK,
+		NGPlayerProtocol.REQ_LEAGUE_UP_FLAG,
 	};
 	public override IList<int> ListMSGInterests()
 	{

@@ -193,7 +193,7 @@ public class CampThroughSceneComp : MonoBehaviour
                         CampThroughCardItemComp cardItem = allCardItems[record.pos - 1];
                         // A record whose type equals the stage's ThroughID is the mark card. Any
                         // other record is a regular card.
-                        if ((long)record.type == campThrougnItem.ThroughID)
+                        if (record.type == campThrougnItem.ThroughID)
                         {
                             cardItem.SetCardType(CampThroughCardItemComp.CardType.MARK, true);
                         }
@@ -409,7 +409,7 @@ public class CampThroughSceneComp : MonoBehaviour
                         NewCampThroughWnd wnd = Facade.Instance.RetrieveMediator(NewCampThroughWnd.NAME) as NewCampThroughWnd;
                         if (wnd.mCampThroughWndComp != null)
                         {
-                            wnd.mCampThroughWndComp.ShowFlyGetReward((int)msg.records[i].count);
+                            wnd.mCampThroughWndComp.ShowFlyGetReward(msg.records[i].count);
                         }
                     }
                 }
@@ -423,9 +423,9 @@ public class CampThroughSceneComp : MonoBehaviour
         // the last non-mark record is kept as the coin item id.
         foreach (var record in campThroughInfo.records)
         {
-            if ((long)record.type != campThrougnItem.ThroughID)
+            if (record.type != campThrougnItem.ThroughID)
             {
-                totalGuoGong += (int)record.count;
+                totalGuoGong += record.count;
                 guoGongID = (int)record.type;
             }
         }

@@ -70,7 +70,7 @@ public class ChangeIconWndComponent : MonoBehaviour
         foreach (ulong ID in heroProxy.PlayerHeadIcon)
         {
             // The main role is left out here; it already appears in every office badge cell.
-            if (ID.Equals((ulong)playerProxy.playerBaseInfo.mainRoleID))
+            if (ID.Equals(playerProxy.playerBaseInfo.mainRoleID))
                 continue;
             else
             {
@@ -85,7 +85,7 @@ public class ChangeIconWndComponent : MonoBehaviour
         // One main role ID per office badge, so mListData1[i] pairs with officeNames[i].
         for (int i = 0; i < officeNames.Count; i++)
         {
-            mListData1.Insert(0, (ulong)playerProxy.playerBaseInfo.mainRoleID);
+            mListData1.Insert(0, playerProxy.playerBaseInfo.mainRoleID);
         }
 
         TestsWrapVod();
@@ -94,7 +94,7 @@ public class ChangeIconWndComponent : MonoBehaviour
     private void OnClickWnd(GameObject obj)
     {
         Game.Instance().PopKeyPressedCallBack();
-        Game.GetAudioManager().PlayUIAudio((int)SanGuo.Audio.EAudioUIType.Cancel);
+        Game.GetAudioManager().PlayUIAudio(SanGuo.Audio.EAudioUIType.Cancel);
         this.gameObject.SetActive(false);
     }
 
@@ -458,14 +458,14 @@ public class ChangeIconWndComponent : MonoBehaviour
 
     private void InitListOnBranch1(GameObject item, int index)
     {
-        UInt64 heroID = (UInt64)mListData2[(int)index];
+        UInt64 heroID = mListData2[index];
 
         item.GetComponent<ChangeIconItem>().InitItemData(heroID, this.gameObject, index, false, string.Empty);
     }
 
     private void InitListOnBranch2(GameObject item, int index)
     {
-        UInt64 heroID = (UInt64)mListData1[(int)index];
+        UInt64 heroID = mListData1[index];
 
         item.GetComponent<ChangeIconItem>().InitItemData(heroID, this.gameObject, index, true, officeNames[index]);
     }

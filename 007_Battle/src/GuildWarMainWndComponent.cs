@@ -191,7 +191,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 			guildBattleIcon.SetActive(true);
 			boxIcon.SetActive(true);
 
-			GuildBattleCity cityConfigInfo = ((DBStore)DBStore.instance).getGuildBattleCity((int)info.byCityId);
+			GuildBattleCity cityConfigInfo = DBStore.instance.getGuildBattleCity(info.byCityId);
 			typeLabel.GetComponent<UILabel>().text = embattleTypeLabel(info.byCityStep);
 			if (info.byHasDefendAward == (int)GuildBattleCityAwardType.eGBA_NONE)
 			{
@@ -316,7 +316,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 
 	void onClickRank(GameObject obj)
 	{
-		LeagueFightProxy.SendReqLeagueFightRank(2, (uint)0, LeagueFightProxy.SendListType.One);
+		LeagueFightProxy.SendReqLeagueFightRank(2, 0, LeagueFightProxy.SendListType.One);
 		Game.GetUIManager().OpenWnd(GuildWarRankWnd.NAME, true, true, LeagueFightProxy.LeagueFightType.personageAll);
 	}
 
@@ -418,13 +418,13 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 			}
 			else
 			{
-				((CALNEREN.Interfaces.INotifier)CALNEREN.Patterns.Facade.Instance).SendNotification((int)Notifications.NOTIFACATION_WARNING_STRING, Game.GetLanguageByKey("GuildBattleDes00002", dwUserCountDown));
+				((CALNEREN.Interfaces.INotifier)CALNEREN.Patterns.Facade.Instance).SendNotification(Notifications.NOTIFACATION_WARNING_STRING, Game.GetLanguageByKey("GuildBattleDes00002", dwUserCountDown));
 			}
 		}
 		//军团商店
 		else if (info.byCityStep == (int)GuildBattleCityState.eGBCS_NOT_START)
 		{
-			PlayerShopWnd.mTypeSign = ((DBStore)DBStore.instance).getGuildBattleCity((int)info.byCityId).Shop;
+			PlayerShopWnd.mTypeSign = DBStore.instance.getGuildBattleCity(info.byCityId).Shop;
 			Game.GetUIManager().OpenWnd(PlayerShopLegionWnd.NAME, true, true, null, EUILayer.MaxLayer);
 			MallProxy mMallProxy = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
 			if (mMallProxy != null)
@@ -435,7 +435,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 		}
 		else
 		{
-			((CALNEREN.Interfaces.INotifier)CALNEREN.Patterns.Facade.Instance).SendNotification((int)Notifications.NOTIFACATION_WARNING_STRING, Game.GetLanguageByKey("GuildBattleDes00008"));
+			((CALNEREN.Interfaces.INotifier)CALNEREN.Patterns.Facade.Instance).SendNotification(Notifications.NOTIFACATION_WARNING_STRING, Game.GetLanguageByKey("GuildBattleDes00008"));
 		}
 	}
 
@@ -449,7 +449,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 		{
 			if (selfInfo.wCity[i].byCityId == Int32.Parse(go.transform.parent.name))
 			{
-				PlayerShopWnd.mTypeSign = ((DBStore)DBStore.instance).getGuildBattleCity((int)selfInfo.wCity[i].byCityId).Shop;
+				PlayerShopWnd.mTypeSign = DBStore.instance.getGuildBattleCity(selfInfo.wCity[i].byCityId).Shop;
 				Game.GetUIManager().OpenWnd(PlayerShopLegionWnd.NAME, true, true, null, EUILayer.MaxLayer);
 				MallProxy mMallProxy = CALNEREN.Patterns.Facade.Instance.RetrieveProxy(MallProxy.NAME) as MallProxy;
 				if (mMallProxy != null)
@@ -470,7 +470,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 		// award for currentCityInfo.
 		PlayerBagProxy.mCallback = MSGBox;
 
-		GuildBattleCity info1 = ((DBStore)DBStore.instance).getGuildBattleCity((int)info.byCityId);
+		GuildBattleCity info1 = DBStore.instance.getGuildBattleCity(info.byCityId);
 		mRecyclingProxy.mRecyclingGoodsList.Clear();
 		if (info.byHasDefendAward == (int)GuildBattleCityAwardType.eGBA_NONE)
 		{
@@ -624,7 +624,7 @@ public class GuildWarMainWndComponent : MonoBehaviour {
 			guildBattleItem[index].SetActive(true);
 			
 			UISprite icon = PublicFunction.GetComponentByLocalPath<UISprite>(guildBattleItem[index], "Icon");
-			GuildBattleCity cfg = ((DBStore)DBStore.instance).getGuildBattleCity((int)info.byCityId);
+			GuildBattleCity cfg = DBStore.instance.getGuildBattleCity(info.byCityId);
 			if (cfg.CityType == 3)
 			{
 				icon.spriteName = "SG_UI_BARMY_map1";

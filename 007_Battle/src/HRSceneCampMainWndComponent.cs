@@ -582,7 +582,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             if (proxy.mWeekDicInfo1.ContainsKey(list1[index].roleId))
             {
                 Text_FIghtNum.text = string.Format("[b]{0}", proxy.mWeekDicInfo1[list1[index].roleId].mainFormPower);
-                InitIcon((int)proxy.mWeekDicInfo1[list1[index].roleId].avatarId, Sprite_Icon.gameObject, proxy.mWeekDicInfo1[list1[index].roleId].campTitle).GetComponent<UIIconManager>().SetNewHeroLv((int)proxy.mWeekDicInfo1[list1[index].roleId].level);
+                InitIcon((int)proxy.mWeekDicInfo1[list1[index].roleId].avatarId, Sprite_Icon.gameObject, proxy.mWeekDicInfo1[list1[index].roleId].campTitle).GetComponent<UIIconManager>().SetNewHeroLv(proxy.mWeekDicInfo1[list1[index].roleId].level);
                 // Icons are drawn at 70% of their normal size.
                 Sprite_Icon.transform.localScale = new Vector3(70.0f / 100.0f, 70.0f / 100.0f, 1);
                 Sprite_Icon.enabled = false;
@@ -591,7 +591,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             {
                 Debug.LogWarning(list1[index].roleId);
             }
-            if (proxy.mWeekDicInfo1.ContainsKey(list1[index].roleId) && (string)proxy.mWeekDicInfo1[list1[index].roleId].leagueName != string.Empty)
+            if (proxy.mWeekDicInfo1.ContainsKey(list1[index].roleId) && proxy.mWeekDicInfo1[list1[index].roleId].leagueName != string.Empty)
             {
                 Text_Actname.text = string.Format("[b][8D7871]{1}[513B2D]{0}", proxy.mWeekDicInfo1[list1[index].roleId].leagueName, Game.GetLanguageByKey("IngameUI0018"));
             }
@@ -603,7 +603,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
         else if (mCampBtnType == 2)
         {
             Text_Score2.enabled = true;
-            if (proxy.mWeekDicInfo2.ContainsKey(list1[index].roleId) && (string)proxy.mWeekDicInfo2[list1[index].roleId].leagueName != string.Empty)
+            if (proxy.mWeekDicInfo2.ContainsKey(list1[index].roleId) && proxy.mWeekDicInfo2[list1[index].roleId].leagueName != string.Empty)
             {
                 Text_Actname.text = string.Format("[b][8D7871]{1}[513B2D]{0}", proxy.mWeekDicInfo2[list1[index].roleId].leagueName, Game.GetLanguageByKey("IngameUI0018"));
             }
@@ -631,7 +631,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
             if (proxy.mWeekDicInfo2.ContainsKey(list1[index].roleId))
             {
                 Text_FIghtNum.text = string.Format("[b]{0}", proxy.mWeekDicInfo2[list1[index].roleId].mainFormPower);
-                InitIcon((int)proxy.mWeekDicInfo2[list1[index].roleId].avatarId, Sprite_Icon.gameObject, proxy.mWeekDicInfo2[list1[index].roleId].campTitle).GetComponent<UIIconManager>().SetNewHeroLv((int)proxy.mWeekDicInfo2[list1[index].roleId].level);
+                InitIcon((int)proxy.mWeekDicInfo2[list1[index].roleId].avatarId, Sprite_Icon.gameObject, proxy.mWeekDicInfo2[list1[index].roleId].campTitle).GetComponent<UIIconManager>().SetNewHeroLv(proxy.mWeekDicInfo2[list1[index].roleId].level);
                 Sprite_Icon.transform.localScale = new Vector3(70.0f / 100.0f, 70.0f / 100.0f, 1);
                 Sprite_Icon.enabled = false;
             }
@@ -649,7 +649,7 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
     {
         bool flag = false;
         GameObject _icon = null;
-        Transform tf = (Transform)mIcon.transform;
+        Transform tf = mIcon.transform;
 
         // An icon left under "BtnIcon" from an earlier fill of this recycled row is reused, so
         // scrolling does not stack new icons.
@@ -672,12 +672,12 @@ public class HRSceneCampMainWndComponent : MonoBehaviour
 
         // The icon collider is turned off so clicks reach the row rather than the icon.
         _icon.GetComponent<BoxCollider>().enabled = false;
-        _icon.transform.parent = (Transform)mIcon.transform;
+        _icon.transform.parent = mIcon.transform;
         _icon.transform.localPosition = Vector3.zero;
         _icon.transform.localScale = Vector3.one;
         _icon.name = "BtnIcon";
         _icon.SetActive(true);
-        _icon.GetComponent<UIIconManager>().SetPlayerIcon((int)idd, tld);
+        _icon.GetComponent<UIIconManager>().SetPlayerIcon(idd, tld);
         return _icon.gameObject;
     }
 

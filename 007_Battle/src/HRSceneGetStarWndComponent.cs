@@ -144,7 +144,7 @@ public class HRSceneGetStarWndComponent : MonoBehaviour
 		if(mGetStarProxy.mOpenGetStarFightLog)
 		{
 			mGetStarProxy.mOpenGetStarFightLog = false;
-			Game.GetUIManager().OpenWnd(TopPVPRecordWnd.NAME, true, true, (object)1, EUILayer.MaxLayer);
+			Game.GetUIManager().OpenWnd(TopPVPRecordWnd.NAME, true, true, 1, EUILayer.MaxLayer);
 			mGetStarProxy.SendAckGetStarFightLog((uint)mGetStarProxy.mGetStarNowFloor);
 		}
 		BtnLeft4Spr.enabled = false;
@@ -936,7 +936,7 @@ public class HRSceneGetStarWndComponent : MonoBehaviour
 		PlayerBaseInfo mPlayerBaseInfo = mPlayerProxy.playerBaseInfo;		
 		// VIP rewards are shown at half alpha while the player's VIP level is below the threshold
 		// (role base 154). Normal rewards always use full alpha.
-		if(mPlayerBaseInfo.vipLevel < (int)int.Parse(DBStore.instance.getRoleBase(154).Value) && bol)
+		if(mPlayerBaseInfo.vipLevel < int.Parse(DBStore.instance.getRoleBase(154).Value) && bol)
 		{
 			Icon.color = new Color(Icon.color.r,Icon.color.g,Icon.color.b,0.5f);//透明度0.5
 		}
@@ -1085,7 +1085,7 @@ public class HRSceneGetStarWndComponent : MonoBehaviour
 		else if(clickBtn.name.Equals("BtnLeft3"))
 		{
 			Game.GetAudioManager().PlayUIAudio(1001, 0.0f);	
-			Game.GetUIManager().OpenWnd(TopPVPRecordWnd.NAME, true, true, (object)1, EUILayer.MaxLayer);
+			Game.GetUIManager().OpenWnd(TopPVPRecordWnd.NAME, true, true, 1, EUILayer.MaxLayer);
 			mGetStarProxy.SendAckGetStarFightLog((uint)mGetStarProxy.mGetStarNowFloor);
 		}
 		// 成就

@@ -149,7 +149,7 @@ public class HeroProxy : NetProxy
 			// the hero is reported at full health.
 			attr.nAnger = (byte)mHeroBaseInfo[id].heroProperty[CommonDefine.HeroProperty.Anger];
 			attr.nCurHp = (uint)mHeroBaseInfo[id].allProperty[CommonDefine.HeroProperty.HP];
-			attr.nLevel = (ushort)mHeroBaseInfo[id].heroLevel;
+			attr.nLevel = mHeroBaseInfo[id].heroLevel;
 			attr.nOriHp = (uint)mHeroBaseInfo[id].allProperty[CommonDefine.HeroProperty.HP];
             attr.npos = 0;
 			attr.unHeroTid = (uint)id;
@@ -163,7 +163,7 @@ public class HeroProxy : NetProxy
 		PlayerProxy p = (PlayerProxy)Facade.RetrieveProxy(PlayerProxy.NAME);
 		// The main role id goes through uint before the lookup, so only its low 32 bits are used
 		// as the key.
-		idInfo = getHeroBaseInfo ((uint)p.mainRoleID);
+		idInfo = getHeroBaseInfo (p.mainRoleID);
 		
 		return idInfo;
 	}
@@ -506,7 +506,7 @@ public class HeroProxy : NetProxy
         {
             HeroBaseInfo baseinfo = heroBaseInfo[heroID];
             baseinfo.skinID = primaryKey;
-            baseinfo.skinHeroGift = baseinfo.CalculateHeroGift((int)DBStore.instance.getHero((int)primaryKey).GiftID, baseinfo.heroGift.GiftLv);
+            baseinfo.skinHeroGift = baseinfo.CalculateHeroGift(DBStore.instance.getHero((int)primaryKey).GiftID, baseinfo.heroGift.GiftLv);
             baseinfo.skin_Gift_ID = (uint)baseinfo.skinHeroGift.GiftID;
         }
        
@@ -547,9 +547,9 @@ public class HeroProxy : NetProxy
 	{
         GuildFlagLv guildFlag = DBStore.instance.getGuildFlagLv(lv);
         PlayerProxy PlayerProxy = (PlayerProxy)Facade.RetrieveProxy(PlayerProxy.NAME);
-        mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].guildFlagProperty = mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].CalculateGuildFlag(guildFlag);
-        mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].allProperty = mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].CalculateHeroAllProperty(mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].heroProperty, mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].equipmentProperty, mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].mountProperty, mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].guildFlagProperty, mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].artifactProperty);
-        mHeroBaseInfo[(uint)PlayerProxy.mainRoleID].DealHeroMaxfighting();
+        mHeroBaseInfo[PlayerProxy.mainRoleID].guildFlagProperty = mHeroBaseInfo[PlayerProxy.mainRoleID].CalculateGuildFlag(guildFlag);
+        mHeroBaseInfo[PlayerProxy.mainRoleID].allProperty = mHeroBaseInfo[PlayerProxy.mainRoleID].CalculateHeroAllProperty(mHeroBaseInfo[PlayerProxy.mainRoleID].heroProperty, mHeroBaseInfo[PlayerProxy.mainRoleID].equipmentProperty, mHeroBaseInfo[PlayerProxy.mainRoleID].mountProperty, mHeroBaseInfo[PlayerProxy.mainRoleID].guildFlagProperty, mHeroBaseInfo[PlayerProxy.mainRoleID].artifactProperty);
+        mHeroBaseInfo[PlayerProxy.mainRoleID].DealHeroMaxfighting();
         int pow = 0;
         foreach (var item in mHeroBaseInfo)
         {
@@ -699,7 +699,7 @@ public class HeroProxy : NetProxy
 			}
 			
 			MemoryStream stream = new MemoryStream();
-			stream.Write(data.buf, 0, (int)data.len);
+			stream.Write(data.buf, 0, data.len);
 			stream.Seek(0, System.IO.SeekOrigin.Begin);
 
 			SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -749,7 +749,7 @@ public class HeroProxy : NetProxy
 			}
 			
 			MemoryStream stream = new MemoryStream();
-			stream.Write(data.buf, 0, (int)data.len);
+			stream.Write(data.buf, 0, data.len);
 			stream.Seek(0, System.IO.SeekOrigin.Begin);
 			
 			SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -784,7 +784,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -818,7 +818,7 @@ public class HeroProxy : NetProxy
 			if (data.head.uMsgErrno == 0)
 			{
 				MemoryStream stream = new MemoryStream();
-				stream.Write(data.buf, 0, (int)data.len);
+				stream.Write(data.buf, 0, data.len);
 				stream.Seek(0, System.IO.SeekOrigin.Begin);
 				
 				SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -848,7 +848,7 @@ public class HeroProxy : NetProxy
 			{
 				return;
 			}
-			stream.Write(data.buf, 0, (int)data.len);
+			stream.Write(data.buf, 0, data.len);
 			stream.Seek(0, System.IO.SeekOrigin.Begin);
             // The items used, as set by the caller before the request, stay available to listeners
             // of the break-up notification.
@@ -883,7 +883,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
             type = 2;
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -907,7 +907,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
             type = 2;
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -931,7 +931,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
             type = 3;
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -957,7 +957,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -980,7 +980,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -1030,7 +1030,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -1052,7 +1052,7 @@ public class HeroProxy : NetProxy
             }
 
             MemoryStream stream = new MemoryStream();
-            stream.Write(data.buf, 0, (int)data.len);
+            stream.Write(data.buf, 0, data.len);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
 
             SanGuo.Protocol.ProtocolSerializer ser = new ProtocolSerializer();
@@ -1092,7 +1092,7 @@ public class HeroProxy : NetProxy
 			SanGuo.Protocol.NGAckBagList ack = new SanGuo.Protocol.NGAckBagList();
 			
 			MemoryStream stream = new MemoryStream();
-			stream.Write(data.buf, 0, (int)data.len);
+			stream.Write(data.buf, 0, data.len);
 			stream.Seek(0, System.IO.SeekOrigin.Begin);
 			SanGuo.Protocol.ProtocolSerializer ser = new SanGuo.Protocol.ProtocolSerializer();
 			ack = ser.Deserialize(stream, null, typeof(SanGuo.Protocol.NGAckBagList)) as SanGuo.Protocol.NGAckBagList;

@@ -183,7 +183,7 @@ public class HeroSoulWndComponent : MonoBehaviour {
         uint nLv = 0;
         for (int i = 0; i < serverHeroInfo.serverInfo.umapSkillLevel.Count; i++) {
             if (serverHeroInfo.serverInfo.umapSkillLevel[i].id == skill.SkillID)
-                nLv = (uint)serverHeroInfo.serverInfo.umapSkillLevel[i].count;
+                nLv = serverHeroInfo.serverInfo.umapSkillLevel[i].count;
         }
         SoulSkill nSkillCost = null;
         SoulCost nCost = null;
@@ -352,7 +352,7 @@ public class HeroSoulWndComponent : MonoBehaviour {
             else {
                 if (playerBagProxy.heroFragmentItems.ContainsKey((uint)DBStore.instance.getHero((int)heroID).Frag)) {
                     // The fragment count is widened to long before it is compared with Resource.
-                    if ((long)playerBagProxy.heroFragmentItems[(uint)DBStore.instance.getHero((int)heroID).Frag].serverInfo.count < nSoulCost.Resource) {
+                    if (playerBagProxy.heroFragmentItems[(uint)DBStore.instance.getHero((int)heroID).Frag].serverInfo.count < nSoulCost.Resource) {
                         cost.color = Color.red;
                         btnColor(btn, false);
                     }

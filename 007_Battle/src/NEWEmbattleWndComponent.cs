@@ -336,7 +336,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
             {
                 sum += 1;
                 heroPosDic[(uint)(info[i].mainStatePos - 1)] = info[i];
-                SetEmbattlePosData((int)(info[i].mainStatePos - 1), info[i]);
+                SetEmbattlePosData(info[i].mainStatePos - 1, info[i]);
                 // totalForce is added to here and is not reset in this method.
                 totalForce += info[i].maxfighting;
             }
@@ -375,7 +375,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
                         {
                             sum += 1;
                             heroPosDic[(uint)i] = heroProxy.heroBaseInfo[(ulong)temp];
-                            SetEmbattlePosData((int)i, heroProxy.getHeroBaseInfo((ulong)temp));
+                            SetEmbattlePosData(i, heroProxy.getHeroBaseInfo((ulong)temp));
                             totalForce += heroProxy.getHeroBaseInfo((ulong)temp).maxfighting;
                         }
                     }
@@ -385,7 +385,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
                         isUpMain = true;
                         sum += 1;
                         heroPosDic[(uint)i] = heroProxy.heroBaseInfo[(ulong)temp];
-                        SetEmbattlePosData((int)i, heroProxy.getHeroBaseInfo((ulong)temp));
+                        SetEmbattlePosData(i, heroProxy.getHeroBaseInfo((ulong)temp));
                         totalForce += heroProxy.getHeroBaseInfo((ulong)temp).maxfighting;
                     }
                 }
@@ -398,7 +398,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         {
             sum += 1;
             heroPosDic[0] = heroProxy.heroBaseInfo[playerProxy.mainRoleID];
-            SetEmbattlePosData((int)0, heroProxy.getHeroBaseInfo(playerProxy.mainRoleID));
+            SetEmbattlePosData(0, heroProxy.getHeroBaseInfo(playerProxy.mainRoleID));
             totalForce += heroProxy.getHeroBaseInfo(playerProxy.mainRoleID).maxfighting;
         }
     }
@@ -762,7 +762,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().ShowCheckedFrame(false);
         heroIcon.GetComponent<UIIconManager>().SetNewHeroLv(hBaseInfo.heroLevel);
         heroIcon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)hBaseInfo.grade);
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)hBaseInfo.Star);
+        heroIcon.GetComponent<UIIconManager>().SetStar(hBaseInfo.Star);
         heroIcon.GetComponent<UIIconManager>().SetIconName(string.Format("[b][b49973]{0}[-][-]", Game.GetLanguageByKey(DBStore.instance.getHero((int)hBaseInfo.skinID).NameID)));
         heroIcon.GetComponent<UIIconManager>().ActiveIconName(true);
 
@@ -907,8 +907,8 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         heroIcon.GetComponent<BoxCollider>().enabled = false;
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)info.Star);
-        copy.GetComponent<UI_EmbattleHeroItem>().pos = (int)i;
+        heroIcon.GetComponent<UIIconManager>().SetStar(info.Star);
+        copy.GetComponent<UI_EmbattleHeroItem>().pos = i;
         if (info.is_leader)
         {
             copy.GetComponent<UI_EmbattleHeroItem>().bg.spriteName = "SG_UI_BGeneral_ZJBar";
@@ -992,7 +992,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         heroIcon.GetComponent<BoxCollider>().enabled = false;
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        heroIcon.GetComponent<UIIconManager>().SetStar(info.Star);
         if (info.is_leader)
         {
             PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
@@ -1518,7 +1518,7 @@ public class NEWEmbattleWndComponent : MonoBehaviour
         heroIcon.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
         heroIcon.GetComponent<UIIconManager>().SetPlayerIcon((int)info.skinID, CampProxy.mLastSelfRank);
         heroIcon.GetComponent<BoxCollider>().enabled = false;
-        heroIcon.GetComponent<UIIconManager>().SetStar((int)info.Star);
+        heroIcon.GetComponent<UIIconManager>().SetStar(info.Star);
 
         if (info.is_leader)
         {

@@ -634,7 +634,7 @@ public class NewGuildPreLobbyComponent : MonoBehaviour
         }
         else
         {
-            if (int.Parse(DBStore.instance.getGuildBase(87).Value) > (long)guildProxy1.lobbyGuildInfo.serverInfo.level)
+            if (int.Parse(DBStore.instance.getGuildBase(87).Value) > guildProxy1.lobbyGuildInfo.serverInfo.level)
             {
                 Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("GuildBattleDes00005", DBStore.instance.getGuildBase(87).Value));
                 return;
@@ -654,7 +654,7 @@ public class NewGuildPreLobbyComponent : MonoBehaviour
         }
         else
         {
-            if (int.Parse(DBStore.instance.getGuildBase(87).Value) > (long)guildProxy1.lobbyGuildInfo.serverInfo.level)
+            if (int.Parse(DBStore.instance.getGuildBase(87).Value) > guildProxy1.lobbyGuildInfo.serverInfo.level)
             {
                 Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("GuildBattleDes00005", DBStore.instance.getGuildBase(87).Value));
                 return;
@@ -856,7 +856,7 @@ public class NewGuildPreLobbyComponent : MonoBehaviour
                     if (value >= 1)
                     {
                         child.GetComponent<UILabel>().effectStyle = UILabel.Effect.Outline;
-                        child.GetComponent<UIWidget>().color = new Color32(240, 251, 211, (int)255);
+                        child.GetComponent<UIWidget>().color = new Color32(240, 251, 211, 255);
 
                     }
                     else

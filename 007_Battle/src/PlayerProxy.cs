@@ -911,7 +911,7 @@ public class PlayerProxy : NetProxy
                 // days remain, the status is fetched again.
                 if(null != wareFareStatus)
                 {
-                    wareFareStatus.rewardStatus = (uint)1;
+                    wareFareStatus.rewardStatus = 1;
                     wareFareStatus.leftDays = wareFareStatus.leftDays - 1;
                 }
 
@@ -928,7 +928,7 @@ public class PlayerProxy : NetProxy
     
         GameLobbyProxy prop = Facade.RetrieveProxy(GameLobbyProxy.NAME) as GameLobbyProxy;
         //记录登录历史
-        ServerListProxy.RecordUserLoginServers(level, (int)vipLevel, (int)mPlayerBaseInfo.userID, mPlayerBaseInfo.name.Replace("[b]", string.Empty),(int)GameLobbyProxy.loginServerID);
+        ServerListProxy.RecordUserLoginServers(level, vipLevel, (int)mPlayerBaseInfo.userID, mPlayerBaseInfo.name.Replace("[b]", string.Empty),(int)GameLobbyProxy.loginServerID);
     }
 
     public void HandleUpdateRoleInfo(NGNtyUpdateRoleInfo msg)
@@ -1276,7 +1276,7 @@ public class PlayerProxy : NetProxy
             NGTCodeBackItem item = new NGTCodeBackItem();
             item.tid = (uint)i;
             SysSwitch sw = DBStore.instance.getSysSwitch(i);
-            item.count = (uint)0;
+            item.count = 0;
             if (null != sw)
             {
                 item.count = (uint)sw.Default;

@@ -93,28 +93,28 @@ public class RankProxy : NetProxy {
     /// guild ack is matched the same way here but re-broadcast under PROTOCOL_EVENT_BEGIN.
     /// </summary>
     List<int> mListMSGInitersts = new List<int> {
-    (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_RANK_LIST,
-    (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK,
-	(int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_NEW_ZONE_RANKS,
-	(int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.NG_ACK_LEAGUE_LIST,
+    MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_RANK_LIST,
+    MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK,
+	MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_NEW_ZONE_RANKS,
+	MessageTypeDefine.EVENT_PROTOCOL + OPERATION.NG_ACK_LEAGUE_LIST,
     };
 
     public override void HandleMSG(INotification notification)
     {
         NetEventData data = notification.Body as NetEventData;
-        if(notification.ID == (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_RANK_LIST)
+        if(notification.ID == MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_RANK_LIST)
         {
             RetrunAckRankList(data);
         }
-        else if (notification.ID == (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK)
+        else if (notification.ID == MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK)
         {
             RetrunRolesShowInfo(data);
         }
-        else if (notification.ID == (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_NEW_ZONE_RANKS)
+        else if (notification.ID == MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_NEW_ZONE_RANKS)
         {
             handleAckArenaRanks(notification);
         }
-        else if (notification.ID == (int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.NG_ACK_LEAGUE_LIST)
+        else if (notification.ID == MessageTypeDefine.EVENT_PROTOCOL + OPERATION.NG_ACK_LEAGUE_LIST)
         {
             HandleGuildList(data);
         }
@@ -175,7 +175,7 @@ public class RankProxy : NetProxy {
 
 
             // Only sent on success; on a nonzero error code listeners hear nothing.
-            SendNotification((int)MessageTypeDefine.PROTOCOL_EVENT_BEGIN + (int)OPERATION.NG_ACK_LEAGUE_LIST);
+            SendNotification(MessageTypeDefine.PROTOCOL_EVENT_BEGIN + OPERATION.NG_ACK_LEAGUE_LIST);
         }
     }
     #endregion
@@ -369,7 +369,7 @@ public class RankProxy : NetProxy {
         {
             // An empty arena list gives this notification; a non-empty list gives none here and
             // the profile reply notifies instead.
-            SendNotification((int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_NEW_ZONE_RANKS);
+            SendNotification(MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_NEW_ZONE_RANKS);
         }
     }
     #endregion
@@ -440,7 +440,7 @@ public class RankProxy : NetProxy {
                     }
                 }
                 // Sent for every successful profile reply, whether or not any board matched.
-                SendNotification((int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK);
+                SendNotification(MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_COMM_PLAYER_DETAIL_ACK);
             }
 
         }
@@ -505,7 +505,7 @@ public class RankProxy : NetProxy {
                     List<uint> roles = new List<uint>();
                     // Creates the board on first reply. A zero total or self score keeps the old
                     // value, so a partial page does not wipe those fields.
-                    if (!mRankDatas.ContainsKey((int)msg.type))
+                    if (!mRankDatas.ContainsKey(msg.type))
                     {
                         MainRankDatas n = new MainRankDatas();
                         if (msg.total != 0)
@@ -516,17 +516,17 @@ public class RankProxy : NetProxy {
                         {
                             n.mSelfScore = msg.selfscore;
                         }
-                        mRankDatas.Add((int)msg.type, n);
+                        mRankDatas.Add(msg.type, n);
                     }
                     else
                     {
                         if (msg.total != 0)
                         {
-                            mRankDatas[(int)msg.type].maxnum = msg.total;
+                            mRankDatas[msg.type].maxnum = msg.total;
                         }
                         if (msg.selfscore != 0)
                         {
-                            mRankDatas[(int)msg.type].mSelfScore = msg.selfscore;
+                            mRankDatas[msg.type].mSelfScore = msg.selfscore;
                         }
                     }
 
@@ -537,7 +537,7 @@ public class RankProxy : NetProxy {
                     // player at that rank keeps the old row.
                     for (int i = 0; i < msg.listdata.Count; i++)
                     {
-                        if (!mRankDatas[(int)msg.type].Dic.ContainsKey((uint)msg.listdata[i].rank))
+                        if (!mRankDatas[msg.type].Dic.ContainsKey(msg.listdata[i].rank))
                         {
                             RankDatas t = new RankDatas();
                             t.data = null;
@@ -545,9 +545,9 @@ public class RankProxy : NetProxy {
                             t.ranknum = msg.listdata[i].rank;
                             t.rankscord = msg.listdata[i].score;
                             roles.Add(msg.listdata[i].uid);
-                            mRankDatas[(int)msg.type].Dic.Add(t.ranknum, t);
+                            mRankDatas[msg.type].Dic.Add(t.ranknum, t);
                         }
-                        else if (mRankDatas[(int)msg.type].Dic[(uint)msg.listdata[i].rank].data == null)
+                        else if (mRankDatas[msg.type].Dic[msg.listdata[i].rank].data == null)
                         {
                             RankDatas t = new RankDatas();
                             t.data = null;
@@ -555,7 +555,7 @@ public class RankProxy : NetProxy {
                             t.ranknum = msg.listdata[i].rank;
                             t.rankscord = msg.listdata[i].score;
                             roles.Add(msg.listdata[i].uid);
-                            mRankDatas[(int)msg.type].Dic[(uint)msg.listdata[i].rank] = t;
+                            mRankDatas[msg.type].Dic[msg.listdata[i].rank] = t;
                         }
                     }
 
@@ -566,7 +566,7 @@ public class RankProxy : NetProxy {
                     // back to this board.
                     SendRolesShowInfo(roles, msg.type);
                 }
-                SendNotification((int)MessageTypeDefine.EVENT_PROTOCOL + (int)OPERATION.OP_ACK_RANK_LIST);
+                SendNotification(MessageTypeDefine.EVENT_PROTOCOL + OPERATION.OP_ACK_RANK_LIST);
             }
 
             else

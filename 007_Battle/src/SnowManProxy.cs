@@ -76,14 +76,14 @@ public class SnowManProxy : NetProxy
     /// </summary>
     private List<int> mListMSGInterests = new List<int>()
     {
-        (int)Protocol.GS_ACK_SNOW_BASE_INFO,
-        (int)Protocol.GS_TACK_SENT_ANSWER,
-        (int)Protocol.GS_TACK_SNOW_START_QUESTION,
-        (int)Protocol.GS_ACK_SNOW_AWS_QUESTION,
-        (int)Protocol.GS_ACK_GET_STARRANK_INFO,
-        (int)Protocol.GS_ACK_ROLEFORMS_INFO,
-        (int)Protocol.GS_ACK_EXP_SHOPINFP,
-        (int)Protocol.GS_ACK_EXP_SHOPING,
+        Protocol.GS_ACK_SNOW_BASE_INFO,
+        Protocol.GS_TACK_SENT_ANSWER,
+        Protocol.GS_TACK_SNOW_START_QUESTION,
+        Protocol.GS_ACK_SNOW_AWS_QUESTION,
+        Protocol.GS_ACK_GET_STARRANK_INFO,
+        Protocol.GS_ACK_ROLEFORMS_INFO,
+        Protocol.GS_ACK_EXP_SHOPINFP,
+        Protocol.GS_ACK_EXP_SHOPING,
     };
 
     /// <summary>
@@ -485,7 +485,7 @@ public class SnowManProxy : NetProxy
                 // table entry. Remaining is the table count minus hadbuycount for the same shop
                 // item, floored at 0: a count of 5 with 7 bought shows 0.
                 m_expShopList.Clear();
-                Dictionary<int, Exchange> dic = ((DBStore)DBStore.instance).ExchangeDic();
+                Dictionary<int, Exchange> dic = DBStore.instance.ExchangeDic();
                 foreach (var temp in dic.Values)
                 {
                     Exchange item = new Exchange();

@@ -44,9 +44,9 @@ public class TopArenaProxy : NetProxy
     // 对战类型
     public enum FightType
     {
-        one = (byte)( 3),//1v
-        three = (byte)(1),//三英对战
-        six = (byte)(2),//six
+        one = 3,//1v
+        three = 1,//三英对战
+        six = 2,//six
     }
 
 	// 升级对战类型
@@ -170,17 +170,17 @@ public class TopArenaProxy : NetProxy
 
     private List<int> mListMSGInitersts = new List<int>()
     {
-        (int)MsgID.MSG_TA_INFO_ACK,
-        (int)MsgID.MSG_TA_INFO1_ACK,
-        (int)MsgID.MSG_TA_INFO2_ACK,
-        (int)MsgID.MSG_TA_INFO3_ACK,
-        (int)MsgID.MSG_TA_OK_ACK,
-        (int)MsgID.MSG_TA_OK3_ACK,
-        (int)MsgID.MSG_TA_REPORT_ACK,
-        (int)MsgID.MSG_TA_SAVE1_ACK,
-        (int)MsgID.MSG_TA_VIDEO_ACK,
-        (int)MsgID.MSG_ROLE_FROMS_INFO_ACK,
-        (int)MsgID.MSG_ROLE_SHOW_INFO_ACK,
+        MsgID.MSG_TA_INFO_ACK,
+        MsgID.MSG_TA_INFO1_ACK,
+        MsgID.MSG_TA_INFO2_ACK,
+        MsgID.MSG_TA_INFO3_ACK,
+        MsgID.MSG_TA_OK_ACK,
+        MsgID.MSG_TA_OK3_ACK,
+        MsgID.MSG_TA_REPORT_ACK,
+        MsgID.MSG_TA_SAVE1_ACK,
+        MsgID.MSG_TA_VIDEO_ACK,
+        MsgID.MSG_ROLE_FROMS_INFO_ACK,
+        MsgID.MSG_ROLE_SHOW_INFO_ACK,
         ((int)MsgID.MSG_TA_GET_HERO_COIN_ACK),
     };
     static private List<TopArenaType> m_saveArenaTram = new List<TopArenaType>();
@@ -208,7 +208,7 @@ public class TopArenaProxy : NetProxy
 
         switch (notification.ID)
         {
-            case (int)MsgID.MSG_TA_INFO_ACK:
+            case MsgID.MSG_TA_INFO_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -217,7 +217,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaSelfInfo(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_INFO1_ACK:
+            case MsgID.MSG_TA_INFO1_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -226,7 +226,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaTeamInfo(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_INFO2_ACK:
+            case MsgID.MSG_TA_INFO2_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -235,7 +235,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaSaveTeamInfo(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_INFO3_ACK:
+            case MsgID.MSG_TA_INFO3_ACK:
 
                 if (data.head.uMsgErrno != 0)
                 {
@@ -245,7 +245,7 @@ public class TopArenaProxy : NetProxy
                 break;
             // On failure the end and opponent windows are closed and the self info is requested
             // again, so the UI shows the server's current state.
-            case (int)MsgID.MSG_TA_OK_ACK:
+            case MsgID.MSG_TA_OK_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -258,7 +258,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaFightTarget(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_OK3_ACK:
+            case MsgID.MSG_TA_OK3_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -267,7 +267,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaRank(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_REPORT_ACK:
+            case MsgID.MSG_TA_REPORT_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -276,7 +276,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaFightLog(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_SAVE1_ACK:
+            case MsgID.MSG_TA_SAVE1_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -285,7 +285,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaSaveSelfNotify(data);
                 }
                 break;
-            case (int)MsgID.MSG_TA_VIDEO_ACK:
+            case MsgID.MSG_TA_VIDEO_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -294,7 +294,7 @@ public class TopArenaProxy : NetProxy
                     HandleTopArenaFightReport(data);
                 }
                 break;
-            case (int)MsgID.MSG_ROLE_FROMS_INFO_ACK:
+            case MsgID.MSG_ROLE_FROMS_INFO_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -303,7 +303,7 @@ public class TopArenaProxy : NetProxy
                     HandleFormInfo(data);
                 }
                 break;
-            case (int)MsgID.MSG_ROLE_SHOW_INFO_ACK:
+            case MsgID.MSG_ROLE_SHOW_INFO_ACK:
                 {
                     if (data.head.uMsgErrno != 0)
                     {
@@ -474,11 +474,11 @@ public class TopArenaProxy : NetProxy
         // lineup window once they arrive.
         if (temp.byUpgradeFight == (byte)UpgradeFight.NoPromotion)
         {
-            SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO1_ACK, vecRoleFormReqForms, (byte)1);
+            SendReqFormsInfoList(MsgID.MSG_TA_INFO1_ACK, vecRoleFormReqForms, 1);
         }
         else
         {
-            SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO3_REQ, vecRoleFormReqForms);
+            SendReqFormsInfoList(MsgID.MSG_TA_INFO3_REQ, vecRoleFormReqForms);
         }
         
     }
@@ -629,7 +629,7 @@ public class TopArenaProxy : NetProxy
             vecRoleFormReqForms.Add(roleForm);
         }
         // Show info only; once it arrives, HandleFormInfo fills in each row's showInfo.
-        SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO2_REQ, vecRoleFormReqForms, (byte)1);
+        SendReqFormsInfoList(MsgID.MSG_TA_INFO2_REQ, vecRoleFormReqForms, 1);
         m_TopArenaRank = temp;
     }
     //最新战报数据
@@ -663,7 +663,7 @@ public class TopArenaProxy : NetProxy
         }
         // The tag is MSG_TA_INFO_ACK, not a report id; HandleFormInfo relies on this tag to find
         // the fight-log rows.
-        SendReqFormsInfoList((uint)MsgID.MSG_TA_INFO_ACK, vecRoleFormReqForms, (byte)1);
+        SendReqFormsInfoList(MsgID.MSG_TA_INFO_ACK, vecRoleFormReqForms, 1);
     }
     //保存个人宣言
     private void HandleTopArenaSaveSelfNotify(NetEventData data)
@@ -717,7 +717,7 @@ public class TopArenaProxy : NetProxy
         // Form-info replies all share one message id; dwSessionId is the tag the matching
         // SendReqFormsInfoList call passed, so each branch below fills in the data for the request
         // that tagged it.
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO1_REQ)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO1_REQ)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count;i++)
             {
@@ -745,7 +745,7 @@ public class TopArenaProxy : NetProxy
             SendNotification((int)MsgID.MSG_TA_INFO1_REQ);
         }
         //初始阵容
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO_REQ)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO_REQ)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -766,7 +766,7 @@ public class TopArenaProxy : NetProxy
         }
         // Tag set by HandleTopArenaTarget for a normal match: only show info was asked for, so
         // targetEmbattleList is left as it is and only showInfo is filled in.
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO1_ACK)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO1_ACK)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -778,7 +778,7 @@ public class TopArenaProxy : NetProxy
             SendNotification((int)MsgID.MSG_TA_INFO3_ACK);
         }
         //排行榜
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO2_REQ)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO2_REQ)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -793,7 +793,7 @@ public class TopArenaProxy : NetProxy
             SendNotification((int)MsgID.MSG_TA_OK3_ACK);
         }
         //战报
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO_ACK)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO_ACK)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -808,7 +808,7 @@ public class TopArenaProxy : NetProxy
             SendNotification((int)MsgID.MSG_TA_REPORT_ACK);
         }
 		//保存队伍
-        if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO2_ACK)
+        if (temp.dwSessionId == MsgID.MSG_TA_INFO2_ACK)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -823,7 +823,7 @@ public class TopArenaProxy : NetProxy
 
 		// Tag set by HandleTopArenaTarget for a promotion match. The window opens on the first
 		// returned user, so an empty vecShowInfoWithForms throws here.
-		if (temp.dwSessionId == (uint)MsgID.MSG_TA_INFO3_REQ)
+		if (temp.dwSessionId == MsgID.MSG_TA_INFO3_REQ)
         {
             for (int i = 0; i < temp.vecShowInfoWithForms.Count; i++)
             {
@@ -846,7 +846,7 @@ public class TopArenaProxy : NetProxy
 
         ProtocolSerializer ret = new ProtocolSerializer();
         temp = ret.Deserialize(ms, null, typeof(NGAckRolesShowInfo)) as NGAckRolesShowInfo;
-        if(temp.sessionId == (uint)MsgID.MSG_TA_INFO_ACK)
+        if(temp.sessionId == MsgID.MSG_TA_INFO_ACK)
         {
             for (int i = 0; i < temp.roles.Count; i++)
             {
@@ -860,7 +860,7 @@ public class TopArenaProxy : NetProxy
             }
             SendNotification((int)MsgID.MSG_TA_REPORT_ACK);
         }
-        if (temp.sessionId == (uint)MsgID.MSG_TA_INFO_REQ)
+        if (temp.sessionId == MsgID.MSG_TA_INFO_REQ)
         {
             for (int i = 0; i < temp.roles.Count; i++)
             {
@@ -878,7 +878,7 @@ public class TopArenaProxy : NetProxy
     //请求自己信息
     public static void SendReqTopArenaSelfInfo()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)MsgID.MSG_TA_INFO_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(null, MsgID.MSG_TA_INFO_REQ, ME.PT_ID_GATE);
     }
     //请求上阵队伍
     public static void SendReqTopArenaTeamInfo(List<byte> fightType)
@@ -893,7 +893,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, teamInfo);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_INFO1_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_INFO1_REQ, ME.PT_ID_GATE);
 
         teamInfo = null;
         ms = null;
@@ -916,7 +916,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms,teamInfo);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_INFO2_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_INFO2_REQ, ME.PT_ID_GATE);
 
         teamInfo = null;
         ms = null;
@@ -931,7 +931,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, target);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_INFO3_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_INFO3_REQ, ME.PT_ID_GATE);
 
         target = null;
         ms = null;
@@ -948,7 +948,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, sendTarget);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_OK_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_OK_REQ, ME.PT_ID_GATE);
 
         sendTarget = null;
         ms = null;
@@ -966,7 +966,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, rank);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_OK3_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_OK3_REQ, ME.PT_ID_GATE);
 
         rank = null;
         ms = null;
@@ -976,7 +976,7 @@ public class TopArenaProxy : NetProxy
     //战报日志
     public static void SendReqTopArenaFightLog()
     {
-        Game.GetNetManager().SendProtocolToGS(null, (int)MsgID.MSG_TA_REPORT_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(null, MsgID.MSG_TA_REPORT_REQ, ME.PT_ID_GATE);
     }
     //保存个人宣言
     public static void SendReqTopArenaSaveSelfNotify(string strSelfNotify)
@@ -989,7 +989,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, notify);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_SAVE1_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_SAVE1_REQ, ME.PT_ID_GATE);
 
         notify = null;
         ms = null;
@@ -1009,7 +1009,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, report);
 
-        Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_TA_VIDEO_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_TA_VIDEO_REQ, ME.PT_ID_GATE);
 
         report = null;
         ms = null;
@@ -1035,7 +1035,7 @@ public class TopArenaProxy : NetProxy
         ProtocolSerializer ret = new ProtocolSerializer();
         ret.Serialize(ms, roleFormInfo);
 
-		Game.GetNetManager().SendProtocolToGS(ms, (int)MsgID.MSG_ROLE_FROMS_INFO_REQ, (int)ME.PT_ID_GATE);
+		Game.GetNetManager().SendProtocolToGS(ms, MsgID.MSG_ROLE_FROMS_INFO_REQ, ME.PT_ID_GATE);
 
         roleFormInfo = null;
         ms = null;
@@ -1047,7 +1047,7 @@ public class TopArenaProxy : NetProxy
     {
         // Kept for the fly-gift animation when the reward reply arrives.
         itemCoinCollect1 = itemCoinCollect;
-        Game.GetNetManager().SendProtocolToGS(null, (int)MsgID.MSG_TA_GET_HERO_COIN_REQ, (int)ME.PT_ID_GATE);
+        Game.GetNetManager().SendProtocolToGS(null, MsgID.MSG_TA_GET_HERO_COIN_REQ, ME.PT_ID_GATE);
     }
 	// 判断是否可以隐藏部队人数
 	public static bool TopArenaTroopsHide(int type,int rank,int troop)

@@ -103,7 +103,7 @@ public class TopPVPRecordItem : MonoBehaviour {
                 boxCollider.enabled = false;
             }
 
-            m_iconObj.GetComponent<UIIconManager>().SetPlayerIcon((int)data.showInfo.avatarId, (int)data.showInfo.campTitle);
+            m_iconObj.GetComponent<UIIconManager>().SetPlayerIcon((int)data.showInfo.avatarId, data.showInfo.campTitle);
 
             // 孙子图片的节点 设置
             Transform iconTransform  = m_iconObj.transform;
@@ -188,7 +188,7 @@ public class TopPVPRecordItem : MonoBehaviour {
             m_UpDownMask.spriteName = result ? "SG_UI_BPVP_Up" : "SG_UI_BPVP_Down";
 
 
-            tempnum = Math.Abs((long)logdata.fightLog.dwRank);
+            tempnum = Math.Abs(logdata.fightLog.dwRank);
 
             m_UpDownLabel.text = string.Format("[b]{0}", tempnum);
 
@@ -208,7 +208,7 @@ public class TopPVPRecordItem : MonoBehaviour {
                     m_UpDownMask.spriteName = result ? "SG_UI_BPVP_Up" : "SG_UI_BPVP_Down";
 
 
-                    tempnum = Math.Abs((long)logdata.fightLog.dwRank);
+                    tempnum = Math.Abs(logdata.fightLog.dwRank);
 
                     m_UpDownLabel.text = string.Format("[b]{0}", tempnum);
 

@@ -314,7 +314,7 @@ public class UI_AllHeroWnd : MonoBehaviour {
 	int HeroItemDataCompareFunc(PlayerBagProxy.HeroPackItem a, PlayerBagProxy.HeroPackItem b) {
 
 		// Descending order: b minus a puts the larger ItemSequence first.
-		return (int)b.itemInfo.ItemSequence - (int)a.itemInfo.ItemSequence;
+		return b.itemInfo.ItemSequence - a.itemInfo.ItemSequence;
 	}
 
 	void ClassifyHeroType(List<HeroBaseInfo> info){
@@ -568,7 +568,7 @@ public class UI_AllHeroWnd : MonoBehaviour {
 					objlist.Add(clone);
 					// Waits a frame before wiring click handlers on the clone's colliders.
 					yield return 0.1f;
-					BoxCollider[] mColliders = (BoxCollider[])clone.gameObject.GetComponentsInChildren<BoxCollider>();
+					BoxCollider[] mColliders = clone.gameObject.GetComponentsInChildren<BoxCollider>();
 					foreach (BoxCollider mCollider in mColliders)
 					{
 						UIEventListener listener = UIEventListener.Get(mCollider.gameObject);
@@ -896,7 +896,7 @@ public class UI_AllHeroWnd : MonoBehaviour {
 		UIIconManager iconScript = mIcon.GetComponent<UIIconManager>();
 		iconScript.IconGray (true);
 		iconScript.SetIconJob(tempHeroItem.heroData.Job);
-		iconScript.SetStar((int)tempHeroItem.Star);
+		iconScript.SetStar(tempHeroItem.Star);
 		heroItemScripts.hData = tempHeroItem;
 		iconScript.SetNewHeroLv (tempHeroItem.heroLevel);
 		iconScript.SetNewHeroQuantity((int)tempHeroItem.grade); //hero quantity
@@ -921,7 +921,7 @@ public class UI_AllHeroWnd : MonoBehaviour {
 			heroItemScripts.Heroicon.localPosition = new Vector3(0f, 3f, 0f);
 		}else{
 			heroItemScripts.nameLabel.gameObject.SetActive(false);
-			iconScript.SetIconName (string.Format ("[b][b49973]{0}[-][-]", Game.GetLanguageByKey(((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)tempHeroItem.skinID).NameID)));
+			iconScript.SetIconName (string.Format ("[b][b49973]{0}[-][-]", Game.GetLanguageByKey(SanGuo.DB.DBStore.instance.getHero((int)tempHeroItem.skinID).NameID)));
 			heroItemScripts.nameSp.spriteName = "SG_UI_BGeneral_ZJBar";
 			heroItemScripts.Heroicon.localPosition = new Vector3(0f, 3f, 0f);
 		}

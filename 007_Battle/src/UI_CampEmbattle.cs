@@ -75,7 +75,7 @@ public class UI_CampEmbattle : MonoBehaviour
         bl = false;
         // Stamina cost shown here comes from camp base entry 52. MSGChallenge checks against the
         // same entry, so the label and the check agree.
-        consumeNum.text = string.Format("[b]{0}", ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getCampBase(52).Value);
+        consumeNum.text = string.Format("[b]{0}", SanGuo.DB.DBStore.instance.getCampBase(52).Value);
         heroproxy = Facade.Instance.RetrieveProxy(HeroProxy.NAME) as HeroProxy;
         severGround = info;
         SetMyLabel();
@@ -102,7 +102,7 @@ public class UI_CampEmbattle : MonoBehaviour
             mySociety.text = string.Empty;
         }
 
-        myCamp.spriteName = CommonDefine.heroCountryIcon((int)player.playerBaseInfo.campID)[0];
+        myCamp.spriteName = CommonDefine.heroCountryIcon(player.playerBaseInfo.campID)[0];
     }
     //拿到自己武将信息
     private void GainHeroEmbattle(List<TTrialsAttr> heros)
@@ -112,7 +112,7 @@ public class UI_CampEmbattle : MonoBehaviour
         // data order match.
         heros.Sort(SortHeroList);
         ShowMyEmbattle(heros);
-        Dictionary<int, SanGuo.DB.Form> formDic = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).FormDic();
+        Dictionary<int, SanGuo.DB.Form> formDic = SanGuo.DB.DBStore.instance.FormDic();
         PlayerProxy playerpox = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
         // Every Form row whose RoleLevel the player has reached overwrites MaxSum, so the last
         // qualifying row in dictionary order wins. With rows at levels 1, 10 and 30 and player
@@ -239,8 +239,8 @@ public class UI_CampEmbattle : MonoBehaviour
         go.transform.localScale = Vector3.one;
         go.GetComponent<UIIconManager>().ShowCheckedFrame(false);
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
-        go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(info.unHeroTid).Star);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
+        go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(info.unHeroTid).Star);
         // Dead heroes are greyed out and lose their collider, so they can't be clicked onto the
         // board.
         if (info.nCurHp <= 0)//已死亡
@@ -326,9 +326,9 @@ public class UI_CampEmbattle : MonoBehaviour
         go.transform.localScale = Vector3.one;
         go.transform.localEulerAngles = new Vector3(0, 0, 0);
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
         go.GetComponent<BoxCollider>().enabled = false;
-         go.GetComponent<UIIconManager>().SetStar((int)heroproxy.getHeroBaseInfo(info.unHeroTid).Star);
+         go.GetComponent<UIIconManager>().SetStar(heroproxy.getHeroBaseInfo(info.unHeroTid).Star);
         mGameObject.GetComponent<TrialHeroItem>().uid = info.unHeroTid;
         mGameObject.GetComponent<TrialHeroItem>().tid = (int)info.unHeroTid;
         mGameObject.GetComponent<TrialHeroItem>().pos = (int)info.npos;
@@ -352,7 +352,7 @@ public class UI_CampEmbattle : MonoBehaviour
         //存储阵容上武将信息
         myEFP[i].GetComponent<CampEmbattleItemMove>().uid = info.unHeroTid;
         myEFP[i].GetComponent<CampEmbattleItemMove>().tid = (int)info.unHeroTid;
-        myEFP[i].GetComponent<CampEmbattleItemMove>().pos = (int)info.npos;
+        myEFP[i].GetComponent<CampEmbattleItemMove>().pos = info.npos;
 
         // The name is hidden on the board even though it was filled in above.
         mGameObject.GetComponent<TrialHeroItem>().name.gameObject.SetActive(false);
@@ -369,7 +369,7 @@ public class UI_CampEmbattle : MonoBehaviour
     {
         GameObject go = null;
         go = GameObject.Instantiate(heroItem.gameObject) as GameObject;
-        Hero Herodata = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(tid);
+        Hero Herodata = SanGuo.DB.DBStore.instance.getHero(tid);
         go.SetActive(true);
         return go;
     }
@@ -387,7 +387,7 @@ public class UI_CampEmbattle : MonoBehaviour
             //判断主角
             if (heroproxy.getHeroBaseInfo(go.GetComponent<EmbattleFormationPos>().muid).is_leader)
             {
-                Facade.Instance.SendNotification((int)GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormEro000001"));
+                Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormEro000001"));
                 myEFP[go.GetComponent<EmbattleFormationPos>().pos - 1].EffOne(twoTime);
                 Game.GetAudioManager().PlayUIAudio(1002);
                 return;
@@ -471,7 +471,7 @@ public class UI_CampEmbattle : MonoBehaviour
         if (sum >= MaxSum)
         {
             sum = MaxSum;
-            Facade.Instance.SendNotification((int)GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormEro000003"));
+            Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormEro000003"));
             Game.GetAudioManager().PlayUIAudio(1002);
             for (int i = 0; i < heroPosDic.Count; i++)
             {
@@ -602,7 +602,7 @@ public class UI_CampEmbattle : MonoBehaviour
         go.transform.parent = mGameObject.transform;
         go.transform.localScale = Vector3.one;
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
         go.GetComponent<BoxCollider>().enabled = false;
         // Stores the zero-based slot index, unlike the 1-based pos elsewhere, because MoveOverItem
         // indexes myEFP with it directly.
@@ -658,7 +658,7 @@ public class UI_CampEmbattle : MonoBehaviour
         go.transform.parent = mGameObject.transform;
         go.transform.localScale = Vector3.one;
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
         go.GetComponent<UIIconManager>().SetPlayerIcon((int)info.unHeroTid, CampProxy.mLastSelfRank);
         go.GetComponent<BoxCollider>().enabled = false;
         go.GetComponent<UIIconManager>().AllIconGray(false,heroproxy.getHeroBaseInfo(info.unHeroTid).heroData.ItemColor);
@@ -856,13 +856,13 @@ public class UI_CampEmbattle : MonoBehaviour
         go.GetComponent<BoxCollider>().enabled = false;
 
         go.GetComponent<UIIconManager>().SetNewHeroLv(info.nLevel);
-        go.GetComponent<UIIconManager>().SetNewHeroQuantity((int)info.grade);
+        go.GetComponent<UIIconManager>().SetNewHeroQuantity(info.grade);
         // The icon is mirrored on Y so the opponent's portraits face the other side.
         go.GetComponent<UIIconManager>().icon.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
 
         mGameObject.GetComponent<TrialHeroItem>().clone.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
         //enemy名称会改变
-        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)info.unHeroTid).HeroType == 1)
+        if (SanGuo.DB.DBStore.instance.getHero((int)info.unHeroTid).HeroType == 1)
         {
             mGameObject.GetComponent<TrialHeroItem>().name.text = CommonDefine.NameColor(((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)info.unHeroTid).ItemColor, enemyName.text);
         }
@@ -880,12 +880,12 @@ public class UI_CampEmbattle : MonoBehaviour
             mGameObject.GetComponent<TrialHeroItem>().hp.value = 0;
             mGameObject.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_BRoleInfo_ExpBk";
             mGameObject.GetComponent<BoxCollider>().enabled = false;
-            go.GetComponent<UIIconManager>().AllIconGray(true, ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)info.unHeroTid).ItemColor);
+            go.GetComponent<UIIconManager>().AllIconGray(true, SanGuo.DB.DBStore.instance.getHero((int)info.unHeroTid).ItemColor);
             mGameObject.GetComponent<TrialHeroItem>().die.gameObject.SetActive(true);
         }
         else
         {
-            go.GetComponent<UIIconManager>().AllIconGray(false, ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)info.unHeroTid).ItemColor);
+            go.GetComponent<UIIconManager>().AllIconGray(false, SanGuo.DB.DBStore.instance.getHero((int)info.unHeroTid).ItemColor);
             mGameObject.GetComponent<TrialHeroItem>().AngerValue((int)info.nAnger);
             mGameObject.GetComponent<TrialHeroItem>().hp.value = (float)info.nCurHp / (float)info.nOriHp;
             mGameObject.GetComponent<TrialHeroItem>().angerBg.spriteName = "SG_UI_Bfight_bar";
@@ -893,7 +893,7 @@ public class UI_CampEmbattle : MonoBehaviour
             mGameObject.GetComponent<TrialHeroItem>().die.gameObject.SetActive(false);
         }
 
-		go.GetComponent<UIIconManager>().SetStar((int)campeproxy.GroundCampApponent[info.unHeroTid].star);
+		go.GetComponent<UIIconManager>().SetStar(campeproxy.GroundCampApponent[info.unHeroTid].star);
         mGameObject.GetComponent<TrialHeroItem>().name.gameObject.SetActive(false);
         mGameObject.transform.parent = enemyEFP[i].transform;
         mGameObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
@@ -937,7 +937,7 @@ public class UI_CampEmbattle : MonoBehaviour
             herouids[i] = heroPosDic[(uint)i].unHeroTid;
         }
         CampResProxy campeproxy = Facade.Instance.RetrieveProxy(CampResProxy.NAME) as CampResProxy;
-        if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_STAMINA, int.Parse(((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getCampBase(52).Value), false))
+        if (ErrorCodeWnd.PlayerInfoCheck(PlayerProxy.RoleAttrType.RA_STAMINA, int.Parse(SanGuo.DB.DBStore.instance.getCampBase(52).Value), false))
         {
             HRSceneCampResWndComponent campWindow = transform.parent.GetComponent<HRSceneCampResWndComponent>();
             // The battle can only start while the point still has time left on the window's timer.
@@ -956,7 +956,7 @@ public class UI_CampEmbattle : MonoBehaviour
             }
             else
             {
-                Facade.Instance.SendNotification((int)GameEvent.UI_ADDLOG, Game.GetLanguageByKey("CampMineDes00004"));
+                Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("CampMineDes00004"));
                 Game.GetAudioManager().PlayUIAudio(1002);
             }
         }
@@ -977,8 +977,8 @@ public class UI_CampEmbattle : MonoBehaviour
     public bool embattleHeroCountMeet(int uid)
     {
         bool bo = true;
-        Hero heroInfo = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(uid);
-        FormRestrict restrict = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getFormRestrict(1);
+        Hero heroInfo = SanGuo.DB.DBStore.instance.getHero(uid);
+        FormRestrict restrict = SanGuo.DB.DBStore.instance.getFormRestrict(1);
         for (int i = 0; i < restrict.Restrict.Count; i++)
         {
             if (restrict.Restrict[i].id == heroInfo.Job)
@@ -1008,7 +1008,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 0)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 0)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1021,7 +1021,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 1)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 1)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1034,7 +1034,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 2)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 2)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1047,7 +1047,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 3)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 3)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1060,7 +1060,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 4)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 4)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1073,7 +1073,7 @@ public class UI_CampEmbattle : MonoBehaviour
                 foreach (KeyValuePair<uint, TTrialsAttr> ptr in heroPosDic)
                 {
                     if (ptr.Value != null)
-                        if (((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero((int)ptr.Value.unHeroTid).Job == 5)
+                        if (SanGuo.DB.DBStore.instance.getHero((int)ptr.Value.unHeroTid).Job == 5)
                         {
                             if ((int)ptr.Value.unHeroTid != tid)
                             {
@@ -1092,9 +1092,9 @@ public class UI_CampEmbattle : MonoBehaviour
     /// </summary>
     public void ShowEmbattleCountTips(int uid)
     {
-        Hero heroInfo = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(uid);
-        FormRestrict restrict = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getFormRestrict(1);
-        Facade.Instance.SendNotification((int)GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormRestrict100001", Game.GetLanguageByKey(restrict.Langrage), heroCountMeet(heroInfo.HeroID).count, Game.GetLanguageByKey(CommonDefine.SetJobTips(heroInfo.Job))));
+        Hero heroInfo = SanGuo.DB.DBStore.instance.getHero(uid);
+        FormRestrict restrict = SanGuo.DB.DBStore.instance.getFormRestrict(1);
+        Facade.Instance.SendNotification(GameEvent.UI_ADDLOG, Game.GetLanguageByKey("FormRestrict100001", Game.GetLanguageByKey(restrict.Langrage), heroCountMeet(heroInfo.HeroID).count, Game.GetLanguageByKey(CommonDefine.SetJobTips(heroInfo.Job))));
     }
 
     /// <summary>
@@ -1103,8 +1103,8 @@ public class UI_CampEmbattle : MonoBehaviour
     public IDCount heroCountMeet(int uid)
     {
         IDCount idInfo = new IDCount();
-        Hero heroInfo = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getHero(uid);
-        FormRestrict restrict = ((SanGuo.DB.DBStore)SanGuo.DB.DBStore.instance).getFormRestrict(1);
+        Hero heroInfo = SanGuo.DB.DBStore.instance.getHero(uid);
+        FormRestrict restrict = SanGuo.DB.DBStore.instance.getFormRestrict(1);
         for (int i = 0; i < restrict.Restrict.Count; i++)
         {
             if (restrict.Restrict[i].id == heroInfo.Job)

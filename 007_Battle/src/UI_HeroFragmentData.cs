@@ -206,7 +206,7 @@ public class UI_HeroFragmentData : MonoBehaviour {
 		name.text = CommonDefine.NameColor(info.itemInfo.ItemColor,Game.GetLanguageByKey(info.itemInfo.ItemName));
 
 		// Red count while fragments are below the combine cost, green once there are enough.
-		if((long)info.serverInfo.count < info.itemInfo.CombineCount)
+		if(info.serverInfo.count < info.itemInfo.CombineCount)
 		{
 			sum.text = Game.GetLanguageByKeyValue("HeroUI000046",new object[] {string.Format("[c60000]{0}[-]/{1}",info.serverInfo.count,info.itemInfo.CombineCount)});
 		}
@@ -323,7 +323,7 @@ public class UI_HeroFragmentData : MonoBehaviour {
 		{
 			mdata = _mdataProxy.heroFragmentItems[(uint)DBStore.instance.getHero(tid).Frag];
 		}
-		if((long)mdata.serverInfo.count < mdata.itemInfo.CombineCount)
+		if(mdata.serverInfo.count < mdata.itemInfo.CombineCount)
 		{
 			 sum.text = Game.GetLanguageByKeyValue("HeroUI000046",new object[] {string.Format("[c60000]{0}[-]/{1}",mdata.serverInfo.count,mdata.itemInfo.CombineCount)});
 		}
@@ -372,7 +372,7 @@ public class UI_HeroFragmentData : MonoBehaviour {
 
 			heroModel = model;			
 			model.transform.parent = modelPar;
-			modelPar.gameObject.layer = (int)JoystickController.PhysicsLayerState.wangGe;
+			modelPar.gameObject.layer = JoystickController.PhysicsLayerState.wangGe;
 			// Applied as a raw quaternion, this gives a half turn around Y, so the model faces the
 			// camera.
 			model.transform.localRotation =new Quaternion(0, 180, 0 ,0);
@@ -395,7 +395,7 @@ public class UI_HeroFragmentData : MonoBehaviour {
 		
 		shadeModel = model;		
 		model.transform.parent = modelPar;
-		modelPar.gameObject.layer =  (int)JoystickController.PhysicsLayerState.wangGe;
+		modelPar.gameObject.layer =  JoystickController.PhysicsLayerState.wangGe;
 		model.transform.localRotation =new Quaternion(0, 180, 0 ,0);
 		model.transform.localScale = new Vector3(s,s,s);
 		model.transform.localPosition = Vector3.zero;		

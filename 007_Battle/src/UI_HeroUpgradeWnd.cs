@@ -86,7 +86,7 @@ public class UI_HeroUpgradeWnd : MonoBehaviour {
         {
             // Matches on skinID, not heroUid. If nothing matches, heroIndex and heroInfo keep
             // their earlier values, which is 0 on the first open.
-            if ((long)allHeroList[i].skinID==heroID)
+            if (allHeroList[i].skinID==heroID)
             {
                 heroIndex = i;
                 heroInfo = allHeroList[i];
@@ -165,7 +165,7 @@ public class UI_HeroUpgradeWnd : MonoBehaviour {
         // Sets gray, then clears it again below, so a recycled icon never keeps a gray state.
         ui.IconGray(true);
         ui.SetIconJob(h.heroData.Job);
-            ui.SetStar((int)h.Star);
+            ui.SetStar(h.Star);
 
             hero.hData = h;
         ui.SetNewHeroLv(h.heroLevel);
