@@ -41,8 +41,8 @@ public static class Cmd {
     public const int MSG_ACK_ARTIFACT_PRO_QIANGHUA = EventTypes.ACK_S2C_EQUIP_AUTO_WASH; // ArtifactProxy forwards the reply under its id
     public const int MSG_M2C_PLAYER_COUNT = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int MSG_SHOW_CONTENT = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int MSG_ACK_LEAGUEFLAGINFO = 52015;
-    public const int MSG_ACK_UPLEAGUEFLAG = 51995;
+    public const int MSG_ACK_LEAGUEFLAGINFO = (int)NET_ID_DEFINE.ID.AckLeagueFlagInfo;
+    public const int MSG_ACK_UPLEAGUEFLAG = (int)NET_ID_DEFINE.ID.AckUpLeagueFlag;
 }
 
 public static class CommandList {
@@ -88,21 +88,21 @@ public static class CommandList {
     public const int PackDrop = (int)NET_ID_DEFINE.ID.AckBagItemCombine;
     public const int ViewShowError = GameCommand.PLAY_ITEM_COIN_COLLECT;
     public const int NG_ACK_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.AckGetRecruitInfo;
-    public const int NG_ACK_HERO_RECRUIT = 0xCA04;
+    public const int NG_ACK_HERO_RECRUIT = (int)NET_ID_DEFINE.ID.AckRecruit;
     public const int NG_ACK_HERO_RECRUIT_YUANBAO = 0xCA06;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 0xCA24;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 0xCA22;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 0xCA20;
-    public const int NG_ACK_MAGICAL_BOX_INFO = 56834;
-    public const int NG_ACK_MAGICAL_BOX = 56836;
-    public const int NG_REQ_HERO_RECRUIT = 0xCA03;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = (int)NET_ID_DEFINE.ID.AckActiveRecruit;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = (int)NET_ID_DEFINE.ID.AckActiveRecruitReward;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.AckActiveRecruitInfo;
+    public const int NG_ACK_MAGICAL_BOX_INFO = (int)NET_ID_DEFINE.ID.AckMagicalBoxInfo;
+    public const int NG_ACK_MAGICAL_BOX = (int)NET_ID_DEFINE.ID.AckMagicalBox;
+    public const int NG_REQ_HERO_RECRUIT = (int)NET_ID_DEFINE.ID.ReqRecruit;
     public const int NF_REQ_HERO_RECRUIT_YUANBAO = 0xCA05;
     public const int NG_REQ_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.ReqGetRecruitInfo;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 0xCA23;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 0xCA21;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 0xCA1F;
-    public const int NG_REQ_MAGICAL_BOX = 56835;
-    public const int NG_REQ_MAGICAL_BOX_INFO = 56833;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = (int)NET_ID_DEFINE.ID.ReqActiveRecruit;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = (int)NET_ID_DEFINE.ID.ReqActiveRecruitReward;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.ReqActiveRecruitInfo;
+    public const int NG_REQ_MAGICAL_BOX = (int)NET_ID_DEFINE.ID.ReqMagicalBox;
+    public const int NG_REQ_MAGICAL_BOX_INFO = (int)NET_ID_DEFINE.ID.ReqMagicalBoxInfo;
 }
 
 public static class EGameEvent {
