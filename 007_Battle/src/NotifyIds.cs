@@ -142,27 +142,27 @@ public static class EventID {
 }
 
 public static class EventTypes {
-    public const int ACK_S2C_EQUIP_LIST = 0xDD02;
+    public const int ACK_S2C_EQUIP_LIST = (int)NET_ID_DEFINE.ID.AckEquipList;
     public const int ACK_S2C_EQUIP_CHANGE_EQUIP_BODY = 0xDD04;
-    public const int ACK_S2C_EQUIP_STRENGTH = 0xDD06;
-    public const int ACK_S2C_EQUIP_STAR = 0xDD08;
-    public const int ACK_S2C_EQUIP_WASH = 0xDD0A;
-    public const int ACK_S2C_EQUIP_SAVE_WASH_PROPERTY = 0xDD0C;
-    public const int ACK_S2C_EQUIP_COMPOUND = 0xDD0E;
-    public const int ACK_S2C_EQUIP_DEL_EQUIP = 0xDD11;
-    public const int ACK_S2C_EQUIP_INHERIT = 0xDD13;
-    public const int ACK_S2C_EQUIP_WEAR_EQUIP = 0xDD15;
-    public const int ACK_S2C_EQUIP_AUTO_WASH = 0xDD17;
-    public const int REQ_C2S_EQUIP_LIST = 0xDD01;
+    public const int ACK_S2C_EQUIP_STRENGTH = (int)NET_ID_DEFINE.ID.AckEquipStrength;
+    public const int ACK_S2C_EQUIP_STAR = (int)NET_ID_DEFINE.ID.AckEquipStar;
+    public const int ACK_S2C_EQUIP_WASH = (int)NET_ID_DEFINE.ID.AckEquipWash;
+    public const int ACK_S2C_EQUIP_SAVE_WASH_PROPERTY = (int)NET_ID_DEFINE.ID.AckEquipSaveWashProperty;
+    public const int ACK_S2C_EQUIP_COMPOUND = (int)NET_ID_DEFINE.ID.AckEquipCompound;
+    public const int ACK_S2C_EQUIP_DEL_EQUIP = (int)NET_ID_DEFINE.ID.AckDelEquipOneOrMore;
+    public const int ACK_S2C_EQUIP_INHERIT = (int)NET_ID_DEFINE.ID.AckEquipInherit;
+    public const int ACK_S2C_EQUIP_WEAR_EQUIP = (int)NET_ID_DEFINE.ID.AckWearEquip;
+    public const int ACK_S2C_EQUIP_AUTO_WASH = (int)NET_ID_DEFINE.ID.AckEquipAutoWash;
+    public const int REQ_C2S_EQUIP_LIST = (int)NET_ID_DEFINE.ID.ReqEquipList;
     public const int REQ_C2S_EQUIP_CHANGE_EQUIP_BODY = 0xDD03;
-    public const int REQ_C2S_EQUIP_STRENGTH = 0xDD05;
-    public const int REQ_C2S_EQUIP_STAR = 0xDD07;
-    public const int REQ_C2S_EQUIP_WASH = 0xDD09;
-    public const int REQ_C2S_EQUIP_SAVE_WASH_PROPERTY = 0xDD0B;
-    public const int REQ_C2S_EQUIP_COMPOUND = 0xDD0D;
-    public const int REQ_C2S_EQUIP_INHERIT = 0xDD12;
-    public const int REQ_C2S_EQUIP_WEAR_EQUIP = 0xDD14;
-    public const int REQ_C2S_EQUIP_AUTO_WASH = 0xDD16;
+    public const int REQ_C2S_EQUIP_STRENGTH = (int)NET_ID_DEFINE.ID.ReqEquipStrength;
+    public const int REQ_C2S_EQUIP_STAR = (int)NET_ID_DEFINE.ID.ReqEquipStar;
+    public const int REQ_C2S_EQUIP_WASH = (int)NET_ID_DEFINE.ID.ReqEquipWash;
+    public const int REQ_C2S_EQUIP_SAVE_WASH_PROPERTY = (int)NET_ID_DEFINE.ID.ReqEquipSaveWashProperty;
+    public const int REQ_C2S_EQUIP_COMPOUND = (int)NET_ID_DEFINE.ID.ReqEquipCompound;
+    public const int REQ_C2S_EQUIP_INHERIT = (int)NET_ID_DEFINE.ID.ReqEquipInherit;
+    public const int REQ_C2S_EQUIP_WEAR_EQUIP = (int)NET_ID_DEFINE.ID.ReqWearEquip;
+    public const int REQ_C2S_EQUIP_AUTO_WASH = (int)NET_ID_DEFINE.ID.ReqEquipAutoWash;
 }
 
 public static class GUINotifyID {
