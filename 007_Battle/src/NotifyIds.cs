@@ -580,41 +580,41 @@ public static class NtyCmd {
 }
 
 public static class ProtocolID {
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_INITDATA = 51478;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_START_FIND = 51480;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA = 51482;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_HIT = 51486;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA = 51488;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK = 51490;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT = 51492;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM = 51494;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_INITDATA = (int)NET_ID_DEFINE.ID.AckCampNewBattleInitData;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_START_FIND = (int)NET_ID_DEFINE.ID.AckCampNewBattleStartFind;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA = (int)NET_ID_DEFINE.ID.AckCampNewBattleOneGroupData;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_HIT = (int)NET_ID_DEFINE.ID.AckCampNewBattleHit;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA = (int)NET_ID_DEFINE.ID.AckCampNewBattleOnePointData;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK = (int)NET_ID_DEFINE.ID.AckCampNewBattleNationalTask;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT = (int)NET_ID_DEFINE.ID.AckCampNewBattleNationalTaskGetGift;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM = (int)NET_ID_DEFINE.ID.AckCampNewBattlePutPhantom;
     public const int NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION = 33175;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_RANK = 51498;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET = 51500;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA = 51502;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_RANK = (int)NET_ID_DEFINE.ID.AckCampNewBattleRank;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET = (int)NET_ID_DEFINE.ID.AckCampNewBattleSelfTaskGet;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA = (int)NET_ID_DEFINE.ID.AckCampNewBattleSelfTaskData;
     public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT = 33176;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_FULLHP = 51506;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO = 51508;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_FULLHP = (int)NET_ID_DEFINE.ID.AckCampNewBattleFullHp;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO = (int)NET_ID_DEFINE.ID.AckCampNewBattleGhostInfo;
     public const int NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE = 33177;
-    public const int NID_ACK_ROLE_FORMSINFO = 45578;
+    public const int NID_ACK_ROLE_FORMSINFO = (int)NET_ID_DEFINE.ID.AckRoleFormsInfo;
     public const int NID_GAME_ACK_Matrix1 = 33178;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_INITDATA = 51477;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_START_FIND = 51479;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEGROUPDATA = 51481;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_CHANGESIGN = 51483;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_HIT = 51485;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEPOINTDATA = 51487;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASK = 51489;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASKGETGIFT = 51491;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_PUTPHANTOM = 51493;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_INITDATA = (int)NET_ID_DEFINE.ID.ReqCampNewBattleInitData;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_START_FIND = (int)NET_ID_DEFINE.ID.ReqCampNewBattleStartFind;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEGROUPDATA = (int)NET_ID_DEFINE.ID.ReqCampNewBattleOneGroupData;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_CHANGESIGN = (int)NET_ID_DEFINE.ID.ReqCampNewBattleChangeSign;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_HIT = (int)NET_ID_DEFINE.ID.ReqCampNewBattleHit;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEPOINTDATA = (int)NET_ID_DEFINE.ID.ReqCampNewBattleOnePointData;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASK = (int)NET_ID_DEFINE.ID.ReqCampNewBattleNationalTask;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASKGETGIFT = (int)NET_ID_DEFINE.ID.ReqCampNewBattleNationalTaskGetGift;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_PUTPHANTOM = (int)NET_ID_DEFINE.ID.ReqCampNewBattlePutPhantom;
     public const int NID_GAME_REQ_CAMPNEWBATTLE_PROVOATION = 33179;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_RANK = 51497;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_RANK = (int)NET_ID_DEFINE.ID.ReqCampNewBattleRank;
     public const int NID_REQ_STARRANK_FORMSINFO = 33180;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GET = 51499;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_DATA = 51501;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GET = (int)NET_ID_DEFINE.ID.ReqCampNewBattleSelfTaskGet;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_DATA = (int)NET_ID_DEFINE.ID.ReqCampNewBattleSelfTaskData;
     public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GIFT = 33181;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_FULLHP = 51505;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_GHOST_INFO = 51507;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_FULLHP = (int)NET_ID_DEFINE.ID.ReqCampNewBattleFullHp;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_GHOST_INFO = (int)NET_ID_DEFINE.ID.ReqCampNewBattleGhostInfo;
     public const int NID_GAME_REQ_CAMPNEWBATTLE_GHOST_DELETE = 33182;
 }
 
@@ -829,12 +829,12 @@ public static class NtfMSG {
 }
 
 public static class ProtoIdDefine {
-    public const int ReqCampGrainInfo = 50689;
-    public const int ReqCampGrainStart = 50693;
-    public const int ReqCampGrainSelfCar = 50695;
-    public const int ReqCampActCampRank = 50185;
-    public const int ReqCampActRoleRank = 50187;
-    public const int ReqCampGrainRob = 50697;
+    public const int ReqCampGrainInfo = (int)NET_ID_DEFINE.ID.ReqCampGrainInfo;
+    public const int ReqCampGrainStart = (int)NET_ID_DEFINE.ID.ReqCampGrainStart;
+    public const int ReqCampGrainSelfCar = (int)NET_ID_DEFINE.ID.ReqCampGrainSelfCar;
+    public const int ReqCampActCampRank = (int)NET_ID_DEFINE.ID.ReqCampActCampRank;
+    public const int ReqCampActRoleRank = (int)NET_ID_DEFINE.ID.ReqCampActRoleRank;
+    public const int ReqCampGrainRob = (int)NET_ID_DEFINE.ID.ReqCampGrainRob;
 }
 
 public static class ProtoIndexes {
@@ -847,7 +847,7 @@ public static class ProtoIndexes {
     public const int S_ADDBLACK_RETURN = (int)NET_ID_DEFINE.ID.AckAddBlack;
     public const int S_DELBLACK_RETURN = (int)NET_ID_DEFINE.ID.AckDelBlack;
     public const int S_BLACKLIST_RETURN = (int)NET_ID_DEFINE.ID.AckBlackList;
-    public const int Ack_RolesFormInfo = 45576;
+    public const int Ack_RolesFormInfo = (int)NET_ID_DEFINE.ID.AckRolesFormInfo;
     public const int NG_ACKLEAGUECHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckLeagueChatLog;
     public const int SHOW_TIPS_MESSAGE = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const ushort S_CHATINFO_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqChatInfo;
