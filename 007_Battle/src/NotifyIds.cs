@@ -746,23 +746,23 @@ public static class ViewMsg {
 }
 
 public static class CMD2_T {
-    public const int CMD_SC_REQ_HERO_TRIALS = 0xBF02;
-    public const int CMD_SC_REQ_TRIALSITEM_DETAIL = 0xBF04;
-    public const int CMD_SC_TRIALSFIGHT = 0xBF06;
-    public const int CMD_SC_TRIALSSTOREDATA = 0xBF08;
-    public const int CMD_SC_ACKTRIALSCAMPHISTORYLIST = 0xBF0E;
-    public const int CMD_SC_OPEN_BOX = 0xBF10;
-    public const int CMD_SC_BUY_RELIVE = 0xBF12;
-    public const ushort CMD_CS_REQ_HERO_TRIALS = 0xBF01;
-    public const ushort CMD_CS_TRIALSRESET = 0xBF0B;
-    public const ushort CMD_CS_REQ_TRIALSITEM_DETAIL = 0xBF03;
-    public const ushort CMD_CS_TRIALSFIGHT = 0xBF05;
-    public const ushort CMD_CS_TRIALSBATTLEGROUND = 0xBF15;
-    public const ushort CMD_CS_TRIALSBATTLESUBMIT = 0xBF17;
-    public const ushort CMD_CS_TRIALSSTOREDATA = 0xBF07;
-    public const ushort CMD_CS_TRIALSSETCAMP = 0xBF09;
-    public const ushort CMD_CS_OPEN_BOX = 0xBF0F;
-    public const ushort CMD_CS_BUY_RELIVE = 0xBF11;
+    public const int CMD_SC_REQ_HERO_TRIALS = (int)NET_ID_DEFINE.ID.AckTrials;
+    public const int CMD_SC_REQ_TRIALSITEM_DETAIL = (int)NET_ID_DEFINE.ID.AckTrialsItemDetail;
+    public const int CMD_SC_TRIALSFIGHT = (int)NET_ID_DEFINE.ID.AckTrialsFight;
+    public const int CMD_SC_TRIALSSTOREDATA = (int)NET_ID_DEFINE.ID.AckTrialsStoreData;
+    public const int CMD_SC_ACKTRIALSCAMPHISTORYLIST = (int)NET_ID_DEFINE.ID.AckGetTRialsCampHistoryList;
+    public const int CMD_SC_OPEN_BOX = (int)NET_ID_DEFINE.ID.AckOpenBox;
+    public const int CMD_SC_BUY_RELIVE = (int)NET_ID_DEFINE.ID.AckBuyRelive;
+    public const ushort CMD_CS_REQ_HERO_TRIALS = (ushort)NET_ID_DEFINE.ID.ReqTrials;
+    public const ushort CMD_CS_TRIALSRESET = (ushort)NET_ID_DEFINE.ID.ReqTrialsRest;
+    public const ushort CMD_CS_REQ_TRIALSITEM_DETAIL = (ushort)NET_ID_DEFINE.ID.ReqTrialsItemDetail;
+    public const ushort CMD_CS_TRIALSFIGHT = (ushort)NET_ID_DEFINE.ID.ReqTrialsFight;
+    public const ushort CMD_CS_TRIALSBATTLEGROUND = (ushort)NET_ID_DEFINE.ID.ReqTrialsBattleGround;
+    public const ushort CMD_CS_TRIALSBATTLESUBMIT = (ushort)NET_ID_DEFINE.ID.ReqTrialsBattleSubmit;
+    public const ushort CMD_CS_TRIALSSTOREDATA = (ushort)NET_ID_DEFINE.ID.ReqTrialsStoreData;
+    public const ushort CMD_CS_TRIALSSETCAMP = (ushort)NET_ID_DEFINE.ID.ReqTrialsSetCamp;
+    public const ushort CMD_CS_OPEN_BOX = (ushort)NET_ID_DEFINE.ID.ReqOpenBox;
+    public const ushort CMD_CS_BUY_RELIVE = (ushort)NET_ID_DEFINE.ID.ReqBuyRelive;
 }
 
 public static class ClientMsg {
@@ -778,24 +778,24 @@ public static class DATA_NOTIFAICATION_TYPE {
 }
 
 public static class GSHeadCode {
-    public const int NAC_ACK_GET_STAR_BASE_INFO = 0xF002;
-    public const int NAC_ACK_GET_STAR_SWEET = 0xF004;
-    public const int NAC_ACK_GET_STAR_RESET = 0xF006;
-    public const int NAC_ACK_GET_STAR_GIFT = 0xF00E;
-    public const int NAC_ACK_GET_STAR_FIGHT = 0xF00A;
-    public const int NAC_ACK_GET_STAR_COMMIT_FIGHT = 0xF010;
-    public const int NAC_ACK_GET_STAR_FIGHT_LOG = 0xF00C;
-    public const int NAC_ACK_GET_STAR_RANK = 0xF012;
-    public const int NAC_ACK_GET_STAR_BATTLE_REPORT = 0xF014;
-    public const int NAC_REQ_GET_STAR_BASE_INFO = 0xF001;
-    public const int NAC_REQ_GET_STAR_SWEET = 0xF003;
-    public const int NAC_REQ_GET_STAR_RESET = 0xF005;
-    public const int NAC_REQ_GET_STAR_GIFT = 0xF00D;
-    public const int NAC_REQ_GET_STAR_FIGHT = 0xF009;
-    public const int NAC_REQ_GET_STAR_FIGHT_LOG = 0xF00B;
-    public const int NAC_REQ_GET_STAR_COMMIT_FIGHT = 0xF00F;
-    public const int NAC_REQ_GET_STAR_BATTLE_REPORT = 0xF013;
-    public const int NAC_REQ_GET_STAR_RANK = 0xF011;
+    public const int NAC_ACK_GET_STAR_BASE_INFO = (int)NET_ID_DEFINE.ID.AckGetStarBaseInfo;
+    public const int NAC_ACK_GET_STAR_SWEET = (int)NET_ID_DEFINE.ID.AckGetStarSweet;
+    public const int NAC_ACK_GET_STAR_RESET = (int)NET_ID_DEFINE.ID.AckGetStarReset;
+    public const int NAC_ACK_GET_STAR_GIFT = (int)NET_ID_DEFINE.ID.AckGetStarGift;
+    public const int NAC_ACK_GET_STAR_FIGHT = (int)NET_ID_DEFINE.ID.AckGetStarFight;
+    public const int NAC_ACK_GET_STAR_COMMIT_FIGHT = (int)NET_ID_DEFINE.ID.AckGetStarCommitFight;
+    public const int NAC_ACK_GET_STAR_FIGHT_LOG = (int)NET_ID_DEFINE.ID.AckGetStarFightLog;
+    public const int NAC_ACK_GET_STAR_RANK = (int)NET_ID_DEFINE.ID.AckGetStarRank;
+    public const int NAC_ACK_GET_STAR_BATTLE_REPORT = (int)NET_ID_DEFINE.ID.AckGetStarBattleReport;
+    public const int NAC_REQ_GET_STAR_BASE_INFO = (int)NET_ID_DEFINE.ID.ReqGetStarBaseInfo;
+    public const int NAC_REQ_GET_STAR_SWEET = (int)NET_ID_DEFINE.ID.ReqGetStarSweet;
+    public const int NAC_REQ_GET_STAR_RESET = (int)NET_ID_DEFINE.ID.ReqGetStarReset;
+    public const int NAC_REQ_GET_STAR_GIFT = (int)NET_ID_DEFINE.ID.ReqGetStarGift;
+    public const int NAC_REQ_GET_STAR_FIGHT = (int)NET_ID_DEFINE.ID.ReqGetStarFight;
+    public const int NAC_REQ_GET_STAR_FIGHT_LOG = (int)NET_ID_DEFINE.ID.ReqGetStarFightLog;
+    public const int NAC_REQ_GET_STAR_COMMIT_FIGHT = (int)NET_ID_DEFINE.ID.ReqGetStarCommitFight;
+    public const int NAC_REQ_GET_STAR_BATTLE_REPORT = (int)NET_ID_DEFINE.ID.ReqGetStarBattleReport;
+    public const int NAC_REQ_GET_STAR_RANK = (int)NET_ID_DEFINE.ID.ReqGetStarRank;
 }
 
 public static class MessageTypeDefine {
