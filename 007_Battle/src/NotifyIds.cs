@@ -41,8 +41,8 @@ public static class Cmd {
     public const int MSG_ACK_ARTIFACT_PRO_QIANGHUA = EventTypes.ACK_S2C_EQUIP_AUTO_WASH; // ArtifactProxy forwards the reply under its id
     public const int MSG_M2C_PLAYER_COUNT = (int)NET_ID_DEFINE.ID.GSNtyUpdateRoleInfo;
     public const int MSG_SHOW_CONTENT = GameCommand.SHOW_ERRORCODESTRINGTIPS;
-    public const int MSG_ACK_LEAGUEFLAGINFO = 52015;
-    public const int MSG_ACK_UPLEAGUEFLAG = 51995;
+    public const int MSG_ACK_LEAGUEFLAGINFO = (int)NET_ID_DEFINE.ID.AckLeagueFlagInfo;
+    public const int MSG_ACK_UPLEAGUEFLAG = (int)NET_ID_DEFINE.ID.AckUpLeagueFlag;
 }
 
 public static class CommandList {
@@ -88,21 +88,21 @@ public static class CommandList {
     public const int PackDrop = (int)NET_ID_DEFINE.ID.AckBagItemCombine;
     public const int ViewShowError = GameCommand.PLAY_ITEM_COIN_COLLECT;
     public const int NG_ACK_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.AckGetRecruitInfo;
-    public const int NG_ACK_HERO_RECRUIT = 0xCA04;
+    public const int NG_ACK_HERO_RECRUIT = (int)NET_ID_DEFINE.ID.AckRecruit;
     public const int NG_ACK_HERO_RECRUIT_YUANBAO = 0xCA06;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 0xCA24;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 0xCA22;
-    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 0xCA20;
-    public const int NG_ACK_MAGICAL_BOX_INFO = 56834;
-    public const int NG_ACK_MAGICAL_BOX = 56836;
-    public const int NG_REQ_HERO_RECRUIT = 0xCA03;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = (int)NET_ID_DEFINE.ID.AckActiveRecruit;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = (int)NET_ID_DEFINE.ID.AckActiveRecruitReward;
+    public const int NG_ACK_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.AckActiveRecruitInfo;
+    public const int NG_ACK_MAGICAL_BOX_INFO = (int)NET_ID_DEFINE.ID.AckMagicalBoxInfo;
+    public const int NG_ACK_MAGICAL_BOX = (int)NET_ID_DEFINE.ID.AckMagicalBox;
+    public const int NG_REQ_HERO_RECRUIT = (int)NET_ID_DEFINE.ID.ReqRecruit;
     public const int NF_REQ_HERO_RECRUIT_YUANBAO = 0xCA05;
     public const int NG_REQ_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.ReqGetRecruitInfo;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = 0xCA23;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = 0xCA21;
-    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = 0xCA1F;
-    public const int NG_REQ_MAGICAL_BOX = 56835;
-    public const int NG_REQ_MAGICAL_BOX_INFO = 56833;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_HERO = (int)NET_ID_DEFINE.ID.ReqActiveRecruit;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_REWARD = (int)NET_ID_DEFINE.ID.ReqActiveRecruitReward;
+    public const int NG_REQ_ACTIVE_MASSIVE_HERO_RECRUIT_INFO = (int)NET_ID_DEFINE.ID.ReqActiveRecruitInfo;
+    public const int NG_REQ_MAGICAL_BOX = (int)NET_ID_DEFINE.ID.ReqMagicalBox;
+    public const int NG_REQ_MAGICAL_BOX_INFO = (int)NET_ID_DEFINE.ID.ReqMagicalBoxInfo;
 }
 
 public static class EGameEvent {
@@ -142,27 +142,27 @@ public static class EventID {
 }
 
 public static class EventTypes {
-    public const int ACK_S2C_EQUIP_LIST = 0xDD02;
+    public const int ACK_S2C_EQUIP_LIST = (int)NET_ID_DEFINE.ID.AckEquipList;
     public const int ACK_S2C_EQUIP_CHANGE_EQUIP_BODY = 0xDD04;
-    public const int ACK_S2C_EQUIP_STRENGTH = 0xDD06;
-    public const int ACK_S2C_EQUIP_STAR = 0xDD08;
-    public const int ACK_S2C_EQUIP_WASH = 0xDD0A;
-    public const int ACK_S2C_EQUIP_SAVE_WASH_PROPERTY = 0xDD0C;
-    public const int ACK_S2C_EQUIP_COMPOUND = 0xDD0E;
-    public const int ACK_S2C_EQUIP_DEL_EQUIP = 0xDD11;
-    public const int ACK_S2C_EQUIP_INHERIT = 0xDD13;
-    public const int ACK_S2C_EQUIP_WEAR_EQUIP = 0xDD15;
-    public const int ACK_S2C_EQUIP_AUTO_WASH = 0xDD17;
-    public const int REQ_C2S_EQUIP_LIST = 0xDD01;
+    public const int ACK_S2C_EQUIP_STRENGTH = (int)NET_ID_DEFINE.ID.AckEquipStrength;
+    public const int ACK_S2C_EQUIP_STAR = (int)NET_ID_DEFINE.ID.AckEquipStar;
+    public const int ACK_S2C_EQUIP_WASH = (int)NET_ID_DEFINE.ID.AckEquipWash;
+    public const int ACK_S2C_EQUIP_SAVE_WASH_PROPERTY = (int)NET_ID_DEFINE.ID.AckEquipSaveWashProperty;
+    public const int ACK_S2C_EQUIP_COMPOUND = (int)NET_ID_DEFINE.ID.AckEquipCompound;
+    public const int ACK_S2C_EQUIP_DEL_EQUIP = (int)NET_ID_DEFINE.ID.AckDelEquipOneOrMore;
+    public const int ACK_S2C_EQUIP_INHERIT = (int)NET_ID_DEFINE.ID.AckEquipInherit;
+    public const int ACK_S2C_EQUIP_WEAR_EQUIP = (int)NET_ID_DEFINE.ID.AckWearEquip;
+    public const int ACK_S2C_EQUIP_AUTO_WASH = (int)NET_ID_DEFINE.ID.AckEquipAutoWash;
+    public const int REQ_C2S_EQUIP_LIST = (int)NET_ID_DEFINE.ID.ReqEquipList;
     public const int REQ_C2S_EQUIP_CHANGE_EQUIP_BODY = 0xDD03;
-    public const int REQ_C2S_EQUIP_STRENGTH = 0xDD05;
-    public const int REQ_C2S_EQUIP_STAR = 0xDD07;
-    public const int REQ_C2S_EQUIP_WASH = 0xDD09;
-    public const int REQ_C2S_EQUIP_SAVE_WASH_PROPERTY = 0xDD0B;
-    public const int REQ_C2S_EQUIP_COMPOUND = 0xDD0D;
-    public const int REQ_C2S_EQUIP_INHERIT = 0xDD12;
-    public const int REQ_C2S_EQUIP_WEAR_EQUIP = 0xDD14;
-    public const int REQ_C2S_EQUIP_AUTO_WASH = 0xDD16;
+    public const int REQ_C2S_EQUIP_STRENGTH = (int)NET_ID_DEFINE.ID.ReqEquipStrength;
+    public const int REQ_C2S_EQUIP_STAR = (int)NET_ID_DEFINE.ID.ReqEquipStar;
+    public const int REQ_C2S_EQUIP_WASH = (int)NET_ID_DEFINE.ID.ReqEquipWash;
+    public const int REQ_C2S_EQUIP_SAVE_WASH_PROPERTY = (int)NET_ID_DEFINE.ID.ReqEquipSaveWashProperty;
+    public const int REQ_C2S_EQUIP_COMPOUND = (int)NET_ID_DEFINE.ID.ReqEquipCompound;
+    public const int REQ_C2S_EQUIP_INHERIT = (int)NET_ID_DEFINE.ID.ReqEquipInherit;
+    public const int REQ_C2S_EQUIP_WEAR_EQUIP = (int)NET_ID_DEFINE.ID.ReqWearEquip;
+    public const int REQ_C2S_EQUIP_AUTO_WASH = (int)NET_ID_DEFINE.ID.ReqEquipAutoWash;
 }
 
 public static class GUINotifyID {
@@ -178,67 +178,67 @@ public static class GameCommand {
     public const int SHOW_COINBUYTIPS = (int)NOTIFY_ID_DEFINE.ID.CoinToBuyAndUseTips;
     public const int PLAY_ITEM_COIN_COLLECT = (int)NOTIFY_ID_DEFINE.ID.ItemCoinCollectAnim;
     public const int NGAckGetMountInfo = (int)NET_ID_DEFINE.ID.AckGetMount;
-    public const int NGAckUpMountEquip = 46858;
-    public const int NGAckFeedMount = 46856;
-    public const int NGAckUnMount = 46854;
-    public const int NGAckUpMount = 46852;
-    public const int NGAckChangeSkin = 46860;
+    public const int NGAckUpMountEquip = (int)NET_ID_DEFINE.ID.AckUpMountEquip;
+    public const int NGAckFeedMount = (int)NET_ID_DEFINE.ID.AckFeedMount;
+    public const int NGAckUnMount = (int)NET_ID_DEFINE.ID.AckUnMount;
+    public const int NGAckUpMount = (int)NET_ID_DEFINE.ID.AckUpMount;
+    public const int NGAckChangeSkin = (int)NET_ID_DEFINE.ID.AckChangeSkin;
     public const int NGAckUpgradeStar = (int)NET_ID_DEFINE.ID.AckMountUpgradeStar;
     public const int NGAckUpgradeGrade = (int)NET_ID_DEFINE.ID.AckMountUpgradeGrade;
     public const int NGReqGetMountInfo = (int)NET_ID_DEFINE.ID.ReqGetMount;
-    public const int NGReqUpMount = 46851;
-    public const int NGReqUnMount = 46853;
-    public const int NGReqFeedMount = 46855;
-    public const int NGReqUpMountEquip = 46857;
-    public const int NGReqChangeSkin = 46859;
+    public const int NGReqUpMount = (int)NET_ID_DEFINE.ID.ReqUpMount;
+    public const int NGReqUnMount = (int)NET_ID_DEFINE.ID.ReqUnMount;
+    public const int NGReqFeedMount = (int)NET_ID_DEFINE.ID.ReqFeedMount;
+    public const int NGReqUpMountEquip = (int)NET_ID_DEFINE.ID.ReqUpMountEquip;
+    public const int NGReqChangeSkin = (int)NET_ID_DEFINE.ID.ReqChangeSkin;
     public const int NGReqUpgradeStar = (int)NET_ID_DEFINE.ID.ReqMountUpgradeStar;
     public const int NGReqUpgradeGrade = (int)NET_ID_DEFINE.ID.ReqMountUpgradeGrade;
-    public const int NGAckCampJoin = 50180;
+    public const int NGAckCampJoin = (int)NET_ID_DEFINE.ID.AckCampJoin;
     public const int GSTRolesShowInfo = (int)NET_ID_DEFINE.ID.AckRolesShowInfo;
-    public const int NGAckCampActCampRank = 50186;
-    public const int NGAckCampActRoleRank = 50188;
+    public const int NGAckCampActCampRank = (int)NET_ID_DEFINE.ID.AckCampActCampRank;
+    public const int NGAckCampActRoleRank = (int)NET_ID_DEFINE.ID.AckCampActRoleRank;
     public const int NGAckCampSelfTitle = (int)NET_ID_DEFINE.ID.AckSelfTitle;
-    public const int NGAckCampActs = 50178;
-    public const int NGAckCampCloseActs = 50303;
-    public const int NGAckCampTurnItems = 50434;
-    public const int NGAckCampTurnEvent = 50436;
-    public const int NGAckCampTurnRoll = 50438;
-    public const int NGAckCampFightSelf = 51458;
-    public const int NGAckCampFightSelect = 51460;
-    public const int NGAckCampFightTarget = 51462;
-    public const int NGAckCampFightRecord = 51464;
-    public const int NtyCampFightRecord = 51465;
-    public const int NGAckLeaguePveList = 51997;
+    public const int NGAckCampActs = (int)NET_ID_DEFINE.ID.AckCampActs;
+    public const int NGAckCampCloseActs = (int)NET_ID_DEFINE.ID.AckCampCloseActs;
+    public const int NGAckCampTurnItems = (int)NET_ID_DEFINE.ID.AckCampTurnItems;
+    public const int NGAckCampTurnEvent = (int)NET_ID_DEFINE.ID.AckCampTurnEvent;
+    public const int NGAckCampTurnRoll = (int)NET_ID_DEFINE.ID.AckCampTurnRoll;
+    public const int NGAckCampFightSelf = (int)NET_ID_DEFINE.ID.AckCampFightSelf;
+    public const int NGAckCampFightSelect = (int)NET_ID_DEFINE.ID.AckCampFightSelect;
+    public const int NGAckCampFightTarget = (int)NET_ID_DEFINE.ID.AckCampFightTarget;
+    public const int NGAckCampFightRecord = (int)NET_ID_DEFINE.ID.AckCampFightRecord;
+    public const int NtyCampFightRecord = (int)NET_ID_DEFINE.ID.NtyCampFightRecord;
+    public const int NGAckLeaguePveList = (int)NET_ID_DEFINE.ID.AckLeaguePveList;
     public const int NGReqReadGangSignAllInfo = 32912;
-    public const int NGAckFightLeaguePve = 52003;
+    public const int NGAckFightLeaguePve = (int)NET_ID_DEFINE.ID.AckFightLeaguePve;
     public const int NGAckCampTrunOpen = (int)NET_ID_DEFINE.ID.NtyCampTurnRankOpen;
-    public const int NGAckCampActSelfRank = 50190;
-    public const int NtyCampStreakRecord = 51583;
-    public const int NtySelfScore = 50302;
-    public const int NGAckCampRolesNum = 50192;
-    public const int NGAckCampTitles = 50194;
-    public const int NGAckCampScores = 50196;
-    public const int NGReqCampScores = 50195;
-    public const int NGReqCampTitles = 50193;
-    public const int NGReqCampRolesNum = 50191;
-    public const int NGReqCampActRoleRank = 50187;
+    public const int NGAckCampActSelfRank = (int)NET_ID_DEFINE.ID.AckCampActSelfRank;
+    public const int NtyCampStreakRecord = (int)NET_ID_DEFINE.ID.NtyCampStreakRecord;
+    public const int NtySelfScore = (int)NET_ID_DEFINE.ID.NtySelfScore;
+    public const int NGAckCampRolesNum = (int)NET_ID_DEFINE.ID.AckCampRolesNum;
+    public const int NGAckCampTitles = (int)NET_ID_DEFINE.ID.AckCampTitles;
+    public const int NGAckCampScores = (int)NET_ID_DEFINE.ID.AckCampScores;
+    public const int NGReqCampScores = (int)NET_ID_DEFINE.ID.ReqCampScores;
+    public const int NGReqCampTitles = (int)NET_ID_DEFINE.ID.ReqCampTitles;
+    public const int NGReqCampRolesNum = (int)NET_ID_DEFINE.ID.ReqCampRolesNum;
+    public const int NGReqCampActRoleRank = (int)NET_ID_DEFINE.ID.ReqCampActRoleRank;
     public const int NGAckCampActRank = 32914;
-    public const int NGReqCampActCampRank = 50185;
-    public const int NGReqCampJoin = 50179;
-    public const int GSTReqRolesShowInfo = 45573;
+    public const int NGReqCampActCampRank = (int)NET_ID_DEFINE.ID.ReqCampActCampRank;
+    public const int NGReqCampJoin = (int)NET_ID_DEFINE.ID.ReqCampJoin;
+    public const int GSTReqRolesShowInfo = (int)NET_ID_DEFINE.ID.ReqRolesShowInfo;
     public const int WeeklyRankWnd_EVENT_UPDATEFORM = 32915; // sent by CampProxy.cs, heard by no window in the project
-    public const int NGReqCampTurnItems = 50433;
-    public const int NGReqCampTurnEvent = 50435;
+    public const int NGReqCampTurnItems = (int)NET_ID_DEFINE.ID.ReqCampTurnItems;
+    public const int NGReqCampTurnEvent = (int)NET_ID_DEFINE.ID.ReqCampTurnEvent;
     public const int NGReqInstanceDrop = GameCommand.PLAY_ITEM_COIN_COLLECT;
-    public const int NGReqCampTurnRoll = 50437;
-    public const int NGReqCampFightSelf = 51457;
-    public const int NGReqCampFightSelect = 51459;
-    public const int NGReqCampFightRecord = 51463;
-    public const int NGReqCampFightTarget = 51461;
-    public const int NGReqCampActSelfRank = 50189;
-    public const int NGReqLeaguePveList = 51996;
-    public const int NGReqOpenLeaguePve = 51998;
-    public const int NGReqFightLeaguePve = 52002;
+    public const int NGReqCampTurnRoll = (int)NET_ID_DEFINE.ID.ReqCampTurnRoll;
+    public const int NGReqCampFightSelf = (int)NET_ID_DEFINE.ID.ReqCampFightSelf;
+    public const int NGReqCampFightSelect = (int)NET_ID_DEFINE.ID.ReqCampFightSelect;
+    public const int NGReqCampFightRecord = (int)NET_ID_DEFINE.ID.ReqCampFightRecord;
+    public const int NGReqCampFightTarget = (int)NET_ID_DEFINE.ID.ReqCampFightTarget;
+    public const int NGReqCampActSelfRank = (int)NET_ID_DEFINE.ID.ReqCampActSelfRank;
+    public const int NGReqLeaguePveList = (int)NET_ID_DEFINE.ID.ReqLeaguePveList;
+    public const int NGReqOpenLeaguePve = (int)NET_ID_DEFINE.ID.ReqOpenLeaguePve;
+    public const int NGReqFightLeaguePve = (int)NET_ID_DEFINE.ID.ReqFightLeaguePve;
     public const int WARNING_MSG = GameCommand.SHOW_ERRORCODESTRINGTIPS;
 }
 
@@ -252,7 +252,7 @@ public static class GameCommandList {
     public const int SET_CHAT_RESET = 32924; // heard by LeagueCityWnd.cs, sent by no code in the project
     public const int SET_CHAT_RESET_NEW = 32925; // heard by LeagueCityWnd.cs, sent by no code in the project
     public const int SET_CHAT_RPG = 32926; // heard by LeagueCityWnd.cs, sent by no code in the project
-    public const int ACK_ROLES_SHOWINFO = 45574;
+    public const int ACK_ROLES_SHOWINFO = (int)NET_ID_DEFINE.ID.AckRolesShowInfo;
     public const int SET_CHAT_RESET_MAGICBOX = 32927; // heard by LeagueCityWnd.cs, sent by no code in the project
     public const int SYN_ROLES_USESTONES = 32928; // heard by LeagueCityWnd.cs, sent by no code in the project
     public const int HERO_TRIAL_TOLLGATE = CMD2_T.CMD_SC_REQ_HERO_TRIALS; // HeroTrialProxy forwards the replies under their ids
@@ -580,41 +580,41 @@ public static class NtyCmd {
 }
 
 public static class ProtocolID {
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_INITDATA = 51478;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_START_FIND = 51480;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA = 51482;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_HIT = 51486;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA = 51488;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK = 51490;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT = 51492;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM = 51494;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_INITDATA = (int)NET_ID_DEFINE.ID.AckCampNewBattleInitData;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_START_FIND = (int)NET_ID_DEFINE.ID.AckCampNewBattleStartFind;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEGROUPDATA = (int)NET_ID_DEFINE.ID.AckCampNewBattleOneGroupData;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_HIT = (int)NET_ID_DEFINE.ID.AckCampNewBattleHit;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_ONEPOINTDATA = (int)NET_ID_DEFINE.ID.AckCampNewBattleOnePointData;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASK = (int)NET_ID_DEFINE.ID.AckCampNewBattleNationalTask;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_NATIONALTASKGETGIFT = (int)NET_ID_DEFINE.ID.AckCampNewBattleNationalTaskGetGift;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_PUTPHANTOM = (int)NET_ID_DEFINE.ID.AckCampNewBattlePutPhantom;
     public const int NID_GAME_ACK_CAMPNEWBATTLE_PROVOATION = 33175;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_RANK = 51498;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET = 51500;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA = 51502;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_RANK = (int)NET_ID_DEFINE.ID.AckCampNewBattleRank;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GET = (int)NET_ID_DEFINE.ID.AckCampNewBattleSelfTaskGet;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_DATA = (int)NET_ID_DEFINE.ID.AckCampNewBattleSelfTaskData;
     public const int NID_GAME_ACK_CAMPNEWBATTLE_SELFTASK_GIFT = 33176;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_FULLHP = 51506;
-    public const int NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO = 51508;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_FULLHP = (int)NET_ID_DEFINE.ID.AckCampNewBattleFullHp;
+    public const int NID_GAME_ACK_CAMPNEWBATTLE_GHOST_INFO = (int)NET_ID_DEFINE.ID.AckCampNewBattleGhostInfo;
     public const int NID_GAME_ACK_CAMPNEWBATTLE_GHOST_DELETE = 33177;
-    public const int NID_ACK_ROLE_FORMSINFO = 45578;
+    public const int NID_ACK_ROLE_FORMSINFO = (int)NET_ID_DEFINE.ID.AckRoleFormsInfo;
     public const int NID_GAME_ACK_Matrix1 = 33178;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_INITDATA = 51477;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_START_FIND = 51479;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEGROUPDATA = 51481;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_CHANGESIGN = 51483;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_HIT = 51485;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEPOINTDATA = 51487;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASK = 51489;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASKGETGIFT = 51491;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_PUTPHANTOM = 51493;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_INITDATA = (int)NET_ID_DEFINE.ID.ReqCampNewBattleInitData;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_START_FIND = (int)NET_ID_DEFINE.ID.ReqCampNewBattleStartFind;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEGROUPDATA = (int)NET_ID_DEFINE.ID.ReqCampNewBattleOneGroupData;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_CHANGESIGN = (int)NET_ID_DEFINE.ID.ReqCampNewBattleChangeSign;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_HIT = (int)NET_ID_DEFINE.ID.ReqCampNewBattleHit;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_ONEPOINTDATA = (int)NET_ID_DEFINE.ID.ReqCampNewBattleOnePointData;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASK = (int)NET_ID_DEFINE.ID.ReqCampNewBattleNationalTask;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_NATIONALTASKGETGIFT = (int)NET_ID_DEFINE.ID.ReqCampNewBattleNationalTaskGetGift;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_PUTPHANTOM = (int)NET_ID_DEFINE.ID.ReqCampNewBattlePutPhantom;
     public const int NID_GAME_REQ_CAMPNEWBATTLE_PROVOATION = 33179;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_RANK = 51497;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_RANK = (int)NET_ID_DEFINE.ID.ReqCampNewBattleRank;
     public const int NID_REQ_STARRANK_FORMSINFO = 33180;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GET = 51499;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_DATA = 51501;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GET = (int)NET_ID_DEFINE.ID.ReqCampNewBattleSelfTaskGet;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_DATA = (int)NET_ID_DEFINE.ID.ReqCampNewBattleSelfTaskData;
     public const int NID_GAME_REQ_CAMPNEWBATTLE_SELFTASK_GIFT = 33181;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_FULLHP = 51505;
-    public const int NID_GAME_REQ_CAMPNEWBATTLE_GHOST_INFO = 51507;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_FULLHP = (int)NET_ID_DEFINE.ID.ReqCampNewBattleFullHp;
+    public const int NID_GAME_REQ_CAMPNEWBATTLE_GHOST_INFO = (int)NET_ID_DEFINE.ID.ReqCampNewBattleGhostInfo;
     public const int NID_GAME_REQ_CAMPNEWBATTLE_GHOST_DELETE = 33182;
 }
 
@@ -746,23 +746,23 @@ public static class ViewMsg {
 }
 
 public static class CMD2_T {
-    public const int CMD_SC_REQ_HERO_TRIALS = 0xBF02;
-    public const int CMD_SC_REQ_TRIALSITEM_DETAIL = 0xBF04;
-    public const int CMD_SC_TRIALSFIGHT = 0xBF06;
-    public const int CMD_SC_TRIALSSTOREDATA = 0xBF08;
-    public const int CMD_SC_ACKTRIALSCAMPHISTORYLIST = 0xBF0E;
-    public const int CMD_SC_OPEN_BOX = 0xBF10;
-    public const int CMD_SC_BUY_RELIVE = 0xBF12;
-    public const ushort CMD_CS_REQ_HERO_TRIALS = 0xBF01;
-    public const ushort CMD_CS_TRIALSRESET = 0xBF0B;
-    public const ushort CMD_CS_REQ_TRIALSITEM_DETAIL = 0xBF03;
-    public const ushort CMD_CS_TRIALSFIGHT = 0xBF05;
-    public const ushort CMD_CS_TRIALSBATTLEGROUND = 0xBF15;
-    public const ushort CMD_CS_TRIALSBATTLESUBMIT = 0xBF17;
-    public const ushort CMD_CS_TRIALSSTOREDATA = 0xBF07;
-    public const ushort CMD_CS_TRIALSSETCAMP = 0xBF09;
-    public const ushort CMD_CS_OPEN_BOX = 0xBF0F;
-    public const ushort CMD_CS_BUY_RELIVE = 0xBF11;
+    public const int CMD_SC_REQ_HERO_TRIALS = (int)NET_ID_DEFINE.ID.AckTrials;
+    public const int CMD_SC_REQ_TRIALSITEM_DETAIL = (int)NET_ID_DEFINE.ID.AckTrialsItemDetail;
+    public const int CMD_SC_TRIALSFIGHT = (int)NET_ID_DEFINE.ID.AckTrialsFight;
+    public const int CMD_SC_TRIALSSTOREDATA = (int)NET_ID_DEFINE.ID.AckTrialsStoreData;
+    public const int CMD_SC_ACKTRIALSCAMPHISTORYLIST = (int)NET_ID_DEFINE.ID.AckGetTRialsCampHistoryList;
+    public const int CMD_SC_OPEN_BOX = (int)NET_ID_DEFINE.ID.AckOpenBox;
+    public const int CMD_SC_BUY_RELIVE = (int)NET_ID_DEFINE.ID.AckBuyRelive;
+    public const ushort CMD_CS_REQ_HERO_TRIALS = (ushort)NET_ID_DEFINE.ID.ReqTrials;
+    public const ushort CMD_CS_TRIALSRESET = (ushort)NET_ID_DEFINE.ID.ReqTrialsRest;
+    public const ushort CMD_CS_REQ_TRIALSITEM_DETAIL = (ushort)NET_ID_DEFINE.ID.ReqTrialsItemDetail;
+    public const ushort CMD_CS_TRIALSFIGHT = (ushort)NET_ID_DEFINE.ID.ReqTrialsFight;
+    public const ushort CMD_CS_TRIALSBATTLEGROUND = (ushort)NET_ID_DEFINE.ID.ReqTrialsBattleGround;
+    public const ushort CMD_CS_TRIALSBATTLESUBMIT = (ushort)NET_ID_DEFINE.ID.ReqTrialsBattleSubmit;
+    public const ushort CMD_CS_TRIALSSTOREDATA = (ushort)NET_ID_DEFINE.ID.ReqTrialsStoreData;
+    public const ushort CMD_CS_TRIALSSETCAMP = (ushort)NET_ID_DEFINE.ID.ReqTrialsSetCamp;
+    public const ushort CMD_CS_OPEN_BOX = (ushort)NET_ID_DEFINE.ID.ReqOpenBox;
+    public const ushort CMD_CS_BUY_RELIVE = (ushort)NET_ID_DEFINE.ID.ReqBuyRelive;
 }
 
 public static class ClientMsg {
@@ -778,24 +778,24 @@ public static class DATA_NOTIFAICATION_TYPE {
 }
 
 public static class GSHeadCode {
-    public const int NAC_ACK_GET_STAR_BASE_INFO = 0xF002;
-    public const int NAC_ACK_GET_STAR_SWEET = 0xF004;
-    public const int NAC_ACK_GET_STAR_RESET = 0xF006;
-    public const int NAC_ACK_GET_STAR_GIFT = 0xF00E;
-    public const int NAC_ACK_GET_STAR_FIGHT = 0xF00A;
-    public const int NAC_ACK_GET_STAR_COMMIT_FIGHT = 0xF010;
-    public const int NAC_ACK_GET_STAR_FIGHT_LOG = 0xF00C;
-    public const int NAC_ACK_GET_STAR_RANK = 0xF012;
-    public const int NAC_ACK_GET_STAR_BATTLE_REPORT = 0xF014;
-    public const int NAC_REQ_GET_STAR_BASE_INFO = 0xF001;
-    public const int NAC_REQ_GET_STAR_SWEET = 0xF003;
-    public const int NAC_REQ_GET_STAR_RESET = 0xF005;
-    public const int NAC_REQ_GET_STAR_GIFT = 0xF00D;
-    public const int NAC_REQ_GET_STAR_FIGHT = 0xF009;
-    public const int NAC_REQ_GET_STAR_FIGHT_LOG = 0xF00B;
-    public const int NAC_REQ_GET_STAR_COMMIT_FIGHT = 0xF00F;
-    public const int NAC_REQ_GET_STAR_BATTLE_REPORT = 0xF013;
-    public const int NAC_REQ_GET_STAR_RANK = 0xF011;
+    public const int NAC_ACK_GET_STAR_BASE_INFO = (int)NET_ID_DEFINE.ID.AckGetStarBaseInfo;
+    public const int NAC_ACK_GET_STAR_SWEET = (int)NET_ID_DEFINE.ID.AckGetStarSweet;
+    public const int NAC_ACK_GET_STAR_RESET = (int)NET_ID_DEFINE.ID.AckGetStarReset;
+    public const int NAC_ACK_GET_STAR_GIFT = (int)NET_ID_DEFINE.ID.AckGetStarGift;
+    public const int NAC_ACK_GET_STAR_FIGHT = (int)NET_ID_DEFINE.ID.AckGetStarFight;
+    public const int NAC_ACK_GET_STAR_COMMIT_FIGHT = (int)NET_ID_DEFINE.ID.AckGetStarCommitFight;
+    public const int NAC_ACK_GET_STAR_FIGHT_LOG = (int)NET_ID_DEFINE.ID.AckGetStarFightLog;
+    public const int NAC_ACK_GET_STAR_RANK = (int)NET_ID_DEFINE.ID.AckGetStarRank;
+    public const int NAC_ACK_GET_STAR_BATTLE_REPORT = (int)NET_ID_DEFINE.ID.AckGetStarBattleReport;
+    public const int NAC_REQ_GET_STAR_BASE_INFO = (int)NET_ID_DEFINE.ID.ReqGetStarBaseInfo;
+    public const int NAC_REQ_GET_STAR_SWEET = (int)NET_ID_DEFINE.ID.ReqGetStarSweet;
+    public const int NAC_REQ_GET_STAR_RESET = (int)NET_ID_DEFINE.ID.ReqGetStarReset;
+    public const int NAC_REQ_GET_STAR_GIFT = (int)NET_ID_DEFINE.ID.ReqGetStarGift;
+    public const int NAC_REQ_GET_STAR_FIGHT = (int)NET_ID_DEFINE.ID.ReqGetStarFight;
+    public const int NAC_REQ_GET_STAR_FIGHT_LOG = (int)NET_ID_DEFINE.ID.ReqGetStarFightLog;
+    public const int NAC_REQ_GET_STAR_COMMIT_FIGHT = (int)NET_ID_DEFINE.ID.ReqGetStarCommitFight;
+    public const int NAC_REQ_GET_STAR_BATTLE_REPORT = (int)NET_ID_DEFINE.ID.ReqGetStarBattleReport;
+    public const int NAC_REQ_GET_STAR_RANK = (int)NET_ID_DEFINE.ID.ReqGetStarRank;
 }
 
 public static class MessageTypeDefine {
@@ -829,12 +829,12 @@ public static class NtfMSG {
 }
 
 public static class ProtoIdDefine {
-    public const int ReqCampGrainInfo = 50689;
-    public const int ReqCampGrainStart = 50693;
-    public const int ReqCampGrainSelfCar = 50695;
-    public const int ReqCampActCampRank = 50185;
-    public const int ReqCampActRoleRank = 50187;
-    public const int ReqCampGrainRob = 50697;
+    public const int ReqCampGrainInfo = (int)NET_ID_DEFINE.ID.ReqCampGrainInfo;
+    public const int ReqCampGrainStart = (int)NET_ID_DEFINE.ID.ReqCampGrainStart;
+    public const int ReqCampGrainSelfCar = (int)NET_ID_DEFINE.ID.ReqCampGrainSelfCar;
+    public const int ReqCampActCampRank = (int)NET_ID_DEFINE.ID.ReqCampActCampRank;
+    public const int ReqCampActRoleRank = (int)NET_ID_DEFINE.ID.ReqCampActRoleRank;
+    public const int ReqCampGrainRob = (int)NET_ID_DEFINE.ID.ReqCampGrainRob;
 }
 
 public static class ProtoIndexes {
@@ -847,7 +847,7 @@ public static class ProtoIndexes {
     public const int S_ADDBLACK_RETURN = (int)NET_ID_DEFINE.ID.AckAddBlack;
     public const int S_DELBLACK_RETURN = (int)NET_ID_DEFINE.ID.AckDelBlack;
     public const int S_BLACKLIST_RETURN = (int)NET_ID_DEFINE.ID.AckBlackList;
-    public const int Ack_RolesFormInfo = 45576;
+    public const int Ack_RolesFormInfo = (int)NET_ID_DEFINE.ID.AckRolesFormInfo;
     public const int NG_ACKLEAGUECHATLOG_RETURN = (int)NET_ID_DEFINE.ID.AckLeagueChatLog;
     public const int SHOW_TIPS_MESSAGE = GameCommand.SHOW_ERRORCODESTRINGTIPS;
     public const ushort S_CHATINFO_REQUEST = (ushort)NET_ID_DEFINE.ID.ReqChatInfo;
