@@ -801,8 +801,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleKillAward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Num = newField;
+            instance.Num = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -903,8 +902,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattlePersonalTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -922,8 +920,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattlePersonalTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskType = newField;
+            instance.TaskType = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -931,8 +928,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattlePersonalTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value1 = newField;
+            instance.Value1 = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -940,8 +936,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattlePersonalTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value2 = newField;
+            instance.Value2 = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -1016,8 +1011,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSlot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1025,8 +1019,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSlot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.UnlockLevel = newField;
+            instance.UnlockLevel = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1034,8 +1027,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSlot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.UnlockVip = newField;
+            instance.UnlockVip = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1110,8 +1102,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSpot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1139,8 +1130,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSpot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.InitialCountry = newField;
+            instance.InitialCountry = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1205,8 +1195,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSpotLine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1315,8 +1304,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1344,8 +1332,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskType = newField;
+            instance.TaskType = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1353,8 +1340,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value1 = newField;
+            instance.Value1 = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -1362,8 +1348,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value2 = newField;
+            instance.Value2 = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -1451,8 +1436,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTaskOpen();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.OpenTime = newField;
+            instance.OpenTime = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1584,8 +1568,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1593,8 +1576,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.DropId = newField;
+            instance.DropId = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1619,8 +1601,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value = newField;
+            instance.Value = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1714,8 +1695,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1733,8 +1713,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.GrainType = newField;
+            instance.GrainType = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -1742,8 +1721,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RewardNum = newField;
+            instance.RewardNum = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1751,8 +1729,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobRewardNum = newField;
+            instance.RobRewardNum = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -1760,8 +1737,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.NextGrain = newField;
+            instance.NextGrain = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -1769,8 +1745,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PayType = newField;
+            instance.PayType = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -1778,8 +1753,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PayNum = newField;
+            instance.PayNum = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1873,8 +1847,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1892,8 +1865,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MineNum = newField;
+            instance.MineNum = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -1901,8 +1873,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PayType = newField;
+            instance.PayType = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1910,8 +1881,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PayNum = newField;
+            instance.PayNum = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -1919,8 +1889,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Produce = newField;
+            instance.Produce = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -1928,8 +1897,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobReward = newField;
+            instance.RobReward = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -1937,8 +1905,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobExtraDiamond = newField;
+            instance.RobExtraDiamond = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2042,8 +2009,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Id = newField;
+            instance.Id = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2051,8 +2017,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MineType = newField;
+            instance.MineType = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2060,8 +2025,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PlayerLevel = newField;
+            instance.PlayerLevel = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -2086,8 +2050,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ScoreRate = newField;
+            instance.ScoreRate = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -2095,8 +2058,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MaxNum = newField;
+            instance.MaxNum = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -2104,8 +2066,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobedRate = newField;
+            instance.RobedRate = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -2113,8 +2074,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.DropBox = newField;
+            instance.DropBox = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -2122,8 +2082,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.DropRatio = newField;
+            instance.DropRatio = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2181,8 +2140,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineScore();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2190,8 +2148,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineScore();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ScoreRate = newField;
+            instance.ScoreRate = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2199,8 +2156,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineScore();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.WinScore = newField;
+            instance.WinScore = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2258,8 +2214,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUnlock();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2267,8 +2222,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUnlock();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RequiredLevel = newField;
+            instance.RequiredLevel = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2276,8 +2230,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUnlock();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RequiredVipLevel = newField;
+            instance.RequiredVipLevel = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2357,8 +2310,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Id = newField;
+            instance.Id = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2376,8 +2328,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.LastTime = newField;
+            instance.LastTime = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -2385,8 +2336,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Price = newField;
+            instance.Price = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -2394,8 +2344,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Score = newField;
+            instance.Score = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -2403,8 +2352,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.FreeTimes = newField;
+            instance.FreeTimes = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2455,8 +2403,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRank();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PersonRanking = newField;
+            instance.PersonRanking = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2464,8 +2411,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRank();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Office = newField;
+            instance.Office = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2582,8 +2528,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2611,8 +2556,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ThroughNum = newField;
+            instance.ThroughNum = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -2620,8 +2564,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ThroughOnceMoreNum = newField;
+            instance.ThroughOnceMoreNum = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -2629,8 +2572,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobMineNum = newField;
+            instance.RobMineNum = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -2638,8 +2580,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.GrainTransNum = newField;
+            instance.GrainTransNum = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -2647,8 +2588,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.GrainCarColorNum = newField;
+            instance.GrainCarColorNum = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -2656,8 +2596,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobGrainNum = newField;
+            instance.RobGrainNum = reader.ReadInt32();
               continue;
           }
           case 10: {
@@ -2665,8 +2604,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.WarNum = newField;
+            instance.WarNum = reader.ReadInt32();
               continue;
           }
           case 11: {
@@ -2755,8 +2693,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampPost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PostID = newField;
+            instance.PostID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2872,8 +2809,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampReward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2881,8 +2817,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampReward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RewardID = newField;
+            instance.RewardID = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2890,8 +2825,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampReward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Rank = newField;
+            instance.Rank = reader.ReadInt32();
               continue;
           }
           case 4: {

@@ -108,8 +108,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ElementID = newField;
+            instance.ElementID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -117,8 +116,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.BigType = newField;
+            instance.BigType = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -126,8 +124,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.SmallType = newField;
+            instance.SmallType = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -145,8 +142,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.FlySyle = newField;
+            instance.FlySyle = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -154,8 +150,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.FlyOrder = newField;
+            instance.FlyOrder = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -213,8 +208,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.BuffLocation = newField;
+            instance.BuffLocation = reader.ReadInt32();
               continue;
           }
           default: {
@@ -299,8 +293,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillGift();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -308,8 +301,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillGift();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.GiftOpenLv = newField;
+            instance.GiftOpenLv = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -422,8 +414,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillPoint();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -431,8 +422,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillPoint();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Point = newField;
+            instance.Point = reader.ReadInt32();
               continue;
           }
           default: {
@@ -676,8 +666,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -685,8 +674,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Sex = newField;
+            instance.Sex = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -694,8 +682,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Gift = newField;
+            instance.Gift = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -703,8 +690,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PositionID = newField;
+            instance.PositionID = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -712,8 +698,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.SkillType = newField;
+            instance.SkillType = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -721,8 +706,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PrePositionID = newField;
+            instance.PrePositionID = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -926,8 +910,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Skin();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -975,8 +958,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Skin();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ModelSoundID = newField;
+            instance.ModelSoundID = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -984,8 +966,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Skin();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadSingle();
-            instance.Delay = newField;
+            instance.Delay = reader.ReadSingle();
               continue;
           }
           case 8: {
@@ -1133,8 +1114,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanBase();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1283,8 +1263,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1292,8 +1271,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Type = newField;
+            instance.Type = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1351,8 +1329,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Choice1ID = newField;
+            instance.Choice1ID = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -1360,8 +1337,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Choice2ID = newField;
+            instance.Choice2ID = reader.ReadInt32();
               continue;
           }
           case 10: {
@@ -1369,8 +1345,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Choice3ID = newField;
+            instance.Choice3ID = reader.ReadInt32();
               continue;
           }
           case 11: {
@@ -1378,8 +1353,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.AnswerID = newField;
+            instance.AnswerID = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1462,8 +1436,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1471,8 +1444,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.CostType = newField;
+            instance.CostType = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1480,8 +1452,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.SkillLv = newField;
+            instance.SkillLv = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -1489,8 +1460,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Resource = newField;
+            instance.Resource = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1515,8 +1485,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RecycleResource = newField;
+            instance.RecycleResource = reader.ReadInt32();
               continue;
           }
           default: {

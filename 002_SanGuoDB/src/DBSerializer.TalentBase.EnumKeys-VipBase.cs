@@ -140,8 +140,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TalentDraw();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -275,8 +274,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TalentSkill();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TalentSkillID = newField;
+            instance.TalentSkillID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -527,8 +525,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskID = newField;
+            instance.TaskID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -557,8 +554,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RoleLevel = newField;
+            instance.RoleLevel = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -566,8 +562,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TypeID = newField;
+            instance.TypeID = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -596,8 +591,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskType = newField;
+            instance.TaskType = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -615,8 +609,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.JumpUI = newField;
+            instance.JumpUI = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -698,8 +691,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskClass = newField;
+            instance.TaskClass = reader.ReadInt32();
               continue;
           }
           case 16: {
@@ -707,8 +699,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MainTask = newField;
+            instance.MainTask = reader.ReadInt32();
               continue;
           }
           case 17: {
@@ -716,8 +707,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RankID = newField;
+            instance.RankID = reader.ReadInt32();
               continue;
           }
           case 18: {
@@ -725,8 +715,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Weightnum = newField;
+            instance.Weightnum = reader.ReadInt32();
               continue;
           }
           default: {
@@ -802,8 +791,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -811,8 +799,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.CompleteType = newField;
+            instance.CompleteType = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -951,8 +938,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.ToolResult();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -980,8 +966,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.ToolResult();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Turn = newField;
+            instance.Turn = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1019,8 +1004,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.ToolResult();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.UILink = newField;
+            instance.UILink = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1318,8 +1302,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.FightsSetId = newField;
+            instance.FightsSetId = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1327,8 +1310,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TowerId = newField;
+            instance.TowerId = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1346,8 +1328,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.AvailableHeroNum = newField;
+            instance.AvailableHeroNum = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1365,8 +1346,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MasterAvailable = newField;
+            instance.MasterAvailable = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -1374,8 +1354,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.WinConditionId = newField;
+            instance.WinConditionId = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -1383,8 +1362,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.WinConditionValue = newField;
+            instance.WinConditionValue = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -1392,8 +1370,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.BattleSceneId = newField;
+            instance.BattleSceneId = reader.ReadInt32();
               continue;
           }
           case 10: {
@@ -1411,8 +1388,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Power = newField;
+            instance.Power = reader.ReadInt32();
               continue;
           }
           case 12: {
@@ -1494,8 +1470,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TowerAward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1503,8 +1478,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TowerAward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TowerId = newField;
+            instance.TowerId = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1598,8 +1572,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TowerNormalAward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TowerId = newField;
+            instance.TowerId = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1718,8 +1691,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TrialBase();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1962,8 +1934,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Trialmove();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1981,8 +1952,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Trialmove();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Speed = newField;
+            instance.Speed = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -1990,8 +1960,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Trialmove();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Delay = newField;
+            instance.Delay = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1999,8 +1968,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Trialmove();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Looktime = newField;
+            instance.Looktime = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2151,8 +2119,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Level = newField;
+            instance.Level = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2160,8 +2127,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Spirit = newField;
+            instance.Spirit = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2169,8 +2135,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Stamina = newField;
+            instance.Stamina = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -2208,8 +2173,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Tips1 = newField;
+            instance.Tips1 = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -2247,8 +2211,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Tips2 = newField;
+            instance.Tips2 = reader.ReadInt32();
               continue;
           }
           case 12: {
@@ -2286,8 +2249,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Tips3 = newField;
+            instance.Tips3 = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2338,8 +2300,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Vip();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Level = newField;
+            instance.Level = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2347,8 +2308,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Vip();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Pay = newField;
+            instance.Pay = reader.ReadInt32();
               continue;
           }
           default: {
