@@ -781,7 +781,7 @@ namespace SanGuo.DB {
         if(instance.Award != null)
         {
           var _values = instance.Award;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -882,7 +882,7 @@ namespace SanGuo.DB {
         if(instance.Reward != null)
         {
           var _values = instance.Reward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1175,7 +1175,7 @@ namespace SanGuo.DB {
         if(instance.LineSpot != null)
         {
           var _values = instance.LineSpot;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1284,7 +1284,7 @@ namespace SanGuo.DB {
         if(instance.Reward != null)
         {
           var _values = instance.Reward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1400,7 +1400,7 @@ namespace SanGuo.DB {
         if(instance.Type != null)
         {
           var _values = instance.Type;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1409,7 +1409,7 @@ namespace SanGuo.DB {
         if(instance.Open != null)
         {
           var _values = instance.Open;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1418,7 +1418,7 @@ namespace SanGuo.DB {
         if(instance.Close != null)
         {
           var _values = instance.Close;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1541,7 +1541,7 @@ namespace SanGuo.DB {
         if(instance.TaskId != null)
         {
           var _values = instance.TaskId;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1954,7 +1954,7 @@ namespace SanGuo.DB {
         if(instance.Award != null)
         {
           var _values = instance.Award;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -2649,7 +2649,7 @@ namespace SanGuo.DB {
         if(instance.Absolute != null)
         {
           var _values = instance.Absolute;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -2789,7 +2789,7 @@ namespace SanGuo.DB {
         if(instance.ItemReward != null)
         {
           var _values = instance.ItemReward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);

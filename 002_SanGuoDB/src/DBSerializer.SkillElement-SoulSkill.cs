@@ -250,7 +250,7 @@ namespace SanGuo.DB {
         if(instance.SkillOpen != null)
         {
           var _values = instance.SkillOpen;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -259,7 +259,7 @@ namespace SanGuo.DB {
         if(instance.SkillReset != null)
         {
           var _values = instance.SkillReset;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -458,7 +458,7 @@ namespace SanGuo.DB {
         if(instance.SoundID != null)
         {
           var _values = instance.SoundID;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -467,7 +467,7 @@ namespace SanGuo.DB {
         if(instance.Delay != null)
         {
           var _values = instance.Delay;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<float>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -617,7 +617,7 @@ namespace SanGuo.DB {
         if(instance.PostPositionID != null)
         {
           var _values = instance.PostPositionID;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -626,7 +626,7 @@ namespace SanGuo.DB {
         if(instance.SkillId != null)
         {
           var _values = instance.SkillId;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -637,7 +637,7 @@ namespace SanGuo.DB {
         if(instance.SkillLvLimit != null)
         {
           var _values = instance.SkillLvLimit;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -648,7 +648,7 @@ namespace SanGuo.DB {
         if(instance.CostPoint != null)
         {
           var _values = instance.CostPoint;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -863,7 +863,7 @@ namespace SanGuo.DB {
         if(instance.Sample != null)
         {
           var _values = instance.Sample;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<float>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -872,7 +872,7 @@ namespace SanGuo.DB {
         if(instance.NewScale != null)
         {
           var _values = instance.NewScale;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<float>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -881,7 +881,7 @@ namespace SanGuo.DB {
         if(instance.UpgradeScale != null)
         {
           var _values = instance.UpgradeScale;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<float>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -890,7 +890,7 @@ namespace SanGuo.DB {
         if(instance.Open != null)
         {
           var _values = instance.Open;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1409,7 +1409,7 @@ namespace SanGuo.DB {
         if(instance.Currency != null)
         {
           var _values = instance.Currency;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1534,7 +1534,7 @@ namespace SanGuo.DB {
         if(instance.Absolute != null)
         {
           var _values = instance.Absolute;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1545,7 +1545,7 @@ namespace SanGuo.DB {
         if(instance.Percent != null)
         {
           var _values = instance.Percent;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);

@@ -111,7 +111,7 @@ namespace SanGuo.DB {
         if(instance.DropBoxID != null)
         {
           var _values = instance.DropBoxID;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -122,7 +122,7 @@ namespace SanGuo.DB {
         if(instance.DropChance != null)
         {
           var _values = instance.DropChance;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -245,7 +245,7 @@ namespace SanGuo.DB {
         if(instance.SkillDesEff != null)
         {
           var _values = instance.SkillDesEff;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<string>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(value, writer);
@@ -254,7 +254,7 @@ namespace SanGuo.DB {
         if(instance.Absolute != null)
         {
           var _values = instance.Absolute;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -380,7 +380,7 @@ namespace SanGuo.DB {
         if(instance.NextTask != null)
         {
           var _values = instance.NextTask;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -403,7 +403,7 @@ namespace SanGuo.DB {
         if(instance.Parameters != null)
         {
           var _values = instance.Parameters;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -466,7 +466,7 @@ namespace SanGuo.DB {
         if(instance.RewardNum != null)
         {
           var _values = instance.RewardNum;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -477,7 +477,7 @@ namespace SanGuo.DB {
         if(instance.RewardItem != null)
         {
           var _values = instance.RewardItem;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -757,7 +757,7 @@ namespace SanGuo.DB {
         if(instance.OpenTime != null)
         {
           var _values = instance.OpenTime;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1450,7 +1450,7 @@ namespace SanGuo.DB {
         if(instance.WinAward != null)
         {
           var _values = instance.WinAward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1530,7 +1530,7 @@ namespace SanGuo.DB {
         if(instance.WinAward != null)
         {
           var _values = instance.WinAward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1541,7 +1541,7 @@ namespace SanGuo.DB {
         if(instance.FirstWinAward != null)
         {
           var _values = instance.FirstWinAward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1552,7 +1552,7 @@ namespace SanGuo.DB {
         if(instance.VipAward != null)
         {
           var _values = instance.VipAward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in _values)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
