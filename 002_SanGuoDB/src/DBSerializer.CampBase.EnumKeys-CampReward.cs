@@ -780,8 +780,7 @@ namespace SanGuo.DB {
         }
         if(instance.Award != null)
         {
-          var _values = instance.Award;
-          foreach (var value in _values)
+          foreach (var value in instance.Award)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -881,8 +880,7 @@ namespace SanGuo.DB {
         }
         if(instance.Reward != null)
         {
-          var _values = instance.Reward;
-          foreach (var value in _values)
+          foreach (var value in instance.Reward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1174,8 +1172,7 @@ namespace SanGuo.DB {
         }
         if(instance.LineSpot != null)
         {
-          var _values = instance.LineSpot;
-          foreach (var value in _values)
+          foreach (var value in instance.LineSpot)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1283,8 +1280,7 @@ namespace SanGuo.DB {
         }
         if(instance.Reward != null)
         {
-          var _values = instance.Reward;
-          foreach (var value in _values)
+          foreach (var value in instance.Reward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1399,8 +1395,7 @@ namespace SanGuo.DB {
         }
         if(instance.Type != null)
         {
-          var _values = instance.Type;
-          foreach (var value in _values)
+          foreach (var value in instance.Type)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1408,8 +1403,7 @@ namespace SanGuo.DB {
         }
         if(instance.Open != null)
         {
-          var _values = instance.Open;
-          foreach (var value in _values)
+          foreach (var value in instance.Open)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1417,8 +1411,7 @@ namespace SanGuo.DB {
         }
         if(instance.Close != null)
         {
-          var _values = instance.Close;
-          foreach (var value in _values)
+          foreach (var value in instance.Close)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1540,8 +1533,7 @@ namespace SanGuo.DB {
         }
         if(instance.TaskId != null)
         {
-          var _values = instance.TaskId;
-          foreach (var value in _values)
+          foreach (var value in instance.TaskId)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1953,8 +1945,7 @@ namespace SanGuo.DB {
         }
         if(instance.Award != null)
         {
-          var _values = instance.Award;
-          foreach (var value in _values)
+          foreach (var value in instance.Award)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -2648,8 +2639,7 @@ namespace SanGuo.DB {
         }
         if(instance.Absolute != null)
         {
-          var _values = instance.Absolute;
-          foreach (var value in _values)
+          foreach (var value in instance.Absolute)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -2788,8 +2778,7 @@ namespace SanGuo.DB {
         }
         if(instance.ItemReward != null)
         {
-          var _values = instance.ItemReward;
-          foreach (var value in _values)
+          foreach (var value in instance.ItemReward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);

@@ -249,8 +249,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillOpen != null)
         {
-          var _values = instance.SkillOpen;
-          foreach (var value in _values)
+          foreach (var value in instance.SkillOpen)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -258,8 +257,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillReset != null)
         {
-          var _values = instance.SkillReset;
-          foreach (var value in _values)
+          foreach (var value in instance.SkillReset)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -457,8 +455,7 @@ namespace SanGuo.DB {
         }
         if(instance.SoundID != null)
         {
-          var _values = instance.SoundID;
-          foreach (var value in _values)
+          foreach (var value in instance.SoundID)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -466,8 +463,7 @@ namespace SanGuo.DB {
         }
         if(instance.Delay != null)
         {
-          var _values = instance.Delay;
-          foreach (var value in _values)
+          foreach (var value in instance.Delay)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -616,8 +612,7 @@ namespace SanGuo.DB {
         }
         if(instance.PostPositionID != null)
         {
-          var _values = instance.PostPositionID;
-          foreach (var value in _values)
+          foreach (var value in instance.PostPositionID)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -625,8 +620,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillId != null)
         {
-          var _values = instance.SkillId;
-          foreach (var value in _values)
+          foreach (var value in instance.SkillId)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -636,8 +630,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillLvLimit != null)
         {
-          var _values = instance.SkillLvLimit;
-          foreach (var value in _values)
+          foreach (var value in instance.SkillLvLimit)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -647,8 +640,7 @@ namespace SanGuo.DB {
         }
         if(instance.CostPoint != null)
         {
-          var _values = instance.CostPoint;
-          foreach (var value in _values)
+          foreach (var value in instance.CostPoint)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -862,8 +854,7 @@ namespace SanGuo.DB {
         }
         if(instance.Sample != null)
         {
-          var _values = instance.Sample;
-          foreach (var value in _values)
+          foreach (var value in instance.Sample)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -871,8 +862,7 @@ namespace SanGuo.DB {
         }
         if(instance.NewScale != null)
         {
-          var _values = instance.NewScale;
-          foreach (var value in _values)
+          foreach (var value in instance.NewScale)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -880,8 +870,7 @@ namespace SanGuo.DB {
         }
         if(instance.UpgradeScale != null)
         {
-          var _values = instance.UpgradeScale;
-          foreach (var value in _values)
+          foreach (var value in instance.UpgradeScale)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -889,8 +878,7 @@ namespace SanGuo.DB {
         }
         if(instance.Open != null)
         {
-          var _values = instance.Open;
-          foreach (var value in _values)
+          foreach (var value in instance.Open)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1408,8 +1396,7 @@ namespace SanGuo.DB {
         }
         if(instance.Currency != null)
         {
-          var _values = instance.Currency;
-          foreach (var value in _values)
+          foreach (var value in instance.Currency)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1533,8 +1520,7 @@ namespace SanGuo.DB {
         }
         if(instance.Absolute != null)
         {
-          var _values = instance.Absolute;
-          foreach (var value in _values)
+          foreach (var value in instance.Absolute)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1544,8 +1530,7 @@ namespace SanGuo.DB {
         }
         if(instance.Percent != null)
         {
-          var _values = instance.Percent;
-          foreach (var value in _values)
+          foreach (var value in instance.Percent)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);

@@ -110,8 +110,7 @@ namespace SanGuo.DB {
         }
         if(instance.DropBoxID != null)
         {
-          var _values = instance.DropBoxID;
-          foreach (var value in _values)
+          foreach (var value in instance.DropBoxID)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -121,8 +120,7 @@ namespace SanGuo.DB {
         }
         if(instance.DropChance != null)
         {
-          var _values = instance.DropChance;
-          foreach (var value in _values)
+          foreach (var value in instance.DropChance)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -244,8 +242,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillDesEff != null)
         {
-          var _values = instance.SkillDesEff;
-          foreach (var value in _values)
+          foreach (var value in instance.SkillDesEff)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(value, writer);
@@ -253,8 +250,7 @@ namespace SanGuo.DB {
         }
         if(instance.Absolute != null)
         {
-          var _values = instance.Absolute;
-          foreach (var value in _values)
+          foreach (var value in instance.Absolute)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -379,8 +375,7 @@ namespace SanGuo.DB {
         }
         if(instance.NextTask != null)
         {
-          var _values = instance.NextTask;
-          foreach (var value in _values)
+          foreach (var value in instance.NextTask)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -402,8 +397,7 @@ namespace SanGuo.DB {
         }
         if(instance.Parameters != null)
         {
-          var _values = instance.Parameters;
-          foreach (var value in _values)
+          foreach (var value in instance.Parameters)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -465,8 +459,7 @@ namespace SanGuo.DB {
         }
         if(instance.RewardNum != null)
         {
-          var _values = instance.RewardNum;
-          foreach (var value in _values)
+          foreach (var value in instance.RewardNum)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -476,8 +469,7 @@ namespace SanGuo.DB {
         }
         if(instance.RewardItem != null)
         {
-          var _values = instance.RewardItem;
-          foreach (var value in _values)
+          foreach (var value in instance.RewardItem)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -756,8 +748,7 @@ namespace SanGuo.DB {
         }
         if(instance.OpenTime != null)
         {
-          var _values = instance.OpenTime;
-          foreach (var value in _values)
+          foreach (var value in instance.OpenTime)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1449,8 +1440,7 @@ namespace SanGuo.DB {
         }
         if(instance.WinAward != null)
         {
-          var _values = instance.WinAward;
-          foreach (var value in _values)
+          foreach (var value in instance.WinAward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1529,8 +1519,7 @@ namespace SanGuo.DB {
         }
         if(instance.WinAward != null)
         {
-          var _values = instance.WinAward;
-          foreach (var value in _values)
+          foreach (var value in instance.WinAward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1540,8 +1529,7 @@ namespace SanGuo.DB {
         }
         if(instance.FirstWinAward != null)
         {
-          var _values = instance.FirstWinAward;
-          foreach (var value in _values)
+          foreach (var value in instance.FirstWinAward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1551,8 +1539,7 @@ namespace SanGuo.DB {
         }
         if(instance.VipAward != null)
         {
-          var _values = instance.VipAward;
-          foreach (var value in _values)
+          foreach (var value in instance.VipAward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
