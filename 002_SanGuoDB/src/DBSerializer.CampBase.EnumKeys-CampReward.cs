@@ -780,8 +780,7 @@ namespace SanGuo.DB {
         }
         if(instance.Award != null)
         {
-          var _values = instance.Award;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Award)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -801,8 +800,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleKillAward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Num = newField;
+            instance.Num = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -882,8 +880,7 @@ namespace SanGuo.DB {
         }
         if(instance.Reward != null)
         {
-          var _values = instance.Reward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Reward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -903,8 +900,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattlePersonalTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -922,8 +918,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattlePersonalTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskType = newField;
+            instance.TaskType = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -931,8 +926,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattlePersonalTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value1 = newField;
+            instance.Value1 = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -940,8 +934,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattlePersonalTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value2 = newField;
+            instance.Value2 = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -1016,8 +1009,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSlot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1025,8 +1017,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSlot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.UnlockLevel = newField;
+            instance.UnlockLevel = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1034,8 +1025,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSlot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.UnlockVip = newField;
+            instance.UnlockVip = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1110,8 +1100,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSpot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1139,8 +1128,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSpot();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.InitialCountry = newField;
+            instance.InitialCountry = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1184,8 +1172,7 @@ namespace SanGuo.DB {
         }
         if(instance.LineSpot != null)
         {
-          var _values = instance.LineSpot;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.LineSpot)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1205,8 +1192,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleSpotLine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1294,8 +1280,7 @@ namespace SanGuo.DB {
         }
         if(instance.Reward != null)
         {
-          var _values = instance.Reward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Reward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1315,8 +1300,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1344,8 +1328,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskType = newField;
+            instance.TaskType = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1353,8 +1336,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value1 = newField;
+            instance.Value1 = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -1362,8 +1344,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTask();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value2 = newField;
+            instance.Value2 = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -1414,8 +1395,7 @@ namespace SanGuo.DB {
         }
         if(instance.Type != null)
         {
-          var _values = instance.Type;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.Type)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1423,8 +1403,7 @@ namespace SanGuo.DB {
         }
         if(instance.Open != null)
         {
-          var _values = instance.Open;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.Open)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1432,8 +1411,7 @@ namespace SanGuo.DB {
         }
         if(instance.Close != null)
         {
-          var _values = instance.Close;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.Close)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -1451,8 +1429,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTaskOpen();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.OpenTime = newField;
+            instance.OpenTime = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1556,8 +1533,7 @@ namespace SanGuo.DB {
         }
         if(instance.TaskId != null)
         {
-          var _values = instance.TaskId;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.TaskId)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1584,8 +1560,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1593,8 +1568,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.DropId = newField;
+            instance.DropId = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1619,8 +1593,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampBattleTaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Value = newField;
+            instance.Value = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1714,8 +1687,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1733,8 +1705,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.GrainType = newField;
+            instance.GrainType = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -1742,8 +1713,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RewardNum = newField;
+            instance.RewardNum = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1751,8 +1721,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobRewardNum = newField;
+            instance.RobRewardNum = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -1760,8 +1729,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.NextGrain = newField;
+            instance.NextGrain = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -1769,8 +1737,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PayType = newField;
+            instance.PayType = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -1778,8 +1745,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampGrain();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PayNum = newField;
+            instance.PayNum = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1873,8 +1839,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1892,8 +1857,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MineNum = newField;
+            instance.MineNum = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -1901,8 +1865,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PayType = newField;
+            instance.PayType = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1910,8 +1873,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PayNum = newField;
+            instance.PayNum = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -1919,8 +1881,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Produce = newField;
+            instance.Produce = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -1928,8 +1889,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobReward = newField;
+            instance.RobReward = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -1937,8 +1897,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMine();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobExtraDiamond = newField;
+            instance.RobExtraDiamond = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1986,8 +1945,7 @@ namespace SanGuo.DB {
         }
         if(instance.Award != null)
         {
-          var _values = instance.Award;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Award)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -2042,8 +2000,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Id = newField;
+            instance.Id = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2051,8 +2008,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MineType = newField;
+            instance.MineType = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2060,8 +2016,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PlayerLevel = newField;
+            instance.PlayerLevel = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -2086,8 +2041,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ScoreRate = newField;
+            instance.ScoreRate = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -2095,8 +2049,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MaxNum = newField;
+            instance.MaxNum = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -2104,8 +2057,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobedRate = newField;
+            instance.RobedRate = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -2113,8 +2065,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.DropBox = newField;
+            instance.DropBox = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -2122,8 +2073,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineProduction();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.DropRatio = newField;
+            instance.DropRatio = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2181,8 +2131,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineScore();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2190,8 +2139,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineScore();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ScoreRate = newField;
+            instance.ScoreRate = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2199,8 +2147,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineScore();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.WinScore = newField;
+            instance.WinScore = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2258,8 +2205,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUnlock();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2267,8 +2213,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUnlock();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RequiredLevel = newField;
+            instance.RequiredLevel = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2276,8 +2221,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUnlock();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RequiredVipLevel = newField;
+            instance.RequiredVipLevel = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2357,8 +2301,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Id = newField;
+            instance.Id = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2376,8 +2319,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.LastTime = newField;
+            instance.LastTime = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -2385,8 +2327,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Price = newField;
+            instance.Price = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -2394,8 +2335,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Score = newField;
+            instance.Score = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -2403,8 +2343,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampMineUpgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.FreeTimes = newField;
+            instance.FreeTimes = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2455,8 +2394,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRank();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PersonRanking = newField;
+            instance.PersonRanking = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2464,8 +2402,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRank();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Office = newField;
+            instance.Office = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2582,8 +2519,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2611,8 +2547,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ThroughNum = newField;
+            instance.ThroughNum = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -2620,8 +2555,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ThroughOnceMoreNum = newField;
+            instance.ThroughOnceMoreNum = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -2629,8 +2563,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobMineNum = newField;
+            instance.RobMineNum = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -2638,8 +2571,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.GrainTransNum = newField;
+            instance.GrainTransNum = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -2647,8 +2579,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.GrainCarColorNum = newField;
+            instance.GrainCarColorNum = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -2656,8 +2587,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RobGrainNum = newField;
+            instance.RobGrainNum = reader.ReadInt32();
               continue;
           }
           case 10: {
@@ -2665,8 +2595,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampOfficeRight();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.WarNum = newField;
+            instance.WarNum = reader.ReadInt32();
               continue;
           }
           case 11: {
@@ -2710,8 +2639,7 @@ namespace SanGuo.DB {
         }
         if(instance.Absolute != null)
         {
-          var _values = instance.Absolute;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Absolute)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -2755,8 +2683,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampPost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PostID = newField;
+            instance.PostID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2851,8 +2778,7 @@ namespace SanGuo.DB {
         }
         if(instance.ItemReward != null)
         {
-          var _values = instance.ItemReward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.ItemReward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -2872,8 +2798,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampReward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2881,8 +2806,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampReward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RewardID = newField;
+            instance.RewardID = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2890,8 +2814,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.CampReward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Rank = newField;
+            instance.Rank = reader.ReadInt32();
               continue;
           }
           case 4: {

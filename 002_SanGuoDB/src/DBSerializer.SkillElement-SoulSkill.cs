@@ -108,8 +108,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ElementID = newField;
+            instance.ElementID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -117,8 +116,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.BigType = newField;
+            instance.BigType = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -126,8 +124,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.SmallType = newField;
+            instance.SmallType = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -145,8 +142,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.FlySyle = newField;
+            instance.FlySyle = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -154,8 +150,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.FlyOrder = newField;
+            instance.FlyOrder = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -213,8 +208,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillElement();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.BuffLocation = newField;
+            instance.BuffLocation = reader.ReadInt32();
               continue;
           }
           default: {
@@ -255,8 +249,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillOpen != null)
         {
-          var _values = instance.SkillOpen;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.SkillOpen)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -264,8 +257,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillReset != null)
         {
-          var _values = instance.SkillReset;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.SkillReset)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -299,8 +291,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillGift();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -308,8 +299,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillGift();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.GiftOpenLv = newField;
+            instance.GiftOpenLv = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -422,8 +412,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillPoint();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -431,8 +420,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillPoint();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Point = newField;
+            instance.Point = reader.ReadInt32();
               continue;
           }
           default: {
@@ -467,8 +455,7 @@ namespace SanGuo.DB {
         }
         if(instance.SoundID != null)
         {
-          var _values = instance.SoundID;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.SoundID)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -476,8 +463,7 @@ namespace SanGuo.DB {
         }
         if(instance.Delay != null)
         {
-          var _values = instance.Delay;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<float>)_values)
+          foreach (var value in instance.Delay)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -626,8 +612,7 @@ namespace SanGuo.DB {
         }
         if(instance.PostPositionID != null)
         {
-          var _values = instance.PostPositionID;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.PostPositionID)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -635,8 +620,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillId != null)
         {
-          var _values = instance.SkillId;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.SkillId)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -646,8 +630,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillLvLimit != null)
         {
-          var _values = instance.SkillLvLimit;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.SkillLvLimit)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -657,8 +640,7 @@ namespace SanGuo.DB {
         }
         if(instance.CostPoint != null)
         {
-          var _values = instance.CostPoint;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.CostPoint)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -676,8 +658,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -685,8 +666,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Sex = newField;
+            instance.Sex = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -694,8 +674,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Gift = newField;
+            instance.Gift = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -703,8 +682,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PositionID = newField;
+            instance.PositionID = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -712,8 +690,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.SkillType = newField;
+            instance.SkillType = reader.ReadInt32();
               continue;
           }
           case 6: {
@@ -721,8 +698,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SkillTree();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.PrePositionID = newField;
+            instance.PrePositionID = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -878,8 +854,7 @@ namespace SanGuo.DB {
         }
         if(instance.Sample != null)
         {
-          var _values = instance.Sample;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<float>)_values)
+          foreach (var value in instance.Sample)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -887,8 +862,7 @@ namespace SanGuo.DB {
         }
         if(instance.NewScale != null)
         {
-          var _values = instance.NewScale;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<float>)_values)
+          foreach (var value in instance.NewScale)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -896,8 +870,7 @@ namespace SanGuo.DB {
         }
         if(instance.UpgradeScale != null)
         {
-          var _values = instance.UpgradeScale;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<float>)_values)
+          foreach (var value in instance.UpgradeScale)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
@@ -905,8 +878,7 @@ namespace SanGuo.DB {
         }
         if(instance.Open != null)
         {
-          var _values = instance.Open;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Open)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -926,8 +898,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Skin();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -975,8 +946,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Skin();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ModelSoundID = newField;
+            instance.ModelSoundID = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -984,8 +954,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Skin();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadSingle();
-            instance.Delay = newField;
+            instance.Delay = reader.ReadSingle();
               continue;
           }
           case 8: {
@@ -1133,8 +1102,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanBase();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1283,8 +1251,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1292,8 +1259,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Type = newField;
+            instance.Type = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1351,8 +1317,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Choice1ID = newField;
+            instance.Choice1ID = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -1360,8 +1325,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Choice2ID = newField;
+            instance.Choice2ID = reader.ReadInt32();
               continue;
           }
           case 10: {
@@ -1369,8 +1333,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Choice3ID = newField;
+            instance.Choice3ID = reader.ReadInt32();
               continue;
           }
           case 11: {
@@ -1378,8 +1341,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SnowmanQuestion();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.AnswerID = newField;
+            instance.AnswerID = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1434,8 +1396,7 @@ namespace SanGuo.DB {
         }
         if(instance.Currency != null)
         {
-          var _values = instance.Currency;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Currency)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1462,8 +1423,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1471,8 +1431,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.CostType = newField;
+            instance.CostType = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1480,8 +1439,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.SkillLv = newField;
+            instance.SkillLv = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -1489,8 +1447,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Resource = newField;
+            instance.Resource = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1515,8 +1472,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.SoulCost();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RecycleResource = newField;
+            instance.RecycleResource = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1564,8 +1520,7 @@ namespace SanGuo.DB {
         }
         if(instance.Absolute != null)
         {
-          var _values = instance.Absolute;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Absolute)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1575,8 +1530,7 @@ namespace SanGuo.DB {
         }
         if(instance.Percent != null)
         {
-          var _values = instance.Percent;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Percent)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);

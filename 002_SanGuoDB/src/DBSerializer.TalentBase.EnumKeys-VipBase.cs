@@ -110,8 +110,7 @@ namespace SanGuo.DB {
         }
         if(instance.DropBoxID != null)
         {
-          var _values = instance.DropBoxID;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.DropBoxID)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -121,8 +120,7 @@ namespace SanGuo.DB {
         }
         if(instance.DropChance != null)
         {
-          var _values = instance.DropChance;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.DropChance)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -140,8 +138,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TalentDraw();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -245,8 +242,7 @@ namespace SanGuo.DB {
         }
         if(instance.SkillDesEff != null)
         {
-          var _values = instance.SkillDesEff;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<string>)_values)
+          foreach (var value in instance.SkillDesEff)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
             global::ProtoBuf.ProtoWriter.WriteString(value, writer);
@@ -254,8 +250,7 @@ namespace SanGuo.DB {
         }
         if(instance.Absolute != null)
         {
-          var _values = instance.Absolute;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.Absolute)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -275,8 +270,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TalentSkill();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TalentSkillID = newField;
+            instance.TalentSkillID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -381,8 +375,7 @@ namespace SanGuo.DB {
         }
         if(instance.NextTask != null)
         {
-          var _values = instance.NextTask;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.NextTask)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -404,8 +397,7 @@ namespace SanGuo.DB {
         }
         if(instance.Parameters != null)
         {
-          var _values = instance.Parameters;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.Parameters)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -467,8 +459,7 @@ namespace SanGuo.DB {
         }
         if(instance.RewardNum != null)
         {
-          var _values = instance.RewardNum;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.RewardNum)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -478,8 +469,7 @@ namespace SanGuo.DB {
         }
         if(instance.RewardItem != null)
         {
-          var _values = instance.RewardItem;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.RewardItem)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -527,8 +517,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskID = newField;
+            instance.TaskID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -557,8 +546,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RoleLevel = newField;
+            instance.RoleLevel = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -566,8 +554,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TypeID = newField;
+            instance.TypeID = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -596,8 +583,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskType = newField;
+            instance.TaskType = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -615,8 +601,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.JumpUI = newField;
+            instance.JumpUI = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -698,8 +683,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TaskClass = newField;
+            instance.TaskClass = reader.ReadInt32();
               continue;
           }
           case 16: {
@@ -707,8 +691,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MainTask = newField;
+            instance.MainTask = reader.ReadInt32();
               continue;
           }
           case 17: {
@@ -716,8 +699,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.RankID = newField;
+            instance.RankID = reader.ReadInt32();
               continue;
           }
           case 18: {
@@ -725,8 +707,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Task();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Weightnum = newField;
+            instance.Weightnum = reader.ReadInt32();
               continue;
           }
           default: {
@@ -767,8 +748,7 @@ namespace SanGuo.DB {
         }
         if(instance.OpenTime != null)
         {
-          var _values = instance.OpenTime;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<int>)_values)
+          foreach (var value in instance.OpenTime)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
@@ -802,8 +782,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -811,8 +790,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TaskType();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.CompleteType = newField;
+            instance.CompleteType = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -951,8 +929,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.ToolResult();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -980,8 +957,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.ToolResult();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Turn = newField;
+            instance.Turn = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1019,8 +995,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.ToolResult();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.UILink = newField;
+            instance.UILink = reader.ReadInt32();
               continue;
           }
           default: {
@@ -1318,8 +1293,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.FightsSetId = newField;
+            instance.FightsSetId = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1327,8 +1301,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TowerId = newField;
+            instance.TowerId = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1346,8 +1319,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.AvailableHeroNum = newField;
+            instance.AvailableHeroNum = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1365,8 +1337,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.MasterAvailable = newField;
+            instance.MasterAvailable = reader.ReadInt32();
               continue;
           }
           case 7: {
@@ -1374,8 +1345,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.WinConditionId = newField;
+            instance.WinConditionId = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -1383,8 +1353,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.WinConditionValue = newField;
+            instance.WinConditionValue = reader.ReadInt32();
               continue;
           }
           case 9: {
@@ -1392,8 +1361,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.BattleSceneId = newField;
+            instance.BattleSceneId = reader.ReadInt32();
               continue;
           }
           case 10: {
@@ -1411,8 +1379,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Tower();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Power = newField;
+            instance.Power = reader.ReadInt32();
               continue;
           }
           case 12: {
@@ -1473,8 +1440,7 @@ namespace SanGuo.DB {
         }
         if(instance.WinAward != null)
         {
-          var _values = instance.WinAward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.WinAward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1494,8 +1460,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TowerAward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1503,8 +1468,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TowerAward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TowerId = newField;
+            instance.TowerId = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -1555,8 +1519,7 @@ namespace SanGuo.DB {
         }
         if(instance.WinAward != null)
         {
-          var _values = instance.WinAward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.WinAward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1566,8 +1529,7 @@ namespace SanGuo.DB {
         }
         if(instance.FirstWinAward != null)
         {
-          var _values = instance.FirstWinAward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.FirstWinAward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1577,8 +1539,7 @@ namespace SanGuo.DB {
         }
         if(instance.VipAward != null)
         {
-          var _values = instance.VipAward;
-          foreach (var value in (global::System.Collections.Generic.IEnumerable<global::SanGuo.DB.IDCount>)_values)
+          foreach (var value in instance.VipAward)
           {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
@@ -1598,8 +1559,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TowerNormalAward();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.TowerId = newField;
+            instance.TowerId = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1718,8 +1678,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.TrialBase();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1962,8 +1921,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Trialmove();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.ID = newField;
+            instance.ID = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -1981,8 +1939,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Trialmove();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Speed = newField;
+            instance.Speed = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -1990,8 +1947,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Trialmove();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Delay = newField;
+            instance.Delay = reader.ReadInt32();
               continue;
           }
           case 5: {
@@ -1999,8 +1955,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Trialmove();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Looktime = newField;
+            instance.Looktime = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2151,8 +2106,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Level = newField;
+            instance.Level = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2160,8 +2114,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Spirit = newField;
+            instance.Spirit = reader.ReadInt32();
               continue;
           }
           case 3: {
@@ -2169,8 +2122,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Stamina = newField;
+            instance.Stamina = reader.ReadInt32();
               continue;
           }
           case 4: {
@@ -2208,8 +2160,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Tips1 = newField;
+            instance.Tips1 = reader.ReadInt32();
               continue;
           }
           case 8: {
@@ -2247,8 +2198,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Tips2 = newField;
+            instance.Tips2 = reader.ReadInt32();
               continue;
           }
           case 12: {
@@ -2286,8 +2236,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Upgrade();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Tips3 = newField;
+            instance.Tips3 = reader.ReadInt32();
               continue;
           }
           default: {
@@ -2338,8 +2287,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Vip();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Level = newField;
+            instance.Level = reader.ReadInt32();
               continue;
           }
           case 2: {
@@ -2347,8 +2295,7 @@ namespace SanGuo.DB {
                 instance = new global::SanGuo.DB.Vip();
                 global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
             }
-            var newField = reader.ReadInt32();
-            instance.Pay = newField;
+            instance.Pay = reader.ReadInt32();
               continue;
           }
           default: {
