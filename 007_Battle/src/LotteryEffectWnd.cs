@@ -22,8 +22,6 @@ public class LotteryEffectWnd : MonoBehaviour
     float countDown;
 
     int diamCount;
-
-    RenderTexture m_lastRenderTexture;
     
     // Use this for initialization
     void Start ()
@@ -58,19 +56,13 @@ public class LotteryEffectWnd : MonoBehaviour
         // Centres the texture on the UI root and sizes it to the full root, so the camera's render
         // covers the whole window.
         m_texture.SetRect(-wndSize.x / 2f, -wndSize.y / 2f, wndSize.x, wndSize.y);
-        // A new RenderTexture is made on every call and the previous one is released once
-        // replaced.
+        // A new RenderTexture is made on every call and the previous one is released first.
+        PublicFunction.ReleaseTargetTexture(m_camera, "HerorecruitThreeD");
         RenderTexture _renderTexture = new RenderTexture((int)wndSize.x, (int)wndSize.y, LayerMask.NameToLayer("Player"));
         _renderTexture.name = "HerorecruitThreeD";
 
         m_texture.mainTexture = _renderTexture;
         m_camera.targetTexture = _renderTexture;
-        if (m_lastRenderTexture != null)
-        {
-            m_lastRenderTexture.Release();
-            Destroy(m_lastRenderTexture);
-        }
-        m_lastRenderTexture = _renderTexture;
         // Children of the camera are moved to the "Player" layer so the effect objects appear in
         // what this camera renders.
         recursionForObj(m_camera.transform);
