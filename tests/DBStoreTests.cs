@@ -51,6 +51,17 @@ public class DBStoreTests
     }
 
     [Fact]
+    public void CommonFontWithNoFontForTheLanguageStillLoadsTheLanguage()
+    {
+        DBStoreEx store = NewStore();
+        UIFont common = new GameObject("Common").AddComponent<UIFont>();
+        store.commonFont = common;
+
+        Assert.Equal("请选择服务器", store.getLanguage("LoginUI0010").Value);
+        Assert.Null(common.replacement);
+    }
+
+    [Fact]
     public void PackedAssetHeaderAndSerializedTablesAreRead()
     {
         MemoryStream heroBlob = new MemoryStream();

@@ -49,13 +49,13 @@ namespace SanGuo.DB
                 {
                     mHandleLanguageLoadDic[(SystemLanguage)curLanguage](paf, curLanguage);
 
-                    // languageFonts is read at the same index as languages. When commonFont is
-                    // set, it needs an entry at every index up to the matched one.
+                    // languageFonts is read at the same index as languages. A language with no
+                    // font entry there keeps commonFont as it is.
                     for (int i = 0; i < languages.Count; i++)
                     {
                         if ((int)languages[i] == curLanguage)
                         {
-                            if (commonFont != null && languageFonts[i]!=null)
+                            if (commonFont != null && i < languageFonts.Count && languageFonts[i]!=null)
                             {
                                 commonFont.replacement = languageFonts[i];
                             }
