@@ -93,4 +93,14 @@ public class ProtocolTests
         Assert.Empty(rob.report);
         Assert.Equal(3600ul, rob.duTime);
     }
+
+    [Fact]
+    public void NullRegistrationFieldsKeepTheGuestFieldsInPlace()
+    {
+        var register = new NLReqMsgRegisterAccount { strAccount = new byte[] { 1 }, strPassword = new byte[] { 2 }, strGuestUniqueID = new byte[] { 4 }, strGuestPassword = new byte[] { 5 } };
+        var read = (NLReqMsgRegisterAccount)new ProtocolSerializer().Deserialize(new MemoryStream(Write(register)), null, typeof(NLReqMsgRegisterAccount));
+        Assert.Empty(read.strInviteNumber);
+        Assert.Equal(new byte[] { 4 }, read.strGuestUniqueID);
+        Assert.Equal(new byte[] { 5 }, read.strGuestPassword);
+    }
 }

@@ -5,21 +5,21 @@ namespace SanGuo.Protocol
     public sealed partial class ProtocolSerializer : OneBuf.Meta.TypeModel {
         /// <summary>
         /// Five byte fields are written in a fixed order: account, password, invite number, guest
-        /// id and guest password. Each is omitted when null, and any omission shifts all later
-        /// fields for the reader.
+        /// id and guest password. A null field is written as an empty array, so the fields after
+        /// it keep their positions for the reader.
         /// </summary>
         private static void WriteNLReqMsgRegisterAccount(NLReqMsgRegisterAccount instance, OneBuf.ProtoWriter dest) {
             if(instance.GetType() != typeof(NLReqMsgRegisterAccount)) OneBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(NLReqMsgRegisterAccount),instance.GetType());
             byte[] strAccount_ = instance.strAccount;
-            if(strAccount_ != null) OneBuf.ProtoWriter.WriteBytes(strAccount_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strAccount_ ?? new byte[0],dest);
             byte[] strPassword_ = instance.strPassword;
-            if(strPassword_ != null) OneBuf.ProtoWriter.WriteBytes(strPassword_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strPassword_ ?? new byte[0],dest);
             byte[] strInviteNumber_ = instance.strInviteNumber;
-            if(strInviteNumber_ != null) OneBuf.ProtoWriter.WriteBytes(strInviteNumber_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strInviteNumber_ ?? new byte[0],dest);
             byte[] strGuestUniqueID_ = instance.strGuestUniqueID;
-            if(strGuestUniqueID_ != null) OneBuf.ProtoWriter.WriteBytes(strGuestUniqueID_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strGuestUniqueID_ ?? new byte[0],dest);
             byte[] strGuestPassword_ = instance.strGuestPassword;
-            if(strGuestPassword_ != null) OneBuf.ProtoWriter.WriteBytes(strGuestPassword_,dest);
+            OneBuf.ProtoWriter.WriteBytes(strGuestPassword_ ?? new byte[0],dest);
         }
         /// <summary>
         /// Reads the five byte fields back strictly by position; changing the order on either side
@@ -37,8 +37,6 @@ namespace SanGuo.Protocol
             val=OneBuf.ProtoReader.AppendBytes(instance.strInviteNumber,source);
             if(val!=null) instance.strInviteNumber=val;
             if(instance==null) {NLReqMsgRegisterAccount obj=new NLReqMsgRegisterAccount();OneBuf.ProtoReader.NoteObject(obj,source);instance=obj;}
-            // The guest fields come last, so a message without them depends on how the reader
-            // handles running out of data here.
             val=OneBuf.ProtoReader.AppendBytes(instance.strGuestUniqueID,source);
             if(val!=null) instance.strGuestUniqueID=val;
             if(instance==null) {NLReqMsgRegisterAccount obj=new NLReqMsgRegisterAccount();OneBuf.ProtoReader.NoteObject(obj,source);instance=obj;}

@@ -109,7 +109,7 @@ namespace SanGuo.Protocol
 
     /// <summary>
     /// Registration request. All five fields are optional byte arrays, so an account or guest
-    /// registration can leave the fields it does not use as null and they are not sent.
+    /// registration can leave the fields it does not use as null; each is then sent empty.
     /// </summary>
     [global::System.Serializable, global::OneBuf.ProtoContractAttribute(Name = @"NLReqMsgRegisterAccount")]
     public class NLReqMsgRegisterAccount : global::OneBuf.IExtensible
