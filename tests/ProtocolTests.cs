@@ -95,6 +95,18 @@ public class ProtocolTests
     }
 
     [Fact]
+    public void NullArenaResultAndReportReadBackAsEmpty()
+    {
+        var reply = new NGAckFightHigherTarget { report = new byte[] { 7, 8, 9 } };
+        var read = (NGAckFightHigherTarget)new ProtocolSerializer().Deserialize(new MemoryStream(Write(reply)), null, typeof(NGAckFightHigherTarget));
+        Assert.Equal(0u, read.result.zoneId);
+        Assert.Equal(new byte[] { 7, 8, 9 }, read.report);
+
+        var none = (NGAckFightHigherTarget)new ProtocolSerializer().Deserialize(new MemoryStream(Write(new NGAckFightHigherTarget())), null, typeof(NGAckFightHigherTarget));
+        Assert.Empty(none.report);
+    }
+
+    [Fact]
     public void NullRegistrationFieldsKeepTheGuestFieldsInPlace()
     {
         var register = new NLReqMsgRegisterAccount { strAccount = new byte[] { 1 }, strPassword = new byte[] { 2 }, strGuestUniqueID = new byte[] { 4 }, strGuestPassword = new byte[] { 5 } };

@@ -11,12 +11,10 @@ namespace SanGuo.Protocol {
 			// ThrowUnexpectedSubtype because its extra fields would have no place in this fixed
 			// layout.
 			if (obj.GetType() != typeof(NGAckFightHigherTarget)) OneBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(NGAckFightHigherTarget), obj.GetType());
-			// When result is null nothing is written for it at all, with no marker. The reader
-			// always reads a result at this position.
-			if (obj.result != null)
-				WriteNGTArenaResult(obj.result, dest);
-			if (obj.report != null)
-				OneBuf.ProtoWriter.WriteBytes(obj.report, dest);
+			// A null result is written as an empty one and a null report as an empty array, as the
+			// reader always reads both.
+			WriteNGTArenaResult(obj.result ?? new NGTArenaResult(), dest);
+			OneBuf.ProtoWriter.WriteBytes(obj.report ?? new byte[0], dest);
 		}
 
 		/// <summary>
