@@ -1264,14 +1264,14 @@ namespace Battle
                         Transform traceEntTrans;
                         if (traceBip)
                         {
-                            traceEntTrans = atkActor.cachedTransform;
+                            traceEntTrans = atkActor.GetBone("Bip001");
                         }
                         else
                         {
-                            traceEntTrans = atkActor.GetBone("Bip001");
+                            traceEntTrans = atkActor.cachedTransform;
                         }
 
-                        battleCamera.ChangeTraceEnt(atkActor.cachedTransform);
+                        battleCamera.ChangeTraceEnt(traceEntTrans);
                     }
                     break;
                 case CameraTraceEntity.Target:
@@ -1281,14 +1281,14 @@ namespace Battle
                         Transform traceEntTrans;
                         if (traceBip)
                         {
-                            traceEntTrans = targetActor.cachedTransform;
+                            traceEntTrans = targetActor.GetBone("Bip001");
                         }
                         else
                         {
-                            traceEntTrans = targetActor.GetBone("Bip001");
+                            traceEntTrans = targetActor.cachedTransform;
                         }
 
-                        battleCamera.ChangeTraceEnt(targetActor.cachedTransform);
+                        battleCamera.ChangeTraceEnt(traceEntTrans);
                     }
                     break;
             }
