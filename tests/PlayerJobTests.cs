@@ -5,7 +5,7 @@ using CALNEREN.Patterns;
 using SanGuo.Protocol;
 using Xunit;
 
-/// <summary>The main city and HUD: a refused level-up notice.</summary>
+/// <summary>The main city and HUD: a refused level-up notice; the clock's timed callbacks.</summary>
 [Collection("client")]
 public class PlayerJobTests : ClientProxyTestBase
 {
@@ -19,6 +19,21 @@ public class PlayerJobTests : ClientProxyTestBase
             Assert.Null(Game.GetProxy<PlayerLvUpProxy>(PlayerLvUpProxy.NAME).playerLvUpData);
             Assert.Empty(heard.Heard);
         }
+    }
+
+    [Fact]
+    public void ACallbackThatSetsItselfAgainFiresAgain()
+    {
+        TimeManager clock = new UnityEngine.GameObject("TimeManager").AddComponent<TimeManager>();
+        int fired = 0;
+        TimeManager.Callback tick = null;
+        tick = () => { fired++; clock.AddCallback(tick, 0.1f); };
+        clock.AddCallback(tick, 0.1f);
+
+        UnityEngine.Player.Run(30); // one second
+        UnityEngine.Object.DestroyImmediate(clock.gameObject);
+
+        Assert.True(fired >= 5, "fired " + fired + " times");
     }
 }
 

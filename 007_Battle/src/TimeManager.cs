@@ -77,10 +77,12 @@ public class TimeManager : MonoBehaviour
 
             }
 
+            // Each entry is removed before its callback runs, so a callback that adds itself
+            // again keeps its new due time.
             for (int i = 0; i < list.Count; i++)
             {
-                list[i]();
                 mDicinterval.Remove(list[i]);
+                list[i]();
             }
         }
 
