@@ -100,4 +100,23 @@ public class ResourceUpdateTests : ClientProxyTestBase, System.IDisposable
         Assert.Equal(Game.GetLanguageByKey("LoginUI0046"), wnd.resUpdateComp.updateDescLabel.text);
         Assert.Equal(0, res.totalCount);
     }
+
+    [Fact]
+    public void ABundleAlreadyDownloadedIsLoadedWithoutACallback()
+    {
+        GameObject main = new GameObject("pooled");
+        AssetBundle bundle = new AssetBundle();
+        typeof(AssetBundle).GetField("main", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(bundle, main);
+        string name = LoadManager.ConvertToAssetBundleName("ui/pooled");
+        streamVerSionData.MyVersionStreamPool[name] = bundle;
+        try
+        {
+            Assert.Same(main, LoadManager.Instance.Load("ui/pooled", LoadManager.ResType.UIWIN));
+        }
+        finally
+        {
+            streamVerSionData.MyVersionStreamPool.Remove(name);
+            Object.DestroyImmediate(main);
+        }
+    }
 }

@@ -61,9 +61,9 @@ public class LoadManager
     }
 
     /// <summary>
-    /// When the bundle name is already in the version stream pool, the callback runs at once and
-    /// null is returned, so callers must handle a null LoadRes. The object created by AddChild is
-    /// not used on that path.
+    /// When the bundle name is already in the version stream pool, the callback, if any, runs at
+    /// once and null is returned, so callers must handle a null LoadRes. The object created by
+    /// AddChild is not used on that path.
     /// </summary>
     public LoadRes Load(string path, ResType type, LoadResCallback callback)
     {
@@ -72,7 +72,10 @@ public class LoadManager
         string assetBundleName = ConvertToAssetBundleName(path);
         if (streamVerSionData.MyVersionStreamPool.ContainsKey(assetBundleName))
         {
-            callback(streamVerSionData.OutStreamObj(assetBundleName));
+            if (callback != null)
+            {
+                callback(streamVerSionData.OutStreamObj(assetBundleName));
+            }
             return null;
         }
 
@@ -96,9 +99,10 @@ public class LoadManager
 
     public UnityEngine.Object Load(string path, ResType type)
     {
-        // Throws when the pooled path returns null; otherwise returns Data as it is straight after
+        // A pooled bundle is taken from the pool; otherwise returns Data as it is straight after
         // Load, which may not be filled yet.
-        return Load(path, type, null).Data;
+        LoadRes load = Load(path, type, null);
+        return load != null ? load.Data : streamVerSionData.OutStreamObj(ConvertToAssetBundleName(path));
     }
 
     public void DelectLoad(string path)
