@@ -1,5 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using CALNEREN.Custom;
 using CALNEREN.Interfaces;
@@ -57,5 +60,41 @@ public class ProxyTests : ClientProxyTestBase
         System.Threading.Thread resend = new System.Threading.Thread(net.ReSendFailMsgQueue) { IsBackground = true };
         resend.Start();
         Assert.True(resend.Join(5000), "the resend ends");
+    }
+
+    [Fact]
+    public void EventsQueuedByAHandlerLeaveTheHandledEventsOutOfTheQueue()
+    {
+        NetSocket socket = net.GetNetSocket();
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        Socket link = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+        link.Connect(server.LocalEndpoint);
+        Socket serverSide = server.AcceptSocket();
+        serverSide.LingerState = new LingerOption(true, 0);
+        serverSide.Close(); // the peer resets the link, so the login that the connect event sends fails
+        server.Stop();
+        typeof(NetSocket).GetField("mGameServerSocket", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(socket, link);
+
+        NGAckBagList ack = new NGAckBagList();
+        ack.items.Add(new TPackItem { tid = 50001, count = 3 });
+        MemoryStream body = new MemoryStream();
+        new ProtocolSerializer().Serialize(body, ack);
+        MemoryStream packet = new MemoryStream();
+        new ProtocolSerializer().Serialize(packet, new MSGHead { uMsgSize = MSGHeadInfo.HeadLen + (uint)body.Length, uMsgMagic = MSGHeadInfo.MagicNum, uMsgCmd = (ushort)NetMsgEnum.Client_Reslut_BagList });
+        body.WriteTo(packet);
+        LoopBuffer recv = (LoopBuffer)typeof(NetSocket).GetField("mRecvLoopBuffer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(socket);
+        Assert.True(recv.Push(packet.ToArray(), 0, (int)packet.Length));
+        MethodInfo push = typeof(NetSocket).GetMethod("PushEvent", BindingFlags.NonPublic | BindingFlags.Instance);
+        // An error, a bag reply, then a connect whose login send fails and so queues an error and a close.
+        push.Invoke(socket, new object[] { eNetEvent.EVENT_ERROR, 0 });
+        push.Invoke(socket, new object[] { eNetEvent.EVENT_RECV_GS, (int)packet.Length });
+        push.Invoke(socket, new object[] { eNetEvent.EVENT_CONNECT_GS, 0 });
+
+        socket.Run();
+
+        Assert.Equal(3, ((PlayerBagProxy)CustomFacade.Instance.RetrieveProxy(PlayerBagProxy.NAME)).GetItemCountByID(50001));
+        System.Collections.ArrayList left = (System.Collections.ArrayList)typeof(NetSocket).GetField("mEvents", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(socket);
+        Assert.Equal(new[] { eNetEvent.EVENT_ERROR_GS, eNetEvent.EVENT_CLOSE_GS }, left.Cast<NetEvent>().Select(e => e.eEvent));
     }
 }

@@ -1176,8 +1176,11 @@ public class NetSocket
                 {
                     return;
                 }
-                foreach (NetEvent item in mEvents)
+                // Only the events queued before this pass are handled, each taken off the list once
+                // handled; events that a handler queues wait for the next Run.
+                for (int count = mEvents.Count; count > 0; count--)
                 {
+                    NetEvent item = (NetEvent)mEvents[0];
                     switch (item.eEvent)
                     {
                         case eNetEvent.EVENT_ERROR:
@@ -1285,17 +1288,16 @@ public class NetSocket
                                 break;
                             }
                     }
+                    mEvents.RemoveAt(0);
                 }
-                // clear the events.
-                mEvents.Clear();
             }
         }
         catch (Exception e)
         {
             Debug.LogError("Exception in Run: " + e.ToString());
-            // Runs without the lock, while a receive thread may be adding events. It throws if the
-            // list is empty. The remaining events, including ones already handled, run again on
-            // the next Run.
+            // Drops the event whose handler threw, which is still first in the list; the events
+            // after it run on the next Run. Runs without the lock, while a receive thread may be
+            // adding events.
             mEvents.RemoveAt(0);
         }
     }
