@@ -374,6 +374,19 @@ public class GuildJobTests : ClientProxyTestBase
     }
 
     [Fact]
+    public void LobbyPanelShowsTheGuildsRankNotItsLevel()
+    {
+        GuildPreLobbyLiftWnd lift = new GameObject("lift").AddComponent<GuildPreLobbyLiftWnd>();
+        foreach (System.Reflection.FieldInfo f in typeof(GuildPreLobbyLiftWnd).GetFields())
+            f.SetValue(lift, f.FieldType == typeof(GameObject) ? (object)new GameObject(f.Name) : new GameObject(f.Name).AddComponent(f.FieldType));
+
+        lift.SetLiftWnd(new GuildLobbyData(new NGAckLeagueLobbyInfo { rank = 3, level = 1, exp = 200, memberCount = 2, oposition = 1, leaderName = "Liu Bei" }));
+
+        Assert.Equal("[b]3[-]", lift.guildRank.text);
+        Assert.Equal("[b]Lv.1[-]", lift.guildLv.text);
+    }
+
+    [Fact]
     public void DungeonBaseInfoOfUnknownLevelLeavesNoSpots()
     {
         NGAckPvebossBaseInfo ack = new NGAckPvebossBaseInfo { pvebosslv = 99 };

@@ -56,7 +56,7 @@ public class GuildPreLobbyLiftWnd : MonoBehaviour {
 		SetMyExploit();
 		SetOffice((int)info.serverInfo.oposition);
 		SetPopulation(info.serverInfo.memberCount,(int)info.serverInfo.level);
-		SetRank((int)info.serverInfo.level);
+		SetRank((int)info.serverInfo.rank);
 		SetMyPermission(info.colonel);
 	}
 	
