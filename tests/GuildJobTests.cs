@@ -237,6 +237,33 @@ public class GuildDungeonTests : IClassFixture<GuildMemberClient>
     }
 }
 
+/// <summary>A client in guild 7 whose dungeon's boss (GuildDungeonBoss 1, its challenge reward ten of item 10201) is out at 600 of 1200.</summary>
+public class DungeonBossOutClient : GuildMemberClient
+{
+    public DungeonBossOutClient() : base("NGAckPvebossBaseInfo {\"bossid\":1,\"bosshp\":600,\"oribosshp\":1200}") { }
+}
+
+/// <summary>The dungeon's boss, from the map's boss button: its panel shows the boss and its challenge reward with the reward's count.</summary>
+[Collection("client")]
+public class GuildDungeonBossTests : IClassFixture<DungeonBossOutClient>
+{
+    [Fact]
+    public void BossPanelShowsTheRewardsCount()
+    {
+        UILegionCheckpointMain map = GuildDungeonTests.OpenMap();
+        GuildDungeonTests.Press(map, "MapScrollView/Boss/StateSprite2");
+        UILegionCheckpointBossPanel boss = null;
+        Assert.True(Until(() => (boss = Shown<UILegionCheckpointBossPanel>()) != null));
+        Assert.Equal("[b]600/1200", GuildLobbyTests.Labels(boss, "HP")[0]);
+
+        UIIconManager reward = boss.GetComponentsInChildren<UIIconManager>().Single();
+        Assert.Equal(10201, reward.tid);
+        Assert.Equal("[b]10[-]", reward.quantity.text);
+        Assert.True(reward.quantity.gameObject.activeSelf, "the count shows");
+        BackToCity();
+    }
+}
+
 /// <summary>A client in guild 7 (its leader) whose dungeon is not yet opened (level 0).</summary>
 public class DungeonNotOpenedClient : GuildMemberClient
 {

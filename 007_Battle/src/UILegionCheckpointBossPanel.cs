@@ -84,14 +84,12 @@ public class UILegionCheckpointBossPanel : MonoBehaviour {
     {
         item.GetComponent<UILabel>().text = index.ToString();
         GameObject mRewardIcon = PublicFunction.GetComponentByLocalPath<Transform>(item.gameObject, "Icon").gameObject;
-        // The award count is passed where the other panel passes an icon size, and no count is set
-        // on the icon here.
-        SetPic(mRewardIcon, mbossdatadic.ChallengeAwardShow[index].id, mbossdatadic.ChallengeAwardShow[index].count, IconType.ItemIcon);
+        SetPic(mRewardIcon, mbossdatadic.ChallengeAwardShow[index].id, mbossdatadic.ChallengeAwardShow[index].count, 25, IconType.ItemIcon);
     }
     /// <summary>
     /// 创建图片
     /// </summary>
-    private GameObject SetPic(GameObject objs, int id, int ph, IconType icon)
+    private GameObject SetPic(GameObject objs, int id, int num, int ph, IconType icon)
     {
         bool result = false;
         GameObject value = null;
@@ -114,6 +112,7 @@ public class UILegionCheckpointBossPanel : MonoBehaviour {
         value.transform.localScale = new Vector3(1, 1, 1);
         value.name = "BtnIcon";
         value.GetComponent<BoxCollider>().enabled = true;
+        value.GetComponent<UIIconManager>().SetIconCount(num);
 
         UIEventListener mUIEventListener = UIEventListener.Get(value.gameObject);
         mUIEventListener.onClick = this.DealClickUIButton;
