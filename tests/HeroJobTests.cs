@@ -83,6 +83,20 @@ public class HeroListJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
+    public void AHandbookItemShowsTheSkinAHeroWears()
+    {
+        HeroBaseInfo hero = new HeroBaseInfo { serverInfo = new THeroCard { uuid = 1002, tid = 1002, level = 10, dwFashionId = 1012 }, tid = 1002, skinID = 1012, heroData = SanGuo.DB.DBStore.instance.getHero(1002) };
+        UI_IllustratedHandbookHeroItem item = new GameObject("item").AddComponent<UI_IllustratedHandbookHeroItem>();
+        item.heroIcon = new GameObject("heroIcon").transform;
+        item.ifUpgrade = new GameObject("ifUpgrade").AddComponent<UISprite>();
+
+        item.SetIllustratedHandbookHeroItemData(hero);
+
+        Assert.Equal(1012, item.heroIcon.GetComponentInChildren<UIIconManager>().tid);
+        Object.Destroy(item.gameObject);
+    }
+
+    [Fact]
     public void ALevelUpWithoutEnoughSoulIsRefusedWithItsMessage()
     {
         UI_HeroUpgradeWnd upgrade = OpenUpgrade(1003);

@@ -23,9 +23,9 @@ public class UI_IllustratedHandbookHeroItem : MonoBehaviour
     public void SetIllustratedHandbookHeroItemData(HeroBaseInfo info)
     {
         uid = (int)info.heroUid;
-        // Loads the icon by heroUid, where the upgrade window uses skinID. It also always passes
-        // null, so every call makes a new icon.
-        GameObject go = Game.GetResourceManager().GetIconByKey(null, (int)info.heroUid, IconType.HeroIcon, IconBgType.Star, IconSize.Thick);
+        // Loads the icon by skinID, as the upgrade window does. It always passes null, so every
+        // call makes a new icon.
+        GameObject go = Game.GetResourceManager().GetIconByKey(null, (int)info.skinID, IconType.HeroIcon, IconBgType.Star, IconSize.Thick);
         go.transform.parent = heroIcon.transform;
         go.transform.localPosition = Vector3.zero;
         go.transform.localScale = Vector3.one;
