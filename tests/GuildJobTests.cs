@@ -70,6 +70,22 @@ public class GuildRenameTests : IClassFixture<GuildMemberClient>
     }
 }
 
+/// <summary>The guild's storage, from the lobby's storage button: the empty store's reply shows its tip.</summary>
+[Collection("client")]
+public class GuildStorageTests : IClassFixture<GuildMemberClient>
+{
+    [Fact]
+    public void EmptyStoreShowsItsTip()
+    {
+        Tap("procedure_need_armyGroup");
+        Assert.True(Until(() => Shown<NewGuildPreLobbyComponent>() != null));
+        ClickBound("MSGLeagueStorage");
+        GuildStorageWndComponent storage = null;
+        Assert.True(Until(() => (storage = Shown<GuildStorageWndComponent>()) != null && storage.m_nullTips.text == "军团仓库暂无物品"), "the store's reply reaches the window");
+        BackToCity();
+    }
+}
+
 /// <summary>A client whose role is in guild 7 (its building opens the lobby).</summary>
 public class GuildMemberClient : LoggedInClientFixture
 {
