@@ -104,8 +104,8 @@ namespace Battle
                     mExitCamAcList.Add(clone_act as EnterOrExitCameraSpecialModeAction);
                 }
 
-                // Child start delays are not passed to AddTriggeredAction here, so the copy wiring
-                // does not carry them over.
+                // A child's start delay stands in the list as a DelayAction node (Event.AddTriggeredAction),
+                // which is copied below with its time, so the copies start as late as the template's.
                 List<Action> ac_nodes = org_act.GetEndEvent().triggeredActionList;
                 for (int i = 0; i < ac_nodes.Count; i++) {
                     Action ac_node = ac_nodes[i];
