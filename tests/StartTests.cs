@@ -120,6 +120,21 @@ public class StartTests : IDisposable
         Assert.Contains("[b]Local", select.gridServerSet.GetComponentsInChildren<UILabel>(true).Select(l => l.text));
     }
 
+    /// <summary>An English start whose notice address names no extension, or is missing: the account window still opens,
+    /// and a file name without extension gets "EN.html" at its end.</summary>
+    [Theory]
+    [InlineData("http://127.0.0.1:{0}/notice", "GET /noticeEN.html")]
+    [InlineData("", null)]
+    public void EnglishStartTakesANoticeAddressWithoutExtension(string notice, string served)
+    {
+        string config = Path.Combine(Application.streamingAssetsPath, "Config.xml");
+        string port = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(config), "127.0.0.1:(\\d+)/notice").Groups[1].Value;
+        File.WriteAllText(config, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(config), "LoginNoticeURL=\"[^\"]*\"", "LoginNoticeURL=\"" + string.Format(notice, port) + "\""));
+        StartGameEntry(e => e.languages = new List<SystemLanguage> { SystemLanguage.English });
+        Assert.True(Until(() => Shown<AccountWndComponent>() != null), "the account window opens");
+        Assert.True(served == null || Until(() => ServerLog().Contains(served)), "the server gets " + served);
+    }
+
     [Theory]
     [InlineData("", "LoginCode0001")]
     [InlineData("abc12", "LoginCode0002")]

@@ -91,30 +91,31 @@ public class ClientConfig
 	}
 
 	/// <summary>
-	/// Adds a language suffix before the last dot, for example "notice.html" becomes
-	/// "noticeEN.html". An address with no dot makes Substring throw.
+	/// Puts a language suffix in place of the file name's extension, for example "notice.html"
+	/// becomes "noticeEN.html". A name with no extension (or an empty address) gets it at the end.
 	/// </summary>
 	public string loginNoticeURL
 	{
 		get
 		{
 			string result = mLoginNoticeURL;
+			int dot = result.LastIndexOf(".");
+			if(dot <= result.LastIndexOf("/")) dot = result.Length;
 			if(DBStore.instance.GetCurLanguage()==39) //越南语 大概规则是在后缀名前加 VT.html
 			{ 
-				result=result.Substring(0,result.LastIndexOf("."));
+				result=result.Substring(0,dot);
 				result+="VT.html";
 			}
 			if(DBStore.instance.GetCurLanguage()==36) //泰文 大概规则是在后缀名前加 TA.html
 			{ 
-				// The cut position comes from result, but the substring is taken from
-				// mLoginNoticeURL. Both hold the same string here, since at most one language code
-				// matches.
-				result=mLoginNoticeURL.Substring(0,result.LastIndexOf("."));
+				// The substring is taken from mLoginNoticeURL, which result still equals here, since at
+				// most one language code matches.
+				result=mLoginNoticeURL.Substring(0,dot);
 				result+="TA.html";
 			}
 			if(DBStore.instance.GetCurLanguage()==10)//英文 大概规则是在后缀名前加 EN.html
 			{ 
-				result=mLoginNoticeURL.Substring(0,result.LastIndexOf("."));
+				result=mLoginNoticeURL.Substring(0,dot);
 				result+="EN.html";
 			}
 			return result;
