@@ -35,6 +35,31 @@ public class TurntableSpinTests : IClassFixture<LoggedInClientFixture>
         Assert.False(wnd.skeep.activeSelf, "the second press turns skip off");
         BackToCity();
     }
+
+    /// <summary>Once the forced guide is done (windows push back-key handlers only then): a close pressed while the
+    /// wheel turns leaves the wheel open with its back-key handler, which the close after the prize takes away.</summary>
+    [Fact]
+    public void CloseDuringASpinKeepsTheBackKeyHandler()
+    {
+        System.Collections.ICollection handlers = BackKeyHandlersWithoutTheGuide();
+        int before = handlers.Count;
+        ClickBound("OnClickActiveTableBtn");
+        HRSceneTurntableWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneTurntableWndComponent>()) != null && wnd.transform.Find("PanelShow/LabelList").GetComponent<UILabel>().text != ""), "the wheel gets its base info and log");
+        using (NotificationsHeard prize = new NotificationsHeard(GameCommand.NGReqInstanceDrop))
+        {
+            Click(wnd.transform.Find("BtnTurn1").gameObject);
+            Player.Run(10);
+            Click(wnd.transform.Find("CloseBtn").gameObject);
+            Assert.NotNull(Shown<HRSceneTurntableWndComponent>());
+            Assert.Equal(before + 1, handlers.Count);
+            Assert.True(Until(() => prize.Heard.Count > 0, 300), "the wheel stops and its prize flies to the bag");
+        }
+        Click(wnd.transform.Find("CloseBtn").gameObject);
+        Assert.True(Until(() => Shown<HRSceneTurntableWndComponent>() == null), "the close after the prize closes the wheel");
+        Assert.Equal(before, handlers.Count);
+        BackToCity();
+    }
 }
 
 /// <summary>The lucky wheel: a spin the role's diamonds do not cover is refused with the recharge question, and nothing is sent.</summary>

@@ -609,9 +609,9 @@ public class HRSceneTurntableWndComponent : MonoBehaviour
 
     private void DealClickUIButtonAndr()
     {
-        Game.Instance().PopKeyPressedCallBack();
         if (!this.startZ)
         {
+            Game.Instance().PopKeyPressedCallBack();
             Game.GetAudioManager().PlayUIAudio(700007, 0f);
             Game.GetUIManager().CloseWnd(PlayerTurntableWnd.NAME, false);
         }
@@ -638,9 +638,9 @@ public class HRSceneTurntableWndComponent : MonoBehaviour
     {
         if (clickBtn.name.Equals("CloseBtn"))
         {
-            Game.Instance().PopKeyPressedCallBack();
             if (!this.startZ)
             {
+                Game.Instance().PopKeyPressedCallBack();
                 Game.GetAudioManager().PlayUIAudio(700007, 0f);
                 Game.GetUIManager().CloseWnd(PlayerTurntableWnd.NAME, false);
                 // Only this path stops the tip loop; the back key closes the window without
