@@ -68,6 +68,27 @@ public class GuildRenameTests : IClassFixture<GuildMemberClient>
         Assert.True(Until(() => lobby.guildName.text == "Han"), "the lobby shows the new name");
         BackToCity();
     }
+
+    /// <summary>Once the forced guide is done (windows push back-key handlers only then): an empty name is refused and
+    /// the dialog keeps its back-key handler, which the cancel takes away, leaving the settings' own.</summary>
+    [Fact]
+    public void RefusedNameKeepsTheDialogsBackKeyHandlerUntilItsCancel()
+    {
+        System.Collections.ICollection handlers = BackKeyHandlersWithoutTheGuide();
+        Tap("procedure_need_armyGroup");
+        NewGuildPreLobbyComponent lobby = null;
+        Assert.True(Until(() => (lobby = Shown<NewGuildPreLobbyComponent>()) != null && lobby.guildName.text == "[b]Shu[-]"), "the lobby gets its guild");
+        ClickBound("MSGGuildSetting");
+        int withSettings = handlers.Count;
+        ClickBound("ShowChangeName");
+        lobby.guildSetting.changeName.name.value = "";
+        ClickBound("MSGSure");
+        Assert.True(lobby.guildSetting.changeName.gameObject.activeSelf, "the refused name leaves the dialog open");
+        Assert.Equal(withSettings + 1, handlers.Count);
+        ClickBound("MSGCancle");
+        Assert.Equal(withSettings, handlers.Count);
+        BackToCity();
+    }
 }
 
 /// <summary>A client whose role is in guild 7 (its building opens the lobby).</summary>

@@ -49,8 +49,8 @@ public class NewGuildChangeNameWnd : MonoBehaviour
         int.TryParse(value, out price);
         pay.text = Game.GetLanguageByKey("IngameUI0038", price);
         name.value = data.serverInfo.name;
-        // Pushes a key-press handler that closes the dialog; each path that closes it pops that
-        // handler again.
+        // Pushes a key-press handler that closes the dialog; the cancel pops it, and so does a sent
+        // rename, whose reply closes the dialog.
         Game.Instance().PushKeyPressedCallBack(() =>
         {
             MSGCancle(null);
@@ -122,6 +122,9 @@ public class NewGuildChangeNameWnd : MonoBehaviour
                     Game.GetAudioManager().PlayUIAudio(1001, 0);
                     GuildProxy gp = Facade.Instance.RetrieveProxy(GuildProxy.NAME) as GuildProxy;
                     gp.SendReqChangeLeagueName(name.value);
+                    // The reply closes the dialog (NewGuildPreLobbyComponent.ServerGuildName), so its
+                    // key handler goes now. A name refused above keeps the dialog and its handler.
+                    Game.Instance().PopKeyPressedCallBack();
                 }
             }
         }
@@ -130,8 +133,5 @@ public class NewGuildChangeNameWnd : MonoBehaviour
             Game.GetAudioManager().PlayUIAudio(1002, 0);
             Facade.Instance.SendNotification(1114117, Game.GetLanguageByKey("Des0xB117"));
         }
-        // The key handler is popped on every path, but the dialog stays open after it is
-        // submitted.
-        Game.Instance().PopKeyPressedCallBack();
     }
 }
