@@ -221,3 +221,20 @@ public class ChatPushTests : ClientProxyTestBase
     }
 }
 
+
+/// <summary>The text layout of linked lines (HtmlContent): a text or link node is as wide as its text, so a short line
+/// keeps one row with the link after its text, and a long one is cut where the row ends.</summary>
+[Collection("client")]
+public class ChatTextLayoutTests
+{
+    [Fact]
+    public void NodesAreAsWideAsTheirTextAndWrapAtTheRowsEnd()
+    {
+        UIFont font = new GameObject("Font").AddComponent<UIFont>();
+        HtmlContent linked = new HtmlContent("ab<a href='shop' pram='12'/>Buy</a>", font, new Vector3(20, 20, 1), 100);
+        Assert.Equal("abBuy", linked.ShowContent);
+        HtmlNode link = linked.GetHtmlNodes[1];
+        Assert.Equal(new object[] { "shop", 0, 20f, 30 }, new object[] { link.HtmlFun, link.RowCount, link.PosX, link.Width });
+        Assert.Equal("abcdefghij\nklmn", new HtmlContent("abcdefghijklmn", font, new Vector3(20, 20, 1), 100).ShowContent);
+    }
+}

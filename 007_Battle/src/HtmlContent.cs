@@ -334,8 +334,8 @@ public class HtmlContent
             newNode.ShowText = showText.Substring(showTextIndex);
         }
 
-        node.Width = (int)(_font.texWidth * _defaultScale.x);
-        newNode.Width = (int)(_font.texWidth * _defaultScale.x);
+        node.Width = HtmlCommonFunc.GetTextTotalWidth(_defaultScale.x, node.SingleText, _font);
+        newNode.Width = HtmlCommonFunc.GetTextTotalWidth(_defaultScale.x, newNode.SingleText, _font);
 
         return true;
     }
@@ -372,7 +372,7 @@ public class HtmlContent
                 node.Width = 0;
             }
             else {
-                node.Width = (int)(_font.texWidth * _defaultScale.x);
+                node.Width = HtmlCommonFunc.GetTextTotalWidth(_defaultScale.x, node.SingleText, _font);
             }
             returnNodes.Add(node);
         }

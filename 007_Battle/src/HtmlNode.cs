@@ -91,8 +91,8 @@ public class HtmlCommonFunc
     }
 
     /// <summary>
-    /// Every character counts font.texWidth * scale. With 10 per character and width 25, two
-    /// characters fit: index is 2, text keeps them and the rest is returned. If all fit, index is
+    /// Each character counts as GetTextTotalWidth measures it. At scale 20 and width 25, "abc" keeps
+    /// two characters: index is 2, text keeps them and the rest is returned. If all fit, index is
     /// the length and the result is empty.
     /// </summary>
     public static string SplitStringByWidth(ref string text, int width, UIFont font, float scale, out int index)
@@ -105,7 +105,7 @@ public class HtmlCommonFunc
         index = old.Length;
         for (int i = 0; i < old.Length; i++)
         {
-            int charWidth = (int)(font.texWidth * scale);
+            int charWidth = GetTextTotalWidth(scale, old.Substring(i, 1), font);
 
             if (widthTotal <= width && widthTotal + charWidth > width)
             {
