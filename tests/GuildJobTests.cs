@@ -50,7 +50,8 @@ public class GuildLobbyTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
-/// <summary>The guild's leader renames it from the lobby's settings: the price shows, the reply's name is the lobby's.</summary>
+/// <summary>The guild's leader renames it from the lobby's settings: the price shows, the reply's name is the lobby's;
+/// the settings' return closes them.</summary>
 [Collection("client")]
 public class GuildRenameTests : IClassFixture<GuildMemberClient>
 {
@@ -66,6 +67,8 @@ public class GuildRenameTests : IClassFixture<GuildMemberClient>
         lobby.guildSetting.changeName.name.value = "Han";
         ClickBound("MSGSure");
         Assert.True(Until(() => lobby.guildName.text == "Han"), "the lobby shows the new name");
+        Click(lobby.guildSetting.returnBtn);
+        Assert.False(lobby.guildSetting.gameObject.activeSelf, "the settings close on their return");
         BackToCity();
     }
 
