@@ -97,4 +97,26 @@ public class ProxyTests : ClientProxyTestBase
         System.Collections.ArrayList left = (System.Collections.ArrayList)typeof(NetSocket).GetField("mEvents", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(socket);
         Assert.Equal(new[] { eNetEvent.EVENT_ERROR_GS, eNetEvent.EVENT_CLOSE_GS }, left.Cast<NetEvent>().Select(e => e.eEvent));
     }
+
+    [Fact]
+    public void StalledLobbySendGivesUp()
+    {
+        NetSocket socket = net.GetNetSocket();
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Server.ReceiveBufferSize = 4096;
+        server.Start();
+        Socket link = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp) { SendBufferSize = 4096 };
+        link.Connect(server.LocalEndpoint);
+        Socket serverSide = server.AcceptSocket(); // reads nothing, so the send stalls
+        typeof(NetSocket).GetField("mLobbySocket", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(socket, link);
+
+        bool sent = true;
+        System.Threading.Thread send = new System.Threading.Thread(() => sent = socket.SendProtocol_Lobby(new byte[400000], 400000)) { IsBackground = true };
+        send.Start();
+        bool ended = send.Join(5000);
+        serverSide.Close();
+        server.Stop();
+        Assert.True(ended, "the send gives up");
+        Assert.False(sent);
+    }
 }

@@ -429,9 +429,9 @@ public class NetSocket
 
         // wait time 1s
         int waitTime = 1000;
-        // 0 means the send has no timeout. Send can block without limit, and the one second check
-        // below is only tested between Send calls.
-        mLobbySocket.SendTimeout = 0;
+        // A Send that blocks past the one second throws TimedOut, which closes the link below; the
+        // check in the loop covers the time spent over several Send calls.
+        mLobbySocket.SendTimeout = waitTime;
         int startTime = System.Environment.TickCount;
         int sentLen = 0;
         do
