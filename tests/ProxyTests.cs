@@ -119,4 +119,35 @@ public class ProxyTests : ClientProxyTestBase
         Assert.True(ended, "the send gives up");
         Assert.False(sent);
     }
+
+    [Fact]
+    public void GameReconnectAfterAPartialPacketReadsTheNewLink()
+    {
+        NetSocket socket = net.GetNetSocket();
+        typeof(NetSocket).GetField("mGameNowPos", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(socket, 10); // the old link's partial packet
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        socket.ConnectGameServer("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+        Socket serverSide = server.AcceptSocket();
+        serverSide.Send(BagListPacket());
+
+        PlayerBagProxy bag = (PlayerBagProxy)CustomFacade.Instance.RetrieveProxy(PlayerBagProxy.NAME);
+        for (int i = 0; i < 100 && bag.GetItemCountByID(50001) != 3; i++) { System.Threading.Thread.Sleep(50); socket.Run(); }
+        serverSide.Close();
+        server.Stop();
+        Assert.Equal(3, bag.GetItemCountByID(50001));
+    }
+
+    /// <summary>A bag list reply with 3 of item 50001, framed as the game server sends it.</summary>
+    private static byte[] BagListPacket()
+    {
+        NGAckBagList ack = new NGAckBagList();
+        ack.items.Add(new TPackItem { tid = 50001, count = 3 });
+        MemoryStream body = new MemoryStream();
+        new ProtocolSerializer().Serialize(body, ack);
+        MemoryStream packet = new MemoryStream();
+        new ProtocolSerializer().Serialize(packet, new MSGHead { uMsgSize = MSGHeadInfo.HeadLen + (uint)body.Length, uMsgMagic = MSGHeadInfo.MagicNum, uMsgCmd = (ushort)NetMsgEnum.Client_Reslut_BagList });
+        body.WriteTo(packet);
+        return packet.ToArray();
+    }
 }

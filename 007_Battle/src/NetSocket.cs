@@ -301,6 +301,8 @@ public class NetSocket
         Debug.Log("gameServerIP ip = " + newip + "  port = " + port);
         // Reset so that a failure of this attempt raises CONNECT_GAMESERVER_FAIL in Run.
         activeCloseGS = false;
+        // A partial packet left by the old link is no part of the new link's stream.
+        mGameNowPos = 0;
         try
         {
             IPAddress[] hostEntry = Dns.GetHostAddresses(newip);
@@ -686,9 +688,8 @@ public class NetSocket
             mGameServerSocket.EndConnect(AR);
             Debug.LogWarning("ConnectGSCallBack");
             PushEvent(eNetEvent.EVENT_CONNECT_GS, 0);
-            // As in the lobby callback, the full length is valid only while mGameNowPos is 0.
-            // ConnectGameServer never resets it, so a leftover partial packet from an earlier link
-            // would make this throw.
+            // As in the lobby callback, the full length fits because ConnectGameServer set
+            // mGameNowPos to 0.
             mGameServerSocket.BeginReceive(mGameDataBuf, mGameNowPos, mGameDataBuf.Length, SocketFlags.None, new AsyncCallback(ReceiveGSCallBack), null);
             // On iOS only, remembers which network type the game link was set up on. Any other
             // reachability value leaves GSUseNetWork as it was.
