@@ -138,6 +138,26 @@ public class ProxyTests : ClientProxyTestBase
         Assert.Equal(3, bag.GetItemCountByID(50001));
     }
 
+    [Fact]
+    public void LobbyReconnectKeepsTheGamePacketsNotYetHandled()
+    {
+        NetSocket socket = net.GetNetSocket();
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        int port = ((IPEndPoint)server.LocalEndpoint).Port;
+        socket.ConnectGameServer("127.0.0.1", port);
+        Socket serverSide = server.AcceptSocket();
+        serverSide.Send(BagListPacket());
+        System.Collections.ArrayList events = (System.Collections.ArrayList)typeof(NetSocket).GetField("mEvents", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(socket);
+        Assert.True(System.Threading.SpinWait.SpinUntil(() => events.Count == 2, 5000), "the game link's connect and its reply are queued");
+
+        socket.ConnectLobbyServer("127.0.0.1", port); // a login retry while the game link is open
+        socket.Run();
+        serverSide.Close();
+        server.Stop();
+        Assert.Equal(3, ((PlayerBagProxy)CustomFacade.Instance.RetrieveProxy(PlayerBagProxy.NAME)).GetItemCountByID(50001));
+    }
+
     /// <summary>A bag list reply with 3 of item 50001, framed as the game server sends it.</summary>
     private static byte[] BagListPacket()
     {

@@ -194,9 +194,10 @@ public class NetSocket
     {
         // reset the recv data
         mNowInPos = 0;
-        // Both links share this one loop buffer, so resetting it for the lobby also drops game
-        // server packets not yet popped by Run.
-        mRecvLoopBuffer.Reset();
+        // Both links share this one loop buffer, so it is kept while the game link is open: the
+        // game server packets not yet popped by Run stay with their queued events.
+        if (!IsConnectGameServer())
+            mRecvLoopBuffer.Reset();
 
         // init buffer size
         mSendBuf = new byte[BUF_LEN];
@@ -204,9 +205,10 @@ public class NetSocket
 
         // init the position.
         mLobbyNowPos = 0;
-        // The game reassembly position is cleared here too. A lobby reconnect while the game link
-        // is open throws away any partial game packet already buffered.
-        mGameNowPos = 0;
+        // The game reassembly position is cleared here too, but not while the game link is open,
+        // so a partial game packet already buffered stays.
+        if (!IsConnectGameServer())
+            mGameNowPos = 0;
     }
 
     /// <summary>
