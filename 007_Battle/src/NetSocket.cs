@@ -1299,9 +1299,12 @@ public class NetSocket
         {
             Debug.LogError("Exception in Run: " + e.ToString());
             // Drops the event whose handler threw, which is still first in the list; the events
-            // after it run on the next Run. Runs without the lock, while a receive thread may be
+            // after it run on the next Run. Taken under the lock, as a receive thread may be
             // adding events.
-            mEvents.RemoveAt(0);
+            lock (mLocker)
+            {
+                mEvents.RemoveAt(0);
+            }
         }
     }
 
