@@ -74,4 +74,21 @@ public class BattleSourceTests
         Assert.Equal(1, err.type);
         Assert.Contains("another engine version", (string)err.data);
     }
+
+    [Fact]
+    public void PointFocusAskedDuringASwitchEndsThatSwitchAndAppliesTheNewPoint()
+    {
+        BattleCamera cam = new GameObject("BattleCamera").AddComponent<BattleCamera>();
+        foreach (var (field, value) in new (string, object)[] { ("mCachedTrans", cam.transform), ("mTempFocusTrans", new GameObject("Focus").transform), ("mIsInSpecialMode", true) })
+            typeof(BattleCamera).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cam, value);
+        int first = 0, second = 0;
+
+        cam.ChangeFocus(new Vector3(5, 0, 0), false, 1f, BattleCameraChangeFocusMode.Constant, () => first++);
+        cam.ChangeFocus(new Vector3(0, 0, 5), true, 0f, BattleCameraChangeFocusMode.Constant, () => second++);
+
+        Assert.Equal(1, first);
+        Assert.Equal(1, second); // the focus action waiting on it ends
+        Assert.Equal(new Vector3(0, 0, 5), ((Transform)typeof(BattleCamera).GetField("mFocusTrans", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cam)).position);
+        Object.DestroyImmediate(cam.gameObject);
+    }
 }

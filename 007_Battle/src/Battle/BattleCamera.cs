@@ -1021,8 +1021,8 @@ namespace Battle
                 return;
             }
 
-            // A second call while a switch is running only ends the current switch. The new
-            // focusCenter is ignored, and the new del is not called.
+            // A second call while a switch is running ends the current switch, then goes on to
+            // apply the new focus.
             if (mIsInFocusSwitchingPhase)
             {
                 mIsInFocusSwitchingPhase = false;
@@ -1031,36 +1031,34 @@ namespace Battle
                     mChangeFocusFinishDel();
                 }
             }
+
+            mIsInFocusMode = true;
+
+            mTempFocusTrans.position = focusCenter;
+            // Copies the point into an internal transform so this class never holds a
+            // reference to a caller's object.
+            mFocusTrans = mTempFocusTrans; //以mFocusTrans替换调用者传过来的focusTrans,而不要保存focusTrans，以免产生引用关系
+            mFocusHeightOffset = 0;
+
+            if (isInstant)
+            {
+                mIsInFocusSwitchingPhase = false;
+
+                mCachedTrans.LookAt(focusCenter);
+
+                if (del != null)
+                {
+                    del();
+                }
+            }
             else
             {
-                mIsInFocusMode = true;
-
-                mTempFocusTrans.position = focusCenter;
-                // Copies the point into an internal transform so this class never holds a
-                // reference to a caller's object.
-                mFocusTrans = mTempFocusTrans; //以mFocusTrans替换调用者传过来的focusTrans,而不要保存focusTrans，以免产生引用关系
-                mFocusHeightOffset = 0;
-
-                if (isInstant)
-                {
-                    mIsInFocusSwitchingPhase = false;
-
-                    mCachedTrans.LookAt(focusCenter);
-
-                    if (del != null)
-                    {
-                        del();
-                    }
-                }
-                else
-                {
-                    mChangeFocusTotalTime = changeTime;
-                    mChangeFocusStartTime = Time.unscaledTime;
-                    mChangeFocusStartRot = mCachedTrans.rotation;                    
-                    mIsInFocusSwitchingPhase = true;
-                    mFocusChangeMode = changeMode;
-                    mChangeFocusFinishDel = del;
-                }
+                mChangeFocusTotalTime = changeTime;
+                mChangeFocusStartTime = Time.unscaledTime;
+                mChangeFocusStartRot = mCachedTrans.rotation;                    
+                mIsInFocusSwitchingPhase = true;
+                mFocusChangeMode = changeMode;
+                mChangeFocusFinishDel = del;
             }
         }
 
@@ -1075,7 +1073,7 @@ namespace Battle
                 return;
             }
 
-            // Unlike the point overload, this one finishes the running switch and then goes on to
+            // As the point overload, this one finishes the running switch and then goes on to
             // apply the new focus.
             if (mIsInFocusSwitchingPhase)
             {
