@@ -91,4 +91,14 @@ public class BattleSourceTests
         Assert.Equal(new Vector3(0, 0, 5), ((Transform)typeof(BattleCamera).GetField("mFocusTrans", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cam)).position);
         Object.DestroyImmediate(cam.gameObject);
     }
+
+    [Fact]
+    public void QuittingAStoryBeforeAnyStepEndsQuietly()
+    {
+        BattleGlobal.Init();
+        Battle.Action.isInTraditionalMode = true; // as InterCmdCtrl sets it before it makes the story
+        InterCmdActionStory story = new InterCmdActionStory(null, null);
+        try { story.QuitExecution(); }
+        finally { story.Release(); Battle.Action.isInTraditionalMode = false; }
+    }
 }

@@ -170,8 +170,11 @@ namespace Battle
             Debug.LogWarning("Enter QuitExecution");
             mActionQueue.Clear();
             
-            // Assumes ExecuteStep has run at least once, so mNewWaitingAction holds the delegate
-            // and user data pair.
+            // Before any ExecuteStep no step is waiting, so there is no delegate to call.
+            if (mNewWaitingAction == null)
+            {
+                return;
+            }
             object[] oldUserData = mNewWaitingAction.userData as object[];
             StepExecuteFinishDelegate oldDel = oldUserData[0] as StepExecuteFinishDelegate;
             if (oldDel != null)
