@@ -101,4 +101,38 @@ public class BattleSourceTests
         try { story.QuitExecution(); }
         finally { story.Release(); Battle.Action.isInTraditionalMode = false; }
     }
+
+    [Fact]
+    public void SkillIconMovedOnAgainMidChangeSnapsAndTheNextChangeFinishesAfterBothItsScales()
+    {
+        SkillIconList list = new GameObject("SkillIconList").AddComponent<SkillIconList>();
+        list.skillIconList = new System.Collections.Generic.List<SkillIcon>();
+        for (int i = 0; i < 3; i++)
+        {
+            SkillIcon icon = new GameObject("SkillIcon" + i).AddComponent<SkillIcon>();
+            icon.transform.parent = list.transform;
+            icon.bkgSprite = icon.gameObject.AddComponent<UISprite>();
+            list.skillIconList.Add(icon);
+        }
+        list.bigScale = 1.5f;
+        list.changeTime = 0.55f;
+        int finished = 0;
+        list.changeToBigFinishDel += () => finished++;
+        list.Init();
+        list.SetActiveCount(3);
+
+        for (int i = 0; i < 2; i++)
+        {
+            list.MoveToNext(); // first icon 0 grows; then icon 1 shrinks and icon 2 grows
+            Player.Run(3);
+            list.MoveToNext(); // at once again: the icons snap, icon 1 and then icon 0 big, with no finish
+            Player.Run(30);
+        }
+        list.MoveToNext(); // icon 0 shrinks, icon 1 grows
+        Player.Run(30);
+        Assert.Equal(1, finished);
+        Assert.Equal(new[] { 1f, 1.5f, 1f }, list.skillIconList.ConvertAll(i => i.transform.localScale.x));
+        Assert.Equal(new[] { -125f, 0f, 125f }, list.skillIconList.ConvertAll(i => i.transform.localPosition.x)); // aligned at the final widths 100, 150, 100
+        Object.DestroyImmediate(list.gameObject);
+    }
 }

@@ -104,6 +104,7 @@ namespace Battle
 			mTmpVec3.Set(scale,scale,1.0F);
 			mCachedTrans.localScale = mTmpVec3;
 			mRecordWidthDirty = true;
+			mIsScaling = false;
 		}
 		
 		/// <summary>

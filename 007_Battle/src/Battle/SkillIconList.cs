@@ -172,6 +172,7 @@ namespace Battle
 			{
 				skipFinishedFun = true;
 				mIsChanging = false;
+				mScaleFinishCount = 0;
 			}
 			else
 			{
@@ -183,7 +184,12 @@ namespace Battle
 			{
 				if(skipFinishedFun)
 				{
-					skillIconList[mBigIconIdx].SetScale(1.0F);
+					// SetScale stops an icon's running scale, so none of the running change's scales
+					// ends later and counts toward the next change.
+					for(int i = 0; i < mActiveCount; i++)
+					{
+						skillIconList[i].SetScale(1.0F);
+					}
 				}
 				else
 				{
