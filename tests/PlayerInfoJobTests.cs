@@ -69,6 +69,17 @@ public class PlayerInfoJobTests : IClassFixture<LoggedInClientFixture>
         Assert.True(Until(() => Shown<HRSceneBagTipWndComponent>() != null));
         Assert.Equal(10201, Game.GetProxy<RecyclingProxy>(RecyclingProxy.NAME).mRecyclingGoodsList[0].tid);
     }
+
+    [Fact]
+    public void UISoundsPlayAtTheSetUIVolume()
+    {
+        AudioManager audio = Game.GetAudioManager();
+        audio.fUIAudioVolume = 0.4f;
+        audio.PlayUIAudio(202); // Sound 202: volume 1
+        UnityEngine.Player.Run(10);
+        var sources = (System.Collections.Generic.List<UnityEngine.AudioSource>)typeof(AudioManager).GetField("mUIAudioSourceList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(audio);
+        Assert.All(sources, s => Assert.Equal(0.4f, s.volume));
+    }
 }
 
 /// <summary>Player info: a used redeem code.</summary>

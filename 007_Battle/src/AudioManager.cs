@@ -763,9 +763,8 @@ public class AudioManager : UnityEngine.MonoBehaviour
                 {
                     mUIAudioSourceList[i].clip = obj as UnityEngine.AudioClip;
                     mUIAudioSourceList[i].playOnAwake = false;
-                    // UI sounds play at their own configured volume, not at mUIAudioVolume, which
-                    // applies only until a source is reused.
-                    mUIAudioSourceList[i].volume = UnityEngine.Mathf.Clamp(soundInfo.Volume, 0.0f, 1.0f);
+                    // UI sounds play at their own configured volume scaled by the UI volume setting.
+                    mUIAudioSourceList[i].volume = UnityEngine.Mathf.Clamp(soundInfo.Volume * mUIAudioVolume, 0.0f, 1.0f);
                     mUIAudioSourceList[i].loop = false;
                     mUIAudioSourceList[i].mute = !mIsUIAudioOpen;
                     mUIAudioSourceList[i].Play();
@@ -780,7 +779,7 @@ public class AudioManager : UnityEngine.MonoBehaviour
                 UnityEngine.AudioSource UIAudioSource = null;
                 UIAudioSource = Game.GetUIManager().GetUICamera().gameObject.AddComponent<UnityEngine.AudioSource>();
                 UIAudioSource.playOnAwake = false;
-                UIAudioSource.volume = UnityEngine.Mathf.Clamp(soundInfo.Volume, 0.0f,1.0f);
+                UIAudioSource.volume = UnityEngine.Mathf.Clamp(soundInfo.Volume * mUIAudioVolume, 0.0f,1.0f);
                 UIAudioSource.loop = false;
                 UIAudioSource.mute = !mIsUIAudioOpen;
                 UIAudioSource.clip = obj as UnityEngine.AudioClip;
@@ -879,8 +878,8 @@ public class AudioManager : UnityEngine.MonoBehaviour
             {
                 mEffectAudioSourceList[i].clip = obj as UnityEngine.AudioClip;
                 mEffectAudioSourceList[i].playOnAwake = false;
-                // Effects always use the global effect volume, unlike UI sounds, which use their
-                // own configured volume.
+                // Effects always use the global effect volume, unlike UI sounds, which scale their
+                // own configured volume by the UI volume.
                 mEffectAudioSourceList[i].volume = mEffectAudioVolume;
                 mEffectAudioSourceList[i].mute = !mIsEffectAudioOpen;
                 mEffectAudioSourceList[i].loop = false;
