@@ -189,8 +189,8 @@ public class CampMineCollectJobTests : IClassFixture<CampMineCollectJobTests.Hol
 
 /// <summary>The grain escort, from the camp main window's card: the escort's info comes, the transport button
 /// shows the carts' costs and a silver cart is started (a start is refused from hour 20 of the server's time on: the
-/// server's clock at noon). The road with the carts is the engine scene's (scene1_camp: its camera and lines), which is
-/// not part of the project.</summary>
+/// server's clock at noon); a rival's cart is robbed and the rob's reply kept. The road with the carts is the engine
+/// scene's (scene1_camp: its camera and lines), which is not part of the project.</summary>
 [Collection("client")]
 public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
 {
@@ -198,7 +198,7 @@ public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
     public CampGrainJobTests(BunMealJobTests.AtNoon client) { this.client = client; }
 
     [Fact]
-    public void SilverCartIsStarted()
+    public void SilverCartIsStartedAndARivalsCartRobbed()
     {
         Click(CampJobTests.JoinFromTheBuilding(4).CampShow.transform.Find("1/Choose1").gameObject);
         CampGrainWndComponent grain = null;
@@ -213,6 +213,10 @@ public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
         Assert.True(Until(() => Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainStart.carId == 1), "the start is answered");
         Assert.Contains("0xC605 -> 0xC606 NGAckCampGrainStart", client.ServerLog());
         Assert.False(grain.m_trans.gameObject.activeInHierarchy);
+
+        grain.ClickRob(new NGTCampGrainCar { roleId = 20002, campId = 1 }); // a rival's cart (its click, CampGrainOtherCar's, is the road's)
+        CampGrainProxy proxy = Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME);
+        Assert.True(Until(() => proxy.PropCampGrainRob != null && proxy.PropCampGrainRob.roleId == 20002), "the rob's reply is kept for its fight");
         BackToCity();
     }
 }

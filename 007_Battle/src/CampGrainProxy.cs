@@ -92,7 +92,7 @@ public class CampGrainProxy : NetProxy
     private List<NGRoleScore> m_roleRankings = new List<NGRoleScore>();
     public List<NGRoleScore> RoleRankings { get { return this.m_roleRankings; } }
     //**********抢劫回包**********************
-    private NGAckCampGrainRob m_campGrainRob = null;
+    private NGAckCampGrainRob m_campGrainRob = new NGAckCampGrainRob();
     public NGAckCampGrainRob PropCampGrainRob { get { return this.m_campGrainRob; } }
 
     private List<int> mListMSGInitersts = new List<int>()
