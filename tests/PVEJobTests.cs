@@ -33,6 +33,26 @@ public class PVEJobTests : ClientProxyTestBase
             Assert.Equal(0xB30Au, body.head.uMsgErrno);
         }
     }
+
+    /// <summary>Builds scene 4's info on the chapter list, as the map window does for the scene the list names (PVEUIWnd).</summary>
+    private class SceneOnTheList : CALNEREN.Patterns.Mediator, System.IDisposable
+    {
+        public PVEProxy.ChapterScene Scene;
+        public SceneOnTheList() : base("PVEJobTests.SceneOnTheList") { CALNEREN.Custom.CustomFacade.Instance.RegisterMediator(this); }
+        public override System.Collections.Generic.IList<int> ListNotificationInterests() { return new[] { CommandList.RESPONSE_CARBON_LIST }; }
+        public override void HandleNotification(CALNEREN.Interfaces.INotification n) { Scene = Game.GetProxy<PVEProxy>(PVEProxy.NAME).GetSceneBySceneID(4); }
+        public void Dispose() { CALNEREN.Custom.CustomFacade.Instance.RemoveMediator(MediatorName); }
+    }
+
+    [Fact]
+    public void ChapterListsFightCountsAreThereForItsListeners()
+    {
+        using (SceneOnTheList map = new SceneOnTheList())
+        {
+            Deliver((int)NET_ID_DEFINE.ID.AckChapterList, new NGAckChapterList { curChapters = { new NGTChapRecord { chapterID = 20201, sceneID = 4 } }, sceneResetInfo = { new NGTSceneReset { sceneID = 4, curFightCount = 3 } } });
+            Assert.Equal(3, map.Scene.curFightCount);
+        }
+    }
 }
 
 /// <summary>PVE chapters, from the main city's building in a client logged in against the server stand-in.</summary>

@@ -671,17 +671,6 @@ public class PVEProxy : NetProxy
                     sceneStarDic.Add(sceneStar.id, sceneStar.count);
                 }
             }
-            // When a follow-up scene was queued, the chapter list reply carries willShowChap so
-            // the screen can jump to it. Otherwise the notification goes out with no body.
-            if (mShowNextScene && willShowChap != null)
-            {
-                SendNotification(CommandList.RESPONSE_CARBON_LIST, willShowChap);
-            }
-            else
-            {
-                SendNotification(CommandList.RESPONSE_CARBON_LIST);
-            }
-
             // The reset table is rebuilt from the server list and replaces every local count. Only
             // the first entry for a duplicated scene ID is kept.
             mSceneResetInfo = new Dictionary<uint, NGTSceneReset>();
@@ -692,6 +681,17 @@ public class PVEProxy : NetProxy
                 {
                     mSceneResetInfo.Add(sceneResetInfo.sceneID, sceneResetInfo);
                 }
+            }
+
+            // When a follow-up scene was queued, the chapter list reply carries willShowChap so
+            // the screen can jump to it. Otherwise the notification goes out with no body.
+            if (mShowNextScene && willShowChap != null)
+            {
+                SendNotification(CommandList.RESPONSE_CARBON_LIST, willShowChap);
+            }
+            else
+            {
+                SendNotification(CommandList.RESPONSE_CARBON_LIST);
             }
             // Clearing curPveRecord here means no fight is current once a fresh chapter list has
             // been applied.
