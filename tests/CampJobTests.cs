@@ -59,6 +59,23 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>The camp main window, with the player's contribution updated while it is open (the server's push after the
+/// camp counts that the window asks for): the office label shows the new contribution.</summary>
+[Collection("client")]
+public class CampContributionJobTests : IClassFixture<CampContributionJobTests.ContributionUpdated>
+{
+    public class ContributionUpdated : LoggedInClientFixture { public ContributionUpdated() : base("push NGAckCampRolesNum 0x621E NGNtyUpdateRoleInfo {\"type\":34,\"value\":150}") { } }
+
+    [Fact]
+    public void OfficeLabelShowsTheUpdatedContribution()
+    {
+        UILabel office = CampJobTests.JoinFromTheBuilding(3).transform.Find("Text2").GetComponent<UILabel>();
+        string name = Game.GetLanguageByKey("CampOffice1");
+        Assert.True(Until(() => office.text == string.Format("[b][448300]{0}[-]\n[4f392c]150[-] \n[00618a]{0}[-]", name)), "the update shows in the office label");
+        BackToCity();
+    }
+}
+
 /// <summary>The camp, once the forced guide is done (windows push back-key handlers only then): the chooser that
 /// the join closes takes its back-key handler with it.</summary>
 [Collection("client")]

@@ -23,6 +23,11 @@ public class PlayerCampMainWnd : BaseWnd
         NotificationDefine.NQ_ActInfoGetAndReturn,
         NotificationDefine.NQ_ActRank,
         NotificationDefine.NA_RetunActivitysingInfo,
+        NotificationDefine.NC_Unitl_Count_Response,
+        NotificationDefine.NA_Camp_LoginInfo,
+        NotificationDefine.NA_ACK_CampMainInfo,
+        NotificationDefine.NA_Camp_Data,
+        NotificationDefine.NA_RoleGoldsAdd,
     };
 
     public override IList<int> ListNotificationInterests()
@@ -39,8 +44,6 @@ public class PlayerCampMainWnd : BaseWnd
         base.HandleNotification(notification);
         switch (notification.ID)
         {
-            // Of these cases only the wheel info reply's is subscribed; the others run only if the
-            // interest list gains their IDs.
             case NotificationDefine.NC_Unitl_Count_Response:
                 if (mMainSceneWndComp != null)
                 {
