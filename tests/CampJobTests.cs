@@ -59,6 +59,23 @@ public class CampJobTests : IClassFixture<LoggedInClientFixture>
     }
 }
 
+/// <summary>The camp main window, with the player's contribution updated while it is open (the server's push after the
+/// camp counts that the window asks for): the office label shows the new contribution.</summary>
+[Collection("client")]
+public class CampContributionJobTests : IClassFixture<CampContributionJobTests.ContributionUpdated>
+{
+    public class ContributionUpdated : LoggedInClientFixture { public ContributionUpdated() : base("push NGAckCampRolesNum 0x621E NGNtyUpdateRoleInfo {\"type\":34,\"value\":150}") { } }
+
+    [Fact]
+    public void OfficeLabelShowsTheUpdatedContribution()
+    {
+        UILabel office = CampJobTests.JoinFromTheBuilding(3).transform.Find("Text2").GetComponent<UILabel>();
+        string name = Game.GetLanguageByKey("CampOffice1");
+        Assert.True(Until(() => office.text == string.Format("[b][448300]{0}[-]\n[4f392c]150[-] \n[00618a]{0}[-]", name)), "the update shows in the office label");
+        BackToCity();
+    }
+}
+
 /// <summary>The camp, once the forced guide is done (windows push back-key handlers only then): the chooser that
 /// the join closes takes its back-key handler with it.</summary>
 [Collection("client")]
@@ -189,8 +206,8 @@ public class CampMineCollectJobTests : IClassFixture<CampMineCollectJobTests.Hol
 
 /// <summary>The grain escort, from the camp main window's card: the escort's info comes, the transport button
 /// shows the carts' costs and a silver cart is started (a start is refused from hour 20 of the server's time on: the
-/// server's clock at noon). The road with the carts is the engine scene's (scene1_camp: its camera and lines), which is
-/// not part of the project.</summary>
+/// server's clock at noon); a rival's cart is robbed and the rob's reply kept. The road with the carts is the engine
+/// scene's (scene1_camp: its camera and lines), which is not part of the project.</summary>
 [Collection("client")]
 public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
 {
@@ -198,7 +215,7 @@ public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
     public CampGrainJobTests(BunMealJobTests.AtNoon client) { this.client = client; }
 
     [Fact]
-    public void SilverCartIsStarted()
+    public void SilverCartIsStartedAndARivalsCartRobbed()
     {
         Click(CampJobTests.JoinFromTheBuilding(4).CampShow.transform.Find("1/Choose1").gameObject);
         CampGrainWndComponent grain = null;
@@ -213,6 +230,10 @@ public class CampGrainJobTests : IClassFixture<BunMealJobTests.AtNoon>
         Assert.True(Until(() => Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME).PropCampGrainStart.carId == 1), "the start is answered");
         Assert.Contains("0xC605 -> 0xC606 NGAckCampGrainStart", client.ServerLog());
         Assert.False(grain.m_trans.gameObject.activeInHierarchy);
+
+        grain.ClickRob(new NGTCampGrainCar { roleId = 20002, campId = 1 }); // a rival's cart (its click, CampGrainOtherCar's, is the road's)
+        CampGrainProxy proxy = Game.GetProxy<CampGrainProxy>(CampGrainProxy.NAME);
+        Assert.True(Until(() => proxy.PropCampGrainRob != null && proxy.PropCampGrainRob.roleId == 20002), "the rob's reply is kept for its fight");
         BackToCity();
     }
 }
