@@ -89,6 +89,33 @@ public class TurntablePoorRoleTests : IClassFixture<TurntablePoorRoleTests.Expen
     }
 }
 
+/// <summary>The lucky wheel: a role's spin tickets show, and a spin its diamonds do not cover goes ahead on a ticket.</summary>
+[Collection("client")]
+public class TurntableTicketTests : IClassFixture<TurntableTicketTests.TicketWheel>
+{
+    public class TicketWheel : LoggedInClientFixture
+    {
+        public TicketWheel() : base("GSTAckRouletteBaseInfo {\"unOncePrice\":20000,\"unPrizeTickets\":2}") { }
+    }
+
+    private readonly TicketWheel client;
+    public TurntableTicketTests(TicketWheel client) { this.client = client; }
+
+    [Fact]
+    public void TicketsShowAndPayForASpin()
+    {
+        ClickBound("OnClickActiveTableBtn");
+        HRSceneTurntableWndComponent wnd = null;
+        Assert.True(Until(() => (wnd = Shown<HRSceneTurntableWndComponent>()) != null && wnd.transform.Find("BtnTurn1/LabelGold").GetComponent<UILabel>().text == "[b]20000"), "the wheel gets its base info");
+        Assert.Equal("[b]2", wnd.luckyStar.text);
+
+        Click(wnd.transform.Find("BtnTurn1").gameObject);
+        Assert.True(Until(() => client.ServerLog().Contains("0xF504")), "the spin is asked for");
+        Assert.Null(Shown<HRSceneTipConfirmationWndComponent>());
+        BackToCity();
+    }
+}
+
 /// <summary>The lucky wheel: a refused spin's reply.</summary>
 [Collection("client")]
 public class TurntableReplyTests : ClientProxyTestBase

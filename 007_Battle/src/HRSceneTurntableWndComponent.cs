@@ -299,6 +299,7 @@ public class HRSceneTurntableWndComponent : MonoBehaviour
         this.InitSkeepBtn();
         this.InitAwardPond(0);
         this.InitBtnShow();
+        this.InitStarHaveNum();
     }
 
     private void InitBtnShow()
