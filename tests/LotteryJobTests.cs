@@ -6,6 +6,7 @@ using static LoggedInClientFixture;
 [Collection("client")]
 public class LotteryJobTests : ClientProxyTestBase
 {
+    /// <summary>The window still hears of it, with no prize, and unlocks its draw button.</summary>
     [Fact]
     public void RefusedDrawLeavesNoPrize()
     {
@@ -14,7 +15,7 @@ public class LotteryJobTests : ClientProxyTestBase
             Deliver((int)eProtocolEventID.kProtocol_NGAckRequestLottery, new NGAckRequestLottery { unCurLottery = 1 }, 3);
 
             Assert.Null(Game.GetProxy<LotteryProxy>(LotteryProxy.NAME).lotteryGet);
-            Assert.Empty(notes.Heard);
+            Assert.Null(Assert.Single(notes.Heard).Body);
         }
     }
 }

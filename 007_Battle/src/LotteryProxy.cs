@@ -58,8 +58,8 @@ public class LotteryProxy : NetProxy
     public override void HandleMSG(CALNEREN.Interfaces.INotification notification)
     {
         SanGuo.Protocol.NetEventData data = new SanGuo.Protocol.NetEventData();
-        // Replies with a nonzero error number, or a body that is not NetEventData, are dropped
-        // silently, leaving the cached value and listeners untouched.
+        // Info replies with a nonzero error number, or a body that is not NetEventData, are dropped
+        // silently, leaving the cached value and listeners untouched; a draw's are not (below).
         if (notification.ID == ((int)eProtocolEventID.kProtocol_NGAckLotteryInfo))
         {
             data = (notification.Body as SanGuo.Protocol.NetEventData);
@@ -98,6 +98,12 @@ public class LotteryProxy : NetProxy
 
                 lotteryGet = info;
                 SendNotification((int)eProtocolEventID.kProtocol_NGAckRequestLottery, info);
+            }
+            else
+            {
+                // A refused draw clears the prize but still notifies, so the window unlocks its draw button.
+                lotteryGet = null;
+                SendNotification((int)eProtocolEventID.kProtocol_NGAckRequestLottery, null);
             }
         }
     }

@@ -213,8 +213,12 @@ public class LotteryWndComponent:MonoBehaviour
 
     public void RefreshData(NGAckRequestLottery getdata)
     {
-        // Server replied, so another request is allowed.
+        // Server replied, so another request is allowed; a refused draw has no prize to show.
         isClick = false;
+        if(getdata == null)
+        {
+            return;
+        }
         m_effectWnd.SetActive(true);
         m_effectWnd.GetComponent<LotteryEffectWnd>().ShowEffect((int)getdata.unDiamondCount);
     }
