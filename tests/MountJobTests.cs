@@ -68,6 +68,18 @@ public class MountJobTests : IClassFixture<LoggedInClientFixture>
     }
 
     [Fact]
+    public void ASlotPickerRowFilledAgainKeepsOneIcon()
+    {
+        OpenMount();
+        UI_GemInlayItem row = Shown<MountSceneWndComponent>().inlayWnd.inlayItem;
+
+        row.SetMountEquipInlayItemData(45001);
+        row.SetMountEquipInlayItemData(45001); // the picker shown again (UI_MountEquipInlayWnd.InitHeroData)
+
+        Assert.Equal(1, row.icon.childCount);
+    }
+
+    [Fact]
     public void RidingAnotherSkinFromThePreviewShowsIt()
     {
         UI_MountRightWnd right = OpenMount();

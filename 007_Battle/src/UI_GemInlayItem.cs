@@ -80,9 +80,7 @@ public class UI_GemInlayItem : MonoBehaviour {
     public void SetMountEquipInlayItemData(int tid, bool bl = false)
     {
         this.tid = tid;
-        // A fresh local is used here, so a new icon is requested each call instead of reusing the
-        // field.
-        GameObject obj=null;
+        // The row's icon is reused here too, as in SetGemInlayItemData.
         obj = Game.GetResourceManager().GetIconByKey(obj, tid, IconType.MountEquipIcon, 10, IconSize.Thick);
         obj.transform.parent = icon;
         obj.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
