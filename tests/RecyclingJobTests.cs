@@ -39,6 +39,18 @@ public class RecyclingJobTests : ClientProxyTestBase
             Assert.False(notes.Saw(OPERATION.OP_ACK_SELL_HERO));
         }
     }
+
+    [Fact]
+    public void TwoPiecesHoldingOneGemCountItTwiceInTheTotalsNotThrice()
+    {
+        HeroBaseInfo hero = new HeroBaseInfo { serverInfo = new THeroCard { uuid = 1003, tid = 1003, level = 15 }, tid = 1003, heroData = SanGuo.DB.DBStore.instance.getHero(1003) };
+        for (int i = 0; i < 2; i++) { EquipmentBaseInfo piece = new EquipmentBaseInfo(); piece.gem.Add(60001); hero.equipBaseInfo.Add(piece); }
+
+        hero.CalculateRecycle(hero);
+
+        Assert.Equal(2, hero.recycleGemList.Single().count);
+        Assert.Equal(2, hero.recycleItemList.Where(r => r.tid == 60001).Sum(r => r.count));
+    }
 }
 
 /// <summary>Recycling: the building's window lists the heroes that can be recycled (not the leader); a chosen hero's return shows and, once recycled, it leaves the list; recycling with none chosen is refused; the item tab recycles part of the bag's gems, its count set in a pick's popup; the artifact tab recycles a chosen artifact.</summary>

@@ -1587,9 +1587,8 @@ public class HeroBaseInfo{
 		tempItem.tid = tid;
 		tempItem.count = count;
         tempItem.type = type;
-		// The same RecycleItem object is placed in both recycleItemList and the type list when it
-		// is first seen, so later merges into the type list also change that shared entry.
-		info.recycleItemList.Add (tempItem);
+		// recycleItemList gets its own copy, so later merges into the type list leave it alone.
+		info.recycleItemList.Add (new RecycleItem { tid = tid, count = count, type = type });
         switch (type)
         {
             case RecycleItemType.Soul:
