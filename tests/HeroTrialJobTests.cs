@@ -1,4 +1,5 @@
 using SanGuo.Protocol;
+using UnityEngine;
 using Xunit;
 using static LoggedInClientFixture;
 
@@ -16,6 +17,29 @@ public class HeroTrialJobTests : ClientProxyTestBase
             Assert.True(notes.Saw(1245187));
             Assert.Null(Game.GetProxy<HeroTrialProxy>(HeroTrialProxy.NAME).trialTollgate);
         }
+    }
+
+    [Fact]
+    public void ALoopingLineWaitsForItsLaterMoveBeforeStartingAgain()
+    {
+        TrialSceneMoveTilesComponent tiles = new GameObject("Tiles").AddComponent<TrialSceneMoveTilesComponent>();
+        Transform line = new GameObject("Line1").transform;
+        line.parent = tiles.transform;
+        Transform[] tile = new Transform[2];
+        for (int m = 0; m < 2; m++)
+        {
+            tile[m] = new GameObject("Move" + (m + 1)).transform;
+            tile[m].parent = line;
+            foreach (string name in new[] { "Area1", "Layer1", "Tile1" }) { Transform child = new GameObject(name).transform; child.parent = tile[m]; tile[m] = child; }
+        }
+        tiles.loop = true; tiles.moveGapTime = 10f; tiles.tileMoveTime = 1f; tiles.stayTime = 1f;
+        tiles.Init();
+
+        tiles.PlayLine(1);
+        for (int i = 0; i < 8; i++) Player.Step(0.5f); // move 1's tile has risen and come back; move 2's has not risen yet
+
+        Assert.Equal(0f, tile[0].localPosition.y);
+        Object.DestroyImmediate(tiles.gameObject);
     }
 }
 

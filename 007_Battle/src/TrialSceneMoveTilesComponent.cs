@@ -124,8 +124,8 @@ public class TrialSceneMoveTilesComponent : MonoBehaviour {
 
 	//线条播放
 	public void PlayLine(int index){
-		// tileCount counts return tweens that have started and not yet finished. It must start
-		// from zero so the loop check in AllTileMoveEnd works.
+		// tileCount counts the tiles whose return has not yet finished. It must start from zero
+		// so the loop check in AllTileMoveEnd works.
 		tileCount = 0;
 		if(mLineObjects.ContainsKey(index)) {
 			//隐藏其他线条,显示本线条
@@ -353,6 +353,9 @@ public class TrialSceneMoveTilesComponent : MonoBehaviour {
 		table.Add("islocal", true);
 
 		iTween.MoveTo(go, table);
+		// Each tile is counted when its rise is scheduled, and AllTileMoveEnd removes it from the
+		// count when its return finishes.
+		tileCount++;
 	}
 	//块移动完毕
 	public void TileMoveEnd(TileMoveInfo tileMoveInfo) {
@@ -378,9 +381,6 @@ public class TrialSceneMoveTilesComponent : MonoBehaviour {
 		table.Add("islocal", true);
 		
 		iTween.MoveTo(tileMoveInfo.tileObject, table);
-		// Each started return is counted here, and AllTileMoveEnd removes it from the count when
-		// it finishes.
-		tileCount++;
 	}
 	//所有块移动完毕
 	public void AllTileMoveEnd() {
