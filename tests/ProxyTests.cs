@@ -76,19 +76,13 @@ public class ProxyTests : ClientProxyTestBase
         server.Stop();
         typeof(NetSocket).GetField("mGameServerSocket", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(socket, link);
 
-        NGAckBagList ack = new NGAckBagList();
-        ack.items.Add(new TPackItem { tid = 50001, count = 3 });
-        MemoryStream body = new MemoryStream();
-        new ProtocolSerializer().Serialize(body, ack);
-        MemoryStream packet = new MemoryStream();
-        new ProtocolSerializer().Serialize(packet, new MSGHead { uMsgSize = MSGHeadInfo.HeadLen + (uint)body.Length, uMsgMagic = MSGHeadInfo.MagicNum, uMsgCmd = (ushort)NetMsgEnum.Client_Reslut_BagList });
-        body.WriteTo(packet);
+        byte[] packet = BagListPacket();
         LoopBuffer recv = (LoopBuffer)typeof(NetSocket).GetField("mRecvLoopBuffer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(socket);
-        Assert.True(recv.Push(packet.ToArray(), 0, (int)packet.Length));
+        Assert.True(recv.Push(packet, 0, packet.Length));
         MethodInfo push = typeof(NetSocket).GetMethod("PushEvent", BindingFlags.NonPublic | BindingFlags.Instance);
         // An error, a bag reply, then a connect whose login send fails and so queues an error and a close.
         push.Invoke(socket, new object[] { eNetEvent.EVENT_ERROR, 0 });
-        push.Invoke(socket, new object[] { eNetEvent.EVENT_RECV_GS, (int)packet.Length });
+        push.Invoke(socket, new object[] { eNetEvent.EVENT_RECV_GS, packet.Length });
         push.Invoke(socket, new object[] { eNetEvent.EVENT_CONNECT_GS, 0 });
 
         socket.Run();
