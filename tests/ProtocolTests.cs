@@ -107,6 +107,18 @@ public class ProtocolTests
     }
 
     [Fact]
+    public void NullLeagueFlagReadsBackAsEmpty()
+    {
+        var read = (NGAckLeagueFlagInfo)new ProtocolSerializer().Deserialize(new MemoryStream(Write(new NGAckLeagueFlagInfo())), null, typeof(NGAckLeagueFlagInfo));
+        Assert.Equal(0u, read.flag.level);
+
+        var lobby = new NGAckLeagueLobbyInfo { condition = new NGTCondition(), leaderoffline_time = 5, rights = 6 };
+        var info = (NGAckLeagueLobbyInfo)new ProtocolSerializer().Deserialize(new MemoryStream(Write(lobby)), null, typeof(NGAckLeagueLobbyInfo));
+        Assert.Equal(5u, info.leaderoffline_time);
+        Assert.Equal(6u, info.rights);
+    }
+
+    [Fact]
     public void NullRegistrationFieldsKeepTheGuestFieldsInPlace()
     {
         var register = new NLReqMsgRegisterAccount { strAccount = new byte[] { 1 }, strPassword = new byte[] { 2 }, strGuestUniqueID = new byte[] { 4 }, strGuestPassword = new byte[] { 5 } };

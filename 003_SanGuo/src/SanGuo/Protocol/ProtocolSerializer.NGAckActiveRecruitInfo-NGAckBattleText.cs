@@ -759,9 +759,7 @@ namespace SanGuo.Protocol
             NGTCondition condition = message.condition;
             if (condition == null) { /* no more to do */ }
             else { WriteNGTCondition(condition, writer); }
-            NGTLeagueFlagInfo leagueFlag = message.leagueFlag;
-            if (leagueFlag == null) { /* no more to do */ }
-            else { WriteNGTLeagueFlagInfo(leagueFlag, writer); }
+            WriteNGTLeagueFlagInfo(message.leagueFlag ?? new NGTLeagueFlagInfo(), writer);
         }
         /// <summary>
         /// Reads a fixed sequence of fields. Nine 32-bit values come first, with two 16-bit counts

@@ -426,10 +426,8 @@ namespace SanGuo.Protocol
         {
             if (obj.GetType() != typeof (NGAckLeagueFlagInfo))
                 TypeModel.ThrowUnexpectedSubtype(typeof (NGAckLeagueFlagInfo), obj.GetType());
-            // The nested flag is written only when it is non-null. No marker records whether it is
-            // present.
-            if (obj.flag != null)
-                WriteNGTLeagueFlagInfo(obj.flag, writer);
+            // A null flag is written as an empty one, as the reader always reads one.
+            WriteNGTLeagueFlagInfo(obj.flag ?? new NGTLeagueFlagInfo(), writer);
         }
         private static NGAckLeagueFlagInfo ReadNGAckLeagueFlagInfo (NGAckLeagueFlagInfo obj, ProtoReader reader)
         {

@@ -232,8 +232,9 @@ namespace SanGuo.Protocol
 			ProtoWriter.WriteUInt16(instance.maxCount, writer);
 			ProtoWriter.WriteUInt32(instance.money, writer);
 			ProtoWriter.WriteUInt32(instance.leaderID, writer);
-			// Strings and nested objects are written only when non-null. Nothing else is written
-			// in their place.
+			// Strings and the condition are written only when non-null. Nothing else is written
+			// in their place. A null leagueFlag is written as an empty one, as the reader always
+			// reads one.
 			if(instance.leaderName != null)
 				ProtoWriter.WriteString(instance.leaderName, writer);
 			ProtoWriter.WriteUInt32(instance.ctime, writer);
@@ -245,8 +246,7 @@ namespace SanGuo.Protocol
 				ProtoWriter.WriteString(instance.broad, writer);
 			if(instance.condition != null)
 				WriteNGTCondition(instance.condition, writer);
-			if(instance.leagueFlag != null)
-				WriteNGTLeagueFlagInfo(instance.leagueFlag, writer);
+			WriteNGTLeagueFlagInfo(instance.leagueFlag ?? new NGTLeagueFlagInfo(), writer);
 			ProtoWriter.WriteUInt32(instance.leaderoffline_time, writer);
 			ProtoWriter.WriteUInt32(instance.rights, writer);
 			if(instance.tleaders != null)

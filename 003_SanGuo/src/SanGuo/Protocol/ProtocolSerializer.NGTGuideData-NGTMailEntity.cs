@@ -184,10 +184,7 @@ namespace SanGuo.Protocol
 				// The nested condition has its own writer and its own exact-type check.
 				WriteNGTCondition((NGTCondition)obj.condition, dest);
 			}
-			if (obj.leagueFlag != null)
-			{
-				WriteNGTLeagueFlagInfo((NGTLeagueFlagInfo)obj.leagueFlag, dest);
-			}
+			WriteNGTLeagueFlagInfo((NGTLeagueFlagInfo)obj.leagueFlag ?? new NGTLeagueFlagInfo(), dest);
 		}
 		private static void WriteNGTMagicalBoxIdCount(NGTMagicalBoxIdCount obj, ProtoWriter dest)
 		{

@@ -154,8 +154,8 @@ namespace SanGuo.Protocol
     private byte _autoAgree = default(byte);
     private NGTCondition _condition = default(NGTCondition);
     /// <summary>
-    /// Null until assigned or received. When it is null the field is left out of the message, so
-    /// readers must check for null before reading flag parts.
+    /// Null until assigned or received. A null value is sent as an empty flag, so a received
+    /// summary always has one.
     /// </summary>
     private NGTLeagueFlagInfo _leagueFlag = default(NGTLeagueFlagInfo);
     public NGTLeagueSummary() {}

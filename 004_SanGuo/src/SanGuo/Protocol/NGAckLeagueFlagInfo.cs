@@ -4,8 +4,7 @@ using OneBuf;
 namespace SanGuo.Protocol
 {
     /// <summary>
-    /// Banner info reply. The nested flag stays null if the sender leaves it out, so check it
-    /// before use.
+    /// Banner info reply. A null flag is sent as an empty one, so a read reply always has one.
     /// </summary>
     [Serializable, ProtoContractAttribute(Name = "NGAckLeagueFlagInfo")]
     public class NGAckLeagueFlagInfo : IExtensible

@@ -106,8 +106,8 @@ namespace SanGuo.Protocol
         private string _name = "";
 		private string _broad = "";
 		/// <summary>
-		/// Nested messages start as null and stay null when the field is absent on the wire. Check
-		/// condition and leagueFlag before dereferencing them.
+		/// Nested messages start as null, and condition stays null when it is absent on the wire, so
+		/// check it before dereferencing it. A null leagueFlag is sent as an empty one.
 		/// </summary>
 		private NGTCondition _condition = null;
 		private NGTLeagueFlagInfo _leagueFlag = null;
