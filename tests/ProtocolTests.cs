@@ -119,6 +119,21 @@ public class ProtocolTests
     }
 
     [Fact]
+    public void NullSaveCampReadsBackAsEmpty()
+    {
+        var reply = new NGAckMatrixFrom { dwType = 2, dwGiftId = 9 };
+        var read = (NGAckMatrixFrom)new ProtocolSerializer().Deserialize(new MemoryStream(Write(reply)), null, typeof(NGAckMatrixFrom));
+        Assert.Equal(2u, read.dwType);
+        Assert.Equal(9u, read.dwGiftId);
+        Assert.Equal(0ul, read.heros.id1);
+
+        var request = new NGReqSaveFromFormat { dwType = 3, dwGiftId = 4 };
+        var sent = (NGReqSaveFromFormat)new ProtocolSerializer().Deserialize(new MemoryStream(Write(request)), null, typeof(NGReqSaveFromFormat));
+        Assert.Equal(4u, sent.dwGiftId);
+        Assert.Equal(0ul, sent.form.id6);
+    }
+
+    [Fact]
     public void NullRegistrationFieldsKeepTheGuestFieldsInPlace()
     {
         var register = new NLReqMsgRegisterAccount { strAccount = new byte[] { 1 }, strPassword = new byte[] { 2 }, strGuestUniqueID = new byte[] { 4 }, strGuestPassword = new byte[] { 5 } };

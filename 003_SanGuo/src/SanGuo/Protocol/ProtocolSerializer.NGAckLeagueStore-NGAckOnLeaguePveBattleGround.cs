@@ -642,8 +642,8 @@ namespace SanGuo.Protocol
 			return value;
 		}
 		/// <summary>
-		/// Writes dwType and dwGiftId, then the nested NGReqSaveCamp. The nested part is written
-		/// only when heros is set.
+		/// Writes dwType and dwGiftId, then the nested NGReqSaveCamp. A null heros is written as an
+		/// empty one, as the reader always reads one.
 		/// </summary>
 		private static void WriteNGAckMatrixFrom(NGAckMatrixFrom value, ProtoWriter writer)
 		{
@@ -653,10 +653,7 @@ namespace SanGuo.Protocol
 			}
 			ProtoWriter.WriteUInt32(value.dwType, writer);
 			ProtoWriter.WriteUInt32(value.dwGiftId, writer);
-			if (value.heros != null)
-			{
-				WriteNGReqSaveCamp(value.heros, writer);
-			}
+			WriteNGReqSaveCamp(value.heros ?? new NGReqSaveCamp(), writer);
 		}
 		/// <summary>
 		/// Reads two uints and then the nested NGReqSaveCamp, passing in the current heros so the

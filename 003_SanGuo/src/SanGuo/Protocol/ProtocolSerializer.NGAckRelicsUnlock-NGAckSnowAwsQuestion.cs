@@ -216,9 +216,8 @@ namespace SanGuo.Protocol
 			return obj;
 		}
 		/// <summary>
-		/// Two 32-bit values are followed by the nested camp data. When heros is null nothing at
-		/// all is written for it, while the reader always attempts to read a camp, so heros must be
-		/// set when this message is written.
+		/// Two 32-bit values are followed by the nested camp data. A null heros is written as an
+		/// empty camp, as the reader always reads one.
 		/// </summary>
 		private static void WriteNGAckSaveForm(NGAckSaveForm obj, OneBuf.ProtoWriter writer)
 		{
@@ -227,10 +226,7 @@ namespace SanGuo.Protocol
 
 			OneBuf.ProtoWriter.WriteUInt32(obj.dwType, writer);
 			OneBuf.ProtoWriter.WriteUInt32(obj.dwGiftId, writer);
-			var heros = obj.heros; if (heros != null) {
-			NGReqSaveCamp camp = heros;
-			WriteNGReqSaveCamp(camp, writer);
-			}
+			WriteNGReqSaveCamp(obj.heros ?? new NGReqSaveCamp(), writer);
 		}
 		private static NGAckSaveForm ReadNGAckSaveForm(NGAckSaveForm obj, OneBuf.ProtoReader reader)
 		{

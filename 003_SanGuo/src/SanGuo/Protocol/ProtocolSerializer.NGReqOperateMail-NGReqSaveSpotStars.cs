@@ -495,7 +495,7 @@ namespace SanGuo.Protocol
 		}
 		/// <summary>
 		/// Writes the type and gift id. The nested camp form is written inline with no length or
-		/// presence marker, and only when it is not null.
+		/// presence marker, and a null form as an empty one, as the reader always reads one.
 		/// </summary>
 		static void WriteNGReqSaveFromFormat(NGReqSaveFromFormat value, ProtoWriter writer)
 		{
@@ -505,11 +505,7 @@ namespace SanGuo.Protocol
 			}
 			ProtoWriter.WriteUInt32(value.dwType, writer);
 			ProtoWriter.WriteUInt32(value.dwGiftId, writer);
-			NGReqSaveCamp form = value.form;
-			if (form != null)
-			{
-				WriteNGReqSaveCamp(form, writer);
-			}
+			WriteNGReqSaveCamp(value.form ?? new NGReqSaveCamp(), writer);
 		}
 		static NGReqSaveFromFormat ReadNGReqSaveFromFormat(NGReqSaveFromFormat value, ProtoReader reader)
 		{
@@ -520,8 +516,8 @@ namespace SanGuo.Protocol
 			}
 			value.dwType = reader.ReadUInt32();
 			value.dwGiftId = reader.ReadUInt32();
-			// The camp is always read here, whether or not one was written. Any existing form
-			// instance is passed in to be filled in place.
+			// The camp is always read here, as one is always written. Any existing form instance
+			// is passed in to be filled in place.
 			NGReqSaveCamp form = ReadNGReqSaveCamp(value.form, reader);
 			// The camp reader always returns an instance, so this branch always assigns the form.
 			if (form != null)

@@ -408,7 +408,7 @@ namespace SanGuo.Protocol {
             return instance;
         }
         /// <summary>
-        /// The nested team heroes are written last and only when present. ReadTopArenaOneTeam
+        /// The nested team heroes are written last, a null as an empty camp, as ReadTopArenaOneTeam
         /// always calls ReadNGReqSaveCamp in that slot.
         /// </summary>
         private static void WriteTopArenaOneTeam(TopArenaOneTeam instance, OneBuf.ProtoWriter dest) {
@@ -421,10 +421,8 @@ namespace SanGuo.Protocol {
             OneBuf.ProtoWriter.WriteByte(val2, dest);
             System.UInt32 val3 = instance.dwTeamPower;
             OneBuf.ProtoWriter.WriteUInt32(val3, dest);
-            NGReqSaveCamp val4 = instance.vecTeamHero;
-            if((null != val4)) {
-                WriteNGReqSaveCamp(val4, dest);
-            }
+            NGReqSaveCamp val4 = instance.vecTeamHero ?? new NGReqSaveCamp();
+            WriteNGReqSaveCamp(val4, dest);
         }
         /// <summary>
         /// The existing vecTeamHero is passed to the nested reader so it can fill that object in

@@ -352,8 +352,8 @@ namespace SanGuo.Protocol
       set { _dwGiftId = value; }
     }
     /// <summary>
-    /// This starts null and stays null when tag 3 is absent, so readers must check it before use. A
-    /// null value is not written at all.
+    /// This starts null. A null value is written as an empty camp, so a read message always has
+    /// one.
     /// </summary>
     private NGReqSaveCamp _heros = null;
     

@@ -160,8 +160,8 @@ namespace SanGuo.Protocol {
 			set { _dwTeamPower = value; }
 		}
 		/// <summary>
-		/// The nested lineup defaults to null, and a null sub-message is simply not written.
-		/// Readers must null-check it before touching its contents.
+		/// The nested lineup defaults to null. A null one is written as an empty camp, so a read
+		/// team always has one.
 		/// </summary>
 		private NGReqSaveCamp _vecTeamHero = null;
 		[global::OneBuf.ProtoMember(4, IsRequired = false, Name=@"vecTeamHero", DataFormat = global::OneBuf.DataFormat.Default)]
