@@ -147,7 +147,7 @@ public class TaskSingleTask : MonoBehaviour
                     PlayerProxy playerProxy = Facade.Instance.RetrieveProxy(PlayerProxy.NAME) as PlayerProxy;
                     SanGuo.DB.RoleExp info = DBStore.instance.getRoleExp(playerProxy.level);
                     // Gold and exp rewards scale with the player's level. Example: a count of 10
-                    // with a GoldGetTask of 1.5 shows "15x".
+                    // with a GoldGetTask of 2 shows "20x".
                     float num = info.GoldGetTask * moneys[i].count;
                     countLabel.text = string.Format("[b]{0}x", num);
                 }
@@ -335,7 +335,7 @@ public class TaskSingleTask : MonoBehaviour
                     SanGuo.DB.RoleExp levelInfo = DBStore.instance.getRoleExp(playerProxy.level);
                     if (moneys[i].id.Equals((int)PlayerProxy.CoinType.GOLD))
                     {
-                        // The cast to int drops the fraction. Example: 7 times 1.5 gives 10.
+                        // Example: 7 times 2 gives 14.
                         info.count = moneys[i].count * levelInfo.GoldGetTask;
                     }
                     else if (moneys[i].id.Equals((int)PlayerProxy.CoinType.MAINHEROEXP))
